@@ -1,0 +1,88 @@
+namespace Common
+{
+    /// <summary>
+    /// Version codes exchanged with the server. The numeric values are part of the protocol and
+    /// must not be renumbered.
+    /// </summary>
+    public class Version
+    {
+        /// <summary>
+        /// 客户端版本枚举
+        /// </summary>
+        public enum ClientVersion : int
+        {
+            login = 1,
+            acs = 2,
+            restore = 3,
+            client755 = (0x104 + 5),
+            client756 = (0x104 + 6),
+            client760 = (0x104 + 0xd),
+            client800 = 0x200,
+            client801 = (0x200 + 1),
+            clientPublic = 0x1000,
+            clientAPI = 0x1001,
+            clientMonitor = 0x1002,
+            clientDownload = 0xf000,
+            clientUpgradeGarvimex = (0xf000 + 1),
+            clientUpgradeZaldemex = (0xf000 + 2),
+            clientGetVersion = (0xf000 + 3),
+        };
+        /// <summary>
+        /// The version this client reports.
+        /// </summary>
+        public const ClientVersion CURR_CLIENT_VERSION = ClientVersion.client801;
+
+        /// <summary>
+        /// 服务端版本枚举
+        /// </summary>
+        public enum ServerVersion : int
+        {
+            Undefine = 0,
+            Server750 = 0x750,
+            Server751 = 0x751,
+            Server752 = 0x752,
+            Server753 = 0x753,
+            Server754 = 0x754,
+            Server755 = 0x755,
+            Server756 = 0x756,
+            Server760 = 0x760,
+            Server800 = 0x800,
+            Server801 = 0x801,
+            Server802 = 0x802,
+            Server900 = 0x9000
+        };
+        public static bool Is80Svr(ServerVersion ver)
+        {
+            // Masks the 0xF00 digit, so 0x800 to 0x8FF all count as 8.0. Server900 (0x9000) has 0
+            // in that digit.
+            return (ver & (ServerVersion)0xF00) == ServerVersion.Server800;
+        }
+
+        /// <summary>
+        /// 杂项命令版本
+        /// </summary>
+        public enum MiscVersion : int
+        {
+            DownloadDf = 0x102,
+            DownloadIrdcScan = 0x104,
+            DownloadSvrLog = 0x105,
+            DeleteData = 0x106,
+            DownloadDf80 = 0x108,
+            GetGarvimexFile = 0x109,
+            DownloadSvrLogEx = 0x110,
+            DownloadNdc = 0x111,
+        };
+
+        /// <summary>
+        /// 升级转移程序
+        /// </summary>
+        public enum UpdateGarvimexVersion : int
+        {
+            UpgradeGarvimex = 0x100,
+            ChlMove = (0x100 + 1),
+            DevMove = (0x100 + 2),
+            DevRestore = (0x100 + 3),
+            DevBackup = (0x100 + 4),
+        };
+    }
+}

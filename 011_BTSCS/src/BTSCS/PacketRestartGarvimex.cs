@@ -1,0 +1,33 @@
+using Network;
+using GARRAVEX;
+
+namespace BTSCS
+{
+    /// <summary>
+    /// 重新载入
+    /// </summary>
+    public class PacketRestartGarvimex : PacketSendClientEmpty
+    {
+        /// <summary>
+        /// Request to reload; the empty base class supplies the whole encoding.
+        /// </summary>
+        public PacketRestartGarvimex()
+        {
+            CmdEx = (ushort)CmdExSet.PoVReload;
+        }
+    }
+
+    /// <summary>
+    /// 重新载入
+    /// </summary>
+    public class PacketRestartGarvimexResp : PacketRespClientEmpty
+    {
+        /// <summary>
+        /// Reply to the reload request, again with no payload fields.
+        /// </summary>
+        public PacketRestartGarvimexResp()
+        {
+            CmdEx = (ushort)CmdExSet.PoVReload_Resp;
+        }
+    }
+}

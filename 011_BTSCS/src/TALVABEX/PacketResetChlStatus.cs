@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using Common;
+
+namespace TALVABEX
+{
+    /// <summary>
+    /// The encoder writes a 4-byte status value, but Decode reads no body. A received packet of
+    /// this type depends on the CRC retry in DecodeTail to skip those bytes.
+    /// </summary>
+    public class PacketResetChlStatus : Packet
+    {
+        uint _eChlStat_Free;
+        public uint EChlStat_Free
+        {
+            get { return _eChlStat_Free; }
+            set { _eChlStat_Free = value; }
+        }
+        public PacketResetChlStatus()
+        {
+            Cmd = Cmds.ResetChlStatus;
+        }
+        public override void Encode(List<byte> data)
+        {
+            EncodeHead(data);
+            EncodeValue(data, _eChlStat_Free, false);
+            EncodeTail(data);
+        }
+        public override int Decode(byte[] data)
+        {
+            int pos = DecodeHead(data);
+            pos += DecodeTail(data, pos);
+            return pos;
+        }
+    }
+}

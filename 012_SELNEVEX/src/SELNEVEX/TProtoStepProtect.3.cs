@@ -1,0 +1,413 @@
+using pb = global::Google.ProtocolBuffers;
+
+namespace SELNEVEX
+{
+    public sealed partial class TProtoStepProtect : pb::GeneratedMessage<TProtoStepProtect, TProtoStepProtect.Builder>, ProtoInterface {
+    /// <summary>
+    /// Writes each field of the step-protection message in ascending field-number order; unset
+    /// singular fields and empty repeated fields are skipped, so a message with nothing set encodes
+    /// to only its unknown fields.
+    /// </summary>
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      // Runs the size calculation before any bytes are written, so the memoized size and any
+      // cached sizes of nested messages are ready before they are needed during writing.
+      CalcSerializedSize();
+      // The name table is indexed by position, not by field number, so each index must stay paired
+      // with the right field when fields are added or renamed.
+      string[] field_names = _tProtoStepProtectFieldNames;
+      if (hasCurUpper) {
+        output.WriteMessage(1, field_names[40], CurUpper);
+      }
+      if (hasCurLower) {
+        output.WriteMessage(2, field_names[34], CurLower);
+      }
+      if (hasVolUpper) {
+        output.WriteMessage(3, field_names[120], VolUpper);
+      }
+      if (hasVolLower) {
+        output.WriteMessage(4, field_names[115], VolLower);
+      }
+      if (hasDelayTime) {
+        output.WriteMessage(5, field_names[48], DelayTime);
+      }
+      if (hasDetalVolTime) {
+        output.WriteMessage(6, field_names[57], DetalVolTime);
+      }
+      if (hasDetalVol) {
+        output.WriteMessage(7, field_names[56], DetalVol);
+      }
+      if (hasCapUpper) {
+        output.WriteMessage(8, field_names[28], CapUpper);
+      }
+      if (hasWXTempUpper) {
+        output.WriteMessage(9, field_names[124], WXTempUpper);
+      }
+      if (hasWXTempLower) {
+        output.WriteMessage(10, field_names[123], WXTempLower);
+      }
+      if (hasPressUpper) {
+        output.WriteMessage(11, field_names[76], PressUpper);
+      }
+      if (hasPressLower) {
+        output.WriteMessage(12, field_names[75], PressLower);
+      }
+      if (hasCCCTime) {
+        output.WriteMessage(13, field_names[19], CCCTime);
+      }
+      if (hasCCCVolUpper) {
+        output.WriteMessage(14, field_names[21], CCCVolUpper);
+      }
+      if (hasCCCVolLower) {
+        output.WriteMessage(15, field_names[20], CCCVolLower);
+      }
+      // Repeated fields carry no presence flag; an empty list is the "not set" state and writes
+      // nothing.
+      if (cCVolRiseRate_.Count > 0) {
+        output.WriteMessageArray(16, field_names[22], cCVolRiseRate_);
+      }
+      if (dCVolDescendRate_.Count > 0) {
+        output.WriteMessageArray(17, field_names[47], dCVolDescendRate_);
+      }
+      if (hasCurAbsSuperDiff) {
+        output.WriteMessage(18, field_names[32], CurAbsSuperDiff);
+      }
+      if (hasCurPerSuperDiff) {
+        output.WriteMessage(19, field_names[35], CurPerSuperDiff);
+      }
+      if (volViasDeviate_.Count > 0) {
+        output.WriteMessageArray(20, field_names[121], volViasDeviate_);
+      }
+      if (volDescendErrorCount_.Count > 0) {
+        // Written as a uint32 array rather than messages, so each element is emitted as a varint
+        // value under field 21.
+        output.WriteUInt32Array(21, field_names[111], volDescendErrorCount_);
+      }
+      if (hasVolAbsSupperDiff) {
+        output.WriteMessage(22, field_names[108], VolAbsSupperDiff);
+      }
+      if (hasVolPerSuperDiff) {
+        output.WriteMessage(23, field_names[116], VolPerSuperDiff);
+      }
+      if (curBiasDeviate_.Count > 0) {
+        output.WriteMessageArray(24, field_names[33], curBiasDeviate_);
+      }
+      if (curRiseErrorCount_.Count > 0) {
+        output.WriteUInt32Array(25, field_names[37], curRiseErrorCount_);
+      }
+      if (volRiseErrorCount_.Count > 0) {
+        output.WriteUInt32Array(26, field_names[118], volRiseErrorCount_);
+      }
+      if (hasVolJumpValue) {
+        output.WriteMessage(27, field_names[114], VolJumpValue);
+      }
+      if (hasPowerVolUpper) {
+        output.WriteMessage(28, field_names[74], PowerVolUpper);
+      }
+      if (hasPowerVolLower) {
+        output.WriteMessage(29, field_names[73], PowerVolLower);
+      }
+      if (hasCapMult) {
+        output.WriteMessage(30, field_names[24], CapMult);
+      }
+      if (hasVolInspect) {
+        output.WriteMessage(31, field_names[112], VolInspect);
+      }
+      if (hasCapMultUpper) {
+        output.WriteMessage(32, field_names[26], CapMultUpper);
+      }
+      if (hasCapMultLower) {
+        output.WriteMessage(33, field_names[25], CapMultLower);
+      }
+      if (hasCurSuperDiffCCCVC) {
+        output.WriteMessage(34, field_names[38], CurSuperDiffCCCVC);
+      }
+      if (hasVolSuperDiffCCCVC) {
+        output.WriteMessage(35, field_names[119], VolSuperDiffCCCVC);
+      }
+      if (hasVolChangeSud) {
+        output.WriteMessage(36, field_names[109], VolChangeSud);
+      }
+      if (hasHasVolChangeOpen) {
+        output.WriteMessage(37, field_names[60], HasVolChangeOpen);
+      }
+      if (hasMultTemp) {
+        output.WriteMessage(38, field_names[70], MultTemp);
+      }
+      if (hasStepDelayTime) {
+        output.WriteMessage(39, field_names[91], StepDelayTime);
+      }
+      if (hasResumeDelayTime) {
+        output.WriteMessage(40, field_names[84], ResumeDelayTime);
+      }
+      if (hasAuxTempUpper) {
+        output.WriteMessage(41, field_names[15], AuxTempUpper);
+      }
+      if (hasAuxTempLower) {
+        output.WriteMessage(42, field_names[13], AuxTempLower);
+      }
+      // Field numbers jump from 42 to 44 here and from 50 to 53, 66 to 68 and 84 to 86 below;
+      // those numbers are not written by this method.
+      if (hasAuxVolUpper) {
+        output.WriteMessage(44, field_names[17], AuxVolUpper);
+      }
+      if (hasAuxVolLower) {
+        output.WriteMessage(45, field_names[16], AuxVolLower);
+      }
+      if (hasAuxPressUpper) {
+        output.WriteMessage(46, field_names[8], AuxPressUpper);
+      }
+      if (hasAuxPressLower) {
+        output.WriteMessage(47, field_names[7], AuxPressLower);
+      }
+      if (hasAuxMaxMinVol) {
+        output.WriteMessage(48, field_names[6], AuxMaxMinVol);
+      }
+      if (hasMainAuxDelayTime) {
+        output.WriteMessage(49, field_names[69], MainAuxDelayTime);
+      }
+      if (hasAuxTempRiseSud) {
+        output.WriteMessage(50, field_names[14], AuxTempRiseSud);
+      }
+      if (hasVacuumLeakRate) {
+        output.WriteMessage(53, field_names[105], VacuumLeakRate);
+      }
+      if (hasVacuumLeakRateTime) {
+        output.WriteMessage(54, field_names[106], VacuumLeakRateTime);
+      }
+      if (hasVacuumValue) {
+        output.WriteMessage(55, field_names[107], VacuumValue);
+      }
+      if (hasVacuumTime) {
+        output.WriteMessage(56, field_names[103], VacuumTime);
+      }
+      if (hasReleaseValue) {
+        output.WriteMessage(57, field_names[79], ReleaseValue);
+      }
+      if (hasReleaseTime) {
+        output.WriteMessage(58, field_names[78], ReleaseTime);
+      }
+      if (hasHoldAirDelayTime) {
+        // Uses name index 60, the same index used for HasVolChangeOpen under field 37.
+        output.WriteMessage(59, field_names[60], HoldAirDelayTime);
+      }
+      if (hasSteadyPressTime) {
+        output.WriteMessage(60, field_names[90], SteadyPressTime);
+      }
+      if (leadTempUpper_.Count > 0) {
+        // The lead temperature limits are plain float lists, so each element is written as a fixed
+        // four-byte value rather than as a nested message.
+        output.WriteFloatArray(61, field_names[66], leadTempUpper_);
+      }
+      if (leadTempLower_.Count > 0) {
+        output.WriteFloatArray(62, field_names[65], leadTempLower_);
+      }
+      if (hasAirPressDelayTime) {
+        output.WriteMessage(63, field_names[1], AirPressDelayTime);
+      }
+      if (hasAirPressHoldTime) {
+        output.WriteMessage(64, field_names[2], AirPressHoldTime);
+      }
+      if (hasHasVolUpperBefStart) {
+        output.WriteMessage(65, field_names[62], HasVolUpperBefStart);
+      }
+      if (hasHasVolLowerBefStart) {
+        output.WriteMessage(66, field_names[61], HasVolLowerBefStart);
+      }
+      if (hasSecondVoltUpper) {
+        output.WriteMessage(68, field_names[89], SecondVoltUpper);
+      }
+      if (hasSecondVoltLower) {
+        output.WriteMessage(69, field_names[88], SecondVoltLower);
+      }
+      if (hasAuxSecondVoltUpper) {
+        output.WriteMessage(70, field_names[12], AuxSecondVoltUpper);
+      }
+      if (hasAuxSecondVoltLower) {
+        output.WriteMessage(71, field_names[11], AuxSecondVoltLower);
+      }
+      if (hasAuxSecondTempUpper) {
+        output.WriteMessage(72, field_names[10], AuxSecondTempUpper);
+      }
+      if (hasAuxSecondTempLower) {
+        output.WriteMessage(73, field_names[9], AuxSecondTempLower);
+      }
+      if (hasSecTempUnion) {
+        output.WriteMessage(74, field_names[87], SecTempUnion);
+      }
+      if (hasIdleVolRiseSud) {
+        output.WriteMessage(75, field_names[64], IdleVolRiseSud);
+      }
+      if (hasIdleVolDesendSud) {
+        output.WriteMessage(76, field_names[63], IdleVolDesendSud);
+      }
+      if (hasRestVolRiseSud) {
+        output.WriteMessage(77, field_names[82], RestVolRiseSud);
+      }
+      if (hasRestVolDesendSud) {
+        output.WriteMessage(78, field_names[81], RestVolDesendSud);
+      }
+      if (hasRestVolSudTime) {
+        output.WriteMessage(79, field_names[83], RestVolSudTime);
+      }
+      if (hasAuxIdleTempRiseSud) {
+        output.WriteMessage(80, field_names[5], AuxIdleTempRiseSud);
+      }
+      if (hasAuxIdleTempDesendSud) {
+        output.WriteMessage(81, field_names[4], AuxIdleTempDesendSud);
+      }
+      if (hasEndCapLower) {
+        output.WriteMessage(82, field_names[59], EndCapLower);
+      }
+      if (hasThridPartyVolUpper) {
+        output.WriteMessage(83, field_names[101], ThridPartyVolUpper);
+      }
+      if (hasThridPartyVolLower) {
+        output.WriteMessage(84, field_names[100], ThridPartyVolLower);
+      }
+      if (secParaType_.Count > 0) {
+        output.WriteMessageArray(86, field_names[86], secParaType_);
+      }
+      if (hasLoopResi) {
+        output.WriteMessage(87, field_names[68], LoopResi);
+      }
+      if (hasN2User) {
+        output.WriteMessage(88, field_names[71], N2User);
+      }
+      if (hasTResumAuto) {
+        output.WriteMessage(89, field_names[98], TResumAuto);
+      }
+      if (hasPPMUser) {
+        output.WriteMessage(90, field_names[72], PPMUser);
+      }
+      if (hasDtdt) {
+        output.WriteMessage(91, field_names[58], Dtdt);
+      }
+      if (hasUseBedTempRange) {
+        output.WriteMessage(92, field_names[102], UseBedTempRange);
+      }
+      if (hasVLowerResumeDelayTime) {
+        output.WriteMessage(93, field_names[104], VLowerResumeDelayTime);
+      }
+      if (hasVBBT) {
+        // Uses name index 103, the same index used for VacuumTime under field 56.
+        output.WriteMessage(94, field_names[103], VBBT);
+      }
+      if (hasDeltaVUp) {
+        output.WriteMessage(95, field_names[55], DeltaVUp);
+      }
+      if (hasDeltaVDown) {
+        output.WriteMessage(96, field_names[54], DeltaVDown);
+      }
+      if (hasDeltaIUp) {
+        output.WriteMessage(97, field_names[53], DeltaIUp);
+      }
+      if (hasDeltaIDown) {
+        output.WriteMessage(98, field_names[50], DeltaIDown);
+      }
+      if (hasDeltaIDelayTime) {
+        output.WriteMessage(99, field_names[49], DeltaIDelayTime);
+      }
+      if (hasVolInspectCond) {
+        output.WriteMessage(100, field_names[113], VolInspectCond);
+      }
+      if (hasTP1Up) {
+        output.WriteMessage(101, field_names[95], TP1Up);
+      }
+      if (hasTP1Down) {
+        output.WriteMessage(102, field_names[94], TP1Down);
+      }
+      if (hasTP2Up) {
+        output.WriteMessage(103, field_names[97], TP2Up);
+      }
+      if (hasTP2Down) {
+        output.WriteMessage(104, field_names[96], TP2Down);
+      }
+      if (cVCurRiseRate_.Count > 0) {
+        output.WriteMessageArray(105, field_names[23], cVCurRiseRate_);
+      }
+      if (hasCurAbnormalProtect) {
+        output.WriteMessage(106, field_names[31], CurAbnormalProtect);
+      }
+      if (volDescendAbnormal_.Count > 0) {
+        output.WriteUInt32Array(107, field_names[110], volDescendAbnormal_);
+      }
+      if (volRiseAbnormal_.Count > 0) {
+        output.WriteUInt32Array(108, field_names[117], volRiseAbnormal_);
+      }
+      if (curRiseAbnormal_.Count > 0) {
+        output.WriteUInt32Array(109, field_names[36], curRiseAbnormal_);
+      }
+      if (hasPrtVoltDrop) {
+        output.WriteMessage(110, field_names[77], PrtVoltDrop);
+      }
+      if (hasVoltIntervalDeviation) {
+        output.WriteMessage(111, field_names[122], VoltIntervalDeviation);
+      }
+      if (hasStepStartVoltDelay) {
+        output.WriteMessage(112, field_names[93], StepStartVoltDelay);
+      }
+      if (hasStepStartCurrDelay) {
+        output.WriteMessage(113, field_names[92], StepStartCurrDelay);
+      }
+      if (hasChgDchgTimePrt) {
+        output.WriteMessage(114, field_names[30], ChgDchgTimePrt);
+      }
+      if (hasChgDchgStartVoltRate) {
+        output.WriteMessage(115, field_names[29], ChgDchgStartVoltRate);
+      }
+      if (hasCycleCCapChange) {
+        output.WriteMessage(116, field_names[42], CycleCCapChange);
+      }
+      if (hasCycleDCapChange) {
+        output.WriteMessage(117, field_names[45], CycleDCapChange);
+      }
+      if (hasCycleEndCCap) {
+        output.WriteMessage(118, field_names[46], CycleEndCCap);
+      }
+      if (hasCycleCapStatisticsEnable) {
+        output.WriteMessage(119, field_names[44], CycleCapStatisticsEnable);
+      }
+      if (hasCapStatisticsEnable) {
+        output.WriteMessage(120, field_names[27], CapStatisticsEnable);
+      }
+      if (hasRemark) {
+        output.WriteMessage(121, field_names[80], Remark);
+      }
+      if (hasTailBattery) {
+        output.WriteMessage(122, field_names[99], TailBattery);
+      }
+      if (hasBMSCommunicationErr) {
+        output.WriteMessage(123, field_names[18], BMSCommunicationErr);
+      }
+      if (adjacentVoltDrop_.Count > 0) {
+        output.WriteMessageArray(124, field_names[0], adjacentVoltDrop_);
+      }
+      if (hasCurSuperDiffPer) {
+        output.WriteMessage(125, field_names[39], CurSuperDiffPer);
+      }
+      if (hasAllStopWhenFree) {
+        output.WriteMessage(126, field_names[3], AllStopWhenFree);
+      }
+      if (hasCurrErrCountPrt) {
+        output.WriteMessage(127, field_names[41], CurrErrCountPrt);
+      }
+      // Unknown fields kept from parsing are appended last so a parse-then-write round trip keeps
+      // data this class does not define.
+      UnknownFields.WriteTo(output);
+    }
+    /// <summary>
+    /// Returns the cached size when one exists; -1 marks it as not yet computed.
+    /// </summary>
+    public override int SerializedSize {
+            get {
+              int size = memoizedSerializedSize;
+              if (size != -1) return size;
+              
+              // Computes the size on the first request; WriteTo also calls this calculation
+              // directly, so the value it produces must match exactly the bytes the writes above
+              // emit.
+              return CalcSerializedSize();
+            }
+    }
+}
+}
