@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data;
 using System.Linq;
-using Log;
+using static Common.Log;
 namespace Common
 {
     public partial class MySql

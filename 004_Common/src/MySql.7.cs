@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Version;
-using Log;
+using static Common.Log;
 using System.Data.Common;
 using MySql.Data.MySqlClient;
 

@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using Common.Ndc;
-using Common.Log;
+using static Common.Log;
 using Common;
 using MySql.Data.Types;
 

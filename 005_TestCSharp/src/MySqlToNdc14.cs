@@ -1,7 +1,7 @@
 using System.Data;
 using System;
 using Common.Ndc;
-using Common.Log;
+using static Common.Log;
 using Common.Resource;
 using Common;
 

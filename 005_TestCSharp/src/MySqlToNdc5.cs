@@ -1,5 +1,5 @@
 using Common;
-using Common.Log;
+using static Common.Log;
 using Common.Ndc;
 using System;
 using System.Data;

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 using Common;
 using Common.Ndc;
-using Common.Log;
+using static Common.Log;
 
 namespace TestCSharp
 {

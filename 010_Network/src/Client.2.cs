@@ -13,7 +13,7 @@ using NetworkBase;
 using KBNetworkBase;
 using KBNetworkBase.KBDcWasteWater;
 
-using Log;
+using static Common.Log;
 using NetworkBase.ReverseJson;
 using Proto;
 using Common.AmendCalc;

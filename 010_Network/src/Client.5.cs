@@ -1,7 +1,7 @@
 using BTSCS;
 using Common;
 using Google.ProtocolBuffers;
-using Log;
+using static Common.Log;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -9,7 +9,7 @@ using Common.Network;
 using Common.Unit;
 using CommonModule;
 using Config;
-using Log;
+using static Common.Log;
 using Network.MessageForm;
 using NetworkBase;
 using OperateInfo;

@@ -2,7 +2,7 @@ using BTSCS;
 using Common;
 using Common.Milavia;
 using Google.ProtocolBuffers;
-using Log;
+using static Common.Log;
 using NetworkBase;
 using System;
 using System.Collections.Generic;

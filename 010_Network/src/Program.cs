@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Common;
 using Network;
-using Log;
+using static Common.Log;
 using SELNEVEX;
 using System.Threading;
 using BTSCS;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using TALVABEX;
-using Log;
+using static Common.Log;
 
 namespace Common
 {

@@ -1,4 +1,4 @@
-using Log;
+using static Common.Log;
 
 namespace Common
 {

@@ -1,6 +1,6 @@
 using Common.Resource;
 using Common.UI;
-using Log;
+using static Common.Log;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 using ErrCode;
 using System.Collections;
 using Common;
-using Log;
+using static Common.Log;
 using System.IO.Compression;
 using Log.Model;
 using BTSZipSharp;

@@ -2,7 +2,7 @@ using BTSZipSharp;
 using Common.expression.ast;
 using Common.expression.parser;
 using Config;
-using Log;
+using static Common.Log;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using Log;
+using static Common.Log;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Log;
+using static Common.Log;
 using log = Log.RunLog;
 
 namespace Common

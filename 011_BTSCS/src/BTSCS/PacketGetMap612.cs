@@ -3,7 +3,7 @@
 using MISC;
 
 using Network;
-using Log;
+using static Common.Log;
 using Common;
 using pb = global::Google.ProtocolBuffers;
 

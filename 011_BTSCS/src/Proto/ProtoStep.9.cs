@@ -4,7 +4,7 @@ using System.Linq;
 using SELNEVEX;
 using Common;
 using Common.Runtime;
-using Common.Log;
+using static Common.Log;
 using GARRAVEX.Crc;
 using GARRAVEX.Channel;
 using ProtoCommon.Inspect;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
-using Log;
+using static Common.Log;
 using Common;
 using BTS;
 

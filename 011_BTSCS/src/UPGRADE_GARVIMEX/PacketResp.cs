@@ -1,4 +1,4 @@
-using Log;
+using static Common.Log;
 using Common;
 
 namespace UPGRADE_GARVIMEX

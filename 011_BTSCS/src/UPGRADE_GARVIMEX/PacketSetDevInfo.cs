@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Network;
-using Log;
+using static Common.Log;
 
 namespace UPGRADE_GARVIMEX
 {

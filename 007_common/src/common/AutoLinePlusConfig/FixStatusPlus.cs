@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Controller;
-using Log;
+using static Common.Log;
 
 namespace Common.AutoLinePlusConfig
 {

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using System.Timers;
 using Controller;
-using Log;
+using static Common.Log;
 
 namespace Common.AutoLinePlusConfig
 {

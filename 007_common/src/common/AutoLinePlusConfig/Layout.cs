@@ -1,5 +1,5 @@
 using System.Timers;
-using Log;
+using static Common.Log;
 
 namespace Common.AutoLinePlusConfig
 {

@@ -1,5 +1,5 @@
 using Common.TestForm;
-using Log;
+using static Common.Log;
 using System;
 using System.Collections.Generic;
 using System.Linq;

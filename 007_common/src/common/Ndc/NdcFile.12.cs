@@ -27,7 +27,7 @@ using static Common.Sheet_Global.Sheet_Global;
 using BTSZipSharp.Model;
 using Common.ExportDataManager;
 using System.Text;
-using Log;
+using static Common.Log;
 using Common.Ndc;
 namespace Common.Ndc
 {

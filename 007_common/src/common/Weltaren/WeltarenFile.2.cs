@@ -1,6 +1,6 @@
 using Common.Ndc;
 using Curve;
-using Log;
+using static Common.Log;
 using ProtoDefine;
 using System;
 using System.Collections.Generic;
