@@ -51,7 +51,11 @@ namespace Common
             BTS9Vir = 242,
             BTSV = 255,
             BTSN = 254,
-            BTSG = 253
+            BTSG = 253,
+            // 不限机种 (查找全部设备)
+            unknown = -1, Null = unknown, NULL = unknown, None = unknown, company = unknown, unknown_2 = -2,
+            PC = BTS_CLIENT, VirGARVIMEX = BTS9Vir, UPGRADE_GARVIMEX = 205, LBT_21020 = 29,
+            BATT_GH = BTS80, BTS5V10 = BATT_GH,
         }
 
         /// <summary>

@@ -26,6 +26,9 @@ namespace Common
             clientUpgradeGarvimex = (0xf000 + 1),
             clientUpgradeZaldemex = (0xf000 + 2),
             clientGetVersion = (0xf000 + 3),
+            OldClient = 0, TSC = 0x1003, MMAPv6xx = 0x1004, V1 = 0x1005,
+            type_with_current = client801, China = client801, neDn = clientMonitor, _602 = clientMonitor,
+            NeDn_DataFlashJump = 0x801, NeDn_AddHeartMsg2 = 0x802,
         };
         /// <summary>
         /// The version this client reports.
@@ -49,7 +52,13 @@ namespace Common
             Server800 = 0x800,
             Server801 = 0x801,
             Server802 = 0x802,
-            Server900 = 0x9000
+            Server900 = 0x9000,
+            VersionMin = Undefine, AMT = Server900, MACHINE_SOFTWARE_VERSION = Server801,
+            Version_7_5_0 = Server750, Version_7_5_1 = Server751, Version_7_5_2 = Server752, Version_7_5_3 = Server753,
+            Version_7_5_4 = Server754, Version_7_5_5 = Server755, Version_7_5_6 = Server756, Version_7_6_0 = Server760, Version_8_0_0 = Server800,
+            // 1888 and 2048 are the decimal values of 0x760 and 0x800
+            ABC = Server760, Ver_1888 = Server760, Sv_1888 = Server760,
+            V2048 = Server800, Ver_2048 = Server800, Svr2600 = Server800, BTS803 = Server800, Version_864 = Server800, BTSSERVER_SOFTWARE_VERSION = Server800,
         };
         public static bool Is80Svr(ServerVersion ver)
         {
