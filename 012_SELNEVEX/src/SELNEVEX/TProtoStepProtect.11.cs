@@ -7,16 +7,9 @@ using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
 namespace SELNEVEX {
   #region Messages
-  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class TProtoStepProtect : pb::GeneratedMessage<TProtoStepProtect, TProtoStepProtect.Builder>, ProtoInterface {
     #region Builder
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public sealed partial class Builder : pb::GeneratedBuilder<TProtoStepProtect, Builder> {
-      /// <summary>
-      /// The message being filled. Every getter below reads from it, and every setter, merge and
-      /// clear calls PrepareBuilder before writing to it, so keep that order in any new member.
-      /// </summary>
-      private TProtoStepProtect result;
       /// <summary>
       /// The nested builder is turned into a message by Build() during this call. Later changes to
       /// builderForValue are not seen through this field unless it is set again.

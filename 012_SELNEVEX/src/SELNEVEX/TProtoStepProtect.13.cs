@@ -8,7 +8,6 @@ namespace SELNEVEX {
   public sealed partial class TProtoStepProtect : pb::GeneratedMessage<TProtoStepProtect, TProtoStepProtect.Builder>, ProtoInterface {
     #region Nested types
     public sealed partial class Builder : pb::GeneratedBuilder<TProtoStepProtect, Builder> {
-      private TProtoStepProtect result;
 
       /// <summary>
       /// PrepareBuilder runs before each write in this builder so that the write lands on a message

@@ -8,9 +8,7 @@ using scg = global::System.Collections.Generic;
 namespace SELNEVEX {
   #region Messages
 
-  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class TProtoStepProtect : pb::GeneratedMessage<TProtoStepProtect, TProtoStepProtect.Builder>, ProtoInterface {
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public sealed partial class Builder : pb::GeneratedBuilder<TProtoStepProtect, Builder> {
       /// <summary>
       /// Merges fields from input into this builder. Scalars take the last value seen, wrapper and

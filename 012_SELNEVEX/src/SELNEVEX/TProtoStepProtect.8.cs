@@ -12,16 +12,9 @@ using pbd = Google.ProtocolBuffers.Descriptors;
 using scg = System.Collections.Generic;
 namespace SELNEVEX {
   #region Messages
-  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class TProtoStepProtect : pb::GeneratedMessage<TProtoStepProtect, TProtoStepProtect.Builder>, ProtoInterface {
     #region Builder
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public sealed partial class Builder : pb::GeneratedBuilder<TProtoStepProtect, Builder> {
-      /// <summary>
-      /// The message under construction: getters read it, and every setter calls PrepareBuilder()
-      /// first and then writes through it. Each setter returns this, so calls can be chained.
-      /// </summary>
-      private TProtoStepProtect result;
 
       // repeated .SELNEVEX.TProtoSpeedSetting cCVolRiseRate = 1;
       public pbc::IPopsicleList<global::SELNEVEX.TProtoSpeedSetting> CCVolRiseRateList {
