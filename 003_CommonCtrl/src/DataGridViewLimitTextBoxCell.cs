@@ -35,10 +35,16 @@ namespace CommonCtrl
 
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             LimitTextBox ctrl = DataGridView.EditingControl as LimitTextBox;
+            // Mono的DataGridViewTextBoxCell会换上它自己的编辑控件，所以在Mono上不调用基类，由表格在编辑开始时填入文本
+            if (Type.GetType("Mono.Runtime") == null || ctrl == null)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            }
             if (ctrl != null)
             {
+                ctrl.BorderStyle = BorderStyle.None;
+                ctrl.MaxLength = MaxInputLength;
                 ctrl.RegexValue = RegexValue;
                 ctrl.TextInputType = TextInputType;
                 ctrl.Min = Min;
