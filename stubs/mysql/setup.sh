@@ -1,0 +1,36 @@
+#!/bin/bash
+# Stand-in for the test server's MySQL host: starts MariaDB (Debian's mariadb-server) on
+# 127.0.0.1:3306 when it is not running, creates the database bts63, the users with the names and
+# passwords the programs hold, and loads the tables of schema.sql (dropped and made anew each run).
+# Usage: bash stubs/mysql/setup.sh
+set -e
+DIR=$(cd "$(dirname "$0")" && pwd)
+PORT=3306
+SOCK=/run/mysqld/mysqld.sock
+ping() { mariadb-admin --protocol=tcp -h127.0.0.1 -P$PORT -uping ping >/dev/null 2>&1 || mariadb-admin -S $SOCK ping >/dev/null 2>&1; }
+if ! ping; then
+  mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld 2>/dev/null || true
+  if [ ! -d /var/lib/mysql/mysql ]; then
+    mariadb-install-db --user=mysql --datadir=/var/lib/mysql >/dev/null
+  fi
+  (mariadbd --user=mysql --datadir=/var/lib/mysql --bind-address=127.0.0.1 --port=$PORT --socket=$SOCK \
+     >/tmp/mariadbd.log 2>&1 &)
+  for i in $(seq 1 60); do ping && break; sleep 0.5; done
+fi
+SQL="mariadb -S $SOCK -uroot"
+$SQL <<'SQL'
+SET GLOBAL sql_mode = 'NO_ENGINE_SUBSTITUTION';
+CREATE DATABASE IF NOT EXISTS bts63;
+CREATE OR REPLACE USER 'BtsClient'@'%' IDENTIFIED VIA
+  mysql_native_password USING PASSWORD('<db-password>') OR
+  mysql_native_password USING PASSWORD('<DB_PASSWORD>') OR
+  mysql_native_password USING PASSWORD('DB_PASSWORD_PLACEHOLDER') OR
+  mysql_native_password USING PASSWORD('YOUR_DB_PASSWORD');
+CREATE OR REPLACE USER 'BtsServer'@'%' IDENTIFIED VIA
+  mysql_native_password USING PASSWORD('<db-password>') OR
+  mysql_native_password USING PASSWORD('<DB_PASSWORD>');
+GRANT ALL PRIVILEGES ON *.* TO 'BtsClient'@'%';
+GRANT ALL PRIVILEGES ON *.* TO 'BtsServer'@'%';
+FLUSH PRIVILEGES;
+SQL
+$SQL bts63 < "$DIR/schema.sql"
