@@ -1,381 +1,623 @@
--- Stand-in schema of the test server's database bts63 (MariaDB), for ModifyDevID (009) and
--- Common.MySql / MySqlHelper (004): the tables their queries use, with the columns they use.
--- Loaded by setup.sh; each run makes the tables anew.
-
-DROP TABLE IF EXISTS `test`;
-CREATE TABLE `test` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0,
-  step_id INT NOT NULL DEFAULT 0,
-  test_name VARCHAR(256) NOT NULL DEFAULT '',
-  step_name VARCHAR(256) NOT NULL DEFAULT '',
-  creator VARCHAR(64) NOT NULL DEFAULT '',
-  batch_no VARCHAR(256) NOT NULL DEFAULT '',
-  battery_mass DOUBLE NOT NULL DEFAULT 0,
-  battery_code VARCHAR(256) NOT NULL DEFAULT '',
-  info VARCHAR(1024) NOT NULL DEFAULT '',
-  remark VARCHAR(1024) NOT NULL DEFAULT '',
-  start_time DATETIME NULL,
-  end_time DATETIME NULL,
-  rng_cur INT NOT NULL DEFAULT 0,
-  rng_cur_d INT NOT NULL DEFAULT 0,
-  rng_vol INT NOT NULL DEFAULT 0,
-  test_guid VARCHAR(64) NOT NULL DEFAULT '',
-  main_first_table VARCHAR(64) NOT NULL DEFAULT '',
-  main_second_table VARCHAR(64) NOT NULL DEFAULT '',
-  aux_first_table VARCHAR(64) NOT NULL DEFAULT '',
-  aux_second_table VARCHAR(64) NOT NULL DEFAULT '',
-  ndc_path VARCHAR(512) NOT NULL DEFAULT ''
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `h_test`;
-CREATE TABLE `h_test` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0,
-  step_id INT NOT NULL DEFAULT 0,
-  test_name VARCHAR(256) NOT NULL DEFAULT '',
-  step_name VARCHAR(256) NOT NULL DEFAULT '',
-  creator VARCHAR(64) NOT NULL DEFAULT '',
-  batch_no VARCHAR(256) NOT NULL DEFAULT '',
-  battery_mass DOUBLE NOT NULL DEFAULT 0,
-  battery_code VARCHAR(256) NOT NULL DEFAULT '',
-  info VARCHAR(1024) NOT NULL DEFAULT '',
-  remark VARCHAR(1024) NOT NULL DEFAULT '',
-  start_time DATETIME NULL,
-  end_time DATETIME NULL,
-  rng_cur INT NOT NULL DEFAULT 0,
-  rng_cur_d INT NOT NULL DEFAULT 0,
-  rng_vol INT NOT NULL DEFAULT 0,
-  test_guid VARCHAR(64) NOT NULL DEFAULT '',
-  main_first_table VARCHAR(64) NOT NULL DEFAULT '',
-  main_second_table VARCHAR(64) NOT NULL DEFAULT '',
-  aux_first_table VARCHAR(64) NOT NULL DEFAULT '',
-  aux_second_table VARCHAR(64) NOT NULL DEFAULT '',
-  ndc_path VARCHAR(512) NOT NULL DEFAULT ''
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `test_temp`;
-CREATE TABLE `test_temp` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
+-- Stand-in for the test server's database bts63 (MariaDB): the tables that the queries of
+-- 009_ModifyDevID and 004_Common use, with the columns they use. Where the code itself creates
+-- a table (002_TorteNix CopyTestDataDemo/CopyBaseInfoDemo), its columns are taken from there;
+-- test and test_temp hold both the test_temp columns and the h_test ones that inserts into test name.
+-- Loaded by setup.sh into bts63; each run makes the tables anew.
 
 DROP TABLE IF EXISTS `barcode_current`;
 CREATE TABLE `barcode_current` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `barcode_history`;
 CREATE TABLE `barcode_history` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `bts_dfdata_finish`;
-CREATE TABLE `bts_dfdata_finish` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `bts_step_modify`;
-CREATE TABLE `bts_step_modify` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `bts613_step`;
-CREATE TABLE `bts613_step` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `cap_plat`;
-CREATE TABLE `cap_plat` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `cap_step`;
-CREATE TABLE `cap_step` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `garravex`;
-CREATE TABLE `garravex` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `garravex_temp`;
-CREATE TABLE `garravex_temp` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `h_bts613_step`;
-CREATE TABLE `h_bts613_step` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `h_bts613_step_temp`;
-CREATE TABLE `h_bts613_step_temp` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `h_log_mid`;
-CREATE TABLE `h_log_mid` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `h_multichl`;
-CREATE TABLE `h_multichl` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `h_multichl_temp`;
-CREATE TABLE `h_multichl_temp` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `h_thermostat_map`;
-CREATE TABLE `h_thermostat_map` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `h_version`;
-CREATE TABLE `h_version` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `h_version_temp`;
-CREATE TABLE `h_version_temp` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `h_version_zaldemex`;
-CREATE TABLE `h_version_zaldemex` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `h_version_zaldemex_temp`;
-CREATE TABLE `h_version_zaldemex_temp` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `log_mid`;
-CREATE TABLE `log_mid` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `platvol`;
-CREATE TABLE `platvol` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `remark`;
-CREATE TABLE `remark` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `remark_temp`;
-CREATE TABLE `remark_temp` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `test_note`;
-CREATE TABLE `test_note` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `test_note_tempp`;
-CREATE TABLE `test_note_tempp` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `bts612_auxchannel`;
 CREATE TABLE `bts612_auxchannel` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `channel`;
-CREATE TABLE `channel` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `multichl`;
-CREATE TABLE `multichl` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `thermostat_map`;
-CREATE TABLE `thermostat_map` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `bts_step_move`;
-CREATE TABLE `bts_step_move` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0,
-  move_dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  move_unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  move_chl_id INT NOT NULL DEFAULT 0,
-  move_test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `h_bts_step_move`;
-CREATE TABLE `h_bts_step_move` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0,
-  move_dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  move_unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  move_chl_id INT NOT NULL DEFAULT 0,
-  move_test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `comb_garvimex_map`;
-CREATE TABLE `comb_garvimex_map` (
-  dev_type TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  dev_id_real SMALLINT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id_real TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id_real INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `h_comb_garvimex_map`;
-CREATE TABLE `h_comb_garvimex_map` (
-  dev_type TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  dev_id_real SMALLINT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id_real TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id_real INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `h_comb_garvimex_map_temp`;
-CREATE TABLE `h_comb_garvimex_map_temp` (
-  dev_type TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  dev_id_real SMALLINT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id_real TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_id_real INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `device`;
-CREATE TABLE `device` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  dev_id SMALLINT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
-
-DROP TABLE IF EXISTS `unit`;
-CREATE TABLE `unit` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `bts612_chlmap`;
 CREATE TABLE `bts612_chlmap` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_map_id INT NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_map_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `aux_chl_map_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `real_chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `chl_type` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `type_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `zaldemex_ver` varchar(60) DEFAULT NULL,
+  `guid` varchar(32) DEFAULT NULL,
+  `guid_time` varchar(20) DEFAULT NULL,
+  `sn` varchar(20) DEFAULT NULL,
+  `cnp` int(10) DEFAULT NULL,
+  `cnp_time` varchar(20) DEFAULT NULL,
+  `cur_range` varchar(100) DEFAULT NULL,
+  `rng_cur` float NOT NULL DEFAULT '0',
+  `rng_cur_d` float NOT NULL DEFAULT '0',
+  `rng_vol` int(11) NOT NULL DEFAULT '0',
+  `rng_temp` int(11) NOT NULL DEFAULT '0',
+  `rng_ri` int(11) NOT NULL DEFAULT '0',
+  PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_map_id`,`aux_chl_map_id`,`chl_type`,`type_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `bts613_step`;
+CREATE TABLE `bts613_step` (
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `step_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `dev_uid` int(11) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `step_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `step_index` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `step_datetime` datetime DEFAULT NULL,
+  `bitmap_data` blob,
+  `step_data` blob,
+  `sim_path` varchar(266) DEFAULT NULL,
+  PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`,`step_id`,`step_index`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `bts_dfdata_finish`;
+CREATE TABLE `bts_dfdata_finish` (
+  `test_id` int(11) unsigned NOT NULL DEFAULT '0',
+  `dev_uid` int(11) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `work_status` tinyint(4) NOT NULL DEFAULT '0',
+  `finish_status` tinyint(4) NOT NULL DEFAULT '0',
+  `updatedate` datetime DEFAULT NULL,
+  PRIMARY KEY (`dev_uid`,`unit_id`,`chl_id`,`test_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `bts_step_modify`;
+CREATE TABLE `bts_step_modify` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `bts_step_move`;
+CREATE TABLE `bts_step_move` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `move_dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `move_unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `move_chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `move_test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `cap_plat`;
+CREATE TABLE `cap_plat` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `cap_step`;
+CREATE TABLE `cap_step` (
+  `test_id` int(11) unsigned NOT NULL DEFAULT '0',
+  `dev_uid` int(11) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `seq_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `cycle` int(11) NOT NULL DEFAULT '0',
+  `step_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `step_type` tinyint(4) NOT NULL DEFAULT '0',
+  `work_type` tinyint(4) unsigned NOT NULL DEFAULT '0',
+  `test_time` int(11) NOT NULL DEFAULT '0',
+  `test_vol` int(11) NOT NULL DEFAULT '0',
+  `test_cur` int(11) NOT NULL DEFAULT '0',
+  `test_ir` int(11) NOT NULL DEFAULT '0',
+  `test_tmp` int(11) NOT NULL DEFAULT '0',
+  `test_capchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_engchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_capdchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_engdchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `cur_step_range` float DEFAULT '0',
+  `test_atime` datetime DEFAULT NULL,
+  PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`,`seq_id`,`step_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `channel`;
+CREATE TABLE `channel` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `last_df_time` datetime DEFAULT NULL,
+  `last_df_rec_time` datetime DEFAULT NULL,
+  `max_test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `max_seq_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `rng_cur` float NOT NULL DEFAULT '0',
+  `rng_cur_d` float NOT NULL DEFAULT '0',
+  `rng_vol` int(11) NOT NULL DEFAULT '0',
+  PRIMARY KEY (`dev_uid`,`unit_id`,`chl_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `comb_garvimex_map`;
+CREATE TABLE `comb_garvimex_map` (
+  `dev_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `dev_id_real` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `unit_id_real` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id_real` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `device`;
+CREATE TABLE `device` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `dev_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  PRIMARY KEY (`dev_uid`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `garravex`;
+CREATE TABLE `garravex` (
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `garravex_data` mediumblob,
+  `modify_index` int(10) unsigned NOT NULL DEFAULT '0',
+  PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`,`modify_index`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `garravex_temp`;
+CREATE TABLE `garravex_temp` (
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `garravex_data` mediumblob,
+  `modify_index` int(10) unsigned NOT NULL DEFAULT '0',
+  PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`,`modify_index`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `h_bts612_chlmap`;
 CREATE TABLE `h_bts612_chlmap` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_map_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_map_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `aux_chl_map_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `real_chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `chl_type` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `type_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `zaldemex_ver` varchar(60) DEFAULT NULL,
+  `guid` varchar(32) DEFAULT NULL,
+  `guid_time` varchar(20) DEFAULT NULL,
+  `sn` varchar(20) DEFAULT NULL,
+  `cnp` int(10) DEFAULT NULL,
+  `cnp_time` varchar(20) DEFAULT NULL,
+  `cur_range` varchar(100) DEFAULT NULL,
+  `rng_cur` float NOT NULL DEFAULT '0',
+  `rng_cur_d` float NOT NULL DEFAULT '0',
+  `rng_vol` int(11) NOT NULL DEFAULT '0',
+  `rng_temp` int(11) NOT NULL DEFAULT '0',
+  `rng_ri` int(11) NOT NULL DEFAULT '0',
+  PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_map_id`,`aux_chl_map_id`,`chl_type`,`type_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `h_bts612_chlmap_temp`;
 CREATE TABLE `h_bts612_chlmap_temp` (
-  dev_uid INT UNSIGNED NOT NULL DEFAULT 0,
-  unit_id TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  chl_map_id INT NOT NULL DEFAULT 0,
-  test_id INT UNSIGNED NOT NULL DEFAULT 0
-) DEFAULT CHARSET=latin1;
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_map_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `aux_chl_map_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `real_chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `chl_type` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `type_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `zaldemex_ver` varchar(60) DEFAULT NULL,
+  `guid` varchar(32) DEFAULT NULL,
+  `guid_time` varchar(20) DEFAULT NULL,
+  `sn` varchar(20) DEFAULT NULL,
+  `cnp` int(10) DEFAULT NULL,
+  `cnp_time` varchar(20) DEFAULT NULL,
+  `cur_range` varchar(100) DEFAULT NULL,
+  `rng_cur` float NOT NULL DEFAULT '0',
+  `rng_cur_d` float NOT NULL DEFAULT '0',
+  `rng_vol` int(11) NOT NULL DEFAULT '0',
+  `rng_temp` int(11) NOT NULL DEFAULT '0',
+  `rng_ri` int(11) NOT NULL DEFAULT '0',
+  PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_map_id`,`aux_chl_map_id`,`chl_type`,`type_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_bts613_step`;
+CREATE TABLE `h_bts613_step` (
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `step_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `dev_uid` int(11) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `step_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `step_index` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `step_datetime` datetime DEFAULT NULL,
+  `bitmap_data` blob,
+  `step_data` blob,
+  `sim_path` varchar(266) DEFAULT NULL,
+  PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`,`step_id`,`step_index`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_bts613_step_temp`;
+CREATE TABLE `h_bts613_step_temp` (
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `step_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `dev_uid` int(11) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `step_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `step_index` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `step_datetime` datetime DEFAULT NULL,
+  `bitmap_data` blob,
+  `step_data` blob,
+  `sim_path` varchar(266) DEFAULT NULL,
+  PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`,`step_id`,`step_index`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_bts_step_move`;
+CREATE TABLE `h_bts_step_move` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `move_dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `move_unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `move_chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `move_test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_comb_garvimex_map`;
+CREATE TABLE `h_comb_garvimex_map` (
+  `dev_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `dev_id_real` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `unit_id_real` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id_real` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_comb_garvimex_map_temp`;
+CREATE TABLE `h_comb_garvimex_map_temp` (
+  `dev_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `dev_id_real` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `unit_id_real` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id_real` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_log_mid`;
+CREATE TABLE `h_log_mid` (
+  `dev_uid` int(10) unsigned DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `seq_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `cycle` int(10) unsigned NOT NULL DEFAULT '0',
+  `step_id` smallint(5) unsigned DEFAULT '0',
+  `step_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `work_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `test_time` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_vol` int(11) NOT NULL DEFAULT '0',
+  `test_cur` int(11) NOT NULL DEFAULT '0',
+  `test_ir` int(11) NOT NULL DEFAULT '0',
+  `test_tmp` int(11) NOT NULL DEFAULT '0',
+  `test_capchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_engchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_capdchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_engdchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_atime` datetime DEFAULT NULL,
+  `dataupdate` datetime DEFAULT NULL,
+  KEY `dev_uid` (`dev_uid`,`unit_id`,`chl_id`,`test_id`,`seq_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_multichl`;
+CREATE TABLE `h_multichl` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_multichl_temp`;
+CREATE TABLE `h_multichl_temp` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_test`;
+CREATE TABLE `h_test` (
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `step_id` int(11) unsigned DEFAULT '1',
+  `export_count` int(11) unsigned DEFAULT '0',
+  `export_seq` int(11) unsigned DEFAULT '0',
+  `rec_num` int(10) unsigned DEFAULT '0',
+  `start_time` datetime DEFAULT NULL,
+  `end_time` datetime DEFAULT NULL,
+  `main_first_table` char(50) DEFAULT NULL,
+  `main_second_table` char(50) DEFAULT NULL,
+  `aux_first_table` char(50) DEFAULT NULL,
+  `aux_second_table` char(50) DEFAULT NULL,
+  `rng_cur` float DEFAULT '0',
+  `rng_cur_d` float DEFAULT '0',
+  `ndc_path` varchar(512) DEFAULT NULL,
+  `remark` blob,
+  `battery_code` varchar(300) DEFAULT '',
+  `svr_ver` varchar(60) DEFAULT NULL,
+  `garvimex_ver` varchar(60) DEFAULT NULL,
+  `garvimex_sn` varchar(60) DEFAULT NULL,
+  `zaldemex_ver` varchar(60) DEFAULT NULL,
+  `guid` varchar(32) DEFAULT NULL,
+  `guid_time` varchar(20) DEFAULT NULL,
+  `product_sn` varchar(60) DEFAULT NULL,
+  `product_sn_time` varchar(20) DEFAULT NULL,
+  `cnp` int(10) NOT NULL DEFAULT '0',
+  `cnp_time` varchar(20) DEFAULT NULL,
+  `cnp_language` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `compatibility` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `batch_no` varchar(100) DEFAULT NULL,
+  `test_name` varchar(100) DEFAULT NULL,
+  `step_name` varchar(100) DEFAULT NULL,
+  `testBatch_no` char(100) DEFAULT NULL,
+  `creator` char(100) DEFAULT NULL,
+  `info` char(100) DEFAULT NULL,
+  `battery_mass` float DEFAULT '0',
+  `update_time` datetime DEFAULT NULL,
+  `step_guid` varchar(32) DEFAULT NULL,
+  `test_guid` varchar(32) DEFAULT NULL,
+  `table_name` varchar(10) DEFAULT NULL,
+  PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_thermostat_map`;
+CREATE TABLE `h_thermostat_map` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_version`;
+CREATE TABLE `h_version` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_version_temp`;
+CREATE TABLE `h_version_temp` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_version_zaldemex`;
+CREATE TABLE `h_version_zaldemex` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_version_zaldemex_temp`;
+CREATE TABLE `h_version_zaldemex_temp` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `log_mid`;
+CREATE TABLE `log_mid` (
+  `dev_uid` int(10) unsigned DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `seq_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `cycle` int(10) unsigned NOT NULL DEFAULT '0',
+  `step_id` smallint(5) unsigned DEFAULT '0',
+  `step_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `work_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `test_time` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_vol` int(11) NOT NULL DEFAULT '0',
+  `test_cur` int(11) NOT NULL DEFAULT '0',
+  `test_ir` int(11) NOT NULL DEFAULT '0',
+  `test_tmp` int(11) NOT NULL DEFAULT '0',
+  `test_capchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_engchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_capdchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_engdchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_atime` datetime DEFAULT NULL,
+  `dataupdate` datetime DEFAULT NULL,
+  KEY `dev_uid` (`dev_uid`,`unit_id`,`chl_id`,`test_id`,`seq_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `multichl`;
+CREATE TABLE `multichl` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `platvol`;
+CREATE TABLE `platvol` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `remark`;
+CREATE TABLE `remark` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `remark_temp`;
+CREATE TABLE `remark_temp` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `test`;
+CREATE TABLE `test` (
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `start_id` int(11) unsigned DEFAULT '0',
+  `step_id` smallint(5) unsigned DEFAULT '1',
+  `polarity` tinyint(3) unsigned DEFAULT '0',
+  `export_count` int(11) unsigned DEFAULT '0',
+  `export_seq` int(11) unsigned DEFAULT '0',
+  `tran_status` int(11) unsigned DEFAULT '0',
+  `seq_id` int(11) unsigned DEFAULT '0',
+  `pair_id` int(11) unsigned DEFAULT '0',
+  `work_status` tinyint(3) unsigned DEFAULT '0',
+  `tran_count` int(11) unsigned DEFAULT '0',
+  `rec_num` int(10) unsigned DEFAULT '0',
+  `start_time` datetime DEFAULT NULL,
+  `end_time` datetime DEFAULT NULL,
+  `main_first_table` char(50) DEFAULT NULL,
+  `main_second_table` char(50) DEFAULT NULL,
+  `aux_first_table` char(50) DEFAULT NULL,
+  `aux_second_table` char(50) DEFAULT NULL,
+  `rng_cur` float DEFAULT '0',
+  `rng_cur_d` float DEFAULT '0',
+  `ndc_path` varchar(266) DEFAULT NULL,
+  `aux_ndc_path` varchar(266) DEFAULT NULL,
+  `remark` blob,
+  `battery_code` varchar(300) DEFAULT '',
+  `svr_ver` varchar(60) DEFAULT NULL,
+  `garvimex_ver` varchar(60) DEFAULT NULL,
+  `garvimex_sn` varchar(60) DEFAULT NULL,
+  `zaldemex_ver` varchar(60) DEFAULT NULL,
+  `guid` varchar(32) DEFAULT NULL,
+  `guid_time` varchar(20) DEFAULT NULL,
+  `product_sn` varchar(60) DEFAULT NULL,
+  `product_sn_time` varchar(20) DEFAULT NULL,
+  `cnp` int(10) NOT NULL DEFAULT '0',
+  `cnp_time` varchar(20) DEFAULT NULL,
+  `cnp_language` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `compatibility` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `batch_no` varchar(100) DEFAULT NULL,
+  `test_name` varchar(100) DEFAULT NULL,
+  `step_name` varchar(100) DEFAULT NULL,
+  `testBatch_no` char(100) DEFAULT NULL,
+  `creator` char(100) DEFAULT NULL,
+  `info` char(100) DEFAULT NULL,
+  `battery_mass` float DEFAULT '0',
+  `update_time` datetime DEFAULT NULL,
+  `step_guid` varchar(32) DEFAULT NULL,
+  `test_guid` varchar(32) DEFAULT NULL,
+  `table_name` varchar(10) DEFAULT NULL,
+  PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `test_note`;
+CREATE TABLE `test_note` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `test_note_tempp`;
+CREATE TABLE `test_note_tempp` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `test_temp`;
+CREATE TABLE `test_temp` (
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `start_id` int(11) unsigned DEFAULT '0',
+  `step_id` smallint(5) unsigned DEFAULT '1',
+  `polarity` tinyint(3) unsigned DEFAULT '0',
+  `export_count` int(11) unsigned DEFAULT '0',
+  `export_seq` int(11) unsigned DEFAULT '0',
+  `tran_status` int(11) unsigned DEFAULT '0',
+  `seq_id` int(11) unsigned DEFAULT '0',
+  `pair_id` int(11) unsigned DEFAULT '0',
+  `work_status` tinyint(3) unsigned DEFAULT '0',
+  `tran_count` int(11) unsigned DEFAULT '0',
+  `rec_num` int(10) unsigned DEFAULT '0',
+  `start_time` datetime DEFAULT NULL,
+  `end_time` datetime DEFAULT NULL,
+  `main_first_table` char(50) DEFAULT NULL,
+  `main_second_table` char(50) DEFAULT NULL,
+  `aux_first_table` char(50) DEFAULT NULL,
+  `aux_second_table` char(50) DEFAULT NULL,
+  `rng_cur` float DEFAULT '0',
+  `rng_cur_d` float DEFAULT '0',
+  `ndc_path` varchar(266) DEFAULT NULL,
+  `aux_ndc_path` varchar(266) DEFAULT NULL,
+  `remark` blob,
+  `battery_code` varchar(300) DEFAULT '',
+  `svr_ver` varchar(60) DEFAULT NULL,
+  `garvimex_ver` varchar(60) DEFAULT NULL,
+  `garvimex_sn` varchar(60) DEFAULT NULL,
+  `zaldemex_ver` varchar(60) DEFAULT NULL,
+  `guid` varchar(32) DEFAULT NULL,
+  `guid_time` varchar(20) DEFAULT NULL,
+  `product_sn` varchar(60) DEFAULT NULL,
+  `product_sn_time` varchar(20) DEFAULT NULL,
+  `cnp` int(10) NOT NULL DEFAULT '0',
+  `cnp_time` varchar(20) DEFAULT NULL,
+  `cnp_language` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `compatibility` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `batch_no` varchar(100) DEFAULT NULL,
+  `test_name` varchar(100) DEFAULT NULL,
+  `step_name` varchar(100) DEFAULT NULL,
+  `testBatch_no` char(100) DEFAULT NULL,
+  `creator` char(100) DEFAULT NULL,
+  `info` char(100) DEFAULT NULL,
+  `battery_mass` float DEFAULT '0',
+  `update_time` datetime DEFAULT NULL,
+  `step_guid` varchar(32) DEFAULT NULL,
+  `test_guid` varchar(32) DEFAULT NULL,
+  `table_name` varchar(10) DEFAULT NULL,
+  PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `thermostat_map`;
+CREATE TABLE `thermostat_map` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `unit`;
+CREATE TABLE `unit` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  PRIMARY KEY (`dev_uid`,`unit_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
