@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Common;
 using Xunit;
 
@@ -15,5 +16,25 @@ public class SharedClassesTests
         {
             Assert.Contains(">>>Error>>>" + strMsg, reader.ReadToEnd());
         }
+    }
+
+    [Fact]
+    public void IniFile_WrittenValueReadsBack()
+    {
+        string strFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ini");
+        Assert.True(IniFile.Write(strFile, "BTS", "UserName", "操作员 1"));
+        IniFile.Write(strFile, "Other", "Key", "2");
+        Assert.Equal("操作员 1", IniFile.Read(strFile, "BTS", "UserName", "none"));
+        Assert.Equal(2, IniFile.ReadInt(strFile, "other", "KEY", "0"));
+        Assert.Equal("none", IniFile.Read(strFile, "BTS", "Missing", "none"));
+        Assert.Equal(new[] { "BTS", "Other" }, IniFile.GetAllSectionNames(strFile));
+        Assert.Equal(new[] { "UserName" }, IniFile.ReadAllKeys(strFile, "BTS"));
+        // ComSaveIni rewrites the file in UTF-16, which IniFile reads and writes as it is
+        ComSaveIni.WriteIniToDic(strFile, "BTS", "pwd", "x");
+        ComSaveIni.SaveIni(strFile);
+        Assert.True(IniFile.Write(strFile, "BTS", "pwd", "y"));
+        Assert.Equal("操作员 1", IniFile.Read(strFile, "BTS", "UserName", "none"));
+        Assert.Equal(new byte[] { 0xFF, 0xFE }, File.ReadAllBytes(strFile).Take(2));
+        Assert.Contains("pwd=y", File.ReadAllText(strFile));
     }
 }

@@ -55,7 +55,7 @@ namespace Common
             // 不限机种 (查找全部设备)
             unknown = -1, Null = unknown, NULL = unknown, None = unknown, company = unknown, unknown_2 = -2,
             PC = BTS_CLIENT, VirGARVIMEX = BTS9Vir, UPGRADE_GARVIMEX = 205, LBT_21020 = 29,
-            BATT_GH = BTS80, BTS5V10 = BATT_GH,
+            BATT_GH = BTS80, BTS5V10 = BATT_GH, Battery_FCT_500A_ADCsg_V2_1 = TALVABEX,
         }
 
         /// <summary>

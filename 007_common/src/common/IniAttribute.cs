@@ -5,8 +5,6 @@ using System.Text;
 using System.Reflection;
 using System.Linq.Expressions;
 using Common.Resource;
-using Common.Util.IO;
-using Common.SysSet;
 using System.Windows.Forms;
 using System.Drawing;
 using Newtonsoft.Json;

@@ -1,8 +1,7 @@
-using SetSys;
 using System;
 using System.Reflection;
 using Common.Resource;
-using Common.Weltaren.Curve;
+using static Common.Weltaren.Curve;
 
 namespace Common
 {

@@ -138,7 +138,9 @@ namespace Common
             mAhcm3 = 0xfffb,
             mWhcm = 0xfffc,
             mWhcm2 = 0xfffd,
-            mWhcm3 = 0xfffe
+            mWhcm3 = 0xfffe,
+            Humiditypercent = humidity, FlowLMin = Flow, VOCPPB = ppm, Newton = N, Square = cm2, Cube = cm3, Customize = Rate,
+            lg_m = mAhcm, lg_m2 = mAhcm2, lg_m3 = mAhcm3, Whkg_m = mWhcm, Whkg_m2 = mWhcm2, Whkg_m3 = mWhcm3,
         }
 
         public static type GetUnitType(UnitIndex u)
