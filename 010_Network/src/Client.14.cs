@@ -7,6 +7,7 @@ using BTSCS;
 
 namespace Network
 {
+    using GARRAVEX = Common.GARRAVEX;
     public partial class Client : OnLineEx, IClient
     {
         private void OnRespRtData82(List<byte> data)

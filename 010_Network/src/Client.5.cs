@@ -10,6 +10,7 @@ using System.Text;
 
 namespace Network
 {
+    using GARRAVEX = Common.GARRAVEX;
     public partial class Client : OnLineEx, IClient
     {
         #region tftp

@@ -6,6 +6,7 @@ using Google.ProtocolBuffers;
 
 namespace Network
 {
+    using GARRAVEX = Common.GARRAVEX;
     public partial class Client
     {
         //开始工步，自动生成GUID
