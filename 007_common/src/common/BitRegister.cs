@@ -304,6 +304,27 @@ namespace Common
             /// values stay contiguous from 0.
             /// </summary>
             Type_Count,
+
+            //字符串数据的格式
+            UnicodeSeparateByte,
+            LittleEndianUnicode,
+            ASCII,
+            HexSeparateByte16,
+            HEXSeparateByte16,
+            HexLittleEndianInt,
+            HexSeparateLongInt,
+            HexLittleEndianFloat,
+            DecimalLittleEndianLongInt,
+            DecimalLittleEndianByte,
+        }
+
+        /// <summary>
+        /// 位序 0:Motorola 1:Intel
+        /// </summary>
+        public enum OrderType
+        {
+            Motorola = 0,
+            Intel = 1,
         }
 
         /// <summary>

@@ -1,4 +1,4 @@
-using static BitRegister;
+using static Common.BitRegister;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,7 +15,8 @@ namespace Common
             Control,
             Multiplexed,
             Array,
-            Count
+            Count,
+            CommonSignal = General,
         }
 
         /// <summary>
@@ -184,7 +185,10 @@ namespace Common
             Hex = 0,
             ASCII,
             ASCIIToHex,
-            Count
+            Count,
+            HexDecimal = Hex,
+            String = ASCII,
+            Character = ASCIIToHex,
         }
 
         static BmsEnum.DataTypes[] _defaultDataTypes = new BmsEnum.DataTypes[]

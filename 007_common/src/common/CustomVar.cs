@@ -521,7 +521,7 @@ namespace Common
                 byte[] bTmp;
                 // The result is stored as 32 raw bits at DataPos and read back as an IEEE single,
                 // not converted as an integer.
-                uint uData = BmsEnum.GetValueFromAuxData(listData, (int)this._dataPos, 32);
+                uint uData = (uint)BmsEnum.GetValueFromAuxData(listData, (int)this._dataPos, 32);
                 bTmp = BitConverter.GetBytes(uData);
                 return BitConverter.ToSingle(bTmp, 0);
             }

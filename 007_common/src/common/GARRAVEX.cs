@@ -159,6 +159,15 @@ namespace Common
         }
 
         /// <summary>
+        /// 字符数据格式
+        /// </summary>
+        public enum CharFormatType : byte
+        {
+            ByteHex = 0,
+            ByteDec = 1,
+        }
+
+        /// <summary>
         /// 信号定义文件类型
         /// </summary>
         public enum FileTypes
@@ -657,9 +666,25 @@ namespace Common
         }
 
         #region 静态方法
+        /// <summary>
+        /// 转义字符的输入文字
+        /// </summary>
         public static string EscapeCharStr(EscapeCharType t)
         {
-            return AdapterEnum.Text((AdapterEnum.EscapeCharTypes)t);
+            switch (t)
+            {
+                case EscapeCharType.NUL: return "\\0";
+                case EscapeCharType.BEL: return "\\a";
+                case EscapeCharType.BS: return "\\b";
+                case EscapeCharType.HT: return "\\t";
+                case EscapeCharType.LF: return "\\n";
+                case EscapeCharType.VT: return "\\v";
+                case EscapeCharType.FF: return "\\f";
+                case EscapeCharType.CR: return "\\r";
+                case EscapeCharType.Space: return "\\s";
+                case EscapeCharType.Backslash: return "\\\\";
+                default: return string.Empty;
+            }
         }
 
         public static string SignalDataTypeStr(SignalDataType t)

@@ -25,6 +25,14 @@ namespace Common
         /// </summary>
         public List<DataAdd> ListDataAdd;
 
+        /// <summary>
+        /// 数据格式(同BitRegister.FormatType)
+        /// </summary>
+        public enum VAL_FORMAT
+        {
+            SmbusStr = BitRegister.FormatType.Type_string,
+        }
+
         private BmsEnum.TxRxModes _sendReceiveMode = BmsEnum.TxRxModes.TxRx;
 
         public GARRAVEXMessage()

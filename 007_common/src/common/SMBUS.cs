@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml.Linq;
 using System.IO;
 using MySql.Data.MySqlClient;
-using System.Data.SQLite;
 using Newtonsoft.Json;
 using System.Collections.Concurrent;
 using Newtonsoft.Json.Linq;
