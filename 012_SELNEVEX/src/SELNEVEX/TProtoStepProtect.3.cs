@@ -145,251 +145,249 @@ namespace SELNEVEX
       if (hasAuxTempLower) {
         output.WriteMessage(42, field_names[13], AuxTempLower);
       }
-      // Field numbers jump from 42 to 44 here and from 50 to 53, 66 to 68 and 84 to 86 below;
-      // those numbers are not written by this method.
       if (hasAuxVolUpper) {
-        output.WriteMessage(44, field_names[17], AuxVolUpper);
+        output.WriteMessage(43, field_names[17], AuxVolUpper);
       }
       if (hasAuxVolLower) {
-        output.WriteMessage(45, field_names[16], AuxVolLower);
+        output.WriteMessage(44, field_names[16], AuxVolLower);
       }
       if (hasAuxPressUpper) {
-        output.WriteMessage(46, field_names[8], AuxPressUpper);
+        output.WriteMessage(45, field_names[8], AuxPressUpper);
       }
       if (hasAuxPressLower) {
-        output.WriteMessage(47, field_names[7], AuxPressLower);
+        output.WriteMessage(46, field_names[7], AuxPressLower);
       }
       if (hasAuxMaxMinVol) {
-        output.WriteMessage(48, field_names[6], AuxMaxMinVol);
+        output.WriteMessage(47, field_names[6], AuxMaxMinVol);
       }
       if (hasMainAuxDelayTime) {
-        output.WriteMessage(49, field_names[69], MainAuxDelayTime);
+        output.WriteMessage(48, field_names[69], MainAuxDelayTime);
       }
       if (hasAuxTempRiseSud) {
-        output.WriteMessage(50, field_names[14], AuxTempRiseSud);
+        output.WriteMessage(49, field_names[14], AuxTempRiseSud);
       }
       if (hasVacuumLeakRate) {
-        output.WriteMessage(53, field_names[105], VacuumLeakRate);
+        output.WriteMessage(50, field_names[105], VacuumLeakRate);
       }
       if (hasVacuumLeakRateTime) {
-        output.WriteMessage(54, field_names[106], VacuumLeakRateTime);
+        output.WriteMessage(51, field_names[106], VacuumLeakRateTime);
       }
       if (hasVacuumValue) {
-        output.WriteMessage(55, field_names[107], VacuumValue);
+        output.WriteMessage(52, field_names[107], VacuumValue);
       }
       if (hasVacuumTime) {
-        output.WriteMessage(56, field_names[103], VacuumTime);
+        output.WriteMessage(53, field_names[103], VacuumTime);
       }
       if (hasReleaseValue) {
-        output.WriteMessage(57, field_names[79], ReleaseValue);
+        output.WriteMessage(54, field_names[79], ReleaseValue);
       }
       if (hasReleaseTime) {
-        output.WriteMessage(58, field_names[78], ReleaseTime);
+        output.WriteMessage(55, field_names[78], ReleaseTime);
       }
       if (hasHoldAirDelayTime) {
         // Uses name index 60, the same index used for HasVolChangeOpen under field 37.
-        output.WriteMessage(59, field_names[60], HoldAirDelayTime);
+        output.WriteMessage(56, field_names[60], HoldAirDelayTime);
       }
       if (hasSteadyPressTime) {
-        output.WriteMessage(60, field_names[90], SteadyPressTime);
+        output.WriteMessage(57, field_names[90], SteadyPressTime);
       }
       if (leadTempUpper_.Count > 0) {
         // The lead temperature limits are plain float lists, so each element is written as a fixed
         // four-byte value rather than as a nested message.
-        output.WriteFloatArray(61, field_names[66], leadTempUpper_);
+        output.WriteFloatArray(58, field_names[66], leadTempUpper_);
       }
       if (leadTempLower_.Count > 0) {
-        output.WriteFloatArray(62, field_names[65], leadTempLower_);
+        output.WriteFloatArray(59, field_names[65], leadTempLower_);
       }
       if (hasAirPressDelayTime) {
-        output.WriteMessage(63, field_names[1], AirPressDelayTime);
+        output.WriteMessage(61, field_names[1], AirPressDelayTime);
       }
       if (hasAirPressHoldTime) {
-        output.WriteMessage(64, field_names[2], AirPressHoldTime);
+        output.WriteMessage(62, field_names[2], AirPressHoldTime);
       }
       if (hasHasVolUpperBefStart) {
-        output.WriteMessage(65, field_names[62], HasVolUpperBefStart);
+        output.WriteMessage(63, field_names[62], HasVolUpperBefStart);
       }
       if (hasHasVolLowerBefStart) {
-        output.WriteMessage(66, field_names[61], HasVolLowerBefStart);
+        output.WriteMessage(64, field_names[61], HasVolLowerBefStart);
       }
       if (hasSecondVoltUpper) {
-        output.WriteMessage(68, field_names[89], SecondVoltUpper);
+        output.WriteMessage(65, field_names[89], SecondVoltUpper);
       }
       if (hasSecondVoltLower) {
-        output.WriteMessage(69, field_names[88], SecondVoltLower);
+        output.WriteMessage(66, field_names[88], SecondVoltLower);
       }
       if (hasAuxSecondVoltUpper) {
-        output.WriteMessage(70, field_names[12], AuxSecondVoltUpper);
+        output.WriteMessage(67, field_names[12], AuxSecondVoltUpper);
       }
       if (hasAuxSecondVoltLower) {
-        output.WriteMessage(71, field_names[11], AuxSecondVoltLower);
+        output.WriteMessage(68, field_names[11], AuxSecondVoltLower);
       }
       if (hasAuxSecondTempUpper) {
-        output.WriteMessage(72, field_names[10], AuxSecondTempUpper);
+        output.WriteMessage(69, field_names[10], AuxSecondTempUpper);
       }
       if (hasAuxSecondTempLower) {
-        output.WriteMessage(73, field_names[9], AuxSecondTempLower);
+        output.WriteMessage(70, field_names[9], AuxSecondTempLower);
       }
       if (hasSecTempUnion) {
-        output.WriteMessage(74, field_names[87], SecTempUnion);
+        output.WriteMessage(71, field_names[87], SecTempUnion);
       }
       if (hasIdleVolRiseSud) {
-        output.WriteMessage(75, field_names[64], IdleVolRiseSud);
+        output.WriteMessage(72, field_names[64], IdleVolRiseSud);
       }
       if (hasIdleVolDesendSud) {
-        output.WriteMessage(76, field_names[63], IdleVolDesendSud);
+        output.WriteMessage(73, field_names[63], IdleVolDesendSud);
       }
       if (hasRestVolRiseSud) {
-        output.WriteMessage(77, field_names[82], RestVolRiseSud);
+        output.WriteMessage(74, field_names[82], RestVolRiseSud);
       }
       if (hasRestVolDesendSud) {
-        output.WriteMessage(78, field_names[81], RestVolDesendSud);
+        output.WriteMessage(75, field_names[81], RestVolDesendSud);
       }
       if (hasRestVolSudTime) {
-        output.WriteMessage(79, field_names[83], RestVolSudTime);
+        output.WriteMessage(76, field_names[83], RestVolSudTime);
       }
       if (hasAuxIdleTempRiseSud) {
-        output.WriteMessage(80, field_names[5], AuxIdleTempRiseSud);
+        output.WriteMessage(77, field_names[5], AuxIdleTempRiseSud);
       }
       if (hasAuxIdleTempDesendSud) {
-        output.WriteMessage(81, field_names[4], AuxIdleTempDesendSud);
+        output.WriteMessage(78, field_names[4], AuxIdleTempDesendSud);
       }
       if (hasEndCapLower) {
-        output.WriteMessage(82, field_names[59], EndCapLower);
+        output.WriteMessage(79, field_names[59], EndCapLower);
       }
       if (hasThridPartyVolUpper) {
-        output.WriteMessage(83, field_names[101], ThridPartyVolUpper);
+        output.WriteMessage(80, field_names[101], ThridPartyVolUpper);
       }
       if (hasThridPartyVolLower) {
-        output.WriteMessage(84, field_names[100], ThridPartyVolLower);
+        output.WriteMessage(81, field_names[100], ThridPartyVolLower);
       }
       if (secParaType_.Count > 0) {
-        output.WriteMessageArray(86, field_names[86], secParaType_);
+        output.WriteMessageArray(82, field_names[86], secParaType_);
       }
       if (hasLoopResi) {
-        output.WriteMessage(87, field_names[68], LoopResi);
+        output.WriteMessage(83, field_names[68], LoopResi);
       }
       if (hasN2User) {
-        output.WriteMessage(88, field_names[71], N2User);
+        output.WriteMessage(84, field_names[71], N2User);
       }
       if (hasTResumAuto) {
-        output.WriteMessage(89, field_names[98], TResumAuto);
+        output.WriteMessage(85, field_names[98], TResumAuto);
       }
       if (hasPPMUser) {
-        output.WriteMessage(90, field_names[72], PPMUser);
+        output.WriteMessage(86, field_names[72], PPMUser);
       }
       if (hasDtdt) {
-        output.WriteMessage(91, field_names[58], Dtdt);
+        output.WriteMessage(87, field_names[58], Dtdt);
       }
       if (hasUseBedTempRange) {
-        output.WriteMessage(92, field_names[102], UseBedTempRange);
+        output.WriteMessage(88, field_names[102], UseBedTempRange);
       }
       if (hasVLowerResumeDelayTime) {
-        output.WriteMessage(93, field_names[104], VLowerResumeDelayTime);
+        output.WriteMessage(89, field_names[104], VLowerResumeDelayTime);
       }
       if (hasVBBT) {
-        // Uses name index 103, the same index used for VacuumTime under field 56.
-        output.WriteMessage(94, field_names[103], VBBT);
+        // Uses name index 103, the same index used for VacuumTime under field 53.
+        output.WriteMessage(90, field_names[103], VBBT);
       }
       if (hasDeltaVUp) {
-        output.WriteMessage(95, field_names[55], DeltaVUp);
+        output.WriteMessage(91, field_names[55], DeltaVUp);
       }
       if (hasDeltaVDown) {
-        output.WriteMessage(96, field_names[54], DeltaVDown);
+        output.WriteMessage(92, field_names[54], DeltaVDown);
       }
       if (hasDeltaIUp) {
-        output.WriteMessage(97, field_names[53], DeltaIUp);
+        output.WriteMessage(93, field_names[53], DeltaIUp);
       }
       if (hasDeltaIDown) {
-        output.WriteMessage(98, field_names[50], DeltaIDown);
+        output.WriteMessage(94, field_names[50], DeltaIDown);
       }
       if (hasDeltaIDelayTime) {
-        output.WriteMessage(99, field_names[49], DeltaIDelayTime);
+        output.WriteMessage(95, field_names[49], DeltaIDelayTime);
       }
       if (hasVolInspectCond) {
-        output.WriteMessage(100, field_names[113], VolInspectCond);
+        output.WriteMessage(96, field_names[113], VolInspectCond);
       }
       if (hasTP1Up) {
-        output.WriteMessage(101, field_names[95], TP1Up);
+        output.WriteMessage(97, field_names[95], TP1Up);
       }
       if (hasTP1Down) {
-        output.WriteMessage(102, field_names[94], TP1Down);
+        output.WriteMessage(98, field_names[94], TP1Down);
       }
       if (hasTP2Up) {
-        output.WriteMessage(103, field_names[97], TP2Up);
+        output.WriteMessage(99, field_names[97], TP2Up);
       }
       if (hasTP2Down) {
-        output.WriteMessage(104, field_names[96], TP2Down);
+        output.WriteMessage(100, field_names[96], TP2Down);
       }
       if (cVCurRiseRate_.Count > 0) {
-        output.WriteMessageArray(105, field_names[23], cVCurRiseRate_);
+        output.WriteMessageArray(101, field_names[23], cVCurRiseRate_);
       }
       if (hasCurAbnormalProtect) {
-        output.WriteMessage(106, field_names[31], CurAbnormalProtect);
+        output.WriteMessage(102, field_names[31], CurAbnormalProtect);
       }
       if (volDescendAbnormal_.Count > 0) {
-        output.WriteUInt32Array(107, field_names[110], volDescendAbnormal_);
+        output.WriteUInt32Array(104, field_names[110], volDescendAbnormal_);
       }
       if (volRiseAbnormal_.Count > 0) {
-        output.WriteUInt32Array(108, field_names[117], volRiseAbnormal_);
+        output.WriteUInt32Array(105, field_names[117], volRiseAbnormal_);
       }
       if (curRiseAbnormal_.Count > 0) {
-        output.WriteUInt32Array(109, field_names[36], curRiseAbnormal_);
+        output.WriteUInt32Array(106, field_names[36], curRiseAbnormal_);
       }
       if (hasPrtVoltDrop) {
-        output.WriteMessage(110, field_names[77], PrtVoltDrop);
+        output.WriteMessage(107, field_names[77], PrtVoltDrop);
       }
       if (hasVoltIntervalDeviation) {
-        output.WriteMessage(111, field_names[122], VoltIntervalDeviation);
+        output.WriteMessage(108, field_names[122], VoltIntervalDeviation);
       }
       if (hasStepStartVoltDelay) {
-        output.WriteMessage(112, field_names[93], StepStartVoltDelay);
+        output.WriteMessage(109, field_names[93], StepStartVoltDelay);
       }
       if (hasStepStartCurrDelay) {
-        output.WriteMessage(113, field_names[92], StepStartCurrDelay);
+        output.WriteMessage(110, field_names[92], StepStartCurrDelay);
       }
       if (hasChgDchgTimePrt) {
-        output.WriteMessage(114, field_names[30], ChgDchgTimePrt);
+        output.WriteMessage(111, field_names[30], ChgDchgTimePrt);
       }
       if (hasChgDchgStartVoltRate) {
-        output.WriteMessage(115, field_names[29], ChgDchgStartVoltRate);
+        output.WriteMessage(112, field_names[29], ChgDchgStartVoltRate);
       }
       if (hasCycleCCapChange) {
-        output.WriteMessage(116, field_names[42], CycleCCapChange);
+        output.WriteMessage(113, field_names[42], CycleCCapChange);
       }
       if (hasCycleDCapChange) {
-        output.WriteMessage(117, field_names[45], CycleDCapChange);
+        output.WriteMessage(114, field_names[45], CycleDCapChange);
       }
       if (hasCycleEndCCap) {
-        output.WriteMessage(118, field_names[46], CycleEndCCap);
+        output.WriteMessage(115, field_names[46], CycleEndCCap);
       }
       if (hasCycleCapStatisticsEnable) {
-        output.WriteMessage(119, field_names[44], CycleCapStatisticsEnable);
+        output.WriteMessage(116, field_names[44], CycleCapStatisticsEnable);
       }
       if (hasCapStatisticsEnable) {
-        output.WriteMessage(120, field_names[27], CapStatisticsEnable);
+        output.WriteMessage(117, field_names[27], CapStatisticsEnable);
       }
       if (hasRemark) {
-        output.WriteMessage(121, field_names[80], Remark);
+        output.WriteMessage(118, field_names[80], Remark);
       }
       if (hasTailBattery) {
-        output.WriteMessage(122, field_names[99], TailBattery);
+        output.WriteMessage(119, field_names[99], TailBattery);
       }
       if (hasBMSCommunicationErr) {
-        output.WriteMessage(123, field_names[18], BMSCommunicationErr);
+        output.WriteMessage(120, field_names[18], BMSCommunicationErr);
       }
       if (adjacentVoltDrop_.Count > 0) {
-        output.WriteMessageArray(124, field_names[0], adjacentVoltDrop_);
+        output.WriteMessageArray(121, field_names[0], adjacentVoltDrop_);
       }
       if (hasCurSuperDiffPer) {
-        output.WriteMessage(125, field_names[39], CurSuperDiffPer);
+        output.WriteMessage(122, field_names[39], CurSuperDiffPer);
       }
       if (hasAllStopWhenFree) {
-        output.WriteMessage(126, field_names[3], AllStopWhenFree);
+        output.WriteMessage(123, field_names[3], AllStopWhenFree);
       }
       if (hasCurrErrCountPrt) {
-        output.WriteMessage(127, field_names[41], CurrErrCountPrt);
+        output.WriteMessage(124, field_names[41], CurrErrCountPrt);
       }
       // Unknown fields kept from parsing are appended last so a parse-then-write round trip keeps
       // data this class does not define.
