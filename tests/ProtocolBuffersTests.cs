@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using Google.Protobuf;
 using SELNEVEX;
 using Xunit;
@@ -46,5 +50,28 @@ public class ProtocolBuffersTests
             back.SkipLastField();
         }
         Assert.Equal("kept", back.ReadString());
+    }
+
+    [Fact]
+    public void EveryDescriptorHolderBuildsItsSchema()
+    {
+        List<string> failed = new List<string>();
+        int holders = 0;
+        foreach (Type type in typeof(TParallelMap).Assembly.GetTypes())
+        {
+            PropertyInfo prop = type.GetProperty("Descriptor", BindingFlags.Public | BindingFlags.Static);
+            if (prop == null || prop.PropertyType != typeof(Google.ProtocolBuffers.Descriptors.FileDescriptor)) continue;
+            holders++;
+            try
+            {
+                if (prop.GetValue(null) == null) failed.Add(type.FullName);
+            }
+            catch (TargetInvocationException e)
+            {
+                failed.Add(type.FullName + ": " + e.InnerException.InnerException?.Message);
+            }
+        }
+        Assert.True(holders > 0);
+        Assert.Empty(failed);
     }
 }
