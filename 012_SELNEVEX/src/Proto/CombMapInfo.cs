@@ -34,7 +34,7 @@ namespace Proto {
     static CombMapInfo() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat("ChFDb21iTWFwSW5mby5wcm90byJHCgtDb21iTWFwSW5mbxIRCglDb21iRGV2",
-            "SUQPOYDRHDMBXyyQX79cQkYahXFHFKoSJJIhMNONIyvYt53lJ3fjFNJRQpCC",
+            "SUQYASACKAUSEgoKQ29tYlVuaXRJRBgCIAIoBRIRCglDb21iQ2hsSUQYAyAC",
             "KAU="));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;

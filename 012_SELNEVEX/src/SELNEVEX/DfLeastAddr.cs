@@ -35,7 +35,7 @@ namespace SELNEVEX {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
             "ChFEZkxlYXN0QWRkci5wcm90bxIHQlRTUExVUyIUChJUUGFja2V0RGZMZWFz",
-            "dEFbEGBxPloQJCInd3YMXrbrORX4PJQsihNQGwKiDHIiKLTjVCwHCrTeOGSg",
+            "dEFkZHIiJgoQVFJlc3BEZkxlYXN0QWRkchISCgRhZGRyGAEgASgEUgRhZGRy",
             "YgZwcm90bzM="));
       // Called by the library with the built descriptor. It fills the statics that the two message
       // types read.
