@@ -36,9 +36,10 @@ namespace Proto {
     /// </summary>
     static AuxMap() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
-          string.Concat("CgxBdXhNYXAucHJvdG8iSwoGQXV4TWFwEg0KBUF1eElEGAEgAigFEhEKCVJl",
-            "YWxRpNtBWMlWOUOgLTWOJnqUeAoBfUBcOWYzZygXFn2IVne6yuAboouHLNPi",
-            "DA=="));
+          string.Concat(
+            "CgxBdXhNYXAucHJvdG8iUAoGQXV4TWFwEg0KBUF1eElEGAEgAigFEhEKCVJl",
+            "YWxDaGxJRBgCIAIoBRIPCgdDaGxUeXBlGAMgAigFEhMKC1phbGRlbWV4VmVy",
+            "GAQgAigF"));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         // The schema holds a single message, so index 0 is the only valid index.

@@ -33,8 +33,9 @@ namespace Proto {
     /// </summary>
     static CombMapInfo() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
-          string.Concat("ChFDb21iTWFwSW5mby5wcm90byJHCgtDb21iTWFwSW5mbxIRCglDb21iRGV2",
-            "SUQPOYDRHDMBXyyQX79cQkYahXFHFKoSJJIhMNONIyvYt53lJ3fjFNJRQpCC",
+          string.Concat(
+            "ChFDb21iTWFwSW5mby5wcm90byJHCgtDb21iTWFwSW5mbxIRCglDb21iRGV2",
+            "SUQYASACKAUSEgoKQ29tYlVuaXRJRBgCIAIoBRIRCglDb21iQ2hsSUQYAyAC",
             "KAU="));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;

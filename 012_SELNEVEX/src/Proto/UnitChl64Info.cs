@@ -32,8 +32,9 @@ namespace Proto {
     /// </summary>
     static UnitChl64Info() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
-          string.Concat("ChNVbml0Q2hsNjRJbmZvLnByb3RvIi4KDVVuaXRDaGw2NEluZm8SDgoGVW5p",
-            "dEsXWHHtCloBKb7MAVYqaTzSBUXkGwmE"));
+          string.Concat(
+            "ChNVbml0Q2hsNjRJbmZvLnByb3RvIi4KDVVuaXRDaGw2NEluZm8SDgoGVW5p",
+            "dElEGAEgAigFEg0KBUNobElEGAIgAigE"));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         // Index 0 is the only message in this schema.

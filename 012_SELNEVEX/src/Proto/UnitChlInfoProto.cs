@@ -69,7 +69,7 @@ namespace Proto {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
             "ChZVbml0Q2hsU3RhcnRJbmZvLnByb3RvIkEKEFVuaXRDaGxTdGFydEluZm8S",
-            "DgoJIN5bqFtSSOMjTycEMi0UPLTopNwGZNFtQtpORv8GCzRhs1KJUCmSYCJe",
+            "DgoGVW5pdElEGAEgAigFEg0KBUNobElEGAIgAigFEg4KBlRlc3RJRBgDIAIo",
             "DQ=="));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;

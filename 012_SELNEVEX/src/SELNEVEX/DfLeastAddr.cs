@@ -35,8 +35,8 @@ namespace SELNEVEX {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
             "ChFEZkxlYXN0QWRkci5wcm90bxIHQlRTUExVUyIUChJUUGFja2V0RGZMZWFz",
-            "dEFbEGBxPloQJCInd3YMXrbrORX4PJQsihNQGwKiDHIiKLTjVCwHCrTeOGSg",
-            "YgZwcm90bzM="));
+            "dEFkZHIiIAoQVFJlc3BEZkxlYXN0QWRkchIMCgRhZGRyGAEgASgEYgZwcm90",
+            "bzM="));
       // Called by the library with the built descriptor. It fills the statics that the two message
       // types read.
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {

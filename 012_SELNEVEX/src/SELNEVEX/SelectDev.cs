@@ -28,7 +28,9 @@ namespace SELNEVEX {
     static SelectDev() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
-            "Cg9TZWxlY3REZXYucHJvdG8SB0JUU1BMVVMiNgoQVFBhY2tldFNlbGVjdERldiIgCgxTZWxlY3RTdGF0dXMYASABKA1SDFNlbGVjdFN0YXR1cyIQCg5UUmVzcFNlbGVjdERldmIGcHJvdG8z"));
+            "Cg9TZWxlY3REZXYucHJvdG8SB0JUU1BMVVMiNgoQVFBhY2tldFNlbGVjdERl",
+            "dhIgCgxTZWxlY3RTdGF0dXMYASABKA1SDFNlbGVjdFN0YXR1cyIQCg5UUmVz",
+            "cFNlbGVjdERldmIGcHJvdG8z"));
       FileDescriptor.InternalDescriptorAssigner assigner = delegate(FileDescriptor root) {
         descriptor = root;
         // Index 0 is TPacketSelectDev and index 1 is TRespSelectDev, in declaration order.

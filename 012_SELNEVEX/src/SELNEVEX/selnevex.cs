@@ -119,7 +119,8 @@ namespace SELNEVEX
         /// <summary>
         /// The gap from 0 to 25 is intentional; these numbers are wire codes, not indexes.
         /// </summary>
-        txtCalcKit = 25
+        txtCalcKit = 25,
+        Milavia485 = txtCalcKit
     }
 
     public enum TGetUpgradeFileType

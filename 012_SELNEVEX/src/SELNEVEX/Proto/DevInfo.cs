@@ -123,20 +123,20 @@ namespace SELNEVEX.Proto {
         // the library.
         pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();
         RegisterAllExtensions(registry);
-        global::SELNEVEX.Proto.DataType.RegisterAllExtensions(registry);
-        global::SELNEVEX.Proto.AuxChlMap.RegisterAllExtensions(registry);
-        global::SELNEVEX.Proto.ParallelMap.RegisterAllExtensions(registry);
-        global::SELNEVEX.Proto.ThermostatMap.RegisterAllExtensions(registry);
+        global::SELNEVEX.DataType.RegisterAllExtensions(registry);
+        global::SELNEVEX.AuxChlMap.RegisterAllExtensions(registry);
+        global::SELNEVEX.ParallelMap.RegisterAllExtensions(registry);
+        global::SELNEVEX.ThermostatMap.RegisterAllExtensions(registry);
         return registry;
       };
       // Reading each dependency's Descriptor builds those files first. They must correspond to the
       // imports recorded in the embedded descriptor.
       pbd::FileDescriptor.InternalBuildGeneratedFileFrom(descriptorData,
           new pbd::FileDescriptor[] {
-          global::SELNEVEX.Proto.DataType.Descriptor,
-          global::SELNEVEX.Proto.AuxChlMap.Descriptor,
-          global::SELNEVEX.Proto.ParallelMap.Descriptor,
-          global::SELNEVEX.Proto.ThermostatMap.Descriptor,
+          global::SELNEVEX.DataType.Descriptor,
+          global::SELNEVEX.AuxChlMap.Descriptor,
+          global::SELNEVEX.ParallelMap.Descriptor,
+          global::SELNEVEX.ThermostatMap.Descriptor,
           }, assigner);
     }
     #endregion
