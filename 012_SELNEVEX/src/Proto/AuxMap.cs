@@ -36,7 +36,8 @@ namespace Proto {
     /// </summary>
     static AuxMap() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
-          string.Concat("CgxBdXhNYXAucHJvdG8iUAoGQXV4TWFwEg0KBUF1eElEGAEgAigFEhEKCVJl",
+          string.Concat(
+            "CgxBdXhNYXAucHJvdG8iUAoGQXV4TWFwEg0KBUF1eElEGAEgAigFEhEKCVJl",
             "YWxDaGxJRBgCIAIoBRIPCgdDaGxUeXBlGAMgAigFEhMKC1phbGRlbWV4VmVy",
             "GAQgAigF"));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {

@@ -33,7 +33,8 @@ namespace Proto {
     /// </summary>
     static CombMapInfo() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
-          string.Concat("ChFDb21iTWFwSW5mby5wcm90byJHCgtDb21iTWFwSW5mbxIRCglDb21iRGV2",
+          string.Concat(
+            "ChFDb21iTWFwSW5mby5wcm90byJHCgtDb21iTWFwSW5mbxIRCglDb21iRGV2",
             "SUQYASACKAUSEgoKQ29tYlVuaXRJRBgCIAIoBRIRCglDb21iQ2hsSUQYAyAC",
             "KAU="));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
