@@ -94,7 +94,16 @@ namespace Common
             /// still converts them by the control-step offset (253 - 200 + 1 = 54).
             /// </summary>
             Cutoff = 253,        //cutoff time
-            GloblePrt = 254     //continue
+            GloblePrt = 254,    //continue
+
+            CURR_TIME = 255,    //电流时间
+            CC_CHG_TIME,        //恒流充电时间
+            STARTUP_CAP,        //起始容量
+            ENDED_CAP,          //结束容量
+            STARTUP_ENGY,       //起始能量
+            ENDED_ENGY,         //结束能量
+            DCIR_Charge,        //充电直流内阻
+            DCIR_Discharge,     //放电直流内阻
         }
         /// <summary>
         /// crcv_chg appears in none of these lists, although Text, GetStepType and the classifiers

@@ -23,6 +23,11 @@ namespace Common
             CRateCurr = 8,
             AutoCurr =9,
             Object=10,
+            Time_Min = 11,              //时间(分钟)
+            Cap_mAh = 12,               //容量(mAh)
+            Engy_mwH = 13,              //能量(mWh)
+            UserInputInt = 14,          //用户输入整数
+            UserInputPercentage = 15,   //用户输入百分比
         }
 
        
