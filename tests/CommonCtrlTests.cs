@@ -57,4 +57,15 @@ public class CommonCtrlTests
         Assert.Equal(new[] { "colA" }, listCheck);
         Assert.False(strip.Items["colA"].Enabled);
     }
+
+    [Fact]
+    public void TransPenet_OnLoadBecomesLayeredAndClickThrough()
+    {
+        using (TransPenet form = new TransPenet())
+        {
+            form.Show();
+            long exStyle = TransPenet.GetWindowLong(form.Handle, -20);
+            Assert.Equal(0x80020, exStyle & 0x80020);
+        }
+    }
 }
