@@ -68,4 +68,42 @@ public class CommonCtrlTests
             Assert.Equal(0x80020, exStyle & 0x80020);
         }
     }
+
+    [Fact]
+    public void LimitTextBox_TypeRangeAndEncodedLengthRules()
+    {
+        LimitTextBox txt = new LimitTextBox() { TextInputType = LimitTextBox.InputType.IntNumberNoneZero };
+        txt.Paste("0");
+        Assert.Equal("", txt.Text);
+        txt.TextInputType = LimitTextBox.InputType.Double;
+        txt.Paste("-1.5e3");
+        Assert.Equal("-1.5e3", txt.Text);
+        txt.Text = "";
+        txt.TextInputType = LimitTextBox.InputType.Number;
+        txt.Min = -10;
+        txt.Paste("-1");
+        txt.Paste("1");
+        Assert.Equal("-1", txt.Text);
+        txt.Text = "";
+        txt.TextInputType = LimitTextBox.InputType.String;
+        txt.MaxLength = 4;
+        txt.TextEncode = System.Text.Encoding.UTF8;
+        txt.Paste("\u7535\u538b");
+        Assert.Equal("", txt.Text);
+    }
+
+    [Fact]
+    public void DataGridViewNF_VirtualModeColoursAndCellValueChangedSwitch()
+    {
+        DataGridViewNF grid = new DataGridViewNF() { VirtualMode = true, bIntervalColor = true, EnableCellValueChanged = false };
+        grid.Columns.Add("colA", "A");
+        grid.RowCount = 2;
+        object value = grid.Rows[0].Cells[0].Value;
+        value = grid.Rows[1].Cells[0].Value;
+        Assert.NotEqual(grid.Rows[0].Cells[0].Style.BackColor, grid.Rows[1].Cells[0].Style.BackColor);
+        int changed = 0;
+        grid.CellValueChanged += (s, e) => changed++;
+        grid.Rows[0].Cells[0].Value = "x";
+        Assert.Equal(0, changed);
+    }
 }
