@@ -106,4 +106,26 @@ public class CommonCtrlTests
         grid.Rows[0].Cells[0].Value = "x";
         Assert.Equal(0, changed);
     }
+
+    [Fact]
+    public void Popup_OpensAboveTargetAndStaysWhileHideDisabled()
+    {
+        using (Form form = new Form())
+        {
+            Button target = new Button() { Left = 150, Top = 200, Width = 100 };
+            form.Controls.Add(target);
+            form.Show();
+            PopupControlHostAboveLeft popup = new PopupControlHostAboveLeft(new Label() { Size = new System.Drawing.Size(120, 50) });
+            popup.Show(target);
+            System.Drawing.Rectangle rect = target.RectangleToScreen(target.ClientRectangle);
+            Assert.Equal(rect.Left + rect.Width / 2 + 40, popup.Bounds.Right);
+            Assert.Equal(rect.Top, popup.Bounds.Bottom);
+            popup.EnableHide = false;
+            popup.Close();
+            Assert.True(popup.Visible);
+            popup.EnableHide = true;
+            popup.Close();
+            Assert.False(popup.Visible);
+        }
+    }
 }
