@@ -690,9 +690,10 @@ namespace ModifyDevID
             ChangeTableDevUid(testInfo, "remark", true);
             ChangeTableDevUid(testInfo, "remark_temp", true);
             ChangeTableDevUid(testInfo, "thermostat_map", false);
+            ChangeDevice(testInfo);
             ChangeUnit(testInfo);
             ChangeTableDevUid(testInfo, "test_note", true);
-            ChangeTableDevUid(testInfo, "test_note_tempp", true);
+            ChangeTableDevUid(testInfo, "test_note_temp", true);
             ChangeTableDevUid(testInfo, "test_temp", true);
             ChangeNdc(testInfo);
         }

@@ -545,8 +545,8 @@ CREATE TABLE `test_note` (
   `test_id` int(10) unsigned NOT NULL DEFAULT '0'
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
-DROP TABLE IF EXISTS `test_note_tempp`;
-CREATE TABLE `test_note_tempp` (
+DROP TABLE IF EXISTS `test_note_temp`;
+CREATE TABLE `test_note_temp` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',

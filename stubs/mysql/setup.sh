@@ -1,7 +1,7 @@
 #!/bin/bash
 # Stand-in for the test server's MySQL host: starts MariaDB (Debian's mariadb-server) on
 # 127.0.0.1:3306 when it is not running, creates the database bts63, the users with the names and
-# passwords the programs hold, and loads the tables of schema.sql (dropped and made anew each run).
+# passwords the programs hold, and loads the tables of schema.sql (bts63 is made anew each run).
 # Usage: bash stubs/mysql/setup.sh
 set -e
 DIR=$(cd "$(dirname "$0")" && pwd)
@@ -20,7 +20,8 @@ fi
 SQL="mariadb -S $SOCK -uroot"
 $SQL <<'SQL'
 SET GLOBAL sql_mode = 'NO_ENGINE_SUBSTITUTION';
-CREATE DATABASE IF NOT EXISTS bts63;
+DROP DATABASE IF EXISTS bts63;
+CREATE DATABASE bts63;
 CREATE OR REPLACE USER 'BtsClient'@'%' IDENTIFIED VIA
   mysql_native_password USING PASSWORD('<db-password>') OR
   mysql_native_password USING PASSWORD('<DB_PASSWORD>') OR
