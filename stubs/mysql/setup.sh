@@ -22,11 +22,12 @@ $SQL <<'SQL'
 SET GLOBAL sql_mode = 'NO_ENGINE_SUBSTITUTION';
 DROP DATABASE IF EXISTS bts63;
 CREATE DATABASE bts63;
+-- MySql.Data follows one authentication switch only, so each user holds two passwords: the ones
+-- that the programs pass (001 DataMonitor, 009 ModifyDevID, 002 TorteNix: <db-password>; 005
+-- NdcTest: <DB_PASSWORD>).
 CREATE OR REPLACE USER 'BtsClient'@'%' IDENTIFIED VIA
   mysql_native_password USING PASSWORD('<db-password>') OR
-  mysql_native_password USING PASSWORD('<DB_PASSWORD>') OR
-  mysql_native_password USING PASSWORD('DB_PASSWORD_PLACEHOLDER') OR
-  mysql_native_password USING PASSWORD('YOUR_DB_PASSWORD');
+  mysql_native_password USING PASSWORD('<DB_PASSWORD>');
 CREATE OR REPLACE USER 'BtsServer'@'%' IDENTIFIED VIA
   mysql_native_password USING PASSWORD('<db-password>') OR
   mysql_native_password USING PASSWORD('<DB_PASSWORD>');
