@@ -35,7 +35,7 @@ namespace Common
                 //查询数据库，找出新的记录
                 strSql = "select COUNT(test_id) from bts_dfdata_finish"
                     + strTable +" where dev_uid = "
-                    + MySql.ValueValidate.MakeDevUid(btDevType, sDevID) + " and unit_id = " + btUnitID
+                    + ValueValidate.MakeDevUid(btDevType, sDevID) + " and unit_id = " + btUnitID
                     + " and chl_id = " + nChlID + " and test_id = " + nTestID + " and finish_status = "
                     + 106;
 
@@ -88,7 +88,7 @@ namespace Common
             }
             string strSql = "SELECT * FROM h_log_mid" + strTable + " WHERE ";
 
-            strSql += " dev_uid = " + MySql.ValueValidate.MakeDevUid(btDevType, sDevID);
+            strSql += " dev_uid = " + ValueValidate.MakeDevUid(btDevType, sDevID);
             strSql += " AND unit_id = " + btUnitID + " AND chl_id= " + nChlID + " And test_id= " + nTestID;
 
             strSql += " order by seq_id ASC;";
@@ -267,7 +267,7 @@ namespace Common
                 strTable = "test_modify";
             }
             string strSql = "select test_name,step_name,batch_no,test_guid " +
-                " from " + strTable + " where dev_uid = " + MySql.ValueValidate.MakeDevUid(btDevType, sDevID)
+                " from " + strTable + " where dev_uid = " + ValueValidate.MakeDevUid(btDevType, sDevID)
                 + " and unit_id = " + btUnitID + " and chl_id = " + nChlID + " and test_id = " + nTestID;
             if (nModifyIndex >= 0)
             {
@@ -302,12 +302,12 @@ namespace Common
                 // Plus devices use the bts_step_modify85 table and leave out unit_id; other
                 // devices filter by unit as well.
                 strSql = "SELECT max(modify_index) as max_index FROM `bts_step_modify85` WHERE dev_uid = "
-                    + MySql.ValueValidate.MakeDevUid(btDevType, sDevID) + " and chl_id = " + nChlID + " and test_id = " + nTestID;
+                    + ValueValidate.MakeDevUid(btDevType, sDevID) + " and chl_id = " + nChlID + " and test_id = " + nTestID;
             }
             else
             {
                 strSql = "SELECT max(modify_index) as max_index FROM `bts_step_modify` WHERE dev_uid = "
-                    + MySql.ValueValidate.MakeDevUid(btDevType, sDevID) + " and unit_id = " + btUnitID + " and chl_id = " + nChlID + " and test_id = " + nTestID;
+                    + ValueValidate.MakeDevUid(btDevType, sDevID) + " and unit_id = " + btUnitID + " and chl_id = " + nChlID + " and test_id = " + nTestID;
             }
 
             // Returns the highest modify_index, or whatever ParseInt32 gives for a null max when

@@ -526,16 +526,6 @@ namespace Common
             return false;
         }
 
-        // 转义SQL字符串中的特殊字符
-        private static string EscapeSqlValue(string strValue)
-        {
-            if (null == strValue)
-            {
-                return string.Empty;
-            }
-
-            return strValue.Replace("\\", "\\\\").Replace("'", "\\'");
-        }
         #endregion
 
 

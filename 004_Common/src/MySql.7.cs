@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Version;
+using static Common.Version;
 using static Common.Log;
 using System.Data.Common;
 using MySql.Data.MySqlClient;
