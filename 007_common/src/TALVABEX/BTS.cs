@@ -1,5 +1,7 @@
 using Common;
-using Common.Weltaren.Curve;
+#if COMMON_STEP
+using static Common.Weltaren.Curve;
+#endif
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -199,6 +201,7 @@ namespace TALVABEX
             WriteFullMsg_Max_Len            =64
         }
 
+#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
         /// <summary>
         /// This is the whitelist of built-in variables that can be plotted. ToVarBuildInType and
         /// ToAxisType both filter through it.
@@ -207,6 +210,7 @@ namespace TALVABEX
                                                                         VarBuildIn.Type.Voltage,	    VarBuildIn.Type.Capacitance,	                     VarBuildIn.Type.Energy,	     VarBuildIn.Type.RtcTimer,	    VarBuildIn.Type.RunTimer,
                                                                         VarBuildIn.Type.CapSpecCC,	    VarBuildIn.Type.CapSpecDC,	                     VarBuildIn.Type.Power,	     VarBuildIn.Type.AuxVoltMax,	VarBuildIn.Type.AuxVoltMin,
                                                                         VarBuildIn.Type.AuxTempMax,	    VarBuildIn.Type.AuxTempMin,	                     VarBuildIn.Type.AuxVolt,	     VarBuildIn.Type.AuxTemp};
+#endif
 
         public enum UnitType : uint
         {
@@ -342,6 +346,7 @@ namespace TALVABEX
             return strTmp;
         }
 
+#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
         public static Common.Unit.type GetUnitType(PulseModes t, bool bPrt = false)
         {
             Common.Unit.type unitType = Common.Unit.type.undefine;
@@ -378,6 +383,7 @@ namespace TALVABEX
 
             return unitType;
         }
+#endif
         public enum PulseModes : int
         {
             Undefine    = 0,
@@ -536,6 +542,7 @@ namespace TALVABEX
             return strTmp;
         }
 
+#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
         public static Common.Unit.type  GetUnitType(DcrModes t)
         {
             Common.Unit.type unitType = Common.Unit.type.undefine;
@@ -560,6 +567,7 @@ namespace TALVABEX
 
             return unitType;
         }
+#endif
 
         public enum DcrModes : int
         {
@@ -612,6 +620,7 @@ namespace TALVABEX
             return strTmp;
         }
 
+#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
         public static Common.Unit.type GetUnitType(SimModes t)
         {
             Common.Unit.type type = Common.Unit.type.undefine;
@@ -636,6 +645,7 @@ namespace TALVABEX
 
             return type;
         }
+#endif
 
         public enum SimModes : int
         {
@@ -761,6 +771,7 @@ namespace TALVABEX
 
         }
 
+#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
         /// <summary>
         /// BTS转换界面截止条件为为Common.Can使用的类型
         /// </summary>
@@ -814,6 +825,7 @@ namespace TALVABEX
                 default: return UnitType.Invld;
             }
         }
+#endif
 
         /// <summary>
         /// BTS转换界面截止条件比较结果Common.Can使用的类型
@@ -853,6 +865,7 @@ namespace TALVABEX
             }
         }
 
+#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
         /// <summary>
         /// BTS转换界面截止条件要求的跳转表示
         /// </summary>
@@ -1077,6 +1090,7 @@ namespace TALVABEX
                 }
             }
         }
+#endif
 
         #region 转换为字符串
 
@@ -2108,6 +2122,7 @@ namespace TALVABEX
             return btType;
         }
 
+#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
         /// <summary>
         /// UnitType to Common.Unit.type
         /// </summary>
@@ -2825,6 +2840,7 @@ namespace TALVABEX
                 return btTagID;
             }
         }
+#endif
 
         /// <summary>
         ///BTS_TagValueType转Common_ValueType
@@ -2899,6 +2915,7 @@ namespace TALVABEX
             }
         }
 
+#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
         /// <summary>
         /// BTS_TagIDClass转Common_VarType
         /// </summary>
@@ -3314,6 +3331,7 @@ namespace TALVABEX
                 return 0;
             }
         }
+#endif
 
 
         public enum AuxParamNum : uint

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using BTS;
+using static TALVABEX.BTS;
 
 namespace TALVABEX
 {

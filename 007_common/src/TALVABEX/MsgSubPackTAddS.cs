@@ -1,4 +1,4 @@
-using BTS;
+using static TALVABEX.BTS;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -11,7 +11,7 @@ namespace TALVABEX
     /// variable IDs and registers constants in the shared constant pools. Custom expressions are
     /// compiled through ReversePolish into execution code.
     /// </summary>
-    public  class NjobFile
+    public partial class NjobFile
     {
         /**
          * @brief 转步骤TM为满足运行态结构体

@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using Common;
 using Common.Resource;
-using BTS;
+using static TALVABEX.BTS;
 
 namespace TALVABEX
 {

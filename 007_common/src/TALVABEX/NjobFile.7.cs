@@ -4,8 +4,8 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.Collections.Generic;
 using System.Linq;
-using Common.Language; using Common.Resource; 
-using BTS;
+using Common.Resource; 
+using static TALVABEX.BTS;
 
 namespace TALVABEX
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 
-using BRIRIBEX;
 using Common.Resource;
 namespace TALVABEX
 {

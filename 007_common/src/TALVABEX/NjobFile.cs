@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
-using BTS;
+using static TALVABEX.BTS;
 using Common;
 
 namespace TALVABEX

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using Common.Resource;
-using BTS;
+using static TALVABEX.BTS;
 
 namespace TALVABEX
 {

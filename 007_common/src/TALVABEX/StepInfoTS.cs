@@ -6,7 +6,7 @@ using System.Diagnostics;
 using System.Linq;
 using Common.Resource;
 using System.Windows;
-using BTS;
+using static TALVABEX.BTS;
 
 namespace TALVABEX
 {

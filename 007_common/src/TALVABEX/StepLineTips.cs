@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using BTS;
+using static TALVABEX.BTS;
 
 namespace TALVABEX
 {

@@ -1,4 +1,4 @@
-using BTS;
+using static TALVABEX.BTS;
 using Common.Resource;
 using System;
 using System.IO;

@@ -1,12 +1,9 @@
-using Common.Config;
-using Common.PID;
 using Common.Resource;
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
 using System.Windows.Forms;
-using Common.CommonData.BJ_GB;
 
 namespace TALVABEX
 {

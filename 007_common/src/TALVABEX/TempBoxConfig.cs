@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TempBoxEnum;
+using static TALVABEX.TempBoxEnum;
 using Common;
 using Common.Resource;
 

@@ -1,5 +1,5 @@
 using System;
-using TempBoxEnum;
+using static TALVABEX.TempBoxEnum;
 
 namespace TALVABEX
 {

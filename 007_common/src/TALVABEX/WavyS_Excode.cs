@@ -1,6 +1,6 @@
 using System.IO;
 using Common;
-using BTS;
+using static TALVABEX.BTS;
 using Proto;
 using TALVABEX;
 

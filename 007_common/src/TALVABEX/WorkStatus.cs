@@ -1,5 +1,5 @@
 using System;
-using BTS;
+using static TALVABEX.BTS;
 
 namespace TALVABEX
 {
