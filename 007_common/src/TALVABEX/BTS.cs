@@ -4481,6 +4481,26 @@ namespace TALVABEX
             /// entry is added.
             /// </summary>
             eVerSWJ_HEAD = eVerSWJ_9_1_5_2,
+
+            // 步次文件版本 Ver5, Ver7, Ver8: the step-file versions the groups above name.
+            SWJV5 = eVerSWJ_9_1_3,
+            SWJV7 = eVerSWJ_9_1_5_1,
+            SWJV8 = eVerSWJ_9_1_5_2,
+            // 通信协议版本 of the 9-series packets (PackDev, PackTestInfo): the plain number.
+            eSwjWj9 = 9,
+            eSwjWj10 = 10,
+            eSwjWj13 = 13,
+            // Later formats that readers test for. This client writes and reads eVerSWJ_HEAD files
+            // (StepInfoTS refuses newer ones), so the fields they add are neither written nor read.
+            eVerSWJ_9_0_7 = 15,
+            eVerSWJ_10_0_3,
+            eVerSWJ_13_2_6,
+            eVerSWJ_730,
+            VERSWJ_095,
+            SWJV9,
+            VER_GF,
+            VER_MHZ,
+            VER_GUI,
         }
 
         public enum EnumLogCode : uint
