@@ -5,8 +5,6 @@ using System.Text;
 using System.Reflection;
 using System.Linq.Expressions;
 using Common.Resource;
-using Common.Util.IO;
-using Common.SysSet;
 using System.Windows.Forms;
 using System.Drawing;
 using Newtonsoft.Json;
@@ -39,6 +37,13 @@ namespace Common
         {
         }
     }
+
+    /// <summary>
+    /// The shorter names [IniConventional] and [IniSpecial] that some settings use for the two
+    /// markers above.
+    /// </summary>
+    public class IniConventionalAttribute : IniConventionalAttributes { }
+    public class IniSpecialAttribute : IniSpecialAttributes { }
 
     /// <summary>
     /// Marks a property that SaveIniConfig and LoadIniConfig skip entirely.

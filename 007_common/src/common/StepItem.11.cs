@@ -7,14 +7,8 @@ namespace Common
     /// One test plan step. It holds its limit and protection settings and the checks run on them
     /// before the step is used.
     /// </summary>
-    [Serializable]
-    public class StepItem : StepBase
+    public partial class StepItem : StepBase
     {
-        private StepLimitItem _limit;
-        private StepPrtItem _prt;
-        private List<string> _listCheckErr;
-        public override StepType.type StepTypee { get; set; }
-        public StepLimitItem Limit { get; set; }
 
         /// <summary>
         /// Checks this step's settings and appends a readable message to _listCheckErr for every

@@ -8,11 +8,8 @@ using Common;
 
 namespace Common
 {
-    [Serializable]
     public partial class StepItem : StepBase
     {
-        StepTelletiaPrtItem _telletia = null;
-        StepPrtItem _prt = null;
 
         /// <summary>
         /// Decodes the third group of protection settings. Each set bit of iMap means one field is

@@ -5,11 +5,8 @@ using System.Text;
 
 namespace Common
 {
-    [Serializable]
-    public class StepItem : StepBase
+    public partial class StepItem : StepBase
     {
-        private StepTelletiaPrtItem _telletia;
-        private StepPrtItem _prt;
 
         /// <summary>
         /// Reads one block of protection settings, keeping iPos in step with the message. Each set

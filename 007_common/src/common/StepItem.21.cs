@@ -5,11 +5,8 @@ using System.Xml.Serialization;
 
 namespace Common
 {
-    [Serializable()]
-    public class StepItem : StepBase
+    public partial class StepItem : StepBase
     {
-        private StepTelletiaPrtItem _telletia;
-        private StepPrtItem _prt;
 
         //v3版本协议编码
         protected void EncodeMap3(List<byte> listBuf, out UInt32 iMap, double dScale, int nStandardCap,

@@ -107,105 +107,17 @@ namespace Common
         /// </summary>
         const string strSystemSetApp = "SystemSet-";
 
-        private string _urladdress;  //数据服务地址
-        /// <summary>
-        /// The doubled letter at the end of this and the other property names is part of the name
-        /// that the change-log code reads.
-        /// </summary>
-        public StartMode StartModee
-        {
-            get { return _startMode; }
-            set { _startMode = value; }
-        }
-        public StartMode81 StartModee81
-        {
-            get { return _startMode81; }
-            set { _startMode81 = value; }
-        }
-        public string Urladdress
-        {
-            get { return _urladdress; }
-            set { _urladdress = value; }
-        }
 
-        /// <summary>
-        /// Barcodes allowed per unit. It is unsigned, so negative values cannot be stored.
-        /// </summary>
-        private uint _barcodeCountEachUnit;
-        public BarcodeFileType BarcodeFileTypee
-        {
-            get { return _barcodeFileType; }
-            set { _barcodeFileType = value; }
-        }
 
-        public uint BarcodeCountEachUnit
-        {
-            get { return _barcodeCountEachUnit; }
-            set { _barcodeCountEachUnit = value; }
-        }
 
-        /// <summary>
-        /// Barcode length is unsigned like the count above, so zero is the lowest value it can
-        /// hold.
-        /// </summary>
-        private uint _barcodeLength;
-        public uint BarcodeLength
-        {
-            get { return _barcodeLength; }
-            set { _barcodeLength = value; }
-        }
 
-        public string DefaultFormPath
-        {
-            get;
-            set;
-        }
 
-        private bool _allowSmallLetterBarcode;
-        public bool AllowSmallLetterBarcode
-        {
-            get { return _allowSmallLetterBarcode; }
-            set { _allowSmallLetterBarcode = value; }
-        }
 
-        private TipType _noBarcodeWhenStart;
-        public TipType NoBarcodeWhenStart
-        {
-            get { return _noBarcodeWhenStart; }
-            set { _noBarcodeWhenStart = value; }
-        }
 
-        public bool CheckHisBarcodeRepeate
-        {
-            get { return _checkHisBarcodeRepeate; }
-            set { _checkHisBarcodeRepeate = value; }
-        }
 
-        private TipType _RepeatWhenHisBarcode;
-        public TipType RepeatWhenHisBarcode
-        {
-            get { return _RepeatWhenHisBarcode; }
-            set { _RepeatWhenHisBarcode = value; }
-        }
 
         #region 数据下载
-        private SaveAsWeltarenType _saveAsWeltarenType;   // 另存为Nda2007/Weltaren8.1
-        public SaveAsWeltarenType SaveAsWeltarenTypee
-        {
-            get { return _saveAsWeltarenType; }
-            set { _saveAsWeltarenType = value; }
-        }
 
-        /// <summary>
-        /// Every file-name type offered. It may be null until it is set, and the compare in
-        /// FindDifference_DataDownload then throws.
-        /// </summary>
-        private List<CustomFileNameType> _allCustomFileNameType;    // 自定义文件名类型[所有]
-        public List<CustomFileNameType> AllCustomFileNameTypee
-        {
-            get { return _allCustomFileNameType; }
-            set { _allCustomFileNameType = value; }
-        }
         /// <summary>
         /// Compares two lists as sets of items, ignoring order. Equal counts plus every item of the
         /// first being in the second counts as the same list, so duplicates can fool it: [A, A, B]
@@ -234,110 +146,19 @@ namespace Common
             }
             return  true;
         }
-        /// <summary>
-        /// The file-name types the user picked. The same null rule applies as for the list of all
-        /// types.
-        /// </summary>
-        private List<CustomFileNameType> _SelectCustomFileNameType;
-        /// <summary>
-        /// 自定义文件名类型
-        /// </summary>
-        public List<CustomFileNameType> SelectCustomFileNameType
-        {
-            get { return _SelectCustomFileNameType; }
-            set { _SelectCustomFileNameType = value; }
-        }
-        private bool _SaveFileNameMiddleLine;
-        public bool SaveFileNameMiddleLine
-        {
-            get { return _SaveFileNameMiddleLine; }
-            set { _SaveFileNameMiddleLine = value; }
-        }
 
-        public bool IsExportAux
-        {
-            get { return _isExportAux; }
-            set { _isExportAux = value; }
-        }
 
-        public bool IsMergeMainAux
-        {
-            get { return _isMergeMainAux; }
-            set { _isMergeMainAux = value; }
-        }
 
-        public bool RenameIfWeltarenExist
-        {
-            get { return _renameIfWeltarenExist; }
-            set { _renameIfWeltarenExist = value; }
-        }
 
-        public bool IsOfficeExcelExist
-        {
-            get { return _isOfficeExcelExist; }
-            set { _isOfficeExcelExist = value; }
-        }
 
-        public bool IsCustomWeltarenFileName
-        {
-            get { return _isCustomWeltarenFileName; }
-            set { _isCustomWeltarenFileName = value; }
-        }
 
-        private SystemDA.ExportType _reportType;
-        public SystemDA.ExportType ReportType
-        {
-            get { return _reportType; }
-            set { _reportType = value; }
-        }
 
-        private string _lgTestNameRoot;//检测--文件名类型
-        public string LgTestNameRoot
-        {
-            get { return _lgTestNameRoot; }
-            set { _lgTestNameRoot = value; }
-        }
 
-        public bool ExportCurrAbs
-        {
-            get { return _exportCurrAbs; }
-            set { _exportCurrAbs = value; }
-        }
 
-        public bool ExportAutoBackup
-        {
-            get { return _exportAutoBackup; }
-            set { _exportAutoBackup = value; }
-        }
 
-        public DefaultFileNameType BackupDefaultFileNameType
-        {
-            get { return _backupDefaultFileNameType; }
-            set { _backupDefaultFileNameType = value; }
-        }
 
-        public bool BackupMustSetNetPath
-        {
-            get { return _backupMustSetNetPath; }
-            set { _backupMustSetNetPath = value; }
-        }
 
-        public bool BackupClearNetPath
-        {
-            get { return _backupClearNetPath; }
-            set { _backupClearNetPath = value; }
-        }
 
-        public bool BackupClearCustomName
-        {
-            get { return _backupClearCustomName; }
-            set { _backupClearCustomName = value; }
-        }
-        public bool SaveAsJmReport
-        {
-            get { return _saveAsJmReport; }
-            set { _saveAsJmReport = value; }
-        }
         #endregion
         /// <summary>
         /// Appends one change entry to the caller's list for each setting that differs between this

@@ -11,7 +11,7 @@ namespace Common
     /// end-cap step list, and builds the step XML text. Loaders log exceptions instead of throwing,
     /// so a bad node leaves a partly filled object behind.
     /// </summary>
-    public class XmlStep : XmlBts
+    public partial class XmlStep : XmlBts
     {
         #region 导入参数
 

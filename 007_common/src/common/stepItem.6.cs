@@ -7,16 +7,11 @@ namespace Common
     /// <summary>
     /// 小工步节点 UI界面显示
     /// </summary>
-    [Serializable]
-    public class StepItem : StepBase
+    public partial class StepItem : StepBase
     {
         #region 变量
 
         // 保护变量
-        private StepTelletiaPrtItem _telletia = null;   
-        private StepLimitItem _limit = null;      
-        private StepPrtItem _prt = null;        
-        private StepOtherItem _other = null;
 
         #endregion
 
