@@ -1,4 +1,4 @@
-using Common.Weltaren.Curve;
+using static Common.Weltaren.Curve;
 using System;
 using System.Collections.Generic;
 

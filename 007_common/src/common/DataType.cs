@@ -1,6 +1,6 @@
 using System;
 
-using Common.Weltaren.Curve;
+using static Common.Weltaren.Curve;
 
 namespace Common
 {

@@ -1,5 +1,5 @@
 using Common.Weltaren;
-using Common.Weltaren.Curve;
+using static Common.Weltaren.Curve;
 using Common.SysSet;
 using System;
 

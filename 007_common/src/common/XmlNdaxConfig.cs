@@ -6,7 +6,7 @@ using Common;
 using Common.Weltaren;
 using Common.Ndc;
 using Common.Resource;
-using Common.Weltaren.Curve;
+using static Common.Weltaren.Curve;
 
 namespace Common
 {

@@ -1,4 +1,3 @@
-using Common.TestForm;
 using static Common.Log;
 using System;
 using System.Collections.Generic;

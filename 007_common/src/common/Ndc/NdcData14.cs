@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using NdcDefine;
+using static Common.Ndc.NdcDefine;
 
 namespace Common.Ndc
 {

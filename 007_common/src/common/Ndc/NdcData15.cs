@@ -5,8 +5,8 @@ namespace Common.Ndc
     using Common.Ndc;
 
     using Common.Weltaren;
-    using Common.Weltaren.Curve;
-    using Common.Weltaren.WeltarenFile;
+    using static Common.Weltaren.Curve;
+    using static Common.Weltaren.WeltarenFile;
 
     /// <summary>
     /// Ver1.5 NDC类

@@ -1,5 +1,4 @@
-using CommonTestInterface;
-using NdcDefine;
+using static Common.Ndc.NdcDefine;
 using System;
 using System.Collections.Generic;
 using System.Linq;

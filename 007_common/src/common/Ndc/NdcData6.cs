@@ -1,4 +1,3 @@
-using Common.FileFormat.Ndax.FileDefine;
 using System;
 
 namespace Common.Ndc

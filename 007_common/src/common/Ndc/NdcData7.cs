@@ -1,4 +1,4 @@
-using NdcDefine;
+using static Common.Ndc.NdcDefine;
 using System;
 using System.Collections.Generic;
 using System.Linq;

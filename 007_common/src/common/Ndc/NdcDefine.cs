@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
-using Common.Weltaren.WeltarenFile;
+using static Common.Weltaren.WeltarenFile;
 
 namespace Common.Ndc
 {
@@ -106,7 +106,8 @@ namespace Common.Ndc
             V14 = 14,               //支持计量的数据头
             V15 = 15,               //支持9S的版本
             V16 = 16,               //支持激光器电源
-            V17 = 17                //支持计量的数据头
+            V17 = 17,               //支持计量的数据头
+            Ver5 = V5, Ver13 = V13, Ver_8_0 = V5,
         }
 
         /// <summary>

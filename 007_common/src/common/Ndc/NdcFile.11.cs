@@ -3,7 +3,7 @@ using Common;
 using System.Linq;
 using Common.Weltaren;
 using static Common.Weltaren.WeltarenFile;
-using Common.Weltaren.Curve;
+using static Common.Weltaren.Curve;
 using System.Collections.Generic;
 
 namespace Common.Ndc

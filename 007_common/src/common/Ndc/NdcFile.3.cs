@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace Common.Ndc
 {
     using Weltaren;
-    using Weltaren.Curve;
+    using static Weltaren.Curve;
     using System.IO;
     using System.Text;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common.Weltaren;
-using Common.Weltaren.Curve;
+using static Common.Weltaren.Curve;
 
 
 

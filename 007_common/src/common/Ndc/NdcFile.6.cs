@@ -1,7 +1,7 @@
 using Common.BmsEnum;
 using static Common.DataFlag;
 using Common.Weltaren;
-using Common.Weltaren.Curve;
+using static Common.Weltaren.Curve;
 using Common.SysSet;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Common.Weltaren;
-using Common.Weltaren.Curve;
+using static Common.Weltaren.Curve;
 using DataFlag;
 using static Common.LogFile;
 using static Common.Ndc.NdcDefine;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 
 using Common.Weltaren;
-using Common.Weltaren.WeltarenFile.V6;
 
 using System.Resources;
 
@@ -444,7 +443,7 @@ namespace Common.Ndc
             set { _stepUseGarravexAuxID = value; }
         }
 
-		public List<System.Tuple<NdcFile, uint, Weltaren.WeltarenFile.V9.Channel>> ListMoveNdcFile
+		public List<System.Tuple<NdcFile, uint, Channel>> ListMoveNdcFile
 		{
 			get { return _listMoveNdcFile; }
 			set { _listMoveNdcFile = value; }
@@ -520,7 +519,7 @@ namespace Common.Ndc
         /// <summary>
         /// 主层Save属性代表：int 序号， AutoDf 值
         /// </summary>
-        public Dictionary<Curve.AxisType, DfParam> DicDfParam9
+        public Dictionary<Weltaren.Curve.AxisType, DfParam> DicDfParam9
         {
             get { return this._dicDfParam9; }
         }
@@ -528,7 +527,7 @@ namespace Common.Ndc
         /// <summary>
         /// 辅助层Save属性代表：int 序号， AutoDf 值
         /// </summary>
-        public Dictionary<Curve.AxisType, DfParam> DicAuxData9
+        public Dictionary<Weltaren.Curve.AxisType, DfParam> DicAuxData9
         {
             get { return this._dicAuxData9; }
         }
@@ -803,7 +802,7 @@ namespace Common.Ndc
 
                 this._dfSize9 = NdcHeadPlus.nDfParamSize;
 
-				Dictionary<Curve.AxisType, Weltaren.WeltarenFile.CustomAxisItem> dic = new Dictionary<Curve.AxisType, Weltaren.WeltarenFile.CustomAxisItem>();
+				Dictionary<Weltaren.Curve.AxisType, Weltaren.WeltarenFile.CustomAxisItem> dic = new Dictionary<Weltaren.Curve.AxisType, Weltaren.WeltarenFile.CustomAxisItem>();
 				foreach (Weltaren.WeltarenFile.CustomAxisItem item in NdcHeadPlus.CustomItems)
 				{
 					// The custom axis list ends at the first entry whose axis and value types are
@@ -813,7 +812,7 @@ namespace Common.Ndc
 						break;//仅迭代 datatype > 0 or axistype>0
 					}
 
-                    dic[(Curve.AxisType)item.nAxisType] = item;
+                    dic[(Weltaren.Curve.AxisType)item.nAxisType] = item;
 				}
                 this._dicCustomAxisItem9 = dic;
 

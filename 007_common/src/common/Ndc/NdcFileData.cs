@@ -1,6 +1,6 @@
-using Common.Weltaren.Curve;
-using Common.Ndc.NdcPool;
-using NdcDefine;
+using static Common.Weltaren.Curve;
+using static Common.Ndc.NdcPool;
+using static Common.Ndc.NdcDefine;
 using System;
 using System.Collections.Generic;
 

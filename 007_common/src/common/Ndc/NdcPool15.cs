@@ -1,4 +1,4 @@
-using Common.Weltaren.WeltarenFile;
+using static Common.Weltaren.WeltarenFile;
 using System;
 using System.Linq;
 

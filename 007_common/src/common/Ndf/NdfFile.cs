@@ -8,7 +8,7 @@ using Common;
 using Common.Ndf;
 using Common.Ndc;
 using Common.Weltaren;
-using Common.Weltaren.Curve;
+using static Common.Weltaren.Curve;
 using DF;
 using Newtonsoft.Json;
 

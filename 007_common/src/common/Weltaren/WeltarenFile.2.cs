@@ -1,5 +1,5 @@
 using Common.Ndc;
-using Curve;
+using static Common.Weltaren.Curve;
 using static Common.Log;
 using ProtoDefine;
 using System;

@@ -1,7 +1,7 @@
 using Common;
 using Common.Ndc;
 using Common.Weltaren;
-using Curve;
+using static Common.Weltaren.Curve;
 using TALVABEX;
 using System;
 using Unit;

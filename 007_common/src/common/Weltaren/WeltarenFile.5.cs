@@ -1,32 +1,9 @@
-using Common.ChlStatisticsTree;
-using Common.FileFormat;
-using Common.MachineDefine;
-using Config;
-using Logger;
 using NPOI.HSSF.UserModel;
-using Common.WeltetorTDMS.Channels;
-using Common.WeltetorTDMS.ErrorAcquites.Code;
-using Common.WeltetorTDMS.ErrorAcquites;
-using Common.WeltetorTDMS;
-using Common.WeltetorTDMS.PieceTests.Code;
-using Common.WeltetorTDMS.SetValues;
-using Common.WeltetorTDMS.SteelSealingTypes.Code;
-using Curve;
-#if WindowsPC
-using MapDataBaseAccess.Access;
-#endif
-using MapDataBaseAccess.Common;
-using MapDataBaseAccess.Table;
-using MisakaEncryption;
-using MiZhi;
+using static Common.Weltaren.Curve;
 using MySql.Data.MySqlClient;
-using MyZip;
 using Newtonsoft.Json;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
-using SystemVariableConfig.ConfigVariablePool;
-using SystemVariableConfig.EditionHelper;
-using SystemVariableConfig.News;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -35,7 +12,6 @@ using System.IO.MemoryMappedFiles;
 using System.IO.Packaging;
 using System.Linq;
 using System.Security.Cryptography;
-using UnitConvert;
 
 namespace Common.Weltaren
 {
