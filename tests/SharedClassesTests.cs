@@ -37,4 +37,19 @@ public class SharedClassesTests
         Assert.Equal(new byte[] { 0xFF, 0xFE }, File.ReadAllBytes(strFile).Take(2));
         Assert.Contains("pwd=y", File.ReadAllText(strFile));
     }
+
+    [Fact]
+    public void Channel_CarriesValuesTheClientSets()
+    {
+        Channel chl = new Channel { SvrIP = "127.0.0.1", DevType = DevType.type.BTS83, DevID = 3, UnitID = 1, ChlID = 2, TestID = 7, WorkType = 0x100, ChgCurrRange = 5 };
+        Assert.Equal(ValueValidate.MakeDevUid((byte)DevType.type.BTS83, 3), chl.DevUid);
+        Assert.Equal(WorkType.type.pause, chl.WorkTypee);
+        chl.DevUid = ValueValidate.MakeDevUid((byte)DevType.type.BTS85, 9);
+        Assert.Equal(DevType.type.BTS85, chl.DevType);
+        Assert.Equal(9, chl.DevID);
+        chl.WorkType = 1;
+        Assert.Equal(WorkType.type.running, chl.WorkTypee);
+        chl.ParallChls.Add(new Channel { ChgCurrRange = 5 });
+        Assert.Equal(10f, chl.ChgParalRange);
+    }
 }
