@@ -72,6 +72,6 @@ public class ProtocolBuffersTests
             }
         }
         Assert.True(holders > 0);
-        Assert.Empty(failed);
+        Assert.True(failed.Count == 0, string.Join("\n", failed));
     }
 }
