@@ -10,16 +10,31 @@ using Xunit;
 // The old protobuf runtime (stubs/Google.ProtocolBuffers) under the project's generated messages.
 public class ProtocolBuffersTests
 {
-    [Fact]
-    public void MessageRoundTripsThroughBytes()
+    private static google.protobuf.FloatValue Float(float value)
     {
-        TParallelMap sent = TParallelMap.CreateBuilder().SetMainCh(3).AddParallelCh(4).AddParallelCh(300).Build();
+        return google.protobuf.FloatValue.CreateBuilder().SetValue(value).Build();
+    }
 
-        TParallelMap got = TParallelMap.ParseFrom(sent.ToByteArray());
+    [Fact]
+    public void StepProtectRoundTripsThroughBytes()
+    {
+        TProtoStepProtect sent = TProtoStepProtect.CreateBuilder()
+            .SetCurUpper(Float(4.2f))
+            .SetAuxVolUpper(Float(3.3f))
+            .SetReleaseTime(google.protobuf.UInt32Value.CreateBuilder().SetValue(7))
+            .AddVolDescendErrorCount(1).AddVolDescendErrorCount(300)
+            .AddLeadTempUpper(25.5f)
+            .Build();
 
-        Assert.True(got.HasMainCh);
-        Assert.Equal(3u, got.MainCh);
-        Assert.Equal(new uint[] { 4, 300 }, got.ParallelChList);
+        TProtoStepProtect got = TProtoStepProtect.ParseFrom(sent.ToByteArray());
+
+        Assert.Equal(4.2f, got.CurUpper.Value);
+        Assert.True(got.HasAuxVolUpper);
+        Assert.False(got.HasAuxVolLower);
+        Assert.Equal(3.3f, got.AuxVolUpper.Value);
+        Assert.Equal(7u, got.ReleaseTime.Value);
+        Assert.Equal(new uint[] { 1, 300 }, got.VolDescendErrorCountList);
+        Assert.Equal(new[] { 25.5f }, got.LeadTempUpperList);
     }
 
     [Fact]
@@ -27,25 +42,27 @@ public class ProtocolBuffersTests
     {
         MemoryStream ms = new MemoryStream();
         CodedOutputStream cos = new CodedOutputStream(ms);
-        cos.WriteTag(1, WireFormat.WireType.Varint);
-        cos.WriteUInt32(7);
-        // proto3 writes a repeated scalar packed; the generated reader accepts that form too.
-        cos.WriteTag(2, WireFormat.WireType.LengthDelimited);
+        // AuxVolUpper (43): a FloatValue, itself field 1 = 3.5.
+        cos.WriteTag(43, WireFormat.WireType.LengthDelimited);
+        cos.WriteLength(5);
+        cos.WriteTag(1, WireFormat.WireType.Fixed32);
+        cos.WriteFloat(3.5f);
+        // VolDescendErrorCount (21): proto3 writes a repeated scalar packed.
+        cos.WriteTag(21, WireFormat.WireType.LengthDelimited);
         cos.WriteLength(CodedOutputStream.ComputeUInt32Size(1) + CodedOutputStream.ComputeUInt32Size(70000));
         cos.WriteUInt32(1);
         cos.WriteUInt32(70000);
-        cos.WriteTag(9, WireFormat.WireType.LengthDelimited);
+        cos.WriteTag(999, WireFormat.WireType.LengthDelimited);
         cos.WriteString("kept");
         cos.Flush();
-        byte[] bytes = ms.ToArray();
 
-        TParallelMap got = TParallelMap.ParseFrom(bytes);
+        TProtoStepProtect got = TProtoStepProtect.ParseFrom(ms.ToArray());
 
-        Assert.Equal(7u, got.MainCh);
-        Assert.Equal(new uint[] { 1, 70000 }, got.ParallelChList);
+        Assert.Equal(3.5f, got.AuxVolUpper.Value);
+        Assert.Equal(new uint[] { 1, 70000 }, got.VolDescendErrorCountList);
         CodedInputStream back = new CodedInputStream(got.ToByteArray());
         uint tag;
-        while ((tag = back.ReadTag()) != 0 && WireFormat.GetTagFieldNumber(tag) != 9)
+        while ((tag = back.ReadTag()) != 0 && WireFormat.GetTagFieldNumber(tag) != 999)
         {
             back.SkipLastField();
         }
@@ -57,7 +74,7 @@ public class ProtocolBuffersTests
     {
         List<string> failed = new List<string>();
         int holders = 0;
-        foreach (Type type in typeof(TParallelMap).Assembly.GetTypes())
+        foreach (Type type in typeof(TProtoStepProtect).Assembly.GetTypes())
         {
             PropertyInfo prop = type.GetProperty("Descriptor", BindingFlags.Public | BindingFlags.Static);
             if (prop == null || prop.PropertyType != typeof(Google.ProtocolBuffers.Descriptors.FileDescriptor)) continue;
