@@ -1,13 +1,11 @@
 // Stands in for Google.ProtocolBuffers.ByteString of the old protobuf C# runtime:
 // an immutable run of bytes, the value of every "bytes" field.
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Text;
 
 namespace Google.ProtocolBuffers
 {
-    public sealed class ByteString : IEnumerable<byte>, IEquatable<ByteString>
+    public sealed class ByteString : IEquatable<ByteString>
     {
         private static readonly ByteString empty = new ByteString(new byte[0]);
 
@@ -42,16 +40,6 @@ namespace Google.ProtocolBuffers
             get { return bytes.Length; }
         }
 
-        public bool IsEmpty
-        {
-            get { return bytes.Length == 0; }
-        }
-
-        public byte this[int index]
-        {
-            get { return bytes[index]; }
-        }
-
         public static ByteString CopyFrom(byte[] bytes)
         {
             return new ByteString((byte[])bytes.Clone());
@@ -64,14 +52,9 @@ namespace Google.ProtocolBuffers
             return new ByteString(copy);
         }
 
-        public static ByteString CopyFrom(string text, Encoding encoding)
-        {
-            return new ByteString(encoding.GetBytes(text));
-        }
-
         public static ByteString CopyFromUtf8(string text)
         {
-            return CopyFrom(text, Encoding.UTF8);
+            return new ByteString(Encoding.UTF8.GetBytes(text));
         }
 
         public byte[] ToByteArray()
@@ -79,34 +62,9 @@ namespace Google.ProtocolBuffers
             return (byte[])bytes.Clone();
         }
 
-        public string ToString(Encoding encoding)
-        {
-            return encoding.GetString(bytes, 0, bytes.Length);
-        }
-
         public string ToStringUtf8()
         {
-            return ToString(Encoding.UTF8);
-        }
-
-        public string ToBase64()
-        {
-            return Convert.ToBase64String(bytes);
-        }
-
-        public void CopyTo(byte[] array, int position)
-        {
-            Buffer.BlockCopy(bytes, 0, array, position, bytes.Length);
-        }
-
-        public IEnumerator<byte> GetEnumerator()
-        {
-            return ((IEnumerable<byte>)bytes).GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
+            return Encoding.UTF8.GetString(bytes, 0, bytes.Length);
         }
 
         public bool Equals(ByteString other)

@@ -9,8 +9,6 @@ namespace Google.ProtocolBuffers
 {
     public interface ICodedInputStream
     {
-        bool IsAtEnd { get; }
-
         /// <summary>Reads the next tag; false at the end of the input. A binary input never gives a name.</summary>
         bool ReadTag(out uint fieldTag, out string fieldName);
 
@@ -23,45 +21,27 @@ namespace Google.ProtocolBuffers
         bool ReadFixed32(ref uint value);
         bool ReadBool(ref bool value);
         bool ReadUInt32(ref uint value);
-        bool ReadSFixed32(ref int value);
-        bool ReadSFixed64(ref long value);
-        bool ReadSInt32(ref int value);
         bool ReadSInt64(ref long value);
         bool ReadString(ref string value);
         bool ReadBytes(ref ByteString value);
-        void ReadDoubleArray(uint fieldTag, string fieldName, ICollection<double> list);
         void ReadFloatArray(uint fieldTag, string fieldName, ICollection<float> list);
         void ReadUInt64Array(uint fieldTag, string fieldName, ICollection<ulong> list);
-        void ReadInt64Array(uint fieldTag, string fieldName, ICollection<long> list);
         void ReadInt32Array(uint fieldTag, string fieldName, ICollection<int> list);
-        void ReadFixed64Array(uint fieldTag, string fieldName, ICollection<ulong> list);
-        void ReadFixed32Array(uint fieldTag, string fieldName, ICollection<uint> list);
-        void ReadBoolArray(uint fieldTag, string fieldName, ICollection<bool> list);
         void ReadUInt32Array(uint fieldTag, string fieldName, ICollection<uint> list);
-        void ReadSFixed32Array(uint fieldTag, string fieldName, ICollection<int> list);
-        void ReadSFixed64Array(uint fieldTag, string fieldName, ICollection<long> list);
-        void ReadSInt32Array(uint fieldTag, string fieldName, ICollection<int> list);
-        void ReadSInt64Array(uint fieldTag, string fieldName, ICollection<long> list);
         void ReadStringArray(uint fieldTag, string fieldName, ICollection<string> list);
         void ReadBytesArray(uint fieldTag, string fieldName, ICollection<ByteString> list);
 
         bool ReadEnum<T>(ref T value, out object unknown) where T : struct, IComparable, IFormattable;
 
-        void ReadEnumArray<T>(uint fieldTag, string fieldName, ICollection<T> list, out ICollection<object> unknown)
-            where T : struct, IComparable, IFormattable;
-
         void ReadMessage(IBuilder builder, ExtensionRegistry extensionRegistry);
 
         void ReadMessageArray<T>(uint fieldTag, string fieldName, ICollection<T> list, T messageType, ExtensionRegistry registry)
             where T : IMessage;
-
-        bool SkipField();
     }
 
     public sealed class CodedInputStream : ICodedInputStream
     {
         private readonly GP.CodedInputStream input;
-        private uint lastTag;
 
         private CodedInputStream(GP.CodedInputStream input)
         {
@@ -78,25 +58,10 @@ namespace Google.ProtocolBuffers
             return new CodedInputStream(new GP.CodedInputStream(buf));
         }
 
-        public static CodedInputStream CreateInstance(byte[] buf, int offset, int length)
-        {
-            return new CodedInputStream(new GP.CodedInputStream(buf, offset, length));
-        }
-
-        public bool IsAtEnd
-        {
-            get { return input.IsAtEnd; }
-        }
-
-        internal uint LastTag
-        {
-            get { return lastTag; }
-        }
-
         public bool ReadTag(out uint fieldTag, out string fieldName)
         {
             fieldName = null;
-            fieldTag = lastTag = input.ReadTag();
+            fieldTag = input.ReadTag();
             return fieldTag != 0;
         }
 
@@ -154,24 +119,6 @@ namespace Google.ProtocolBuffers
             return true;
         }
 
-        public bool ReadSFixed32(ref int value)
-        {
-            value = input.ReadSFixed32();
-            return true;
-        }
-
-        public bool ReadSFixed64(ref long value)
-        {
-            value = input.ReadSFixed64();
-            return true;
-        }
-
-        public bool ReadSInt32(ref int value)
-        {
-            value = input.ReadSInt32();
-            return true;
-        }
-
         public bool ReadSInt64(ref long value)
         {
             value = input.ReadSInt64();
@@ -190,11 +137,6 @@ namespace Google.ProtocolBuffers
             return true;
         }
 
-        public void ReadDoubleArray(uint fieldTag, string fieldName, ICollection<double> list)
-        {
-            ReadPackableArray(fieldTag, list, s => s.ReadDouble());
-        }
-
         public void ReadFloatArray(uint fieldTag, string fieldName, ICollection<float> list)
         {
             ReadPackableArray(fieldTag, list, s => s.ReadFloat());
@@ -205,54 +147,14 @@ namespace Google.ProtocolBuffers
             ReadPackableArray(fieldTag, list, s => s.ReadUInt64());
         }
 
-        public void ReadInt64Array(uint fieldTag, string fieldName, ICollection<long> list)
-        {
-            ReadPackableArray(fieldTag, list, s => s.ReadInt64());
-        }
-
         public void ReadInt32Array(uint fieldTag, string fieldName, ICollection<int> list)
         {
             ReadPackableArray(fieldTag, list, s => s.ReadInt32());
         }
 
-        public void ReadFixed64Array(uint fieldTag, string fieldName, ICollection<ulong> list)
-        {
-            ReadPackableArray(fieldTag, list, s => s.ReadFixed64());
-        }
-
-        public void ReadFixed32Array(uint fieldTag, string fieldName, ICollection<uint> list)
-        {
-            ReadPackableArray(fieldTag, list, s => s.ReadFixed32());
-        }
-
-        public void ReadBoolArray(uint fieldTag, string fieldName, ICollection<bool> list)
-        {
-            ReadPackableArray(fieldTag, list, s => s.ReadBool());
-        }
-
         public void ReadUInt32Array(uint fieldTag, string fieldName, ICollection<uint> list)
         {
             ReadPackableArray(fieldTag, list, s => s.ReadUInt32());
-        }
-
-        public void ReadSFixed32Array(uint fieldTag, string fieldName, ICollection<int> list)
-        {
-            ReadPackableArray(fieldTag, list, s => s.ReadSFixed32());
-        }
-
-        public void ReadSFixed64Array(uint fieldTag, string fieldName, ICollection<long> list)
-        {
-            ReadPackableArray(fieldTag, list, s => s.ReadSFixed64());
-        }
-
-        public void ReadSInt32Array(uint fieldTag, string fieldName, ICollection<int> list)
-        {
-            ReadPackableArray(fieldTag, list, s => s.ReadSInt32());
-        }
-
-        public void ReadSInt64Array(uint fieldTag, string fieldName, ICollection<long> list)
-        {
-            ReadPackableArray(fieldTag, list, s => s.ReadSInt64());
         }
 
         public void ReadStringArray(uint fieldTag, string fieldName, ICollection<string> list)
@@ -277,29 +179,6 @@ namespace Google.ProtocolBuffers
             }
             unknown = number;
             return false;
-        }
-
-        public void ReadEnumArray<T>(uint fieldTag, string fieldName, ICollection<T> list, out ICollection<object> unknown)
-            where T : struct, IComparable, IFormattable
-        {
-            List<int> numbers = new List<int>();
-            ReadPackableArray(fieldTag, numbers, s => s.ReadEnum());
-            unknown = null;
-            foreach (int number in numbers)
-            {
-                if (IsDefined<T>(number))
-                {
-                    list.Add((T)Enum.ToObject(typeof(T), number));
-                }
-                else
-                {
-                    if (unknown == null)
-                    {
-                        unknown = new List<object>();
-                    }
-                    unknown.Add(number);
-                }
-            }
         }
 
         private static bool IsDefined<T>(int number)
@@ -341,16 +220,6 @@ namespace Google.ProtocolBuffers
             {
                 list.Add(read(input));
             }
-        }
-
-        public bool SkipField()
-        {
-            if (WireFormat.IsEndGroupTag(lastTag))
-            {
-                return false;
-            }
-            input.SkipLastField();
-            return true;
         }
     }
 }

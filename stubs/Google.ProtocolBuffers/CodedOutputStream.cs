@@ -15,51 +15,19 @@ namespace Google.ProtocolBuffers
         void WriteInt64(int fieldNumber, string fieldName, long value);
         void WriteInt32(int fieldNumber, string fieldName, int value);
         void WriteFixed64(int fieldNumber, string fieldName, ulong value);
-        void WriteFixed32(int fieldNumber, string fieldName, uint value);
         void WriteBool(int fieldNumber, string fieldName, bool value);
         void WriteUInt32(int fieldNumber, string fieldName, uint value);
-        void WriteSFixed32(int fieldNumber, string fieldName, int value);
-        void WriteSFixed64(int fieldNumber, string fieldName, long value);
-        void WriteSInt32(int fieldNumber, string fieldName, int value);
         void WriteSInt64(int fieldNumber, string fieldName, long value);
         void WriteString(int fieldNumber, string fieldName, string value);
         void WriteBytes(int fieldNumber, string fieldName, ByteString value);
-        void WriteDoubleArray(int fieldNumber, string fieldName, IEnumerable<double> list);
         void WriteFloatArray(int fieldNumber, string fieldName, IEnumerable<float> list);
         void WriteUInt64Array(int fieldNumber, string fieldName, IEnumerable<ulong> list);
-        void WriteInt64Array(int fieldNumber, string fieldName, IEnumerable<long> list);
         void WriteInt32Array(int fieldNumber, string fieldName, IEnumerable<int> list);
-        void WriteFixed64Array(int fieldNumber, string fieldName, IEnumerable<ulong> list);
-        void WriteFixed32Array(int fieldNumber, string fieldName, IEnumerable<uint> list);
-        void WriteBoolArray(int fieldNumber, string fieldName, IEnumerable<bool> list);
         void WriteUInt32Array(int fieldNumber, string fieldName, IEnumerable<uint> list);
-        void WriteSFixed32Array(int fieldNumber, string fieldName, IEnumerable<int> list);
-        void WriteSFixed64Array(int fieldNumber, string fieldName, IEnumerable<long> list);
-        void WriteSInt32Array(int fieldNumber, string fieldName, IEnumerable<int> list);
-        void WriteSInt64Array(int fieldNumber, string fieldName, IEnumerable<long> list);
         void WriteStringArray(int fieldNumber, string fieldName, IEnumerable<string> list);
         void WriteBytesArray(int fieldNumber, string fieldName, IEnumerable<ByteString> list);
-        void WritePackedDoubleArray(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<double> list);
-        void WritePackedFloatArray(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<float> list);
-        void WritePackedUInt64Array(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<ulong> list);
-        void WritePackedInt64Array(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<long> list);
-        void WritePackedInt32Array(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<int> list);
-        void WritePackedFixed64Array(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<ulong> list);
-        void WritePackedFixed32Array(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<uint> list);
-        void WritePackedBoolArray(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<bool> list);
-        void WritePackedUInt32Array(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<uint> list);
-        void WritePackedSFixed32Array(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<int> list);
-        void WritePackedSFixed64Array(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<long> list);
-        void WritePackedSInt32Array(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<int> list);
-        void WritePackedSInt64Array(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<long> list);
 
         void WriteEnum(int fieldNumber, string fieldName, int value, object rawValue);
-
-        void WriteEnumArray<T>(int fieldNumber, string fieldName, IEnumerable<T> list)
-            where T : struct, IComparable, IFormattable;
-
-        void WritePackedEnumArray<T>(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<T> list)
-            where T : struct, IComparable, IFormattable;
 
         void WriteMessage(int fieldNumber, string fieldName, IMessage value);
 
@@ -138,12 +106,6 @@ namespace Google.ProtocolBuffers
             output.WriteFixed64(value);
         }
 
-        public void WriteFixed32(int fieldNumber, string fieldName, uint value)
-        {
-            output.WriteTag(fieldNumber, GP.WireFormat.WireType.Fixed32);
-            output.WriteFixed32(value);
-        }
-
         public void WriteBool(int fieldNumber, string fieldName, bool value)
         {
             output.WriteTag(fieldNumber, GP.WireFormat.WireType.Varint);
@@ -154,24 +116,6 @@ namespace Google.ProtocolBuffers
         {
             output.WriteTag(fieldNumber, GP.WireFormat.WireType.Varint);
             output.WriteUInt32(value);
-        }
-
-        public void WriteSFixed32(int fieldNumber, string fieldName, int value)
-        {
-            output.WriteTag(fieldNumber, GP.WireFormat.WireType.Fixed32);
-            output.WriteSFixed32(value);
-        }
-
-        public void WriteSFixed64(int fieldNumber, string fieldName, long value)
-        {
-            output.WriteTag(fieldNumber, GP.WireFormat.WireType.Fixed64);
-            output.WriteSFixed64(value);
-        }
-
-        public void WriteSInt32(int fieldNumber, string fieldName, int value)
-        {
-            output.WriteTag(fieldNumber, GP.WireFormat.WireType.Varint);
-            output.WriteSInt32(value);
         }
 
         public void WriteSInt64(int fieldNumber, string fieldName, long value)
@@ -192,14 +136,6 @@ namespace Google.ProtocolBuffers
             output.WriteBytes(value.ToProtobuf());
         }
 
-        public void WriteDoubleArray(int fieldNumber, string fieldName, IEnumerable<double> list)
-        {
-            foreach (double value in list)
-            {
-                WriteDouble(fieldNumber, fieldName, value);
-            }
-        }
-
         public void WriteFloatArray(int fieldNumber, string fieldName, IEnumerable<float> list)
         {
             foreach (float value in list)
@@ -216,14 +152,6 @@ namespace Google.ProtocolBuffers
             }
         }
 
-        public void WriteInt64Array(int fieldNumber, string fieldName, IEnumerable<long> list)
-        {
-            foreach (long value in list)
-            {
-                WriteInt64(fieldNumber, fieldName, value);
-            }
-        }
-
         public void WriteInt32Array(int fieldNumber, string fieldName, IEnumerable<int> list)
         {
             foreach (int value in list)
@@ -232,67 +160,11 @@ namespace Google.ProtocolBuffers
             }
         }
 
-        public void WriteFixed64Array(int fieldNumber, string fieldName, IEnumerable<ulong> list)
-        {
-            foreach (ulong value in list)
-            {
-                WriteFixed64(fieldNumber, fieldName, value);
-            }
-        }
-
-        public void WriteFixed32Array(int fieldNumber, string fieldName, IEnumerable<uint> list)
-        {
-            foreach (uint value in list)
-            {
-                WriteFixed32(fieldNumber, fieldName, value);
-            }
-        }
-
-        public void WriteBoolArray(int fieldNumber, string fieldName, IEnumerable<bool> list)
-        {
-            foreach (bool value in list)
-            {
-                WriteBool(fieldNumber, fieldName, value);
-            }
-        }
-
         public void WriteUInt32Array(int fieldNumber, string fieldName, IEnumerable<uint> list)
         {
             foreach (uint value in list)
             {
                 WriteUInt32(fieldNumber, fieldName, value);
-            }
-        }
-
-        public void WriteSFixed32Array(int fieldNumber, string fieldName, IEnumerable<int> list)
-        {
-            foreach (int value in list)
-            {
-                WriteSFixed32(fieldNumber, fieldName, value);
-            }
-        }
-
-        public void WriteSFixed64Array(int fieldNumber, string fieldName, IEnumerable<long> list)
-        {
-            foreach (long value in list)
-            {
-                WriteSFixed64(fieldNumber, fieldName, value);
-            }
-        }
-
-        public void WriteSInt32Array(int fieldNumber, string fieldName, IEnumerable<int> list)
-        {
-            foreach (int value in list)
-            {
-                WriteSInt32(fieldNumber, fieldName, value);
-            }
-        }
-
-        public void WriteSInt64Array(int fieldNumber, string fieldName, IEnumerable<long> list)
-        {
-            foreach (long value in list)
-            {
-                WriteSInt64(fieldNumber, fieldName, value);
             }
         }
 
@@ -312,161 +184,11 @@ namespace Google.ProtocolBuffers
             }
         }
 
-        public void WritePackedDoubleArray(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<double> list)
-        {
-            output.WriteTag(fieldNumber, GP.WireFormat.WireType.LengthDelimited);
-            output.WriteLength(calculatedSize);
-            foreach (double value in list)
-            {
-                output.WriteDouble(value);
-            }
-        }
-
-        public void WritePackedFloatArray(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<float> list)
-        {
-            output.WriteTag(fieldNumber, GP.WireFormat.WireType.LengthDelimited);
-            output.WriteLength(calculatedSize);
-            foreach (float value in list)
-            {
-                output.WriteFloat(value);
-            }
-        }
-
-        public void WritePackedUInt64Array(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<ulong> list)
-        {
-            output.WriteTag(fieldNumber, GP.WireFormat.WireType.LengthDelimited);
-            output.WriteLength(calculatedSize);
-            foreach (ulong value in list)
-            {
-                output.WriteUInt64(value);
-            }
-        }
-
-        public void WritePackedInt64Array(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<long> list)
-        {
-            output.WriteTag(fieldNumber, GP.WireFormat.WireType.LengthDelimited);
-            output.WriteLength(calculatedSize);
-            foreach (long value in list)
-            {
-                output.WriteInt64(value);
-            }
-        }
-
-        public void WritePackedInt32Array(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<int> list)
-        {
-            output.WriteTag(fieldNumber, GP.WireFormat.WireType.LengthDelimited);
-            output.WriteLength(calculatedSize);
-            foreach (int value in list)
-            {
-                output.WriteInt32(value);
-            }
-        }
-
-        public void WritePackedFixed64Array(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<ulong> list)
-        {
-            output.WriteTag(fieldNumber, GP.WireFormat.WireType.LengthDelimited);
-            output.WriteLength(calculatedSize);
-            foreach (ulong value in list)
-            {
-                output.WriteFixed64(value);
-            }
-        }
-
-        public void WritePackedFixed32Array(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<uint> list)
-        {
-            output.WriteTag(fieldNumber, GP.WireFormat.WireType.LengthDelimited);
-            output.WriteLength(calculatedSize);
-            foreach (uint value in list)
-            {
-                output.WriteFixed32(value);
-            }
-        }
-
-        public void WritePackedBoolArray(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<bool> list)
-        {
-            output.WriteTag(fieldNumber, GP.WireFormat.WireType.LengthDelimited);
-            output.WriteLength(calculatedSize);
-            foreach (bool value in list)
-            {
-                output.WriteBool(value);
-            }
-        }
-
-        public void WritePackedUInt32Array(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<uint> list)
-        {
-            output.WriteTag(fieldNumber, GP.WireFormat.WireType.LengthDelimited);
-            output.WriteLength(calculatedSize);
-            foreach (uint value in list)
-            {
-                output.WriteUInt32(value);
-            }
-        }
-
-        public void WritePackedSFixed32Array(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<int> list)
-        {
-            output.WriteTag(fieldNumber, GP.WireFormat.WireType.LengthDelimited);
-            output.WriteLength(calculatedSize);
-            foreach (int value in list)
-            {
-                output.WriteSFixed32(value);
-            }
-        }
-
-        public void WritePackedSFixed64Array(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<long> list)
-        {
-            output.WriteTag(fieldNumber, GP.WireFormat.WireType.LengthDelimited);
-            output.WriteLength(calculatedSize);
-            foreach (long value in list)
-            {
-                output.WriteSFixed64(value);
-            }
-        }
-
-        public void WritePackedSInt32Array(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<int> list)
-        {
-            output.WriteTag(fieldNumber, GP.WireFormat.WireType.LengthDelimited);
-            output.WriteLength(calculatedSize);
-            foreach (int value in list)
-            {
-                output.WriteSInt32(value);
-            }
-        }
-
-        public void WritePackedSInt64Array(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<long> list)
-        {
-            output.WriteTag(fieldNumber, GP.WireFormat.WireType.LengthDelimited);
-            output.WriteLength(calculatedSize);
-            foreach (long value in list)
-            {
-                output.WriteSInt64(value);
-            }
-        }
-
 
         public void WriteEnum(int fieldNumber, string fieldName, int value, object rawValue)
         {
             output.WriteTag(fieldNumber, GP.WireFormat.WireType.Varint);
             output.WriteEnum(value);
-        }
-
-        public void WriteEnumArray<T>(int fieldNumber, string fieldName, IEnumerable<T> list)
-            where T : struct, IComparable, IFormattable
-        {
-            foreach (T value in list)
-            {
-                WriteEnum(fieldNumber, fieldName, Convert.ToInt32(value), value);
-            }
-        }
-
-        public void WritePackedEnumArray<T>(int fieldNumber, string fieldName, int calculatedSize, IEnumerable<T> list)
-            where T : struct, IComparable, IFormattable
-        {
-            output.WriteTag(fieldNumber, GP.WireFormat.WireType.LengthDelimited);
-            output.WriteLength(calculatedSize);
-            foreach (T value in list)
-            {
-                output.WriteEnum(Convert.ToInt32(value));
-            }
         }
 
         /// <summary>A nested message goes out as its length, then its own fields.</summary>
@@ -516,19 +238,9 @@ namespace Google.ProtocolBuffers
             return GP.CodedOutputStream.ComputeTagSize(fieldNumber) + GP.CodedOutputStream.ComputeDoubleSize(value);
         }
 
-        public static int ComputeDoubleSizeNoTag(double value)
-        {
-            return GP.CodedOutputStream.ComputeDoubleSize(value);
-        }
-
         public static int ComputeFloatSize(int fieldNumber, float value)
         {
             return GP.CodedOutputStream.ComputeTagSize(fieldNumber) + GP.CodedOutputStream.ComputeFloatSize(value);
-        }
-
-        public static int ComputeFloatSizeNoTag(float value)
-        {
-            return GP.CodedOutputStream.ComputeFloatSize(value);
         }
 
         public static int ComputeUInt64Size(int fieldNumber, ulong value)
@@ -546,11 +258,6 @@ namespace Google.ProtocolBuffers
             return GP.CodedOutputStream.ComputeTagSize(fieldNumber) + GP.CodedOutputStream.ComputeInt64Size(value);
         }
 
-        public static int ComputeInt64SizeNoTag(long value)
-        {
-            return GP.CodedOutputStream.ComputeInt64Size(value);
-        }
-
         public static int ComputeInt32Size(int fieldNumber, int value)
         {
             return GP.CodedOutputStream.ComputeTagSize(fieldNumber) + GP.CodedOutputStream.ComputeInt32Size(value);
@@ -566,29 +273,14 @@ namespace Google.ProtocolBuffers
             return GP.CodedOutputStream.ComputeTagSize(fieldNumber) + GP.CodedOutputStream.ComputeFixed64Size(value);
         }
 
-        public static int ComputeFixed64SizeNoTag(ulong value)
-        {
-            return GP.CodedOutputStream.ComputeFixed64Size(value);
-        }
-
         public static int ComputeFixed32Size(int fieldNumber, uint value)
         {
             return GP.CodedOutputStream.ComputeTagSize(fieldNumber) + GP.CodedOutputStream.ComputeFixed32Size(value);
         }
 
-        public static int ComputeFixed32SizeNoTag(uint value)
-        {
-            return GP.CodedOutputStream.ComputeFixed32Size(value);
-        }
-
         public static int ComputeBoolSize(int fieldNumber, bool value)
         {
             return GP.CodedOutputStream.ComputeTagSize(fieldNumber) + GP.CodedOutputStream.ComputeBoolSize(value);
-        }
-
-        public static int ComputeBoolSizeNoTag(bool value)
-        {
-            return GP.CodedOutputStream.ComputeBoolSize(value);
         }
 
         public static int ComputeUInt32Size(int fieldNumber, uint value)
@@ -601,44 +293,9 @@ namespace Google.ProtocolBuffers
             return GP.CodedOutputStream.ComputeUInt32Size(value);
         }
 
-        public static int ComputeSFixed32Size(int fieldNumber, int value)
-        {
-            return GP.CodedOutputStream.ComputeTagSize(fieldNumber) + GP.CodedOutputStream.ComputeSFixed32Size(value);
-        }
-
-        public static int ComputeSFixed32SizeNoTag(int value)
-        {
-            return GP.CodedOutputStream.ComputeSFixed32Size(value);
-        }
-
-        public static int ComputeSFixed64Size(int fieldNumber, long value)
-        {
-            return GP.CodedOutputStream.ComputeTagSize(fieldNumber) + GP.CodedOutputStream.ComputeSFixed64Size(value);
-        }
-
-        public static int ComputeSFixed64SizeNoTag(long value)
-        {
-            return GP.CodedOutputStream.ComputeSFixed64Size(value);
-        }
-
-        public static int ComputeSInt32Size(int fieldNumber, int value)
-        {
-            return GP.CodedOutputStream.ComputeTagSize(fieldNumber) + GP.CodedOutputStream.ComputeSInt32Size(value);
-        }
-
-        public static int ComputeSInt32SizeNoTag(int value)
-        {
-            return GP.CodedOutputStream.ComputeSInt32Size(value);
-        }
-
         public static int ComputeSInt64Size(int fieldNumber, long value)
         {
             return GP.CodedOutputStream.ComputeTagSize(fieldNumber) + GP.CodedOutputStream.ComputeSInt64Size(value);
-        }
-
-        public static int ComputeSInt64SizeNoTag(long value)
-        {
-            return GP.CodedOutputStream.ComputeSInt64Size(value);
         }
 
         public static int ComputeStringSize(int fieldNumber, string value)
@@ -667,23 +324,13 @@ namespace Google.ProtocolBuffers
             return GP.CodedOutputStream.ComputeTagSize(fieldNumber) + GP.CodedOutputStream.ComputeEnumSize(value);
         }
 
-        public static int ComputeEnumSizeNoTag(int value)
-        {
-            return GP.CodedOutputStream.ComputeEnumSize(value);
-        }
-
         public static int ComputeMessageSize(int fieldNumber, IMessage value)
         {
-            return GP.CodedOutputStream.ComputeTagSize(fieldNumber) + ComputeMessageSizeNoTag(value);
-        }
-
-        public static int ComputeMessageSizeNoTag(IMessage value)
-        {
             int size = value.SerializedSize;
-            return GP.CodedOutputStream.ComputeLengthSize(size) + size;
+            return GP.CodedOutputStream.ComputeTagSize(fieldNumber) + GP.CodedOutputStream.ComputeLengthSize(size) + size;
         }
 
-        public static int ComputeTagSize(int fieldNumber)
+        internal static int ComputeTagSize(int fieldNumber)
         {
             return GP.CodedOutputStream.ComputeTagSize(fieldNumber);
         }

@@ -133,16 +133,12 @@ namespace Google.ProtocolBuffers.Descriptors
     {
         private readonly string name;
         private readonly int fieldNumber;
-        private readonly bool isRepeated;
-        private readonly bool isRequired;
         private readonly MessageDescriptor containingType;
 
         internal FieldDescriptor(GPR.FieldDescriptorProto proto, MessageDescriptor containingType)
         {
             name = proto.Name;
             fieldNumber = proto.Number;
-            isRepeated = proto.Label == GPR.FieldDescriptorProto.Types.Label.Repeated;
-            isRequired = proto.Label == GPR.FieldDescriptorProto.Types.Label.Required;
             this.containingType = containingType;
         }
 
@@ -159,16 +155,6 @@ namespace Google.ProtocolBuffers.Descriptors
         public int FieldNumber
         {
             get { return fieldNumber; }
-        }
-
-        public bool IsRepeated
-        {
-            get { return isRepeated; }
-        }
-
-        public bool IsRequired
-        {
-            get { return isRequired; }
         }
 
         public MessageDescriptor ContainingType

@@ -12,17 +12,9 @@ namespace Google.ProtocolBuffers
     {
         MessageDescriptor DescriptorForType { get; }
 
-        bool IsInitialized { get; }
-
         int SerializedSize { get; }
 
-        UnknownFieldSet UnknownFields { get; }
-
         void WriteTo(ICodedOutputStream output);
-
-        void WriteTo(Stream output);
-
-        byte[] ToByteArray();
 
         ByteString ToByteString();
 
@@ -31,10 +23,6 @@ namespace Google.ProtocolBuffers
 
     public interface IBuilder
     {
-        MessageDescriptor DescriptorForType { get; }
-
-        bool IsInitialized { get; }
-
         IBuilder WeakMergeFrom(ICodedInputStream input, ExtensionRegistry registry);
 
         IMessage WeakBuildPartial();

@@ -14,25 +14,12 @@ namespace Google.ProtocolBuffers
                 throw new ArgumentNullException(name);
             }
         }
-
-        public static void ThrowIfNull(object value)
-        {
-            if (value == null)
-            {
-                throw new ArgumentNullException();
-            }
-        }
     }
 
     public sealed class InvalidProtocolBufferException : IOException
     {
         internal InvalidProtocolBufferException(string message)
             : base(message)
-        {
-        }
-
-        internal InvalidProtocolBufferException(string message, Exception inner)
-            : base(message, inner)
         {
         }
 
