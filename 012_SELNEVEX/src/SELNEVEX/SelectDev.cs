@@ -29,7 +29,7 @@ namespace SELNEVEX {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
             "Cg9TZWxlY3REZXYucHJvdG8SB0JUU1BMVVMiNgoQVFBhY2tldFNlbGVjdERl",
-            "dhIgCgxTZWxlY3RTdGF0dXMYASABKA1SDFNlbGVjdFN0YXR1cyIQCg5UUmVz",
+            "dhIiCgxTZWxlY3RTdGF0dXMYASABKA1SDFNlbGVjdFN0YXR1cyIQCg5UUmVz",
             "cFNlbGVjdERldmIGcHJvdG8z"));
       FileDescriptor.InternalDescriptorAssigner assigner = delegate(FileDescriptor root) {
         descriptor = root;

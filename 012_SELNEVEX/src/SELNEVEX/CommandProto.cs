@@ -1,0 +1,579 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace SELNEVEX {
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public static partial class CommandProto {
+    #region Static variables
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketStart__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketStart, global::SELNEVEX.TPacketStart.Builder> internal__static_SELNEVEX_TPacketStart__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespStart__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespStart, global::SELNEVEX.TRespStart.Builder> internal__static_SELNEVEX_TRespStart__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketStartConfirm__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketStartConfirm, global::SELNEVEX.TPacketStartConfirm.Builder> internal__static_SELNEVEX_TPacketStartConfirm__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespStartConfirm__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespStartConfirm, global::SELNEVEX.TRespStartConfirm.Builder> internal__static_SELNEVEX_TRespStartConfirm__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TStartChl__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TStartChl, global::SELNEVEX.TStartChl.Builder> internal__static_SELNEVEX_TStartChl__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TStartChlStep__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TStartChlStep, global::SELNEVEX.TStartChlStep.Builder> internal__static_SELNEVEX_TStartChlStep__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketStartInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketStartInfo, global::SELNEVEX.TPacketStartInfo.Builder> internal__static_SELNEVEX_TPacketStartInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespStartInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespStartInfo, global::SELNEVEX.TRespStartInfo.Builder> internal__static_SELNEVEX_TRespStartInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketStop__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketStop, global::SELNEVEX.TPacketStop.Builder> internal__static_SELNEVEX_TPacketStop__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespStop__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespStop, global::SELNEVEX.TRespStop.Builder> internal__static_SELNEVEX_TRespStop__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketResume__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketResume, global::SELNEVEX.TPacketResume.Builder> internal__static_SELNEVEX_TPacketResume__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespResume__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespResume, global::SELNEVEX.TRespResume.Builder> internal__static_SELNEVEX_TRespResume__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketJump__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketJump, global::SELNEVEX.TPacketJump.Builder> internal__static_SELNEVEX_TPacketJump__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespJump__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespJump, global::SELNEVEX.TRespJump.Builder> internal__static_SELNEVEX_TRespJump__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketClear__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketClear, global::SELNEVEX.TPacketClear.Builder> internal__static_SELNEVEX_TPacketClear__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespClear__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespClear, global::SELNEVEX.TRespClear.Builder> internal__static_SELNEVEX_TRespClear__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketGetVersionInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketGetVersionInfo, global::SELNEVEX.TPacketGetVersionInfo.Builder> internal__static_SELNEVEX_TPacketGetVersionInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespGetVersionInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespGetVersionInfo, global::SELNEVEX.TRespGetVersionInfo.Builder> internal__static_SELNEVEX_TRespGetVersionInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketSetAuxMap__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketSetAuxMap, global::SELNEVEX.TPacketSetAuxMap.Builder> internal__static_SELNEVEX_TPacketSetAuxMap__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespSetAuxMap__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespSetAuxMap, global::SELNEVEX.TRespSetAuxMap.Builder> internal__static_SELNEVEX_TRespSetAuxMap__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketSetDevID__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketSetDevID, global::SELNEVEX.TPacketSetDevID.Builder> internal__static_SELNEVEX_TPacketSetDevID__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespSetDevID__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespSetDevID, global::SELNEVEX.TRespSetDevID.Builder> internal__static_SELNEVEX_TRespSetDevID__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketRestart__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketRestart, global::SELNEVEX.TPacketRestart.Builder> internal__static_SELNEVEX_TPacketRestart__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespRestart__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespRestart, global::SELNEVEX.TRespRestart.Builder> internal__static_SELNEVEX_TRespRestart__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketParallel__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketParallel, global::SELNEVEX.TPacketParallel.Builder> internal__static_SELNEVEX_TPacketParallel__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespParallel__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespParallel, global::SELNEVEX.TRespParallel.Builder> internal__static_SELNEVEX_TRespParallel__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketTftpFile__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketTftpFile, global::SELNEVEX.TPacketTftpFile.Builder> internal__static_SELNEVEX_TPacketTftpFile__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespTftpFile__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespTftpFile, global::SELNEVEX.TRespTftpFile.Builder> internal__static_SELNEVEX_TRespTftpFile__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoLightenOne__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoLightenOne, global::SELNEVEX.TProtoLightenOne.Builder> internal__static_SELNEVEX_TProtoLightenOne__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketLighten__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketLighten, global::SELNEVEX.TPacketLighten.Builder> internal__static_SELNEVEX_TPacketLighten__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespLighten__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespLighten, global::SELNEVEX.TRespLighten.Builder> internal__static_SELNEVEX_TRespLighten__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoVWResetOne__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoVWResetOne, global::SELNEVEX.TProtoVWResetOne.Builder> internal__static_SELNEVEX_TProtoVWResetOne__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketVoiceWarmReset__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketVoiceWarmReset, global::SELNEVEX.TPacketVoiceWarmReset.Builder> internal__static_SELNEVEX_TPacketVoiceWarmReset__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespVoiceWarmReset__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespVoiceWarmReset, global::SELNEVEX.TRespVoiceWarmReset.Builder> internal__static_SELNEVEX_TRespVoiceWarmReset__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketDeleteOfflineDev__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketDeleteOfflineDev, global::SELNEVEX.TPacketDeleteOfflineDev.Builder> internal__static_SELNEVEX_TPacketDeleteOfflineDev__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespDeleteOfflineDev__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespDeleteOfflineDev, global::SELNEVEX.TRespDeleteOfflineDev.Builder> internal__static_SELNEVEX_TRespDeleteOfflineDev__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespUpdateDevStatus__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespUpdateDevStatus, global::SELNEVEX.TRespUpdateDevStatus.Builder> internal__static_SELNEVEX_TRespUpdateDevStatus__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketGetDeviceInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketGetDeviceInfo, global::SELNEVEX.TPacketGetDeviceInfo.Builder> internal__static_SELNEVEX_TPacketGetDeviceInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespGetDeviceInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespGetDeviceInfo, global::SELNEVEX.TRespGetDeviceInfo.Builder> internal__static_SELNEVEX_TRespGetDeviceInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoDevStatus__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoDevStatus, global::SELNEVEX.TProtoDevStatus.Builder> internal__static_SELNEVEX_TProtoDevStatus__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketGetDeviceList__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketGetDeviceList, global::SELNEVEX.TPacketGetDeviceList.Builder> internal__static_SELNEVEX_TPacketGetDeviceList__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespGetDeviceList__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespGetDeviceList, global::SELNEVEX.TRespGetDeviceList.Builder> internal__static_SELNEVEX_TRespGetDeviceList__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketCali__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketCali, global::SELNEVEX.TPacketCali.Builder> internal__static_SELNEVEX_TPacketCali__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespCali__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespCali, global::SELNEVEX.TRespCali.Builder> internal__static_SELNEVEX_TRespCali__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketESFileInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketESFileInfo, global::SELNEVEX.TPacketESFileInfo.Builder> internal__static_SELNEVEX_TPacketESFileInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespESFileInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespESFileInfo, global::SELNEVEX.TRespESFileInfo.Builder> internal__static_SELNEVEX_TRespESFileInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketMove__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketMove, global::SELNEVEX.TPacketMove.Builder> internal__static_SELNEVEX_TPacketMove__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespMove__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespMove, global::SELNEVEX.TRespMove.Builder> internal__static_SELNEVEX_TRespMove__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketStepReset__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketStepReset, global::SELNEVEX.TPacketStepReset.Builder> internal__static_SELNEVEX_TPacketStepReset__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespStepReset__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespStepReset, global::SELNEVEX.TRespStepReset.Builder> internal__static_SELNEVEX_TRespStepReset__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketGetBmsSearch__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketGetBmsSearch, global::SELNEVEX.TPacketGetBmsSearch.Builder> internal__static_SELNEVEX_TPacketGetBmsSearch__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoBmsCanResult__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoBmsCanResult, global::SELNEVEX.TProtoBmsCanResult.Builder> internal__static_SELNEVEX_TProtoBmsCanResult__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespGetBmsSearch__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespGetBmsSearch, global::SELNEVEX.TRespGetBmsSearch.Builder> internal__static_SELNEVEX_TRespGetBmsSearch__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketGetAdapterConfig__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketGetAdapterConfig, global::SELNEVEX.TPacketGetAdapterConfig.Builder> internal__static_SELNEVEX_TPacketGetAdapterConfig__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespGetAdapterConfig__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespGetAdapterConfig, global::SELNEVEX.TRespGetAdapterConfig.Builder> internal__static_SELNEVEX_TRespGetAdapterConfig__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TIdleVoltPress__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TIdleVoltPress, global::SELNEVEX.TIdleVoltPress.Builder> internal__static_SELNEVEX_TIdleVoltPress__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoAbsEndTime__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAbsEndTime, global::SELNEVEX.TProtoAbsEndTime.Builder> internal__static_SELNEVEX_TProtoAbsEndTime__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoDTVdtSetting__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoDTVdtSetting, global::SELNEVEX.TProtoDTVdtSetting.Builder> internal__static_SELNEVEX_TProtoDTVdtSetting__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoAddVolt__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAddVolt, global::SELNEVEX.TProtoAddVolt.Builder> internal__static_SELNEVEX_TProtoAddVolt__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoGlobalVoltUpLow__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoGlobalVoltUpLow, global::SELNEVEX.TProtoGlobalVoltUpLow.Builder> internal__static_SELNEVEX_TProtoGlobalVoltUpLow__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoGlobalPowUpLow__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoGlobalPowUpLow, global::SELNEVEX.TProtoGlobalPowUpLow.Builder> internal__static_SELNEVEX_TProtoGlobalPowUpLow__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoVoltOnTime__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoVoltOnTime, global::SELNEVEX.TProtoVoltOnTime.Builder> internal__static_SELNEVEX_TProtoVoltOnTime__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoBMSCommTime__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoBMSCommTime, global::SELNEVEX.TProtoBMSCommTime.Builder> internal__static_SELNEVEX_TProtoBMSCommTime__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoCapEngBaseValue__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoCapEngBaseValue, global::SELNEVEX.TProtoCapEngBaseValue.Builder> internal__static_SELNEVEX_TProtoCapEngBaseValue__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoFreeCurr__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoFreeCurr, global::SELNEVEX.TProtoFreeCurr.Builder> internal__static_SELNEVEX_TProtoFreeCurr__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoIntervalVolDeviate__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoIntervalVolDeviate, global::SELNEVEX.TProtoIntervalVolDeviate.Builder> internal__static_SELNEVEX_TProtoIntervalVolDeviate__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoRateValueOnTime__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoRateValueOnTime, global::SELNEVEX.TProtoRateValueOnTime.Builder> internal__static_SELNEVEX_TProtoRateValueOnTime__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoStepMinDuration__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoStepMinDuration, global::SELNEVEX.TProtoStepMinDuration.Builder> internal__static_SELNEVEX_TProtoStepMinDuration__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoVoltRiseSpeed__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoVoltRiseSpeed, global::SELNEVEX.TProtoVoltRiseSpeed.Builder> internal__static_SELNEVEX_TProtoVoltRiseSpeed__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoAutoPlcCondition__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAutoPlcCondition, global::SELNEVEX.TProtoAutoPlcCondition.Builder> internal__static_SELNEVEX_TProtoAutoPlcCondition__FieldAccessorTable;
+    #endregion
+    #region Extensions
+    public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
+    }
+    #endregion
+    #region Static Descriptor
+    private static pbd::FileDescriptor descriptor;
+
+    public static pbd::FileDescriptor Descriptor {
+      get { return descriptor; }
+    }
+
+    static CommandProto() {
+      byte[] descriptorData = global::System.Convert.FromBase64String(
+          string.Concat(
+            "ChJDb21tYW5kUHJvdG8ucHJvdG8SB0JUU1BMVVMaHmdvb2dsZS9wcm90b2J1",
+            "Zi93cmFwcGVycy5wcm90bxoMRGZEYXRhLnByb3RvGhFQYXJhbGxlbE1hcC5w",
+            "cm90bxoPQXV4Q2hsTWFwLnByb3RvGg1EZXZJbmZvLnByb3RvGg9EZXZJbmZv",
+            "ODMucHJvdG8aF0Fibm9ybWFsRGV2U3RhdHVzLnByb3RvGg5TdGVwSW5mby5w",
+            "cm90byIcCgxUUGFja2V0U3RhcnQSDAoER3VpZBgBIAEoDCIcCgpUUmVzcFN0",
+            "YXJ0Eg4KBlRlc3RJZBgBIAEoDSIzChNUUGFja2V0U3RhcnRDb25maXJtEgwK",
+            "BEd1aWQYASABKAwSDgoGVGVzdElkGAIgASgNIiMKEVRSZXNwU3RhcnRDb25m",
+            "aXJtEg4KBlRlc3RJZBgBIAEoDSIqCglUU3RhcnRDaGwSDAoEQ2hObxgBIAEo",
+            "DRIPCgdCYXJjb2RlGAIgASgMIlMKDVRTdGFydENobFN0ZXASEAoIU3RlcEd1",
+            "aWQYASABKAwSHwoDQ2hzGAIgAygLMhIuQlRTUExVUy5UU3RhcnRDaGwSDwoH",
+            "SXNFeGlzdBgDIAEoDSJLChBUUGFja2V0U3RhcnRJbmZvEgwKBEd1aWQYASAB",
+            "KAwSKQoJQ2hBbmRTdGVwGAIgAygLMhYuQlRTUExVUy5UU3RhcnRDaGxTdGVw",
+            "IjsKDlRSZXNwU3RhcnRJbmZvEikKCUNoQW5kU3RlcBgBIAMoCzIWLkJUU1BM",
+            "VVMuVFN0YXJ0Q2hsU3RlcCIbCgtUUGFja2V0U3RvcBIMCgRDaE5vGAEgAygN",
+            "IgsKCVRSZXNwU3RvcCI5Cg1UUGFja2V0UmVzdW1lEgwKBENoTm8YASADKA0S",
+            "DAoER3VpZBgCIAEoDBIMCgRUeXBlGAMgASgNIg0KC1RSZXNwUmVzdW1lIisK",
+            "C1RQYWNrZXRKdW1wEgwKBENoTm8YASADKA0SDgoGU3RlcE5vGAIgAygNIgsK",
+            "CVRSZXNwSnVtcCIcCgxUUGFja2V0Q2xlYXISDAoEQ2hObxgBIAMoDSIMCgpU",
+            "UmVzcENsZWFyIjYKFVRQYWNrZXRHZXRWZXJzaW9uSW5mbxINCgVDaGxJRBgB",
+            "IAEoDRIOCgZUZXN0SUQYAiABKA0i8AIKE1RSZXNwR2V0VmVyc2lvbkluZm8S",
+            "DQoFQ2hsSUQYASABKA0SDgoGVGVzdElEGAIgASgNEhEKCVNlcnZlclZlchgD",
+            "IAEoDBIUCgxDdXJTZXJ2ZXJWZXIYBCABKAwSEwoLR2FydmltZXhWZXIYBSAB",
+            "KAwSEgoKR2FydmltZXhTbhgGIAEoDBIwChBNYWluWmFsZGVtZXhJbmZvGAcg",
+            "ASgLMhYuQlRTUExVUy5UUHJvdG9Yd2pJbmZvEi8KD0F1eFphbGRlbWV4SW5m",
+            "bxgIIAMoCzIWLkJUU1BMVVMuVFByb3RvWHdqSW5mbxIOCgZHdWlkTm8YCSAB",
+            "KAwSEAoIR3VpZFRpbWUYCiABKAwSEwoLRmFjdG9yeVRpbWUYCyABKAwSEwoL",
+            "Q29weUNvdW50ZXIYDCABKA0SDwoHQ05QVGltZRgNIAEoDBITCgtDTlBMYW5n",
+            "dWFnZRgOIAEoDRITCgtDTlBDb21wYXRpYhgPIAEoDSJcChBUUGFja2V0U2V0",
+            "QXV4TWFwEiYKCUF1eE1hcFNldBgBIAMoCzITLkJUU1BMVVMuVEF1eENobE1h",
+            "cBIMCgRHdWlkGAIgASgMEhIKCklzVG90YWxNYXAYAyABKA0iEAoOVFJlc3BT",
+            "ZXRBdXhNYXAiIwoPVFBhY2tldFNldERldklEEhAKCE5ld0RldklEGAEgASgN",
+            "Ig8KDVRSZXNwU2V0RGV2SUQiEAoOVFBhY2tldFJlc3RhcnQiDgoMVFJlc3BS",
+            "ZXN0YXJ0Ik0KD1RQYWNrZXRQYXJhbGxlbBIRCglPcGVyYXRpb24YASABKA0S",
+            "JwoIUGFyYWxsZWwYAiABKAsyFS5CVFNQTFVTLlRQYXJhbGxlbE1hcCJLCg1U",
+            "UmVzcFBhcmFsbGVsEhEKCU9wZXJhdGlvbhgBIAEoDRInCghQYXJhbGxlbBgC",
+            "IAEoCzIVLkJUU1BMVVMuVFBhcmFsbGVsTWFwIkcKD1RQYWNrZXRUZnRwRmls",
+            "ZRIQCghGaWxlVHlwZRgBIAEoDRIQCghGaWxlTmFtZRgCIAEoDBIQCghUZnRw",
+            "UG9ydBgDIAEoDSIhCg1UUmVzcFRmdHBGaWxlEhAKCEZpbGVUeXBlGAEgASgN",
+            "Ii8KEFRQcm90b0xpZ2h0ZW5PbmUSDAoEQ2hObxgBIAEoDRINCgVTdGF0ZRgC",
+            "IAEoDSI6Cg5UUGFja2V0TGlnaHRlbhIoCgVMaWdodBgBIAMoCzIZLkJUU1BM",
+            "VVMuVFByb3RvTGlnaHRlbk9uZSIOCgxUUmVzcExpZ2h0ZW4iLwoQVFByb3Rv",
+            "VldSZXNldE9uZRIMCgRDaE5vGAEgASgNEg0KBVN0YXRlGAIgASgNIkEKFVRQ",
+            "YWNrZXRWb2ljZVdhcm1SZXNldBIoCgVWV1NldBgBIAMoCzIZLkJUU1BMVVMu",
+            "VFByb3RvVldSZXNldE9uZSIVChNUUmVzcFZvaWNlV2FybVJlc2V0IhkKF1RQ",
+            "YWNrZXREZWxldGVPZmZsaW5lRGV2IhcKFVRSZXNwRGVsZXRlT2ZmbGluZURl",
+            "diImChRUUmVzcFVwZGF0ZURldlN0YXR1cxIOCgZTdGF0dXMYASABKA0iFgoU",
+            "VFBhY2tldEdldERldmljZUluZm8igQEKElRSZXNwR2V0RGV2aWNlSW5mbxIP",
+            "CgdWZXJzaW9uGAEgASgNEgoKAklQGAIgASgMEiQKCkRldmljZUluZm8YAyAB",
+            "KAsyEC5CVFNQTFVTLkRldkluZm8SKAoMRGV2aWNlSW5mbzgzGAQgASgLMhIu",
+            "QlRTUExVUy5EZXZJbmZvODMiWAoPVFByb3RvRGV2U3RhdHVzEg8KB0RldlR5",
+            "cGUYASABKA0SDQoFRGV2SUQYAiABKA0SDwoHVmVyc2lvbhgDIAEoDRIUCgxP",
+            "bkxpbmVTdGF0dXMYBCABKA0iFgoUVFBhY2tldEdldERldmljZUxpc3QiagoS",
+            "VFJlc3BHZXREZXZpY2VMaXN0EiYKBERldnMYASADKAsyGC5CVFNQTFVTLlRQ",
+            "cm90b0RldlN0YXR1cxIsCgdBYm5EZXZzGAIgAygLMhsuQlRTUExVUy5UQWJu",
+            "b3JtYWxEZXZTdGF0dXMiGgoLVFBhY2tldENhbGkSCwoDQnVmGAEgASgMIhgK",
+            "CVRSZXNwQ2FsaRILCgNCdWYYASABKAwihQEKEVRQYWNrZXRFU0ZpbGVJbmZv",
+            "EgwKBENoTm8YASABKA0SDgoGVGVzdElEGAIgASgNEhEKCVN0YXJ0R3VpZBgD",
+            "IAEoDBIOCgZFU0ZpbGUYBCABKAwSDQoFQ3JjMzIYBSABKA0SIAoCREYYBiAB",
+            "KAsyFC5CVFNQTFVTLlRQcm90b09uZURmIhEKD1RSZXNwRVNGaWxlSW5mbyKZ",
+            "AQoLVFBhY2tldE1vdmUSEgoKU3JjRGV2VHlwZRgBIAEoDRIQCghTcmNEZXZJ",
+            "RBgCIAEoDRIRCglTcmNVbml0SUQYAyABKA0SDQoFU3JjQ2gYBCABKA0SEwoL",
+            "U3JjTWFwQ2hsSUQYBSABKA0SDQoFRHN0Q2gYBiABKA0SEAoITW92ZVR5cGUY",
+            "ByABKA0SDAoER3VpZBgIIAEoDCILCglUUmVzcE1vdmUiLgoQVFBhY2tldFN0",
+            "ZXBSZXNldBIMCgRDaE5vGAEgASgNEgwKBEd1aWQYAiABKAwiEAoOVFJlc3BT",
+            "dGVwUmVzZXQiaQoTVFBhY2tldEdldEJtc1NlYXJjaBISCgpTZWFyY2hUeXBl",
+            "GAEgASgNEhAKCEJ1c0luZGV4GAIgASgNEhkKEUdldFN1YlBhY2tldEluZGV4",
+            "GAMgASgNEhEKCVNlYXJjaENmZxgEIAEoDCJJChJUUHJvdG9CbXNDYW5SZXN1",
+            "bHQSDQoFSW5kZXgYASABKA0SEwoLSURBbGxDb3VudHMYAiABKA0SDwoHSURW",
+            "YWx1ZRgDIAMoDSKYAQoRVFJlc3BHZXRCbXNTZWFyY2gSEgoKU2VhcmNoVHlw",
+            "ZRgBIAEoDRIQCghCdXNJbmRleBgCIAEoDRIUCgxTZWFyY2hSZXN1bHQYAyAB",
+            "KA0SFwoPU2VhcmNoUmVzdWx0QnVmGAQgASgMEi4KCUNBTlJlc3VsdBgFIAEo",
+            "CzIbLkJUU1BMVVMuVFByb3RvQm1zQ2FuUmVzdWx0IhkKF1RQYWNrZXRHZXRB",
+            "ZGFwdGVyQ29uZmlnIiUKFVRSZXNwR2V0QWRhcHRlckNvbmZpZxIMCgRHdWlk",
+            "GAEgASgMIi0KDlRJZGxlVm9sdFByZXNzEg0KBVByZXNzGAEgASgCEgwKBFZv",
+            "bHQYAiABKAIiSQoQVFByb3RvQWJzRW5kVGltZRIMCgRIb3VyGAEgASgNEgsK",
+            "A01pbhgCIAEoDRILCgNTZWMYAyABKA0SDQoFRFRpbWUYBCABKA0iMwoSVFBy",
+            "b3RvRFRWZHRTZXR0aW5nEg0KBVRoZURWGAEgASgCEg4KBlRpbWVkdBgCIAEo",
+            "DSJUCg1UUHJvdG9BZGRWb2x0EhMKC1ZvbHREaWZmQWJzGAEgASgCEi4KCExp",
+            "dmVUaW1lGAIgASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlIoUC",
+            "ChVUUHJvdG9HbG9iYWxWb2x0VXBMb3cSKgoFVm9sdEgYASABKAsyGy5nb29n",
+            "bGUucHJvdG9idWYuRmxvYXRWYWx1ZRIqCgVWb2x0TBgCIAEoCzIbLmdvb2ds",
+            "ZS5wcm90b2J1Zi5GbG9hdFZhbHVlEjEKEk9wZXJhdG9yQ29uZGl0aW9uSBgD",
+            "IAEoDjIVLkJUU1BMVVMuVENuZE9wZXJhdG9yEjEKEk9wZXJhdG9yQ29uZGl0",
+            "aW9uTBgEIAEoDjIVLkJUU1BMVVMuVENuZE9wZXJhdG9yEi4KCExpdmVUaW1l",
+            "GAUgASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlIoICChRUUHJv",
+            "dG9HbG9iYWxQb3dVcExvdxIpCgRQb3dIGAEgASgLMhsuZ29vZ2xlLnByb3Rv",
+            "YnVmLkZsb2F0VmFsdWUSKQoEUG93TBgCIAEoCzIbLmdvb2dsZS5wcm90b2J1",
+            "Zi5GbG9hdFZhbHVlEjEKEk9wZXJhdG9yQ29uZGl0aW9uSBgDIAEoDjIVLkJU",
+            "U1BMVVMuVENuZE9wZXJhdG9yEjEKEk9wZXJhdG9yQ29uZGl0aW9uTBgEIAEo",
+            "DjIVLkJUU1BMVVMuVENuZE9wZXJhdG9yEi4KCExpdmVUaW1lGAUgASgLMhwu",
+            "Z29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlImUKEFRQcm90b1ZvbHRPblRp",
+            "bWUSEQoJVm9sdFZhbHVlGAEgASgCEgwKBFRpbWUYAiABKA0SMAoRT3BlcmF0",
+            "b3JDb25kaXRpb24YAyABKA4yFS5CVFNQTFVTLlRDbmRPcGVyYXRvciKaAQoR",
+            "VFByb3RvQk1TQ29tbVRpbWUSMAoKQnVzZXNDb3VudBgBIAEoCzIcLmdvb2ds",
+            "ZS5wcm90b2J1Zi5VSW50MzJWYWx1ZRISCgpCdXNlc0luZGV4GAIgASgNEhIK",
+            "ClRpbWVPdXROdW0YAyABKA0SFQoNU2luZ2xlVGltZU91dBgEIAEoDRIUCgxS",
+            "czQ4NVJlYWROdW0YBSABKA0iTwoVVFByb3RvQ2FwRW5nQmFzZVZhbHVlEhAK",
+            "CENhcFZhbHVlGAEgASgCEhAKCEVuZ1ZhbHVlGAIgASgCEhIKCkNsZWFyVmFs",
+            "dWUYAyABKA0iUgoOVFByb3RvRnJlZUN1cnISEAoIRnJlZUN1cnIYASABKAIS",
+            "LgoITGl2ZVRpbWUYAiABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFs",
+            "dWUiggEKGFRQcm90b0ludGVydmFsVm9sRGV2aWF0ZRIPCgdJZGxlVm9sGAEg",
+            "ASgCEg8KB0J1c3lWb2wYAiABKAISFAoMSW50ZXJ2YWxUaW1lGAMgASgNEi4K",
+            "CExpdmVUaW1lGAQgASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVl",
+            "IjwKFVRQcm90b1JhdGVWYWx1ZU9uVGltZRIRCglSYXRlVmFsdWUYASABKAIS",
+            "EAoIUmF0ZVRpbWUYAiABKA0iMwoVVFByb3RvU3RlcE1pbkR1cmF0aW9uEgwK",
+            "BFR5cGUYASABKA0SDAoEVGltZRgCIAEoDSJKChNUUHJvdG9Wb2x0UmlzZVNw",
+            "ZWVkEhAKCFN0YXJ0Q2FwGAEgASgCEg4KBkVuZENhcBgCIAEoAhIRCglSaXNl",
+            "VmFsdWUYAyABKAIiTQoWVFByb3RvQXV0b1BsY0NvbmRpdGlvbhISCgpTdGF0",
+            "dXNUeXBlGAEgASgNEhAKCEFuZE9yTm90GAIgASgNEg0KBUluZGV4GAMgAygN",
+            "YgZwcm90bzM="));
+      pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
+        descriptor = root;
+        internal__static_SELNEVEX_TPacketStart__Descriptor = Descriptor.MessageTypes[0];
+        internal__static_SELNEVEX_TPacketStart__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketStart, global::SELNEVEX.TPacketStart.Builder>(internal__static_SELNEVEX_TPacketStart__Descriptor,
+                new string[] { "Guid", });
+        internal__static_SELNEVEX_TRespStart__Descriptor = Descriptor.MessageTypes[1];
+        internal__static_SELNEVEX_TRespStart__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespStart, global::SELNEVEX.TRespStart.Builder>(internal__static_SELNEVEX_TRespStart__Descriptor,
+                new string[] { "TestId", });
+        internal__static_SELNEVEX_TPacketStartConfirm__Descriptor = Descriptor.MessageTypes[2];
+        internal__static_SELNEVEX_TPacketStartConfirm__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketStartConfirm, global::SELNEVEX.TPacketStartConfirm.Builder>(internal__static_SELNEVEX_TPacketStartConfirm__Descriptor,
+                new string[] { "Guid", "TestId", });
+        internal__static_SELNEVEX_TRespStartConfirm__Descriptor = Descriptor.MessageTypes[3];
+        internal__static_SELNEVEX_TRespStartConfirm__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespStartConfirm, global::SELNEVEX.TRespStartConfirm.Builder>(internal__static_SELNEVEX_TRespStartConfirm__Descriptor,
+                new string[] { "TestId", });
+        internal__static_SELNEVEX_TStartChl__Descriptor = Descriptor.MessageTypes[4];
+        internal__static_SELNEVEX_TStartChl__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TStartChl, global::SELNEVEX.TStartChl.Builder>(internal__static_SELNEVEX_TStartChl__Descriptor,
+                new string[] { "ChNo", "Barcode", });
+        internal__static_SELNEVEX_TStartChlStep__Descriptor = Descriptor.MessageTypes[5];
+        internal__static_SELNEVEX_TStartChlStep__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TStartChlStep, global::SELNEVEX.TStartChlStep.Builder>(internal__static_SELNEVEX_TStartChlStep__Descriptor,
+                new string[] { "StepGuid", "Chs", "IsExist", });
+        internal__static_SELNEVEX_TPacketStartInfo__Descriptor = Descriptor.MessageTypes[6];
+        internal__static_SELNEVEX_TPacketStartInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketStartInfo, global::SELNEVEX.TPacketStartInfo.Builder>(internal__static_SELNEVEX_TPacketStartInfo__Descriptor,
+                new string[] { "Guid", "ChAndStep", });
+        internal__static_SELNEVEX_TRespStartInfo__Descriptor = Descriptor.MessageTypes[7];
+        internal__static_SELNEVEX_TRespStartInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespStartInfo, global::SELNEVEX.TRespStartInfo.Builder>(internal__static_SELNEVEX_TRespStartInfo__Descriptor,
+                new string[] { "ChAndStep", });
+        internal__static_SELNEVEX_TPacketStop__Descriptor = Descriptor.MessageTypes[8];
+        internal__static_SELNEVEX_TPacketStop__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketStop, global::SELNEVEX.TPacketStop.Builder>(internal__static_SELNEVEX_TPacketStop__Descriptor,
+                new string[] { "ChNo", });
+        internal__static_SELNEVEX_TRespStop__Descriptor = Descriptor.MessageTypes[9];
+        internal__static_SELNEVEX_TRespStop__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespStop, global::SELNEVEX.TRespStop.Builder>(internal__static_SELNEVEX_TRespStop__Descriptor,
+                new string[] { });
+        internal__static_SELNEVEX_TPacketResume__Descriptor = Descriptor.MessageTypes[10];
+        internal__static_SELNEVEX_TPacketResume__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketResume, global::SELNEVEX.TPacketResume.Builder>(internal__static_SELNEVEX_TPacketResume__Descriptor,
+                new string[] { "ChNo", "Guid", "Type", });
+        internal__static_SELNEVEX_TRespResume__Descriptor = Descriptor.MessageTypes[11];
+        internal__static_SELNEVEX_TRespResume__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespResume, global::SELNEVEX.TRespResume.Builder>(internal__static_SELNEVEX_TRespResume__Descriptor,
+                new string[] { });
+        internal__static_SELNEVEX_TPacketJump__Descriptor = Descriptor.MessageTypes[12];
+        internal__static_SELNEVEX_TPacketJump__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketJump, global::SELNEVEX.TPacketJump.Builder>(internal__static_SELNEVEX_TPacketJump__Descriptor,
+                new string[] { "ChNo", "StepNo", });
+        internal__static_SELNEVEX_TRespJump__Descriptor = Descriptor.MessageTypes[13];
+        internal__static_SELNEVEX_TRespJump__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespJump, global::SELNEVEX.TRespJump.Builder>(internal__static_SELNEVEX_TRespJump__Descriptor,
+                new string[] { });
+        internal__static_SELNEVEX_TPacketClear__Descriptor = Descriptor.MessageTypes[14];
+        internal__static_SELNEVEX_TPacketClear__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketClear, global::SELNEVEX.TPacketClear.Builder>(internal__static_SELNEVEX_TPacketClear__Descriptor,
+                new string[] { "ChNo", });
+        internal__static_SELNEVEX_TRespClear__Descriptor = Descriptor.MessageTypes[15];
+        internal__static_SELNEVEX_TRespClear__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespClear, global::SELNEVEX.TRespClear.Builder>(internal__static_SELNEVEX_TRespClear__Descriptor,
+                new string[] { });
+        internal__static_SELNEVEX_TPacketGetVersionInfo__Descriptor = Descriptor.MessageTypes[16];
+        internal__static_SELNEVEX_TPacketGetVersionInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketGetVersionInfo, global::SELNEVEX.TPacketGetVersionInfo.Builder>(internal__static_SELNEVEX_TPacketGetVersionInfo__Descriptor,
+                new string[] { "ChlID", "TestID", });
+        internal__static_SELNEVEX_TRespGetVersionInfo__Descriptor = Descriptor.MessageTypes[17];
+        internal__static_SELNEVEX_TRespGetVersionInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespGetVersionInfo, global::SELNEVEX.TRespGetVersionInfo.Builder>(internal__static_SELNEVEX_TRespGetVersionInfo__Descriptor,
+                new string[] { "ChlID", "TestID", "ServerVer", "CurServerVer", "GarvimexVer", "GarvimexSn", "MainZaldemexInfo", "AuxZaldemexInfo", "GuidNo", "GuidTime", "FactoryTime", "CopyCounter", "CNPTime", "CNPLanguage", "CNPCompatib", });
+        internal__static_SELNEVEX_TPacketSetAuxMap__Descriptor = Descriptor.MessageTypes[18];
+        internal__static_SELNEVEX_TPacketSetAuxMap__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketSetAuxMap, global::SELNEVEX.TPacketSetAuxMap.Builder>(internal__static_SELNEVEX_TPacketSetAuxMap__Descriptor,
+                new string[] { "AuxMapSet", "Guid", "IsTotalMap", });
+        internal__static_SELNEVEX_TRespSetAuxMap__Descriptor = Descriptor.MessageTypes[19];
+        internal__static_SELNEVEX_TRespSetAuxMap__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespSetAuxMap, global::SELNEVEX.TRespSetAuxMap.Builder>(internal__static_SELNEVEX_TRespSetAuxMap__Descriptor,
+                new string[] { });
+        internal__static_SELNEVEX_TPacketSetDevID__Descriptor = Descriptor.MessageTypes[20];
+        internal__static_SELNEVEX_TPacketSetDevID__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketSetDevID, global::SELNEVEX.TPacketSetDevID.Builder>(internal__static_SELNEVEX_TPacketSetDevID__Descriptor,
+                new string[] { "NewDevID", });
+        internal__static_SELNEVEX_TRespSetDevID__Descriptor = Descriptor.MessageTypes[21];
+        internal__static_SELNEVEX_TRespSetDevID__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespSetDevID, global::SELNEVEX.TRespSetDevID.Builder>(internal__static_SELNEVEX_TRespSetDevID__Descriptor,
+                new string[] { });
+        internal__static_SELNEVEX_TPacketRestart__Descriptor = Descriptor.MessageTypes[22];
+        internal__static_SELNEVEX_TPacketRestart__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketRestart, global::SELNEVEX.TPacketRestart.Builder>(internal__static_SELNEVEX_TPacketRestart__Descriptor,
+                new string[] { });
+        internal__static_SELNEVEX_TRespRestart__Descriptor = Descriptor.MessageTypes[23];
+        internal__static_SELNEVEX_TRespRestart__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespRestart, global::SELNEVEX.TRespRestart.Builder>(internal__static_SELNEVEX_TRespRestart__Descriptor,
+                new string[] { });
+        internal__static_SELNEVEX_TPacketParallel__Descriptor = Descriptor.MessageTypes[24];
+        internal__static_SELNEVEX_TPacketParallel__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketParallel, global::SELNEVEX.TPacketParallel.Builder>(internal__static_SELNEVEX_TPacketParallel__Descriptor,
+                new string[] { "Operation", "Parallel", });
+        internal__static_SELNEVEX_TRespParallel__Descriptor = Descriptor.MessageTypes[25];
+        internal__static_SELNEVEX_TRespParallel__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespParallel, global::SELNEVEX.TRespParallel.Builder>(internal__static_SELNEVEX_TRespParallel__Descriptor,
+                new string[] { "Operation", "Parallel", });
+        internal__static_SELNEVEX_TPacketTftpFile__Descriptor = Descriptor.MessageTypes[26];
+        internal__static_SELNEVEX_TPacketTftpFile__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketTftpFile, global::SELNEVEX.TPacketTftpFile.Builder>(internal__static_SELNEVEX_TPacketTftpFile__Descriptor,
+                new string[] { "FileType", "FileName", "TftpPort", });
+        internal__static_SELNEVEX_TRespTftpFile__Descriptor = Descriptor.MessageTypes[27];
+        internal__static_SELNEVEX_TRespTftpFile__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespTftpFile, global::SELNEVEX.TRespTftpFile.Builder>(internal__static_SELNEVEX_TRespTftpFile__Descriptor,
+                new string[] { "FileType", });
+        internal__static_SELNEVEX_TProtoLightenOne__Descriptor = Descriptor.MessageTypes[28];
+        internal__static_SELNEVEX_TProtoLightenOne__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoLightenOne, global::SELNEVEX.TProtoLightenOne.Builder>(internal__static_SELNEVEX_TProtoLightenOne__Descriptor,
+                new string[] { "ChNo", "State", });
+        internal__static_SELNEVEX_TPacketLighten__Descriptor = Descriptor.MessageTypes[29];
+        internal__static_SELNEVEX_TPacketLighten__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketLighten, global::SELNEVEX.TPacketLighten.Builder>(internal__static_SELNEVEX_TPacketLighten__Descriptor,
+                new string[] { "Light", });
+        internal__static_SELNEVEX_TRespLighten__Descriptor = Descriptor.MessageTypes[30];
+        internal__static_SELNEVEX_TRespLighten__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespLighten, global::SELNEVEX.TRespLighten.Builder>(internal__static_SELNEVEX_TRespLighten__Descriptor,
+                new string[] { });
+        internal__static_SELNEVEX_TProtoVWResetOne__Descriptor = Descriptor.MessageTypes[31];
+        internal__static_SELNEVEX_TProtoVWResetOne__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoVWResetOne, global::SELNEVEX.TProtoVWResetOne.Builder>(internal__static_SELNEVEX_TProtoVWResetOne__Descriptor,
+                new string[] { "ChNo", "State", });
+        internal__static_SELNEVEX_TPacketVoiceWarmReset__Descriptor = Descriptor.MessageTypes[32];
+        internal__static_SELNEVEX_TPacketVoiceWarmReset__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketVoiceWarmReset, global::SELNEVEX.TPacketVoiceWarmReset.Builder>(internal__static_SELNEVEX_TPacketVoiceWarmReset__Descriptor,
+                new string[] { "VWSet", });
+        internal__static_SELNEVEX_TRespVoiceWarmReset__Descriptor = Descriptor.MessageTypes[33];
+        internal__static_SELNEVEX_TRespVoiceWarmReset__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespVoiceWarmReset, global::SELNEVEX.TRespVoiceWarmReset.Builder>(internal__static_SELNEVEX_TRespVoiceWarmReset__Descriptor,
+                new string[] { });
+        internal__static_SELNEVEX_TPacketDeleteOfflineDev__Descriptor = Descriptor.MessageTypes[34];
+        internal__static_SELNEVEX_TPacketDeleteOfflineDev__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketDeleteOfflineDev, global::SELNEVEX.TPacketDeleteOfflineDev.Builder>(internal__static_SELNEVEX_TPacketDeleteOfflineDev__Descriptor,
+                new string[] { });
+        internal__static_SELNEVEX_TRespDeleteOfflineDev__Descriptor = Descriptor.MessageTypes[35];
+        internal__static_SELNEVEX_TRespDeleteOfflineDev__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespDeleteOfflineDev, global::SELNEVEX.TRespDeleteOfflineDev.Builder>(internal__static_SELNEVEX_TRespDeleteOfflineDev__Descriptor,
+                new string[] { });
+        internal__static_SELNEVEX_TRespUpdateDevStatus__Descriptor = Descriptor.MessageTypes[36];
+        internal__static_SELNEVEX_TRespUpdateDevStatus__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespUpdateDevStatus, global::SELNEVEX.TRespUpdateDevStatus.Builder>(internal__static_SELNEVEX_TRespUpdateDevStatus__Descriptor,
+                new string[] { "Status", });
+        internal__static_SELNEVEX_TPacketGetDeviceInfo__Descriptor = Descriptor.MessageTypes[37];
+        internal__static_SELNEVEX_TPacketGetDeviceInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketGetDeviceInfo, global::SELNEVEX.TPacketGetDeviceInfo.Builder>(internal__static_SELNEVEX_TPacketGetDeviceInfo__Descriptor,
+                new string[] { });
+        internal__static_SELNEVEX_TRespGetDeviceInfo__Descriptor = Descriptor.MessageTypes[38];
+        internal__static_SELNEVEX_TRespGetDeviceInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespGetDeviceInfo, global::SELNEVEX.TRespGetDeviceInfo.Builder>(internal__static_SELNEVEX_TRespGetDeviceInfo__Descriptor,
+                new string[] { "Version", "IP", "DeviceInfo", "DeviceInfo83", });
+        internal__static_SELNEVEX_TProtoDevStatus__Descriptor = Descriptor.MessageTypes[39];
+        internal__static_SELNEVEX_TProtoDevStatus__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoDevStatus, global::SELNEVEX.TProtoDevStatus.Builder>(internal__static_SELNEVEX_TProtoDevStatus__Descriptor,
+                new string[] { "DevType", "DevID", "Version", "OnLineStatus", });
+        internal__static_SELNEVEX_TPacketGetDeviceList__Descriptor = Descriptor.MessageTypes[40];
+        internal__static_SELNEVEX_TPacketGetDeviceList__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketGetDeviceList, global::SELNEVEX.TPacketGetDeviceList.Builder>(internal__static_SELNEVEX_TPacketGetDeviceList__Descriptor,
+                new string[] { });
+        internal__static_SELNEVEX_TRespGetDeviceList__Descriptor = Descriptor.MessageTypes[41];
+        internal__static_SELNEVEX_TRespGetDeviceList__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespGetDeviceList, global::SELNEVEX.TRespGetDeviceList.Builder>(internal__static_SELNEVEX_TRespGetDeviceList__Descriptor,
+                new string[] { "Devs", "AbnDevs", });
+        internal__static_SELNEVEX_TPacketCali__Descriptor = Descriptor.MessageTypes[42];
+        internal__static_SELNEVEX_TPacketCali__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketCali, global::SELNEVEX.TPacketCali.Builder>(internal__static_SELNEVEX_TPacketCali__Descriptor,
+                new string[] { "Buf", });
+        internal__static_SELNEVEX_TRespCali__Descriptor = Descriptor.MessageTypes[43];
+        internal__static_SELNEVEX_TRespCali__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespCali, global::SELNEVEX.TRespCali.Builder>(internal__static_SELNEVEX_TRespCali__Descriptor,
+                new string[] { "Buf", });
+        internal__static_SELNEVEX_TPacketESFileInfo__Descriptor = Descriptor.MessageTypes[44];
+        internal__static_SELNEVEX_TPacketESFileInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketESFileInfo, global::SELNEVEX.TPacketESFileInfo.Builder>(internal__static_SELNEVEX_TPacketESFileInfo__Descriptor,
+                new string[] { "ChNo", "TestID", "StartGuid", "ESFile", "Crc32", "DF", });
+        internal__static_SELNEVEX_TRespESFileInfo__Descriptor = Descriptor.MessageTypes[45];
+        internal__static_SELNEVEX_TRespESFileInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespESFileInfo, global::SELNEVEX.TRespESFileInfo.Builder>(internal__static_SELNEVEX_TRespESFileInfo__Descriptor,
+                new string[] { });
+        internal__static_SELNEVEX_TPacketMove__Descriptor = Descriptor.MessageTypes[46];
+        internal__static_SELNEVEX_TPacketMove__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketMove, global::SELNEVEX.TPacketMove.Builder>(internal__static_SELNEVEX_TPacketMove__Descriptor,
+                new string[] { "SrcDevType", "SrcDevID", "SrcUnitID", "SrcCh", "SrcMapChlID", "DstCh", "MoveType", "Guid", });
+        internal__static_SELNEVEX_TRespMove__Descriptor = Descriptor.MessageTypes[47];
+        internal__static_SELNEVEX_TRespMove__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespMove, global::SELNEVEX.TRespMove.Builder>(internal__static_SELNEVEX_TRespMove__Descriptor,
+                new string[] { });
+        internal__static_SELNEVEX_TPacketStepReset__Descriptor = Descriptor.MessageTypes[48];
+        internal__static_SELNEVEX_TPacketStepReset__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketStepReset, global::SELNEVEX.TPacketStepReset.Builder>(internal__static_SELNEVEX_TPacketStepReset__Descriptor,
+                new string[] { "ChNo", "Guid", });
+        internal__static_SELNEVEX_TRespStepReset__Descriptor = Descriptor.MessageTypes[49];
+        internal__static_SELNEVEX_TRespStepReset__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespStepReset, global::SELNEVEX.TRespStepReset.Builder>(internal__static_SELNEVEX_TRespStepReset__Descriptor,
+                new string[] { });
+        internal__static_SELNEVEX_TPacketGetBmsSearch__Descriptor = Descriptor.MessageTypes[50];
+        internal__static_SELNEVEX_TPacketGetBmsSearch__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketGetBmsSearch, global::SELNEVEX.TPacketGetBmsSearch.Builder>(internal__static_SELNEVEX_TPacketGetBmsSearch__Descriptor,
+                new string[] { "SearchType", "BusIndex", "GetSubPacketIndex", "SearchCfg", });
+        internal__static_SELNEVEX_TProtoBmsCanResult__Descriptor = Descriptor.MessageTypes[51];
+        internal__static_SELNEVEX_TProtoBmsCanResult__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoBmsCanResult, global::SELNEVEX.TProtoBmsCanResult.Builder>(internal__static_SELNEVEX_TProtoBmsCanResult__Descriptor,
+                new string[] { "Index", "IDAllCounts", "IDValue", });
+        internal__static_SELNEVEX_TRespGetBmsSearch__Descriptor = Descriptor.MessageTypes[52];
+        internal__static_SELNEVEX_TRespGetBmsSearch__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespGetBmsSearch, global::SELNEVEX.TRespGetBmsSearch.Builder>(internal__static_SELNEVEX_TRespGetBmsSearch__Descriptor,
+                new string[] { "SearchType", "BusIndex", "SearchResult", "SearchResultBuf", "CANResult", });
+        internal__static_SELNEVEX_TPacketGetAdapterConfig__Descriptor = Descriptor.MessageTypes[53];
+        internal__static_SELNEVEX_TPacketGetAdapterConfig__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketGetAdapterConfig, global::SELNEVEX.TPacketGetAdapterConfig.Builder>(internal__static_SELNEVEX_TPacketGetAdapterConfig__Descriptor,
+                new string[] { });
+        internal__static_SELNEVEX_TRespGetAdapterConfig__Descriptor = Descriptor.MessageTypes[54];
+        internal__static_SELNEVEX_TRespGetAdapterConfig__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespGetAdapterConfig, global::SELNEVEX.TRespGetAdapterConfig.Builder>(internal__static_SELNEVEX_TRespGetAdapterConfig__Descriptor,
+                new string[] { "Guid", });
+        internal__static_SELNEVEX_TIdleVoltPress__Descriptor = Descriptor.MessageTypes[55];
+        internal__static_SELNEVEX_TIdleVoltPress__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TIdleVoltPress, global::SELNEVEX.TIdleVoltPress.Builder>(internal__static_SELNEVEX_TIdleVoltPress__Descriptor,
+                new string[] { "Press", "Volt", });
+        internal__static_SELNEVEX_TProtoAbsEndTime__Descriptor = Descriptor.MessageTypes[56];
+        internal__static_SELNEVEX_TProtoAbsEndTime__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAbsEndTime, global::SELNEVEX.TProtoAbsEndTime.Builder>(internal__static_SELNEVEX_TProtoAbsEndTime__Descriptor,
+                new string[] { "Hour", "Min", "Sec", "DTime", });
+        internal__static_SELNEVEX_TProtoDTVdtSetting__Descriptor = Descriptor.MessageTypes[57];
+        internal__static_SELNEVEX_TProtoDTVdtSetting__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoDTVdtSetting, global::SELNEVEX.TProtoDTVdtSetting.Builder>(internal__static_SELNEVEX_TProtoDTVdtSetting__Descriptor,
+                new string[] { "TheDV", "Timedt", });
+        internal__static_SELNEVEX_TProtoAddVolt__Descriptor = Descriptor.MessageTypes[58];
+        internal__static_SELNEVEX_TProtoAddVolt__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAddVolt, global::SELNEVEX.TProtoAddVolt.Builder>(internal__static_SELNEVEX_TProtoAddVolt__Descriptor,
+                new string[] { "VoltDiffAbs", "LiveTime", });
+        internal__static_SELNEVEX_TProtoGlobalVoltUpLow__Descriptor = Descriptor.MessageTypes[59];
+        internal__static_SELNEVEX_TProtoGlobalVoltUpLow__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoGlobalVoltUpLow, global::SELNEVEX.TProtoGlobalVoltUpLow.Builder>(internal__static_SELNEVEX_TProtoGlobalVoltUpLow__Descriptor,
+                new string[] { "VoltH", "VoltL", "OperatorConditionH", "OperatorConditionL", "LiveTime", });
+        internal__static_SELNEVEX_TProtoGlobalPowUpLow__Descriptor = Descriptor.MessageTypes[60];
+        internal__static_SELNEVEX_TProtoGlobalPowUpLow__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoGlobalPowUpLow, global::SELNEVEX.TProtoGlobalPowUpLow.Builder>(internal__static_SELNEVEX_TProtoGlobalPowUpLow__Descriptor,
+                new string[] { "PowH", "PowL", "OperatorConditionH", "OperatorConditionL", "LiveTime", });
+        internal__static_SELNEVEX_TProtoVoltOnTime__Descriptor = Descriptor.MessageTypes[61];
+        internal__static_SELNEVEX_TProtoVoltOnTime__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoVoltOnTime, global::SELNEVEX.TProtoVoltOnTime.Builder>(internal__static_SELNEVEX_TProtoVoltOnTime__Descriptor,
+                new string[] { "VoltValue", "Time", "OperatorCondition", });
+        internal__static_SELNEVEX_TProtoBMSCommTime__Descriptor = Descriptor.MessageTypes[62];
+        internal__static_SELNEVEX_TProtoBMSCommTime__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoBMSCommTime, global::SELNEVEX.TProtoBMSCommTime.Builder>(internal__static_SELNEVEX_TProtoBMSCommTime__Descriptor,
+                new string[] { "BusesCount", "BusesIndex", "TimeOutNum", "SingleTimeOut", "Rs485ReadNum", });
+        internal__static_SELNEVEX_TProtoCapEngBaseValue__Descriptor = Descriptor.MessageTypes[63];
+        internal__static_SELNEVEX_TProtoCapEngBaseValue__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoCapEngBaseValue, global::SELNEVEX.TProtoCapEngBaseValue.Builder>(internal__static_SELNEVEX_TProtoCapEngBaseValue__Descriptor,
+                new string[] { "CapValue", "EngValue", "ClearValue", });
+        internal__static_SELNEVEX_TProtoFreeCurr__Descriptor = Descriptor.MessageTypes[64];
+        internal__static_SELNEVEX_TProtoFreeCurr__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoFreeCurr, global::SELNEVEX.TProtoFreeCurr.Builder>(internal__static_SELNEVEX_TProtoFreeCurr__Descriptor,
+                new string[] { "FreeCurr", "LiveTime", });
+        internal__static_SELNEVEX_TProtoIntervalVolDeviate__Descriptor = Descriptor.MessageTypes[65];
+        internal__static_SELNEVEX_TProtoIntervalVolDeviate__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoIntervalVolDeviate, global::SELNEVEX.TProtoIntervalVolDeviate.Builder>(internal__static_SELNEVEX_TProtoIntervalVolDeviate__Descriptor,
+                new string[] { "IdleVol", "BusyVol", "IntervalTime", "LiveTime", });
+        internal__static_SELNEVEX_TProtoRateValueOnTime__Descriptor = Descriptor.MessageTypes[66];
+        internal__static_SELNEVEX_TProtoRateValueOnTime__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoRateValueOnTime, global::SELNEVEX.TProtoRateValueOnTime.Builder>(internal__static_SELNEVEX_TProtoRateValueOnTime__Descriptor,
+                new string[] { "RateValue", "RateTime", });
+        internal__static_SELNEVEX_TProtoStepMinDuration__Descriptor = Descriptor.MessageTypes[67];
+        internal__static_SELNEVEX_TProtoStepMinDuration__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoStepMinDuration, global::SELNEVEX.TProtoStepMinDuration.Builder>(internal__static_SELNEVEX_TProtoStepMinDuration__Descriptor,
+                new string[] { "Type", "Time", });
+        internal__static_SELNEVEX_TProtoVoltRiseSpeed__Descriptor = Descriptor.MessageTypes[68];
+        internal__static_SELNEVEX_TProtoVoltRiseSpeed__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoVoltRiseSpeed, global::SELNEVEX.TProtoVoltRiseSpeed.Builder>(internal__static_SELNEVEX_TProtoVoltRiseSpeed__Descriptor,
+                new string[] { "StartCap", "EndCap", "RiseValue", });
+        internal__static_SELNEVEX_TProtoAutoPlcCondition__Descriptor = Descriptor.MessageTypes[69];
+        internal__static_SELNEVEX_TProtoAutoPlcCondition__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAutoPlcCondition, global::SELNEVEX.TProtoAutoPlcCondition.Builder>(internal__static_SELNEVEX_TProtoAutoPlcCondition__Descriptor,
+                new string[] { "StatusType", "AndOrNot", "Index", });
+        return null;
+      };
+      pbd::FileDescriptor.InternalBuildGeneratedFileFrom(descriptorData,
+          new pbd::FileDescriptor[] {
+          global::google.protobuf.Wrappers.Descriptor, 
+          global::SELNEVEX.DfData.Descriptor, 
+          global::SELNEVEX.ParallelMap.Descriptor, 
+          global::SELNEVEX.AuxChlMap.Descriptor, 
+          global::SELNEVEX.Proto.DevInfo.Descriptor, 
+          global::SELNEVEX.Proto.DevInfo83.Descriptor, 
+          global::SELNEVEX.AbnormalDevStatus.Descriptor, 
+          global::SELNEVEX.StepInfo.Descriptor, 
+          }, assigner);
+    }
+    #endregion
+
+  }
+}
+
+#endregion Designer generated code
