@@ -124,6 +124,19 @@ public class ModifyDevIDTests : IDisposable
     }
 
     [Fact]
+    public void StopEndsARunHalfway()
+    {
+        Exec("INSERT INTO h_test (dev_uid,unit_id,chl_id,test_id) SELECT 80003,1,1,seq FROM seq_100_to_400");
+        Row(3).Cells[NewCol].Value = "7";
+        Get<Button>("btnStart").PerformClick();
+        Pump(() => Get<RichTextBox>("richTextBox1").Text.Contains("3/"));
+        Get<Button>("btnStop").PerformClick();
+        Pump(() => Get<Button>("btnStart").Enabled);
+        Assert.Contains("手动停止修改", Get<RichTextBox>("richTextBox1").Text);
+        Assert.True(Count("SELECT COUNT(*) FROM h_test WHERE dev_uid = 80003") > 0);
+    }
+
+    [Fact]
     public void RefreshFromTheGridMenuReloadsTheList()
     {
         Exec("INSERT INTO h_test (dev_uid,unit_id,chl_id,test_id) VALUES (80009,1,1,1)");
