@@ -1160,13 +1160,13 @@ namespace Common
         /// <param name="dt">数据表</param>
         /// <param name="index">行索引</param>
         /// <param name="strKey">列名</param>
-        public static MySql.Data.Types.MySqlDateTime ParseMysqlDateTime(DataView dt, int index, string strKey)
+        public static global::MySql.Data.Types.MySqlDateTime ParseMysqlDateTime(DataView dt, int index, string strKey)
         {
             if (dt != null && dt.Count > index && index >= 0)
             {
                 // The MySqlDateTime overload is chosen by the type of this local. It keeps zero
                 // dates that ParseDateTime would lose to the default.
-                MySql.Data.Types.MySqlDateTime value = new MySqlDateTime();
+                global::MySql.Data.Types.MySqlDateTime value = new MySqlDateTime();
                 Sql.TyeParse(dt, dt[index], strKey, out value);
                 return value;
             }
