@@ -51,4 +51,32 @@ public class MySqlTests
         Assert.Equal(5L, (b >> 10) & SnowFlake.maxWorkerId);
         Assert.Throws<Exception>(() => new SnowFlake(32));
     }
+
+    // OracleHelper/Oracle through stubs/Oracle.ManagedDataAccess: service orcl on the MariaDB here
+    [Fact]
+    public void OracleHelpersWriteReadAndDropATable()
+    {
+        OracleHelper.StrIP = IP; OracleHelper.Port = "3306"; OracleHelper.ServiceName = "orcl";
+        OracleHelper.UserName = User; OracleHelper.Pwd = Pwd;
+        Common.Oracle.DropTable(IP, "3306", User, Pwd, "orcl", "T_ORA", "");
+        Assert.Equal(0, OracleHelper.ExecuteNonQuery("CREATE TABLE \"T_ORA\" (ID NUMBER(10), NAME VARCHAR2(20))"));
+        Assert.True(Common.Oracle.TableExist(IP, "3306", User, Pwd, "orcl", "T_ORA", ""));
+        Assert.True(Common.Oracle.TableExist(IP, "3306", User, Pwd, "orcl", "T_ORA", "orcl"));
+        Assert.True(Common.Oracle.OwnerExist(IP, "3306", User, Pwd, "orcl", "orcl"));
+        Assert.False(Common.Oracle.OwnerExist(IP, "3306", User, Pwd, "orcl", "nobody"));
+
+        Assert.Equal(2, OracleHelper.ExecuteNonQuery(IP, User, Pwd, "3306", "orcl",
+            new[] { "INSERT INTO \"T_ORA\" VALUES (1, 'a')", "INSERT INTO \"T_ORA\" VALUES (2, 'b')" }));
+        Assert.Equal("", OracleHelper.ErrorCode);
+        // a failing statement rolls the whole batch back
+        Assert.Equal(-2, OracleHelper.ExecuteNonQuery(IP, User, Pwd, "3306", "orcl",
+            new[] { "INSERT INTO \"T_ORA\" VALUES (3, 'c')", "INSERT INTO NO_SUCH VALUES (4)" }));
+        Assert.Equal(2, OracleHelper.Execute("SELECT * FROM \"T_ORA\"").Count);
+        Assert.Equal(-2, OracleHelper.ExecuteNonQuery("DELETE FROM NO_SUCH"));
+        Assert.Equal(0, OracleHelper.Execute("SELECT * FROM NO_SUCH").Count);
+        Assert.NotEmpty(OracleHelper.ErrorCode);
+
+        Common.Oracle.DropTable(IP, "3306", User, Pwd, "orcl", "T_ORA", "");
+        Assert.False(Common.Oracle.TableExist(IP, "3306", User, Pwd, "orcl", "T_ORA", ""));
+    }
 }

@@ -36,3 +36,14 @@ GRANT ALL PRIVILEGES ON *.* TO 'BtsServer'@'%';
 FLUSH PRIVILEGES;
 SQL
 $SQL bts63 < "$DIR/schema.sql"
+# orcl: the database that stubs/Oracle.ManagedDataAccess hands Oracle SQL on to (an Oracle service
+# name names a database here), with the Oracle dictionary views that Common.Oracle reads
+$SQL <<'SQL'
+DROP DATABASE IF EXISTS orcl;
+CREATE DATABASE orcl;
+CREATE VIEW orcl.user_tables AS SELECT table_name AS TABLE_NAME FROM information_schema.tables
+  WHERE table_schema = DATABASE() AND table_type = 'BASE TABLE';
+CREATE VIEW orcl.all_tables AS SELECT table_schema AS OWNER, table_name AS TABLE_NAME FROM information_schema.tables
+  WHERE table_type = 'BASE TABLE';
+CREATE VIEW orcl.all_users AS SELECT schema_name AS USERNAME FROM information_schema.schemata;
+SQL
