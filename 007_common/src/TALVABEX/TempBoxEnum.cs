@@ -508,6 +508,10 @@ namespace TALVABEX
             /// 发送/接收
             /// </summary>
             SendReceive,
+            /// <summary>
+            /// 未设定 (CheckError takes it like SendReceive for its send part)
+            /// </summary>
+            Undefine = 0xFF,
         }
         /// <summary>
         /// TempBoxSendReceiveType转文本
@@ -584,6 +588,7 @@ namespace TALVABEX
             /// "not set". The members that follow are numbered from 1 upward.
             /// </summary>
             Undefined = 0,
+            Undefine = Undefined,
             /// <summary>
             /// 初始化
             /// </summary>
@@ -1792,6 +1797,8 @@ namespace TALVABEX
             /// 变量
             /// </summary>
             Var,
+            MsgSendSegment = Send,
+            MsgReceiveSegment = Receive,
         }
         /// <summary>
         /// TempBoxConfigErrorType转文本
@@ -1855,6 +1862,10 @@ namespace TALVABEX
             /// 手动运行
             /// </summary>
             ManualRun,
+            /// <summary>
+            /// 未使用
+            /// </summary>
+            RunStatus_Nouse,
         }
         /// <summary>
         /// TempBoxAreaRunStatus转文本
