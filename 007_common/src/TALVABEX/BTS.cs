@@ -3614,6 +3614,30 @@ namespace TALVABEX
             eOPID_Mod = 0x07000012,
             eOPID_Count = 18,
         }
+        /// <summary>
+        /// The operator IDs under the names Operator uses (the same values as EnumOperatorID).
+        /// </summary>
+        public enum EnumOptype : uint
+        {
+            eOpPlus = EnumOperatorID.eOPID_Add,
+            eOpMinus = EnumOperatorID.eOPID_Sub,
+            eOpMultiple = EnumOperatorID.eOPID_Ride,
+            eOpDevide = EnumOperatorID.eOPID_Divi,
+            eOpEqual = EnumOperatorID.eOPID_Eq,
+            eOpBig = EnumOperatorID.eOPID_Gre,
+            eOpSmall = EnumOperatorID.eOPID_Less,
+            eOpEqualEx = EnumOperatorID.eOPID_EqEq,
+            eOpBigEqual = EnumOperatorID.eOPID_Gre_Eq,
+            eOpSmaEqual = EnumOperatorID.eOPID_Less_Eq,
+            eOpNotEqual = EnumOperatorID.eOPID_Neq,
+            eOpLogicAnd = EnumOperatorID.eOPID_And,
+            eOpLogicOr = EnumOperatorID.eOPID_Or,
+            eOpAnd = EnumOperatorID.eOPID_AndBw,
+            eOpOr = EnumOperatorID.eOPID_OrBw,
+            eOpNot = EnumOperatorID.eOPID_NotBw,
+            eOpNoTAnd = EnumOperatorID.eOPID_XORBw,
+            eOptMod = EnumOperatorID.eOPID_Mod,
+        }
 
         public enum EnumSIMDefine : int
         {
@@ -4490,17 +4514,18 @@ namespace TALVABEX
             eSwjWj9 = 9,
             eSwjWj10 = 10,
             eSwjWj13 = 13,
-            // Later formats that readers test for. This client writes and reads eVerSWJ_HEAD files
-            // (StepInfoTS refuses newer ones), so the fields they add are neither written nor read.
-            eVerSWJ_9_0_7 = 15,
-            eVerSWJ_10_0_3,
-            eVerSWJ_13_2_6,
-            eVerSWJ_730,
-            VERSWJ_095,
-            SWJV9,
-            VER_GF,
-            VER_MHZ,
-            VER_GUI,
+            // Versions that readers test for, named after later releases. The files this client
+            // writes carry every field they gate (StopCondParam.Encode always writes them), so they
+            // stand at the newest version here.
+            eVerSWJ_9_0_7 = eVerSWJ_HEAD,
+            eVerSWJ_10_0_3 = eVerSWJ_HEAD,
+            eVerSWJ_13_2_6 = eVerSWJ_HEAD,
+            eVerSWJ_730 = eVerSWJ_HEAD,
+            VERSWJ_095 = eVerSWJ_HEAD,
+            SWJV9 = eVerSWJ_HEAD,
+            VER_GF = eVerSWJ_HEAD,
+            VER_MHZ = eVerSWJ_HEAD,
+            VER_GUI = eVerSWJ_HEAD,
         }
 
         public enum EnumLogCode : uint
