@@ -1,5 +1,4 @@
 using Common;
-using Common.Adapter;
 using Common.Resource;
 using Newtonsoft.Json;
 using System;

@@ -4,8 +4,6 @@ using System.Linq;
 using Common.Resource;
 using 开放性文件.LZMA;
 using System.Windows.Forms;
-using Common.Structure;
-using Common.Function;
 namespace Common
 {
     #region StepClass

@@ -1,6 +1,4 @@
-using Common.Protocol;
 
-using Common.ProtocolTelletia;
 using NPOI.OpenXmlFormats.Dml.Chart;
 using NPOI.OpenXmlFormats.Spreadsheet;
 using System.Data.Common;

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Common.Script;
 using System.Collections.Generic;
 using static Common.PublicFun;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common.Resource;
-using Common.Unit;
+using static Common.Unit;
 
 namespace Common
 {

@@ -1,5 +1,5 @@
-using TALVABEX.BTS;
-using TALVABEX.Var;
+using static TALVABEX.BTS;
+using static TALVABEX.Var;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,5 @@
 using System;
-using SysStepLimit;
+using static Common.SysStepLimit;
 
 namespace Common
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 using Common.Resource;
-using Common.Macros;
 
 
 namespace Common

@@ -1,4 +1,3 @@
-using Common.PRT;
 using System;
 using System.Collections.Generic;
 using System.Collections;

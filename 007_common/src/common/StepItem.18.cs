@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
-using Common.Core.MarckupLanguage;
-using Common.Data;
 
 namespace Common
 {

@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using ErrCode;
+using static Common.ExpressionFile.ErrCode;
 using System.Collections;
 using Common;
 using static Common.Log;
 using System.IO.Compression;
-using Log.Model;
-using BTSZipSharp;
 using System.Runtime.InteropServices.WindowsRuntime;
 
 namespace Common

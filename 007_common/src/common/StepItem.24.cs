@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using google.protobuf.v1_1;
-using com.dew.schedule.proto.v1_2;
-using com.dew.file_info.proto.v1_2;
 
 namespace Common
 {

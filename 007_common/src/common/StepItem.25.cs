@@ -3,9 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using BTSZipSharp;
-using BtsCore;
-using Common.SafeMark;
 
 namespace Common
 {

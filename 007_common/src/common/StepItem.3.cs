@@ -1,7 +1,3 @@
-using BTSZipSharp;
-using Common.expression.ast;
-using Common.expression.parser;
-using Config;
 using static Common.Log;
 using System;
 using System.Collections;

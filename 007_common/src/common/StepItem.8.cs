@@ -2,13 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using System.Linq;
-using Chart.Common;
 using Google.ProtocolBuffers;
-using Chart.Custom;
-using BTSEnum;
-using BTSData;
-using BTSMsg.CevChannelStatus;
-using chart.Custom;
 using System.Windows;
 
 namespace Common

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using KafkaHelper;
+using static Common.KafkaHelper;
 
 namespace Common
 {

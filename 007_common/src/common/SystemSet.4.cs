@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
-using ValueType;
+using static Common.ValueType;
 using System.IO;
 using System.Management;
 using System.Net.NetworkInformation;

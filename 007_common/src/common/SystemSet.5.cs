@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Common.Converter;
 using Common.SysSet;
 using System.Drawing;
 

@@ -1,6 +1,5 @@
 using Common.Weltaren;
-using Common.Weltaren.Curve;
-using StepFile;
+using static Common.Weltaren.Curve;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -8,7 +7,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ValueType;
+using static Common.ValueType;
 
 namespace Common
 {

@@ -1,6 +1,5 @@
 using Common;
 using Common.Resource;
-using Common.Sys;
 using Common.SysSet;
 using Newtonsoft.Json;
 using System;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Security.Cryptography;
 using System.Runtime.InteropServices;
 using static Common.PCANBasic;
-using Ralriren.Common.Meters.PCAN;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 

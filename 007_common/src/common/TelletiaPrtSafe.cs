@@ -1,8 +1,8 @@
 using Common.Resource;
-using KafkaHelper;
+using static Common.KafkaHelper;
 using System;
 using System.Collections.Generic;
-using static KafkaHelper.ToTOMData;
+using static Common.KafkaHelper.ToTOMData;
 
 namespace Common
 {
