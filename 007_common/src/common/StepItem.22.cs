@@ -7,7 +7,6 @@ using System.Collections;
 using Common;
 using static Common.Log;
 using System.IO.Compression;
-using Log.Model;
 using BTSZipSharp;
 using System.Runtime.InteropServices.WindowsRuntime;
 

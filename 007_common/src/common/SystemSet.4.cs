@@ -527,7 +527,7 @@ namespace Common
                 }
                 catch (Exception ex)
                 {
-                    Log.LogFile.LogErr(ex.Message);
+                    LogFile.LogErr(ex.Message);
                     return BTS.GetLGTestNameDir();
                 }
 

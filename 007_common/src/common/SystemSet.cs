@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using static Common.Log;
-using log = Log.RunLog;
 
 namespace Common
 {

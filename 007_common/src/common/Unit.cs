@@ -141,6 +141,29 @@ namespace Common
             mWhcm3 = 0xfffe,
             Humiditypercent = humidity, FlowLMin = Flow, VOCPPB = ppm, Newton = N, Square = cm2, Cube = cm3, Customize = Rate,
             lg_m = mAhcm, lg_m2 = mAhcm2, lg_m3 = mAhcm3, Whkg_m = mWhcm, Whkg_m2 = mWhcm2, Whkg_m3 = mWhcm3,
+            // 新单位: 安秒, 瓦秒, 微伏, 微瓦; 曲线坐标无单位(对数, LaTex)
+            Qs = 54, Ws = 70, uV = 20, uW = 85, NONE_AND_LOG = 0xffe0, NONE_AND_LaTex = 0xffe1,
+            // 调用处的各种写法
+            NONE = undefine, NULL = undefine, None = undefine, Undefine = undefine, AdditionChannel = undefine,
+            VOLT = V, Volt = V, Voltage = V, VoltageV = V, UINDEX_VOLT = V, eVOLTAGE = V, ValVolSZ = V, v = V, electric_potential_v = V,
+            VoltIndex = V, Volt_Index = V, BatteryVol = V, VoltSpeedAbs = V, VoltMV = mV, Freq = mV,
+            CURR_UINT = A, Ampere = A, Current = A, CurrentA = A, UINDEX_CURR = A, eCURRENT = A, ValCuSZ = A, CurrIgnoreDir = A,
+            I = A, CurrIndex = A, BatteryCurr = A, electric_current_a = A, ChgDchgCurr = mA,
+            AH = Ah, AmpereHour = Ah, Capacity = Ah, CapacityAh = Ah, UINDEX_CAP = Ah, eCAPACITY = Ah,
+            Energy = Wh, EnergyWh = Wh, UINDEX_ENG = Wh, eENERGY = Wh, WattHour = Wh,
+            POW = W, Power = W, Watt = W, ePOWER = W,
+            TEMP = oC, Temp = oC, Temperature = oC, Celsius = oC, UINDEX_TEMP = oC, eTEMP = oC, c = oC, Deg = oC, T = oC,
+            AuxTempIgnoreDir = oC, ValTempFX = oC,
+            TIME = s, Time = s, UINDEX_TIME = s, S = s, Sec = s, sec = s, Second = s, PassTime = s, PassTimeSecond = s, ValTimeSZ = s,
+            TimeNatural = s, eMS = ms, ms_Index = ms, us_Index = us, minute = min, Hour = h, TIME_RATIO = h,
+            IR = mOhm, Resistance = mOhm, ValLoopResi = mOhm, SplitFlow = mOhm, AnswerResistance = mOhm, Resistor10RR = mOhm, DVMulti = Ohm1,
+            PRESS = kPa, Press = kPa, Pressure = kPa, P = kPa, ValPrssSZ = kPa, ePRESSURE = kPa, PressIgnoreDir = kPa, Kpa = kPa, psia = kPa,
+            AIR_PRESSURE = kPa, AirPress = kPa, UINDEX_AIR_PRESS = kPa, UINDEX_SPECIFIC_AIR_PRESS = kPa,
+            PressureRate = kPa, PressRateIgnoreDir = kPa, PressSpeedAbs = kPa, PreMBAR = kPa, BAR = Bar, UINDEX_PRESS = Bar,
+            FLOW = Flow, UINDEX_AIR_FLOW = Flow, WaterFlow = Flow,
+            Percent = Rate, PCT = Rate, ePERCENT = Rate, PercentOrD2NmgRatio = Rate,
+            Mass_g = g, CapUnit_g = g, CAPACITY = g, MgPerAh = mg, MULT_CAPACITY = mAhg, normalized_electrical_content_per = mAhg,
+            Coyo1000Length = mm,
         }
 
         public static type GetUnitType(UnitIndex u)
@@ -788,6 +811,16 @@ namespace Common
             double dScale = 1.0;
             switch (index)
             {
+                case UnitIndex.Qs:
+                case UnitIndex.Ws:
+                    dScale = 1000.0;
+                    break;
+                case UnitIndex.uV:
+                    dScale = 0.01;
+                    break;
+                case UnitIndex.uW:
+                    dScale = 0.001;
+                    break;
                 case UnitIndex.day:
                     dScale = 86400000.0;
                     break;
@@ -1066,6 +1099,18 @@ namespace Common
             string s = string.Empty;
             switch (index)
             {
+                case UnitIndex.Qs:
+                    s = "As";
+                    break;
+                case UnitIndex.Ws:
+                    s = "Ws";
+                    break;
+                case UnitIndex.uV:
+                    s = "μV";
+                    break;
+                case UnitIndex.uW:
+                    s = "μW";
+                    break;
                 case UnitIndex.day:
                     s = "day";
                     break;
