@@ -424,7 +424,7 @@ namespace GARRAVEX.Net
                             // 0x5A gives DataType 5, InputType 1 and mode 1.
                             Msg.DataType = (byte)((listData[i].MessageType >> 1) & 0x7);
                             Msg.InputType = (byte)((listData[i].MessageType >> 4) & 0x03);
-                            Msg.SendReceiveMode = (GARRAVEX.SendReceiveModes)(byte)((listData[i].MessageType >> 6) & 0x03);
+                            Msg.SendReceiveMode = (BmsEnum.TxRxModes)(byte)((listData[i].MessageType >> 6) & 0x03);
                         }
                     }
                     sig.dFactor = listData[i].Scale;

@@ -86,6 +86,15 @@ namespace Common
         }
 
         /// <summary>
+        /// 字节序(信号的Order, 打包时ByteFormat的位0)
+        /// </summary>
+        public enum Order_Type : byte
+        {
+            E_MotorolaFormat = 0,
+            E_IntelFormat = 1,
+        }
+
+        /// <summary>
         /// 信号控制类型: 普通、多路器开关(M)、被复用信号(m值)
         /// </summary>
         public enum CtrlSignalType : byte

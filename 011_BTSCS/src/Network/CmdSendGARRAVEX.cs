@@ -72,7 +72,7 @@ namespace Network
                 if (_listGarravex != null && _listGarravex.Count > 0)
                 {
                     listGarravexCan = _listGarravex.FindAll(p => p.sendType == Common.GARRAVEX.Type.Can && p.messages.Count > 0);
-                    listGarravexRs485 = _listGarravex.FindAll(p => p.sendType == Common.GARRAVEX.Type.Rs485 && p.messages.Count > 0);
+                    listGarravexRs485 = _listGarravex.FindAll(p => p.sendType == Common.GARRAVEX.Type.Rs485Bin && p.messages.Count > 0);
                 }
 
                 if (listGarravexCan != null && listGarravexCan.Count > 0)
@@ -185,7 +185,7 @@ namespace Network
                     if (listGarravex[i] == null || listGarravex[i].messages.Count == 0) continue;
                     Dictionary<int, List<BTSCS.GARRAVEXItem>> dicTemp = new Dictionary<int, List<BTSCS.GARRAVEXItem>>();
                     uint canCount = 0;
-                    if (listGarravex[i].sendType == Common.GARRAVEX.Type.Rs485)
+                    if (listGarravex[i].sendType == Common.GARRAVEX.Type.Rs485Bin)
                     {
                         // i + 1 is the definition's 1-based position within this list, not within
                         // _listGarravex.
