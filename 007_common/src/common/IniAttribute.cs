@@ -39,6 +39,13 @@ namespace Common
     }
 
     /// <summary>
+    /// The shorter names [IniConventional] and [IniSpecial] that some settings use for the two
+    /// markers above.
+    /// </summary>
+    public class IniConventionalAttribute : IniConventionalAttributes { }
+    public class IniSpecialAttribute : IniSpecialAttributes { }
+
+    /// <summary>
     /// Marks a property that SaveIniConfig and LoadIniConfig skip entirely.
     /// </summary>
     [AttributeUsage(AttributeTargets.Property)]
