@@ -5,14 +5,9 @@ using SELNEVEX;
 using Common;
 using Common.Runtime;
 using static Common.Log;
-using GARRAVEX.Crc;
-using GARRAVEX.Channel;
 using ProtoCommon.Inspect;
 using GARRAVEX;
 using static Common.StepType;
-using GARRAVEX.Bms;
-using GARRAVEX.Meter;
-using GARRAVEX.Bcu;
 using static Common.GlobalSetting;
 
 namespace Proto
