@@ -149,4 +149,12 @@ VAL_ 2147484177 Mux 1 ""volt"" 2 ""temp"" ;
         Assert.Equal(1.0, Common.GARRAVEX.GetValue(Common.GARRAVEX.GetRawValue(listAux, 3, 32), (uint)BitRegister.FormatType.Type_float, 32, 1, 0));
         Assert.Equal(-29.0, Common.GARRAVEX.GetValue(0xE3UL, (uint)BitRegister.FormatType.Type_int8, 8, 1, 0));
     }
+
+    [Fact]
+    public void SysStepLimit_TextComesFromResourcesElseName()
+    {
+        Assert.Equal(Common.Resource.Resource.volt, SysStepLimit.Text(SysStepLimit.type.Volt));
+        Assert.Equal(Common.Resource.Resource.prtCurrH, SysStepLimit.Text(SysStepLimit.type.prtCurrH));
+        Assert.Equal("EnableTotalEng", SysStepLimit.Text(SysStepLimit.type.EnableTotalEng));
+    }
 }
