@@ -12,8 +12,8 @@ namespace BTSCS {
   public sealed partial class GARRAVEXItem : pb::GeneratedMessage<GARRAVEXItem, GARRAVEXItem.Builder> {
     private GARRAVEXItem() { }
     private static readonly GARRAVEXItem defaultInstance = new GARRAVEXItem().MakeReadOnly();
-    private static readonly string[] _gARRAVEXItemFieldNames = new string[] { "AdjacentInterval", "AuxID", "Baud", "BinaryParam", "ByteFormat", "CalculateType", "CommBox", "CommParam", "CtrlJump", "CtrlSignalIndex", "CtrlSignalType", "Cycle", "CycleType", "DataPos", "FrameInterval", "FrameSend", "GarravexAddParamGroup", "GarravexIndex", "GlobalVariable", "GroupsName", "InterfaceID", "IsCanFD", "IsSigned", "Length", "ListAutoAdd", "MaxValue", "MessageChannel", "MessageID", "MessageType", "MinValue", "MsgComment", "MsgName", "MultiplexorValue", "Offset", "PackInterval", "PackRemark", "PackSend", "ParamGroup", "Path", "ResHead", "ResTail", "Scale", "SendIndex", "SignalComment", "SignalDataType", "SignalIndex", "SignalName", "SignalType", "StartPos", "StepLength", "Unit" };
-    private static readonly uint[] _gARRAVEXItemFieldTags = new uint[] { 352, 136, 296, 202, 104, 160, 360, 378, 256, 392, 384, 192, 248, 144, 216, 232, 410, 328, 128, 210, 288, 344, 96, 72, 274, 81, 368, 16, 24, 89, 114, 10, 400, 57, 224, 282, 240, 170, 306, 314, 322, 49, 176, 122, 336, 265, 34, 152, 64, 184, 42 };
+    private static readonly string[] _gARRAVEXItemFieldNames = new string[] { "AdjacentInterval", "AuxID", "Baud", "BinaryParam", "ByteFormat", "CalculateType", "CommBox", "CommParam", "CtrlJump", "CtrlSignalIndex", "CtrlSignalType", "Cycle", "CycleType", "DataPos", "FrameInterval", "FrameSend", "GarravexAddParamGroup", "GarravexIndex", "GlobalVariable", "GroupsName", "InterfaceID", "IsAuxChl", "IsCanFD", "IsSigned", "Length", "ListAutoAdd", "ListJoinItem", "MaxValue", "MessageChannel", "MessageID", "MessageType", "MinValue", "MsgComment", "MsgName", "MultiplexorValue", "Offset", "PackInterval", "PackRemark", "PackSend", "ParamGroup", "Path", "ResHead", "ResTail", "Scale", "SendIndex", "SignalComment", "SignalDataType", "SignalIndex", "SignalName", "SignalType", "StartPos", "StepLength", "Unit" };
+    private static readonly uint[] _gARRAVEXItemFieldTags = new uint[] { 352, 136, 296, 202, 104, 160, 360, 378, 256, 392, 384, 192, 248, 144, 216, 232, 410, 328, 128, 210, 288, 416, 344, 96, 72, 274, 426, 81, 368, 16, 24, 89, 114, 10, 400, 57, 224, 282, 240, 170, 306, 314, 322, 49, 176, 122, 336, 265, 34, 152, 64, 184, 42 };
     public static GARRAVEXItem DefaultInstance {
       get { return defaultInstance; }
     }
@@ -577,6 +577,29 @@ namespace BTSCS {
       get { return garravexAddParamGroup_; }
     }
     
+    public const int IsAuxChlFieldNumber = 52;
+    private bool hasIsAuxChl;
+    private uint isAuxChl_;
+    public bool HasIsAuxChl {
+      get { return hasIsAuxChl; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint IsAuxChl {
+      get { return isAuxChl_; }
+    }
+    
+    public const int ListJoinItemFieldNumber = 53;
+    private pbc::PopsicleList<global::BTSCS.JoinItem> listJoinItem_ = new pbc::PopsicleList<global::BTSCS.JoinItem>();
+    public scg::IList<global::BTSCS.JoinItem> ListJoinItemList {
+      get { return listJoinItem_; }
+    }
+    public int ListJoinItemCount {
+      get { return listJoinItem_.Count; }
+    }
+    public global::BTSCS.JoinItem GetListJoinItem(int index) {
+      return listJoinItem_[index];
+    }
+    
     public override bool IsInitialized {
       get {
         if (!hasMsgName) return false;
@@ -605,49 +628,49 @@ namespace BTSCS {
       CalcSerializedSize();
       string[] field_names = _gARRAVEXItemFieldNames;
       if (hasMsgName) {
-        output.WriteString(1, field_names[31], MsgName);
+        output.WriteString(1, field_names[33], MsgName);
       }
       if (hasMessageID) {
-        output.WriteUInt32(2, field_names[27], MessageID);
+        output.WriteUInt32(2, field_names[29], MessageID);
       }
       if (hasMessageType) {
-        output.WriteUInt32(3, field_names[28], MessageType);
+        output.WriteUInt32(3, field_names[30], MessageType);
       }
       if (hasSignalName) {
-        output.WriteString(4, field_names[46], SignalName);
+        output.WriteString(4, field_names[48], SignalName);
       }
       if (hasUnit) {
-        output.WriteString(5, field_names[50], Unit);
+        output.WriteString(5, field_names[52], Unit);
       }
       if (hasScale) {
-        output.WriteDouble(6, field_names[41], Scale);
+        output.WriteDouble(6, field_names[43], Scale);
       }
       if (hasOffset) {
-        output.WriteDouble(7, field_names[33], Offset);
+        output.WriteDouble(7, field_names[35], Offset);
       }
       if (hasStartPos) {
-        output.WriteUInt32(8, field_names[48], StartPos);
+        output.WriteUInt32(8, field_names[50], StartPos);
       }
       if (hasLength) {
-        output.WriteUInt32(9, field_names[23], Length);
+        output.WriteUInt32(9, field_names[24], Length);
       }
       if (hasMaxValue) {
-        output.WriteDouble(10, field_names[25], MaxValue);
+        output.WriteDouble(10, field_names[27], MaxValue);
       }
       if (hasMinValue) {
-        output.WriteDouble(11, field_names[29], MinValue);
+        output.WriteDouble(11, field_names[31], MinValue);
       }
       if (hasIsSigned) {
-        output.WriteBool(12, field_names[22], IsSigned);
+        output.WriteBool(12, field_names[23], IsSigned);
       }
       if (hasByteFormat) {
         output.WriteUInt32(13, field_names[4], ByteFormat);
       }
       if (hasMsgComment) {
-        output.WriteString(14, field_names[30], MsgComment);
+        output.WriteString(14, field_names[32], MsgComment);
       }
       if (hasSignalComment) {
-        output.WriteString(15, field_names[43], SignalComment);
+        output.WriteString(15, field_names[45], SignalComment);
       }
       if (hasGlobalVariable) {
         output.WriteUInt32(16, field_names[18], GlobalVariable);
@@ -659,19 +682,19 @@ namespace BTSCS {
         output.WriteUInt32(18, field_names[13], DataPos);
       }
       if (hasSignalType) {
-        output.WriteUInt32(19, field_names[47], SignalType);
+        output.WriteUInt32(19, field_names[49], SignalType);
       }
       if (hasCalculateType) {
         output.WriteUInt32(20, field_names[5], CalculateType);
       }
       if (hasParamGroup) {
-        output.WriteBytes(21, field_names[37], ParamGroup);
+        output.WriteBytes(21, field_names[39], ParamGroup);
       }
       if (hasSendIndex) {
-        output.WriteUInt32(22, field_names[42], SendIndex);
+        output.WriteUInt32(22, field_names[44], SendIndex);
       }
       if (hasStepLength) {
-        output.WriteUInt32(23, field_names[49], StepLength);
+        output.WriteUInt32(23, field_names[51], StepLength);
       }
       if (hasCycle) {
         output.WriteUInt32(24, field_names[11], Cycle);
@@ -686,13 +709,13 @@ namespace BTSCS {
         output.WriteUInt32(27, field_names[14], FrameInterval);
       }
       if (hasPackInterval) {
-        output.WriteUInt32(28, field_names[34], PackInterval);
+        output.WriteUInt32(28, field_names[36], PackInterval);
       }
       if (hasFrameSend) {
         output.WriteUInt32(29, field_names[15], FrameSend);
       }
       if (hasPackSend) {
-        output.WriteUInt32(30, field_names[36], PackSend);
+        output.WriteUInt32(30, field_names[38], PackSend);
       }
       if (hasCycleType) {
         output.WriteUInt32(31, field_names[12], CycleType);
@@ -701,13 +724,13 @@ namespace BTSCS {
         output.WriteUInt32(32, field_names[8], CtrlJump);
       }
       if (hasSignalIndex) {
-        output.WriteFixed64(33, field_names[45], SignalIndex);
+        output.WriteFixed64(33, field_names[47], SignalIndex);
       }
       if (listAutoAdd_.Count > 0) {
-        output.WriteMessageArray(34, field_names[24], listAutoAdd_);
+        output.WriteMessageArray(34, field_names[25], listAutoAdd_);
       }
       if (hasPackRemark) {
-        output.WriteString(35, field_names[35], PackRemark);
+        output.WriteString(35, field_names[37], PackRemark);
       }
       if (hasInterfaceID) {
         output.WriteUInt32(36, field_names[20], InterfaceID);
@@ -716,22 +739,22 @@ namespace BTSCS {
         output.WriteUInt32(37, field_names[2], Baud);
       }
       if (hasPath) {
-        output.WriteString(38, field_names[38], Path);
+        output.WriteString(38, field_names[40], Path);
       }
       if (hasResHead) {
-        output.WriteBytes(39, field_names[39], ResHead);
+        output.WriteBytes(39, field_names[41], ResHead);
       }
       if (hasResTail) {
-        output.WriteBytes(40, field_names[40], ResTail);
+        output.WriteBytes(40, field_names[42], ResTail);
       }
       if (hasGarravexIndex) {
         output.WriteUInt32(41, field_names[17], GarravexIndex);
       }
       if (hasSignalDataType) {
-        output.WriteUInt32(42, field_names[44], SignalDataType);
+        output.WriteUInt32(42, field_names[46], SignalDataType);
       }
       if (hasIsCanFD) {
-        output.WriteUInt32(43, field_names[21], IsCanFD);
+        output.WriteUInt32(43, field_names[22], IsCanFD);
       }
       if (hasAdjacentInterval) {
         output.WriteUInt32(44, field_names[0], AdjacentInterval);
@@ -740,7 +763,7 @@ namespace BTSCS {
         output.WriteUInt32(45, field_names[6], CommBox);
       }
       if (hasMessageChannel) {
-        output.WriteUInt32(46, field_names[26], MessageChannel);
+        output.WriteUInt32(46, field_names[28], MessageChannel);
       }
       if (hasCommParam) {
         output.WriteString(47, field_names[7], CommParam);
@@ -752,10 +775,16 @@ namespace BTSCS {
         output.WriteUInt32(49, field_names[9], CtrlSignalIndex);
       }
       if (hasMultiplexorValue) {
-        output.WriteUInt32(50, field_names[32], MultiplexorValue);
+        output.WriteUInt32(50, field_names[34], MultiplexorValue);
       }
       if (hasGarravexAddParamGroup) {
         output.WriteBytes(51, field_names[16], GarravexAddParamGroup);
+      }
+      if (hasIsAuxChl) {
+        output.WriteUInt32(52, field_names[21], IsAuxChl);
+      }
+      if (listJoinItem_.Count > 0) {
+        output.WriteMessageArray(53, field_names[26], listJoinItem_);
       }
       UnknownFields.WriteTo(output);
     }
@@ -927,6 +956,12 @@ namespace BTSCS {
       if (hasGarravexAddParamGroup) {
         size += pb::CodedOutputStream.ComputeBytesSize(51, GarravexAddParamGroup);
       }
+      if (hasIsAuxChl) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(52, IsAuxChl);
+      }
+      foreach (global::BTSCS.JoinItem element in ListJoinItemList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(53, element);
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -963,6 +998,7 @@ namespace BTSCS {
     }
     private GARRAVEXItem MakeReadOnly() {
       listAutoAdd_.MakeReadOnly();
+      listJoinItem_.MakeReadOnly();
       return this;
     }
     
@@ -1202,6 +1238,12 @@ namespace BTSCS {
         }
         if (other.HasGarravexAddParamGroup) {
           GarravexAddParamGroup = other.GarravexAddParamGroup;
+        }
+        if (other.HasIsAuxChl) {
+          IsAuxChl = other.IsAuxChl;
+        }
+        if (other.listJoinItem_.Count != 0) {
+          result.listJoinItem_.Add(other.listJoinItem_);
         }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
@@ -1448,6 +1490,14 @@ namespace BTSCS {
           }
           case 410: {
             result.hasGarravexAddParamGroup = input.ReadBytes(ref result.garravexAddParamGroup_);
+            break;
+          }
+          case 416: {
+            result.hasIsAuxChl = input.ReadUInt32(ref result.isAuxChl_);
+            break;
+          }
+          case 426: {
+            input.ReadMessageArray(tag, field_name, result.listJoinItem_, global::BTSCS.JoinItem.DefaultInstance, extensionRegistry);
             break;
           }
           }
@@ -2576,6 +2626,72 @@ namespace BTSCS {
         PrepareBuilder();
         result.hasGarravexAddParamGroup = false;
         result.garravexAddParamGroup_ = pb::ByteString.Empty;
+        return this;
+      }
+      
+      public bool HasIsAuxChl {
+        get { return result.hasIsAuxChl; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint IsAuxChl {
+        get { return result.IsAuxChl; }
+        set { SetIsAuxChl(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetIsAuxChl(uint value) {
+        PrepareBuilder();
+        result.hasIsAuxChl = true;
+        result.isAuxChl_ = value;
+        return this;
+      }
+      public Builder ClearIsAuxChl() {
+        PrepareBuilder();
+        result.hasIsAuxChl = false;
+        result.isAuxChl_ = 0;
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::BTSCS.JoinItem> ListJoinItemList {
+        get { return PrepareBuilder().listJoinItem_; }
+      }
+      public int ListJoinItemCount {
+        get { return result.ListJoinItemCount; }
+      }
+      public global::BTSCS.JoinItem GetListJoinItem(int index) {
+        return result.GetListJoinItem(index);
+      }
+      public Builder SetListJoinItem(int index, global::BTSCS.JoinItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.listJoinItem_[index] = value;
+        return this;
+      }
+      public Builder SetListJoinItem(int index, global::BTSCS.JoinItem.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.listJoinItem_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddListJoinItem(global::BTSCS.JoinItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.listJoinItem_.Add(value);
+        return this;
+      }
+      public Builder AddListJoinItem(global::BTSCS.JoinItem.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.listJoinItem_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeListJoinItem(scg::IEnumerable<global::BTSCS.JoinItem> values) {
+        PrepareBuilder();
+        result.listJoinItem_.Add(values);
+        return this;
+      }
+      public Builder ClearListJoinItem() {
+        PrepareBuilder();
+        result.listJoinItem_.Clear();
         return this;
       }
       

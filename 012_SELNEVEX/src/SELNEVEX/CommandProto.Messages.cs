@@ -18111,6 +18111,374 @@ namespace SELNEVEX {
   }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class JoinItem : pb::GeneratedMessage<JoinItem, JoinItem.Builder> {
+    private JoinItem() { }
+    private static readonly JoinItem defaultInstance = new JoinItem().MakeReadOnly();
+    private static readonly string[] _joinItemFieldNames = new string[] { "JoinChar", "JoinType", "SignalGlo" };
+    private static readonly uint[] _joinItemFieldTags = new uint[] { 18, 8, 24 };
+    public static JoinItem DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override JoinItem DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override JoinItem ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::SELNEVEX.CommandProto.internal__static_SELNEVEX_JoinItem__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<JoinItem, JoinItem.Builder> InternalFieldAccessors {
+      get { return global::SELNEVEX.CommandProto.internal__static_SELNEVEX_JoinItem__FieldAccessorTable; }
+    }
+    
+    public const int JoinTypeFieldNumber = 1;
+    private bool hasJoinType;
+    private uint joinType_;
+    public bool HasJoinType {
+      get { return hasJoinType; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint JoinType {
+      get { return joinType_; }
+    }
+    
+    public const int JoinCharFieldNumber = 2;
+    private bool hasJoinChar;
+    private string joinChar_ = "";
+    public bool HasJoinChar {
+      get { return hasJoinChar; }
+    }
+    public string JoinChar {
+      get { return joinChar_; }
+    }
+    
+    public const int SignalGloFieldNumber = 3;
+    private bool hasSignalGlo;
+    private uint signalGlo_;
+    public bool HasSignalGlo {
+      get { return hasSignalGlo; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint SignalGlo {
+      get { return signalGlo_; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _joinItemFieldNames;
+      if (hasJoinType) {
+        output.WriteUInt32(1, field_names[1], JoinType);
+      }
+      if (hasJoinChar) {
+        output.WriteString(2, field_names[0], JoinChar);
+      }
+      if (hasSignalGlo) {
+        output.WriteUInt32(3, field_names[2], SignalGlo);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+    
+      size = 0;
+      if (hasJoinType) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, JoinType);
+      }
+      if (hasJoinChar) {
+        size += pb::CodedOutputStream.ComputeStringSize(2, JoinChar);
+      }
+      if (hasSignalGlo) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(3, SignalGlo);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    public static JoinItem ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static JoinItem ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static JoinItem ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static JoinItem ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static JoinItem ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static JoinItem ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static JoinItem ParseDelimitedFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+    }
+    public static JoinItem ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+    }
+    public static JoinItem ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static JoinItem ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    private JoinItem MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(JoinItem prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<JoinItem, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(JoinItem cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private bool resultIsReadOnly;
+      private JoinItem result;
+      
+      private JoinItem PrepareBuilder() {
+        if (resultIsReadOnly) {
+          JoinItem original = result;
+          result = new JoinItem();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override JoinItem MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::SELNEVEX.JoinItem.Descriptor; }
+      }
+      
+      public override JoinItem DefaultInstanceForType {
+        get { return global::SELNEVEX.JoinItem.DefaultInstance; }
+      }
+      
+      public override JoinItem BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is JoinItem) {
+          return MergeFrom((JoinItem) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(JoinItem other) {
+        if (other == global::SELNEVEX.JoinItem.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasJoinType) {
+          JoinType = other.JoinType;
+        }
+        if (other.HasJoinChar) {
+          JoinChar = other.JoinChar;
+        }
+        if (other.HasSignalGlo) {
+          SignalGlo = other.SignalGlo;
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_joinItemFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _joinItemFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+          case 8: {
+            result.hasJoinType = input.ReadUInt32(ref result.joinType_);
+            break;
+          }
+          case 18: {
+            result.hasJoinChar = input.ReadString(ref result.joinChar_);
+            break;
+          }
+          case 24: {
+            result.hasSignalGlo = input.ReadUInt32(ref result.signalGlo_);
+            break;
+          }
+          }
+        }
+      
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      public bool HasJoinType {
+        get { return result.hasJoinType; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint JoinType {
+        get { return result.JoinType; }
+        set { SetJoinType(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetJoinType(uint value) {
+        PrepareBuilder();
+        result.hasJoinType = true;
+        result.joinType_ = value;
+        return this;
+      }
+      public Builder ClearJoinType() {
+        PrepareBuilder();
+        result.hasJoinType = false;
+        result.joinType_ = 0;
+        return this;
+      }
+      
+      public bool HasJoinChar {
+        get { return result.hasJoinChar; }
+      }
+      public string JoinChar {
+        get { return result.JoinChar; }
+        set { SetJoinChar(value); }
+      }
+      public Builder SetJoinChar(string value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasJoinChar = true;
+        result.joinChar_ = value;
+        return this;
+      }
+      public Builder ClearJoinChar() {
+        PrepareBuilder();
+        result.hasJoinChar = false;
+        result.joinChar_ = "";
+        return this;
+      }
+      
+      public bool HasSignalGlo {
+        get { return result.hasSignalGlo; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint SignalGlo {
+        get { return result.SignalGlo; }
+        set { SetSignalGlo(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetSignalGlo(uint value) {
+        PrepareBuilder();
+        result.hasSignalGlo = true;
+        result.signalGlo_ = value;
+        return this;
+      }
+      public Builder ClearSignalGlo() {
+        PrepareBuilder();
+        result.hasSignalGlo = false;
+        result.signalGlo_ = 0;
+        return this;
+      }
+      
+    }
+    static JoinItem() {
+      object.ReferenceEquals(global::SELNEVEX.CommandProto.Descriptor, null);
+    }
+  }
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class TProtoAbsEndTime : pb::GeneratedMessage<TProtoAbsEndTime, TProtoAbsEndTime.Builder>, global::SELNEVEX.ProtoInterface {
     private TProtoAbsEndTime() { }
     private static readonly TProtoAbsEndTime defaultInstance = new TProtoAbsEndTime().MakeReadOnly();

@@ -122,6 +122,8 @@ namespace SELNEVEX {
     internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespGetAdapterConfig, global::SELNEVEX.TRespGetAdapterConfig.Builder> internal__static_SELNEVEX_TRespGetAdapterConfig__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_SELNEVEX_TIdleVoltPress__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TIdleVoltPress, global::SELNEVEX.TIdleVoltPress.Builder> internal__static_SELNEVEX_TIdleVoltPress__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_JoinItem__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.JoinItem, global::SELNEVEX.JoinItem.Builder> internal__static_SELNEVEX_JoinItem__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoAbsEndTime__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAbsEndTime, global::SELNEVEX.TProtoAbsEndTime.Builder> internal__static_SELNEVEX_TProtoAbsEndTime__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoDTVdtSetting__Descriptor;
@@ -239,42 +241,43 @@ namespace SELNEVEX {
             "CzIbLkJUU1BMVVMuVFByb3RvQm1zQ2FuUmVzdWx0IhkKF1RQYWNrZXRHZXRB",
             "ZGFwdGVyQ29uZmlnIiUKFVRSZXNwR2V0QWRhcHRlckNvbmZpZxIMCgRHdWlk",
             "GAEgASgMIi0KDlRJZGxlVm9sdFByZXNzEg0KBVByZXNzGAEgASgCEgwKBFZv",
-            "bHQYAiABKAIiSQoQVFByb3RvQWJzRW5kVGltZRIMCgRIb3VyGAEgASgNEgsK",
-            "A01pbhgCIAEoDRILCgNTZWMYAyABKA0SDQoFRFRpbWUYBCABKA0iMwoSVFBy",
-            "b3RvRFRWZHRTZXR0aW5nEg0KBVRoZURWGAEgASgCEg4KBlRpbWVkdBgCIAEo",
-            "DSJUCg1UUHJvdG9BZGRWb2x0EhMKC1ZvbHREaWZmQWJzGAEgASgCEi4KCExp",
-            "dmVUaW1lGAIgASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlIoUC",
-            "ChVUUHJvdG9HbG9iYWxWb2x0VXBMb3cSKgoFVm9sdEgYASABKAsyGy5nb29n",
-            "bGUucHJvdG9idWYuRmxvYXRWYWx1ZRIqCgVWb2x0TBgCIAEoCzIbLmdvb2ds",
-            "ZS5wcm90b2J1Zi5GbG9hdFZhbHVlEjEKEk9wZXJhdG9yQ29uZGl0aW9uSBgD",
-            "IAEoDjIVLkJUU1BMVVMuVENuZE9wZXJhdG9yEjEKEk9wZXJhdG9yQ29uZGl0",
-            "aW9uTBgEIAEoDjIVLkJUU1BMVVMuVENuZE9wZXJhdG9yEi4KCExpdmVUaW1l",
-            "GAUgASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlIoICChRUUHJv",
-            "dG9HbG9iYWxQb3dVcExvdxIpCgRQb3dIGAEgASgLMhsuZ29vZ2xlLnByb3Rv",
-            "YnVmLkZsb2F0VmFsdWUSKQoEUG93TBgCIAEoCzIbLmdvb2dsZS5wcm90b2J1",
-            "Zi5GbG9hdFZhbHVlEjEKEk9wZXJhdG9yQ29uZGl0aW9uSBgDIAEoDjIVLkJU",
-            "U1BMVVMuVENuZE9wZXJhdG9yEjEKEk9wZXJhdG9yQ29uZGl0aW9uTBgEIAEo",
-            "DjIVLkJUU1BMVVMuVENuZE9wZXJhdG9yEi4KCExpdmVUaW1lGAUgASgLMhwu",
-            "Z29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlImUKEFRQcm90b1ZvbHRPblRp",
-            "bWUSEQoJVm9sdFZhbHVlGAEgASgCEgwKBFRpbWUYAiABKA0SMAoRT3BlcmF0",
-            "b3JDb25kaXRpb24YAyABKA4yFS5CVFNQTFVTLlRDbmRPcGVyYXRvciKaAQoR",
-            "VFByb3RvQk1TQ29tbVRpbWUSMAoKQnVzZXNDb3VudBgBIAEoCzIcLmdvb2ds",
-            "ZS5wcm90b2J1Zi5VSW50MzJWYWx1ZRISCgpCdXNlc0luZGV4GAIgASgNEhIK",
-            "ClRpbWVPdXROdW0YAyABKA0SFQoNU2luZ2xlVGltZU91dBgEIAEoDRIUCgxS",
-            "czQ4NVJlYWROdW0YBSABKA0iTwoVVFByb3RvQ2FwRW5nQmFzZVZhbHVlEhAK",
-            "CENhcFZhbHVlGAEgASgCEhAKCEVuZ1ZhbHVlGAIgASgCEhIKCkNsZWFyVmFs",
-            "dWUYAyABKA0iUgoOVFByb3RvRnJlZUN1cnISEAoIRnJlZUN1cnIYASABKAIS",
-            "LgoITGl2ZVRpbWUYAiABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFs",
-            "dWUiggEKGFRQcm90b0ludGVydmFsVm9sRGV2aWF0ZRIPCgdJZGxlVm9sGAEg",
-            "ASgCEg8KB0J1c3lWb2wYAiABKAISFAoMSW50ZXJ2YWxUaW1lGAMgASgNEi4K",
-            "CExpdmVUaW1lGAQgASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVl",
-            "IjwKFVRQcm90b1JhdGVWYWx1ZU9uVGltZRIRCglSYXRlVmFsdWUYASABKAIS",
-            "EAoIUmF0ZVRpbWUYAiABKA0iMwoVVFByb3RvU3RlcE1pbkR1cmF0aW9uEgwK",
-            "BFR5cGUYASABKA0SDAoEVGltZRgCIAEoDSJKChNUUHJvdG9Wb2x0UmlzZVNw",
-            "ZWVkEhAKCFN0YXJ0Q2FwGAEgASgCEg4KBkVuZENhcBgCIAEoAhIRCglSaXNl",
-            "VmFsdWUYAyABKAIiTQoWVFByb3RvQXV0b1BsY0NvbmRpdGlvbhISCgpTdGF0",
-            "dXNUeXBlGAEgASgNEhAKCEFuZE9yTm90GAIgASgNEg0KBUluZGV4GAMgAygN",
-            "YgZwcm90bzM="));
+            "bHQYAiABKAIiQQoISm9pbkl0ZW0SEAoISm9pblR5cGUYASABKA0SEAoISm9p",
+            "bkNoYXIYAiABKAkSEQoJU2lnbmFsR2xvGAMgASgNIkkKEFRQcm90b0Fic0Vu",
+            "ZFRpbWUSDAoESG91chgBIAEoDRILCgNNaW4YAiABKA0SCwoDU2VjGAMgASgN",
+            "Eg0KBURUaW1lGAQgASgNIjMKElRQcm90b0RUVmR0U2V0dGluZxINCgVUaGVE",
+            "VhgBIAEoAhIOCgZUaW1lZHQYAiABKA0iVAoNVFByb3RvQWRkVm9sdBITCgtW",
+            "b2x0RGlmZkFicxgBIAEoAhIuCghMaXZlVGltZRgCIAEoCzIcLmdvb2dsZS5w",
+            "cm90b2J1Zi5VSW50MzJWYWx1ZSKFAgoVVFByb3RvR2xvYmFsVm9sdFVwTG93",
+            "EioKBVZvbHRIGAEgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWUS",
+            "KgoFVm9sdEwYAiABKAsyGy5nb29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZRIx",
+            "ChJPcGVyYXRvckNvbmRpdGlvbkgYAyABKA4yFS5CVFNQTFVTLlRDbmRPcGVy",
+            "YXRvchIxChJPcGVyYXRvckNvbmRpdGlvbkwYBCABKA4yFS5CVFNQTFVTLlRD",
+            "bmRPcGVyYXRvchIuCghMaXZlVGltZRgFIAEoCzIcLmdvb2dsZS5wcm90b2J1",
+            "Zi5VSW50MzJWYWx1ZSKCAgoUVFByb3RvR2xvYmFsUG93VXBMb3cSKQoEUG93",
+            "SBgBIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVlEikKBFBvd0wY",
+            "AiABKAsyGy5nb29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZRIxChJPcGVyYXRv",
+            "ckNvbmRpdGlvbkgYAyABKA4yFS5CVFNQTFVTLlRDbmRPcGVyYXRvchIxChJP",
+            "cGVyYXRvckNvbmRpdGlvbkwYBCABKA4yFS5CVFNQTFVTLlRDbmRPcGVyYXRv",
+            "chIuCghMaXZlVGltZRgFIAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJW",
+            "YWx1ZSJlChBUUHJvdG9Wb2x0T25UaW1lEhEKCVZvbHRWYWx1ZRgBIAEoAhIM",
+            "CgRUaW1lGAIgASgNEjAKEU9wZXJhdG9yQ29uZGl0aW9uGAMgASgOMhUuQlRT",
+            "UExVUy5UQ25kT3BlcmF0b3IimgEKEVRQcm90b0JNU0NvbW1UaW1lEjAKCkJ1",
+            "c2VzQ291bnQYASABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWUS",
+            "EgoKQnVzZXNJbmRleBgCIAEoDRISCgpUaW1lT3V0TnVtGAMgASgNEhUKDVNp",
+            "bmdsZVRpbWVPdXQYBCABKA0SFAoMUnM0ODVSZWFkTnVtGAUgASgNIk8KFVRQ",
+            "cm90b0NhcEVuZ0Jhc2VWYWx1ZRIQCghDYXBWYWx1ZRgBIAEoAhIQCghFbmdW",
+            "YWx1ZRgCIAEoAhISCgpDbGVhclZhbHVlGAMgASgNIlIKDlRQcm90b0ZyZWVD",
+            "dXJyEhAKCEZyZWVDdXJyGAEgASgCEi4KCExpdmVUaW1lGAIgASgLMhwuZ29v",
+            "Z2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlIoIBChhUUHJvdG9JbnRlcnZhbFZv",
+            "bERldmlhdGUSDwoHSWRsZVZvbBgBIAEoAhIPCgdCdXN5Vm9sGAIgASgCEhQK",
+            "DEludGVydmFsVGltZRgDIAEoDRIuCghMaXZlVGltZRgEIAEoCzIcLmdvb2ds",
+            "ZS5wcm90b2J1Zi5VSW50MzJWYWx1ZSI8ChVUUHJvdG9SYXRlVmFsdWVPblRp",
+            "bWUSEQoJUmF0ZVZhbHVlGAEgASgCEhAKCFJhdGVUaW1lGAIgASgNIjMKFVRQ",
+            "cm90b1N0ZXBNaW5EdXJhdGlvbhIMCgRUeXBlGAEgASgNEgwKBFRpbWUYAiAB",
+            "KA0iSgoTVFByb3RvVm9sdFJpc2VTcGVlZBIQCghTdGFydENhcBgBIAEoAhIO",
+            "CgZFbmRDYXAYAiABKAISEQoJUmlzZVZhbHVlGAMgASgCIk0KFlRQcm90b0F1",
+            "dG9QbGNDb25kaXRpb24SEgoKU3RhdHVzVHlwZRgBIAEoDRIQCghBbmRPck5v",
+            "dBgCIAEoDRINCgVJbmRleBgDIAMoDWIGcHJvdG8z"));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         internal__static_SELNEVEX_TPacketStart__Descriptor = Descriptor.MessageTypes[0];
@@ -501,59 +504,63 @@ namespace SELNEVEX {
         internal__static_SELNEVEX_TIdleVoltPress__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TIdleVoltPress, global::SELNEVEX.TIdleVoltPress.Builder>(internal__static_SELNEVEX_TIdleVoltPress__Descriptor,
                 new string[] { "Press", "Volt", });
-        internal__static_SELNEVEX_TProtoAbsEndTime__Descriptor = Descriptor.MessageTypes[56];
+        internal__static_SELNEVEX_JoinItem__Descriptor = Descriptor.MessageTypes[56];
+        internal__static_SELNEVEX_JoinItem__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.JoinItem, global::SELNEVEX.JoinItem.Builder>(internal__static_SELNEVEX_JoinItem__Descriptor,
+                new string[] { "JoinType", "JoinChar", "SignalGlo", });
+        internal__static_SELNEVEX_TProtoAbsEndTime__Descriptor = Descriptor.MessageTypes[57];
         internal__static_SELNEVEX_TProtoAbsEndTime__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAbsEndTime, global::SELNEVEX.TProtoAbsEndTime.Builder>(internal__static_SELNEVEX_TProtoAbsEndTime__Descriptor,
                 new string[] { "Hour", "Min", "Sec", "DTime", });
-        internal__static_SELNEVEX_TProtoDTVdtSetting__Descriptor = Descriptor.MessageTypes[57];
+        internal__static_SELNEVEX_TProtoDTVdtSetting__Descriptor = Descriptor.MessageTypes[58];
         internal__static_SELNEVEX_TProtoDTVdtSetting__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoDTVdtSetting, global::SELNEVEX.TProtoDTVdtSetting.Builder>(internal__static_SELNEVEX_TProtoDTVdtSetting__Descriptor,
                 new string[] { "TheDV", "Timedt", });
-        internal__static_SELNEVEX_TProtoAddVolt__Descriptor = Descriptor.MessageTypes[58];
+        internal__static_SELNEVEX_TProtoAddVolt__Descriptor = Descriptor.MessageTypes[59];
         internal__static_SELNEVEX_TProtoAddVolt__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAddVolt, global::SELNEVEX.TProtoAddVolt.Builder>(internal__static_SELNEVEX_TProtoAddVolt__Descriptor,
                 new string[] { "VoltDiffAbs", "LiveTime", });
-        internal__static_SELNEVEX_TProtoGlobalVoltUpLow__Descriptor = Descriptor.MessageTypes[59];
+        internal__static_SELNEVEX_TProtoGlobalVoltUpLow__Descriptor = Descriptor.MessageTypes[60];
         internal__static_SELNEVEX_TProtoGlobalVoltUpLow__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoGlobalVoltUpLow, global::SELNEVEX.TProtoGlobalVoltUpLow.Builder>(internal__static_SELNEVEX_TProtoGlobalVoltUpLow__Descriptor,
                 new string[] { "VoltH", "VoltL", "OperatorConditionH", "OperatorConditionL", "LiveTime", });
-        internal__static_SELNEVEX_TProtoGlobalPowUpLow__Descriptor = Descriptor.MessageTypes[60];
+        internal__static_SELNEVEX_TProtoGlobalPowUpLow__Descriptor = Descriptor.MessageTypes[61];
         internal__static_SELNEVEX_TProtoGlobalPowUpLow__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoGlobalPowUpLow, global::SELNEVEX.TProtoGlobalPowUpLow.Builder>(internal__static_SELNEVEX_TProtoGlobalPowUpLow__Descriptor,
                 new string[] { "PowH", "PowL", "OperatorConditionH", "OperatorConditionL", "LiveTime", });
-        internal__static_SELNEVEX_TProtoVoltOnTime__Descriptor = Descriptor.MessageTypes[61];
+        internal__static_SELNEVEX_TProtoVoltOnTime__Descriptor = Descriptor.MessageTypes[62];
         internal__static_SELNEVEX_TProtoVoltOnTime__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoVoltOnTime, global::SELNEVEX.TProtoVoltOnTime.Builder>(internal__static_SELNEVEX_TProtoVoltOnTime__Descriptor,
                 new string[] { "VoltValue", "Time", "OperatorCondition", });
-        internal__static_SELNEVEX_TProtoBMSCommTime__Descriptor = Descriptor.MessageTypes[62];
+        internal__static_SELNEVEX_TProtoBMSCommTime__Descriptor = Descriptor.MessageTypes[63];
         internal__static_SELNEVEX_TProtoBMSCommTime__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoBMSCommTime, global::SELNEVEX.TProtoBMSCommTime.Builder>(internal__static_SELNEVEX_TProtoBMSCommTime__Descriptor,
                 new string[] { "BusesCount", "BusesIndex", "TimeOutNum", "SingleTimeOut", "Rs485ReadNum", });
-        internal__static_SELNEVEX_TProtoCapEngBaseValue__Descriptor = Descriptor.MessageTypes[63];
+        internal__static_SELNEVEX_TProtoCapEngBaseValue__Descriptor = Descriptor.MessageTypes[64];
         internal__static_SELNEVEX_TProtoCapEngBaseValue__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoCapEngBaseValue, global::SELNEVEX.TProtoCapEngBaseValue.Builder>(internal__static_SELNEVEX_TProtoCapEngBaseValue__Descriptor,
                 new string[] { "CapValue", "EngValue", "ClearValue", });
-        internal__static_SELNEVEX_TProtoFreeCurr__Descriptor = Descriptor.MessageTypes[64];
+        internal__static_SELNEVEX_TProtoFreeCurr__Descriptor = Descriptor.MessageTypes[65];
         internal__static_SELNEVEX_TProtoFreeCurr__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoFreeCurr, global::SELNEVEX.TProtoFreeCurr.Builder>(internal__static_SELNEVEX_TProtoFreeCurr__Descriptor,
                 new string[] { "FreeCurr", "LiveTime", });
-        internal__static_SELNEVEX_TProtoIntervalVolDeviate__Descriptor = Descriptor.MessageTypes[65];
+        internal__static_SELNEVEX_TProtoIntervalVolDeviate__Descriptor = Descriptor.MessageTypes[66];
         internal__static_SELNEVEX_TProtoIntervalVolDeviate__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoIntervalVolDeviate, global::SELNEVEX.TProtoIntervalVolDeviate.Builder>(internal__static_SELNEVEX_TProtoIntervalVolDeviate__Descriptor,
                 new string[] { "IdleVol", "BusyVol", "IntervalTime", "LiveTime", });
-        internal__static_SELNEVEX_TProtoRateValueOnTime__Descriptor = Descriptor.MessageTypes[66];
+        internal__static_SELNEVEX_TProtoRateValueOnTime__Descriptor = Descriptor.MessageTypes[67];
         internal__static_SELNEVEX_TProtoRateValueOnTime__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoRateValueOnTime, global::SELNEVEX.TProtoRateValueOnTime.Builder>(internal__static_SELNEVEX_TProtoRateValueOnTime__Descriptor,
                 new string[] { "RateValue", "RateTime", });
-        internal__static_SELNEVEX_TProtoStepMinDuration__Descriptor = Descriptor.MessageTypes[67];
+        internal__static_SELNEVEX_TProtoStepMinDuration__Descriptor = Descriptor.MessageTypes[68];
         internal__static_SELNEVEX_TProtoStepMinDuration__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoStepMinDuration, global::SELNEVEX.TProtoStepMinDuration.Builder>(internal__static_SELNEVEX_TProtoStepMinDuration__Descriptor,
                 new string[] { "Type", "Time", });
-        internal__static_SELNEVEX_TProtoVoltRiseSpeed__Descriptor = Descriptor.MessageTypes[68];
+        internal__static_SELNEVEX_TProtoVoltRiseSpeed__Descriptor = Descriptor.MessageTypes[69];
         internal__static_SELNEVEX_TProtoVoltRiseSpeed__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoVoltRiseSpeed, global::SELNEVEX.TProtoVoltRiseSpeed.Builder>(internal__static_SELNEVEX_TProtoVoltRiseSpeed__Descriptor,
                 new string[] { "StartCap", "EndCap", "RiseValue", });
-        internal__static_SELNEVEX_TProtoAutoPlcCondition__Descriptor = Descriptor.MessageTypes[69];
+        internal__static_SELNEVEX_TProtoAutoPlcCondition__Descriptor = Descriptor.MessageTypes[70];
         internal__static_SELNEVEX_TProtoAutoPlcCondition__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAutoPlcCondition, global::SELNEVEX.TProtoAutoPlcCondition.Builder>(internal__static_SELNEVEX_TProtoAutoPlcCondition__Descriptor,
                 new string[] { "StatusType", "AndOrNot", "Index", });

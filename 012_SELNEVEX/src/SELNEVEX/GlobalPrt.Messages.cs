@@ -12,8 +12,8 @@ namespace SELNEVEX {
   public sealed partial class TPacketGlobalPrt : pb::GeneratedMessage<TPacketGlobalPrt, TPacketGlobalPrt.Builder>, global::SELNEVEX.ProtoInterface {
     private TPacketGlobalPrt() { }
     private static readonly TPacketGlobalPrt defaultInstance = new TPacketGlobalPrt().MakeReadOnly();
-    private static readonly string[] _tPacketGlobalPrtFieldNames = new string[] { "FireTempLower", "FireTempUpper", "FixErrAuxVoltLower", "FixErrAuxVoltUpper", "FixErrVoltLower", "FixErrVoltUpper", "RecordZeroTime", "ReleaseAirPressureTimeOut" };
-    private static readonly uint[] _tPacketGlobalPrtFieldTags = new uint[] { 18, 10, 66, 58, 34, 26, 50, 42 };
+    private static readonly string[] _tPacketGlobalPrtFieldNames = new string[] { "FireTempLower", "FireTempUpper", "FixErrAuxVoltLower", "FixErrAuxVoltUpper", "FixErrVoltLower", "FixErrVoltUpper", "IdleVoltPress", "RecordZeroTime", "ReleaseAirPressureTimeOut" };
+    private static readonly uint[] _tPacketGlobalPrtFieldTags = new uint[] { 18, 10, 66, 58, 34, 26, 74, 50, 42 };
     public static TPacketGlobalPrt DefaultInstance {
       get { return defaultInstance; }
     }
@@ -114,6 +114,16 @@ namespace SELNEVEX {
       get { return fixErrAuxVoltLower_ ?? global::google.protobuf.FloatValue.DefaultInstance; }
     }
     
+    public const int IdleVoltPressFieldNumber = 9;
+    private bool hasIdleVoltPress;
+    private global::SELNEVEX.TIdleVoltPress idleVoltPress_;
+    public bool HasIdleVoltPress {
+      get { return hasIdleVoltPress; }
+    }
+    public global::SELNEVEX.TIdleVoltPress IdleVoltPress {
+      get { return idleVoltPress_ ?? global::SELNEVEX.TIdleVoltPress.DefaultInstance; }
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -136,16 +146,19 @@ namespace SELNEVEX {
         output.WriteMessage(4, field_names[4], FixErrVoltLower);
       }
       if (hasReleaseAirPressureTimeOut) {
-        output.WriteMessage(5, field_names[7], ReleaseAirPressureTimeOut);
+        output.WriteMessage(5, field_names[8], ReleaseAirPressureTimeOut);
       }
       if (hasRecordZeroTime) {
-        output.WriteMessage(6, field_names[6], RecordZeroTime);
+        output.WriteMessage(6, field_names[7], RecordZeroTime);
       }
       if (hasFixErrAuxVoltUpper) {
         output.WriteMessage(7, field_names[3], FixErrAuxVoltUpper);
       }
       if (hasFixErrAuxVoltLower) {
         output.WriteMessage(8, field_names[2], FixErrAuxVoltLower);
+      }
+      if (hasIdleVoltPress) {
+        output.WriteMessage(9, field_names[6], IdleVoltPress);
       }
       UnknownFields.WriteTo(output);
     }
@@ -187,6 +200,9 @@ namespace SELNEVEX {
       }
       if (hasFixErrAuxVoltLower) {
         size += pb::CodedOutputStream.ComputeMessageSize(8, FixErrAuxVoltLower);
+      }
+      if (hasIdleVoltPress) {
+        size += pb::CodedOutputStream.ComputeMessageSize(9, IdleVoltPress);
       }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
@@ -334,6 +350,9 @@ namespace SELNEVEX {
         if (other.HasFixErrAuxVoltLower) {
           MergeFixErrAuxVoltLower(other.FixErrAuxVoltLower);
         }
+        if (other.HasIdleVoltPress) {
+          MergeIdleVoltPress(other.IdleVoltPress);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -447,6 +466,15 @@ namespace SELNEVEX {
             }
             input.ReadMessage(subBuilder, extensionRegistry);
             FixErrAuxVoltLower = subBuilder.BuildPartial();
+            break;
+          }
+          case 74: {
+            global::SELNEVEX.TIdleVoltPress.Builder subBuilder = global::SELNEVEX.TIdleVoltPress.CreateBuilder();
+            if (result.hasIdleVoltPress) {
+              subBuilder.MergeFrom(IdleVoltPress);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            IdleVoltPress = subBuilder.BuildPartial();
             break;
           }
           }
@@ -775,6 +803,46 @@ namespace SELNEVEX {
         PrepareBuilder();
         result.hasFixErrAuxVoltLower = false;
         result.fixErrAuxVoltLower_ = null;
+        return this;
+      }
+      
+      public bool HasIdleVoltPress {
+        get { return result.hasIdleVoltPress; }
+      }
+      public global::SELNEVEX.TIdleVoltPress IdleVoltPress {
+        get { return result.IdleVoltPress; }
+        set { SetIdleVoltPress(value); }
+      }
+      public Builder SetIdleVoltPress(global::SELNEVEX.TIdleVoltPress value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasIdleVoltPress = true;
+        result.idleVoltPress_ = value;
+        return this;
+      }
+      public Builder SetIdleVoltPress(global::SELNEVEX.TIdleVoltPress.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasIdleVoltPress = true;
+        result.idleVoltPress_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeIdleVoltPress(global::SELNEVEX.TIdleVoltPress value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasIdleVoltPress &&
+            result.idleVoltPress_ != global::SELNEVEX.TIdleVoltPress.DefaultInstance) {
+            result.idleVoltPress_ = global::SELNEVEX.TIdleVoltPress.CreateBuilder(result.idleVoltPress_).MergeFrom(value).BuildPartial();
+        } else {
+          result.idleVoltPress_ = value;
+        }
+        result.hasIdleVoltPress = true;
+        return this;
+      }
+      public Builder ClearIdleVoltPress() {
+        PrepareBuilder();
+        result.hasIdleVoltPress = false;
+        result.idleVoltPress_ = null;
         return this;
       }
       

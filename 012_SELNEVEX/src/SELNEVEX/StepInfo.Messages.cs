@@ -3995,8 +3995,8 @@ namespace SELNEVEX {
   public sealed partial class TProtoStepCutoff : pb::GeneratedMessage<TProtoStepCutoff, TProtoStepCutoff.Builder>, global::SELNEVEX.ProtoInterface {
     private TProtoStepCutoff() { }
     private static readonly TProtoStepCutoff defaultInstance = new TProtoStepCutoff().MakeReadOnly();
-    private static readonly string[] _tProtoStepCutoffFieldNames = new string[] { "AuxTempLower", "AuxTempUpper", "AuxVolLower", "AuxVolUpper", "Capacity", "Current", "CutoffCRate", "DetalVol", "Energy", "HasVolBefStart", "PulseVolLower", "SOCCutOff", "Time", "Voltage" };
-    private static readonly uint[] _tProtoStepCutoffFieldTags = new uint[] { 82, 74, 98, 90, 34, 10, 114, 50, 42, 64, 58, 106, 26, 18 };
+    private static readonly string[] _tProtoStepCutoffFieldNames = new string[] { "AbsEndTime", "AuxTempLower", "AuxTempUpper", "AuxVolLower", "AuxVolUpper", "Capacity", "Current", "CutoffCRate", "DVdt", "DetalVol", "Energy", "HasVolBefStart", "PulseVolLower", "SOCCutOff", "Time", "Voltage" };
+    private static readonly uint[] _tProtoStepCutoffFieldTags = new uint[] { 122, 82, 74, 98, 90, 34, 10, 114, 130, 50, 42, 64, 58, 106, 26, 18 };
     public static TProtoStepCutoff DefaultInstance {
       get { return defaultInstance; }
     }
@@ -4157,6 +4157,26 @@ namespace SELNEVEX {
       get { return cutoffCRate_ ?? global::google.protobuf.FloatValue.DefaultInstance; }
     }
     
+    public const int AbsEndTimeFieldNumber = 15;
+    private bool hasAbsEndTime;
+    private global::SELNEVEX.TProtoAbsEndTime absEndTime_;
+    public bool HasAbsEndTime {
+      get { return hasAbsEndTime; }
+    }
+    public global::SELNEVEX.TProtoAbsEndTime AbsEndTime {
+      get { return absEndTime_ ?? global::SELNEVEX.TProtoAbsEndTime.DefaultInstance; }
+    }
+    
+    public const int DVdtFieldNumber = 16;
+    private bool hasDVdt;
+    private global::SELNEVEX.TProtoDTVdtSetting dVdt_;
+    public bool HasDVdt {
+      get { return hasDVdt; }
+    }
+    public global::SELNEVEX.TProtoDTVdtSetting DVdt {
+      get { return dVdt_ ?? global::SELNEVEX.TProtoDTVdtSetting.DefaultInstance; }
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -4167,46 +4187,52 @@ namespace SELNEVEX {
       CalcSerializedSize();
       string[] field_names = _tProtoStepCutoffFieldNames;
       if (hasCurrent) {
-        output.WriteMessage(1, field_names[5], Current);
+        output.WriteMessage(1, field_names[6], Current);
       }
       if (hasVoltage) {
-        output.WriteMessage(2, field_names[13], Voltage);
+        output.WriteMessage(2, field_names[15], Voltage);
       }
       if (hasTime) {
-        output.WriteMessage(3, field_names[12], Time);
+        output.WriteMessage(3, field_names[14], Time);
       }
       if (hasCapacity) {
-        output.WriteMessage(4, field_names[4], Capacity);
+        output.WriteMessage(4, field_names[5], Capacity);
       }
       if (hasEnergy) {
-        output.WriteMessage(5, field_names[8], Energy);
+        output.WriteMessage(5, field_names[10], Energy);
       }
       if (hasDetalVol) {
-        output.WriteMessage(6, field_names[7], DetalVol);
+        output.WriteMessage(6, field_names[9], DetalVol);
       }
       if (hasPulseVolLower) {
-        output.WriteMessage(7, field_names[10], PulseVolLower);
+        output.WriteMessage(7, field_names[12], PulseVolLower);
       }
       if (hasHasVolBefStart) {
-        output.WriteBool(8, field_names[9], HasVolBefStart);
+        output.WriteBool(8, field_names[11], HasVolBefStart);
       }
       if (hasAuxTempUpper) {
-        output.WriteMessage(9, field_names[1], AuxTempUpper);
+        output.WriteMessage(9, field_names[2], AuxTempUpper);
       }
       if (hasAuxTempLower) {
-        output.WriteMessage(10, field_names[0], AuxTempLower);
+        output.WriteMessage(10, field_names[1], AuxTempLower);
       }
       if (hasAuxVolUpper) {
-        output.WriteMessage(11, field_names[3], AuxVolUpper);
+        output.WriteMessage(11, field_names[4], AuxVolUpper);
       }
       if (hasAuxVolLower) {
-        output.WriteMessage(12, field_names[2], AuxVolLower);
+        output.WriteMessage(12, field_names[3], AuxVolLower);
       }
       if (hasSOCCutOff) {
-        output.WriteMessage(13, field_names[11], SOCCutOff);
+        output.WriteMessage(13, field_names[13], SOCCutOff);
       }
       if (hasCutoffCRate) {
-        output.WriteMessage(14, field_names[6], CutoffCRate);
+        output.WriteMessage(14, field_names[7], CutoffCRate);
+      }
+      if (hasAbsEndTime) {
+        output.WriteMessage(15, field_names[0], AbsEndTime);
+      }
+      if (hasDVdt) {
+        output.WriteMessage(16, field_names[8], DVdt);
       }
       UnknownFields.WriteTo(output);
     }
@@ -4266,6 +4292,12 @@ namespace SELNEVEX {
       }
       if (hasCutoffCRate) {
         size += pb::CodedOutputStream.ComputeMessageSize(14, CutoffCRate);
+      }
+      if (hasAbsEndTime) {
+        size += pb::CodedOutputStream.ComputeMessageSize(15, AbsEndTime);
+      }
+      if (hasDVdt) {
+        size += pb::CodedOutputStream.ComputeMessageSize(16, DVdt);
       }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
@@ -4431,6 +4463,12 @@ namespace SELNEVEX {
         if (other.HasCutoffCRate) {
           MergeCutoffCRate(other.CutoffCRate);
         }
+        if (other.HasAbsEndTime) {
+          MergeAbsEndTime(other.AbsEndTime);
+        }
+        if (other.HasDVdt) {
+          MergeDVdt(other.DVdt);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -4593,6 +4631,24 @@ namespace SELNEVEX {
             }
             input.ReadMessage(subBuilder, extensionRegistry);
             CutoffCRate = subBuilder.BuildPartial();
+            break;
+          }
+          case 122: {
+            global::SELNEVEX.TProtoAbsEndTime.Builder subBuilder = global::SELNEVEX.TProtoAbsEndTime.CreateBuilder();
+            if (result.hasAbsEndTime) {
+              subBuilder.MergeFrom(AbsEndTime);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            AbsEndTime = subBuilder.BuildPartial();
+            break;
+          }
+          case 130: {
+            global::SELNEVEX.TProtoDTVdtSetting.Builder subBuilder = global::SELNEVEX.TProtoDTVdtSetting.CreateBuilder();
+            if (result.hasDVdt) {
+              subBuilder.MergeFrom(DVdt);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            DVdt = subBuilder.BuildPartial();
             break;
           }
           }
@@ -5141,6 +5197,86 @@ namespace SELNEVEX {
         PrepareBuilder();
         result.hasCutoffCRate = false;
         result.cutoffCRate_ = null;
+        return this;
+      }
+      
+      public bool HasAbsEndTime {
+        get { return result.hasAbsEndTime; }
+      }
+      public global::SELNEVEX.TProtoAbsEndTime AbsEndTime {
+        get { return result.AbsEndTime; }
+        set { SetAbsEndTime(value); }
+      }
+      public Builder SetAbsEndTime(global::SELNEVEX.TProtoAbsEndTime value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasAbsEndTime = true;
+        result.absEndTime_ = value;
+        return this;
+      }
+      public Builder SetAbsEndTime(global::SELNEVEX.TProtoAbsEndTime.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasAbsEndTime = true;
+        result.absEndTime_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeAbsEndTime(global::SELNEVEX.TProtoAbsEndTime value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasAbsEndTime &&
+            result.absEndTime_ != global::SELNEVEX.TProtoAbsEndTime.DefaultInstance) {
+            result.absEndTime_ = global::SELNEVEX.TProtoAbsEndTime.CreateBuilder(result.absEndTime_).MergeFrom(value).BuildPartial();
+        } else {
+          result.absEndTime_ = value;
+        }
+        result.hasAbsEndTime = true;
+        return this;
+      }
+      public Builder ClearAbsEndTime() {
+        PrepareBuilder();
+        result.hasAbsEndTime = false;
+        result.absEndTime_ = null;
+        return this;
+      }
+      
+      public bool HasDVdt {
+        get { return result.hasDVdt; }
+      }
+      public global::SELNEVEX.TProtoDTVdtSetting DVdt {
+        get { return result.DVdt; }
+        set { SetDVdt(value); }
+      }
+      public Builder SetDVdt(global::SELNEVEX.TProtoDTVdtSetting value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasDVdt = true;
+        result.dVdt_ = value;
+        return this;
+      }
+      public Builder SetDVdt(global::SELNEVEX.TProtoDTVdtSetting.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasDVdt = true;
+        result.dVdt_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeDVdt(global::SELNEVEX.TProtoDTVdtSetting value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasDVdt &&
+            result.dVdt_ != global::SELNEVEX.TProtoDTVdtSetting.DefaultInstance) {
+            result.dVdt_ = global::SELNEVEX.TProtoDTVdtSetting.CreateBuilder(result.dVdt_).MergeFrom(value).BuildPartial();
+        } else {
+          result.dVdt_ = value;
+        }
+        result.hasDVdt = true;
+        return this;
+      }
+      public Builder ClearDVdt() {
+        PrepareBuilder();
+        result.hasDVdt = false;
+        result.dVdt_ = null;
         return this;
       }
       
