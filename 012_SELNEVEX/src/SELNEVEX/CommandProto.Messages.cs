@@ -18111,6 +18111,767 @@ namespace SELNEVEX {
   }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class TProtoDiskInfo : pb::GeneratedMessage<TProtoDiskInfo, TProtoDiskInfo.Builder>, global::SELNEVEX.ProtoInterface {
+    private TProtoDiskInfo() { }
+    private static readonly TProtoDiskInfo defaultInstance = new TProtoDiskInfo().MakeReadOnly();
+    private static readonly string[] _tProtoDiskInfoFieldNames = new string[] { "TotalDisk", "UsedDisk" };
+    private static readonly uint[] _tProtoDiskInfoFieldTags = new uint[] { 8, 16 };
+    public static TProtoDiskInfo DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override TProtoDiskInfo DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override TProtoDiskInfo ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::SELNEVEX.CommandProto.internal__static_SELNEVEX_TProtoDiskInfo__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<TProtoDiskInfo, TProtoDiskInfo.Builder> InternalFieldAccessors {
+      get { return global::SELNEVEX.CommandProto.internal__static_SELNEVEX_TProtoDiskInfo__FieldAccessorTable; }
+    }
+    
+    public const int TotalDiskFieldNumber = 1;
+    private bool hasTotalDisk;
+    private ulong totalDisk_;
+    public bool HasTotalDisk {
+      get { return hasTotalDisk; }
+    }
+    [global::System.CLSCompliant(false)]
+    public ulong TotalDisk {
+      get { return totalDisk_; }
+    }
+    
+    public const int UsedDiskFieldNumber = 2;
+    private bool hasUsedDisk;
+    private ulong usedDisk_;
+    public bool HasUsedDisk {
+      get { return hasUsedDisk; }
+    }
+    [global::System.CLSCompliant(false)]
+    public ulong UsedDisk {
+      get { return usedDisk_; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _tProtoDiskInfoFieldNames;
+      if (hasTotalDisk) {
+        output.WriteUInt64(1, field_names[0], TotalDisk);
+      }
+      if (hasUsedDisk) {
+        output.WriteUInt64(2, field_names[1], UsedDisk);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+    
+      size = 0;
+      if (hasTotalDisk) {
+        size += pb::CodedOutputStream.ComputeUInt64Size(1, TotalDisk);
+      }
+      if (hasUsedDisk) {
+        size += pb::CodedOutputStream.ComputeUInt64Size(2, UsedDisk);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    public static TProtoDiskInfo ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TProtoDiskInfo ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoDiskInfo ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TProtoDiskInfo ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoDiskInfo ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TProtoDiskInfo ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoDiskInfo ParseDelimitedFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+    }
+    public static TProtoDiskInfo ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+    }
+    public static TProtoDiskInfo ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TProtoDiskInfo ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    private TProtoDiskInfo MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(TProtoDiskInfo prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<TProtoDiskInfo, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(TProtoDiskInfo cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private bool resultIsReadOnly;
+      private TProtoDiskInfo result;
+      
+      private TProtoDiskInfo PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TProtoDiskInfo original = result;
+          result = new TProtoDiskInfo();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override TProtoDiskInfo MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::SELNEVEX.TProtoDiskInfo.Descriptor; }
+      }
+      
+      public override TProtoDiskInfo DefaultInstanceForType {
+        get { return global::SELNEVEX.TProtoDiskInfo.DefaultInstance; }
+      }
+      
+      public override TProtoDiskInfo BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TProtoDiskInfo) {
+          return MergeFrom((TProtoDiskInfo) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(TProtoDiskInfo other) {
+        if (other == global::SELNEVEX.TProtoDiskInfo.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasTotalDisk) {
+          TotalDisk = other.TotalDisk;
+        }
+        if (other.HasUsedDisk) {
+          UsedDisk = other.UsedDisk;
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tProtoDiskInfoFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tProtoDiskInfoFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+          case 8: {
+            result.hasTotalDisk = input.ReadUInt64(ref result.totalDisk_);
+            break;
+          }
+          case 16: {
+            result.hasUsedDisk = input.ReadUInt64(ref result.usedDisk_);
+            break;
+          }
+          }
+        }
+      
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      public bool HasTotalDisk {
+        get { return result.hasTotalDisk; }
+      }
+      [global::System.CLSCompliant(false)]
+      public ulong TotalDisk {
+        get { return result.TotalDisk; }
+        set { SetTotalDisk(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetTotalDisk(ulong value) {
+        PrepareBuilder();
+        result.hasTotalDisk = true;
+        result.totalDisk_ = value;
+        return this;
+      }
+      public Builder ClearTotalDisk() {
+        PrepareBuilder();
+        result.hasTotalDisk = false;
+        result.totalDisk_ = 0UL;
+        return this;
+      }
+      
+      public bool HasUsedDisk {
+        get { return result.hasUsedDisk; }
+      }
+      [global::System.CLSCompliant(false)]
+      public ulong UsedDisk {
+        get { return result.UsedDisk; }
+        set { SetUsedDisk(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetUsedDisk(ulong value) {
+        PrepareBuilder();
+        result.hasUsedDisk = true;
+        result.usedDisk_ = value;
+        return this;
+      }
+      public Builder ClearUsedDisk() {
+        PrepareBuilder();
+        result.hasUsedDisk = false;
+        result.usedDisk_ = 0UL;
+        return this;
+      }
+      
+    }
+    static TProtoDiskInfo() {
+      object.ReferenceEquals(global::SELNEVEX.CommandProto.Descriptor, null);
+    }
+  }
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class TProtoGarvimexSysInfo : pb::GeneratedMessage<TProtoGarvimexSysInfo, TProtoGarvimexSysInfo.Builder>, global::SELNEVEX.ProtoInterface {
+    private TProtoGarvimexSysInfo() { }
+    private static readonly TProtoGarvimexSysInfo defaultInstance = new TProtoGarvimexSysInfo().MakeReadOnly();
+    private static readonly string[] _tProtoGarvimexSysInfoFieldNames = new string[] { "CupRate", "DiskInfo", "TotalMemory", "UsedMemory" };
+    private static readonly uint[] _tProtoGarvimexSysInfoFieldTags = new uint[] { 13, 34, 16, 24 };
+    public static TProtoGarvimexSysInfo DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override TProtoGarvimexSysInfo DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override TProtoGarvimexSysInfo ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::SELNEVEX.CommandProto.internal__static_SELNEVEX_TProtoGarvimexSysInfo__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<TProtoGarvimexSysInfo, TProtoGarvimexSysInfo.Builder> InternalFieldAccessors {
+      get { return global::SELNEVEX.CommandProto.internal__static_SELNEVEX_TProtoGarvimexSysInfo__FieldAccessorTable; }
+    }
+    
+    public const int CupRateFieldNumber = 1;
+    private bool hasCupRate;
+    private float cupRate_;
+    public bool HasCupRate {
+      get { return hasCupRate; }
+    }
+    public float CupRate {
+      get { return cupRate_; }
+    }
+    
+    public const int TotalMemoryFieldNumber = 2;
+    private bool hasTotalMemory;
+    private ulong totalMemory_;
+    public bool HasTotalMemory {
+      get { return hasTotalMemory; }
+    }
+    [global::System.CLSCompliant(false)]
+    public ulong TotalMemory {
+      get { return totalMemory_; }
+    }
+    
+    public const int UsedMemoryFieldNumber = 3;
+    private bool hasUsedMemory;
+    private ulong usedMemory_;
+    public bool HasUsedMemory {
+      get { return hasUsedMemory; }
+    }
+    [global::System.CLSCompliant(false)]
+    public ulong UsedMemory {
+      get { return usedMemory_; }
+    }
+    
+    public const int DiskInfoFieldNumber = 4;
+    private pbc::PopsicleList<global::SELNEVEX.TProtoDiskInfo> diskInfo_ = new pbc::PopsicleList<global::SELNEVEX.TProtoDiskInfo>();
+    public scg::IList<global::SELNEVEX.TProtoDiskInfo> DiskInfoList {
+      get { return diskInfo_; }
+    }
+    public int DiskInfoCount {
+      get { return diskInfo_.Count; }
+    }
+    public global::SELNEVEX.TProtoDiskInfo GetDiskInfo(int index) {
+      return diskInfo_[index];
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _tProtoGarvimexSysInfoFieldNames;
+      if (hasCupRate) {
+        output.WriteFloat(1, field_names[0], CupRate);
+      }
+      if (hasTotalMemory) {
+        output.WriteUInt64(2, field_names[2], TotalMemory);
+      }
+      if (hasUsedMemory) {
+        output.WriteUInt64(3, field_names[3], UsedMemory);
+      }
+      if (diskInfo_.Count > 0) {
+        output.WriteMessageArray(4, field_names[1], diskInfo_);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+    
+      size = 0;
+      if (hasCupRate) {
+        size += pb::CodedOutputStream.ComputeFloatSize(1, CupRate);
+      }
+      if (hasTotalMemory) {
+        size += pb::CodedOutputStream.ComputeUInt64Size(2, TotalMemory);
+      }
+      if (hasUsedMemory) {
+        size += pb::CodedOutputStream.ComputeUInt64Size(3, UsedMemory);
+      }
+      foreach (global::SELNEVEX.TProtoDiskInfo element in DiskInfoList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(4, element);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    public static TProtoGarvimexSysInfo ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TProtoGarvimexSysInfo ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoGarvimexSysInfo ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TProtoGarvimexSysInfo ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoGarvimexSysInfo ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TProtoGarvimexSysInfo ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoGarvimexSysInfo ParseDelimitedFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+    }
+    public static TProtoGarvimexSysInfo ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+    }
+    public static TProtoGarvimexSysInfo ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TProtoGarvimexSysInfo ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    private TProtoGarvimexSysInfo MakeReadOnly() {
+      diskInfo_.MakeReadOnly();
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(TProtoGarvimexSysInfo prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<TProtoGarvimexSysInfo, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(TProtoGarvimexSysInfo cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private bool resultIsReadOnly;
+      private TProtoGarvimexSysInfo result;
+      
+      private TProtoGarvimexSysInfo PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TProtoGarvimexSysInfo original = result;
+          result = new TProtoGarvimexSysInfo();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override TProtoGarvimexSysInfo MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::SELNEVEX.TProtoGarvimexSysInfo.Descriptor; }
+      }
+      
+      public override TProtoGarvimexSysInfo DefaultInstanceForType {
+        get { return global::SELNEVEX.TProtoGarvimexSysInfo.DefaultInstance; }
+      }
+      
+      public override TProtoGarvimexSysInfo BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TProtoGarvimexSysInfo) {
+          return MergeFrom((TProtoGarvimexSysInfo) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(TProtoGarvimexSysInfo other) {
+        if (other == global::SELNEVEX.TProtoGarvimexSysInfo.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasCupRate) {
+          CupRate = other.CupRate;
+        }
+        if (other.HasTotalMemory) {
+          TotalMemory = other.TotalMemory;
+        }
+        if (other.HasUsedMemory) {
+          UsedMemory = other.UsedMemory;
+        }
+        if (other.diskInfo_.Count != 0) {
+          result.diskInfo_.Add(other.diskInfo_);
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tProtoGarvimexSysInfoFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tProtoGarvimexSysInfoFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+          case 13: {
+            result.hasCupRate = input.ReadFloat(ref result.cupRate_);
+            break;
+          }
+          case 16: {
+            result.hasTotalMemory = input.ReadUInt64(ref result.totalMemory_);
+            break;
+          }
+          case 24: {
+            result.hasUsedMemory = input.ReadUInt64(ref result.usedMemory_);
+            break;
+          }
+          case 34: {
+            input.ReadMessageArray(tag, field_name, result.diskInfo_, global::SELNEVEX.TProtoDiskInfo.DefaultInstance, extensionRegistry);
+            break;
+          }
+          }
+        }
+      
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      public bool HasCupRate {
+        get { return result.hasCupRate; }
+      }
+      public float CupRate {
+        get { return result.CupRate; }
+        set { SetCupRate(value); }
+      }
+      public Builder SetCupRate(float value) {
+        PrepareBuilder();
+        result.hasCupRate = true;
+        result.cupRate_ = value;
+        return this;
+      }
+      public Builder ClearCupRate() {
+        PrepareBuilder();
+        result.hasCupRate = false;
+        result.cupRate_ = 0F;
+        return this;
+      }
+      
+      public bool HasTotalMemory {
+        get { return result.hasTotalMemory; }
+      }
+      [global::System.CLSCompliant(false)]
+      public ulong TotalMemory {
+        get { return result.TotalMemory; }
+        set { SetTotalMemory(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetTotalMemory(ulong value) {
+        PrepareBuilder();
+        result.hasTotalMemory = true;
+        result.totalMemory_ = value;
+        return this;
+      }
+      public Builder ClearTotalMemory() {
+        PrepareBuilder();
+        result.hasTotalMemory = false;
+        result.totalMemory_ = 0UL;
+        return this;
+      }
+      
+      public bool HasUsedMemory {
+        get { return result.hasUsedMemory; }
+      }
+      [global::System.CLSCompliant(false)]
+      public ulong UsedMemory {
+        get { return result.UsedMemory; }
+        set { SetUsedMemory(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetUsedMemory(ulong value) {
+        PrepareBuilder();
+        result.hasUsedMemory = true;
+        result.usedMemory_ = value;
+        return this;
+      }
+      public Builder ClearUsedMemory() {
+        PrepareBuilder();
+        result.hasUsedMemory = false;
+        result.usedMemory_ = 0UL;
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::SELNEVEX.TProtoDiskInfo> DiskInfoList {
+        get { return PrepareBuilder().diskInfo_; }
+      }
+      public int DiskInfoCount {
+        get { return result.DiskInfoCount; }
+      }
+      public global::SELNEVEX.TProtoDiskInfo GetDiskInfo(int index) {
+        return result.GetDiskInfo(index);
+      }
+      public Builder SetDiskInfo(int index, global::SELNEVEX.TProtoDiskInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.diskInfo_[index] = value;
+        return this;
+      }
+      public Builder SetDiskInfo(int index, global::SELNEVEX.TProtoDiskInfo.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.diskInfo_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddDiskInfo(global::SELNEVEX.TProtoDiskInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.diskInfo_.Add(value);
+        return this;
+      }
+      public Builder AddDiskInfo(global::SELNEVEX.TProtoDiskInfo.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.diskInfo_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeDiskInfo(scg::IEnumerable<global::SELNEVEX.TProtoDiskInfo> values) {
+        PrepareBuilder();
+        result.diskInfo_.Add(values);
+        return this;
+      }
+      public Builder ClearDiskInfo() {
+        PrepareBuilder();
+        result.diskInfo_.Clear();
+        return this;
+      }
+      
+    }
+    static TProtoGarvimexSysInfo() {
+      object.ReferenceEquals(global::SELNEVEX.CommandProto.Descriptor, null);
+    }
+  }
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class JoinItem : pb::GeneratedMessage<JoinItem, JoinItem.Builder> {
     private JoinItem() { }
     private static readonly JoinItem defaultInstance = new JoinItem().MakeReadOnly();

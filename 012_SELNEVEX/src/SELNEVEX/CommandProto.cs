@@ -122,6 +122,10 @@ namespace SELNEVEX {
     internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespGetAdapterConfig, global::SELNEVEX.TRespGetAdapterConfig.Builder> internal__static_SELNEVEX_TRespGetAdapterConfig__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_SELNEVEX_TIdleVoltPress__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TIdleVoltPress, global::SELNEVEX.TIdleVoltPress.Builder> internal__static_SELNEVEX_TIdleVoltPress__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoDiskInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoDiskInfo, global::SELNEVEX.TProtoDiskInfo.Builder> internal__static_SELNEVEX_TProtoDiskInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoGarvimexSysInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoGarvimexSysInfo, global::SELNEVEX.TProtoGarvimexSysInfo.Builder> internal__static_SELNEVEX_TProtoGarvimexSysInfo__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_SELNEVEX_JoinItem__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.JoinItem, global::SELNEVEX.JoinItem.Builder> internal__static_SELNEVEX_JoinItem__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoAbsEndTime__Descriptor;
@@ -241,43 +245,47 @@ namespace SELNEVEX {
             "CzIbLkJUU1BMVVMuVFByb3RvQm1zQ2FuUmVzdWx0IhkKF1RQYWNrZXRHZXRB",
             "ZGFwdGVyQ29uZmlnIiUKFVRSZXNwR2V0QWRhcHRlckNvbmZpZxIMCgRHdWlk",
             "GAEgASgMIi0KDlRJZGxlVm9sdFByZXNzEg0KBVByZXNzGAEgASgCEgwKBFZv",
-            "bHQYAiABKAIiQQoISm9pbkl0ZW0SEAoISm9pblR5cGUYASABKA0SEAoISm9p",
-            "bkNoYXIYAiABKAkSEQoJU2lnbmFsR2xvGAMgASgNIkkKEFRQcm90b0Fic0Vu",
-            "ZFRpbWUSDAoESG91chgBIAEoDRILCgNNaW4YAiABKA0SCwoDU2VjGAMgASgN",
-            "Eg0KBURUaW1lGAQgASgNIjMKElRQcm90b0RUVmR0U2V0dGluZxINCgVUaGVE",
-            "VhgBIAEoAhIOCgZUaW1lZHQYAiABKA0iVAoNVFByb3RvQWRkVm9sdBITCgtW",
-            "b2x0RGlmZkFicxgBIAEoAhIuCghMaXZlVGltZRgCIAEoCzIcLmdvb2dsZS5w",
-            "cm90b2J1Zi5VSW50MzJWYWx1ZSKFAgoVVFByb3RvR2xvYmFsVm9sdFVwTG93",
-            "EioKBVZvbHRIGAEgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWUS",
-            "KgoFVm9sdEwYAiABKAsyGy5nb29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZRIx",
-            "ChJPcGVyYXRvckNvbmRpdGlvbkgYAyABKA4yFS5CVFNQTFVTLlRDbmRPcGVy",
-            "YXRvchIxChJPcGVyYXRvckNvbmRpdGlvbkwYBCABKA4yFS5CVFNQTFVTLlRD",
-            "bmRPcGVyYXRvchIuCghMaXZlVGltZRgFIAEoCzIcLmdvb2dsZS5wcm90b2J1",
-            "Zi5VSW50MzJWYWx1ZSKCAgoUVFByb3RvR2xvYmFsUG93VXBMb3cSKQoEUG93",
-            "SBgBIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVlEikKBFBvd0wY",
-            "AiABKAsyGy5nb29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZRIxChJPcGVyYXRv",
-            "ckNvbmRpdGlvbkgYAyABKA4yFS5CVFNQTFVTLlRDbmRPcGVyYXRvchIxChJP",
-            "cGVyYXRvckNvbmRpdGlvbkwYBCABKA4yFS5CVFNQTFVTLlRDbmRPcGVyYXRv",
-            "chIuCghMaXZlVGltZRgFIAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJW",
-            "YWx1ZSJlChBUUHJvdG9Wb2x0T25UaW1lEhEKCVZvbHRWYWx1ZRgBIAEoAhIM",
-            "CgRUaW1lGAIgASgNEjAKEU9wZXJhdG9yQ29uZGl0aW9uGAMgASgOMhUuQlRT",
-            "UExVUy5UQ25kT3BlcmF0b3IimgEKEVRQcm90b0JNU0NvbW1UaW1lEjAKCkJ1",
-            "c2VzQ291bnQYASABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWUS",
-            "EgoKQnVzZXNJbmRleBgCIAEoDRISCgpUaW1lT3V0TnVtGAMgASgNEhUKDVNp",
-            "bmdsZVRpbWVPdXQYBCABKA0SFAoMUnM0ODVSZWFkTnVtGAUgASgNIk8KFVRQ",
-            "cm90b0NhcEVuZ0Jhc2VWYWx1ZRIQCghDYXBWYWx1ZRgBIAEoAhIQCghFbmdW",
-            "YWx1ZRgCIAEoAhISCgpDbGVhclZhbHVlGAMgASgNIlIKDlRQcm90b0ZyZWVD",
-            "dXJyEhAKCEZyZWVDdXJyGAEgASgCEi4KCExpdmVUaW1lGAIgASgLMhwuZ29v",
-            "Z2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlIoIBChhUUHJvdG9JbnRlcnZhbFZv",
-            "bERldmlhdGUSDwoHSWRsZVZvbBgBIAEoAhIPCgdCdXN5Vm9sGAIgASgCEhQK",
-            "DEludGVydmFsVGltZRgDIAEoDRIuCghMaXZlVGltZRgEIAEoCzIcLmdvb2ds",
-            "ZS5wcm90b2J1Zi5VSW50MzJWYWx1ZSI8ChVUUHJvdG9SYXRlVmFsdWVPblRp",
-            "bWUSEQoJUmF0ZVZhbHVlGAEgASgCEhAKCFJhdGVUaW1lGAIgASgNIjMKFVRQ",
-            "cm90b1N0ZXBNaW5EdXJhdGlvbhIMCgRUeXBlGAEgASgNEgwKBFRpbWUYAiAB",
-            "KA0iSgoTVFByb3RvVm9sdFJpc2VTcGVlZBIQCghTdGFydENhcBgBIAEoAhIO",
-            "CgZFbmRDYXAYAiABKAISEQoJUmlzZVZhbHVlGAMgASgCIk0KFlRQcm90b0F1",
-            "dG9QbGNDb25kaXRpb24SEgoKU3RhdHVzVHlwZRgBIAEoDRIQCghBbmRPck5v",
-            "dBgCIAEoDRINCgVJbmRleBgDIAMoDWIGcHJvdG8z"));
+            "bHQYAiABKAIiNQoOVFByb3RvRGlza0luZm8SEQoJVG90YWxEaXNrGAEgASgE",
+            "EhAKCFVzZWREaXNrGAIgASgEInwKFVRQcm90b0dhcnZpbWV4U3lzSW5mbxIP",
+            "CgdDdXBSYXRlGAEgASgCEhMKC1RvdGFsTWVtb3J5GAIgASgEEhIKClVzZWRN",
+            "ZW1vcnkYAyABKAQSKQoIRGlza0luZm8YBCADKAsyFy5CVFNQTFVTLlRQcm90",
+            "b0Rpc2tJbmZvIkEKCEpvaW5JdGVtEhAKCEpvaW5UeXBlGAEgASgNEhAKCEpv",
+            "aW5DaGFyGAIgASgJEhEKCVNpZ25hbEdsbxgDIAEoDSJJChBUUHJvdG9BYnNF",
+            "bmRUaW1lEgwKBEhvdXIYASABKA0SCwoDTWluGAIgASgNEgsKA1NlYxgDIAEo",
+            "DRINCgVEVGltZRgEIAEoDSIzChJUUHJvdG9EVFZkdFNldHRpbmcSDQoFVGhl",
+            "RFYYASABKAISDgoGVGltZWR0GAIgASgNIlQKDVRQcm90b0FkZFZvbHQSEwoL",
+            "Vm9sdERpZmZBYnMYASABKAISLgoITGl2ZVRpbWUYAiABKAsyHC5nb29nbGUu",
+            "cHJvdG9idWYuVUludDMyVmFsdWUihQIKFVRQcm90b0dsb2JhbFZvbHRVcExv",
+            "dxIqCgVWb2x0SBgBIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVl",
+            "EioKBVZvbHRMGAIgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWUS",
+            "MQoST3BlcmF0b3JDb25kaXRpb25IGAMgASgOMhUuQlRTUExVUy5UQ25kT3Bl",
+            "cmF0b3ISMQoST3BlcmF0b3JDb25kaXRpb25MGAQgASgOMhUuQlRTUExVUy5U",
+            "Q25kT3BlcmF0b3ISLgoITGl2ZVRpbWUYBSABKAsyHC5nb29nbGUucHJvdG9i",
+            "dWYuVUludDMyVmFsdWUiggIKFFRQcm90b0dsb2JhbFBvd1VwTG93EikKBFBv",
+            "d0gYASABKAsyGy5nb29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZRIpCgRQb3dM",
+            "GAIgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWUSMQoST3BlcmF0",
+            "b3JDb25kaXRpb25IGAMgASgOMhUuQlRTUExVUy5UQ25kT3BlcmF0b3ISMQoS",
+            "T3BlcmF0b3JDb25kaXRpb25MGAQgASgOMhUuQlRTUExVUy5UQ25kT3BlcmF0",
+            "b3ISLgoITGl2ZVRpbWUYBSABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMy",
+            "VmFsdWUiZQoQVFByb3RvVm9sdE9uVGltZRIRCglWb2x0VmFsdWUYASABKAIS",
+            "DAoEVGltZRgCIAEoDRIwChFPcGVyYXRvckNvbmRpdGlvbhgDIAEoDjIVLkJU",
+            "U1BMVVMuVENuZE9wZXJhdG9yIpoBChFUUHJvdG9CTVNDb21tVGltZRIwCgpC",
+            "dXNlc0NvdW50GAEgASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVl",
+            "EhIKCkJ1c2VzSW5kZXgYAiABKA0SEgoKVGltZU91dE51bRgDIAEoDRIVCg1T",
+            "aW5nbGVUaW1lT3V0GAQgASgNEhQKDFJzNDg1UmVhZE51bRgFIAEoDSJPChVU",
+            "UHJvdG9DYXBFbmdCYXNlVmFsdWUSEAoIQ2FwVmFsdWUYASABKAISEAoIRW5n",
+            "VmFsdWUYAiABKAISEgoKQ2xlYXJWYWx1ZRgDIAEoDSJSCg5UUHJvdG9GcmVl",
+            "Q3VychIQCghGcmVlQ3VychgBIAEoAhIuCghMaXZlVGltZRgCIAEoCzIcLmdv",
+            "b2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZSKCAQoYVFByb3RvSW50ZXJ2YWxW",
+            "b2xEZXZpYXRlEg8KB0lkbGVWb2wYASABKAISDwoHQnVzeVZvbBgCIAEoAhIU",
+            "CgxJbnRlcnZhbFRpbWUYAyABKA0SLgoITGl2ZVRpbWUYBCABKAsyHC5nb29n",
+            "bGUucHJvdG9idWYuVUludDMyVmFsdWUiPAoVVFByb3RvUmF0ZVZhbHVlT25U",
+            "aW1lEhEKCVJhdGVWYWx1ZRgBIAEoAhIQCghSYXRlVGltZRgCIAEoDSIzChVU",
+            "UHJvdG9TdGVwTWluRHVyYXRpb24SDAoEVHlwZRgBIAEoDRIMCgRUaW1lGAIg",
+            "ASgNIkoKE1RQcm90b1ZvbHRSaXNlU3BlZWQSEAoIU3RhcnRDYXAYASABKAIS",
+            "DgoGRW5kQ2FwGAIgASgCEhEKCVJpc2VWYWx1ZRgDIAEoAiJNChZUUHJvdG9B",
+            "dXRvUGxjQ29uZGl0aW9uEhIKClN0YXR1c1R5cGUYASABKA0SEAoIQW5kT3JO",
+            "b3QYAiABKA0SDQoFSW5kZXgYAyADKA1iBnByb3RvMw=="));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         internal__static_SELNEVEX_TPacketStart__Descriptor = Descriptor.MessageTypes[0];
@@ -504,63 +512,71 @@ namespace SELNEVEX {
         internal__static_SELNEVEX_TIdleVoltPress__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TIdleVoltPress, global::SELNEVEX.TIdleVoltPress.Builder>(internal__static_SELNEVEX_TIdleVoltPress__Descriptor,
                 new string[] { "Press", "Volt", });
-        internal__static_SELNEVEX_JoinItem__Descriptor = Descriptor.MessageTypes[56];
+        internal__static_SELNEVEX_TProtoDiskInfo__Descriptor = Descriptor.MessageTypes[56];
+        internal__static_SELNEVEX_TProtoDiskInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoDiskInfo, global::SELNEVEX.TProtoDiskInfo.Builder>(internal__static_SELNEVEX_TProtoDiskInfo__Descriptor,
+                new string[] { "TotalDisk", "UsedDisk", });
+        internal__static_SELNEVEX_TProtoGarvimexSysInfo__Descriptor = Descriptor.MessageTypes[57];
+        internal__static_SELNEVEX_TProtoGarvimexSysInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoGarvimexSysInfo, global::SELNEVEX.TProtoGarvimexSysInfo.Builder>(internal__static_SELNEVEX_TProtoGarvimexSysInfo__Descriptor,
+                new string[] { "CupRate", "TotalMemory", "UsedMemory", "DiskInfo", });
+        internal__static_SELNEVEX_JoinItem__Descriptor = Descriptor.MessageTypes[58];
         internal__static_SELNEVEX_JoinItem__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.JoinItem, global::SELNEVEX.JoinItem.Builder>(internal__static_SELNEVEX_JoinItem__Descriptor,
                 new string[] { "JoinType", "JoinChar", "SignalGlo", });
-        internal__static_SELNEVEX_TProtoAbsEndTime__Descriptor = Descriptor.MessageTypes[57];
+        internal__static_SELNEVEX_TProtoAbsEndTime__Descriptor = Descriptor.MessageTypes[59];
         internal__static_SELNEVEX_TProtoAbsEndTime__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAbsEndTime, global::SELNEVEX.TProtoAbsEndTime.Builder>(internal__static_SELNEVEX_TProtoAbsEndTime__Descriptor,
                 new string[] { "Hour", "Min", "Sec", "DTime", });
-        internal__static_SELNEVEX_TProtoDTVdtSetting__Descriptor = Descriptor.MessageTypes[58];
+        internal__static_SELNEVEX_TProtoDTVdtSetting__Descriptor = Descriptor.MessageTypes[60];
         internal__static_SELNEVEX_TProtoDTVdtSetting__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoDTVdtSetting, global::SELNEVEX.TProtoDTVdtSetting.Builder>(internal__static_SELNEVEX_TProtoDTVdtSetting__Descriptor,
                 new string[] { "TheDV", "Timedt", });
-        internal__static_SELNEVEX_TProtoAddVolt__Descriptor = Descriptor.MessageTypes[59];
+        internal__static_SELNEVEX_TProtoAddVolt__Descriptor = Descriptor.MessageTypes[61];
         internal__static_SELNEVEX_TProtoAddVolt__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAddVolt, global::SELNEVEX.TProtoAddVolt.Builder>(internal__static_SELNEVEX_TProtoAddVolt__Descriptor,
                 new string[] { "VoltDiffAbs", "LiveTime", });
-        internal__static_SELNEVEX_TProtoGlobalVoltUpLow__Descriptor = Descriptor.MessageTypes[60];
+        internal__static_SELNEVEX_TProtoGlobalVoltUpLow__Descriptor = Descriptor.MessageTypes[62];
         internal__static_SELNEVEX_TProtoGlobalVoltUpLow__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoGlobalVoltUpLow, global::SELNEVEX.TProtoGlobalVoltUpLow.Builder>(internal__static_SELNEVEX_TProtoGlobalVoltUpLow__Descriptor,
                 new string[] { "VoltH", "VoltL", "OperatorConditionH", "OperatorConditionL", "LiveTime", });
-        internal__static_SELNEVEX_TProtoGlobalPowUpLow__Descriptor = Descriptor.MessageTypes[61];
+        internal__static_SELNEVEX_TProtoGlobalPowUpLow__Descriptor = Descriptor.MessageTypes[63];
         internal__static_SELNEVEX_TProtoGlobalPowUpLow__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoGlobalPowUpLow, global::SELNEVEX.TProtoGlobalPowUpLow.Builder>(internal__static_SELNEVEX_TProtoGlobalPowUpLow__Descriptor,
                 new string[] { "PowH", "PowL", "OperatorConditionH", "OperatorConditionL", "LiveTime", });
-        internal__static_SELNEVEX_TProtoVoltOnTime__Descriptor = Descriptor.MessageTypes[62];
+        internal__static_SELNEVEX_TProtoVoltOnTime__Descriptor = Descriptor.MessageTypes[64];
         internal__static_SELNEVEX_TProtoVoltOnTime__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoVoltOnTime, global::SELNEVEX.TProtoVoltOnTime.Builder>(internal__static_SELNEVEX_TProtoVoltOnTime__Descriptor,
                 new string[] { "VoltValue", "Time", "OperatorCondition", });
-        internal__static_SELNEVEX_TProtoBMSCommTime__Descriptor = Descriptor.MessageTypes[63];
+        internal__static_SELNEVEX_TProtoBMSCommTime__Descriptor = Descriptor.MessageTypes[65];
         internal__static_SELNEVEX_TProtoBMSCommTime__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoBMSCommTime, global::SELNEVEX.TProtoBMSCommTime.Builder>(internal__static_SELNEVEX_TProtoBMSCommTime__Descriptor,
                 new string[] { "BusesCount", "BusesIndex", "TimeOutNum", "SingleTimeOut", "Rs485ReadNum", });
-        internal__static_SELNEVEX_TProtoCapEngBaseValue__Descriptor = Descriptor.MessageTypes[64];
+        internal__static_SELNEVEX_TProtoCapEngBaseValue__Descriptor = Descriptor.MessageTypes[66];
         internal__static_SELNEVEX_TProtoCapEngBaseValue__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoCapEngBaseValue, global::SELNEVEX.TProtoCapEngBaseValue.Builder>(internal__static_SELNEVEX_TProtoCapEngBaseValue__Descriptor,
                 new string[] { "CapValue", "EngValue", "ClearValue", });
-        internal__static_SELNEVEX_TProtoFreeCurr__Descriptor = Descriptor.MessageTypes[65];
+        internal__static_SELNEVEX_TProtoFreeCurr__Descriptor = Descriptor.MessageTypes[67];
         internal__static_SELNEVEX_TProtoFreeCurr__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoFreeCurr, global::SELNEVEX.TProtoFreeCurr.Builder>(internal__static_SELNEVEX_TProtoFreeCurr__Descriptor,
                 new string[] { "FreeCurr", "LiveTime", });
-        internal__static_SELNEVEX_TProtoIntervalVolDeviate__Descriptor = Descriptor.MessageTypes[66];
+        internal__static_SELNEVEX_TProtoIntervalVolDeviate__Descriptor = Descriptor.MessageTypes[68];
         internal__static_SELNEVEX_TProtoIntervalVolDeviate__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoIntervalVolDeviate, global::SELNEVEX.TProtoIntervalVolDeviate.Builder>(internal__static_SELNEVEX_TProtoIntervalVolDeviate__Descriptor,
                 new string[] { "IdleVol", "BusyVol", "IntervalTime", "LiveTime", });
-        internal__static_SELNEVEX_TProtoRateValueOnTime__Descriptor = Descriptor.MessageTypes[67];
+        internal__static_SELNEVEX_TProtoRateValueOnTime__Descriptor = Descriptor.MessageTypes[69];
         internal__static_SELNEVEX_TProtoRateValueOnTime__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoRateValueOnTime, global::SELNEVEX.TProtoRateValueOnTime.Builder>(internal__static_SELNEVEX_TProtoRateValueOnTime__Descriptor,
                 new string[] { "RateValue", "RateTime", });
-        internal__static_SELNEVEX_TProtoStepMinDuration__Descriptor = Descriptor.MessageTypes[68];
+        internal__static_SELNEVEX_TProtoStepMinDuration__Descriptor = Descriptor.MessageTypes[70];
         internal__static_SELNEVEX_TProtoStepMinDuration__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoStepMinDuration, global::SELNEVEX.TProtoStepMinDuration.Builder>(internal__static_SELNEVEX_TProtoStepMinDuration__Descriptor,
                 new string[] { "Type", "Time", });
-        internal__static_SELNEVEX_TProtoVoltRiseSpeed__Descriptor = Descriptor.MessageTypes[69];
+        internal__static_SELNEVEX_TProtoVoltRiseSpeed__Descriptor = Descriptor.MessageTypes[71];
         internal__static_SELNEVEX_TProtoVoltRiseSpeed__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoVoltRiseSpeed, global::SELNEVEX.TProtoVoltRiseSpeed.Builder>(internal__static_SELNEVEX_TProtoVoltRiseSpeed__Descriptor,
                 new string[] { "StartCap", "EndCap", "RiseValue", });
-        internal__static_SELNEVEX_TProtoAutoPlcCondition__Descriptor = Descriptor.MessageTypes[70];
+        internal__static_SELNEVEX_TProtoAutoPlcCondition__Descriptor = Descriptor.MessageTypes[72];
         internal__static_SELNEVEX_TProtoAutoPlcCondition__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAutoPlcCondition, global::SELNEVEX.TProtoAutoPlcCondition.Builder>(internal__static_SELNEVEX_TProtoAutoPlcCondition__Descriptor,
                 new string[] { "StatusType", "AndOrNot", "Index", });

@@ -12,8 +12,8 @@ namespace SELNEVEX {
   public sealed partial class TPacketRtData : pb::GeneratedMessage<TPacketRtData, TPacketRtData.Builder>, global::SELNEVEX.ProtoInterface {
     private TPacketRtData() { }
     private static readonly TPacketRtData defaultInstance = new TPacketRtData().MakeReadOnly();
-    private static readonly string[] _tPacketRtDataFieldNames = new string[] { "RtData", "WholeMachineRt" };
-    private static readonly uint[] _tPacketRtDataFieldTags = new uint[] { 10, 18 };
+    private static readonly string[] _tPacketRtDataFieldNames = new string[] { "GarvimexSysInfo", "RtData", "WholeMachineRt" };
+    private static readonly uint[] _tPacketRtDataFieldTags = new uint[] { 26, 10, 18 };
     public static TPacketRtData DefaultInstance {
       get { return defaultInstance; }
     }
@@ -56,6 +56,16 @@ namespace SELNEVEX {
       get { return wholeMachineRt_ ?? global::SELNEVEX.TProtoWholeMachineRt.DefaultInstance; }
     }
     
+    public const int GarvimexSysInfoFieldNumber = 3;
+    private bool hasGarvimexSysInfo;
+    private global::SELNEVEX.TProtoGarvimexSysInfo garvimexSysInfo_;
+    public bool HasGarvimexSysInfo {
+      get { return hasGarvimexSysInfo; }
+    }
+    public global::SELNEVEX.TProtoGarvimexSysInfo GarvimexSysInfo {
+      get { return garvimexSysInfo_ ?? global::SELNEVEX.TProtoGarvimexSysInfo.DefaultInstance; }
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -66,10 +76,13 @@ namespace SELNEVEX {
       CalcSerializedSize();
       string[] field_names = _tPacketRtDataFieldNames;
       if (rtData_.Count > 0) {
-        output.WriteMessageArray(1, field_names[0], rtData_);
+        output.WriteMessageArray(1, field_names[1], rtData_);
       }
       if (hasWholeMachineRt) {
-        output.WriteMessage(2, field_names[1], WholeMachineRt);
+        output.WriteMessage(2, field_names[2], WholeMachineRt);
+      }
+      if (hasGarvimexSysInfo) {
+        output.WriteMessage(3, field_names[0], GarvimexSysInfo);
       }
       UnknownFields.WriteTo(output);
     }
@@ -93,6 +106,9 @@ namespace SELNEVEX {
       }
       if (hasWholeMachineRt) {
         size += pb::CodedOutputStream.ComputeMessageSize(2, WholeMachineRt);
+      }
+      if (hasGarvimexSysInfo) {
+        size += pb::CodedOutputStream.ComputeMessageSize(3, GarvimexSysInfo);
       }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
@@ -223,6 +239,9 @@ namespace SELNEVEX {
         if (other.HasWholeMachineRt) {
           MergeWholeMachineRt(other.WholeMachineRt);
         }
+        if (other.HasGarvimexSysInfo) {
+          MergeGarvimexSysInfo(other.GarvimexSysInfo);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -277,6 +296,15 @@ namespace SELNEVEX {
             }
             input.ReadMessage(subBuilder, extensionRegistry);
             WholeMachineRt = subBuilder.BuildPartial();
+            break;
+          }
+          case 26: {
+            global::SELNEVEX.TProtoGarvimexSysInfo.Builder subBuilder = global::SELNEVEX.TProtoGarvimexSysInfo.CreateBuilder();
+            if (result.hasGarvimexSysInfo) {
+              subBuilder.MergeFrom(GarvimexSysInfo);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            GarvimexSysInfo = subBuilder.BuildPartial();
             break;
           }
           }
@@ -369,6 +397,46 @@ namespace SELNEVEX {
         PrepareBuilder();
         result.hasWholeMachineRt = false;
         result.wholeMachineRt_ = null;
+        return this;
+      }
+      
+      public bool HasGarvimexSysInfo {
+        get { return result.hasGarvimexSysInfo; }
+      }
+      public global::SELNEVEX.TProtoGarvimexSysInfo GarvimexSysInfo {
+        get { return result.GarvimexSysInfo; }
+        set { SetGarvimexSysInfo(value); }
+      }
+      public Builder SetGarvimexSysInfo(global::SELNEVEX.TProtoGarvimexSysInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasGarvimexSysInfo = true;
+        result.garvimexSysInfo_ = value;
+        return this;
+      }
+      public Builder SetGarvimexSysInfo(global::SELNEVEX.TProtoGarvimexSysInfo.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasGarvimexSysInfo = true;
+        result.garvimexSysInfo_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeGarvimexSysInfo(global::SELNEVEX.TProtoGarvimexSysInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasGarvimexSysInfo &&
+            result.garvimexSysInfo_ != global::SELNEVEX.TProtoGarvimexSysInfo.DefaultInstance) {
+            result.garvimexSysInfo_ = global::SELNEVEX.TProtoGarvimexSysInfo.CreateBuilder(result.garvimexSysInfo_).MergeFrom(value).BuildPartial();
+        } else {
+          result.garvimexSysInfo_ = value;
+        }
+        result.hasGarvimexSysInfo = true;
+        return this;
+      }
+      public Builder ClearGarvimexSysInfo() {
+        PrepareBuilder();
+        result.hasGarvimexSysInfo = false;
+        result.garvimexSysInfo_ = null;
         return this;
       }
       

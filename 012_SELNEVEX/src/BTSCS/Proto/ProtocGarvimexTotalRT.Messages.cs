@@ -376,8 +376,8 @@ namespace BTSCS {
   public sealed partial class ProtocGarvimexTotalRT : pb::GeneratedMessage<ProtocGarvimexTotalRT, ProtocGarvimexTotalRT.Builder>, global::BTSCS.ProtoInterface {
     private ProtocGarvimexTotalRT() { }
     private static readonly ProtocGarvimexTotalRT defaultInstance = new ProtocGarvimexTotalRT().MakeReadOnly();
-    private static readonly string[] _protocGarvimexTotalRTFieldNames = new string[] { "DevID", "DevType", "DraughtFan", "PanStatus", "Result", "Temperature", "UnitID" };
-    private static readonly uint[] _protocGarvimexTotalRTFieldTags = new uint[] { 16, 8, 48, 40, 32, 58, 24 };
+    private static readonly string[] _protocGarvimexTotalRTFieldNames = new string[] { "Cpu", "DevID", "DevType", "Disk", "DraughtFan", "Memory", "PanStatus", "Result", "Temperature", "UnitID" };
+    private static readonly uint[] _protocGarvimexTotalRTFieldTags = new uint[] { 66, 16, 8, 82, 48, 74, 40, 32, 58, 24 };
     public static ProtocGarvimexTotalRT DefaultInstance {
       get { return defaultInstance; }
     }
@@ -484,6 +484,38 @@ namespace BTSCS {
       return temperature_[index];
     }
     
+    public const int CpuFieldNumber = 8;
+    private bool hasCpu;
+    private global::BTSCS.GarvimexCpu cpu_;
+    public bool HasCpu {
+      get { return hasCpu; }
+    }
+    public global::BTSCS.GarvimexCpu Cpu {
+      get { return cpu_ ?? global::BTSCS.GarvimexCpu.DefaultInstance; }
+    }
+    
+    public const int MemoryFieldNumber = 9;
+    private bool hasMemory;
+    private global::BTSCS.GarvimexMemory memory_;
+    public bool HasMemory {
+      get { return hasMemory; }
+    }
+    public global::BTSCS.GarvimexMemory Memory {
+      get { return memory_ ?? global::BTSCS.GarvimexMemory.DefaultInstance; }
+    }
+    
+    public const int DiskFieldNumber = 10;
+    private pbc::PopsicleList<global::BTSCS.GarvimexDisk> disk_ = new pbc::PopsicleList<global::BTSCS.GarvimexDisk>();
+    public scg::IList<global::BTSCS.GarvimexDisk> DiskList {
+      get { return disk_; }
+    }
+    public int DiskCount {
+      get { return disk_.Count; }
+    }
+    public global::BTSCS.GarvimexDisk GetDisk(int index) {
+      return disk_[index];
+    }
+    
     public override bool IsInitialized {
       get {
         if (!hasDevType) return false;
@@ -500,25 +532,34 @@ namespace BTSCS {
       CalcSerializedSize();
       string[] field_names = _protocGarvimexTotalRTFieldNames;
       if (hasDevType) {
-        output.WriteInt32(1, field_names[1], DevType);
+        output.WriteInt32(1, field_names[2], DevType);
       }
       if (hasDevID) {
-        output.WriteInt32(2, field_names[0], DevID);
+        output.WriteInt32(2, field_names[1], DevID);
       }
       if (hasUnitID) {
-        output.WriteInt32(3, field_names[6], UnitID);
+        output.WriteInt32(3, field_names[9], UnitID);
       }
       if (hasResult) {
-        output.WriteInt32(4, field_names[4], Result);
+        output.WriteInt32(4, field_names[7], Result);
       }
       if (panStatus_.Count > 0) {
-        output.WriteInt32Array(5, field_names[3], panStatus_);
+        output.WriteInt32Array(5, field_names[6], panStatus_);
       }
       if (draughtFan_.Count > 0) {
-        output.WriteInt32Array(6, field_names[2], draughtFan_);
+        output.WriteInt32Array(6, field_names[4], draughtFan_);
       }
       if (temperature_.Count > 0) {
-        output.WriteMessageArray(7, field_names[5], temperature_);
+        output.WriteMessageArray(7, field_names[8], temperature_);
+      }
+      if (hasCpu) {
+        output.WriteMessage(8, field_names[0], Cpu);
+      }
+      if (hasMemory) {
+        output.WriteMessage(9, field_names[5], Memory);
+      }
+      if (disk_.Count > 0) {
+        output.WriteMessageArray(10, field_names[3], disk_);
       }
       UnknownFields.WriteTo(output);
     }
@@ -568,6 +609,15 @@ namespace BTSCS {
       foreach (global::BTSCS.TemperatureStatus element in TemperatureList) {
         size += pb::CodedOutputStream.ComputeMessageSize(7, element);
       }
+      if (hasCpu) {
+        size += pb::CodedOutputStream.ComputeMessageSize(8, Cpu);
+      }
+      if (hasMemory) {
+        size += pb::CodedOutputStream.ComputeMessageSize(9, Memory);
+      }
+      foreach (global::BTSCS.GarvimexDisk element in DiskList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(10, element);
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -606,6 +656,7 @@ namespace BTSCS {
       panStatus_.MakeReadOnly();
       draughtFan_.MakeReadOnly();
       temperature_.MakeReadOnly();
+      disk_.MakeReadOnly();
       return this;
     }
     
@@ -714,6 +765,15 @@ namespace BTSCS {
         if (other.temperature_.Count != 0) {
           result.temperature_.Add(other.temperature_);
         }
+        if (other.HasCpu) {
+          MergeCpu(other.Cpu);
+        }
+        if (other.HasMemory) {
+          MergeMemory(other.Memory);
+        }
+        if (other.disk_.Count != 0) {
+          result.disk_.Add(other.disk_);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -783,6 +843,28 @@ namespace BTSCS {
           }
           case 58: {
             input.ReadMessageArray(tag, field_name, result.temperature_, global::BTSCS.TemperatureStatus.DefaultInstance, extensionRegistry);
+            break;
+          }
+          case 66: {
+            global::BTSCS.GarvimexCpu.Builder subBuilder = global::BTSCS.GarvimexCpu.CreateBuilder();
+            if (result.hasCpu) {
+              subBuilder.MergeFrom(Cpu);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            Cpu = subBuilder.BuildPartial();
+            break;
+          }
+          case 74: {
+            global::BTSCS.GarvimexMemory.Builder subBuilder = global::BTSCS.GarvimexMemory.CreateBuilder();
+            if (result.hasMemory) {
+              subBuilder.MergeFrom(Memory);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            Memory = subBuilder.BuildPartial();
+            break;
+          }
+          case 82: {
+            input.ReadMessageArray(tag, field_name, result.disk_, global::BTSCS.GarvimexDisk.DefaultInstance, extensionRegistry);
             break;
           }
           }
@@ -975,6 +1057,130 @@ namespace BTSCS {
       public Builder ClearTemperature() {
         PrepareBuilder();
         result.temperature_.Clear();
+        return this;
+      }
+      
+      public bool HasCpu {
+        get { return result.hasCpu; }
+      }
+      public global::BTSCS.GarvimexCpu Cpu {
+        get { return result.Cpu; }
+        set { SetCpu(value); }
+      }
+      public Builder SetCpu(global::BTSCS.GarvimexCpu value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasCpu = true;
+        result.cpu_ = value;
+        return this;
+      }
+      public Builder SetCpu(global::BTSCS.GarvimexCpu.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasCpu = true;
+        result.cpu_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeCpu(global::BTSCS.GarvimexCpu value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasCpu &&
+            result.cpu_ != global::BTSCS.GarvimexCpu.DefaultInstance) {
+            result.cpu_ = global::BTSCS.GarvimexCpu.CreateBuilder(result.cpu_).MergeFrom(value).BuildPartial();
+        } else {
+          result.cpu_ = value;
+        }
+        result.hasCpu = true;
+        return this;
+      }
+      public Builder ClearCpu() {
+        PrepareBuilder();
+        result.hasCpu = false;
+        result.cpu_ = null;
+        return this;
+      }
+      
+      public bool HasMemory {
+        get { return result.hasMemory; }
+      }
+      public global::BTSCS.GarvimexMemory Memory {
+        get { return result.Memory; }
+        set { SetMemory(value); }
+      }
+      public Builder SetMemory(global::BTSCS.GarvimexMemory value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasMemory = true;
+        result.memory_ = value;
+        return this;
+      }
+      public Builder SetMemory(global::BTSCS.GarvimexMemory.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasMemory = true;
+        result.memory_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeMemory(global::BTSCS.GarvimexMemory value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasMemory &&
+            result.memory_ != global::BTSCS.GarvimexMemory.DefaultInstance) {
+            result.memory_ = global::BTSCS.GarvimexMemory.CreateBuilder(result.memory_).MergeFrom(value).BuildPartial();
+        } else {
+          result.memory_ = value;
+        }
+        result.hasMemory = true;
+        return this;
+      }
+      public Builder ClearMemory() {
+        PrepareBuilder();
+        result.hasMemory = false;
+        result.memory_ = null;
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::BTSCS.GarvimexDisk> DiskList {
+        get { return PrepareBuilder().disk_; }
+      }
+      public int DiskCount {
+        get { return result.DiskCount; }
+      }
+      public global::BTSCS.GarvimexDisk GetDisk(int index) {
+        return result.GetDisk(index);
+      }
+      public Builder SetDisk(int index, global::BTSCS.GarvimexDisk value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.disk_[index] = value;
+        return this;
+      }
+      public Builder SetDisk(int index, global::BTSCS.GarvimexDisk.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.disk_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddDisk(global::BTSCS.GarvimexDisk value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.disk_.Add(value);
+        return this;
+      }
+      public Builder AddDisk(global::BTSCS.GarvimexDisk.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.disk_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeDisk(scg::IEnumerable<global::BTSCS.GarvimexDisk> values) {
+        PrepareBuilder();
+        result.disk_.Add(values);
+        return this;
+      }
+      public Builder ClearDisk() {
+        PrepareBuilder();
+        result.disk_.Clear();
         return this;
       }
       
