@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using Common;
+using MongoDB.Bson;
+using MongoDB.Driver;
 using Xunit;
 
 // 004_Common against MariaDB on 127.0.0.1:3306 (stubs/mysql/setup.sh).
@@ -78,5 +82,55 @@ public class MySqlTests
 
         Common.Oracle.DropTable(IP, "3306", User, Pwd, "orcl", "T_ORA", "");
         Assert.False(Common.Oracle.TableExist(IP, "3306", User, Pwd, "orcl", "T_ORA", ""));
+    }
+}
+
+// MongoHelper/MongoDbHelper through the real MongoDB.Driver against stubs/MongoDB.Server
+public class MongoTests : IDisposable
+{
+    const string IP = "127.0.0.1", Db = "bts";
+    readonly MongoStandIn.Server _server = new MongoStandIn.Server(0);
+
+    public MongoTests()
+    {
+        _server.Start();
+        MongoDbHelper.Port = _server.Port.ToString(); MongoDbHelper.UserName = ""; MongoDbHelper.Pwd = "";
+    }
+
+    public void Dispose() => _server.Stop();
+
+    static Dictionary<string, object> Rec(int dev, int test, string name) =>
+        new Dictionary<string, object> { { "dev_uid", dev }, { "test_id", test }, { "name", name } };
+
+    [Fact]
+    public void MongoDbHelperWritesReplacesAndReadsBackByItsIndexKeys()
+    {
+        Assert.False(MongoDbHelper.ExistsTable<Dictionary<string, object>>(IP, Db, "t"));
+        Assert.True(MongoDbHelper.CreateIndexes<Dictionary<string, object>>(IP, Db, "t", new List<string> { "dev_uid", "test_id" }));
+        Assert.True(MongoDbHelper.ExistsTable<Dictionary<string, object>>(IP, Db, "t"));
+        Assert.True(MongoDbHelper.ExecuteNonQuery(IP, Db, "t", "insert", new List<Dictionary<string, object>> { Rec(1, 1, "a"), Rec(1, 2, "b"), Rec(2, 1, "c") }));
+        // the unique index refuses a second record with the same keys
+        Assert.False(MongoDbHelper.ExecuteNonQuery(IP, Db, "t", "insert", Rec(1, 1, "x")));
+        // replace finds each record by the index keys and adds the ones it does not find
+        Assert.True(MongoDbHelper.ExecuteNonQuery(IP, Db, "t", "replace", new List<Dictionary<string, object>> { Rec(1, 2, "B"), Rec(1, 3, "d") }));
+        Assert.Equal(4, MongoDbHelper.GetTableCount<Dictionary<string, object>>(IP, Db, "t"));
+
+        var dev1 = new Dictionary<string, object> { { "dev_uid", 1 } };
+        List<Dictionary<string, object>> rows = MongoDbHelper.Execute<Dictionary<string, object>>(IP, Db, "t", dev1,
+            new Dictionary<string, Tuple<bool, int>> { { "test_id", Tuple.Create(true, -1) } }, 2);
+        Assert.Equal(new object[] { "d", "B" }, rows.Select(r => r["name"]));
+        Assert.Equal(3u, MongoDbHelper.Execute_sqlid<Dictionary<string, object>>(IP, Db, "t", dev1));
+    }
+
+    [Fact]
+    public void MongoHelperInsertsFindsUpdatesAndDeletes()
+    {
+        MongoHelper<BsonDocument>.GetDb(MongoHelper<BsonDocument>.FormatConnStr(IP, _server.Port.ToString(), "", "", Db), Db);
+        var filter = Builders<BsonDocument>.Filter.Eq("code", "B1");
+        Assert.True(MongoHelper<BsonDocument>.Insert("c", new BsonDocument { { "code", "B1" }, { "v", 1 } }));
+        Assert.True(MongoHelper<BsonDocument>.Update("c", filter, Builders<BsonDocument>.Update.Set("v", 2)));
+        Assert.Equal(2, MongoHelper<BsonDocument>.FindSingle("c", filter)["v"].AsInt32);
+        Assert.True(MongoHelper<BsonDocument>.Delete("c", filter));
+        Assert.Null(MongoHelper<BsonDocument>.FindSingle("c", filter));
     }
 }
