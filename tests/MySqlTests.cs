@@ -134,3 +134,33 @@ public class MongoTests : IDisposable
         Assert.Null(MongoHelper<BsonDocument>.FindSingle("c", filter));
     }
 }
+
+// FtpHelper against vsftpd on 127.0.0.1:2121 (stubs/ftp/setup.sh)
+public class FtpTests
+{
+    const string Ftp = "ftp://127.0.0.1:2121", User = "anonymous", Pwd = "x";
+
+    [Fact]
+    public void FtpHelperUploadsListsReadsDownloadsAndDeletes()
+    {
+        string name = "t" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt", local = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllText(local, "dev 3");
+        Assert.True(FtpHelper.FileUpLoad(local, Ftp, "data", name, User, Pwd));
+        Assert.True(FtpHelper.FileExist(Ftp + "/data/", name, User, Pwd));
+        Assert.Contains(name, FtpHelper.GetFileList(Ftp + "/data/", "t*", User, Pwd));
+        Assert.Equal(5, FtpHelper.GetFileSize(Ftp + "/data/" + name, User, Pwd));
+        Assert.Equal("dev 3", FtpHelper.GetFileStr(Ftp + "/data/" + name, User, Pwd));
+        FtpHelper.DownloadFile(Ftp + "/data/" + name, local + ".down", User, Pwd);
+        Assert.Equal("dev 3", System.IO.File.ReadAllText(local + ".down"));
+
+        Assert.True(FtpHelper.MakeDir(Ftp + "/data/" + name + ".d", User, Pwd));
+        Assert.True(FtpHelper.DirectoryExist(Ftp + "/data/", name + ".d", User, Pwd));
+        Assert.True(FtpHelper.RemoteFtpDirExists(Ftp + "/data/" + name + ".d/", User, Pwd));
+
+        Assert.True(FtpHelper.DeleteFile(Ftp + "/data", name, User, Pwd));
+        Assert.False(FtpHelper.FileExist(Ftp + "/data/", name, User, Pwd));
+        Assert.Equal(-1, FtpHelper.GetFileSize(Ftp + "/data/" + name, User, Pwd));
+        Assert.Throws<Exception>(() => FtpHelper.GetFileStr(Ftp + "/data/" + name, User, Pwd));
+        Assert.False(FtpHelper.RemoteFtpDirExists(Ftp + "/data/nodir/", User, Pwd));
+    }
+}
