@@ -37,7 +37,8 @@ namespace Common
             warning,
             error,
             error2 = 3,
-            error3 = 4
+            error3 = 4,
+            WARNING = warning, ERR_NORMAL = error, ERR_UNKNOWN = error
         }
         public enum PrtReason
         {
