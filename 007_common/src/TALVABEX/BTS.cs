@@ -201,7 +201,6 @@ namespace TALVABEX
             WriteFullMsg_Max_Len            =64
         }
 
-#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
         /// <summary>
         /// This is the whitelist of built-in variables that can be plotted. ToVarBuildInType and
         /// ToAxisType both filter through it.
@@ -210,7 +209,6 @@ namespace TALVABEX
                                                                         VarBuildIn.Type.Voltage,	    VarBuildIn.Type.Capacitance,	                     VarBuildIn.Type.Energy,	     VarBuildIn.Type.RtcTimer,	    VarBuildIn.Type.RunTimer,
                                                                         VarBuildIn.Type.CapSpecCC,	    VarBuildIn.Type.CapSpecDC,	                     VarBuildIn.Type.Power,	     VarBuildIn.Type.AuxVoltMax,	VarBuildIn.Type.AuxVoltMin,
                                                                         VarBuildIn.Type.AuxTempMax,	    VarBuildIn.Type.AuxTempMin,	                     VarBuildIn.Type.AuxVolt,	     VarBuildIn.Type.AuxTemp};
-#endif
 
         public enum UnitType : uint
         {
@@ -346,7 +344,6 @@ namespace TALVABEX
             return strTmp;
         }
 
-#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
         public static Common.Unit.type GetUnitType(PulseModes t, bool bPrt = false)
         {
             Common.Unit.type unitType = Common.Unit.type.undefine;
@@ -383,7 +380,6 @@ namespace TALVABEX
 
             return unitType;
         }
-#endif
         public enum PulseModes : int
         {
             Undefine    = 0,
@@ -542,7 +538,6 @@ namespace TALVABEX
             return strTmp;
         }
 
-#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
         public static Common.Unit.type  GetUnitType(DcrModes t)
         {
             Common.Unit.type unitType = Common.Unit.type.undefine;
@@ -567,7 +562,6 @@ namespace TALVABEX
 
             return unitType;
         }
-#endif
 
         public enum DcrModes : int
         {
@@ -620,7 +614,6 @@ namespace TALVABEX
             return strTmp;
         }
 
-#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
         public static Common.Unit.type GetUnitType(SimModes t)
         {
             Common.Unit.type type = Common.Unit.type.undefine;
@@ -645,7 +638,6 @@ namespace TALVABEX
 
             return type;
         }
-#endif
 
         public enum SimModes : int
         {
@@ -771,7 +763,7 @@ namespace TALVABEX
 
         }
 
-#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
+#if COMMON_STEP // needs Common.CutoffValueItem, StepType (the step cluster) and Curve.AxisType (008)
         /// <summary>
         /// BTS转换界面截止条件为为Common.Can使用的类型
         /// </summary>
@@ -865,7 +857,7 @@ namespace TALVABEX
             }
         }
 
-#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
+#if COMMON_STEP // needs Common.CutoffValueItem, StepType (the step cluster) and Curve.AxisType (008)
         /// <summary>
         /// BTS转换界面截止条件要求的跳转表示
         /// </summary>
@@ -2122,7 +2114,6 @@ namespace TALVABEX
             return btType;
         }
 
-#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
         /// <summary>
         /// UnitType to Common.Unit.type
         /// </summary>
@@ -2840,7 +2831,6 @@ namespace TALVABEX
                 return btTagID;
             }
         }
-#endif
 
         /// <summary>
         ///BTS_TagValueType转Common_ValueType
@@ -2915,7 +2905,6 @@ namespace TALVABEX
             }
         }
 
-#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
         /// <summary>
         /// BTS_TagIDClass转Common_VarType
         /// </summary>
@@ -3174,6 +3163,7 @@ namespace TALVABEX
             }
         }
 
+#if COMMON_STEP // needs Common.CutoffValueItem, StepType (the step cluster) and Curve.AxisType (008)
         /// <summary>
         /// 曲线类型与内部VarBuildIn.Type的转换
         /// </summary>
@@ -3291,6 +3281,7 @@ namespace TALVABEX
             }
         }
 
+#endif
         /// <summary>
         /// ConvertType9s转化内部DataBase的Pos
         /// </summary>
@@ -3331,7 +3322,6 @@ namespace TALVABEX
                 return 0;
             }
         }
-#endif
 
 
         public enum AuxParamNum : uint
