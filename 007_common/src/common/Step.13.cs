@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common.Resource;
-using 开放性文件.LZMA;
 using System.Windows.Forms;
 namespace Common
 {

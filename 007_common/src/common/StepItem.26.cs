@@ -1,5 +1,4 @@
 using System;
-using System.BtsUpgrade;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Security.Cryptography;
 using System.Runtime.InteropServices;
-using static Common.PCANBasic;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 

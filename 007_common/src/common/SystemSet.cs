@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using static Common.Log;
-using log = Log.RunLog;
 
 namespace Common
 {
-    [Serializable]
     public partial class SystemSet
     {
         #region 成员变量
