@@ -5,7 +5,6 @@ using static Common.Log;
 
 namespace Common
 {
-    [Serializable]
     public partial class SystemSet
     {
         #region 成员变量
