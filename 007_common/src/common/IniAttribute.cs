@@ -191,7 +191,7 @@ namespace Common
         /// unmarked property throws. Each property has its own try, so one failure is logged and
         /// the loop goes on unless the debug check rethrows.
         /// </summary>
-        public static void SaveIniConfig<T>(T sysConfig, string AppPath, string ConfigApp, Action<T, PropertyInfo, object, string> actSpecial)
+        public static void SaveIniConfig<T>(T sysConfig, string AppPath, string ConfigApp, Action<T, PropertyInfo, object, string> actSpecial = null)
         {
             // A null config writes nothing, so existing entries for this section are left as they
             // are.
@@ -454,7 +454,7 @@ namespace Common
         /// actSpecial为特殊情况的处理委托
         /// </summary>
         /// <param name="sysConfig"></param>
-        public static T LoadIniConfig<T>(T sysConfig, string AppPath, string ConfigApp, Action<T, PropertyInfo, string, string> actSpecial)
+        public static T LoadIniConfig<T>(T sysConfig, string AppPath, string ConfigApp, Action<T, PropertyInfo, string, string> actSpecial = null)
         {
             if (sysConfig == null)
                 sysConfig = Activator.CreateInstance<T>();

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using NPOI.SS.Formula.Functions;
 using Common.Resource;
-using Common.Files;
-using Common.MqttProcess.MQTTCommunicate;
 
 namespace Common.SysSet
 {

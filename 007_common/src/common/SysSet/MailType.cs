@@ -9,7 +9,7 @@ namespace Common.SysSet
  	[Serializable]
  	public class MailType
  	{   /// <summary> 收件人邮箱 </summary>
-    	[Attributes.IniConventionalAttributes]
+    	[IniConventionalAttributes]
         public string ConsigneeAddress { set; get; }
  			
  		
@@ -18,45 +18,45 @@ namespace Common.SysSet
  		/// </summary>
  		private List<string> _ConsigneeAddresslist=new List<string>();
  		
- 		[Attributes.IniConventionalAttributes]
+ 		[IniConventionalAttributes]
 		/// <summary> 中转邮箱 </summary>
         public List<string> ConsigneeAddresslist { set => _ConsigneeAddresslist = value; get => _ConsigneeAddresslist; }
  		
  		
- 		[Attributes.IniConventionalAttributes]
+ 		[IniConventionalAttributes]
     	/// <summary> 收件人 </summary>
  		public string ConsigneeName{ set; get; }
  		
  			
- 		[Attributes.IniConventionalAttributes]
+ 		[IniConventionalAttributes]
     	/// <summary> 被抄送人 </summary>
  		public string ConsigneeHand{ set; get; }
  		
  			
- 		[Attributes.IniConventionalAttributes]
+ 		[IniConventionalAttributes]
     	/// <summary> 邮件主题 </summary>
  		public string ConsigneeTheme{ set; get; }
  			
- 		[Attributes.IniConventionalAttributes]
+ 		[IniConventionalAttributes]
     	/// <summary> 邮箱地址 </summary>
  		public string SendSetSmtp{ set; get; }
  			
  		
- 		[Attributes.IniConventionalAttributes]
+ 		[IniConventionalAttributes]
     	/// <summary> 发送人 </summary>
  		public string SendEmail{ set; get; }
  			
  		
- 		[Attributes.IniConventionalAttributes]
+ 		[IniConventionalAttributes]
     	/// <summary> 发送密码 </summary>
  		public string SendPwd{ set; get; }
  			
  		
- 		[Attributes.IniConventionalAttributes]
+ 		[IniConventionalAttributes]
     	/// <summary> 邮件内容 </summary>
  		public string SendContent{ set; get; }
  		
- 		[Attributes.IniConventionalAttributes]
+ 		[IniConventionalAttributes]
     	/// <summary> 发件人名称 </summary>
  		public string SenderName{ set; get; }
  		

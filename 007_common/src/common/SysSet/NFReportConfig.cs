@@ -10,7 +10,7 @@ namespace Common.SysSet
     {
         #region 其他INI节
         private List<NFReportConfigUnit> _listNFConfigUnit = new List<NFReportConfigUnit>();
-        [Attributes.IniSpecialAttributes]
+        [IniSpecialAttributes]
         public List<NFReportConfigUnit> ListNFConfigUnit
         {
             set { _listNFConfigUnit = value; }
@@ -20,7 +20,7 @@ namespace Common.SysSet
         #endregion
         #region ConfigUnit INI节
         private int _curIndex = 0;
-        [Attributes.IniConventionalAttributes]
+        [IniConventionalAttributes]
         public int CurIndex
         {
             set { _curIndex = value; }
@@ -47,7 +47,7 @@ namespace Common.SysSet
                 ComSaveIni.dicPathAndContent?.Clear();
                 // SaveSpecial is called for properties marked IniSpecial; each list item goes into
                 // its own section named "ListNFConfigUnit_0", "ListNFConfigUnit_1", and so on.
-                Attributes.IniAttribute.SaveIniConfig(this, path, AutoConfigApp, SaveSpecial);
+                IniAttribute.SaveIniConfig(this, path, AutoConfigApp, SaveSpecial);
                 // The earlier calls only fill the shared buffer; this call writes the file.
                 ComSaveIni.SaveIni(path, null);
             }
@@ -66,7 +66,7 @@ namespace Common.SysSet
         {
             // Only ListNFConfigUnit is expected here; any other special property is logged and
             // only throws in debug mode.
-            if (pinfo.Name == Attributes.IniAttribute.GetPropName((Expression<Func<NFReportConfig, object>>)(a => a.ListNFConfigUnit)))
+            if (pinfo.Name == IniAttribute.GetPropName((Expression<Func<NFReportConfig, object>>)(a => a.ListNFConfigUnit)))
             {
                 if (_listNFConfigUnit == null)
                 {
@@ -76,7 +76,7 @@ namespace Common.SysSet
                 for (int i = 0; i < _listNFConfigUnit.Count; i++)
                 {
                     var AppName = string.Format("{0}_{1}", pinfo.Name, i);
-                    Attributes.IniAttribute.SaveIniConfig(_listNFConfigUnit[i], AppPath, AppName, null);
+                    IniAttribute.SaveIniConfig(_listNFConfigUnit[i], AppPath, AppName, null);
                     lstName.Add(AppName);
                 }
                 // Stores the ordered section names joined by the separator so Load can rebuild the
@@ -104,8 +104,8 @@ namespace Common.SysSet
                 {
                     // Loads the whole file into the shared cache first; LoadIniConfig and
                     // GetListDicSection read from it.
-                    Attributes.IniAttribute.LoadAllConfigParams(path);
-                    Attributes.IniAttribute.LoadIniConfig(this, path, AutoConfigApp, LoadSpecial);
+                    IniAttribute.LoadAllConfigParams(path);
+                    IniAttribute.LoadIniConfig(this, path, AutoConfigApp, LoadSpecial);
                 }
             }
             catch (Exception e)
@@ -119,13 +119,13 @@ namespace Common.SysSet
         }
         private void LoadSpecial(NFReportConfig sysConfig, PropertyInfo pinfo, string str, string AppPath)
         {
-            if (pinfo.Name == Attributes.IniAttribute.GetPropName((Expression<Func<NFReportConfig, object>>)(a => a.ListNFConfigUnit)))
+            if (pinfo.Name == IniAttribute.GetPropName((Expression<Func<NFReportConfig, object>>)(a => a.ListNFConfigUnit)))
             {
                 if (_listNFConfigUnit == null)
                 {
                     _listNFConfigUnit = new List<NFReportConfigUnit>();
                 }
-                var Sections = Attributes.IniAttribute.GetListDicSection(AppPath, pinfo.Name);
+                var Sections = IniAttribute.GetListDicSection(AppPath, pinfo.Name);
                 // Adds to the existing list without clearing it, so calling Load twice on one
                 // instance gives duplicate units.
                 foreach (var item in Sections)
@@ -133,7 +133,7 @@ namespace Common.SysSet
                     NFReportConfigUnit unit = new NFReportConfigUnit();
                     // The returned object replaces the local instance, so the loader's return
                     // value is the one that gets stored.
-                    unit = Attributes.IniAttribute.LoadIniConfig(unit, AppPath, item, null);
+                    unit = IniAttribute.LoadIniConfig(unit, AppPath, item, null);
                     ListNFConfigUnit.Add(unit);
                 }
             }
@@ -170,7 +170,7 @@ namespace Common.SysSet
         };
         #region 基础属性
         private string _name = "方案1";////名称
-        [Attributes.IniConventionalAttributes]
+        [IniConventionalAttributes]
         public string Name
         {
             set { _name = value; }
@@ -180,28 +180,28 @@ namespace Common.SysSet
         /// Starts empty rather than null so a new scheme is usable before any volt is added.
         /// </summary>
         private List<double> _listVolt = new List<double>();////电压
-        [Attributes.IniConventionalAttributes]
+        [IniConventionalAttributes]
         public List<double> ListVolt
         {
             set { _listVolt = value; }
             get { return _listVolt; }
         }
         private StatisticalMethods _statisticalMethods = StatisticalMethods.defaultStep;
-        [Attributes.IniConventionalAttributes]
+        [IniConventionalAttributes]
         public StatisticalMethods StatisticalMethod
         {
             set { _statisticalMethods = value; }
             get { return _statisticalMethods; }
         }
         private CurveTypes _curveType = CurveTypes.cap_Volt;
-        [Attributes.IniConventionalAttributes]
+        [IniConventionalAttributes]
         public CurveTypes CurveType
         {
             set { _curveType = value; }
             get { return _curveType; }
         }
         private bool _combineCurve = false;
-        [Attributes.IniConventionalAttributes]
+        [IniConventionalAttributes]
         public bool CombineCurve
         {
             set { _combineCurve = value; }
@@ -211,35 +211,35 @@ namespace Common.SysSet
         /// Unlike most fields here, these strings default to null, not empty.
         /// </summary>
         private string _batteryName ;
-        [Attributes.IniConventionalAttributes]
+        [IniConventionalAttributes]
         public string BatteryName
         {
             set { _batteryName = value; }
             get { return _batteryName; }
         }
         private string _batteryModel ;
-        [Attributes.IniConventionalAttributes]
+        [IniConventionalAttributes]
         public string BatteryModel
         {
             set { _batteryModel = value; }
             get { return _batteryModel; }
         }
         private string _VoltType;
-        [Attributes.IniConventionalAttributes]
+        [IniConventionalAttributes]
         public string VoltType
         {
             set { _VoltType = value; }
             get { return _VoltType; }
         }
         private Common.Unit.UnitIndex _nfUnitCap = Common.Unit.UnitIndex.mAh;
-        [Attributes.IniConventionalAttributes]
+        [IniConventionalAttributes]
         public Common.Unit.UnitIndex NfUnitCap
         {
             set { _nfUnitCap = value; }
             get { return _nfUnitCap; }
         }
         private Common.Unit.UnitIndex _nfUnitTime = Common.Unit.UnitIndex.h;
-        [Attributes.IniConventionalAttributes]
+        [IniConventionalAttributes]
         public Common.Unit.UnitIndex NfUnitTime
         {
             set { _nfUnitTime = value; }
@@ -247,14 +247,14 @@ namespace Common.SysSet
         }
 
         private string _pathName;
-        [Attributes.IniConventionalAttributes]
+        [IniConventionalAttributes]
         public string PathName
         {
             set { _pathName = value; }
             get { return _pathName; }
         }
         private bool _openWhenFinished = false;
-        [Attributes.IniConventionalAttributes]
+        [IniConventionalAttributes]
         public bool OpenWhenFinished
         {
             set { _openWhenFinished = value; }

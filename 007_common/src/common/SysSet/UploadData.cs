@@ -1,5 +1,4 @@
 using System;
-using Common.Attributes;
 
 namespace Common.SysSet
 {
