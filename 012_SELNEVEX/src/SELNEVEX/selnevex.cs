@@ -63,7 +63,9 @@ namespace SELNEVEX
         /// CoGreater has a capital C unlike its siblings; renaming it changes the name used for
         /// this member.
         /// </summary>
-        coNone = 0, coEqual = 1, coUnequal = 2, CoGreater = 3, coGreaterOrEqual = 4, coLess = 5, coLessOrEqual = 6
+        coNone = 0, coEqual = 1, coUnequal = 2, CoGreater = 3, coGreaterOrEqual = 4, coLess = 5, coLessOrEqual = 6,
+        GreaterThanOrEqualTo = coGreaterOrEqual, CND_OPER_GREATER_EQUAL_THAN = coGreaterOrEqual,
+        LessThanOrEqualTo = coLessOrEqual, CND_OPER_LESS_EQUAL = coLessOrEqual
     };
 
     public enum TCndJumpLine
