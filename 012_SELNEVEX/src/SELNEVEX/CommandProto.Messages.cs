@@ -18872,6 +18872,8681 @@ namespace SELNEVEX {
   }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class TProtoMTWStatus : pb::GeneratedMessage<TProtoMTWStatus, TProtoMTWStatus.Builder>, global::SELNEVEX.ProtoInterface {
+    private TProtoMTWStatus() { }
+    private static readonly TProtoMTWStatus defaultInstance = new TProtoMTWStatus().MakeReadOnly();
+    private static readonly string[] _tProtoMTWStatusFieldNames = new string[] { "AccessDoor", "AllowFeed", "AutoStatus", "COSmokeAlarm", "CaliFinish", "CaliTrigger", "ComStatus", "EnvTemp", "FanStatus", "Fire1230", "FireLevel", "FireSpary", "FireSparyFault", "FireSprayStart", "FixAbnorStop", "FixAbnormalAlarm", "FixLevel", "FixPolarity", "FixShield", "FixStatus", "FixTempRange", "Forecast", "GlobalVolUp", "Heart", "LightActivatStatus", "Material", "Move1", "Move2", "MultiCellTempAlarm", "NeedleBedClose", "NeedleBedEvent", "NeedleBedStatus", "ParticleSmokeAlarm", "PressChange", "PressChangeOK", "PressErrStop", "PushPollInPlace", "PushPollReset", "RealPress", "Request", "RunStatus", "SetPress", "SingleCellEarlyTempAlarm", "SingleCellTempAlarm", "SmokeAlarm", "SmokeExhaustFanStatus", "SpotCheckDoing", "SpotCheckResult", "SpotCheckStart", "SysAirPressStatus", "TempChangeOK", "TempHeartStop", "TrayStatus", "TurnCap", "UrgentPoweroff", "VolCurCheck", "VolSuddenly", "WorkFinish" };
+    private static readonly uint[] _tProtoMTWStatusFieldTags = new uint[] { 434, 234, 34, 226, 130, 122, 346, 269, 152, 250, 362, 330, 338, 258, 402, 210, 8, 202, 42, 58, 74, 162, 426, 104, 290, 66, 410, 144, 386, 354, 312, 306, 218, 88, 450, 138, 458, 466, 29, 82, 112, 21, 394, 378, 50, 282, 186, 178, 170, 274, 442, 194, 322, 418, 298, 242, 370, 96 };
+    public static TProtoMTWStatus DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override TProtoMTWStatus DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override TProtoMTWStatus ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::SELNEVEX.CommandProto.internal__static_SELNEVEX_TProtoMTWStatus__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<TProtoMTWStatus, TProtoMTWStatus.Builder> InternalFieldAccessors {
+      get { return global::SELNEVEX.CommandProto.internal__static_SELNEVEX_TProtoMTWStatus__FieldAccessorTable; }
+    }
+    
+    public const int FixLevelFieldNumber = 1;
+    private bool hasFixLevel;
+    private uint fixLevel_;
+    public bool HasFixLevel {
+      get { return hasFixLevel; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint FixLevel {
+      get { return fixLevel_; }
+    }
+    
+    public const int SetPressFieldNumber = 2;
+    private pbc::PopsicleList<float> setPress_ = new pbc::PopsicleList<float>();
+    public scg::IList<float> SetPressList {
+      get { return pbc::Lists.AsReadOnly(setPress_); }
+    }
+    public int SetPressCount {
+      get { return setPress_.Count; }
+    }
+    public float GetSetPress(int index) {
+      return setPress_[index];
+    }
+    
+    public const int RealPressFieldNumber = 3;
+    private pbc::PopsicleList<float> realPress_ = new pbc::PopsicleList<float>();
+    public scg::IList<float> RealPressList {
+      get { return pbc::Lists.AsReadOnly(realPress_); }
+    }
+    public int RealPressCount {
+      get { return realPress_.Count; }
+    }
+    public float GetRealPress(int index) {
+      return realPress_[index];
+    }
+    
+    public const int AutoStatusFieldNumber = 4;
+    private bool hasAutoStatus;
+    private global::google.protobuf.UInt32Value autoStatus_;
+    public bool HasAutoStatus {
+      get { return hasAutoStatus; }
+    }
+    public global::google.protobuf.UInt32Value AutoStatus {
+      get { return autoStatus_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int FixShieldFieldNumber = 5;
+    private bool hasFixShield;
+    private global::google.protobuf.UInt32Value fixShield_;
+    public bool HasFixShield {
+      get { return hasFixShield; }
+    }
+    public global::google.protobuf.UInt32Value FixShield {
+      get { return fixShield_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int SmokeAlarmFieldNumber = 6;
+    private bool hasSmokeAlarm;
+    private global::google.protobuf.UInt32Value smokeAlarm_;
+    public bool HasSmokeAlarm {
+      get { return hasSmokeAlarm; }
+    }
+    public global::google.protobuf.UInt32Value SmokeAlarm {
+      get { return smokeAlarm_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int FixStatusFieldNumber = 7;
+    private bool hasFixStatus;
+    private global::google.protobuf.UInt32Value fixStatus_;
+    public bool HasFixStatus {
+      get { return hasFixStatus; }
+    }
+    public global::google.protobuf.UInt32Value FixStatus {
+      get { return fixStatus_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int MaterialFieldNumber = 8;
+    private bool hasMaterial;
+    private global::google.protobuf.UInt32Value material_;
+    public bool HasMaterial {
+      get { return hasMaterial; }
+    }
+    public global::google.protobuf.UInt32Value Material {
+      get { return material_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int FixTempRangeFieldNumber = 9;
+    private bool hasFixTempRange;
+    private global::google.protobuf.UInt32Value fixTempRange_;
+    public bool HasFixTempRange {
+      get { return hasFixTempRange; }
+    }
+    public global::google.protobuf.UInt32Value FixTempRange {
+      get { return fixTempRange_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int RequestFieldNumber = 10;
+    private bool hasRequest;
+    private global::google.protobuf.UInt32Value request_;
+    public bool HasRequest {
+      get { return hasRequest; }
+    }
+    public global::google.protobuf.UInt32Value Request {
+      get { return request_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int PressChangeFieldNumber = 11;
+    private pbc::PopsicleList<uint> pressChange_ = new pbc::PopsicleList<uint>();
+    [global::System.CLSCompliant(false)]
+    public scg::IList<uint> PressChangeList {
+      get { return pbc::Lists.AsReadOnly(pressChange_); }
+    }
+    public int PressChangeCount {
+      get { return pressChange_.Count; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GetPressChange(int index) {
+      return pressChange_[index];
+    }
+    
+    public const int WorkFinishFieldNumber = 12;
+    private pbc::PopsicleList<uint> workFinish_ = new pbc::PopsicleList<uint>();
+    [global::System.CLSCompliant(false)]
+    public scg::IList<uint> WorkFinishList {
+      get { return pbc::Lists.AsReadOnly(workFinish_); }
+    }
+    public int WorkFinishCount {
+      get { return workFinish_.Count; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GetWorkFinish(int index) {
+      return workFinish_[index];
+    }
+    
+    public const int HeartFieldNumber = 13;
+    private pbc::PopsicleList<uint> heart_ = new pbc::PopsicleList<uint>();
+    [global::System.CLSCompliant(false)]
+    public scg::IList<uint> HeartList {
+      get { return pbc::Lists.AsReadOnly(heart_); }
+    }
+    public int HeartCount {
+      get { return heart_.Count; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GetHeart(int index) {
+      return heart_[index];
+    }
+    
+    public const int RunStatusFieldNumber = 14;
+    private pbc::PopsicleList<uint> runStatus_ = new pbc::PopsicleList<uint>();
+    [global::System.CLSCompliant(false)]
+    public scg::IList<uint> RunStatusList {
+      get { return pbc::Lists.AsReadOnly(runStatus_); }
+    }
+    public int RunStatusCount {
+      get { return runStatus_.Count; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GetRunStatus(int index) {
+      return runStatus_[index];
+    }
+    
+    public const int CaliTriggerFieldNumber = 15;
+    private bool hasCaliTrigger;
+    private global::google.protobuf.UInt32Value caliTrigger_;
+    public bool HasCaliTrigger {
+      get { return hasCaliTrigger; }
+    }
+    public global::google.protobuf.UInt32Value CaliTrigger {
+      get { return caliTrigger_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int CaliFinishFieldNumber = 16;
+    private bool hasCaliFinish;
+    private global::google.protobuf.UInt32Value caliFinish_;
+    public bool HasCaliFinish {
+      get { return hasCaliFinish; }
+    }
+    public global::google.protobuf.UInt32Value CaliFinish {
+      get { return caliFinish_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int PressErrStopFieldNumber = 17;
+    private bool hasPressErrStop;
+    private global::google.protobuf.UInt32Value pressErrStop_;
+    public bool HasPressErrStop {
+      get { return hasPressErrStop; }
+    }
+    public global::google.protobuf.UInt32Value PressErrStop {
+      get { return pressErrStop_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int Move2FieldNumber = 18;
+    private pbc::PopsicleList<uint> move2_ = new pbc::PopsicleList<uint>();
+    [global::System.CLSCompliant(false)]
+    public scg::IList<uint> Move2List {
+      get { return pbc::Lists.AsReadOnly(move2_); }
+    }
+    public int Move2Count {
+      get { return move2_.Count; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GetMove2(int index) {
+      return move2_[index];
+    }
+    
+    public const int FanStatusFieldNumber = 19;
+    private pbc::PopsicleList<uint> fanStatus_ = new pbc::PopsicleList<uint>();
+    [global::System.CLSCompliant(false)]
+    public scg::IList<uint> FanStatusList {
+      get { return pbc::Lists.AsReadOnly(fanStatus_); }
+    }
+    public int FanStatusCount {
+      get { return fanStatus_.Count; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GetFanStatus(int index) {
+      return fanStatus_[index];
+    }
+    
+    public const int ForecastFieldNumber = 20;
+    private bool hasForecast;
+    private global::google.protobuf.UInt32Value forecast_;
+    public bool HasForecast {
+      get { return hasForecast; }
+    }
+    public global::google.protobuf.UInt32Value Forecast {
+      get { return forecast_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int SpotCheckStartFieldNumber = 21;
+    private bool hasSpotCheckStart;
+    private global::google.protobuf.UInt32Value spotCheckStart_;
+    public bool HasSpotCheckStart {
+      get { return hasSpotCheckStart; }
+    }
+    public global::google.protobuf.UInt32Value SpotCheckStart {
+      get { return spotCheckStart_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int SpotCheckResultFieldNumber = 22;
+    private bool hasSpotCheckResult;
+    private global::google.protobuf.UInt32Value spotCheckResult_;
+    public bool HasSpotCheckResult {
+      get { return hasSpotCheckResult; }
+    }
+    public global::google.protobuf.UInt32Value SpotCheckResult {
+      get { return spotCheckResult_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int SpotCheckDoingFieldNumber = 23;
+    private bool hasSpotCheckDoing;
+    private global::google.protobuf.UInt32Value spotCheckDoing_;
+    public bool HasSpotCheckDoing {
+      get { return hasSpotCheckDoing; }
+    }
+    public global::google.protobuf.UInt32Value SpotCheckDoing {
+      get { return spotCheckDoing_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int TempHeartStopFieldNumber = 24;
+    private bool hasTempHeartStop;
+    private global::google.protobuf.UInt32Value tempHeartStop_;
+    public bool HasTempHeartStop {
+      get { return hasTempHeartStop; }
+    }
+    public global::google.protobuf.UInt32Value TempHeartStop {
+      get { return tempHeartStop_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int FixPolarityFieldNumber = 25;
+    private bool hasFixPolarity;
+    private global::google.protobuf.UInt32Value fixPolarity_;
+    public bool HasFixPolarity {
+      get { return hasFixPolarity; }
+    }
+    public global::google.protobuf.UInt32Value FixPolarity {
+      get { return fixPolarity_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int FixAbnormalAlarmFieldNumber = 26;
+    private bool hasFixAbnormalAlarm;
+    private global::google.protobuf.UInt32Value fixAbnormalAlarm_;
+    public bool HasFixAbnormalAlarm {
+      get { return hasFixAbnormalAlarm; }
+    }
+    public global::google.protobuf.UInt32Value FixAbnormalAlarm {
+      get { return fixAbnormalAlarm_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int ParticleSmokeAlarmFieldNumber = 27;
+    private bool hasParticleSmokeAlarm;
+    private global::google.protobuf.UInt32Value particleSmokeAlarm_;
+    public bool HasParticleSmokeAlarm {
+      get { return hasParticleSmokeAlarm; }
+    }
+    public global::google.protobuf.UInt32Value ParticleSmokeAlarm {
+      get { return particleSmokeAlarm_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int COSmokeAlarmFieldNumber = 28;
+    private bool hasCOSmokeAlarm;
+    private global::google.protobuf.UInt32Value cOSmokeAlarm_;
+    public bool HasCOSmokeAlarm {
+      get { return hasCOSmokeAlarm; }
+    }
+    public global::google.protobuf.UInt32Value COSmokeAlarm {
+      get { return cOSmokeAlarm_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int AllowFeedFieldNumber = 29;
+    private bool hasAllowFeed;
+    private global::google.protobuf.UInt32Value allowFeed_;
+    public bool HasAllowFeed {
+      get { return hasAllowFeed; }
+    }
+    public global::google.protobuf.UInt32Value AllowFeed {
+      get { return allowFeed_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int VolCurCheckFieldNumber = 30;
+    private bool hasVolCurCheck;
+    private global::google.protobuf.UInt32Value volCurCheck_;
+    public bool HasVolCurCheck {
+      get { return hasVolCurCheck; }
+    }
+    public global::google.protobuf.UInt32Value VolCurCheck {
+      get { return volCurCheck_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int Fire1230FieldNumber = 31;
+    private bool hasFire1230;
+    private global::google.protobuf.UInt32Value fire1230_;
+    public bool HasFire1230 {
+      get { return hasFire1230; }
+    }
+    public global::google.protobuf.UInt32Value Fire1230 {
+      get { return fire1230_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int FireSprayStartFieldNumber = 32;
+    private bool hasFireSprayStart;
+    private global::google.protobuf.UInt32Value fireSprayStart_;
+    public bool HasFireSprayStart {
+      get { return hasFireSprayStart; }
+    }
+    public global::google.protobuf.UInt32Value FireSprayStart {
+      get { return fireSprayStart_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int EnvTempFieldNumber = 33;
+    private pbc::PopsicleList<float> envTemp_ = new pbc::PopsicleList<float>();
+    public scg::IList<float> EnvTempList {
+      get { return pbc::Lists.AsReadOnly(envTemp_); }
+    }
+    public int EnvTempCount {
+      get { return envTemp_.Count; }
+    }
+    public float GetEnvTemp(int index) {
+      return envTemp_[index];
+    }
+    
+    public const int SysAirPressStatusFieldNumber = 34;
+    private bool hasSysAirPressStatus;
+    private global::google.protobuf.UInt32Value sysAirPressStatus_;
+    public bool HasSysAirPressStatus {
+      get { return hasSysAirPressStatus; }
+    }
+    public global::google.protobuf.UInt32Value SysAirPressStatus {
+      get { return sysAirPressStatus_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int SmokeExhaustFanStatusFieldNumber = 35;
+    private bool hasSmokeExhaustFanStatus;
+    private global::google.protobuf.UInt32Value smokeExhaustFanStatus_;
+    public bool HasSmokeExhaustFanStatus {
+      get { return hasSmokeExhaustFanStatus; }
+    }
+    public global::google.protobuf.UInt32Value SmokeExhaustFanStatus {
+      get { return smokeExhaustFanStatus_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int LightActivatStatusFieldNumber = 36;
+    private bool hasLightActivatStatus;
+    private global::google.protobuf.UInt32Value lightActivatStatus_;
+    public bool HasLightActivatStatus {
+      get { return hasLightActivatStatus; }
+    }
+    public global::google.protobuf.UInt32Value LightActivatStatus {
+      get { return lightActivatStatus_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int UrgentPoweroffFieldNumber = 37;
+    private bool hasUrgentPoweroff;
+    private global::google.protobuf.UInt32Value urgentPoweroff_;
+    public bool HasUrgentPoweroff {
+      get { return hasUrgentPoweroff; }
+    }
+    public global::google.protobuf.UInt32Value UrgentPoweroff {
+      get { return urgentPoweroff_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int NeedleBedStatusFieldNumber = 38;
+    private bool hasNeedleBedStatus;
+    private global::google.protobuf.UInt32Value needleBedStatus_;
+    public bool HasNeedleBedStatus {
+      get { return hasNeedleBedStatus; }
+    }
+    public global::google.protobuf.UInt32Value NeedleBedStatus {
+      get { return needleBedStatus_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int NeedleBedEventFieldNumber = 39;
+    private pbc::PopsicleList<uint> needleBedEvent_ = new pbc::PopsicleList<uint>();
+    [global::System.CLSCompliant(false)]
+    public scg::IList<uint> NeedleBedEventList {
+      get { return pbc::Lists.AsReadOnly(needleBedEvent_); }
+    }
+    public int NeedleBedEventCount {
+      get { return needleBedEvent_.Count; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GetNeedleBedEvent(int index) {
+      return needleBedEvent_[index];
+    }
+    
+    public const int TrayStatusFieldNumber = 40;
+    private bool hasTrayStatus;
+    private global::google.protobuf.UInt32Value trayStatus_;
+    public bool HasTrayStatus {
+      get { return hasTrayStatus; }
+    }
+    public global::google.protobuf.UInt32Value TrayStatus {
+      get { return trayStatus_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int FireSparyFieldNumber = 41;
+    private bool hasFireSpary;
+    private global::google.protobuf.UInt32Value fireSpary_;
+    public bool HasFireSpary {
+      get { return hasFireSpary; }
+    }
+    public global::google.protobuf.UInt32Value FireSpary {
+      get { return fireSpary_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int FireSparyFaultFieldNumber = 42;
+    private bool hasFireSparyFault;
+    private global::google.protobuf.UInt32Value fireSparyFault_;
+    public bool HasFireSparyFault {
+      get { return hasFireSparyFault; }
+    }
+    public global::google.protobuf.UInt32Value FireSparyFault {
+      get { return fireSparyFault_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int ComStatusFieldNumber = 43;
+    private bool hasComStatus;
+    private global::google.protobuf.UInt32Value comStatus_;
+    public bool HasComStatus {
+      get { return hasComStatus; }
+    }
+    public global::google.protobuf.UInt32Value ComStatus {
+      get { return comStatus_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int NeedleBedCloseFieldNumber = 44;
+    private bool hasNeedleBedClose;
+    private global::google.protobuf.UInt32Value needleBedClose_;
+    public bool HasNeedleBedClose {
+      get { return hasNeedleBedClose; }
+    }
+    public global::google.protobuf.UInt32Value NeedleBedClose {
+      get { return needleBedClose_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int FireLevelFieldNumber = 45;
+    private bool hasFireLevel;
+    private global::google.protobuf.UInt32Value fireLevel_;
+    public bool HasFireLevel {
+      get { return hasFireLevel; }
+    }
+    public global::google.protobuf.UInt32Value FireLevel {
+      get { return fireLevel_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int VolSuddenlyFieldNumber = 46;
+    private bool hasVolSuddenly;
+    private global::google.protobuf.UInt32Value volSuddenly_;
+    public bool HasVolSuddenly {
+      get { return hasVolSuddenly; }
+    }
+    public global::google.protobuf.UInt32Value VolSuddenly {
+      get { return volSuddenly_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int SingleCellTempAlarmFieldNumber = 47;
+    private bool hasSingleCellTempAlarm;
+    private global::google.protobuf.UInt32Value singleCellTempAlarm_;
+    public bool HasSingleCellTempAlarm {
+      get { return hasSingleCellTempAlarm; }
+    }
+    public global::google.protobuf.UInt32Value SingleCellTempAlarm {
+      get { return singleCellTempAlarm_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int MultiCellTempAlarmFieldNumber = 48;
+    private bool hasMultiCellTempAlarm;
+    private global::google.protobuf.UInt32Value multiCellTempAlarm_;
+    public bool HasMultiCellTempAlarm {
+      get { return hasMultiCellTempAlarm; }
+    }
+    public global::google.protobuf.UInt32Value MultiCellTempAlarm {
+      get { return multiCellTempAlarm_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int SingleCellEarlyTempAlarmFieldNumber = 49;
+    private bool hasSingleCellEarlyTempAlarm;
+    private global::google.protobuf.UInt32Value singleCellEarlyTempAlarm_;
+    public bool HasSingleCellEarlyTempAlarm {
+      get { return hasSingleCellEarlyTempAlarm; }
+    }
+    public global::google.protobuf.UInt32Value SingleCellEarlyTempAlarm {
+      get { return singleCellEarlyTempAlarm_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int FixAbnorStopFieldNumber = 50;
+    private bool hasFixAbnorStop;
+    private global::google.protobuf.UInt32Value fixAbnorStop_;
+    public bool HasFixAbnorStop {
+      get { return hasFixAbnorStop; }
+    }
+    public global::google.protobuf.UInt32Value FixAbnorStop {
+      get { return fixAbnorStop_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int Move1FieldNumber = 51;
+    private bool hasMove1;
+    private global::google.protobuf.UInt32Value move1_;
+    public bool HasMove1 {
+      get { return hasMove1; }
+    }
+    public global::google.protobuf.UInt32Value Move1 {
+      get { return move1_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int TurnCapFieldNumber = 52;
+    private bool hasTurnCap;
+    private global::google.protobuf.UInt32Value turnCap_;
+    public bool HasTurnCap {
+      get { return hasTurnCap; }
+    }
+    public global::google.protobuf.UInt32Value TurnCap {
+      get { return turnCap_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int GlobalVolUpFieldNumber = 53;
+    private bool hasGlobalVolUp;
+    private global::google.protobuf.UInt32Value globalVolUp_;
+    public bool HasGlobalVolUp {
+      get { return hasGlobalVolUp; }
+    }
+    public global::google.protobuf.UInt32Value GlobalVolUp {
+      get { return globalVolUp_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int AccessDoorFieldNumber = 54;
+    private bool hasAccessDoor;
+    private global::google.protobuf.UInt32Value accessDoor_;
+    public bool HasAccessDoor {
+      get { return hasAccessDoor; }
+    }
+    public global::google.protobuf.UInt32Value AccessDoor {
+      get { return accessDoor_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int TempChangeOKFieldNumber = 55;
+    private bool hasTempChangeOK;
+    private global::google.protobuf.UInt32Value tempChangeOK_;
+    public bool HasTempChangeOK {
+      get { return hasTempChangeOK; }
+    }
+    public global::google.protobuf.UInt32Value TempChangeOK {
+      get { return tempChangeOK_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int PressChangeOKFieldNumber = 56;
+    private bool hasPressChangeOK;
+    private global::google.protobuf.UInt32Value pressChangeOK_;
+    public bool HasPressChangeOK {
+      get { return hasPressChangeOK; }
+    }
+    public global::google.protobuf.UInt32Value PressChangeOK {
+      get { return pressChangeOK_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int PushPollInPlaceFieldNumber = 57;
+    private bool hasPushPollInPlace;
+    private global::google.protobuf.UInt32Value pushPollInPlace_;
+    public bool HasPushPollInPlace {
+      get { return hasPushPollInPlace; }
+    }
+    public global::google.protobuf.UInt32Value PushPollInPlace {
+      get { return pushPollInPlace_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int PushPollResetFieldNumber = 58;
+    private bool hasPushPollReset;
+    private global::google.protobuf.UInt32Value pushPollReset_;
+    public bool HasPushPollReset {
+      get { return hasPushPollReset; }
+    }
+    public global::google.protobuf.UInt32Value PushPollReset {
+      get { return pushPollReset_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _tProtoMTWStatusFieldNames;
+      if (hasFixLevel) {
+        output.WriteUInt32(1, field_names[16], FixLevel);
+      }
+      if (setPress_.Count > 0) {
+        output.WriteFloatArray(2, field_names[41], setPress_);
+      }
+      if (realPress_.Count > 0) {
+        output.WriteFloatArray(3, field_names[38], realPress_);
+      }
+      if (hasAutoStatus) {
+        output.WriteMessage(4, field_names[2], AutoStatus);
+      }
+      if (hasFixShield) {
+        output.WriteMessage(5, field_names[18], FixShield);
+      }
+      if (hasSmokeAlarm) {
+        output.WriteMessage(6, field_names[44], SmokeAlarm);
+      }
+      if (hasFixStatus) {
+        output.WriteMessage(7, field_names[19], FixStatus);
+      }
+      if (hasMaterial) {
+        output.WriteMessage(8, field_names[25], Material);
+      }
+      if (hasFixTempRange) {
+        output.WriteMessage(9, field_names[20], FixTempRange);
+      }
+      if (hasRequest) {
+        output.WriteMessage(10, field_names[39], Request);
+      }
+      if (pressChange_.Count > 0) {
+        output.WriteUInt32Array(11, field_names[33], pressChange_);
+      }
+      if (workFinish_.Count > 0) {
+        output.WriteUInt32Array(12, field_names[57], workFinish_);
+      }
+      if (heart_.Count > 0) {
+        output.WriteUInt32Array(13, field_names[23], heart_);
+      }
+      if (runStatus_.Count > 0) {
+        output.WriteUInt32Array(14, field_names[40], runStatus_);
+      }
+      if (hasCaliTrigger) {
+        output.WriteMessage(15, field_names[5], CaliTrigger);
+      }
+      if (hasCaliFinish) {
+        output.WriteMessage(16, field_names[4], CaliFinish);
+      }
+      if (hasPressErrStop) {
+        output.WriteMessage(17, field_names[35], PressErrStop);
+      }
+      if (move2_.Count > 0) {
+        output.WriteUInt32Array(18, field_names[27], move2_);
+      }
+      if (fanStatus_.Count > 0) {
+        output.WriteUInt32Array(19, field_names[8], fanStatus_);
+      }
+      if (hasForecast) {
+        output.WriteMessage(20, field_names[21], Forecast);
+      }
+      if (hasSpotCheckStart) {
+        output.WriteMessage(21, field_names[48], SpotCheckStart);
+      }
+      if (hasSpotCheckResult) {
+        output.WriteMessage(22, field_names[47], SpotCheckResult);
+      }
+      if (hasSpotCheckDoing) {
+        output.WriteMessage(23, field_names[46], SpotCheckDoing);
+      }
+      if (hasTempHeartStop) {
+        output.WriteMessage(24, field_names[51], TempHeartStop);
+      }
+      if (hasFixPolarity) {
+        output.WriteMessage(25, field_names[17], FixPolarity);
+      }
+      if (hasFixAbnormalAlarm) {
+        output.WriteMessage(26, field_names[15], FixAbnormalAlarm);
+      }
+      if (hasParticleSmokeAlarm) {
+        output.WriteMessage(27, field_names[32], ParticleSmokeAlarm);
+      }
+      if (hasCOSmokeAlarm) {
+        output.WriteMessage(28, field_names[3], COSmokeAlarm);
+      }
+      if (hasAllowFeed) {
+        output.WriteMessage(29, field_names[1], AllowFeed);
+      }
+      if (hasVolCurCheck) {
+        output.WriteMessage(30, field_names[55], VolCurCheck);
+      }
+      if (hasFire1230) {
+        output.WriteMessage(31, field_names[9], Fire1230);
+      }
+      if (hasFireSprayStart) {
+        output.WriteMessage(32, field_names[13], FireSprayStart);
+      }
+      if (envTemp_.Count > 0) {
+        output.WriteFloatArray(33, field_names[7], envTemp_);
+      }
+      if (hasSysAirPressStatus) {
+        output.WriteMessage(34, field_names[49], SysAirPressStatus);
+      }
+      if (hasSmokeExhaustFanStatus) {
+        output.WriteMessage(35, field_names[45], SmokeExhaustFanStatus);
+      }
+      if (hasLightActivatStatus) {
+        output.WriteMessage(36, field_names[24], LightActivatStatus);
+      }
+      if (hasUrgentPoweroff) {
+        output.WriteMessage(37, field_names[54], UrgentPoweroff);
+      }
+      if (hasNeedleBedStatus) {
+        output.WriteMessage(38, field_names[31], NeedleBedStatus);
+      }
+      if (needleBedEvent_.Count > 0) {
+        output.WriteUInt32Array(39, field_names[30], needleBedEvent_);
+      }
+      if (hasTrayStatus) {
+        output.WriteMessage(40, field_names[52], TrayStatus);
+      }
+      if (hasFireSpary) {
+        output.WriteMessage(41, field_names[11], FireSpary);
+      }
+      if (hasFireSparyFault) {
+        output.WriteMessage(42, field_names[12], FireSparyFault);
+      }
+      if (hasComStatus) {
+        output.WriteMessage(43, field_names[6], ComStatus);
+      }
+      if (hasNeedleBedClose) {
+        output.WriteMessage(44, field_names[29], NeedleBedClose);
+      }
+      if (hasFireLevel) {
+        output.WriteMessage(45, field_names[10], FireLevel);
+      }
+      if (hasVolSuddenly) {
+        output.WriteMessage(46, field_names[56], VolSuddenly);
+      }
+      if (hasSingleCellTempAlarm) {
+        output.WriteMessage(47, field_names[43], SingleCellTempAlarm);
+      }
+      if (hasMultiCellTempAlarm) {
+        output.WriteMessage(48, field_names[28], MultiCellTempAlarm);
+      }
+      if (hasSingleCellEarlyTempAlarm) {
+        output.WriteMessage(49, field_names[42], SingleCellEarlyTempAlarm);
+      }
+      if (hasFixAbnorStop) {
+        output.WriteMessage(50, field_names[14], FixAbnorStop);
+      }
+      if (hasMove1) {
+        output.WriteMessage(51, field_names[26], Move1);
+      }
+      if (hasTurnCap) {
+        output.WriteMessage(52, field_names[53], TurnCap);
+      }
+      if (hasGlobalVolUp) {
+        output.WriteMessage(53, field_names[22], GlobalVolUp);
+      }
+      if (hasAccessDoor) {
+        output.WriteMessage(54, field_names[0], AccessDoor);
+      }
+      if (hasTempChangeOK) {
+        output.WriteMessage(55, field_names[50], TempChangeOK);
+      }
+      if (hasPressChangeOK) {
+        output.WriteMessage(56, field_names[34], PressChangeOK);
+      }
+      if (hasPushPollInPlace) {
+        output.WriteMessage(57, field_names[36], PushPollInPlace);
+      }
+      if (hasPushPollReset) {
+        output.WriteMessage(58, field_names[37], PushPollReset);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+    
+      size = 0;
+      if (hasFixLevel) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, FixLevel);
+      }
+      {
+        int dataSize = 0;
+        dataSize = 4 * setPress_.Count;
+        size += dataSize;
+        size += 1 * setPress_.Count;
+      }
+      {
+        int dataSize = 0;
+        dataSize = 4 * realPress_.Count;
+        size += dataSize;
+        size += 1 * realPress_.Count;
+      }
+      if (hasAutoStatus) {
+        size += pb::CodedOutputStream.ComputeMessageSize(4, AutoStatus);
+      }
+      if (hasFixShield) {
+        size += pb::CodedOutputStream.ComputeMessageSize(5, FixShield);
+      }
+      if (hasSmokeAlarm) {
+        size += pb::CodedOutputStream.ComputeMessageSize(6, SmokeAlarm);
+      }
+      if (hasFixStatus) {
+        size += pb::CodedOutputStream.ComputeMessageSize(7, FixStatus);
+      }
+      if (hasMaterial) {
+        size += pb::CodedOutputStream.ComputeMessageSize(8, Material);
+      }
+      if (hasFixTempRange) {
+        size += pb::CodedOutputStream.ComputeMessageSize(9, FixTempRange);
+      }
+      if (hasRequest) {
+        size += pb::CodedOutputStream.ComputeMessageSize(10, Request);
+      }
+      {
+        int dataSize = 0;
+        foreach (uint element in PressChangeList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 1 * pressChange_.Count;
+      }
+      {
+        int dataSize = 0;
+        foreach (uint element in WorkFinishList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 1 * workFinish_.Count;
+      }
+      {
+        int dataSize = 0;
+        foreach (uint element in HeartList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 1 * heart_.Count;
+      }
+      {
+        int dataSize = 0;
+        foreach (uint element in RunStatusList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 1 * runStatus_.Count;
+      }
+      if (hasCaliTrigger) {
+        size += pb::CodedOutputStream.ComputeMessageSize(15, CaliTrigger);
+      }
+      if (hasCaliFinish) {
+        size += pb::CodedOutputStream.ComputeMessageSize(16, CaliFinish);
+      }
+      if (hasPressErrStop) {
+        size += pb::CodedOutputStream.ComputeMessageSize(17, PressErrStop);
+      }
+      {
+        int dataSize = 0;
+        foreach (uint element in Move2List) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 2 * move2_.Count;
+      }
+      {
+        int dataSize = 0;
+        foreach (uint element in FanStatusList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 2 * fanStatus_.Count;
+      }
+      if (hasForecast) {
+        size += pb::CodedOutputStream.ComputeMessageSize(20, Forecast);
+      }
+      if (hasSpotCheckStart) {
+        size += pb::CodedOutputStream.ComputeMessageSize(21, SpotCheckStart);
+      }
+      if (hasSpotCheckResult) {
+        size += pb::CodedOutputStream.ComputeMessageSize(22, SpotCheckResult);
+      }
+      if (hasSpotCheckDoing) {
+        size += pb::CodedOutputStream.ComputeMessageSize(23, SpotCheckDoing);
+      }
+      if (hasTempHeartStop) {
+        size += pb::CodedOutputStream.ComputeMessageSize(24, TempHeartStop);
+      }
+      if (hasFixPolarity) {
+        size += pb::CodedOutputStream.ComputeMessageSize(25, FixPolarity);
+      }
+      if (hasFixAbnormalAlarm) {
+        size += pb::CodedOutputStream.ComputeMessageSize(26, FixAbnormalAlarm);
+      }
+      if (hasParticleSmokeAlarm) {
+        size += pb::CodedOutputStream.ComputeMessageSize(27, ParticleSmokeAlarm);
+      }
+      if (hasCOSmokeAlarm) {
+        size += pb::CodedOutputStream.ComputeMessageSize(28, COSmokeAlarm);
+      }
+      if (hasAllowFeed) {
+        size += pb::CodedOutputStream.ComputeMessageSize(29, AllowFeed);
+      }
+      if (hasVolCurCheck) {
+        size += pb::CodedOutputStream.ComputeMessageSize(30, VolCurCheck);
+      }
+      if (hasFire1230) {
+        size += pb::CodedOutputStream.ComputeMessageSize(31, Fire1230);
+      }
+      if (hasFireSprayStart) {
+        size += pb::CodedOutputStream.ComputeMessageSize(32, FireSprayStart);
+      }
+      {
+        int dataSize = 0;
+        dataSize = 4 * envTemp_.Count;
+        size += dataSize;
+        size += 2 * envTemp_.Count;
+      }
+      if (hasSysAirPressStatus) {
+        size += pb::CodedOutputStream.ComputeMessageSize(34, SysAirPressStatus);
+      }
+      if (hasSmokeExhaustFanStatus) {
+        size += pb::CodedOutputStream.ComputeMessageSize(35, SmokeExhaustFanStatus);
+      }
+      if (hasLightActivatStatus) {
+        size += pb::CodedOutputStream.ComputeMessageSize(36, LightActivatStatus);
+      }
+      if (hasUrgentPoweroff) {
+        size += pb::CodedOutputStream.ComputeMessageSize(37, UrgentPoweroff);
+      }
+      if (hasNeedleBedStatus) {
+        size += pb::CodedOutputStream.ComputeMessageSize(38, NeedleBedStatus);
+      }
+      {
+        int dataSize = 0;
+        foreach (uint element in NeedleBedEventList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 2 * needleBedEvent_.Count;
+      }
+      if (hasTrayStatus) {
+        size += pb::CodedOutputStream.ComputeMessageSize(40, TrayStatus);
+      }
+      if (hasFireSpary) {
+        size += pb::CodedOutputStream.ComputeMessageSize(41, FireSpary);
+      }
+      if (hasFireSparyFault) {
+        size += pb::CodedOutputStream.ComputeMessageSize(42, FireSparyFault);
+      }
+      if (hasComStatus) {
+        size += pb::CodedOutputStream.ComputeMessageSize(43, ComStatus);
+      }
+      if (hasNeedleBedClose) {
+        size += pb::CodedOutputStream.ComputeMessageSize(44, NeedleBedClose);
+      }
+      if (hasFireLevel) {
+        size += pb::CodedOutputStream.ComputeMessageSize(45, FireLevel);
+      }
+      if (hasVolSuddenly) {
+        size += pb::CodedOutputStream.ComputeMessageSize(46, VolSuddenly);
+      }
+      if (hasSingleCellTempAlarm) {
+        size += pb::CodedOutputStream.ComputeMessageSize(47, SingleCellTempAlarm);
+      }
+      if (hasMultiCellTempAlarm) {
+        size += pb::CodedOutputStream.ComputeMessageSize(48, MultiCellTempAlarm);
+      }
+      if (hasSingleCellEarlyTempAlarm) {
+        size += pb::CodedOutputStream.ComputeMessageSize(49, SingleCellEarlyTempAlarm);
+      }
+      if (hasFixAbnorStop) {
+        size += pb::CodedOutputStream.ComputeMessageSize(50, FixAbnorStop);
+      }
+      if (hasMove1) {
+        size += pb::CodedOutputStream.ComputeMessageSize(51, Move1);
+      }
+      if (hasTurnCap) {
+        size += pb::CodedOutputStream.ComputeMessageSize(52, TurnCap);
+      }
+      if (hasGlobalVolUp) {
+        size += pb::CodedOutputStream.ComputeMessageSize(53, GlobalVolUp);
+      }
+      if (hasAccessDoor) {
+        size += pb::CodedOutputStream.ComputeMessageSize(54, AccessDoor);
+      }
+      if (hasTempChangeOK) {
+        size += pb::CodedOutputStream.ComputeMessageSize(55, TempChangeOK);
+      }
+      if (hasPressChangeOK) {
+        size += pb::CodedOutputStream.ComputeMessageSize(56, PressChangeOK);
+      }
+      if (hasPushPollInPlace) {
+        size += pb::CodedOutputStream.ComputeMessageSize(57, PushPollInPlace);
+      }
+      if (hasPushPollReset) {
+        size += pb::CodedOutputStream.ComputeMessageSize(58, PushPollReset);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    public static TProtoMTWStatus ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TProtoMTWStatus ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoMTWStatus ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TProtoMTWStatus ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoMTWStatus ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TProtoMTWStatus ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoMTWStatus ParseDelimitedFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+    }
+    public static TProtoMTWStatus ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+    }
+    public static TProtoMTWStatus ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TProtoMTWStatus ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    private TProtoMTWStatus MakeReadOnly() {
+      setPress_.MakeReadOnly();
+      realPress_.MakeReadOnly();
+      pressChange_.MakeReadOnly();
+      workFinish_.MakeReadOnly();
+      heart_.MakeReadOnly();
+      runStatus_.MakeReadOnly();
+      move2_.MakeReadOnly();
+      fanStatus_.MakeReadOnly();
+      envTemp_.MakeReadOnly();
+      needleBedEvent_.MakeReadOnly();
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(TProtoMTWStatus prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<TProtoMTWStatus, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(TProtoMTWStatus cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private bool resultIsReadOnly;
+      private TProtoMTWStatus result;
+      
+      private TProtoMTWStatus PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TProtoMTWStatus original = result;
+          result = new TProtoMTWStatus();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override TProtoMTWStatus MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::SELNEVEX.TProtoMTWStatus.Descriptor; }
+      }
+      
+      public override TProtoMTWStatus DefaultInstanceForType {
+        get { return global::SELNEVEX.TProtoMTWStatus.DefaultInstance; }
+      }
+      
+      public override TProtoMTWStatus BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TProtoMTWStatus) {
+          return MergeFrom((TProtoMTWStatus) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(TProtoMTWStatus other) {
+        if (other == global::SELNEVEX.TProtoMTWStatus.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasFixLevel) {
+          FixLevel = other.FixLevel;
+        }
+        if (other.setPress_.Count != 0) {
+          result.setPress_.Add(other.setPress_);
+        }
+        if (other.realPress_.Count != 0) {
+          result.realPress_.Add(other.realPress_);
+        }
+        if (other.HasAutoStatus) {
+          MergeAutoStatus(other.AutoStatus);
+        }
+        if (other.HasFixShield) {
+          MergeFixShield(other.FixShield);
+        }
+        if (other.HasSmokeAlarm) {
+          MergeSmokeAlarm(other.SmokeAlarm);
+        }
+        if (other.HasFixStatus) {
+          MergeFixStatus(other.FixStatus);
+        }
+        if (other.HasMaterial) {
+          MergeMaterial(other.Material);
+        }
+        if (other.HasFixTempRange) {
+          MergeFixTempRange(other.FixTempRange);
+        }
+        if (other.HasRequest) {
+          MergeRequest(other.Request);
+        }
+        if (other.pressChange_.Count != 0) {
+          result.pressChange_.Add(other.pressChange_);
+        }
+        if (other.workFinish_.Count != 0) {
+          result.workFinish_.Add(other.workFinish_);
+        }
+        if (other.heart_.Count != 0) {
+          result.heart_.Add(other.heart_);
+        }
+        if (other.runStatus_.Count != 0) {
+          result.runStatus_.Add(other.runStatus_);
+        }
+        if (other.HasCaliTrigger) {
+          MergeCaliTrigger(other.CaliTrigger);
+        }
+        if (other.HasCaliFinish) {
+          MergeCaliFinish(other.CaliFinish);
+        }
+        if (other.HasPressErrStop) {
+          MergePressErrStop(other.PressErrStop);
+        }
+        if (other.move2_.Count != 0) {
+          result.move2_.Add(other.move2_);
+        }
+        if (other.fanStatus_.Count != 0) {
+          result.fanStatus_.Add(other.fanStatus_);
+        }
+        if (other.HasForecast) {
+          MergeForecast(other.Forecast);
+        }
+        if (other.HasSpotCheckStart) {
+          MergeSpotCheckStart(other.SpotCheckStart);
+        }
+        if (other.HasSpotCheckResult) {
+          MergeSpotCheckResult(other.SpotCheckResult);
+        }
+        if (other.HasSpotCheckDoing) {
+          MergeSpotCheckDoing(other.SpotCheckDoing);
+        }
+        if (other.HasTempHeartStop) {
+          MergeTempHeartStop(other.TempHeartStop);
+        }
+        if (other.HasFixPolarity) {
+          MergeFixPolarity(other.FixPolarity);
+        }
+        if (other.HasFixAbnormalAlarm) {
+          MergeFixAbnormalAlarm(other.FixAbnormalAlarm);
+        }
+        if (other.HasParticleSmokeAlarm) {
+          MergeParticleSmokeAlarm(other.ParticleSmokeAlarm);
+        }
+        if (other.HasCOSmokeAlarm) {
+          MergeCOSmokeAlarm(other.COSmokeAlarm);
+        }
+        if (other.HasAllowFeed) {
+          MergeAllowFeed(other.AllowFeed);
+        }
+        if (other.HasVolCurCheck) {
+          MergeVolCurCheck(other.VolCurCheck);
+        }
+        if (other.HasFire1230) {
+          MergeFire1230(other.Fire1230);
+        }
+        if (other.HasFireSprayStart) {
+          MergeFireSprayStart(other.FireSprayStart);
+        }
+        if (other.envTemp_.Count != 0) {
+          result.envTemp_.Add(other.envTemp_);
+        }
+        if (other.HasSysAirPressStatus) {
+          MergeSysAirPressStatus(other.SysAirPressStatus);
+        }
+        if (other.HasSmokeExhaustFanStatus) {
+          MergeSmokeExhaustFanStatus(other.SmokeExhaustFanStatus);
+        }
+        if (other.HasLightActivatStatus) {
+          MergeLightActivatStatus(other.LightActivatStatus);
+        }
+        if (other.HasUrgentPoweroff) {
+          MergeUrgentPoweroff(other.UrgentPoweroff);
+        }
+        if (other.HasNeedleBedStatus) {
+          MergeNeedleBedStatus(other.NeedleBedStatus);
+        }
+        if (other.needleBedEvent_.Count != 0) {
+          result.needleBedEvent_.Add(other.needleBedEvent_);
+        }
+        if (other.HasTrayStatus) {
+          MergeTrayStatus(other.TrayStatus);
+        }
+        if (other.HasFireSpary) {
+          MergeFireSpary(other.FireSpary);
+        }
+        if (other.HasFireSparyFault) {
+          MergeFireSparyFault(other.FireSparyFault);
+        }
+        if (other.HasComStatus) {
+          MergeComStatus(other.ComStatus);
+        }
+        if (other.HasNeedleBedClose) {
+          MergeNeedleBedClose(other.NeedleBedClose);
+        }
+        if (other.HasFireLevel) {
+          MergeFireLevel(other.FireLevel);
+        }
+        if (other.HasVolSuddenly) {
+          MergeVolSuddenly(other.VolSuddenly);
+        }
+        if (other.HasSingleCellTempAlarm) {
+          MergeSingleCellTempAlarm(other.SingleCellTempAlarm);
+        }
+        if (other.HasMultiCellTempAlarm) {
+          MergeMultiCellTempAlarm(other.MultiCellTempAlarm);
+        }
+        if (other.HasSingleCellEarlyTempAlarm) {
+          MergeSingleCellEarlyTempAlarm(other.SingleCellEarlyTempAlarm);
+        }
+        if (other.HasFixAbnorStop) {
+          MergeFixAbnorStop(other.FixAbnorStop);
+        }
+        if (other.HasMove1) {
+          MergeMove1(other.Move1);
+        }
+        if (other.HasTurnCap) {
+          MergeTurnCap(other.TurnCap);
+        }
+        if (other.HasGlobalVolUp) {
+          MergeGlobalVolUp(other.GlobalVolUp);
+        }
+        if (other.HasAccessDoor) {
+          MergeAccessDoor(other.AccessDoor);
+        }
+        if (other.HasTempChangeOK) {
+          MergeTempChangeOK(other.TempChangeOK);
+        }
+        if (other.HasPressChangeOK) {
+          MergePressChangeOK(other.PressChangeOK);
+        }
+        if (other.HasPushPollInPlace) {
+          MergePushPollInPlace(other.PushPollInPlace);
+        }
+        if (other.HasPushPollReset) {
+          MergePushPollReset(other.PushPollReset);
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tProtoMTWStatusFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tProtoMTWStatusFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+          case 8: {
+            result.hasFixLevel = input.ReadUInt32(ref result.fixLevel_);
+            break;
+          }
+          case 18: case 21: {
+            input.ReadFloatArray(tag, field_name, result.setPress_);
+            break;
+          }
+          case 26: case 29: {
+            input.ReadFloatArray(tag, field_name, result.realPress_);
+            break;
+          }
+          case 34: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasAutoStatus) {
+              subBuilder.MergeFrom(AutoStatus);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            AutoStatus = subBuilder.BuildPartial();
+            break;
+          }
+          case 42: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasFixShield) {
+              subBuilder.MergeFrom(FixShield);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            FixShield = subBuilder.BuildPartial();
+            break;
+          }
+          case 50: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasSmokeAlarm) {
+              subBuilder.MergeFrom(SmokeAlarm);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            SmokeAlarm = subBuilder.BuildPartial();
+            break;
+          }
+          case 58: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasFixStatus) {
+              subBuilder.MergeFrom(FixStatus);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            FixStatus = subBuilder.BuildPartial();
+            break;
+          }
+          case 66: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasMaterial) {
+              subBuilder.MergeFrom(Material);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            Material = subBuilder.BuildPartial();
+            break;
+          }
+          case 74: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasFixTempRange) {
+              subBuilder.MergeFrom(FixTempRange);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            FixTempRange = subBuilder.BuildPartial();
+            break;
+          }
+          case 82: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasRequest) {
+              subBuilder.MergeFrom(Request);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            Request = subBuilder.BuildPartial();
+            break;
+          }
+          case 88: case 90: {
+            input.ReadUInt32Array(tag, field_name, result.pressChange_);
+            break;
+          }
+          case 96: case 98: {
+            input.ReadUInt32Array(tag, field_name, result.workFinish_);
+            break;
+          }
+          case 104: case 106: {
+            input.ReadUInt32Array(tag, field_name, result.heart_);
+            break;
+          }
+          case 112: case 114: {
+            input.ReadUInt32Array(tag, field_name, result.runStatus_);
+            break;
+          }
+          case 122: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasCaliTrigger) {
+              subBuilder.MergeFrom(CaliTrigger);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            CaliTrigger = subBuilder.BuildPartial();
+            break;
+          }
+          case 130: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasCaliFinish) {
+              subBuilder.MergeFrom(CaliFinish);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            CaliFinish = subBuilder.BuildPartial();
+            break;
+          }
+          case 138: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasPressErrStop) {
+              subBuilder.MergeFrom(PressErrStop);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            PressErrStop = subBuilder.BuildPartial();
+            break;
+          }
+          case 144: case 146: {
+            input.ReadUInt32Array(tag, field_name, result.move2_);
+            break;
+          }
+          case 152: case 154: {
+            input.ReadUInt32Array(tag, field_name, result.fanStatus_);
+            break;
+          }
+          case 162: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasForecast) {
+              subBuilder.MergeFrom(Forecast);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            Forecast = subBuilder.BuildPartial();
+            break;
+          }
+          case 170: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasSpotCheckStart) {
+              subBuilder.MergeFrom(SpotCheckStart);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            SpotCheckStart = subBuilder.BuildPartial();
+            break;
+          }
+          case 178: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasSpotCheckResult) {
+              subBuilder.MergeFrom(SpotCheckResult);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            SpotCheckResult = subBuilder.BuildPartial();
+            break;
+          }
+          case 186: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasSpotCheckDoing) {
+              subBuilder.MergeFrom(SpotCheckDoing);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            SpotCheckDoing = subBuilder.BuildPartial();
+            break;
+          }
+          case 194: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasTempHeartStop) {
+              subBuilder.MergeFrom(TempHeartStop);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            TempHeartStop = subBuilder.BuildPartial();
+            break;
+          }
+          case 202: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasFixPolarity) {
+              subBuilder.MergeFrom(FixPolarity);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            FixPolarity = subBuilder.BuildPartial();
+            break;
+          }
+          case 210: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasFixAbnormalAlarm) {
+              subBuilder.MergeFrom(FixAbnormalAlarm);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            FixAbnormalAlarm = subBuilder.BuildPartial();
+            break;
+          }
+          case 218: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasParticleSmokeAlarm) {
+              subBuilder.MergeFrom(ParticleSmokeAlarm);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            ParticleSmokeAlarm = subBuilder.BuildPartial();
+            break;
+          }
+          case 226: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasCOSmokeAlarm) {
+              subBuilder.MergeFrom(COSmokeAlarm);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            COSmokeAlarm = subBuilder.BuildPartial();
+            break;
+          }
+          case 234: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasAllowFeed) {
+              subBuilder.MergeFrom(AllowFeed);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            AllowFeed = subBuilder.BuildPartial();
+            break;
+          }
+          case 242: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasVolCurCheck) {
+              subBuilder.MergeFrom(VolCurCheck);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            VolCurCheck = subBuilder.BuildPartial();
+            break;
+          }
+          case 250: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasFire1230) {
+              subBuilder.MergeFrom(Fire1230);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            Fire1230 = subBuilder.BuildPartial();
+            break;
+          }
+          case 258: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasFireSprayStart) {
+              subBuilder.MergeFrom(FireSprayStart);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            FireSprayStart = subBuilder.BuildPartial();
+            break;
+          }
+          case 266: case 269: {
+            input.ReadFloatArray(tag, field_name, result.envTemp_);
+            break;
+          }
+          case 274: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasSysAirPressStatus) {
+              subBuilder.MergeFrom(SysAirPressStatus);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            SysAirPressStatus = subBuilder.BuildPartial();
+            break;
+          }
+          case 282: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasSmokeExhaustFanStatus) {
+              subBuilder.MergeFrom(SmokeExhaustFanStatus);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            SmokeExhaustFanStatus = subBuilder.BuildPartial();
+            break;
+          }
+          case 290: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasLightActivatStatus) {
+              subBuilder.MergeFrom(LightActivatStatus);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            LightActivatStatus = subBuilder.BuildPartial();
+            break;
+          }
+          case 298: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasUrgentPoweroff) {
+              subBuilder.MergeFrom(UrgentPoweroff);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            UrgentPoweroff = subBuilder.BuildPartial();
+            break;
+          }
+          case 306: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasNeedleBedStatus) {
+              subBuilder.MergeFrom(NeedleBedStatus);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            NeedleBedStatus = subBuilder.BuildPartial();
+            break;
+          }
+          case 312: case 314: {
+            input.ReadUInt32Array(tag, field_name, result.needleBedEvent_);
+            break;
+          }
+          case 322: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasTrayStatus) {
+              subBuilder.MergeFrom(TrayStatus);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            TrayStatus = subBuilder.BuildPartial();
+            break;
+          }
+          case 330: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasFireSpary) {
+              subBuilder.MergeFrom(FireSpary);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            FireSpary = subBuilder.BuildPartial();
+            break;
+          }
+          case 338: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasFireSparyFault) {
+              subBuilder.MergeFrom(FireSparyFault);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            FireSparyFault = subBuilder.BuildPartial();
+            break;
+          }
+          case 346: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasComStatus) {
+              subBuilder.MergeFrom(ComStatus);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            ComStatus = subBuilder.BuildPartial();
+            break;
+          }
+          case 354: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasNeedleBedClose) {
+              subBuilder.MergeFrom(NeedleBedClose);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            NeedleBedClose = subBuilder.BuildPartial();
+            break;
+          }
+          case 362: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasFireLevel) {
+              subBuilder.MergeFrom(FireLevel);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            FireLevel = subBuilder.BuildPartial();
+            break;
+          }
+          case 370: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasVolSuddenly) {
+              subBuilder.MergeFrom(VolSuddenly);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            VolSuddenly = subBuilder.BuildPartial();
+            break;
+          }
+          case 378: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasSingleCellTempAlarm) {
+              subBuilder.MergeFrom(SingleCellTempAlarm);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            SingleCellTempAlarm = subBuilder.BuildPartial();
+            break;
+          }
+          case 386: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasMultiCellTempAlarm) {
+              subBuilder.MergeFrom(MultiCellTempAlarm);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            MultiCellTempAlarm = subBuilder.BuildPartial();
+            break;
+          }
+          case 394: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasSingleCellEarlyTempAlarm) {
+              subBuilder.MergeFrom(SingleCellEarlyTempAlarm);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            SingleCellEarlyTempAlarm = subBuilder.BuildPartial();
+            break;
+          }
+          case 402: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasFixAbnorStop) {
+              subBuilder.MergeFrom(FixAbnorStop);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            FixAbnorStop = subBuilder.BuildPartial();
+            break;
+          }
+          case 410: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasMove1) {
+              subBuilder.MergeFrom(Move1);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            Move1 = subBuilder.BuildPartial();
+            break;
+          }
+          case 418: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasTurnCap) {
+              subBuilder.MergeFrom(TurnCap);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            TurnCap = subBuilder.BuildPartial();
+            break;
+          }
+          case 426: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasGlobalVolUp) {
+              subBuilder.MergeFrom(GlobalVolUp);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            GlobalVolUp = subBuilder.BuildPartial();
+            break;
+          }
+          case 434: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasAccessDoor) {
+              subBuilder.MergeFrom(AccessDoor);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            AccessDoor = subBuilder.BuildPartial();
+            break;
+          }
+          case 442: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasTempChangeOK) {
+              subBuilder.MergeFrom(TempChangeOK);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            TempChangeOK = subBuilder.BuildPartial();
+            break;
+          }
+          case 450: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasPressChangeOK) {
+              subBuilder.MergeFrom(PressChangeOK);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            PressChangeOK = subBuilder.BuildPartial();
+            break;
+          }
+          case 458: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasPushPollInPlace) {
+              subBuilder.MergeFrom(PushPollInPlace);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            PushPollInPlace = subBuilder.BuildPartial();
+            break;
+          }
+          case 466: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasPushPollReset) {
+              subBuilder.MergeFrom(PushPollReset);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            PushPollReset = subBuilder.BuildPartial();
+            break;
+          }
+          }
+        }
+      
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      public bool HasFixLevel {
+        get { return result.hasFixLevel; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint FixLevel {
+        get { return result.FixLevel; }
+        set { SetFixLevel(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetFixLevel(uint value) {
+        PrepareBuilder();
+        result.hasFixLevel = true;
+        result.fixLevel_ = value;
+        return this;
+      }
+      public Builder ClearFixLevel() {
+        PrepareBuilder();
+        result.hasFixLevel = false;
+        result.fixLevel_ = 0;
+        return this;
+      }
+      
+      public pbc::IPopsicleList<float> SetPressList {
+        get { return PrepareBuilder().setPress_; }
+      }
+      public int SetPressCount {
+        get { return result.SetPressCount; }
+      }
+      public float GetSetPress(int index) {
+        return result.GetSetPress(index);
+      }
+      public Builder SetSetPress(int index, float value) {
+        PrepareBuilder();
+        result.setPress_[index] = value;
+        return this;
+      }
+      public Builder AddSetPress(float value) {
+        PrepareBuilder();
+        result.setPress_.Add(value);
+        return this;
+      }
+      public Builder AddRangeSetPress(scg::IEnumerable<float> values) {
+        PrepareBuilder();
+        result.setPress_.Add(values);
+        return this;
+      }
+      public Builder ClearSetPress() {
+        PrepareBuilder();
+        result.setPress_.Clear();
+        return this;
+      }
+      
+      public pbc::IPopsicleList<float> RealPressList {
+        get { return PrepareBuilder().realPress_; }
+      }
+      public int RealPressCount {
+        get { return result.RealPressCount; }
+      }
+      public float GetRealPress(int index) {
+        return result.GetRealPress(index);
+      }
+      public Builder SetRealPress(int index, float value) {
+        PrepareBuilder();
+        result.realPress_[index] = value;
+        return this;
+      }
+      public Builder AddRealPress(float value) {
+        PrepareBuilder();
+        result.realPress_.Add(value);
+        return this;
+      }
+      public Builder AddRangeRealPress(scg::IEnumerable<float> values) {
+        PrepareBuilder();
+        result.realPress_.Add(values);
+        return this;
+      }
+      public Builder ClearRealPress() {
+        PrepareBuilder();
+        result.realPress_.Clear();
+        return this;
+      }
+      
+      public bool HasAutoStatus {
+        get { return result.hasAutoStatus; }
+      }
+      public global::google.protobuf.UInt32Value AutoStatus {
+        get { return result.AutoStatus; }
+        set { SetAutoStatus(value); }
+      }
+      public Builder SetAutoStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasAutoStatus = true;
+        result.autoStatus_ = value;
+        return this;
+      }
+      public Builder SetAutoStatus(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasAutoStatus = true;
+        result.autoStatus_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeAutoStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasAutoStatus &&
+            result.autoStatus_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.autoStatus_ = global::google.protobuf.UInt32Value.CreateBuilder(result.autoStatus_).MergeFrom(value).BuildPartial();
+        } else {
+          result.autoStatus_ = value;
+        }
+        result.hasAutoStatus = true;
+        return this;
+      }
+      public Builder ClearAutoStatus() {
+        PrepareBuilder();
+        result.hasAutoStatus = false;
+        result.autoStatus_ = null;
+        return this;
+      }
+      
+      public bool HasFixShield {
+        get { return result.hasFixShield; }
+      }
+      public global::google.protobuf.UInt32Value FixShield {
+        get { return result.FixShield; }
+        set { SetFixShield(value); }
+      }
+      public Builder SetFixShield(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFixShield = true;
+        result.fixShield_ = value;
+        return this;
+      }
+      public Builder SetFixShield(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFixShield = true;
+        result.fixShield_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFixShield(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFixShield &&
+            result.fixShield_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.fixShield_ = global::google.protobuf.UInt32Value.CreateBuilder(result.fixShield_).MergeFrom(value).BuildPartial();
+        } else {
+          result.fixShield_ = value;
+        }
+        result.hasFixShield = true;
+        return this;
+      }
+      public Builder ClearFixShield() {
+        PrepareBuilder();
+        result.hasFixShield = false;
+        result.fixShield_ = null;
+        return this;
+      }
+      
+      public bool HasSmokeAlarm {
+        get { return result.hasSmokeAlarm; }
+      }
+      public global::google.protobuf.UInt32Value SmokeAlarm {
+        get { return result.SmokeAlarm; }
+        set { SetSmokeAlarm(value); }
+      }
+      public Builder SetSmokeAlarm(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasSmokeAlarm = true;
+        result.smokeAlarm_ = value;
+        return this;
+      }
+      public Builder SetSmokeAlarm(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasSmokeAlarm = true;
+        result.smokeAlarm_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeSmokeAlarm(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasSmokeAlarm &&
+            result.smokeAlarm_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.smokeAlarm_ = global::google.protobuf.UInt32Value.CreateBuilder(result.smokeAlarm_).MergeFrom(value).BuildPartial();
+        } else {
+          result.smokeAlarm_ = value;
+        }
+        result.hasSmokeAlarm = true;
+        return this;
+      }
+      public Builder ClearSmokeAlarm() {
+        PrepareBuilder();
+        result.hasSmokeAlarm = false;
+        result.smokeAlarm_ = null;
+        return this;
+      }
+      
+      public bool HasFixStatus {
+        get { return result.hasFixStatus; }
+      }
+      public global::google.protobuf.UInt32Value FixStatus {
+        get { return result.FixStatus; }
+        set { SetFixStatus(value); }
+      }
+      public Builder SetFixStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFixStatus = true;
+        result.fixStatus_ = value;
+        return this;
+      }
+      public Builder SetFixStatus(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFixStatus = true;
+        result.fixStatus_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFixStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFixStatus &&
+            result.fixStatus_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.fixStatus_ = global::google.protobuf.UInt32Value.CreateBuilder(result.fixStatus_).MergeFrom(value).BuildPartial();
+        } else {
+          result.fixStatus_ = value;
+        }
+        result.hasFixStatus = true;
+        return this;
+      }
+      public Builder ClearFixStatus() {
+        PrepareBuilder();
+        result.hasFixStatus = false;
+        result.fixStatus_ = null;
+        return this;
+      }
+      
+      public bool HasMaterial {
+        get { return result.hasMaterial; }
+      }
+      public global::google.protobuf.UInt32Value Material {
+        get { return result.Material; }
+        set { SetMaterial(value); }
+      }
+      public Builder SetMaterial(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasMaterial = true;
+        result.material_ = value;
+        return this;
+      }
+      public Builder SetMaterial(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasMaterial = true;
+        result.material_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeMaterial(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasMaterial &&
+            result.material_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.material_ = global::google.protobuf.UInt32Value.CreateBuilder(result.material_).MergeFrom(value).BuildPartial();
+        } else {
+          result.material_ = value;
+        }
+        result.hasMaterial = true;
+        return this;
+      }
+      public Builder ClearMaterial() {
+        PrepareBuilder();
+        result.hasMaterial = false;
+        result.material_ = null;
+        return this;
+      }
+      
+      public bool HasFixTempRange {
+        get { return result.hasFixTempRange; }
+      }
+      public global::google.protobuf.UInt32Value FixTempRange {
+        get { return result.FixTempRange; }
+        set { SetFixTempRange(value); }
+      }
+      public Builder SetFixTempRange(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFixTempRange = true;
+        result.fixTempRange_ = value;
+        return this;
+      }
+      public Builder SetFixTempRange(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFixTempRange = true;
+        result.fixTempRange_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFixTempRange(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFixTempRange &&
+            result.fixTempRange_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.fixTempRange_ = global::google.protobuf.UInt32Value.CreateBuilder(result.fixTempRange_).MergeFrom(value).BuildPartial();
+        } else {
+          result.fixTempRange_ = value;
+        }
+        result.hasFixTempRange = true;
+        return this;
+      }
+      public Builder ClearFixTempRange() {
+        PrepareBuilder();
+        result.hasFixTempRange = false;
+        result.fixTempRange_ = null;
+        return this;
+      }
+      
+      public bool HasRequest {
+        get { return result.hasRequest; }
+      }
+      public global::google.protobuf.UInt32Value Request {
+        get { return result.Request; }
+        set { SetRequest(value); }
+      }
+      public Builder SetRequest(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasRequest = true;
+        result.request_ = value;
+        return this;
+      }
+      public Builder SetRequest(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasRequest = true;
+        result.request_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeRequest(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasRequest &&
+            result.request_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.request_ = global::google.protobuf.UInt32Value.CreateBuilder(result.request_).MergeFrom(value).BuildPartial();
+        } else {
+          result.request_ = value;
+        }
+        result.hasRequest = true;
+        return this;
+      }
+      public Builder ClearRequest() {
+        PrepareBuilder();
+        result.hasRequest = false;
+        result.request_ = null;
+        return this;
+      }
+      
+      [global::System.CLSCompliant(false)]
+      public pbc::IPopsicleList<uint> PressChangeList {
+        get { return PrepareBuilder().pressChange_; }
+      }
+      public int PressChangeCount {
+        get { return result.PressChangeCount; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GetPressChange(int index) {
+        return result.GetPressChange(index);
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetPressChange(int index, uint value) {
+        PrepareBuilder();
+        result.pressChange_[index] = value;
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddPressChange(uint value) {
+        PrepareBuilder();
+        result.pressChange_.Add(value);
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRangePressChange(scg::IEnumerable<uint> values) {
+        PrepareBuilder();
+        result.pressChange_.Add(values);
+        return this;
+      }
+      public Builder ClearPressChange() {
+        PrepareBuilder();
+        result.pressChange_.Clear();
+        return this;
+      }
+      
+      [global::System.CLSCompliant(false)]
+      public pbc::IPopsicleList<uint> WorkFinishList {
+        get { return PrepareBuilder().workFinish_; }
+      }
+      public int WorkFinishCount {
+        get { return result.WorkFinishCount; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GetWorkFinish(int index) {
+        return result.GetWorkFinish(index);
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetWorkFinish(int index, uint value) {
+        PrepareBuilder();
+        result.workFinish_[index] = value;
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddWorkFinish(uint value) {
+        PrepareBuilder();
+        result.workFinish_.Add(value);
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRangeWorkFinish(scg::IEnumerable<uint> values) {
+        PrepareBuilder();
+        result.workFinish_.Add(values);
+        return this;
+      }
+      public Builder ClearWorkFinish() {
+        PrepareBuilder();
+        result.workFinish_.Clear();
+        return this;
+      }
+      
+      [global::System.CLSCompliant(false)]
+      public pbc::IPopsicleList<uint> HeartList {
+        get { return PrepareBuilder().heart_; }
+      }
+      public int HeartCount {
+        get { return result.HeartCount; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GetHeart(int index) {
+        return result.GetHeart(index);
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetHeart(int index, uint value) {
+        PrepareBuilder();
+        result.heart_[index] = value;
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddHeart(uint value) {
+        PrepareBuilder();
+        result.heart_.Add(value);
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRangeHeart(scg::IEnumerable<uint> values) {
+        PrepareBuilder();
+        result.heart_.Add(values);
+        return this;
+      }
+      public Builder ClearHeart() {
+        PrepareBuilder();
+        result.heart_.Clear();
+        return this;
+      }
+      
+      [global::System.CLSCompliant(false)]
+      public pbc::IPopsicleList<uint> RunStatusList {
+        get { return PrepareBuilder().runStatus_; }
+      }
+      public int RunStatusCount {
+        get { return result.RunStatusCount; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GetRunStatus(int index) {
+        return result.GetRunStatus(index);
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetRunStatus(int index, uint value) {
+        PrepareBuilder();
+        result.runStatus_[index] = value;
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRunStatus(uint value) {
+        PrepareBuilder();
+        result.runStatus_.Add(value);
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRangeRunStatus(scg::IEnumerable<uint> values) {
+        PrepareBuilder();
+        result.runStatus_.Add(values);
+        return this;
+      }
+      public Builder ClearRunStatus() {
+        PrepareBuilder();
+        result.runStatus_.Clear();
+        return this;
+      }
+      
+      public bool HasCaliTrigger {
+        get { return result.hasCaliTrigger; }
+      }
+      public global::google.protobuf.UInt32Value CaliTrigger {
+        get { return result.CaliTrigger; }
+        set { SetCaliTrigger(value); }
+      }
+      public Builder SetCaliTrigger(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasCaliTrigger = true;
+        result.caliTrigger_ = value;
+        return this;
+      }
+      public Builder SetCaliTrigger(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasCaliTrigger = true;
+        result.caliTrigger_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeCaliTrigger(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasCaliTrigger &&
+            result.caliTrigger_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.caliTrigger_ = global::google.protobuf.UInt32Value.CreateBuilder(result.caliTrigger_).MergeFrom(value).BuildPartial();
+        } else {
+          result.caliTrigger_ = value;
+        }
+        result.hasCaliTrigger = true;
+        return this;
+      }
+      public Builder ClearCaliTrigger() {
+        PrepareBuilder();
+        result.hasCaliTrigger = false;
+        result.caliTrigger_ = null;
+        return this;
+      }
+      
+      public bool HasCaliFinish {
+        get { return result.hasCaliFinish; }
+      }
+      public global::google.protobuf.UInt32Value CaliFinish {
+        get { return result.CaliFinish; }
+        set { SetCaliFinish(value); }
+      }
+      public Builder SetCaliFinish(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasCaliFinish = true;
+        result.caliFinish_ = value;
+        return this;
+      }
+      public Builder SetCaliFinish(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasCaliFinish = true;
+        result.caliFinish_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeCaliFinish(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasCaliFinish &&
+            result.caliFinish_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.caliFinish_ = global::google.protobuf.UInt32Value.CreateBuilder(result.caliFinish_).MergeFrom(value).BuildPartial();
+        } else {
+          result.caliFinish_ = value;
+        }
+        result.hasCaliFinish = true;
+        return this;
+      }
+      public Builder ClearCaliFinish() {
+        PrepareBuilder();
+        result.hasCaliFinish = false;
+        result.caliFinish_ = null;
+        return this;
+      }
+      
+      public bool HasPressErrStop {
+        get { return result.hasPressErrStop; }
+      }
+      public global::google.protobuf.UInt32Value PressErrStop {
+        get { return result.PressErrStop; }
+        set { SetPressErrStop(value); }
+      }
+      public Builder SetPressErrStop(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasPressErrStop = true;
+        result.pressErrStop_ = value;
+        return this;
+      }
+      public Builder SetPressErrStop(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasPressErrStop = true;
+        result.pressErrStop_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergePressErrStop(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasPressErrStop &&
+            result.pressErrStop_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.pressErrStop_ = global::google.protobuf.UInt32Value.CreateBuilder(result.pressErrStop_).MergeFrom(value).BuildPartial();
+        } else {
+          result.pressErrStop_ = value;
+        }
+        result.hasPressErrStop = true;
+        return this;
+      }
+      public Builder ClearPressErrStop() {
+        PrepareBuilder();
+        result.hasPressErrStop = false;
+        result.pressErrStop_ = null;
+        return this;
+      }
+      
+      [global::System.CLSCompliant(false)]
+      public pbc::IPopsicleList<uint> Move2List {
+        get { return PrepareBuilder().move2_; }
+      }
+      public int Move2Count {
+        get { return result.Move2Count; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GetMove2(int index) {
+        return result.GetMove2(index);
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetMove2(int index, uint value) {
+        PrepareBuilder();
+        result.move2_[index] = value;
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddMove2(uint value) {
+        PrepareBuilder();
+        result.move2_.Add(value);
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRangeMove2(scg::IEnumerable<uint> values) {
+        PrepareBuilder();
+        result.move2_.Add(values);
+        return this;
+      }
+      public Builder ClearMove2() {
+        PrepareBuilder();
+        result.move2_.Clear();
+        return this;
+      }
+      
+      [global::System.CLSCompliant(false)]
+      public pbc::IPopsicleList<uint> FanStatusList {
+        get { return PrepareBuilder().fanStatus_; }
+      }
+      public int FanStatusCount {
+        get { return result.FanStatusCount; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GetFanStatus(int index) {
+        return result.GetFanStatus(index);
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetFanStatus(int index, uint value) {
+        PrepareBuilder();
+        result.fanStatus_[index] = value;
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddFanStatus(uint value) {
+        PrepareBuilder();
+        result.fanStatus_.Add(value);
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRangeFanStatus(scg::IEnumerable<uint> values) {
+        PrepareBuilder();
+        result.fanStatus_.Add(values);
+        return this;
+      }
+      public Builder ClearFanStatus() {
+        PrepareBuilder();
+        result.fanStatus_.Clear();
+        return this;
+      }
+      
+      public bool HasForecast {
+        get { return result.hasForecast; }
+      }
+      public global::google.protobuf.UInt32Value Forecast {
+        get { return result.Forecast; }
+        set { SetForecast(value); }
+      }
+      public Builder SetForecast(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasForecast = true;
+        result.forecast_ = value;
+        return this;
+      }
+      public Builder SetForecast(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasForecast = true;
+        result.forecast_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeForecast(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasForecast &&
+            result.forecast_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.forecast_ = global::google.protobuf.UInt32Value.CreateBuilder(result.forecast_).MergeFrom(value).BuildPartial();
+        } else {
+          result.forecast_ = value;
+        }
+        result.hasForecast = true;
+        return this;
+      }
+      public Builder ClearForecast() {
+        PrepareBuilder();
+        result.hasForecast = false;
+        result.forecast_ = null;
+        return this;
+      }
+      
+      public bool HasSpotCheckStart {
+        get { return result.hasSpotCheckStart; }
+      }
+      public global::google.protobuf.UInt32Value SpotCheckStart {
+        get { return result.SpotCheckStart; }
+        set { SetSpotCheckStart(value); }
+      }
+      public Builder SetSpotCheckStart(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasSpotCheckStart = true;
+        result.spotCheckStart_ = value;
+        return this;
+      }
+      public Builder SetSpotCheckStart(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasSpotCheckStart = true;
+        result.spotCheckStart_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeSpotCheckStart(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasSpotCheckStart &&
+            result.spotCheckStart_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.spotCheckStart_ = global::google.protobuf.UInt32Value.CreateBuilder(result.spotCheckStart_).MergeFrom(value).BuildPartial();
+        } else {
+          result.spotCheckStart_ = value;
+        }
+        result.hasSpotCheckStart = true;
+        return this;
+      }
+      public Builder ClearSpotCheckStart() {
+        PrepareBuilder();
+        result.hasSpotCheckStart = false;
+        result.spotCheckStart_ = null;
+        return this;
+      }
+      
+      public bool HasSpotCheckResult {
+        get { return result.hasSpotCheckResult; }
+      }
+      public global::google.protobuf.UInt32Value SpotCheckResult {
+        get { return result.SpotCheckResult; }
+        set { SetSpotCheckResult(value); }
+      }
+      public Builder SetSpotCheckResult(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasSpotCheckResult = true;
+        result.spotCheckResult_ = value;
+        return this;
+      }
+      public Builder SetSpotCheckResult(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasSpotCheckResult = true;
+        result.spotCheckResult_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeSpotCheckResult(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasSpotCheckResult &&
+            result.spotCheckResult_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.spotCheckResult_ = global::google.protobuf.UInt32Value.CreateBuilder(result.spotCheckResult_).MergeFrom(value).BuildPartial();
+        } else {
+          result.spotCheckResult_ = value;
+        }
+        result.hasSpotCheckResult = true;
+        return this;
+      }
+      public Builder ClearSpotCheckResult() {
+        PrepareBuilder();
+        result.hasSpotCheckResult = false;
+        result.spotCheckResult_ = null;
+        return this;
+      }
+      
+      public bool HasSpotCheckDoing {
+        get { return result.hasSpotCheckDoing; }
+      }
+      public global::google.protobuf.UInt32Value SpotCheckDoing {
+        get { return result.SpotCheckDoing; }
+        set { SetSpotCheckDoing(value); }
+      }
+      public Builder SetSpotCheckDoing(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasSpotCheckDoing = true;
+        result.spotCheckDoing_ = value;
+        return this;
+      }
+      public Builder SetSpotCheckDoing(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasSpotCheckDoing = true;
+        result.spotCheckDoing_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeSpotCheckDoing(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasSpotCheckDoing &&
+            result.spotCheckDoing_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.spotCheckDoing_ = global::google.protobuf.UInt32Value.CreateBuilder(result.spotCheckDoing_).MergeFrom(value).BuildPartial();
+        } else {
+          result.spotCheckDoing_ = value;
+        }
+        result.hasSpotCheckDoing = true;
+        return this;
+      }
+      public Builder ClearSpotCheckDoing() {
+        PrepareBuilder();
+        result.hasSpotCheckDoing = false;
+        result.spotCheckDoing_ = null;
+        return this;
+      }
+      
+      public bool HasTempHeartStop {
+        get { return result.hasTempHeartStop; }
+      }
+      public global::google.protobuf.UInt32Value TempHeartStop {
+        get { return result.TempHeartStop; }
+        set { SetTempHeartStop(value); }
+      }
+      public Builder SetTempHeartStop(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasTempHeartStop = true;
+        result.tempHeartStop_ = value;
+        return this;
+      }
+      public Builder SetTempHeartStop(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasTempHeartStop = true;
+        result.tempHeartStop_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeTempHeartStop(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasTempHeartStop &&
+            result.tempHeartStop_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.tempHeartStop_ = global::google.protobuf.UInt32Value.CreateBuilder(result.tempHeartStop_).MergeFrom(value).BuildPartial();
+        } else {
+          result.tempHeartStop_ = value;
+        }
+        result.hasTempHeartStop = true;
+        return this;
+      }
+      public Builder ClearTempHeartStop() {
+        PrepareBuilder();
+        result.hasTempHeartStop = false;
+        result.tempHeartStop_ = null;
+        return this;
+      }
+      
+      public bool HasFixPolarity {
+        get { return result.hasFixPolarity; }
+      }
+      public global::google.protobuf.UInt32Value FixPolarity {
+        get { return result.FixPolarity; }
+        set { SetFixPolarity(value); }
+      }
+      public Builder SetFixPolarity(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFixPolarity = true;
+        result.fixPolarity_ = value;
+        return this;
+      }
+      public Builder SetFixPolarity(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFixPolarity = true;
+        result.fixPolarity_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFixPolarity(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFixPolarity &&
+            result.fixPolarity_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.fixPolarity_ = global::google.protobuf.UInt32Value.CreateBuilder(result.fixPolarity_).MergeFrom(value).BuildPartial();
+        } else {
+          result.fixPolarity_ = value;
+        }
+        result.hasFixPolarity = true;
+        return this;
+      }
+      public Builder ClearFixPolarity() {
+        PrepareBuilder();
+        result.hasFixPolarity = false;
+        result.fixPolarity_ = null;
+        return this;
+      }
+      
+      public bool HasFixAbnormalAlarm {
+        get { return result.hasFixAbnormalAlarm; }
+      }
+      public global::google.protobuf.UInt32Value FixAbnormalAlarm {
+        get { return result.FixAbnormalAlarm; }
+        set { SetFixAbnormalAlarm(value); }
+      }
+      public Builder SetFixAbnormalAlarm(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFixAbnormalAlarm = true;
+        result.fixAbnormalAlarm_ = value;
+        return this;
+      }
+      public Builder SetFixAbnormalAlarm(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFixAbnormalAlarm = true;
+        result.fixAbnormalAlarm_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFixAbnormalAlarm(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFixAbnormalAlarm &&
+            result.fixAbnormalAlarm_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.fixAbnormalAlarm_ = global::google.protobuf.UInt32Value.CreateBuilder(result.fixAbnormalAlarm_).MergeFrom(value).BuildPartial();
+        } else {
+          result.fixAbnormalAlarm_ = value;
+        }
+        result.hasFixAbnormalAlarm = true;
+        return this;
+      }
+      public Builder ClearFixAbnormalAlarm() {
+        PrepareBuilder();
+        result.hasFixAbnormalAlarm = false;
+        result.fixAbnormalAlarm_ = null;
+        return this;
+      }
+      
+      public bool HasParticleSmokeAlarm {
+        get { return result.hasParticleSmokeAlarm; }
+      }
+      public global::google.protobuf.UInt32Value ParticleSmokeAlarm {
+        get { return result.ParticleSmokeAlarm; }
+        set { SetParticleSmokeAlarm(value); }
+      }
+      public Builder SetParticleSmokeAlarm(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasParticleSmokeAlarm = true;
+        result.particleSmokeAlarm_ = value;
+        return this;
+      }
+      public Builder SetParticleSmokeAlarm(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasParticleSmokeAlarm = true;
+        result.particleSmokeAlarm_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeParticleSmokeAlarm(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasParticleSmokeAlarm &&
+            result.particleSmokeAlarm_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.particleSmokeAlarm_ = global::google.protobuf.UInt32Value.CreateBuilder(result.particleSmokeAlarm_).MergeFrom(value).BuildPartial();
+        } else {
+          result.particleSmokeAlarm_ = value;
+        }
+        result.hasParticleSmokeAlarm = true;
+        return this;
+      }
+      public Builder ClearParticleSmokeAlarm() {
+        PrepareBuilder();
+        result.hasParticleSmokeAlarm = false;
+        result.particleSmokeAlarm_ = null;
+        return this;
+      }
+      
+      public bool HasCOSmokeAlarm {
+        get { return result.hasCOSmokeAlarm; }
+      }
+      public global::google.protobuf.UInt32Value COSmokeAlarm {
+        get { return result.COSmokeAlarm; }
+        set { SetCOSmokeAlarm(value); }
+      }
+      public Builder SetCOSmokeAlarm(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasCOSmokeAlarm = true;
+        result.cOSmokeAlarm_ = value;
+        return this;
+      }
+      public Builder SetCOSmokeAlarm(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasCOSmokeAlarm = true;
+        result.cOSmokeAlarm_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeCOSmokeAlarm(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasCOSmokeAlarm &&
+            result.cOSmokeAlarm_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.cOSmokeAlarm_ = global::google.protobuf.UInt32Value.CreateBuilder(result.cOSmokeAlarm_).MergeFrom(value).BuildPartial();
+        } else {
+          result.cOSmokeAlarm_ = value;
+        }
+        result.hasCOSmokeAlarm = true;
+        return this;
+      }
+      public Builder ClearCOSmokeAlarm() {
+        PrepareBuilder();
+        result.hasCOSmokeAlarm = false;
+        result.cOSmokeAlarm_ = null;
+        return this;
+      }
+      
+      public bool HasAllowFeed {
+        get { return result.hasAllowFeed; }
+      }
+      public global::google.protobuf.UInt32Value AllowFeed {
+        get { return result.AllowFeed; }
+        set { SetAllowFeed(value); }
+      }
+      public Builder SetAllowFeed(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasAllowFeed = true;
+        result.allowFeed_ = value;
+        return this;
+      }
+      public Builder SetAllowFeed(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasAllowFeed = true;
+        result.allowFeed_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeAllowFeed(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasAllowFeed &&
+            result.allowFeed_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.allowFeed_ = global::google.protobuf.UInt32Value.CreateBuilder(result.allowFeed_).MergeFrom(value).BuildPartial();
+        } else {
+          result.allowFeed_ = value;
+        }
+        result.hasAllowFeed = true;
+        return this;
+      }
+      public Builder ClearAllowFeed() {
+        PrepareBuilder();
+        result.hasAllowFeed = false;
+        result.allowFeed_ = null;
+        return this;
+      }
+      
+      public bool HasVolCurCheck {
+        get { return result.hasVolCurCheck; }
+      }
+      public global::google.protobuf.UInt32Value VolCurCheck {
+        get { return result.VolCurCheck; }
+        set { SetVolCurCheck(value); }
+      }
+      public Builder SetVolCurCheck(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasVolCurCheck = true;
+        result.volCurCheck_ = value;
+        return this;
+      }
+      public Builder SetVolCurCheck(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasVolCurCheck = true;
+        result.volCurCheck_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeVolCurCheck(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasVolCurCheck &&
+            result.volCurCheck_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.volCurCheck_ = global::google.protobuf.UInt32Value.CreateBuilder(result.volCurCheck_).MergeFrom(value).BuildPartial();
+        } else {
+          result.volCurCheck_ = value;
+        }
+        result.hasVolCurCheck = true;
+        return this;
+      }
+      public Builder ClearVolCurCheck() {
+        PrepareBuilder();
+        result.hasVolCurCheck = false;
+        result.volCurCheck_ = null;
+        return this;
+      }
+      
+      public bool HasFire1230 {
+        get { return result.hasFire1230; }
+      }
+      public global::google.protobuf.UInt32Value Fire1230 {
+        get { return result.Fire1230; }
+        set { SetFire1230(value); }
+      }
+      public Builder SetFire1230(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFire1230 = true;
+        result.fire1230_ = value;
+        return this;
+      }
+      public Builder SetFire1230(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFire1230 = true;
+        result.fire1230_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFire1230(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFire1230 &&
+            result.fire1230_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.fire1230_ = global::google.protobuf.UInt32Value.CreateBuilder(result.fire1230_).MergeFrom(value).BuildPartial();
+        } else {
+          result.fire1230_ = value;
+        }
+        result.hasFire1230 = true;
+        return this;
+      }
+      public Builder ClearFire1230() {
+        PrepareBuilder();
+        result.hasFire1230 = false;
+        result.fire1230_ = null;
+        return this;
+      }
+      
+      public bool HasFireSprayStart {
+        get { return result.hasFireSprayStart; }
+      }
+      public global::google.protobuf.UInt32Value FireSprayStart {
+        get { return result.FireSprayStart; }
+        set { SetFireSprayStart(value); }
+      }
+      public Builder SetFireSprayStart(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFireSprayStart = true;
+        result.fireSprayStart_ = value;
+        return this;
+      }
+      public Builder SetFireSprayStart(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFireSprayStart = true;
+        result.fireSprayStart_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFireSprayStart(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFireSprayStart &&
+            result.fireSprayStart_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.fireSprayStart_ = global::google.protobuf.UInt32Value.CreateBuilder(result.fireSprayStart_).MergeFrom(value).BuildPartial();
+        } else {
+          result.fireSprayStart_ = value;
+        }
+        result.hasFireSprayStart = true;
+        return this;
+      }
+      public Builder ClearFireSprayStart() {
+        PrepareBuilder();
+        result.hasFireSprayStart = false;
+        result.fireSprayStart_ = null;
+        return this;
+      }
+      
+      public pbc::IPopsicleList<float> EnvTempList {
+        get { return PrepareBuilder().envTemp_; }
+      }
+      public int EnvTempCount {
+        get { return result.EnvTempCount; }
+      }
+      public float GetEnvTemp(int index) {
+        return result.GetEnvTemp(index);
+      }
+      public Builder SetEnvTemp(int index, float value) {
+        PrepareBuilder();
+        result.envTemp_[index] = value;
+        return this;
+      }
+      public Builder AddEnvTemp(float value) {
+        PrepareBuilder();
+        result.envTemp_.Add(value);
+        return this;
+      }
+      public Builder AddRangeEnvTemp(scg::IEnumerable<float> values) {
+        PrepareBuilder();
+        result.envTemp_.Add(values);
+        return this;
+      }
+      public Builder ClearEnvTemp() {
+        PrepareBuilder();
+        result.envTemp_.Clear();
+        return this;
+      }
+      
+      public bool HasSysAirPressStatus {
+        get { return result.hasSysAirPressStatus; }
+      }
+      public global::google.protobuf.UInt32Value SysAirPressStatus {
+        get { return result.SysAirPressStatus; }
+        set { SetSysAirPressStatus(value); }
+      }
+      public Builder SetSysAirPressStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasSysAirPressStatus = true;
+        result.sysAirPressStatus_ = value;
+        return this;
+      }
+      public Builder SetSysAirPressStatus(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasSysAirPressStatus = true;
+        result.sysAirPressStatus_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeSysAirPressStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasSysAirPressStatus &&
+            result.sysAirPressStatus_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.sysAirPressStatus_ = global::google.protobuf.UInt32Value.CreateBuilder(result.sysAirPressStatus_).MergeFrom(value).BuildPartial();
+        } else {
+          result.sysAirPressStatus_ = value;
+        }
+        result.hasSysAirPressStatus = true;
+        return this;
+      }
+      public Builder ClearSysAirPressStatus() {
+        PrepareBuilder();
+        result.hasSysAirPressStatus = false;
+        result.sysAirPressStatus_ = null;
+        return this;
+      }
+      
+      public bool HasSmokeExhaustFanStatus {
+        get { return result.hasSmokeExhaustFanStatus; }
+      }
+      public global::google.protobuf.UInt32Value SmokeExhaustFanStatus {
+        get { return result.SmokeExhaustFanStatus; }
+        set { SetSmokeExhaustFanStatus(value); }
+      }
+      public Builder SetSmokeExhaustFanStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasSmokeExhaustFanStatus = true;
+        result.smokeExhaustFanStatus_ = value;
+        return this;
+      }
+      public Builder SetSmokeExhaustFanStatus(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasSmokeExhaustFanStatus = true;
+        result.smokeExhaustFanStatus_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeSmokeExhaustFanStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasSmokeExhaustFanStatus &&
+            result.smokeExhaustFanStatus_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.smokeExhaustFanStatus_ = global::google.protobuf.UInt32Value.CreateBuilder(result.smokeExhaustFanStatus_).MergeFrom(value).BuildPartial();
+        } else {
+          result.smokeExhaustFanStatus_ = value;
+        }
+        result.hasSmokeExhaustFanStatus = true;
+        return this;
+      }
+      public Builder ClearSmokeExhaustFanStatus() {
+        PrepareBuilder();
+        result.hasSmokeExhaustFanStatus = false;
+        result.smokeExhaustFanStatus_ = null;
+        return this;
+      }
+      
+      public bool HasLightActivatStatus {
+        get { return result.hasLightActivatStatus; }
+      }
+      public global::google.protobuf.UInt32Value LightActivatStatus {
+        get { return result.LightActivatStatus; }
+        set { SetLightActivatStatus(value); }
+      }
+      public Builder SetLightActivatStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasLightActivatStatus = true;
+        result.lightActivatStatus_ = value;
+        return this;
+      }
+      public Builder SetLightActivatStatus(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasLightActivatStatus = true;
+        result.lightActivatStatus_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeLightActivatStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasLightActivatStatus &&
+            result.lightActivatStatus_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.lightActivatStatus_ = global::google.protobuf.UInt32Value.CreateBuilder(result.lightActivatStatus_).MergeFrom(value).BuildPartial();
+        } else {
+          result.lightActivatStatus_ = value;
+        }
+        result.hasLightActivatStatus = true;
+        return this;
+      }
+      public Builder ClearLightActivatStatus() {
+        PrepareBuilder();
+        result.hasLightActivatStatus = false;
+        result.lightActivatStatus_ = null;
+        return this;
+      }
+      
+      public bool HasUrgentPoweroff {
+        get { return result.hasUrgentPoweroff; }
+      }
+      public global::google.protobuf.UInt32Value UrgentPoweroff {
+        get { return result.UrgentPoweroff; }
+        set { SetUrgentPoweroff(value); }
+      }
+      public Builder SetUrgentPoweroff(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasUrgentPoweroff = true;
+        result.urgentPoweroff_ = value;
+        return this;
+      }
+      public Builder SetUrgentPoweroff(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasUrgentPoweroff = true;
+        result.urgentPoweroff_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeUrgentPoweroff(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasUrgentPoweroff &&
+            result.urgentPoweroff_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.urgentPoweroff_ = global::google.protobuf.UInt32Value.CreateBuilder(result.urgentPoweroff_).MergeFrom(value).BuildPartial();
+        } else {
+          result.urgentPoweroff_ = value;
+        }
+        result.hasUrgentPoweroff = true;
+        return this;
+      }
+      public Builder ClearUrgentPoweroff() {
+        PrepareBuilder();
+        result.hasUrgentPoweroff = false;
+        result.urgentPoweroff_ = null;
+        return this;
+      }
+      
+      public bool HasNeedleBedStatus {
+        get { return result.hasNeedleBedStatus; }
+      }
+      public global::google.protobuf.UInt32Value NeedleBedStatus {
+        get { return result.NeedleBedStatus; }
+        set { SetNeedleBedStatus(value); }
+      }
+      public Builder SetNeedleBedStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasNeedleBedStatus = true;
+        result.needleBedStatus_ = value;
+        return this;
+      }
+      public Builder SetNeedleBedStatus(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasNeedleBedStatus = true;
+        result.needleBedStatus_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeNeedleBedStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasNeedleBedStatus &&
+            result.needleBedStatus_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.needleBedStatus_ = global::google.protobuf.UInt32Value.CreateBuilder(result.needleBedStatus_).MergeFrom(value).BuildPartial();
+        } else {
+          result.needleBedStatus_ = value;
+        }
+        result.hasNeedleBedStatus = true;
+        return this;
+      }
+      public Builder ClearNeedleBedStatus() {
+        PrepareBuilder();
+        result.hasNeedleBedStatus = false;
+        result.needleBedStatus_ = null;
+        return this;
+      }
+      
+      [global::System.CLSCompliant(false)]
+      public pbc::IPopsicleList<uint> NeedleBedEventList {
+        get { return PrepareBuilder().needleBedEvent_; }
+      }
+      public int NeedleBedEventCount {
+        get { return result.NeedleBedEventCount; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GetNeedleBedEvent(int index) {
+        return result.GetNeedleBedEvent(index);
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetNeedleBedEvent(int index, uint value) {
+        PrepareBuilder();
+        result.needleBedEvent_[index] = value;
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddNeedleBedEvent(uint value) {
+        PrepareBuilder();
+        result.needleBedEvent_.Add(value);
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRangeNeedleBedEvent(scg::IEnumerable<uint> values) {
+        PrepareBuilder();
+        result.needleBedEvent_.Add(values);
+        return this;
+      }
+      public Builder ClearNeedleBedEvent() {
+        PrepareBuilder();
+        result.needleBedEvent_.Clear();
+        return this;
+      }
+      
+      public bool HasTrayStatus {
+        get { return result.hasTrayStatus; }
+      }
+      public global::google.protobuf.UInt32Value TrayStatus {
+        get { return result.TrayStatus; }
+        set { SetTrayStatus(value); }
+      }
+      public Builder SetTrayStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasTrayStatus = true;
+        result.trayStatus_ = value;
+        return this;
+      }
+      public Builder SetTrayStatus(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasTrayStatus = true;
+        result.trayStatus_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeTrayStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasTrayStatus &&
+            result.trayStatus_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.trayStatus_ = global::google.protobuf.UInt32Value.CreateBuilder(result.trayStatus_).MergeFrom(value).BuildPartial();
+        } else {
+          result.trayStatus_ = value;
+        }
+        result.hasTrayStatus = true;
+        return this;
+      }
+      public Builder ClearTrayStatus() {
+        PrepareBuilder();
+        result.hasTrayStatus = false;
+        result.trayStatus_ = null;
+        return this;
+      }
+      
+      public bool HasFireSpary {
+        get { return result.hasFireSpary; }
+      }
+      public global::google.protobuf.UInt32Value FireSpary {
+        get { return result.FireSpary; }
+        set { SetFireSpary(value); }
+      }
+      public Builder SetFireSpary(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFireSpary = true;
+        result.fireSpary_ = value;
+        return this;
+      }
+      public Builder SetFireSpary(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFireSpary = true;
+        result.fireSpary_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFireSpary(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFireSpary &&
+            result.fireSpary_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.fireSpary_ = global::google.protobuf.UInt32Value.CreateBuilder(result.fireSpary_).MergeFrom(value).BuildPartial();
+        } else {
+          result.fireSpary_ = value;
+        }
+        result.hasFireSpary = true;
+        return this;
+      }
+      public Builder ClearFireSpary() {
+        PrepareBuilder();
+        result.hasFireSpary = false;
+        result.fireSpary_ = null;
+        return this;
+      }
+      
+      public bool HasFireSparyFault {
+        get { return result.hasFireSparyFault; }
+      }
+      public global::google.protobuf.UInt32Value FireSparyFault {
+        get { return result.FireSparyFault; }
+        set { SetFireSparyFault(value); }
+      }
+      public Builder SetFireSparyFault(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFireSparyFault = true;
+        result.fireSparyFault_ = value;
+        return this;
+      }
+      public Builder SetFireSparyFault(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFireSparyFault = true;
+        result.fireSparyFault_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFireSparyFault(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFireSparyFault &&
+            result.fireSparyFault_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.fireSparyFault_ = global::google.protobuf.UInt32Value.CreateBuilder(result.fireSparyFault_).MergeFrom(value).BuildPartial();
+        } else {
+          result.fireSparyFault_ = value;
+        }
+        result.hasFireSparyFault = true;
+        return this;
+      }
+      public Builder ClearFireSparyFault() {
+        PrepareBuilder();
+        result.hasFireSparyFault = false;
+        result.fireSparyFault_ = null;
+        return this;
+      }
+      
+      public bool HasComStatus {
+        get { return result.hasComStatus; }
+      }
+      public global::google.protobuf.UInt32Value ComStatus {
+        get { return result.ComStatus; }
+        set { SetComStatus(value); }
+      }
+      public Builder SetComStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasComStatus = true;
+        result.comStatus_ = value;
+        return this;
+      }
+      public Builder SetComStatus(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasComStatus = true;
+        result.comStatus_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeComStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasComStatus &&
+            result.comStatus_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.comStatus_ = global::google.protobuf.UInt32Value.CreateBuilder(result.comStatus_).MergeFrom(value).BuildPartial();
+        } else {
+          result.comStatus_ = value;
+        }
+        result.hasComStatus = true;
+        return this;
+      }
+      public Builder ClearComStatus() {
+        PrepareBuilder();
+        result.hasComStatus = false;
+        result.comStatus_ = null;
+        return this;
+      }
+      
+      public bool HasNeedleBedClose {
+        get { return result.hasNeedleBedClose; }
+      }
+      public global::google.protobuf.UInt32Value NeedleBedClose {
+        get { return result.NeedleBedClose; }
+        set { SetNeedleBedClose(value); }
+      }
+      public Builder SetNeedleBedClose(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasNeedleBedClose = true;
+        result.needleBedClose_ = value;
+        return this;
+      }
+      public Builder SetNeedleBedClose(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasNeedleBedClose = true;
+        result.needleBedClose_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeNeedleBedClose(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasNeedleBedClose &&
+            result.needleBedClose_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.needleBedClose_ = global::google.protobuf.UInt32Value.CreateBuilder(result.needleBedClose_).MergeFrom(value).BuildPartial();
+        } else {
+          result.needleBedClose_ = value;
+        }
+        result.hasNeedleBedClose = true;
+        return this;
+      }
+      public Builder ClearNeedleBedClose() {
+        PrepareBuilder();
+        result.hasNeedleBedClose = false;
+        result.needleBedClose_ = null;
+        return this;
+      }
+      
+      public bool HasFireLevel {
+        get { return result.hasFireLevel; }
+      }
+      public global::google.protobuf.UInt32Value FireLevel {
+        get { return result.FireLevel; }
+        set { SetFireLevel(value); }
+      }
+      public Builder SetFireLevel(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFireLevel = true;
+        result.fireLevel_ = value;
+        return this;
+      }
+      public Builder SetFireLevel(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFireLevel = true;
+        result.fireLevel_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFireLevel(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFireLevel &&
+            result.fireLevel_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.fireLevel_ = global::google.protobuf.UInt32Value.CreateBuilder(result.fireLevel_).MergeFrom(value).BuildPartial();
+        } else {
+          result.fireLevel_ = value;
+        }
+        result.hasFireLevel = true;
+        return this;
+      }
+      public Builder ClearFireLevel() {
+        PrepareBuilder();
+        result.hasFireLevel = false;
+        result.fireLevel_ = null;
+        return this;
+      }
+      
+      public bool HasVolSuddenly {
+        get { return result.hasVolSuddenly; }
+      }
+      public global::google.protobuf.UInt32Value VolSuddenly {
+        get { return result.VolSuddenly; }
+        set { SetVolSuddenly(value); }
+      }
+      public Builder SetVolSuddenly(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasVolSuddenly = true;
+        result.volSuddenly_ = value;
+        return this;
+      }
+      public Builder SetVolSuddenly(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasVolSuddenly = true;
+        result.volSuddenly_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeVolSuddenly(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasVolSuddenly &&
+            result.volSuddenly_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.volSuddenly_ = global::google.protobuf.UInt32Value.CreateBuilder(result.volSuddenly_).MergeFrom(value).BuildPartial();
+        } else {
+          result.volSuddenly_ = value;
+        }
+        result.hasVolSuddenly = true;
+        return this;
+      }
+      public Builder ClearVolSuddenly() {
+        PrepareBuilder();
+        result.hasVolSuddenly = false;
+        result.volSuddenly_ = null;
+        return this;
+      }
+      
+      public bool HasSingleCellTempAlarm {
+        get { return result.hasSingleCellTempAlarm; }
+      }
+      public global::google.protobuf.UInt32Value SingleCellTempAlarm {
+        get { return result.SingleCellTempAlarm; }
+        set { SetSingleCellTempAlarm(value); }
+      }
+      public Builder SetSingleCellTempAlarm(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasSingleCellTempAlarm = true;
+        result.singleCellTempAlarm_ = value;
+        return this;
+      }
+      public Builder SetSingleCellTempAlarm(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasSingleCellTempAlarm = true;
+        result.singleCellTempAlarm_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeSingleCellTempAlarm(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasSingleCellTempAlarm &&
+            result.singleCellTempAlarm_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.singleCellTempAlarm_ = global::google.protobuf.UInt32Value.CreateBuilder(result.singleCellTempAlarm_).MergeFrom(value).BuildPartial();
+        } else {
+          result.singleCellTempAlarm_ = value;
+        }
+        result.hasSingleCellTempAlarm = true;
+        return this;
+      }
+      public Builder ClearSingleCellTempAlarm() {
+        PrepareBuilder();
+        result.hasSingleCellTempAlarm = false;
+        result.singleCellTempAlarm_ = null;
+        return this;
+      }
+      
+      public bool HasMultiCellTempAlarm {
+        get { return result.hasMultiCellTempAlarm; }
+      }
+      public global::google.protobuf.UInt32Value MultiCellTempAlarm {
+        get { return result.MultiCellTempAlarm; }
+        set { SetMultiCellTempAlarm(value); }
+      }
+      public Builder SetMultiCellTempAlarm(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasMultiCellTempAlarm = true;
+        result.multiCellTempAlarm_ = value;
+        return this;
+      }
+      public Builder SetMultiCellTempAlarm(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasMultiCellTempAlarm = true;
+        result.multiCellTempAlarm_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeMultiCellTempAlarm(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasMultiCellTempAlarm &&
+            result.multiCellTempAlarm_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.multiCellTempAlarm_ = global::google.protobuf.UInt32Value.CreateBuilder(result.multiCellTempAlarm_).MergeFrom(value).BuildPartial();
+        } else {
+          result.multiCellTempAlarm_ = value;
+        }
+        result.hasMultiCellTempAlarm = true;
+        return this;
+      }
+      public Builder ClearMultiCellTempAlarm() {
+        PrepareBuilder();
+        result.hasMultiCellTempAlarm = false;
+        result.multiCellTempAlarm_ = null;
+        return this;
+      }
+      
+      public bool HasSingleCellEarlyTempAlarm {
+        get { return result.hasSingleCellEarlyTempAlarm; }
+      }
+      public global::google.protobuf.UInt32Value SingleCellEarlyTempAlarm {
+        get { return result.SingleCellEarlyTempAlarm; }
+        set { SetSingleCellEarlyTempAlarm(value); }
+      }
+      public Builder SetSingleCellEarlyTempAlarm(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasSingleCellEarlyTempAlarm = true;
+        result.singleCellEarlyTempAlarm_ = value;
+        return this;
+      }
+      public Builder SetSingleCellEarlyTempAlarm(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasSingleCellEarlyTempAlarm = true;
+        result.singleCellEarlyTempAlarm_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeSingleCellEarlyTempAlarm(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasSingleCellEarlyTempAlarm &&
+            result.singleCellEarlyTempAlarm_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.singleCellEarlyTempAlarm_ = global::google.protobuf.UInt32Value.CreateBuilder(result.singleCellEarlyTempAlarm_).MergeFrom(value).BuildPartial();
+        } else {
+          result.singleCellEarlyTempAlarm_ = value;
+        }
+        result.hasSingleCellEarlyTempAlarm = true;
+        return this;
+      }
+      public Builder ClearSingleCellEarlyTempAlarm() {
+        PrepareBuilder();
+        result.hasSingleCellEarlyTempAlarm = false;
+        result.singleCellEarlyTempAlarm_ = null;
+        return this;
+      }
+      
+      public bool HasFixAbnorStop {
+        get { return result.hasFixAbnorStop; }
+      }
+      public global::google.protobuf.UInt32Value FixAbnorStop {
+        get { return result.FixAbnorStop; }
+        set { SetFixAbnorStop(value); }
+      }
+      public Builder SetFixAbnorStop(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFixAbnorStop = true;
+        result.fixAbnorStop_ = value;
+        return this;
+      }
+      public Builder SetFixAbnorStop(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFixAbnorStop = true;
+        result.fixAbnorStop_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFixAbnorStop(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFixAbnorStop &&
+            result.fixAbnorStop_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.fixAbnorStop_ = global::google.protobuf.UInt32Value.CreateBuilder(result.fixAbnorStop_).MergeFrom(value).BuildPartial();
+        } else {
+          result.fixAbnorStop_ = value;
+        }
+        result.hasFixAbnorStop = true;
+        return this;
+      }
+      public Builder ClearFixAbnorStop() {
+        PrepareBuilder();
+        result.hasFixAbnorStop = false;
+        result.fixAbnorStop_ = null;
+        return this;
+      }
+      
+      public bool HasMove1 {
+        get { return result.hasMove1; }
+      }
+      public global::google.protobuf.UInt32Value Move1 {
+        get { return result.Move1; }
+        set { SetMove1(value); }
+      }
+      public Builder SetMove1(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasMove1 = true;
+        result.move1_ = value;
+        return this;
+      }
+      public Builder SetMove1(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasMove1 = true;
+        result.move1_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeMove1(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasMove1 &&
+            result.move1_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.move1_ = global::google.protobuf.UInt32Value.CreateBuilder(result.move1_).MergeFrom(value).BuildPartial();
+        } else {
+          result.move1_ = value;
+        }
+        result.hasMove1 = true;
+        return this;
+      }
+      public Builder ClearMove1() {
+        PrepareBuilder();
+        result.hasMove1 = false;
+        result.move1_ = null;
+        return this;
+      }
+      
+      public bool HasTurnCap {
+        get { return result.hasTurnCap; }
+      }
+      public global::google.protobuf.UInt32Value TurnCap {
+        get { return result.TurnCap; }
+        set { SetTurnCap(value); }
+      }
+      public Builder SetTurnCap(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasTurnCap = true;
+        result.turnCap_ = value;
+        return this;
+      }
+      public Builder SetTurnCap(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasTurnCap = true;
+        result.turnCap_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeTurnCap(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasTurnCap &&
+            result.turnCap_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.turnCap_ = global::google.protobuf.UInt32Value.CreateBuilder(result.turnCap_).MergeFrom(value).BuildPartial();
+        } else {
+          result.turnCap_ = value;
+        }
+        result.hasTurnCap = true;
+        return this;
+      }
+      public Builder ClearTurnCap() {
+        PrepareBuilder();
+        result.hasTurnCap = false;
+        result.turnCap_ = null;
+        return this;
+      }
+      
+      public bool HasGlobalVolUp {
+        get { return result.hasGlobalVolUp; }
+      }
+      public global::google.protobuf.UInt32Value GlobalVolUp {
+        get { return result.GlobalVolUp; }
+        set { SetGlobalVolUp(value); }
+      }
+      public Builder SetGlobalVolUp(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasGlobalVolUp = true;
+        result.globalVolUp_ = value;
+        return this;
+      }
+      public Builder SetGlobalVolUp(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasGlobalVolUp = true;
+        result.globalVolUp_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeGlobalVolUp(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasGlobalVolUp &&
+            result.globalVolUp_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.globalVolUp_ = global::google.protobuf.UInt32Value.CreateBuilder(result.globalVolUp_).MergeFrom(value).BuildPartial();
+        } else {
+          result.globalVolUp_ = value;
+        }
+        result.hasGlobalVolUp = true;
+        return this;
+      }
+      public Builder ClearGlobalVolUp() {
+        PrepareBuilder();
+        result.hasGlobalVolUp = false;
+        result.globalVolUp_ = null;
+        return this;
+      }
+      
+      public bool HasAccessDoor {
+        get { return result.hasAccessDoor; }
+      }
+      public global::google.protobuf.UInt32Value AccessDoor {
+        get { return result.AccessDoor; }
+        set { SetAccessDoor(value); }
+      }
+      public Builder SetAccessDoor(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasAccessDoor = true;
+        result.accessDoor_ = value;
+        return this;
+      }
+      public Builder SetAccessDoor(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasAccessDoor = true;
+        result.accessDoor_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeAccessDoor(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasAccessDoor &&
+            result.accessDoor_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.accessDoor_ = global::google.protobuf.UInt32Value.CreateBuilder(result.accessDoor_).MergeFrom(value).BuildPartial();
+        } else {
+          result.accessDoor_ = value;
+        }
+        result.hasAccessDoor = true;
+        return this;
+      }
+      public Builder ClearAccessDoor() {
+        PrepareBuilder();
+        result.hasAccessDoor = false;
+        result.accessDoor_ = null;
+        return this;
+      }
+      
+      public bool HasTempChangeOK {
+        get { return result.hasTempChangeOK; }
+      }
+      public global::google.protobuf.UInt32Value TempChangeOK {
+        get { return result.TempChangeOK; }
+        set { SetTempChangeOK(value); }
+      }
+      public Builder SetTempChangeOK(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasTempChangeOK = true;
+        result.tempChangeOK_ = value;
+        return this;
+      }
+      public Builder SetTempChangeOK(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasTempChangeOK = true;
+        result.tempChangeOK_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeTempChangeOK(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasTempChangeOK &&
+            result.tempChangeOK_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.tempChangeOK_ = global::google.protobuf.UInt32Value.CreateBuilder(result.tempChangeOK_).MergeFrom(value).BuildPartial();
+        } else {
+          result.tempChangeOK_ = value;
+        }
+        result.hasTempChangeOK = true;
+        return this;
+      }
+      public Builder ClearTempChangeOK() {
+        PrepareBuilder();
+        result.hasTempChangeOK = false;
+        result.tempChangeOK_ = null;
+        return this;
+      }
+      
+      public bool HasPressChangeOK {
+        get { return result.hasPressChangeOK; }
+      }
+      public global::google.protobuf.UInt32Value PressChangeOK {
+        get { return result.PressChangeOK; }
+        set { SetPressChangeOK(value); }
+      }
+      public Builder SetPressChangeOK(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasPressChangeOK = true;
+        result.pressChangeOK_ = value;
+        return this;
+      }
+      public Builder SetPressChangeOK(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasPressChangeOK = true;
+        result.pressChangeOK_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergePressChangeOK(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasPressChangeOK &&
+            result.pressChangeOK_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.pressChangeOK_ = global::google.protobuf.UInt32Value.CreateBuilder(result.pressChangeOK_).MergeFrom(value).BuildPartial();
+        } else {
+          result.pressChangeOK_ = value;
+        }
+        result.hasPressChangeOK = true;
+        return this;
+      }
+      public Builder ClearPressChangeOK() {
+        PrepareBuilder();
+        result.hasPressChangeOK = false;
+        result.pressChangeOK_ = null;
+        return this;
+      }
+      
+      public bool HasPushPollInPlace {
+        get { return result.hasPushPollInPlace; }
+      }
+      public global::google.protobuf.UInt32Value PushPollInPlace {
+        get { return result.PushPollInPlace; }
+        set { SetPushPollInPlace(value); }
+      }
+      public Builder SetPushPollInPlace(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasPushPollInPlace = true;
+        result.pushPollInPlace_ = value;
+        return this;
+      }
+      public Builder SetPushPollInPlace(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasPushPollInPlace = true;
+        result.pushPollInPlace_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergePushPollInPlace(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasPushPollInPlace &&
+            result.pushPollInPlace_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.pushPollInPlace_ = global::google.protobuf.UInt32Value.CreateBuilder(result.pushPollInPlace_).MergeFrom(value).BuildPartial();
+        } else {
+          result.pushPollInPlace_ = value;
+        }
+        result.hasPushPollInPlace = true;
+        return this;
+      }
+      public Builder ClearPushPollInPlace() {
+        PrepareBuilder();
+        result.hasPushPollInPlace = false;
+        result.pushPollInPlace_ = null;
+        return this;
+      }
+      
+      public bool HasPushPollReset {
+        get { return result.hasPushPollReset; }
+      }
+      public global::google.protobuf.UInt32Value PushPollReset {
+        get { return result.PushPollReset; }
+        set { SetPushPollReset(value); }
+      }
+      public Builder SetPushPollReset(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasPushPollReset = true;
+        result.pushPollReset_ = value;
+        return this;
+      }
+      public Builder SetPushPollReset(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasPushPollReset = true;
+        result.pushPollReset_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergePushPollReset(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasPushPollReset &&
+            result.pushPollReset_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.pushPollReset_ = global::google.protobuf.UInt32Value.CreateBuilder(result.pushPollReset_).MergeFrom(value).BuildPartial();
+        } else {
+          result.pushPollReset_ = value;
+        }
+        result.hasPushPollReset = true;
+        return this;
+      }
+      public Builder ClearPushPollReset() {
+        PrepareBuilder();
+        result.hasPushPollReset = false;
+        result.pushPollReset_ = null;
+        return this;
+      }
+      
+    }
+    static TProtoMTWStatus() {
+      object.ReferenceEquals(global::SELNEVEX.CommandProto.Descriptor, null);
+    }
+  }
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class TProtoAUStatusItem : pb::GeneratedMessage<TProtoAUStatusItem, TProtoAUStatusItem.Builder>, global::SELNEVEX.ProtoInterface {
+    private TProtoAUStatusItem() { }
+    private static readonly TProtoAUStatusItem defaultInstance = new TProtoAUStatusItem().MakeReadOnly();
+    private static readonly string[] _tProtoAUStatusItemFieldNames = new string[] { "AllNG", "AutoStatus", "BarCodeBind", "FanStatus", "FireAlarm", "FixDoorClose", "FixOpen", "FixReqSpray", "FixShield", "FixStatus", "FixTempRange", "FixTempRangeOpp", "Form5Verr", "Heart", "MESFireAlarm", "Material", "Move2", "PowerCali", "PressAlarm", "PressChange", "ReqStop", "Request", "RunStatus", "SmokeAlarm1", "SmokeAlarm2", "SmokeAlarmOpp", "TestingAddr", "TurnCap", "WholeError", "WorkFinish" };
+    private static readonly uint[] _tProtoAUStatusItemFieldTags = new uint[] { 82, 98, 122, 242, 178, 186, 194, 226, 130, 146, 66, 154, 170, 162, 218, 58, 42, 106, 74, 90, 34, 18, 10, 50, 210, 138, 114, 234, 202, 26 };
+    public static TProtoAUStatusItem DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override TProtoAUStatusItem DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override TProtoAUStatusItem ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::SELNEVEX.CommandProto.internal__static_SELNEVEX_TProtoAUStatusItem__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<TProtoAUStatusItem, TProtoAUStatusItem.Builder> InternalFieldAccessors {
+      get { return global::SELNEVEX.CommandProto.internal__static_SELNEVEX_TProtoAUStatusItem__FieldAccessorTable; }
+    }
+    
+    public const int RunStatusFieldNumber = 1;
+    private bool hasRunStatus;
+    private global::google.protobuf.UInt32Value runStatus_;
+    public bool HasRunStatus {
+      get { return hasRunStatus; }
+    }
+    public global::google.protobuf.UInt32Value RunStatus {
+      get { return runStatus_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int RequestFieldNumber = 2;
+    private bool hasRequest;
+    private global::google.protobuf.UInt32Value request_;
+    public bool HasRequest {
+      get { return hasRequest; }
+    }
+    public global::google.protobuf.UInt32Value Request {
+      get { return request_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int WorkFinishFieldNumber = 3;
+    private bool hasWorkFinish;
+    private global::google.protobuf.UInt32Value workFinish_;
+    public bool HasWorkFinish {
+      get { return hasWorkFinish; }
+    }
+    public global::google.protobuf.UInt32Value WorkFinish {
+      get { return workFinish_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int ReqStopFieldNumber = 4;
+    private bool hasReqStop;
+    private global::google.protobuf.UInt32Value reqStop_;
+    public bool HasReqStop {
+      get { return hasReqStop; }
+    }
+    public global::google.protobuf.UInt32Value ReqStop {
+      get { return reqStop_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int Move2FieldNumber = 5;
+    private bool hasMove2;
+    private global::google.protobuf.UInt32Value move2_;
+    public bool HasMove2 {
+      get { return hasMove2; }
+    }
+    public global::google.protobuf.UInt32Value Move2 {
+      get { return move2_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int SmokeAlarm1FieldNumber = 6;
+    private bool hasSmokeAlarm1;
+    private global::google.protobuf.UInt32Value smokeAlarm1_;
+    public bool HasSmokeAlarm1 {
+      get { return hasSmokeAlarm1; }
+    }
+    public global::google.protobuf.UInt32Value SmokeAlarm1 {
+      get { return smokeAlarm1_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int MaterialFieldNumber = 7;
+    private bool hasMaterial;
+    private global::google.protobuf.UInt32Value material_;
+    public bool HasMaterial {
+      get { return hasMaterial; }
+    }
+    public global::google.protobuf.UInt32Value Material {
+      get { return material_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int FixTempRangeFieldNumber = 8;
+    private bool hasFixTempRange;
+    private global::google.protobuf.UInt32Value fixTempRange_;
+    public bool HasFixTempRange {
+      get { return hasFixTempRange; }
+    }
+    public global::google.protobuf.UInt32Value FixTempRange {
+      get { return fixTempRange_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int PressAlarmFieldNumber = 9;
+    private bool hasPressAlarm;
+    private global::google.protobuf.UInt32Value pressAlarm_;
+    public bool HasPressAlarm {
+      get { return hasPressAlarm; }
+    }
+    public global::google.protobuf.UInt32Value PressAlarm {
+      get { return pressAlarm_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int AllNGFieldNumber = 10;
+    private bool hasAllNG;
+    private global::google.protobuf.UInt32Value allNG_;
+    public bool HasAllNG {
+      get { return hasAllNG; }
+    }
+    public global::google.protobuf.UInt32Value AllNG {
+      get { return allNG_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int PressChangeFieldNumber = 11;
+    private bool hasPressChange;
+    private global::google.protobuf.UInt32Value pressChange_;
+    public bool HasPressChange {
+      get { return hasPressChange; }
+    }
+    public global::google.protobuf.UInt32Value PressChange {
+      get { return pressChange_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int AutoStatusFieldNumber = 12;
+    private bool hasAutoStatus;
+    private global::google.protobuf.UInt32Value autoStatus_;
+    public bool HasAutoStatus {
+      get { return hasAutoStatus; }
+    }
+    public global::google.protobuf.UInt32Value AutoStatus {
+      get { return autoStatus_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int PowerCaliFieldNumber = 13;
+    private bool hasPowerCali;
+    private global::google.protobuf.UInt32Value powerCali_;
+    public bool HasPowerCali {
+      get { return hasPowerCali; }
+    }
+    public global::google.protobuf.UInt32Value PowerCali {
+      get { return powerCali_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int TestingAddrFieldNumber = 14;
+    private bool hasTestingAddr;
+    private global::google.protobuf.UInt32Value testingAddr_;
+    public bool HasTestingAddr {
+      get { return hasTestingAddr; }
+    }
+    public global::google.protobuf.UInt32Value TestingAddr {
+      get { return testingAddr_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int BarCodeBindFieldNumber = 15;
+    private bool hasBarCodeBind;
+    private global::google.protobuf.UInt32Value barCodeBind_;
+    public bool HasBarCodeBind {
+      get { return hasBarCodeBind; }
+    }
+    public global::google.protobuf.UInt32Value BarCodeBind {
+      get { return barCodeBind_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int FixShieldFieldNumber = 16;
+    private bool hasFixShield;
+    private global::google.protobuf.UInt32Value fixShield_;
+    public bool HasFixShield {
+      get { return hasFixShield; }
+    }
+    public global::google.protobuf.UInt32Value FixShield {
+      get { return fixShield_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int SmokeAlarmOppFieldNumber = 17;
+    private bool hasSmokeAlarmOpp;
+    private global::google.protobuf.UInt32Value smokeAlarmOpp_;
+    public bool HasSmokeAlarmOpp {
+      get { return hasSmokeAlarmOpp; }
+    }
+    public global::google.protobuf.UInt32Value SmokeAlarmOpp {
+      get { return smokeAlarmOpp_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int FixStatusFieldNumber = 18;
+    private bool hasFixStatus;
+    private global::google.protobuf.UInt32Value fixStatus_;
+    public bool HasFixStatus {
+      get { return hasFixStatus; }
+    }
+    public global::google.protobuf.UInt32Value FixStatus {
+      get { return fixStatus_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int FixTempRangeOppFieldNumber = 19;
+    private bool hasFixTempRangeOpp;
+    private global::google.protobuf.UInt32Value fixTempRangeOpp_;
+    public bool HasFixTempRangeOpp {
+      get { return hasFixTempRangeOpp; }
+    }
+    public global::google.protobuf.UInt32Value FixTempRangeOpp {
+      get { return fixTempRangeOpp_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int HeartFieldNumber = 20;
+    private bool hasHeart;
+    private global::google.protobuf.UInt32Value heart_;
+    public bool HasHeart {
+      get { return hasHeart; }
+    }
+    public global::google.protobuf.UInt32Value Heart {
+      get { return heart_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int Form5VerrFieldNumber = 21;
+    private bool hasForm5Verr;
+    private global::google.protobuf.UInt32Value form5Verr_;
+    public bool HasForm5Verr {
+      get { return hasForm5Verr; }
+    }
+    public global::google.protobuf.UInt32Value Form5Verr {
+      get { return form5Verr_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int FireAlarmFieldNumber = 22;
+    private bool hasFireAlarm;
+    private global::google.protobuf.UInt32Value fireAlarm_;
+    public bool HasFireAlarm {
+      get { return hasFireAlarm; }
+    }
+    public global::google.protobuf.UInt32Value FireAlarm {
+      get { return fireAlarm_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int FixDoorCloseFieldNumber = 23;
+    private bool hasFixDoorClose;
+    private global::google.protobuf.UInt32Value fixDoorClose_;
+    public bool HasFixDoorClose {
+      get { return hasFixDoorClose; }
+    }
+    public global::google.protobuf.UInt32Value FixDoorClose {
+      get { return fixDoorClose_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int FixOpenFieldNumber = 24;
+    private bool hasFixOpen;
+    private global::google.protobuf.UInt32Value fixOpen_;
+    public bool HasFixOpen {
+      get { return hasFixOpen; }
+    }
+    public global::google.protobuf.UInt32Value FixOpen {
+      get { return fixOpen_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int WholeErrorFieldNumber = 25;
+    private bool hasWholeError;
+    private global::google.protobuf.UInt32Value wholeError_;
+    public bool HasWholeError {
+      get { return hasWholeError; }
+    }
+    public global::google.protobuf.UInt32Value WholeError {
+      get { return wholeError_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int SmokeAlarm2FieldNumber = 26;
+    private bool hasSmokeAlarm2;
+    private global::google.protobuf.UInt32Value smokeAlarm2_;
+    public bool HasSmokeAlarm2 {
+      get { return hasSmokeAlarm2; }
+    }
+    public global::google.protobuf.UInt32Value SmokeAlarm2 {
+      get { return smokeAlarm2_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int MESFireAlarmFieldNumber = 27;
+    private bool hasMESFireAlarm;
+    private global::google.protobuf.UInt32Value mESFireAlarm_;
+    public bool HasMESFireAlarm {
+      get { return hasMESFireAlarm; }
+    }
+    public global::google.protobuf.UInt32Value MESFireAlarm {
+      get { return mESFireAlarm_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int FixReqSprayFieldNumber = 28;
+    private bool hasFixReqSpray;
+    private global::google.protobuf.UInt32Value fixReqSpray_;
+    public bool HasFixReqSpray {
+      get { return hasFixReqSpray; }
+    }
+    public global::google.protobuf.UInt32Value FixReqSpray {
+      get { return fixReqSpray_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int TurnCapFieldNumber = 29;
+    private bool hasTurnCap;
+    private global::google.protobuf.UInt32Value turnCap_;
+    public bool HasTurnCap {
+      get { return hasTurnCap; }
+    }
+    public global::google.protobuf.UInt32Value TurnCap {
+      get { return turnCap_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public const int FanStatusFieldNumber = 30;
+    private bool hasFanStatus;
+    private global::google.protobuf.UInt32Value fanStatus_;
+    public bool HasFanStatus {
+      get { return hasFanStatus; }
+    }
+    public global::google.protobuf.UInt32Value FanStatus {
+      get { return fanStatus_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _tProtoAUStatusItemFieldNames;
+      if (hasRunStatus) {
+        output.WriteMessage(1, field_names[22], RunStatus);
+      }
+      if (hasRequest) {
+        output.WriteMessage(2, field_names[21], Request);
+      }
+      if (hasWorkFinish) {
+        output.WriteMessage(3, field_names[29], WorkFinish);
+      }
+      if (hasReqStop) {
+        output.WriteMessage(4, field_names[20], ReqStop);
+      }
+      if (hasMove2) {
+        output.WriteMessage(5, field_names[16], Move2);
+      }
+      if (hasSmokeAlarm1) {
+        output.WriteMessage(6, field_names[23], SmokeAlarm1);
+      }
+      if (hasMaterial) {
+        output.WriteMessage(7, field_names[15], Material);
+      }
+      if (hasFixTempRange) {
+        output.WriteMessage(8, field_names[10], FixTempRange);
+      }
+      if (hasPressAlarm) {
+        output.WriteMessage(9, field_names[18], PressAlarm);
+      }
+      if (hasAllNG) {
+        output.WriteMessage(10, field_names[0], AllNG);
+      }
+      if (hasPressChange) {
+        output.WriteMessage(11, field_names[19], PressChange);
+      }
+      if (hasAutoStatus) {
+        output.WriteMessage(12, field_names[1], AutoStatus);
+      }
+      if (hasPowerCali) {
+        output.WriteMessage(13, field_names[17], PowerCali);
+      }
+      if (hasTestingAddr) {
+        output.WriteMessage(14, field_names[26], TestingAddr);
+      }
+      if (hasBarCodeBind) {
+        output.WriteMessage(15, field_names[2], BarCodeBind);
+      }
+      if (hasFixShield) {
+        output.WriteMessage(16, field_names[8], FixShield);
+      }
+      if (hasSmokeAlarmOpp) {
+        output.WriteMessage(17, field_names[25], SmokeAlarmOpp);
+      }
+      if (hasFixStatus) {
+        output.WriteMessage(18, field_names[9], FixStatus);
+      }
+      if (hasFixTempRangeOpp) {
+        output.WriteMessage(19, field_names[11], FixTempRangeOpp);
+      }
+      if (hasHeart) {
+        output.WriteMessage(20, field_names[13], Heart);
+      }
+      if (hasForm5Verr) {
+        output.WriteMessage(21, field_names[12], Form5Verr);
+      }
+      if (hasFireAlarm) {
+        output.WriteMessage(22, field_names[4], FireAlarm);
+      }
+      if (hasFixDoorClose) {
+        output.WriteMessage(23, field_names[5], FixDoorClose);
+      }
+      if (hasFixOpen) {
+        output.WriteMessage(24, field_names[6], FixOpen);
+      }
+      if (hasWholeError) {
+        output.WriteMessage(25, field_names[28], WholeError);
+      }
+      if (hasSmokeAlarm2) {
+        output.WriteMessage(26, field_names[24], SmokeAlarm2);
+      }
+      if (hasMESFireAlarm) {
+        output.WriteMessage(27, field_names[14], MESFireAlarm);
+      }
+      if (hasFixReqSpray) {
+        output.WriteMessage(28, field_names[7], FixReqSpray);
+      }
+      if (hasTurnCap) {
+        output.WriteMessage(29, field_names[27], TurnCap);
+      }
+      if (hasFanStatus) {
+        output.WriteMessage(30, field_names[3], FanStatus);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+    
+      size = 0;
+      if (hasRunStatus) {
+        size += pb::CodedOutputStream.ComputeMessageSize(1, RunStatus);
+      }
+      if (hasRequest) {
+        size += pb::CodedOutputStream.ComputeMessageSize(2, Request);
+      }
+      if (hasWorkFinish) {
+        size += pb::CodedOutputStream.ComputeMessageSize(3, WorkFinish);
+      }
+      if (hasReqStop) {
+        size += pb::CodedOutputStream.ComputeMessageSize(4, ReqStop);
+      }
+      if (hasMove2) {
+        size += pb::CodedOutputStream.ComputeMessageSize(5, Move2);
+      }
+      if (hasSmokeAlarm1) {
+        size += pb::CodedOutputStream.ComputeMessageSize(6, SmokeAlarm1);
+      }
+      if (hasMaterial) {
+        size += pb::CodedOutputStream.ComputeMessageSize(7, Material);
+      }
+      if (hasFixTempRange) {
+        size += pb::CodedOutputStream.ComputeMessageSize(8, FixTempRange);
+      }
+      if (hasPressAlarm) {
+        size += pb::CodedOutputStream.ComputeMessageSize(9, PressAlarm);
+      }
+      if (hasAllNG) {
+        size += pb::CodedOutputStream.ComputeMessageSize(10, AllNG);
+      }
+      if (hasPressChange) {
+        size += pb::CodedOutputStream.ComputeMessageSize(11, PressChange);
+      }
+      if (hasAutoStatus) {
+        size += pb::CodedOutputStream.ComputeMessageSize(12, AutoStatus);
+      }
+      if (hasPowerCali) {
+        size += pb::CodedOutputStream.ComputeMessageSize(13, PowerCali);
+      }
+      if (hasTestingAddr) {
+        size += pb::CodedOutputStream.ComputeMessageSize(14, TestingAddr);
+      }
+      if (hasBarCodeBind) {
+        size += pb::CodedOutputStream.ComputeMessageSize(15, BarCodeBind);
+      }
+      if (hasFixShield) {
+        size += pb::CodedOutputStream.ComputeMessageSize(16, FixShield);
+      }
+      if (hasSmokeAlarmOpp) {
+        size += pb::CodedOutputStream.ComputeMessageSize(17, SmokeAlarmOpp);
+      }
+      if (hasFixStatus) {
+        size += pb::CodedOutputStream.ComputeMessageSize(18, FixStatus);
+      }
+      if (hasFixTempRangeOpp) {
+        size += pb::CodedOutputStream.ComputeMessageSize(19, FixTempRangeOpp);
+      }
+      if (hasHeart) {
+        size += pb::CodedOutputStream.ComputeMessageSize(20, Heart);
+      }
+      if (hasForm5Verr) {
+        size += pb::CodedOutputStream.ComputeMessageSize(21, Form5Verr);
+      }
+      if (hasFireAlarm) {
+        size += pb::CodedOutputStream.ComputeMessageSize(22, FireAlarm);
+      }
+      if (hasFixDoorClose) {
+        size += pb::CodedOutputStream.ComputeMessageSize(23, FixDoorClose);
+      }
+      if (hasFixOpen) {
+        size += pb::CodedOutputStream.ComputeMessageSize(24, FixOpen);
+      }
+      if (hasWholeError) {
+        size += pb::CodedOutputStream.ComputeMessageSize(25, WholeError);
+      }
+      if (hasSmokeAlarm2) {
+        size += pb::CodedOutputStream.ComputeMessageSize(26, SmokeAlarm2);
+      }
+      if (hasMESFireAlarm) {
+        size += pb::CodedOutputStream.ComputeMessageSize(27, MESFireAlarm);
+      }
+      if (hasFixReqSpray) {
+        size += pb::CodedOutputStream.ComputeMessageSize(28, FixReqSpray);
+      }
+      if (hasTurnCap) {
+        size += pb::CodedOutputStream.ComputeMessageSize(29, TurnCap);
+      }
+      if (hasFanStatus) {
+        size += pb::CodedOutputStream.ComputeMessageSize(30, FanStatus);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    public static TProtoAUStatusItem ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TProtoAUStatusItem ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoAUStatusItem ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TProtoAUStatusItem ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoAUStatusItem ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TProtoAUStatusItem ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoAUStatusItem ParseDelimitedFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+    }
+    public static TProtoAUStatusItem ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+    }
+    public static TProtoAUStatusItem ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TProtoAUStatusItem ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    private TProtoAUStatusItem MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(TProtoAUStatusItem prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<TProtoAUStatusItem, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(TProtoAUStatusItem cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private bool resultIsReadOnly;
+      private TProtoAUStatusItem result;
+      
+      private TProtoAUStatusItem PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TProtoAUStatusItem original = result;
+          result = new TProtoAUStatusItem();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override TProtoAUStatusItem MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::SELNEVEX.TProtoAUStatusItem.Descriptor; }
+      }
+      
+      public override TProtoAUStatusItem DefaultInstanceForType {
+        get { return global::SELNEVEX.TProtoAUStatusItem.DefaultInstance; }
+      }
+      
+      public override TProtoAUStatusItem BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TProtoAUStatusItem) {
+          return MergeFrom((TProtoAUStatusItem) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(TProtoAUStatusItem other) {
+        if (other == global::SELNEVEX.TProtoAUStatusItem.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasRunStatus) {
+          MergeRunStatus(other.RunStatus);
+        }
+        if (other.HasRequest) {
+          MergeRequest(other.Request);
+        }
+        if (other.HasWorkFinish) {
+          MergeWorkFinish(other.WorkFinish);
+        }
+        if (other.HasReqStop) {
+          MergeReqStop(other.ReqStop);
+        }
+        if (other.HasMove2) {
+          MergeMove2(other.Move2);
+        }
+        if (other.HasSmokeAlarm1) {
+          MergeSmokeAlarm1(other.SmokeAlarm1);
+        }
+        if (other.HasMaterial) {
+          MergeMaterial(other.Material);
+        }
+        if (other.HasFixTempRange) {
+          MergeFixTempRange(other.FixTempRange);
+        }
+        if (other.HasPressAlarm) {
+          MergePressAlarm(other.PressAlarm);
+        }
+        if (other.HasAllNG) {
+          MergeAllNG(other.AllNG);
+        }
+        if (other.HasPressChange) {
+          MergePressChange(other.PressChange);
+        }
+        if (other.HasAutoStatus) {
+          MergeAutoStatus(other.AutoStatus);
+        }
+        if (other.HasPowerCali) {
+          MergePowerCali(other.PowerCali);
+        }
+        if (other.HasTestingAddr) {
+          MergeTestingAddr(other.TestingAddr);
+        }
+        if (other.HasBarCodeBind) {
+          MergeBarCodeBind(other.BarCodeBind);
+        }
+        if (other.HasFixShield) {
+          MergeFixShield(other.FixShield);
+        }
+        if (other.HasSmokeAlarmOpp) {
+          MergeSmokeAlarmOpp(other.SmokeAlarmOpp);
+        }
+        if (other.HasFixStatus) {
+          MergeFixStatus(other.FixStatus);
+        }
+        if (other.HasFixTempRangeOpp) {
+          MergeFixTempRangeOpp(other.FixTempRangeOpp);
+        }
+        if (other.HasHeart) {
+          MergeHeart(other.Heart);
+        }
+        if (other.HasForm5Verr) {
+          MergeForm5Verr(other.Form5Verr);
+        }
+        if (other.HasFireAlarm) {
+          MergeFireAlarm(other.FireAlarm);
+        }
+        if (other.HasFixDoorClose) {
+          MergeFixDoorClose(other.FixDoorClose);
+        }
+        if (other.HasFixOpen) {
+          MergeFixOpen(other.FixOpen);
+        }
+        if (other.HasWholeError) {
+          MergeWholeError(other.WholeError);
+        }
+        if (other.HasSmokeAlarm2) {
+          MergeSmokeAlarm2(other.SmokeAlarm2);
+        }
+        if (other.HasMESFireAlarm) {
+          MergeMESFireAlarm(other.MESFireAlarm);
+        }
+        if (other.HasFixReqSpray) {
+          MergeFixReqSpray(other.FixReqSpray);
+        }
+        if (other.HasTurnCap) {
+          MergeTurnCap(other.TurnCap);
+        }
+        if (other.HasFanStatus) {
+          MergeFanStatus(other.FanStatus);
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tProtoAUStatusItemFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tProtoAUStatusItemFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+          case 10: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasRunStatus) {
+              subBuilder.MergeFrom(RunStatus);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            RunStatus = subBuilder.BuildPartial();
+            break;
+          }
+          case 18: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasRequest) {
+              subBuilder.MergeFrom(Request);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            Request = subBuilder.BuildPartial();
+            break;
+          }
+          case 26: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasWorkFinish) {
+              subBuilder.MergeFrom(WorkFinish);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            WorkFinish = subBuilder.BuildPartial();
+            break;
+          }
+          case 34: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasReqStop) {
+              subBuilder.MergeFrom(ReqStop);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            ReqStop = subBuilder.BuildPartial();
+            break;
+          }
+          case 42: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasMove2) {
+              subBuilder.MergeFrom(Move2);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            Move2 = subBuilder.BuildPartial();
+            break;
+          }
+          case 50: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasSmokeAlarm1) {
+              subBuilder.MergeFrom(SmokeAlarm1);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            SmokeAlarm1 = subBuilder.BuildPartial();
+            break;
+          }
+          case 58: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasMaterial) {
+              subBuilder.MergeFrom(Material);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            Material = subBuilder.BuildPartial();
+            break;
+          }
+          case 66: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasFixTempRange) {
+              subBuilder.MergeFrom(FixTempRange);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            FixTempRange = subBuilder.BuildPartial();
+            break;
+          }
+          case 74: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasPressAlarm) {
+              subBuilder.MergeFrom(PressAlarm);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            PressAlarm = subBuilder.BuildPartial();
+            break;
+          }
+          case 82: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasAllNG) {
+              subBuilder.MergeFrom(AllNG);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            AllNG = subBuilder.BuildPartial();
+            break;
+          }
+          case 90: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasPressChange) {
+              subBuilder.MergeFrom(PressChange);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            PressChange = subBuilder.BuildPartial();
+            break;
+          }
+          case 98: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasAutoStatus) {
+              subBuilder.MergeFrom(AutoStatus);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            AutoStatus = subBuilder.BuildPartial();
+            break;
+          }
+          case 106: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasPowerCali) {
+              subBuilder.MergeFrom(PowerCali);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            PowerCali = subBuilder.BuildPartial();
+            break;
+          }
+          case 114: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasTestingAddr) {
+              subBuilder.MergeFrom(TestingAddr);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            TestingAddr = subBuilder.BuildPartial();
+            break;
+          }
+          case 122: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasBarCodeBind) {
+              subBuilder.MergeFrom(BarCodeBind);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            BarCodeBind = subBuilder.BuildPartial();
+            break;
+          }
+          case 130: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasFixShield) {
+              subBuilder.MergeFrom(FixShield);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            FixShield = subBuilder.BuildPartial();
+            break;
+          }
+          case 138: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasSmokeAlarmOpp) {
+              subBuilder.MergeFrom(SmokeAlarmOpp);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            SmokeAlarmOpp = subBuilder.BuildPartial();
+            break;
+          }
+          case 146: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasFixStatus) {
+              subBuilder.MergeFrom(FixStatus);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            FixStatus = subBuilder.BuildPartial();
+            break;
+          }
+          case 154: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasFixTempRangeOpp) {
+              subBuilder.MergeFrom(FixTempRangeOpp);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            FixTempRangeOpp = subBuilder.BuildPartial();
+            break;
+          }
+          case 162: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasHeart) {
+              subBuilder.MergeFrom(Heart);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            Heart = subBuilder.BuildPartial();
+            break;
+          }
+          case 170: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasForm5Verr) {
+              subBuilder.MergeFrom(Form5Verr);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            Form5Verr = subBuilder.BuildPartial();
+            break;
+          }
+          case 178: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasFireAlarm) {
+              subBuilder.MergeFrom(FireAlarm);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            FireAlarm = subBuilder.BuildPartial();
+            break;
+          }
+          case 186: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasFixDoorClose) {
+              subBuilder.MergeFrom(FixDoorClose);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            FixDoorClose = subBuilder.BuildPartial();
+            break;
+          }
+          case 194: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasFixOpen) {
+              subBuilder.MergeFrom(FixOpen);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            FixOpen = subBuilder.BuildPartial();
+            break;
+          }
+          case 202: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasWholeError) {
+              subBuilder.MergeFrom(WholeError);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            WholeError = subBuilder.BuildPartial();
+            break;
+          }
+          case 210: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasSmokeAlarm2) {
+              subBuilder.MergeFrom(SmokeAlarm2);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            SmokeAlarm2 = subBuilder.BuildPartial();
+            break;
+          }
+          case 218: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasMESFireAlarm) {
+              subBuilder.MergeFrom(MESFireAlarm);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            MESFireAlarm = subBuilder.BuildPartial();
+            break;
+          }
+          case 226: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasFixReqSpray) {
+              subBuilder.MergeFrom(FixReqSpray);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            FixReqSpray = subBuilder.BuildPartial();
+            break;
+          }
+          case 234: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasTurnCap) {
+              subBuilder.MergeFrom(TurnCap);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            TurnCap = subBuilder.BuildPartial();
+            break;
+          }
+          case 242: {
+            global::google.protobuf.UInt32Value.Builder subBuilder = global::google.protobuf.UInt32Value.CreateBuilder();
+            if (result.hasFanStatus) {
+              subBuilder.MergeFrom(FanStatus);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            FanStatus = subBuilder.BuildPartial();
+            break;
+          }
+          }
+        }
+      
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      public bool HasRunStatus {
+        get { return result.hasRunStatus; }
+      }
+      public global::google.protobuf.UInt32Value RunStatus {
+        get { return result.RunStatus; }
+        set { SetRunStatus(value); }
+      }
+      public Builder SetRunStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasRunStatus = true;
+        result.runStatus_ = value;
+        return this;
+      }
+      public Builder SetRunStatus(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasRunStatus = true;
+        result.runStatus_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeRunStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasRunStatus &&
+            result.runStatus_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.runStatus_ = global::google.protobuf.UInt32Value.CreateBuilder(result.runStatus_).MergeFrom(value).BuildPartial();
+        } else {
+          result.runStatus_ = value;
+        }
+        result.hasRunStatus = true;
+        return this;
+      }
+      public Builder ClearRunStatus() {
+        PrepareBuilder();
+        result.hasRunStatus = false;
+        result.runStatus_ = null;
+        return this;
+      }
+      
+      public bool HasRequest {
+        get { return result.hasRequest; }
+      }
+      public global::google.protobuf.UInt32Value Request {
+        get { return result.Request; }
+        set { SetRequest(value); }
+      }
+      public Builder SetRequest(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasRequest = true;
+        result.request_ = value;
+        return this;
+      }
+      public Builder SetRequest(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasRequest = true;
+        result.request_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeRequest(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasRequest &&
+            result.request_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.request_ = global::google.protobuf.UInt32Value.CreateBuilder(result.request_).MergeFrom(value).BuildPartial();
+        } else {
+          result.request_ = value;
+        }
+        result.hasRequest = true;
+        return this;
+      }
+      public Builder ClearRequest() {
+        PrepareBuilder();
+        result.hasRequest = false;
+        result.request_ = null;
+        return this;
+      }
+      
+      public bool HasWorkFinish {
+        get { return result.hasWorkFinish; }
+      }
+      public global::google.protobuf.UInt32Value WorkFinish {
+        get { return result.WorkFinish; }
+        set { SetWorkFinish(value); }
+      }
+      public Builder SetWorkFinish(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasWorkFinish = true;
+        result.workFinish_ = value;
+        return this;
+      }
+      public Builder SetWorkFinish(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasWorkFinish = true;
+        result.workFinish_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeWorkFinish(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasWorkFinish &&
+            result.workFinish_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.workFinish_ = global::google.protobuf.UInt32Value.CreateBuilder(result.workFinish_).MergeFrom(value).BuildPartial();
+        } else {
+          result.workFinish_ = value;
+        }
+        result.hasWorkFinish = true;
+        return this;
+      }
+      public Builder ClearWorkFinish() {
+        PrepareBuilder();
+        result.hasWorkFinish = false;
+        result.workFinish_ = null;
+        return this;
+      }
+      
+      public bool HasReqStop {
+        get { return result.hasReqStop; }
+      }
+      public global::google.protobuf.UInt32Value ReqStop {
+        get { return result.ReqStop; }
+        set { SetReqStop(value); }
+      }
+      public Builder SetReqStop(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasReqStop = true;
+        result.reqStop_ = value;
+        return this;
+      }
+      public Builder SetReqStop(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasReqStop = true;
+        result.reqStop_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeReqStop(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasReqStop &&
+            result.reqStop_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.reqStop_ = global::google.protobuf.UInt32Value.CreateBuilder(result.reqStop_).MergeFrom(value).BuildPartial();
+        } else {
+          result.reqStop_ = value;
+        }
+        result.hasReqStop = true;
+        return this;
+      }
+      public Builder ClearReqStop() {
+        PrepareBuilder();
+        result.hasReqStop = false;
+        result.reqStop_ = null;
+        return this;
+      }
+      
+      public bool HasMove2 {
+        get { return result.hasMove2; }
+      }
+      public global::google.protobuf.UInt32Value Move2 {
+        get { return result.Move2; }
+        set { SetMove2(value); }
+      }
+      public Builder SetMove2(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasMove2 = true;
+        result.move2_ = value;
+        return this;
+      }
+      public Builder SetMove2(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasMove2 = true;
+        result.move2_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeMove2(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasMove2 &&
+            result.move2_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.move2_ = global::google.protobuf.UInt32Value.CreateBuilder(result.move2_).MergeFrom(value).BuildPartial();
+        } else {
+          result.move2_ = value;
+        }
+        result.hasMove2 = true;
+        return this;
+      }
+      public Builder ClearMove2() {
+        PrepareBuilder();
+        result.hasMove2 = false;
+        result.move2_ = null;
+        return this;
+      }
+      
+      public bool HasSmokeAlarm1 {
+        get { return result.hasSmokeAlarm1; }
+      }
+      public global::google.protobuf.UInt32Value SmokeAlarm1 {
+        get { return result.SmokeAlarm1; }
+        set { SetSmokeAlarm1(value); }
+      }
+      public Builder SetSmokeAlarm1(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasSmokeAlarm1 = true;
+        result.smokeAlarm1_ = value;
+        return this;
+      }
+      public Builder SetSmokeAlarm1(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasSmokeAlarm1 = true;
+        result.smokeAlarm1_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeSmokeAlarm1(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasSmokeAlarm1 &&
+            result.smokeAlarm1_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.smokeAlarm1_ = global::google.protobuf.UInt32Value.CreateBuilder(result.smokeAlarm1_).MergeFrom(value).BuildPartial();
+        } else {
+          result.smokeAlarm1_ = value;
+        }
+        result.hasSmokeAlarm1 = true;
+        return this;
+      }
+      public Builder ClearSmokeAlarm1() {
+        PrepareBuilder();
+        result.hasSmokeAlarm1 = false;
+        result.smokeAlarm1_ = null;
+        return this;
+      }
+      
+      public bool HasMaterial {
+        get { return result.hasMaterial; }
+      }
+      public global::google.protobuf.UInt32Value Material {
+        get { return result.Material; }
+        set { SetMaterial(value); }
+      }
+      public Builder SetMaterial(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasMaterial = true;
+        result.material_ = value;
+        return this;
+      }
+      public Builder SetMaterial(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasMaterial = true;
+        result.material_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeMaterial(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasMaterial &&
+            result.material_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.material_ = global::google.protobuf.UInt32Value.CreateBuilder(result.material_).MergeFrom(value).BuildPartial();
+        } else {
+          result.material_ = value;
+        }
+        result.hasMaterial = true;
+        return this;
+      }
+      public Builder ClearMaterial() {
+        PrepareBuilder();
+        result.hasMaterial = false;
+        result.material_ = null;
+        return this;
+      }
+      
+      public bool HasFixTempRange {
+        get { return result.hasFixTempRange; }
+      }
+      public global::google.protobuf.UInt32Value FixTempRange {
+        get { return result.FixTempRange; }
+        set { SetFixTempRange(value); }
+      }
+      public Builder SetFixTempRange(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFixTempRange = true;
+        result.fixTempRange_ = value;
+        return this;
+      }
+      public Builder SetFixTempRange(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFixTempRange = true;
+        result.fixTempRange_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFixTempRange(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFixTempRange &&
+            result.fixTempRange_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.fixTempRange_ = global::google.protobuf.UInt32Value.CreateBuilder(result.fixTempRange_).MergeFrom(value).BuildPartial();
+        } else {
+          result.fixTempRange_ = value;
+        }
+        result.hasFixTempRange = true;
+        return this;
+      }
+      public Builder ClearFixTempRange() {
+        PrepareBuilder();
+        result.hasFixTempRange = false;
+        result.fixTempRange_ = null;
+        return this;
+      }
+      
+      public bool HasPressAlarm {
+        get { return result.hasPressAlarm; }
+      }
+      public global::google.protobuf.UInt32Value PressAlarm {
+        get { return result.PressAlarm; }
+        set { SetPressAlarm(value); }
+      }
+      public Builder SetPressAlarm(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasPressAlarm = true;
+        result.pressAlarm_ = value;
+        return this;
+      }
+      public Builder SetPressAlarm(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasPressAlarm = true;
+        result.pressAlarm_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergePressAlarm(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasPressAlarm &&
+            result.pressAlarm_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.pressAlarm_ = global::google.protobuf.UInt32Value.CreateBuilder(result.pressAlarm_).MergeFrom(value).BuildPartial();
+        } else {
+          result.pressAlarm_ = value;
+        }
+        result.hasPressAlarm = true;
+        return this;
+      }
+      public Builder ClearPressAlarm() {
+        PrepareBuilder();
+        result.hasPressAlarm = false;
+        result.pressAlarm_ = null;
+        return this;
+      }
+      
+      public bool HasAllNG {
+        get { return result.hasAllNG; }
+      }
+      public global::google.protobuf.UInt32Value AllNG {
+        get { return result.AllNG; }
+        set { SetAllNG(value); }
+      }
+      public Builder SetAllNG(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasAllNG = true;
+        result.allNG_ = value;
+        return this;
+      }
+      public Builder SetAllNG(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasAllNG = true;
+        result.allNG_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeAllNG(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasAllNG &&
+            result.allNG_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.allNG_ = global::google.protobuf.UInt32Value.CreateBuilder(result.allNG_).MergeFrom(value).BuildPartial();
+        } else {
+          result.allNG_ = value;
+        }
+        result.hasAllNG = true;
+        return this;
+      }
+      public Builder ClearAllNG() {
+        PrepareBuilder();
+        result.hasAllNG = false;
+        result.allNG_ = null;
+        return this;
+      }
+      
+      public bool HasPressChange {
+        get { return result.hasPressChange; }
+      }
+      public global::google.protobuf.UInt32Value PressChange {
+        get { return result.PressChange; }
+        set { SetPressChange(value); }
+      }
+      public Builder SetPressChange(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasPressChange = true;
+        result.pressChange_ = value;
+        return this;
+      }
+      public Builder SetPressChange(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasPressChange = true;
+        result.pressChange_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergePressChange(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasPressChange &&
+            result.pressChange_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.pressChange_ = global::google.protobuf.UInt32Value.CreateBuilder(result.pressChange_).MergeFrom(value).BuildPartial();
+        } else {
+          result.pressChange_ = value;
+        }
+        result.hasPressChange = true;
+        return this;
+      }
+      public Builder ClearPressChange() {
+        PrepareBuilder();
+        result.hasPressChange = false;
+        result.pressChange_ = null;
+        return this;
+      }
+      
+      public bool HasAutoStatus {
+        get { return result.hasAutoStatus; }
+      }
+      public global::google.protobuf.UInt32Value AutoStatus {
+        get { return result.AutoStatus; }
+        set { SetAutoStatus(value); }
+      }
+      public Builder SetAutoStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasAutoStatus = true;
+        result.autoStatus_ = value;
+        return this;
+      }
+      public Builder SetAutoStatus(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasAutoStatus = true;
+        result.autoStatus_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeAutoStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasAutoStatus &&
+            result.autoStatus_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.autoStatus_ = global::google.protobuf.UInt32Value.CreateBuilder(result.autoStatus_).MergeFrom(value).BuildPartial();
+        } else {
+          result.autoStatus_ = value;
+        }
+        result.hasAutoStatus = true;
+        return this;
+      }
+      public Builder ClearAutoStatus() {
+        PrepareBuilder();
+        result.hasAutoStatus = false;
+        result.autoStatus_ = null;
+        return this;
+      }
+      
+      public bool HasPowerCali {
+        get { return result.hasPowerCali; }
+      }
+      public global::google.protobuf.UInt32Value PowerCali {
+        get { return result.PowerCali; }
+        set { SetPowerCali(value); }
+      }
+      public Builder SetPowerCali(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasPowerCali = true;
+        result.powerCali_ = value;
+        return this;
+      }
+      public Builder SetPowerCali(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasPowerCali = true;
+        result.powerCali_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergePowerCali(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasPowerCali &&
+            result.powerCali_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.powerCali_ = global::google.protobuf.UInt32Value.CreateBuilder(result.powerCali_).MergeFrom(value).BuildPartial();
+        } else {
+          result.powerCali_ = value;
+        }
+        result.hasPowerCali = true;
+        return this;
+      }
+      public Builder ClearPowerCali() {
+        PrepareBuilder();
+        result.hasPowerCali = false;
+        result.powerCali_ = null;
+        return this;
+      }
+      
+      public bool HasTestingAddr {
+        get { return result.hasTestingAddr; }
+      }
+      public global::google.protobuf.UInt32Value TestingAddr {
+        get { return result.TestingAddr; }
+        set { SetTestingAddr(value); }
+      }
+      public Builder SetTestingAddr(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasTestingAddr = true;
+        result.testingAddr_ = value;
+        return this;
+      }
+      public Builder SetTestingAddr(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasTestingAddr = true;
+        result.testingAddr_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeTestingAddr(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasTestingAddr &&
+            result.testingAddr_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.testingAddr_ = global::google.protobuf.UInt32Value.CreateBuilder(result.testingAddr_).MergeFrom(value).BuildPartial();
+        } else {
+          result.testingAddr_ = value;
+        }
+        result.hasTestingAddr = true;
+        return this;
+      }
+      public Builder ClearTestingAddr() {
+        PrepareBuilder();
+        result.hasTestingAddr = false;
+        result.testingAddr_ = null;
+        return this;
+      }
+      
+      public bool HasBarCodeBind {
+        get { return result.hasBarCodeBind; }
+      }
+      public global::google.protobuf.UInt32Value BarCodeBind {
+        get { return result.BarCodeBind; }
+        set { SetBarCodeBind(value); }
+      }
+      public Builder SetBarCodeBind(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasBarCodeBind = true;
+        result.barCodeBind_ = value;
+        return this;
+      }
+      public Builder SetBarCodeBind(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasBarCodeBind = true;
+        result.barCodeBind_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeBarCodeBind(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasBarCodeBind &&
+            result.barCodeBind_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.barCodeBind_ = global::google.protobuf.UInt32Value.CreateBuilder(result.barCodeBind_).MergeFrom(value).BuildPartial();
+        } else {
+          result.barCodeBind_ = value;
+        }
+        result.hasBarCodeBind = true;
+        return this;
+      }
+      public Builder ClearBarCodeBind() {
+        PrepareBuilder();
+        result.hasBarCodeBind = false;
+        result.barCodeBind_ = null;
+        return this;
+      }
+      
+      public bool HasFixShield {
+        get { return result.hasFixShield; }
+      }
+      public global::google.protobuf.UInt32Value FixShield {
+        get { return result.FixShield; }
+        set { SetFixShield(value); }
+      }
+      public Builder SetFixShield(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFixShield = true;
+        result.fixShield_ = value;
+        return this;
+      }
+      public Builder SetFixShield(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFixShield = true;
+        result.fixShield_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFixShield(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFixShield &&
+            result.fixShield_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.fixShield_ = global::google.protobuf.UInt32Value.CreateBuilder(result.fixShield_).MergeFrom(value).BuildPartial();
+        } else {
+          result.fixShield_ = value;
+        }
+        result.hasFixShield = true;
+        return this;
+      }
+      public Builder ClearFixShield() {
+        PrepareBuilder();
+        result.hasFixShield = false;
+        result.fixShield_ = null;
+        return this;
+      }
+      
+      public bool HasSmokeAlarmOpp {
+        get { return result.hasSmokeAlarmOpp; }
+      }
+      public global::google.protobuf.UInt32Value SmokeAlarmOpp {
+        get { return result.SmokeAlarmOpp; }
+        set { SetSmokeAlarmOpp(value); }
+      }
+      public Builder SetSmokeAlarmOpp(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasSmokeAlarmOpp = true;
+        result.smokeAlarmOpp_ = value;
+        return this;
+      }
+      public Builder SetSmokeAlarmOpp(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasSmokeAlarmOpp = true;
+        result.smokeAlarmOpp_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeSmokeAlarmOpp(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasSmokeAlarmOpp &&
+            result.smokeAlarmOpp_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.smokeAlarmOpp_ = global::google.protobuf.UInt32Value.CreateBuilder(result.smokeAlarmOpp_).MergeFrom(value).BuildPartial();
+        } else {
+          result.smokeAlarmOpp_ = value;
+        }
+        result.hasSmokeAlarmOpp = true;
+        return this;
+      }
+      public Builder ClearSmokeAlarmOpp() {
+        PrepareBuilder();
+        result.hasSmokeAlarmOpp = false;
+        result.smokeAlarmOpp_ = null;
+        return this;
+      }
+      
+      public bool HasFixStatus {
+        get { return result.hasFixStatus; }
+      }
+      public global::google.protobuf.UInt32Value FixStatus {
+        get { return result.FixStatus; }
+        set { SetFixStatus(value); }
+      }
+      public Builder SetFixStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFixStatus = true;
+        result.fixStatus_ = value;
+        return this;
+      }
+      public Builder SetFixStatus(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFixStatus = true;
+        result.fixStatus_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFixStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFixStatus &&
+            result.fixStatus_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.fixStatus_ = global::google.protobuf.UInt32Value.CreateBuilder(result.fixStatus_).MergeFrom(value).BuildPartial();
+        } else {
+          result.fixStatus_ = value;
+        }
+        result.hasFixStatus = true;
+        return this;
+      }
+      public Builder ClearFixStatus() {
+        PrepareBuilder();
+        result.hasFixStatus = false;
+        result.fixStatus_ = null;
+        return this;
+      }
+      
+      public bool HasFixTempRangeOpp {
+        get { return result.hasFixTempRangeOpp; }
+      }
+      public global::google.protobuf.UInt32Value FixTempRangeOpp {
+        get { return result.FixTempRangeOpp; }
+        set { SetFixTempRangeOpp(value); }
+      }
+      public Builder SetFixTempRangeOpp(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFixTempRangeOpp = true;
+        result.fixTempRangeOpp_ = value;
+        return this;
+      }
+      public Builder SetFixTempRangeOpp(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFixTempRangeOpp = true;
+        result.fixTempRangeOpp_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFixTempRangeOpp(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFixTempRangeOpp &&
+            result.fixTempRangeOpp_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.fixTempRangeOpp_ = global::google.protobuf.UInt32Value.CreateBuilder(result.fixTempRangeOpp_).MergeFrom(value).BuildPartial();
+        } else {
+          result.fixTempRangeOpp_ = value;
+        }
+        result.hasFixTempRangeOpp = true;
+        return this;
+      }
+      public Builder ClearFixTempRangeOpp() {
+        PrepareBuilder();
+        result.hasFixTempRangeOpp = false;
+        result.fixTempRangeOpp_ = null;
+        return this;
+      }
+      
+      public bool HasHeart {
+        get { return result.hasHeart; }
+      }
+      public global::google.protobuf.UInt32Value Heart {
+        get { return result.Heart; }
+        set { SetHeart(value); }
+      }
+      public Builder SetHeart(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasHeart = true;
+        result.heart_ = value;
+        return this;
+      }
+      public Builder SetHeart(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasHeart = true;
+        result.heart_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeHeart(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasHeart &&
+            result.heart_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.heart_ = global::google.protobuf.UInt32Value.CreateBuilder(result.heart_).MergeFrom(value).BuildPartial();
+        } else {
+          result.heart_ = value;
+        }
+        result.hasHeart = true;
+        return this;
+      }
+      public Builder ClearHeart() {
+        PrepareBuilder();
+        result.hasHeart = false;
+        result.heart_ = null;
+        return this;
+      }
+      
+      public bool HasForm5Verr {
+        get { return result.hasForm5Verr; }
+      }
+      public global::google.protobuf.UInt32Value Form5Verr {
+        get { return result.Form5Verr; }
+        set { SetForm5Verr(value); }
+      }
+      public Builder SetForm5Verr(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasForm5Verr = true;
+        result.form5Verr_ = value;
+        return this;
+      }
+      public Builder SetForm5Verr(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasForm5Verr = true;
+        result.form5Verr_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeForm5Verr(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasForm5Verr &&
+            result.form5Verr_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.form5Verr_ = global::google.protobuf.UInt32Value.CreateBuilder(result.form5Verr_).MergeFrom(value).BuildPartial();
+        } else {
+          result.form5Verr_ = value;
+        }
+        result.hasForm5Verr = true;
+        return this;
+      }
+      public Builder ClearForm5Verr() {
+        PrepareBuilder();
+        result.hasForm5Verr = false;
+        result.form5Verr_ = null;
+        return this;
+      }
+      
+      public bool HasFireAlarm {
+        get { return result.hasFireAlarm; }
+      }
+      public global::google.protobuf.UInt32Value FireAlarm {
+        get { return result.FireAlarm; }
+        set { SetFireAlarm(value); }
+      }
+      public Builder SetFireAlarm(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFireAlarm = true;
+        result.fireAlarm_ = value;
+        return this;
+      }
+      public Builder SetFireAlarm(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFireAlarm = true;
+        result.fireAlarm_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFireAlarm(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFireAlarm &&
+            result.fireAlarm_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.fireAlarm_ = global::google.protobuf.UInt32Value.CreateBuilder(result.fireAlarm_).MergeFrom(value).BuildPartial();
+        } else {
+          result.fireAlarm_ = value;
+        }
+        result.hasFireAlarm = true;
+        return this;
+      }
+      public Builder ClearFireAlarm() {
+        PrepareBuilder();
+        result.hasFireAlarm = false;
+        result.fireAlarm_ = null;
+        return this;
+      }
+      
+      public bool HasFixDoorClose {
+        get { return result.hasFixDoorClose; }
+      }
+      public global::google.protobuf.UInt32Value FixDoorClose {
+        get { return result.FixDoorClose; }
+        set { SetFixDoorClose(value); }
+      }
+      public Builder SetFixDoorClose(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFixDoorClose = true;
+        result.fixDoorClose_ = value;
+        return this;
+      }
+      public Builder SetFixDoorClose(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFixDoorClose = true;
+        result.fixDoorClose_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFixDoorClose(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFixDoorClose &&
+            result.fixDoorClose_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.fixDoorClose_ = global::google.protobuf.UInt32Value.CreateBuilder(result.fixDoorClose_).MergeFrom(value).BuildPartial();
+        } else {
+          result.fixDoorClose_ = value;
+        }
+        result.hasFixDoorClose = true;
+        return this;
+      }
+      public Builder ClearFixDoorClose() {
+        PrepareBuilder();
+        result.hasFixDoorClose = false;
+        result.fixDoorClose_ = null;
+        return this;
+      }
+      
+      public bool HasFixOpen {
+        get { return result.hasFixOpen; }
+      }
+      public global::google.protobuf.UInt32Value FixOpen {
+        get { return result.FixOpen; }
+        set { SetFixOpen(value); }
+      }
+      public Builder SetFixOpen(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFixOpen = true;
+        result.fixOpen_ = value;
+        return this;
+      }
+      public Builder SetFixOpen(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFixOpen = true;
+        result.fixOpen_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFixOpen(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFixOpen &&
+            result.fixOpen_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.fixOpen_ = global::google.protobuf.UInt32Value.CreateBuilder(result.fixOpen_).MergeFrom(value).BuildPartial();
+        } else {
+          result.fixOpen_ = value;
+        }
+        result.hasFixOpen = true;
+        return this;
+      }
+      public Builder ClearFixOpen() {
+        PrepareBuilder();
+        result.hasFixOpen = false;
+        result.fixOpen_ = null;
+        return this;
+      }
+      
+      public bool HasWholeError {
+        get { return result.hasWholeError; }
+      }
+      public global::google.protobuf.UInt32Value WholeError {
+        get { return result.WholeError; }
+        set { SetWholeError(value); }
+      }
+      public Builder SetWholeError(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasWholeError = true;
+        result.wholeError_ = value;
+        return this;
+      }
+      public Builder SetWholeError(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasWholeError = true;
+        result.wholeError_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeWholeError(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasWholeError &&
+            result.wholeError_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.wholeError_ = global::google.protobuf.UInt32Value.CreateBuilder(result.wholeError_).MergeFrom(value).BuildPartial();
+        } else {
+          result.wholeError_ = value;
+        }
+        result.hasWholeError = true;
+        return this;
+      }
+      public Builder ClearWholeError() {
+        PrepareBuilder();
+        result.hasWholeError = false;
+        result.wholeError_ = null;
+        return this;
+      }
+      
+      public bool HasSmokeAlarm2 {
+        get { return result.hasSmokeAlarm2; }
+      }
+      public global::google.protobuf.UInt32Value SmokeAlarm2 {
+        get { return result.SmokeAlarm2; }
+        set { SetSmokeAlarm2(value); }
+      }
+      public Builder SetSmokeAlarm2(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasSmokeAlarm2 = true;
+        result.smokeAlarm2_ = value;
+        return this;
+      }
+      public Builder SetSmokeAlarm2(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasSmokeAlarm2 = true;
+        result.smokeAlarm2_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeSmokeAlarm2(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasSmokeAlarm2 &&
+            result.smokeAlarm2_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.smokeAlarm2_ = global::google.protobuf.UInt32Value.CreateBuilder(result.smokeAlarm2_).MergeFrom(value).BuildPartial();
+        } else {
+          result.smokeAlarm2_ = value;
+        }
+        result.hasSmokeAlarm2 = true;
+        return this;
+      }
+      public Builder ClearSmokeAlarm2() {
+        PrepareBuilder();
+        result.hasSmokeAlarm2 = false;
+        result.smokeAlarm2_ = null;
+        return this;
+      }
+      
+      public bool HasMESFireAlarm {
+        get { return result.hasMESFireAlarm; }
+      }
+      public global::google.protobuf.UInt32Value MESFireAlarm {
+        get { return result.MESFireAlarm; }
+        set { SetMESFireAlarm(value); }
+      }
+      public Builder SetMESFireAlarm(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasMESFireAlarm = true;
+        result.mESFireAlarm_ = value;
+        return this;
+      }
+      public Builder SetMESFireAlarm(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasMESFireAlarm = true;
+        result.mESFireAlarm_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeMESFireAlarm(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasMESFireAlarm &&
+            result.mESFireAlarm_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.mESFireAlarm_ = global::google.protobuf.UInt32Value.CreateBuilder(result.mESFireAlarm_).MergeFrom(value).BuildPartial();
+        } else {
+          result.mESFireAlarm_ = value;
+        }
+        result.hasMESFireAlarm = true;
+        return this;
+      }
+      public Builder ClearMESFireAlarm() {
+        PrepareBuilder();
+        result.hasMESFireAlarm = false;
+        result.mESFireAlarm_ = null;
+        return this;
+      }
+      
+      public bool HasFixReqSpray {
+        get { return result.hasFixReqSpray; }
+      }
+      public global::google.protobuf.UInt32Value FixReqSpray {
+        get { return result.FixReqSpray; }
+        set { SetFixReqSpray(value); }
+      }
+      public Builder SetFixReqSpray(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFixReqSpray = true;
+        result.fixReqSpray_ = value;
+        return this;
+      }
+      public Builder SetFixReqSpray(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFixReqSpray = true;
+        result.fixReqSpray_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFixReqSpray(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFixReqSpray &&
+            result.fixReqSpray_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.fixReqSpray_ = global::google.protobuf.UInt32Value.CreateBuilder(result.fixReqSpray_).MergeFrom(value).BuildPartial();
+        } else {
+          result.fixReqSpray_ = value;
+        }
+        result.hasFixReqSpray = true;
+        return this;
+      }
+      public Builder ClearFixReqSpray() {
+        PrepareBuilder();
+        result.hasFixReqSpray = false;
+        result.fixReqSpray_ = null;
+        return this;
+      }
+      
+      public bool HasTurnCap {
+        get { return result.hasTurnCap; }
+      }
+      public global::google.protobuf.UInt32Value TurnCap {
+        get { return result.TurnCap; }
+        set { SetTurnCap(value); }
+      }
+      public Builder SetTurnCap(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasTurnCap = true;
+        result.turnCap_ = value;
+        return this;
+      }
+      public Builder SetTurnCap(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasTurnCap = true;
+        result.turnCap_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeTurnCap(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasTurnCap &&
+            result.turnCap_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.turnCap_ = global::google.protobuf.UInt32Value.CreateBuilder(result.turnCap_).MergeFrom(value).BuildPartial();
+        } else {
+          result.turnCap_ = value;
+        }
+        result.hasTurnCap = true;
+        return this;
+      }
+      public Builder ClearTurnCap() {
+        PrepareBuilder();
+        result.hasTurnCap = false;
+        result.turnCap_ = null;
+        return this;
+      }
+      
+      public bool HasFanStatus {
+        get { return result.hasFanStatus; }
+      }
+      public global::google.protobuf.UInt32Value FanStatus {
+        get { return result.FanStatus; }
+        set { SetFanStatus(value); }
+      }
+      public Builder SetFanStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasFanStatus = true;
+        result.fanStatus_ = value;
+        return this;
+      }
+      public Builder SetFanStatus(global::google.protobuf.UInt32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasFanStatus = true;
+        result.fanStatus_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeFanStatus(global::google.protobuf.UInt32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasFanStatus &&
+            result.fanStatus_ != global::google.protobuf.UInt32Value.DefaultInstance) {
+            result.fanStatus_ = global::google.protobuf.UInt32Value.CreateBuilder(result.fanStatus_).MergeFrom(value).BuildPartial();
+        } else {
+          result.fanStatus_ = value;
+        }
+        result.hasFanStatus = true;
+        return this;
+      }
+      public Builder ClearFanStatus() {
+        PrepareBuilder();
+        result.hasFanStatus = false;
+        result.fanStatus_ = null;
+        return this;
+      }
+      
+    }
+    static TProtoAUStatusItem() {
+      object.ReferenceEquals(global::SELNEVEX.CommandProto.Descriptor, null);
+    }
+  }
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class TProtoAUStatus : pb::GeneratedMessage<TProtoAUStatus, TProtoAUStatus.Builder>, global::SELNEVEX.ProtoInterface {
+    private TProtoAUStatus() { }
+    private static readonly TProtoAUStatus defaultInstance = new TProtoAUStatus().MakeReadOnly();
+    private static readonly string[] _tProtoAUStatusFieldNames = new string[] { "BarCode", "FixComeFrom", "FixLevel", "LocationAddr", "RealPress", "SetPress", "Status", "Temp" };
+    private static readonly uint[] _tProtoAUStatusFieldTags = new uint[] { 26, 56, 8, 32, 53, 45, 18, 69 };
+    public static TProtoAUStatus DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override TProtoAUStatus DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override TProtoAUStatus ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::SELNEVEX.CommandProto.internal__static_SELNEVEX_TProtoAUStatus__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<TProtoAUStatus, TProtoAUStatus.Builder> InternalFieldAccessors {
+      get { return global::SELNEVEX.CommandProto.internal__static_SELNEVEX_TProtoAUStatus__FieldAccessorTable; }
+    }
+    
+    public const int FixLevelFieldNumber = 1;
+    private bool hasFixLevel;
+    private uint fixLevel_;
+    public bool HasFixLevel {
+      get { return hasFixLevel; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint FixLevel {
+      get { return fixLevel_; }
+    }
+    
+    public const int StatusFieldNumber = 2;
+    private pbc::PopsicleList<global::SELNEVEX.TProtoAUStatusItem> status_ = new pbc::PopsicleList<global::SELNEVEX.TProtoAUStatusItem>();
+    public scg::IList<global::SELNEVEX.TProtoAUStatusItem> StatusList {
+      get { return status_; }
+    }
+    public int StatusCount {
+      get { return status_.Count; }
+    }
+    public global::SELNEVEX.TProtoAUStatusItem GetStatus(int index) {
+      return status_[index];
+    }
+    
+    public const int BarCodeFieldNumber = 3;
+    private pbc::PopsicleList<pb::ByteString> barCode_ = new pbc::PopsicleList<pb::ByteString>();
+    public scg::IList<pb::ByteString> BarCodeList {
+      get { return pbc::Lists.AsReadOnly(barCode_); }
+    }
+    public int BarCodeCount {
+      get { return barCode_.Count; }
+    }
+    public pb::ByteString GetBarCode(int index) {
+      return barCode_[index];
+    }
+    
+    public const int LocationAddrFieldNumber = 4;
+    private pbc::PopsicleList<uint> locationAddr_ = new pbc::PopsicleList<uint>();
+    [global::System.CLSCompliant(false)]
+    public scg::IList<uint> LocationAddrList {
+      get { return pbc::Lists.AsReadOnly(locationAddr_); }
+    }
+    public int LocationAddrCount {
+      get { return locationAddr_.Count; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GetLocationAddr(int index) {
+      return locationAddr_[index];
+    }
+    
+    public const int SetPressFieldNumber = 5;
+    private pbc::PopsicleList<float> setPress_ = new pbc::PopsicleList<float>();
+    public scg::IList<float> SetPressList {
+      get { return pbc::Lists.AsReadOnly(setPress_); }
+    }
+    public int SetPressCount {
+      get { return setPress_.Count; }
+    }
+    public float GetSetPress(int index) {
+      return setPress_[index];
+    }
+    
+    public const int RealPressFieldNumber = 6;
+    private pbc::PopsicleList<float> realPress_ = new pbc::PopsicleList<float>();
+    public scg::IList<float> RealPressList {
+      get { return pbc::Lists.AsReadOnly(realPress_); }
+    }
+    public int RealPressCount {
+      get { return realPress_.Count; }
+    }
+    public float GetRealPress(int index) {
+      return realPress_[index];
+    }
+    
+    public const int FixComeFromFieldNumber = 7;
+    private pbc::PopsicleList<uint> fixComeFrom_ = new pbc::PopsicleList<uint>();
+    [global::System.CLSCompliant(false)]
+    public scg::IList<uint> FixComeFromList {
+      get { return pbc::Lists.AsReadOnly(fixComeFrom_); }
+    }
+    public int FixComeFromCount {
+      get { return fixComeFrom_.Count; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GetFixComeFrom(int index) {
+      return fixComeFrom_[index];
+    }
+    
+    public const int TempFieldNumber = 8;
+    private pbc::PopsicleList<float> temp_ = new pbc::PopsicleList<float>();
+    public scg::IList<float> TempList {
+      get { return pbc::Lists.AsReadOnly(temp_); }
+    }
+    public int TempCount {
+      get { return temp_.Count; }
+    }
+    public float GetTemp(int index) {
+      return temp_[index];
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _tProtoAUStatusFieldNames;
+      if (hasFixLevel) {
+        output.WriteUInt32(1, field_names[2], FixLevel);
+      }
+      if (status_.Count > 0) {
+        output.WriteMessageArray(2, field_names[6], status_);
+      }
+      if (barCode_.Count > 0) {
+        output.WriteBytesArray(3, field_names[0], barCode_);
+      }
+      if (locationAddr_.Count > 0) {
+        output.WriteUInt32Array(4, field_names[3], locationAddr_);
+      }
+      if (setPress_.Count > 0) {
+        output.WriteFloatArray(5, field_names[5], setPress_);
+      }
+      if (realPress_.Count > 0) {
+        output.WriteFloatArray(6, field_names[4], realPress_);
+      }
+      if (fixComeFrom_.Count > 0) {
+        output.WriteUInt32Array(7, field_names[1], fixComeFrom_);
+      }
+      if (temp_.Count > 0) {
+        output.WriteFloatArray(8, field_names[7], temp_);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+    
+      size = 0;
+      if (hasFixLevel) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, FixLevel);
+      }
+      foreach (global::SELNEVEX.TProtoAUStatusItem element in StatusList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(2, element);
+      }
+      {
+        int dataSize = 0;
+        foreach (pb::ByteString element in BarCodeList) {
+          dataSize += pb::CodedOutputStream.ComputeBytesSizeNoTag(element);
+        }
+        size += dataSize;
+        size += 1 * barCode_.Count;
+      }
+      {
+        int dataSize = 0;
+        foreach (uint element in LocationAddrList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 1 * locationAddr_.Count;
+      }
+      {
+        int dataSize = 0;
+        dataSize = 4 * setPress_.Count;
+        size += dataSize;
+        size += 1 * setPress_.Count;
+      }
+      {
+        int dataSize = 0;
+        dataSize = 4 * realPress_.Count;
+        size += dataSize;
+        size += 1 * realPress_.Count;
+      }
+      {
+        int dataSize = 0;
+        foreach (uint element in FixComeFromList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 1 * fixComeFrom_.Count;
+      }
+      {
+        int dataSize = 0;
+        dataSize = 4 * temp_.Count;
+        size += dataSize;
+        size += 1 * temp_.Count;
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    public static TProtoAUStatus ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TProtoAUStatus ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoAUStatus ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TProtoAUStatus ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoAUStatus ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TProtoAUStatus ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoAUStatus ParseDelimitedFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+    }
+    public static TProtoAUStatus ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+    }
+    public static TProtoAUStatus ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TProtoAUStatus ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    private TProtoAUStatus MakeReadOnly() {
+      status_.MakeReadOnly();
+      barCode_.MakeReadOnly();
+      locationAddr_.MakeReadOnly();
+      setPress_.MakeReadOnly();
+      realPress_.MakeReadOnly();
+      fixComeFrom_.MakeReadOnly();
+      temp_.MakeReadOnly();
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(TProtoAUStatus prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<TProtoAUStatus, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(TProtoAUStatus cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private bool resultIsReadOnly;
+      private TProtoAUStatus result;
+      
+      private TProtoAUStatus PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TProtoAUStatus original = result;
+          result = new TProtoAUStatus();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override TProtoAUStatus MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::SELNEVEX.TProtoAUStatus.Descriptor; }
+      }
+      
+      public override TProtoAUStatus DefaultInstanceForType {
+        get { return global::SELNEVEX.TProtoAUStatus.DefaultInstance; }
+      }
+      
+      public override TProtoAUStatus BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TProtoAUStatus) {
+          return MergeFrom((TProtoAUStatus) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(TProtoAUStatus other) {
+        if (other == global::SELNEVEX.TProtoAUStatus.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasFixLevel) {
+          FixLevel = other.FixLevel;
+        }
+        if (other.status_.Count != 0) {
+          result.status_.Add(other.status_);
+        }
+        if (other.barCode_.Count != 0) {
+          result.barCode_.Add(other.barCode_);
+        }
+        if (other.locationAddr_.Count != 0) {
+          result.locationAddr_.Add(other.locationAddr_);
+        }
+        if (other.setPress_.Count != 0) {
+          result.setPress_.Add(other.setPress_);
+        }
+        if (other.realPress_.Count != 0) {
+          result.realPress_.Add(other.realPress_);
+        }
+        if (other.fixComeFrom_.Count != 0) {
+          result.fixComeFrom_.Add(other.fixComeFrom_);
+        }
+        if (other.temp_.Count != 0) {
+          result.temp_.Add(other.temp_);
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tProtoAUStatusFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tProtoAUStatusFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+          case 8: {
+            result.hasFixLevel = input.ReadUInt32(ref result.fixLevel_);
+            break;
+          }
+          case 18: {
+            input.ReadMessageArray(tag, field_name, result.status_, global::SELNEVEX.TProtoAUStatusItem.DefaultInstance, extensionRegistry);
+            break;
+          }
+          case 26: {
+            input.ReadBytesArray(tag, field_name, result.barCode_);
+            break;
+          }
+          case 32: case 34: {
+            input.ReadUInt32Array(tag, field_name, result.locationAddr_);
+            break;
+          }
+          case 42: case 45: {
+            input.ReadFloatArray(tag, field_name, result.setPress_);
+            break;
+          }
+          case 50: case 53: {
+            input.ReadFloatArray(tag, field_name, result.realPress_);
+            break;
+          }
+          case 56: case 58: {
+            input.ReadUInt32Array(tag, field_name, result.fixComeFrom_);
+            break;
+          }
+          case 66: case 69: {
+            input.ReadFloatArray(tag, field_name, result.temp_);
+            break;
+          }
+          }
+        }
+      
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      public bool HasFixLevel {
+        get { return result.hasFixLevel; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint FixLevel {
+        get { return result.FixLevel; }
+        set { SetFixLevel(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetFixLevel(uint value) {
+        PrepareBuilder();
+        result.hasFixLevel = true;
+        result.fixLevel_ = value;
+        return this;
+      }
+      public Builder ClearFixLevel() {
+        PrepareBuilder();
+        result.hasFixLevel = false;
+        result.fixLevel_ = 0;
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::SELNEVEX.TProtoAUStatusItem> StatusList {
+        get { return PrepareBuilder().status_; }
+      }
+      public int StatusCount {
+        get { return result.StatusCount; }
+      }
+      public global::SELNEVEX.TProtoAUStatusItem GetStatus(int index) {
+        return result.GetStatus(index);
+      }
+      public Builder SetStatus(int index, global::SELNEVEX.TProtoAUStatusItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.status_[index] = value;
+        return this;
+      }
+      public Builder SetStatus(int index, global::SELNEVEX.TProtoAUStatusItem.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.status_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddStatus(global::SELNEVEX.TProtoAUStatusItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.status_.Add(value);
+        return this;
+      }
+      public Builder AddStatus(global::SELNEVEX.TProtoAUStatusItem.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.status_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeStatus(scg::IEnumerable<global::SELNEVEX.TProtoAUStatusItem> values) {
+        PrepareBuilder();
+        result.status_.Add(values);
+        return this;
+      }
+      public Builder ClearStatus() {
+        PrepareBuilder();
+        result.status_.Clear();
+        return this;
+      }
+      
+      public pbc::IPopsicleList<pb::ByteString> BarCodeList {
+        get { return PrepareBuilder().barCode_; }
+      }
+      public int BarCodeCount {
+        get { return result.BarCodeCount; }
+      }
+      public pb::ByteString GetBarCode(int index) {
+        return result.GetBarCode(index);
+      }
+      public Builder SetBarCode(int index, pb::ByteString value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.barCode_[index] = value;
+        return this;
+      }
+      public Builder AddBarCode(pb::ByteString value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.barCode_.Add(value);
+        return this;
+      }
+      public Builder AddRangeBarCode(scg::IEnumerable<pb::ByteString> values) {
+        PrepareBuilder();
+        result.barCode_.Add(values);
+        return this;
+      }
+      public Builder ClearBarCode() {
+        PrepareBuilder();
+        result.barCode_.Clear();
+        return this;
+      }
+      
+      [global::System.CLSCompliant(false)]
+      public pbc::IPopsicleList<uint> LocationAddrList {
+        get { return PrepareBuilder().locationAddr_; }
+      }
+      public int LocationAddrCount {
+        get { return result.LocationAddrCount; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GetLocationAddr(int index) {
+        return result.GetLocationAddr(index);
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetLocationAddr(int index, uint value) {
+        PrepareBuilder();
+        result.locationAddr_[index] = value;
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddLocationAddr(uint value) {
+        PrepareBuilder();
+        result.locationAddr_.Add(value);
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRangeLocationAddr(scg::IEnumerable<uint> values) {
+        PrepareBuilder();
+        result.locationAddr_.Add(values);
+        return this;
+      }
+      public Builder ClearLocationAddr() {
+        PrepareBuilder();
+        result.locationAddr_.Clear();
+        return this;
+      }
+      
+      public pbc::IPopsicleList<float> SetPressList {
+        get { return PrepareBuilder().setPress_; }
+      }
+      public int SetPressCount {
+        get { return result.SetPressCount; }
+      }
+      public float GetSetPress(int index) {
+        return result.GetSetPress(index);
+      }
+      public Builder SetSetPress(int index, float value) {
+        PrepareBuilder();
+        result.setPress_[index] = value;
+        return this;
+      }
+      public Builder AddSetPress(float value) {
+        PrepareBuilder();
+        result.setPress_.Add(value);
+        return this;
+      }
+      public Builder AddRangeSetPress(scg::IEnumerable<float> values) {
+        PrepareBuilder();
+        result.setPress_.Add(values);
+        return this;
+      }
+      public Builder ClearSetPress() {
+        PrepareBuilder();
+        result.setPress_.Clear();
+        return this;
+      }
+      
+      public pbc::IPopsicleList<float> RealPressList {
+        get { return PrepareBuilder().realPress_; }
+      }
+      public int RealPressCount {
+        get { return result.RealPressCount; }
+      }
+      public float GetRealPress(int index) {
+        return result.GetRealPress(index);
+      }
+      public Builder SetRealPress(int index, float value) {
+        PrepareBuilder();
+        result.realPress_[index] = value;
+        return this;
+      }
+      public Builder AddRealPress(float value) {
+        PrepareBuilder();
+        result.realPress_.Add(value);
+        return this;
+      }
+      public Builder AddRangeRealPress(scg::IEnumerable<float> values) {
+        PrepareBuilder();
+        result.realPress_.Add(values);
+        return this;
+      }
+      public Builder ClearRealPress() {
+        PrepareBuilder();
+        result.realPress_.Clear();
+        return this;
+      }
+      
+      [global::System.CLSCompliant(false)]
+      public pbc::IPopsicleList<uint> FixComeFromList {
+        get { return PrepareBuilder().fixComeFrom_; }
+      }
+      public int FixComeFromCount {
+        get { return result.FixComeFromCount; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GetFixComeFrom(int index) {
+        return result.GetFixComeFrom(index);
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetFixComeFrom(int index, uint value) {
+        PrepareBuilder();
+        result.fixComeFrom_[index] = value;
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddFixComeFrom(uint value) {
+        PrepareBuilder();
+        result.fixComeFrom_.Add(value);
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRangeFixComeFrom(scg::IEnumerable<uint> values) {
+        PrepareBuilder();
+        result.fixComeFrom_.Add(values);
+        return this;
+      }
+      public Builder ClearFixComeFrom() {
+        PrepareBuilder();
+        result.fixComeFrom_.Clear();
+        return this;
+      }
+      
+      public pbc::IPopsicleList<float> TempList {
+        get { return PrepareBuilder().temp_; }
+      }
+      public int TempCount {
+        get { return result.TempCount; }
+      }
+      public float GetTemp(int index) {
+        return result.GetTemp(index);
+      }
+      public Builder SetTemp(int index, float value) {
+        PrepareBuilder();
+        result.temp_[index] = value;
+        return this;
+      }
+      public Builder AddTemp(float value) {
+        PrepareBuilder();
+        result.temp_.Add(value);
+        return this;
+      }
+      public Builder AddRangeTemp(scg::IEnumerable<float> values) {
+        PrepareBuilder();
+        result.temp_.Add(values);
+        return this;
+      }
+      public Builder ClearTemp() {
+        PrepareBuilder();
+        result.temp_.Clear();
+        return this;
+      }
+      
+    }
+    static TProtoAUStatus() {
+      object.ReferenceEquals(global::SELNEVEX.CommandProto.Descriptor, null);
+    }
+  }
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class TProtoAirStatus : pb::GeneratedMessage<TProtoAirStatus, TProtoAirStatus.Builder>, global::SELNEVEX.ProtoInterface {
+    private TProtoAirStatus() { }
+    private static readonly TProtoAirStatus defaultInstance = new TProtoAirStatus().MakeReadOnly();
+    private static readonly string[] _tProtoAirStatusFieldNames = new string[] { "AutoState", "CylinderBackIn", "CylinderForeIn", "CylinderPowerState", "DoorState", "EnvTemp", "ErrCode", "FixLevel", "HasTray", "HighAirState", "InTray", "IsTrayTop", "LightState", "LowAirState", "NegAirValue", "OptionType", "SmokeParticls", "SmokeScope", "SprayRequest", "WzyAirState" };
+    private static readonly uint[] _tProtoAirStatusFieldTags = new uint[] { 114, 42, 34, 74, 66, 149, 160, 8, 24, 98, 16, 106, 122, 90, 141, 152, 50, 58, 130, 82 };
+    public static TProtoAirStatus DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override TProtoAirStatus DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override TProtoAirStatus ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::SELNEVEX.CommandProto.internal__static_SELNEVEX_TProtoAirStatus__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<TProtoAirStatus, TProtoAirStatus.Builder> InternalFieldAccessors {
+      get { return global::SELNEVEX.CommandProto.internal__static_SELNEVEX_TProtoAirStatus__FieldAccessorTable; }
+    }
+    
+    public const int FixLevelFieldNumber = 1;
+    private bool hasFixLevel;
+    private uint fixLevel_;
+    public bool HasFixLevel {
+      get { return hasFixLevel; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint FixLevel {
+      get { return fixLevel_; }
+    }
+    
+    public const int InTrayFieldNumber = 2;
+    private pbc::PopsicleList<uint> inTray_ = new pbc::PopsicleList<uint>();
+    [global::System.CLSCompliant(false)]
+    public scg::IList<uint> InTrayList {
+      get { return pbc::Lists.AsReadOnly(inTray_); }
+    }
+    public int InTrayCount {
+      get { return inTray_.Count; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GetInTray(int index) {
+      return inTray_[index];
+    }
+    
+    public const int HasTrayFieldNumber = 3;
+    private pbc::PopsicleList<uint> hasTray_ = new pbc::PopsicleList<uint>();
+    [global::System.CLSCompliant(false)]
+    public scg::IList<uint> HasTrayList {
+      get { return pbc::Lists.AsReadOnly(hasTray_); }
+    }
+    public int HasTrayCount {
+      get { return hasTray_.Count; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GetHasTray(int index) {
+      return hasTray_[index];
+    }
+    
+    public const int CylinderForeInFieldNumber = 4;
+    private bool hasCylinderForeIn;
+    private global::google.protobuf.Int32Value cylinderForeIn_;
+    public bool HasCylinderForeIn {
+      get { return hasCylinderForeIn; }
+    }
+    public global::google.protobuf.Int32Value CylinderForeIn {
+      get { return cylinderForeIn_ ?? global::google.protobuf.Int32Value.DefaultInstance; }
+    }
+    
+    public const int CylinderBackInFieldNumber = 5;
+    private bool hasCylinderBackIn;
+    private global::google.protobuf.Int32Value cylinderBackIn_;
+    public bool HasCylinderBackIn {
+      get { return hasCylinderBackIn; }
+    }
+    public global::google.protobuf.Int32Value CylinderBackIn {
+      get { return cylinderBackIn_ ?? global::google.protobuf.Int32Value.DefaultInstance; }
+    }
+    
+    public const int SmokeParticlsFieldNumber = 6;
+    private bool hasSmokeParticls;
+    private global::google.protobuf.Int32Value smokeParticls_;
+    public bool HasSmokeParticls {
+      get { return hasSmokeParticls; }
+    }
+    public global::google.protobuf.Int32Value SmokeParticls {
+      get { return smokeParticls_ ?? global::google.protobuf.Int32Value.DefaultInstance; }
+    }
+    
+    public const int SmokeScopeFieldNumber = 7;
+    private bool hasSmokeScope;
+    private global::google.protobuf.Int32Value smokeScope_;
+    public bool HasSmokeScope {
+      get { return hasSmokeScope; }
+    }
+    public global::google.protobuf.Int32Value SmokeScope {
+      get { return smokeScope_ ?? global::google.protobuf.Int32Value.DefaultInstance; }
+    }
+    
+    public const int DoorStateFieldNumber = 8;
+    private bool hasDoorState;
+    private global::google.protobuf.Int32Value doorState_;
+    public bool HasDoorState {
+      get { return hasDoorState; }
+    }
+    public global::google.protobuf.Int32Value DoorState {
+      get { return doorState_ ?? global::google.protobuf.Int32Value.DefaultInstance; }
+    }
+    
+    public const int CylinderPowerStateFieldNumber = 9;
+    private bool hasCylinderPowerState;
+    private global::google.protobuf.Int32Value cylinderPowerState_;
+    public bool HasCylinderPowerState {
+      get { return hasCylinderPowerState; }
+    }
+    public global::google.protobuf.Int32Value CylinderPowerState {
+      get { return cylinderPowerState_ ?? global::google.protobuf.Int32Value.DefaultInstance; }
+    }
+    
+    public const int WzyAirStateFieldNumber = 10;
+    private bool hasWzyAirState;
+    private global::google.protobuf.Int32Value wzyAirState_;
+    public bool HasWzyAirState {
+      get { return hasWzyAirState; }
+    }
+    public global::google.protobuf.Int32Value WzyAirState {
+      get { return wzyAirState_ ?? global::google.protobuf.Int32Value.DefaultInstance; }
+    }
+    
+    public const int LowAirStateFieldNumber = 11;
+    private bool hasLowAirState;
+    private global::google.protobuf.Int32Value lowAirState_;
+    public bool HasLowAirState {
+      get { return hasLowAirState; }
+    }
+    public global::google.protobuf.Int32Value LowAirState {
+      get { return lowAirState_ ?? global::google.protobuf.Int32Value.DefaultInstance; }
+    }
+    
+    public const int HighAirStateFieldNumber = 12;
+    private bool hasHighAirState;
+    private global::google.protobuf.Int32Value highAirState_;
+    public bool HasHighAirState {
+      get { return hasHighAirState; }
+    }
+    public global::google.protobuf.Int32Value HighAirState {
+      get { return highAirState_ ?? global::google.protobuf.Int32Value.DefaultInstance; }
+    }
+    
+    public const int IsTrayTopFieldNumber = 13;
+    private bool hasIsTrayTop;
+    private global::google.protobuf.Int32Value isTrayTop_;
+    public bool HasIsTrayTop {
+      get { return hasIsTrayTop; }
+    }
+    public global::google.protobuf.Int32Value IsTrayTop {
+      get { return isTrayTop_ ?? global::google.protobuf.Int32Value.DefaultInstance; }
+    }
+    
+    public const int AutoStateFieldNumber = 14;
+    private bool hasAutoState;
+    private global::google.protobuf.Int32Value autoState_;
+    public bool HasAutoState {
+      get { return hasAutoState; }
+    }
+    public global::google.protobuf.Int32Value AutoState {
+      get { return autoState_ ?? global::google.protobuf.Int32Value.DefaultInstance; }
+    }
+    
+    public const int LightStateFieldNumber = 15;
+    private bool hasLightState;
+    private global::google.protobuf.Int32Value lightState_;
+    public bool HasLightState {
+      get { return hasLightState; }
+    }
+    public global::google.protobuf.Int32Value LightState {
+      get { return lightState_ ?? global::google.protobuf.Int32Value.DefaultInstance; }
+    }
+    
+    public const int SprayRequestFieldNumber = 16;
+    private bool hasSprayRequest;
+    private global::google.protobuf.Int32Value sprayRequest_;
+    public bool HasSprayRequest {
+      get { return hasSprayRequest; }
+    }
+    public global::google.protobuf.Int32Value SprayRequest {
+      get { return sprayRequest_ ?? global::google.protobuf.Int32Value.DefaultInstance; }
+    }
+    
+    public const int NegAirValueFieldNumber = 17;
+    private pbc::PopsicleList<float> negAirValue_ = new pbc::PopsicleList<float>();
+    public scg::IList<float> NegAirValueList {
+      get { return pbc::Lists.AsReadOnly(negAirValue_); }
+    }
+    public int NegAirValueCount {
+      get { return negAirValue_.Count; }
+    }
+    public float GetNegAirValue(int index) {
+      return negAirValue_[index];
+    }
+    
+    public const int EnvTempFieldNumber = 18;
+    private pbc::PopsicleList<float> envTemp_ = new pbc::PopsicleList<float>();
+    public scg::IList<float> EnvTempList {
+      get { return pbc::Lists.AsReadOnly(envTemp_); }
+    }
+    public int EnvTempCount {
+      get { return envTemp_.Count; }
+    }
+    public float GetEnvTemp(int index) {
+      return envTemp_[index];
+    }
+    
+    public const int OptionTypeFieldNumber = 19;
+    private pbc::PopsicleList<uint> optionType_ = new pbc::PopsicleList<uint>();
+    [global::System.CLSCompliant(false)]
+    public scg::IList<uint> OptionTypeList {
+      get { return pbc::Lists.AsReadOnly(optionType_); }
+    }
+    public int OptionTypeCount {
+      get { return optionType_.Count; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GetOptionType(int index) {
+      return optionType_[index];
+    }
+    
+    public const int ErrCodeFieldNumber = 20;
+    private pbc::PopsicleList<uint> errCode_ = new pbc::PopsicleList<uint>();
+    [global::System.CLSCompliant(false)]
+    public scg::IList<uint> ErrCodeList {
+      get { return pbc::Lists.AsReadOnly(errCode_); }
+    }
+    public int ErrCodeCount {
+      get { return errCode_.Count; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GetErrCode(int index) {
+      return errCode_[index];
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _tProtoAirStatusFieldNames;
+      if (hasFixLevel) {
+        output.WriteUInt32(1, field_names[7], FixLevel);
+      }
+      if (inTray_.Count > 0) {
+        output.WriteUInt32Array(2, field_names[10], inTray_);
+      }
+      if (hasTray_.Count > 0) {
+        output.WriteUInt32Array(3, field_names[8], hasTray_);
+      }
+      if (hasCylinderForeIn) {
+        output.WriteMessage(4, field_names[2], CylinderForeIn);
+      }
+      if (hasCylinderBackIn) {
+        output.WriteMessage(5, field_names[1], CylinderBackIn);
+      }
+      if (hasSmokeParticls) {
+        output.WriteMessage(6, field_names[16], SmokeParticls);
+      }
+      if (hasSmokeScope) {
+        output.WriteMessage(7, field_names[17], SmokeScope);
+      }
+      if (hasDoorState) {
+        output.WriteMessage(8, field_names[4], DoorState);
+      }
+      if (hasCylinderPowerState) {
+        output.WriteMessage(9, field_names[3], CylinderPowerState);
+      }
+      if (hasWzyAirState) {
+        output.WriteMessage(10, field_names[19], WzyAirState);
+      }
+      if (hasLowAirState) {
+        output.WriteMessage(11, field_names[13], LowAirState);
+      }
+      if (hasHighAirState) {
+        output.WriteMessage(12, field_names[9], HighAirState);
+      }
+      if (hasIsTrayTop) {
+        output.WriteMessage(13, field_names[11], IsTrayTop);
+      }
+      if (hasAutoState) {
+        output.WriteMessage(14, field_names[0], AutoState);
+      }
+      if (hasLightState) {
+        output.WriteMessage(15, field_names[12], LightState);
+      }
+      if (hasSprayRequest) {
+        output.WriteMessage(16, field_names[18], SprayRequest);
+      }
+      if (negAirValue_.Count > 0) {
+        output.WriteFloatArray(17, field_names[14], negAirValue_);
+      }
+      if (envTemp_.Count > 0) {
+        output.WriteFloatArray(18, field_names[5], envTemp_);
+      }
+      if (optionType_.Count > 0) {
+        output.WriteUInt32Array(19, field_names[15], optionType_);
+      }
+      if (errCode_.Count > 0) {
+        output.WriteUInt32Array(20, field_names[6], errCode_);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+    
+      size = 0;
+      if (hasFixLevel) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, FixLevel);
+      }
+      {
+        int dataSize = 0;
+        foreach (uint element in InTrayList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 1 * inTray_.Count;
+      }
+      {
+        int dataSize = 0;
+        foreach (uint element in HasTrayList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 1 * hasTray_.Count;
+      }
+      if (hasCylinderForeIn) {
+        size += pb::CodedOutputStream.ComputeMessageSize(4, CylinderForeIn);
+      }
+      if (hasCylinderBackIn) {
+        size += pb::CodedOutputStream.ComputeMessageSize(5, CylinderBackIn);
+      }
+      if (hasSmokeParticls) {
+        size += pb::CodedOutputStream.ComputeMessageSize(6, SmokeParticls);
+      }
+      if (hasSmokeScope) {
+        size += pb::CodedOutputStream.ComputeMessageSize(7, SmokeScope);
+      }
+      if (hasDoorState) {
+        size += pb::CodedOutputStream.ComputeMessageSize(8, DoorState);
+      }
+      if (hasCylinderPowerState) {
+        size += pb::CodedOutputStream.ComputeMessageSize(9, CylinderPowerState);
+      }
+      if (hasWzyAirState) {
+        size += pb::CodedOutputStream.ComputeMessageSize(10, WzyAirState);
+      }
+      if (hasLowAirState) {
+        size += pb::CodedOutputStream.ComputeMessageSize(11, LowAirState);
+      }
+      if (hasHighAirState) {
+        size += pb::CodedOutputStream.ComputeMessageSize(12, HighAirState);
+      }
+      if (hasIsTrayTop) {
+        size += pb::CodedOutputStream.ComputeMessageSize(13, IsTrayTop);
+      }
+      if (hasAutoState) {
+        size += pb::CodedOutputStream.ComputeMessageSize(14, AutoState);
+      }
+      if (hasLightState) {
+        size += pb::CodedOutputStream.ComputeMessageSize(15, LightState);
+      }
+      if (hasSprayRequest) {
+        size += pb::CodedOutputStream.ComputeMessageSize(16, SprayRequest);
+      }
+      {
+        int dataSize = 0;
+        dataSize = 4 * negAirValue_.Count;
+        size += dataSize;
+        size += 2 * negAirValue_.Count;
+      }
+      {
+        int dataSize = 0;
+        dataSize = 4 * envTemp_.Count;
+        size += dataSize;
+        size += 2 * envTemp_.Count;
+      }
+      {
+        int dataSize = 0;
+        foreach (uint element in OptionTypeList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 2 * optionType_.Count;
+      }
+      {
+        int dataSize = 0;
+        foreach (uint element in ErrCodeList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 2 * errCode_.Count;
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    public static TProtoAirStatus ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TProtoAirStatus ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoAirStatus ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TProtoAirStatus ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoAirStatus ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TProtoAirStatus ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoAirStatus ParseDelimitedFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+    }
+    public static TProtoAirStatus ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+    }
+    public static TProtoAirStatus ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TProtoAirStatus ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    private TProtoAirStatus MakeReadOnly() {
+      inTray_.MakeReadOnly();
+      hasTray_.MakeReadOnly();
+      negAirValue_.MakeReadOnly();
+      envTemp_.MakeReadOnly();
+      optionType_.MakeReadOnly();
+      errCode_.MakeReadOnly();
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(TProtoAirStatus prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<TProtoAirStatus, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(TProtoAirStatus cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private bool resultIsReadOnly;
+      private TProtoAirStatus result;
+      
+      private TProtoAirStatus PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TProtoAirStatus original = result;
+          result = new TProtoAirStatus();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override TProtoAirStatus MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::SELNEVEX.TProtoAirStatus.Descriptor; }
+      }
+      
+      public override TProtoAirStatus DefaultInstanceForType {
+        get { return global::SELNEVEX.TProtoAirStatus.DefaultInstance; }
+      }
+      
+      public override TProtoAirStatus BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TProtoAirStatus) {
+          return MergeFrom((TProtoAirStatus) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(TProtoAirStatus other) {
+        if (other == global::SELNEVEX.TProtoAirStatus.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasFixLevel) {
+          FixLevel = other.FixLevel;
+        }
+        if (other.inTray_.Count != 0) {
+          result.inTray_.Add(other.inTray_);
+        }
+        if (other.hasTray_.Count != 0) {
+          result.hasTray_.Add(other.hasTray_);
+        }
+        if (other.HasCylinderForeIn) {
+          MergeCylinderForeIn(other.CylinderForeIn);
+        }
+        if (other.HasCylinderBackIn) {
+          MergeCylinderBackIn(other.CylinderBackIn);
+        }
+        if (other.HasSmokeParticls) {
+          MergeSmokeParticls(other.SmokeParticls);
+        }
+        if (other.HasSmokeScope) {
+          MergeSmokeScope(other.SmokeScope);
+        }
+        if (other.HasDoorState) {
+          MergeDoorState(other.DoorState);
+        }
+        if (other.HasCylinderPowerState) {
+          MergeCylinderPowerState(other.CylinderPowerState);
+        }
+        if (other.HasWzyAirState) {
+          MergeWzyAirState(other.WzyAirState);
+        }
+        if (other.HasLowAirState) {
+          MergeLowAirState(other.LowAirState);
+        }
+        if (other.HasHighAirState) {
+          MergeHighAirState(other.HighAirState);
+        }
+        if (other.HasIsTrayTop) {
+          MergeIsTrayTop(other.IsTrayTop);
+        }
+        if (other.HasAutoState) {
+          MergeAutoState(other.AutoState);
+        }
+        if (other.HasLightState) {
+          MergeLightState(other.LightState);
+        }
+        if (other.HasSprayRequest) {
+          MergeSprayRequest(other.SprayRequest);
+        }
+        if (other.negAirValue_.Count != 0) {
+          result.negAirValue_.Add(other.negAirValue_);
+        }
+        if (other.envTemp_.Count != 0) {
+          result.envTemp_.Add(other.envTemp_);
+        }
+        if (other.optionType_.Count != 0) {
+          result.optionType_.Add(other.optionType_);
+        }
+        if (other.errCode_.Count != 0) {
+          result.errCode_.Add(other.errCode_);
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tProtoAirStatusFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tProtoAirStatusFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+          case 8: {
+            result.hasFixLevel = input.ReadUInt32(ref result.fixLevel_);
+            break;
+          }
+          case 16: case 18: {
+            input.ReadUInt32Array(tag, field_name, result.inTray_);
+            break;
+          }
+          case 24: case 26: {
+            input.ReadUInt32Array(tag, field_name, result.hasTray_);
+            break;
+          }
+          case 34: {
+            global::google.protobuf.Int32Value.Builder subBuilder = global::google.protobuf.Int32Value.CreateBuilder();
+            if (result.hasCylinderForeIn) {
+              subBuilder.MergeFrom(CylinderForeIn);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            CylinderForeIn = subBuilder.BuildPartial();
+            break;
+          }
+          case 42: {
+            global::google.protobuf.Int32Value.Builder subBuilder = global::google.protobuf.Int32Value.CreateBuilder();
+            if (result.hasCylinderBackIn) {
+              subBuilder.MergeFrom(CylinderBackIn);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            CylinderBackIn = subBuilder.BuildPartial();
+            break;
+          }
+          case 50: {
+            global::google.protobuf.Int32Value.Builder subBuilder = global::google.protobuf.Int32Value.CreateBuilder();
+            if (result.hasSmokeParticls) {
+              subBuilder.MergeFrom(SmokeParticls);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            SmokeParticls = subBuilder.BuildPartial();
+            break;
+          }
+          case 58: {
+            global::google.protobuf.Int32Value.Builder subBuilder = global::google.protobuf.Int32Value.CreateBuilder();
+            if (result.hasSmokeScope) {
+              subBuilder.MergeFrom(SmokeScope);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            SmokeScope = subBuilder.BuildPartial();
+            break;
+          }
+          case 66: {
+            global::google.protobuf.Int32Value.Builder subBuilder = global::google.protobuf.Int32Value.CreateBuilder();
+            if (result.hasDoorState) {
+              subBuilder.MergeFrom(DoorState);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            DoorState = subBuilder.BuildPartial();
+            break;
+          }
+          case 74: {
+            global::google.protobuf.Int32Value.Builder subBuilder = global::google.protobuf.Int32Value.CreateBuilder();
+            if (result.hasCylinderPowerState) {
+              subBuilder.MergeFrom(CylinderPowerState);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            CylinderPowerState = subBuilder.BuildPartial();
+            break;
+          }
+          case 82: {
+            global::google.protobuf.Int32Value.Builder subBuilder = global::google.protobuf.Int32Value.CreateBuilder();
+            if (result.hasWzyAirState) {
+              subBuilder.MergeFrom(WzyAirState);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            WzyAirState = subBuilder.BuildPartial();
+            break;
+          }
+          case 90: {
+            global::google.protobuf.Int32Value.Builder subBuilder = global::google.protobuf.Int32Value.CreateBuilder();
+            if (result.hasLowAirState) {
+              subBuilder.MergeFrom(LowAirState);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            LowAirState = subBuilder.BuildPartial();
+            break;
+          }
+          case 98: {
+            global::google.protobuf.Int32Value.Builder subBuilder = global::google.protobuf.Int32Value.CreateBuilder();
+            if (result.hasHighAirState) {
+              subBuilder.MergeFrom(HighAirState);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            HighAirState = subBuilder.BuildPartial();
+            break;
+          }
+          case 106: {
+            global::google.protobuf.Int32Value.Builder subBuilder = global::google.protobuf.Int32Value.CreateBuilder();
+            if (result.hasIsTrayTop) {
+              subBuilder.MergeFrom(IsTrayTop);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            IsTrayTop = subBuilder.BuildPartial();
+            break;
+          }
+          case 114: {
+            global::google.protobuf.Int32Value.Builder subBuilder = global::google.protobuf.Int32Value.CreateBuilder();
+            if (result.hasAutoState) {
+              subBuilder.MergeFrom(AutoState);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            AutoState = subBuilder.BuildPartial();
+            break;
+          }
+          case 122: {
+            global::google.protobuf.Int32Value.Builder subBuilder = global::google.protobuf.Int32Value.CreateBuilder();
+            if (result.hasLightState) {
+              subBuilder.MergeFrom(LightState);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            LightState = subBuilder.BuildPartial();
+            break;
+          }
+          case 130: {
+            global::google.protobuf.Int32Value.Builder subBuilder = global::google.protobuf.Int32Value.CreateBuilder();
+            if (result.hasSprayRequest) {
+              subBuilder.MergeFrom(SprayRequest);
+            }
+            input.ReadMessage(subBuilder, extensionRegistry);
+            SprayRequest = subBuilder.BuildPartial();
+            break;
+          }
+          case 138: case 141: {
+            input.ReadFloatArray(tag, field_name, result.negAirValue_);
+            break;
+          }
+          case 146: case 149: {
+            input.ReadFloatArray(tag, field_name, result.envTemp_);
+            break;
+          }
+          case 152: case 154: {
+            input.ReadUInt32Array(tag, field_name, result.optionType_);
+            break;
+          }
+          case 160: case 162: {
+            input.ReadUInt32Array(tag, field_name, result.errCode_);
+            break;
+          }
+          }
+        }
+      
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      public bool HasFixLevel {
+        get { return result.hasFixLevel; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint FixLevel {
+        get { return result.FixLevel; }
+        set { SetFixLevel(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetFixLevel(uint value) {
+        PrepareBuilder();
+        result.hasFixLevel = true;
+        result.fixLevel_ = value;
+        return this;
+      }
+      public Builder ClearFixLevel() {
+        PrepareBuilder();
+        result.hasFixLevel = false;
+        result.fixLevel_ = 0;
+        return this;
+      }
+      
+      [global::System.CLSCompliant(false)]
+      public pbc::IPopsicleList<uint> InTrayList {
+        get { return PrepareBuilder().inTray_; }
+      }
+      public int InTrayCount {
+        get { return result.InTrayCount; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GetInTray(int index) {
+        return result.GetInTray(index);
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetInTray(int index, uint value) {
+        PrepareBuilder();
+        result.inTray_[index] = value;
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddInTray(uint value) {
+        PrepareBuilder();
+        result.inTray_.Add(value);
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRangeInTray(scg::IEnumerable<uint> values) {
+        PrepareBuilder();
+        result.inTray_.Add(values);
+        return this;
+      }
+      public Builder ClearInTray() {
+        PrepareBuilder();
+        result.inTray_.Clear();
+        return this;
+      }
+      
+      [global::System.CLSCompliant(false)]
+      public pbc::IPopsicleList<uint> HasTrayList {
+        get { return PrepareBuilder().hasTray_; }
+      }
+      public int HasTrayCount {
+        get { return result.HasTrayCount; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GetHasTray(int index) {
+        return result.GetHasTray(index);
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetHasTray(int index, uint value) {
+        PrepareBuilder();
+        result.hasTray_[index] = value;
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddHasTray(uint value) {
+        PrepareBuilder();
+        result.hasTray_.Add(value);
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRangeHasTray(scg::IEnumerable<uint> values) {
+        PrepareBuilder();
+        result.hasTray_.Add(values);
+        return this;
+      }
+      public Builder ClearHasTray() {
+        PrepareBuilder();
+        result.hasTray_.Clear();
+        return this;
+      }
+      
+      public bool HasCylinderForeIn {
+        get { return result.hasCylinderForeIn; }
+      }
+      public global::google.protobuf.Int32Value CylinderForeIn {
+        get { return result.CylinderForeIn; }
+        set { SetCylinderForeIn(value); }
+      }
+      public Builder SetCylinderForeIn(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasCylinderForeIn = true;
+        result.cylinderForeIn_ = value;
+        return this;
+      }
+      public Builder SetCylinderForeIn(global::google.protobuf.Int32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasCylinderForeIn = true;
+        result.cylinderForeIn_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeCylinderForeIn(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasCylinderForeIn &&
+            result.cylinderForeIn_ != global::google.protobuf.Int32Value.DefaultInstance) {
+            result.cylinderForeIn_ = global::google.protobuf.Int32Value.CreateBuilder(result.cylinderForeIn_).MergeFrom(value).BuildPartial();
+        } else {
+          result.cylinderForeIn_ = value;
+        }
+        result.hasCylinderForeIn = true;
+        return this;
+      }
+      public Builder ClearCylinderForeIn() {
+        PrepareBuilder();
+        result.hasCylinderForeIn = false;
+        result.cylinderForeIn_ = null;
+        return this;
+      }
+      
+      public bool HasCylinderBackIn {
+        get { return result.hasCylinderBackIn; }
+      }
+      public global::google.protobuf.Int32Value CylinderBackIn {
+        get { return result.CylinderBackIn; }
+        set { SetCylinderBackIn(value); }
+      }
+      public Builder SetCylinderBackIn(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasCylinderBackIn = true;
+        result.cylinderBackIn_ = value;
+        return this;
+      }
+      public Builder SetCylinderBackIn(global::google.protobuf.Int32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasCylinderBackIn = true;
+        result.cylinderBackIn_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeCylinderBackIn(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasCylinderBackIn &&
+            result.cylinderBackIn_ != global::google.protobuf.Int32Value.DefaultInstance) {
+            result.cylinderBackIn_ = global::google.protobuf.Int32Value.CreateBuilder(result.cylinderBackIn_).MergeFrom(value).BuildPartial();
+        } else {
+          result.cylinderBackIn_ = value;
+        }
+        result.hasCylinderBackIn = true;
+        return this;
+      }
+      public Builder ClearCylinderBackIn() {
+        PrepareBuilder();
+        result.hasCylinderBackIn = false;
+        result.cylinderBackIn_ = null;
+        return this;
+      }
+      
+      public bool HasSmokeParticls {
+        get { return result.hasSmokeParticls; }
+      }
+      public global::google.protobuf.Int32Value SmokeParticls {
+        get { return result.SmokeParticls; }
+        set { SetSmokeParticls(value); }
+      }
+      public Builder SetSmokeParticls(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasSmokeParticls = true;
+        result.smokeParticls_ = value;
+        return this;
+      }
+      public Builder SetSmokeParticls(global::google.protobuf.Int32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasSmokeParticls = true;
+        result.smokeParticls_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeSmokeParticls(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasSmokeParticls &&
+            result.smokeParticls_ != global::google.protobuf.Int32Value.DefaultInstance) {
+            result.smokeParticls_ = global::google.protobuf.Int32Value.CreateBuilder(result.smokeParticls_).MergeFrom(value).BuildPartial();
+        } else {
+          result.smokeParticls_ = value;
+        }
+        result.hasSmokeParticls = true;
+        return this;
+      }
+      public Builder ClearSmokeParticls() {
+        PrepareBuilder();
+        result.hasSmokeParticls = false;
+        result.smokeParticls_ = null;
+        return this;
+      }
+      
+      public bool HasSmokeScope {
+        get { return result.hasSmokeScope; }
+      }
+      public global::google.protobuf.Int32Value SmokeScope {
+        get { return result.SmokeScope; }
+        set { SetSmokeScope(value); }
+      }
+      public Builder SetSmokeScope(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasSmokeScope = true;
+        result.smokeScope_ = value;
+        return this;
+      }
+      public Builder SetSmokeScope(global::google.protobuf.Int32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasSmokeScope = true;
+        result.smokeScope_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeSmokeScope(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasSmokeScope &&
+            result.smokeScope_ != global::google.protobuf.Int32Value.DefaultInstance) {
+            result.smokeScope_ = global::google.protobuf.Int32Value.CreateBuilder(result.smokeScope_).MergeFrom(value).BuildPartial();
+        } else {
+          result.smokeScope_ = value;
+        }
+        result.hasSmokeScope = true;
+        return this;
+      }
+      public Builder ClearSmokeScope() {
+        PrepareBuilder();
+        result.hasSmokeScope = false;
+        result.smokeScope_ = null;
+        return this;
+      }
+      
+      public bool HasDoorState {
+        get { return result.hasDoorState; }
+      }
+      public global::google.protobuf.Int32Value DoorState {
+        get { return result.DoorState; }
+        set { SetDoorState(value); }
+      }
+      public Builder SetDoorState(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasDoorState = true;
+        result.doorState_ = value;
+        return this;
+      }
+      public Builder SetDoorState(global::google.protobuf.Int32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasDoorState = true;
+        result.doorState_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeDoorState(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasDoorState &&
+            result.doorState_ != global::google.protobuf.Int32Value.DefaultInstance) {
+            result.doorState_ = global::google.protobuf.Int32Value.CreateBuilder(result.doorState_).MergeFrom(value).BuildPartial();
+        } else {
+          result.doorState_ = value;
+        }
+        result.hasDoorState = true;
+        return this;
+      }
+      public Builder ClearDoorState() {
+        PrepareBuilder();
+        result.hasDoorState = false;
+        result.doorState_ = null;
+        return this;
+      }
+      
+      public bool HasCylinderPowerState {
+        get { return result.hasCylinderPowerState; }
+      }
+      public global::google.protobuf.Int32Value CylinderPowerState {
+        get { return result.CylinderPowerState; }
+        set { SetCylinderPowerState(value); }
+      }
+      public Builder SetCylinderPowerState(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasCylinderPowerState = true;
+        result.cylinderPowerState_ = value;
+        return this;
+      }
+      public Builder SetCylinderPowerState(global::google.protobuf.Int32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasCylinderPowerState = true;
+        result.cylinderPowerState_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeCylinderPowerState(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasCylinderPowerState &&
+            result.cylinderPowerState_ != global::google.protobuf.Int32Value.DefaultInstance) {
+            result.cylinderPowerState_ = global::google.protobuf.Int32Value.CreateBuilder(result.cylinderPowerState_).MergeFrom(value).BuildPartial();
+        } else {
+          result.cylinderPowerState_ = value;
+        }
+        result.hasCylinderPowerState = true;
+        return this;
+      }
+      public Builder ClearCylinderPowerState() {
+        PrepareBuilder();
+        result.hasCylinderPowerState = false;
+        result.cylinderPowerState_ = null;
+        return this;
+      }
+      
+      public bool HasWzyAirState {
+        get { return result.hasWzyAirState; }
+      }
+      public global::google.protobuf.Int32Value WzyAirState {
+        get { return result.WzyAirState; }
+        set { SetWzyAirState(value); }
+      }
+      public Builder SetWzyAirState(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasWzyAirState = true;
+        result.wzyAirState_ = value;
+        return this;
+      }
+      public Builder SetWzyAirState(global::google.protobuf.Int32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasWzyAirState = true;
+        result.wzyAirState_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeWzyAirState(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasWzyAirState &&
+            result.wzyAirState_ != global::google.protobuf.Int32Value.DefaultInstance) {
+            result.wzyAirState_ = global::google.protobuf.Int32Value.CreateBuilder(result.wzyAirState_).MergeFrom(value).BuildPartial();
+        } else {
+          result.wzyAirState_ = value;
+        }
+        result.hasWzyAirState = true;
+        return this;
+      }
+      public Builder ClearWzyAirState() {
+        PrepareBuilder();
+        result.hasWzyAirState = false;
+        result.wzyAirState_ = null;
+        return this;
+      }
+      
+      public bool HasLowAirState {
+        get { return result.hasLowAirState; }
+      }
+      public global::google.protobuf.Int32Value LowAirState {
+        get { return result.LowAirState; }
+        set { SetLowAirState(value); }
+      }
+      public Builder SetLowAirState(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasLowAirState = true;
+        result.lowAirState_ = value;
+        return this;
+      }
+      public Builder SetLowAirState(global::google.protobuf.Int32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasLowAirState = true;
+        result.lowAirState_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeLowAirState(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasLowAirState &&
+            result.lowAirState_ != global::google.protobuf.Int32Value.DefaultInstance) {
+            result.lowAirState_ = global::google.protobuf.Int32Value.CreateBuilder(result.lowAirState_).MergeFrom(value).BuildPartial();
+        } else {
+          result.lowAirState_ = value;
+        }
+        result.hasLowAirState = true;
+        return this;
+      }
+      public Builder ClearLowAirState() {
+        PrepareBuilder();
+        result.hasLowAirState = false;
+        result.lowAirState_ = null;
+        return this;
+      }
+      
+      public bool HasHighAirState {
+        get { return result.hasHighAirState; }
+      }
+      public global::google.protobuf.Int32Value HighAirState {
+        get { return result.HighAirState; }
+        set { SetHighAirState(value); }
+      }
+      public Builder SetHighAirState(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasHighAirState = true;
+        result.highAirState_ = value;
+        return this;
+      }
+      public Builder SetHighAirState(global::google.protobuf.Int32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasHighAirState = true;
+        result.highAirState_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeHighAirState(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasHighAirState &&
+            result.highAirState_ != global::google.protobuf.Int32Value.DefaultInstance) {
+            result.highAirState_ = global::google.protobuf.Int32Value.CreateBuilder(result.highAirState_).MergeFrom(value).BuildPartial();
+        } else {
+          result.highAirState_ = value;
+        }
+        result.hasHighAirState = true;
+        return this;
+      }
+      public Builder ClearHighAirState() {
+        PrepareBuilder();
+        result.hasHighAirState = false;
+        result.highAirState_ = null;
+        return this;
+      }
+      
+      public bool HasIsTrayTop {
+        get { return result.hasIsTrayTop; }
+      }
+      public global::google.protobuf.Int32Value IsTrayTop {
+        get { return result.IsTrayTop; }
+        set { SetIsTrayTop(value); }
+      }
+      public Builder SetIsTrayTop(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasIsTrayTop = true;
+        result.isTrayTop_ = value;
+        return this;
+      }
+      public Builder SetIsTrayTop(global::google.protobuf.Int32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasIsTrayTop = true;
+        result.isTrayTop_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeIsTrayTop(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasIsTrayTop &&
+            result.isTrayTop_ != global::google.protobuf.Int32Value.DefaultInstance) {
+            result.isTrayTop_ = global::google.protobuf.Int32Value.CreateBuilder(result.isTrayTop_).MergeFrom(value).BuildPartial();
+        } else {
+          result.isTrayTop_ = value;
+        }
+        result.hasIsTrayTop = true;
+        return this;
+      }
+      public Builder ClearIsTrayTop() {
+        PrepareBuilder();
+        result.hasIsTrayTop = false;
+        result.isTrayTop_ = null;
+        return this;
+      }
+      
+      public bool HasAutoState {
+        get { return result.hasAutoState; }
+      }
+      public global::google.protobuf.Int32Value AutoState {
+        get { return result.AutoState; }
+        set { SetAutoState(value); }
+      }
+      public Builder SetAutoState(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasAutoState = true;
+        result.autoState_ = value;
+        return this;
+      }
+      public Builder SetAutoState(global::google.protobuf.Int32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasAutoState = true;
+        result.autoState_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeAutoState(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasAutoState &&
+            result.autoState_ != global::google.protobuf.Int32Value.DefaultInstance) {
+            result.autoState_ = global::google.protobuf.Int32Value.CreateBuilder(result.autoState_).MergeFrom(value).BuildPartial();
+        } else {
+          result.autoState_ = value;
+        }
+        result.hasAutoState = true;
+        return this;
+      }
+      public Builder ClearAutoState() {
+        PrepareBuilder();
+        result.hasAutoState = false;
+        result.autoState_ = null;
+        return this;
+      }
+      
+      public bool HasLightState {
+        get { return result.hasLightState; }
+      }
+      public global::google.protobuf.Int32Value LightState {
+        get { return result.LightState; }
+        set { SetLightState(value); }
+      }
+      public Builder SetLightState(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasLightState = true;
+        result.lightState_ = value;
+        return this;
+      }
+      public Builder SetLightState(global::google.protobuf.Int32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasLightState = true;
+        result.lightState_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeLightState(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasLightState &&
+            result.lightState_ != global::google.protobuf.Int32Value.DefaultInstance) {
+            result.lightState_ = global::google.protobuf.Int32Value.CreateBuilder(result.lightState_).MergeFrom(value).BuildPartial();
+        } else {
+          result.lightState_ = value;
+        }
+        result.hasLightState = true;
+        return this;
+      }
+      public Builder ClearLightState() {
+        PrepareBuilder();
+        result.hasLightState = false;
+        result.lightState_ = null;
+        return this;
+      }
+      
+      public bool HasSprayRequest {
+        get { return result.hasSprayRequest; }
+      }
+      public global::google.protobuf.Int32Value SprayRequest {
+        get { return result.SprayRequest; }
+        set { SetSprayRequest(value); }
+      }
+      public Builder SetSprayRequest(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasSprayRequest = true;
+        result.sprayRequest_ = value;
+        return this;
+      }
+      public Builder SetSprayRequest(global::google.protobuf.Int32Value.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasSprayRequest = true;
+        result.sprayRequest_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeSprayRequest(global::google.protobuf.Int32Value value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasSprayRequest &&
+            result.sprayRequest_ != global::google.protobuf.Int32Value.DefaultInstance) {
+            result.sprayRequest_ = global::google.protobuf.Int32Value.CreateBuilder(result.sprayRequest_).MergeFrom(value).BuildPartial();
+        } else {
+          result.sprayRequest_ = value;
+        }
+        result.hasSprayRequest = true;
+        return this;
+      }
+      public Builder ClearSprayRequest() {
+        PrepareBuilder();
+        result.hasSprayRequest = false;
+        result.sprayRequest_ = null;
+        return this;
+      }
+      
+      public pbc::IPopsicleList<float> NegAirValueList {
+        get { return PrepareBuilder().negAirValue_; }
+      }
+      public int NegAirValueCount {
+        get { return result.NegAirValueCount; }
+      }
+      public float GetNegAirValue(int index) {
+        return result.GetNegAirValue(index);
+      }
+      public Builder SetNegAirValue(int index, float value) {
+        PrepareBuilder();
+        result.negAirValue_[index] = value;
+        return this;
+      }
+      public Builder AddNegAirValue(float value) {
+        PrepareBuilder();
+        result.negAirValue_.Add(value);
+        return this;
+      }
+      public Builder AddRangeNegAirValue(scg::IEnumerable<float> values) {
+        PrepareBuilder();
+        result.negAirValue_.Add(values);
+        return this;
+      }
+      public Builder ClearNegAirValue() {
+        PrepareBuilder();
+        result.negAirValue_.Clear();
+        return this;
+      }
+      
+      public pbc::IPopsicleList<float> EnvTempList {
+        get { return PrepareBuilder().envTemp_; }
+      }
+      public int EnvTempCount {
+        get { return result.EnvTempCount; }
+      }
+      public float GetEnvTemp(int index) {
+        return result.GetEnvTemp(index);
+      }
+      public Builder SetEnvTemp(int index, float value) {
+        PrepareBuilder();
+        result.envTemp_[index] = value;
+        return this;
+      }
+      public Builder AddEnvTemp(float value) {
+        PrepareBuilder();
+        result.envTemp_.Add(value);
+        return this;
+      }
+      public Builder AddRangeEnvTemp(scg::IEnumerable<float> values) {
+        PrepareBuilder();
+        result.envTemp_.Add(values);
+        return this;
+      }
+      public Builder ClearEnvTemp() {
+        PrepareBuilder();
+        result.envTemp_.Clear();
+        return this;
+      }
+      
+      [global::System.CLSCompliant(false)]
+      public pbc::IPopsicleList<uint> OptionTypeList {
+        get { return PrepareBuilder().optionType_; }
+      }
+      public int OptionTypeCount {
+        get { return result.OptionTypeCount; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GetOptionType(int index) {
+        return result.GetOptionType(index);
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetOptionType(int index, uint value) {
+        PrepareBuilder();
+        result.optionType_[index] = value;
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddOptionType(uint value) {
+        PrepareBuilder();
+        result.optionType_.Add(value);
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRangeOptionType(scg::IEnumerable<uint> values) {
+        PrepareBuilder();
+        result.optionType_.Add(values);
+        return this;
+      }
+      public Builder ClearOptionType() {
+        PrepareBuilder();
+        result.optionType_.Clear();
+        return this;
+      }
+      
+      [global::System.CLSCompliant(false)]
+      public pbc::IPopsicleList<uint> ErrCodeList {
+        get { return PrepareBuilder().errCode_; }
+      }
+      public int ErrCodeCount {
+        get { return result.ErrCodeCount; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GetErrCode(int index) {
+        return result.GetErrCode(index);
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetErrCode(int index, uint value) {
+        PrepareBuilder();
+        result.errCode_[index] = value;
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddErrCode(uint value) {
+        PrepareBuilder();
+        result.errCode_.Add(value);
+        return this;
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder AddRangeErrCode(scg::IEnumerable<uint> values) {
+        PrepareBuilder();
+        result.errCode_.Add(values);
+        return this;
+      }
+      public Builder ClearErrCode() {
+        PrepareBuilder();
+        result.errCode_.Clear();
+        return this;
+      }
+      
+    }
+    static TProtoAirStatus() {
+      object.ReferenceEquals(global::SELNEVEX.CommandProto.Descriptor, null);
+    }
+  }
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class JoinItem : pb::GeneratedMessage<JoinItem, JoinItem.Builder> {
     private JoinItem() { }
     private static readonly JoinItem defaultInstance = new JoinItem().MakeReadOnly();

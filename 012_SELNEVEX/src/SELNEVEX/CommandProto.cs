@@ -126,6 +126,14 @@ namespace SELNEVEX {
     internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoDiskInfo, global::SELNEVEX.TProtoDiskInfo.Builder> internal__static_SELNEVEX_TProtoDiskInfo__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoGarvimexSysInfo__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoGarvimexSysInfo, global::SELNEVEX.TProtoGarvimexSysInfo.Builder> internal__static_SELNEVEX_TProtoGarvimexSysInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoMTWStatus__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoMTWStatus, global::SELNEVEX.TProtoMTWStatus.Builder> internal__static_SELNEVEX_TProtoMTWStatus__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoAUStatusItem__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAUStatusItem, global::SELNEVEX.TProtoAUStatusItem.Builder> internal__static_SELNEVEX_TProtoAUStatusItem__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoAUStatus__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAUStatus, global::SELNEVEX.TProtoAUStatus.Builder> internal__static_SELNEVEX_TProtoAUStatus__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoAirStatus__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAirStatus, global::SELNEVEX.TProtoAirStatus.Builder> internal__static_SELNEVEX_TProtoAirStatus__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_SELNEVEX_JoinItem__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.JoinItem, global::SELNEVEX.JoinItem.Builder> internal__static_SELNEVEX_JoinItem__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoAbsEndTime__Descriptor;
@@ -249,43 +257,159 @@ namespace SELNEVEX {
             "EhAKCFVzZWREaXNrGAIgASgEInwKFVRQcm90b0dhcnZpbWV4U3lzSW5mbxIP",
             "CgdDdXBSYXRlGAEgASgCEhMKC1RvdGFsTWVtb3J5GAIgASgEEhIKClVzZWRN",
             "ZW1vcnkYAyABKAQSKQoIRGlza0luZm8YBCADKAsyFy5CVFNQTFVTLlRQcm90",
-            "b0Rpc2tJbmZvIkEKCEpvaW5JdGVtEhAKCEpvaW5UeXBlGAEgASgNEhAKCEpv",
-            "aW5DaGFyGAIgASgJEhEKCVNpZ25hbEdsbxgDIAEoDSJJChBUUHJvdG9BYnNF",
-            "bmRUaW1lEgwKBEhvdXIYASABKA0SCwoDTWluGAIgASgNEgsKA1NlYxgDIAEo",
-            "DRINCgVEVGltZRgEIAEoDSIzChJUUHJvdG9EVFZkdFNldHRpbmcSDQoFVGhl",
-            "RFYYASABKAISDgoGVGltZWR0GAIgASgNIlQKDVRQcm90b0FkZFZvbHQSEwoL",
-            "Vm9sdERpZmZBYnMYASABKAISLgoITGl2ZVRpbWUYAiABKAsyHC5nb29nbGUu",
-            "cHJvdG9idWYuVUludDMyVmFsdWUihQIKFVRQcm90b0dsb2JhbFZvbHRVcExv",
-            "dxIqCgVWb2x0SBgBIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9hdFZhbHVl",
-            "EioKBVZvbHRMGAIgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWUS",
-            "MQoST3BlcmF0b3JDb25kaXRpb25IGAMgASgOMhUuQlRTUExVUy5UQ25kT3Bl",
-            "cmF0b3ISMQoST3BlcmF0b3JDb25kaXRpb25MGAQgASgOMhUuQlRTUExVUy5U",
-            "Q25kT3BlcmF0b3ISLgoITGl2ZVRpbWUYBSABKAsyHC5nb29nbGUucHJvdG9i",
-            "dWYuVUludDMyVmFsdWUiggIKFFRQcm90b0dsb2JhbFBvd1VwTG93EikKBFBv",
-            "d0gYASABKAsyGy5nb29nbGUucHJvdG9idWYuRmxvYXRWYWx1ZRIpCgRQb3dM",
-            "GAIgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZsb2F0VmFsdWUSMQoST3BlcmF0",
-            "b3JDb25kaXRpb25IGAMgASgOMhUuQlRTUExVUy5UQ25kT3BlcmF0b3ISMQoS",
-            "T3BlcmF0b3JDb25kaXRpb25MGAQgASgOMhUuQlRTUExVUy5UQ25kT3BlcmF0",
-            "b3ISLgoITGl2ZVRpbWUYBSABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMy",
-            "VmFsdWUiZQoQVFByb3RvVm9sdE9uVGltZRIRCglWb2x0VmFsdWUYASABKAIS",
-            "DAoEVGltZRgCIAEoDRIwChFPcGVyYXRvckNvbmRpdGlvbhgDIAEoDjIVLkJU",
-            "U1BMVVMuVENuZE9wZXJhdG9yIpoBChFUUHJvdG9CTVNDb21tVGltZRIwCgpC",
-            "dXNlc0NvdW50GAEgASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVl",
-            "EhIKCkJ1c2VzSW5kZXgYAiABKA0SEgoKVGltZU91dE51bRgDIAEoDRIVCg1T",
-            "aW5nbGVUaW1lT3V0GAQgASgNEhQKDFJzNDg1UmVhZE51bRgFIAEoDSJPChVU",
-            "UHJvdG9DYXBFbmdCYXNlVmFsdWUSEAoIQ2FwVmFsdWUYASABKAISEAoIRW5n",
-            "VmFsdWUYAiABKAISEgoKQ2xlYXJWYWx1ZRgDIAEoDSJSCg5UUHJvdG9GcmVl",
-            "Q3VychIQCghGcmVlQ3VychgBIAEoAhIuCghMaXZlVGltZRgCIAEoCzIcLmdv",
-            "b2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZSKCAQoYVFByb3RvSW50ZXJ2YWxW",
-            "b2xEZXZpYXRlEg8KB0lkbGVWb2wYASABKAISDwoHQnVzeVZvbBgCIAEoAhIU",
-            "CgxJbnRlcnZhbFRpbWUYAyABKA0SLgoITGl2ZVRpbWUYBCABKAsyHC5nb29n",
-            "bGUucHJvdG9idWYuVUludDMyVmFsdWUiPAoVVFByb3RvUmF0ZVZhbHVlT25U",
-            "aW1lEhEKCVJhdGVWYWx1ZRgBIAEoAhIQCghSYXRlVGltZRgCIAEoDSIzChVU",
-            "UHJvdG9TdGVwTWluRHVyYXRpb24SDAoEVHlwZRgBIAEoDRIMCgRUaW1lGAIg",
-            "ASgNIkoKE1RQcm90b1ZvbHRSaXNlU3BlZWQSEAoIU3RhcnRDYXAYASABKAIS",
-            "DgoGRW5kQ2FwGAIgASgCEhEKCVJpc2VWYWx1ZRgDIAEoAiJNChZUUHJvdG9B",
-            "dXRvUGxjQ29uZGl0aW9uEhIKClN0YXR1c1R5cGUYASABKA0SEAoIQW5kT3JO",
-            "b3QYAiABKA0SDQoFSW5kZXgYAyADKA1iBnByb3RvMw=="));
+            "b0Rpc2tJbmZvIvsUCg9UUHJvdG9NVFdTdGF0dXMSEAoIRml4TGV2ZWwYASAB",
+            "KA0SEAoIU2V0UHJlc3MYAiADKAISEQoJUmVhbFByZXNzGAMgAygCEjAKCkF1",
+            "dG9TdGF0dXMYBCABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWUS",
+            "LwoJRml4U2hpZWxkGAUgASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZh",
+            "bHVlEjAKClNtb2tlQWxhcm0YBiABKAsyHC5nb29nbGUucHJvdG9idWYuVUlu",
+            "dDMyVmFsdWUSLwoJRml4U3RhdHVzGAcgASgLMhwuZ29vZ2xlLnByb3RvYnVm",
+            "LlVJbnQzMlZhbHVlEi4KCE1hdGVyaWFsGAggASgLMhwuZ29vZ2xlLnByb3Rv",
+            "YnVmLlVJbnQzMlZhbHVlEjIKDEZpeFRlbXBSYW5nZRgJIAEoCzIcLmdvb2ds",
+            "ZS5wcm90b2J1Zi5VSW50MzJWYWx1ZRItCgdSZXF1ZXN0GAogASgLMhwuZ29v",
+            "Z2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlEhMKC1ByZXNzQ2hhbmdlGAsgAygN",
+            "EhIKCldvcmtGaW5pc2gYDCADKA0SDQoFSGVhcnQYDSADKA0SEQoJUnVuU3Rh",
+            "dHVzGA4gAygNEjEKC0NhbGlUcmlnZ2VyGA8gASgLMhwuZ29vZ2xlLnByb3Rv",
+            "YnVmLlVJbnQzMlZhbHVlEjAKCkNhbGlGaW5pc2gYECABKAsyHC5nb29nbGUu",
+            "cHJvdG9idWYuVUludDMyVmFsdWUSMgoMUHJlc3NFcnJTdG9wGBEgASgLMhwu",
+            "Z29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlEg0KBU1vdmUyGBIgAygNEhEK",
+            "CUZhblN0YXR1cxgTIAMoDRIuCghGb3JlY2FzdBgUIAEoCzIcLmdvb2dsZS5w",
+            "cm90b2J1Zi5VSW50MzJWYWx1ZRI0Cg5TcG90Q2hlY2tTdGFydBgVIAEoCzIc",
+            "Lmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZRI1Cg9TcG90Q2hlY2tSZXN1",
+            "bHQYFiABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWUSNAoOU3Bv",
+            "dENoZWNrRG9pbmcYFyABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFs",
+            "dWUSMwoNVGVtcEhlYXJ0U3RvcBgYIAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5V",
+            "SW50MzJWYWx1ZRIxCgtGaXhQb2xhcml0eRgZIAEoCzIcLmdvb2dsZS5wcm90",
+            "b2J1Zi5VSW50MzJWYWx1ZRI2ChBGaXhBYm5vcm1hbEFsYXJtGBogASgLMhwu",
+            "Z29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlEjgKElBhcnRpY2xlU21va2VB",
+            "bGFybRgbIAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZRIyCgxD",
+            "T1Ntb2tlQWxhcm0YHCABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFs",
+            "dWUSLwoJQWxsb3dGZWVkGB0gASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQz",
+            "MlZhbHVlEjEKC1ZvbEN1ckNoZWNrGB4gASgLMhwuZ29vZ2xlLnByb3RvYnVm",
+            "LlVJbnQzMlZhbHVlEi4KCEZpcmUxMjMwGB8gASgLMhwuZ29vZ2xlLnByb3Rv",
+            "YnVmLlVJbnQzMlZhbHVlEjQKDkZpcmVTcHJheVN0YXJ0GCAgASgLMhwuZ29v",
+            "Z2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlEg8KB0VudlRlbXAYISADKAISNwoR",
+            "U3lzQWlyUHJlc3NTdGF0dXMYIiABKAsyHC5nb29nbGUucHJvdG9idWYuVUlu",
+            "dDMyVmFsdWUSOwoVU21va2VFeGhhdXN0RmFuU3RhdHVzGCMgASgLMhwuZ29v",
+            "Z2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlEjgKEkxpZ2h0QWN0aXZhdFN0YXR1",
+            "cxgkIAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZRI0Cg5Vcmdl",
+            "bnRQb3dlcm9mZhglIAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1",
+            "ZRI1Cg9OZWVkbGVCZWRTdGF0dXMYJiABKAsyHC5nb29nbGUucHJvdG9idWYu",
+            "VUludDMyVmFsdWUSFgoOTmVlZGxlQmVkRXZlbnQYJyADKA0SMAoKVHJheVN0",
+            "YXR1cxgoIAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZRIvCglG",
+            "aXJlU3BhcnkYKSABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWUS",
+            "NAoORmlyZVNwYXJ5RmF1bHQYKiABKAsyHC5nb29nbGUucHJvdG9idWYuVUlu",
+            "dDMyVmFsdWUSLwoJQ29tU3RhdHVzGCsgASgLMhwuZ29vZ2xlLnByb3RvYnVm",
+            "LlVJbnQzMlZhbHVlEjQKDk5lZWRsZUJlZENsb3NlGCwgASgLMhwuZ29vZ2xl",
+            "LnByb3RvYnVmLlVJbnQzMlZhbHVlEi8KCUZpcmVMZXZlbBgtIAEoCzIcLmdv",
+            "b2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZRIxCgtWb2xTdWRkZW5seRguIAEo",
+            "CzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZRI5ChNTaW5nbGVDZWxs",
+            "VGVtcEFsYXJtGC8gASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVl",
+            "EjgKEk11bHRpQ2VsbFRlbXBBbGFybRgwIAEoCzIcLmdvb2dsZS5wcm90b2J1",
+            "Zi5VSW50MzJWYWx1ZRI+ChhTaW5nbGVDZWxsRWFybHlUZW1wQWxhcm0YMSAB",
+            "KAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWUSMgoMRml4QWJub3JT",
+            "dG9wGDIgASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlEisKBU1v",
+            "dmUxGDMgASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlEi0KB1R1",
+            "cm5DYXAYNCABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWUSMQoL",
+            "R2xvYmFsVm9sVXAYNSABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFs",
+            "dWUSMAoKQWNjZXNzRG9vchg2IAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50",
+            "MzJWYWx1ZRIyCgxUZW1wQ2hhbmdlT0sYNyABKAsyHC5nb29nbGUucHJvdG9i",
+            "dWYuVUludDMyVmFsdWUSMwoNUHJlc3NDaGFuZ2VPSxg4IAEoCzIcLmdvb2ds",
+            "ZS5wcm90b2J1Zi5VSW50MzJWYWx1ZRI1Cg9QdXNoUG9sbEluUGxhY2UYOSAB",
+            "KAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWUSMwoNUHVzaFBvbGxS",
+            "ZXNldBg6IAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZSLgCwoS",
+            "VFByb3RvQVVTdGF0dXNJdGVtEi8KCVJ1blN0YXR1cxgBIAEoCzIcLmdvb2ds",
+            "ZS5wcm90b2J1Zi5VSW50MzJWYWx1ZRItCgdSZXF1ZXN0GAIgASgLMhwuZ29v",
+            "Z2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlEjAKCldvcmtGaW5pc2gYAyABKAsy",
+            "HC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWUSLQoHUmVxU3RvcBgEIAEo",
+            "CzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZRIrCgVNb3ZlMhgFIAEo",
+            "CzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZRIxCgtTbW9rZUFsYXJt",
+            "MRgGIAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZRIuCghNYXRl",
+            "cmlhbBgHIAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZRIyCgxG",
+            "aXhUZW1wUmFuZ2UYCCABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFs",
+            "dWUSMAoKUHJlc3NBbGFybRgJIAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50",
+            "MzJWYWx1ZRIrCgVBbGxORxgKIAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50",
+            "MzJWYWx1ZRIxCgtQcmVzc0NoYW5nZRgLIAEoCzIcLmdvb2dsZS5wcm90b2J1",
+            "Zi5VSW50MzJWYWx1ZRIwCgpBdXRvU3RhdHVzGAwgASgLMhwuZ29vZ2xlLnBy",
+            "b3RvYnVmLlVJbnQzMlZhbHVlEi8KCVBvd2VyQ2FsaRgNIAEoCzIcLmdvb2ds",
+            "ZS5wcm90b2J1Zi5VSW50MzJWYWx1ZRIxCgtUZXN0aW5nQWRkchgOIAEoCzIc",
+            "Lmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZRIxCgtCYXJDb2RlQmluZBgP",
+            "IAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZRIvCglGaXhTaGll",
+            "bGQYECABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWUSMwoNU21v",
+            "a2VBbGFybU9wcBgRIAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1",
+            "ZRIvCglGaXhTdGF0dXMYEiABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMy",
+            "VmFsdWUSNQoPRml4VGVtcFJhbmdlT3BwGBMgASgLMhwuZ29vZ2xlLnByb3Rv",
+            "YnVmLlVJbnQzMlZhbHVlEisKBUhlYXJ0GBQgASgLMhwuZ29vZ2xlLnByb3Rv",
+            "YnVmLlVJbnQzMlZhbHVlEi8KCUZvcm01VmVychgVIAEoCzIcLmdvb2dsZS5w",
+            "cm90b2J1Zi5VSW50MzJWYWx1ZRIvCglGaXJlQWxhcm0YFiABKAsyHC5nb29n",
+            "bGUucHJvdG9idWYuVUludDMyVmFsdWUSMgoMRml4RG9vckNsb3NlGBcgASgL",
+            "MhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlEi0KB0ZpeE9wZW4YGCAB",
+            "KAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWUSMAoKV2hvbGVFcnJv",
+            "chgZIAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZRIxCgtTbW9r",
+            "ZUFsYXJtMhgaIAEoCzIcLmdvb2dsZS5wcm90b2J1Zi5VSW50MzJWYWx1ZRIy",
+            "CgxNRVNGaXJlQWxhcm0YGyABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMy",
+            "VmFsdWUSMQoLRml4UmVxU3ByYXkYHCABKAsyHC5nb29nbGUucHJvdG9idWYu",
+            "VUludDMyVmFsdWUSLQoHVHVybkNhcBgdIAEoCzIcLmdvb2dsZS5wcm90b2J1",
+            "Zi5VSW50MzJWYWx1ZRIvCglGYW5TdGF0dXMYHiABKAsyHC5nb29nbGUucHJv",
+            "dG9idWYuVUludDMyVmFsdWUivgEKDlRQcm90b0FVU3RhdHVzEhAKCEZpeExl",
+            "dmVsGAEgASgNEisKBlN0YXR1cxgCIAMoCzIbLkJUU1BMVVMuVFByb3RvQVVT",
+            "dGF0dXNJdGVtEg8KB0JhckNvZGUYAyADKAwSFAoMTG9jYXRpb25BZGRyGAQg",
+            "AygNEhAKCFNldFByZXNzGAUgAygCEhEKCVJlYWxQcmVzcxgGIAMoAhITCgtG",
+            "aXhDb21lRnJvbRgHIAMoDRIMCgRUZW1wGAggAygCIqIGCg9UUHJvdG9BaXJT",
+            "dGF0dXMSEAoIRml4TGV2ZWwYASABKA0SDgoGSW5UcmF5GAIgAygNEg8KB0hh",
+            "c1RyYXkYAyADKA0SMwoOQ3lsaW5kZXJGb3JlSW4YBCABKAsyGy5nb29nbGUu",
+            "cHJvdG9idWYuSW50MzJWYWx1ZRIzCg5DeWxpbmRlckJhY2tJbhgFIAEoCzIb",
+            "Lmdvb2dsZS5wcm90b2J1Zi5JbnQzMlZhbHVlEjIKDVNtb2tlUGFydGljbHMY",
+            "BiABKAsyGy5nb29nbGUucHJvdG9idWYuSW50MzJWYWx1ZRIvCgpTbW9rZVNj",
+            "b3BlGAcgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkludDMyVmFsdWUSLgoJRG9v",
+            "clN0YXRlGAggASgLMhsuZ29vZ2xlLnByb3RvYnVmLkludDMyVmFsdWUSNwoS",
+            "Q3lsaW5kZXJQb3dlclN0YXRlGAkgASgLMhsuZ29vZ2xlLnByb3RvYnVmLklu",
+            "dDMyVmFsdWUSMAoLV3p5QWlyU3RhdGUYCiABKAsyGy5nb29nbGUucHJvdG9i",
+            "dWYuSW50MzJWYWx1ZRIwCgtMb3dBaXJTdGF0ZRgLIAEoCzIbLmdvb2dsZS5w",
+            "cm90b2J1Zi5JbnQzMlZhbHVlEjEKDEhpZ2hBaXJTdGF0ZRgMIAEoCzIbLmdv",
+            "b2dsZS5wcm90b2J1Zi5JbnQzMlZhbHVlEi4KCUlzVHJheVRvcBgNIAEoCzIb",
+            "Lmdvb2dsZS5wcm90b2J1Zi5JbnQzMlZhbHVlEi4KCUF1dG9TdGF0ZRgOIAEo",
+            "CzIbLmdvb2dsZS5wcm90b2J1Zi5JbnQzMlZhbHVlEi8KCkxpZ2h0U3RhdGUY",
+            "DyABKAsyGy5nb29nbGUucHJvdG9idWYuSW50MzJWYWx1ZRIxCgxTcHJheVJl",
+            "cXVlc3QYECABKAsyGy5nb29nbGUucHJvdG9idWYuSW50MzJWYWx1ZRITCgtO",
+            "ZWdBaXJWYWx1ZRgRIAMoAhIPCgdFbnZUZW1wGBIgAygCEhIKCk9wdGlvblR5",
+            "cGUYEyADKA0SDwoHRXJyQ29kZRgUIAMoDSJBCghKb2luSXRlbRIQCghKb2lu",
+            "VHlwZRgBIAEoDRIQCghKb2luQ2hhchgCIAEoCRIRCglTaWduYWxHbG8YAyAB",
+            "KA0iSQoQVFByb3RvQWJzRW5kVGltZRIMCgRIb3VyGAEgASgNEgsKA01pbhgC",
+            "IAEoDRILCgNTZWMYAyABKA0SDQoFRFRpbWUYBCABKA0iMwoSVFByb3RvRFRW",
+            "ZHRTZXR0aW5nEg0KBVRoZURWGAEgASgCEg4KBlRpbWVkdBgCIAEoDSJUCg1U",
+            "UHJvdG9BZGRWb2x0EhMKC1ZvbHREaWZmQWJzGAEgASgCEi4KCExpdmVUaW1l",
+            "GAIgASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlIoUCChVUUHJv",
+            "dG9HbG9iYWxWb2x0VXBMb3cSKgoFVm9sdEgYASABKAsyGy5nb29nbGUucHJv",
+            "dG9idWYuRmxvYXRWYWx1ZRIqCgVWb2x0TBgCIAEoCzIbLmdvb2dsZS5wcm90",
+            "b2J1Zi5GbG9hdFZhbHVlEjEKEk9wZXJhdG9yQ29uZGl0aW9uSBgDIAEoDjIV",
+            "LkJUU1BMVVMuVENuZE9wZXJhdG9yEjEKEk9wZXJhdG9yQ29uZGl0aW9uTBgE",
+            "IAEoDjIVLkJUU1BMVVMuVENuZE9wZXJhdG9yEi4KCExpdmVUaW1lGAUgASgL",
+            "MhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlIoICChRUUHJvdG9HbG9i",
+            "YWxQb3dVcExvdxIpCgRQb3dIGAEgASgLMhsuZ29vZ2xlLnByb3RvYnVmLkZs",
+            "b2F0VmFsdWUSKQoEUG93TBgCIAEoCzIbLmdvb2dsZS5wcm90b2J1Zi5GbG9h",
+            "dFZhbHVlEjEKEk9wZXJhdG9yQ29uZGl0aW9uSBgDIAEoDjIVLkJUU1BMVVMu",
+            "VENuZE9wZXJhdG9yEjEKEk9wZXJhdG9yQ29uZGl0aW9uTBgEIAEoDjIVLkJU",
+            "U1BMVVMuVENuZE9wZXJhdG9yEi4KCExpdmVUaW1lGAUgASgLMhwuZ29vZ2xl",
+            "LnByb3RvYnVmLlVJbnQzMlZhbHVlImUKEFRQcm90b1ZvbHRPblRpbWUSEQoJ",
+            "Vm9sdFZhbHVlGAEgASgCEgwKBFRpbWUYAiABKA0SMAoRT3BlcmF0b3JDb25k",
+            "aXRpb24YAyABKA4yFS5CVFNQTFVTLlRDbmRPcGVyYXRvciKaAQoRVFByb3Rv",
+            "Qk1TQ29tbVRpbWUSMAoKQnVzZXNDb3VudBgBIAEoCzIcLmdvb2dsZS5wcm90",
+            "b2J1Zi5VSW50MzJWYWx1ZRISCgpCdXNlc0luZGV4GAIgASgNEhIKClRpbWVP",
+            "dXROdW0YAyABKA0SFQoNU2luZ2xlVGltZU91dBgEIAEoDRIUCgxSczQ4NVJl",
+            "YWROdW0YBSABKA0iTwoVVFByb3RvQ2FwRW5nQmFzZVZhbHVlEhAKCENhcFZh",
+            "bHVlGAEgASgCEhAKCEVuZ1ZhbHVlGAIgASgCEhIKCkNsZWFyVmFsdWUYAyAB",
+            "KA0iUgoOVFByb3RvRnJlZUN1cnISEAoIRnJlZUN1cnIYASABKAISLgoITGl2",
+            "ZVRpbWUYAiABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWUiggEK",
+            "GFRQcm90b0ludGVydmFsVm9sRGV2aWF0ZRIPCgdJZGxlVm9sGAEgASgCEg8K",
+            "B0J1c3lWb2wYAiABKAISFAoMSW50ZXJ2YWxUaW1lGAMgASgNEi4KCExpdmVU",
+            "aW1lGAQgASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlIjwKFVRQ",
+            "cm90b1JhdGVWYWx1ZU9uVGltZRIRCglSYXRlVmFsdWUYASABKAISEAoIUmF0",
+            "ZVRpbWUYAiABKA0iMwoVVFByb3RvU3RlcE1pbkR1cmF0aW9uEgwKBFR5cGUY",
+            "ASABKA0SDAoEVGltZRgCIAEoDSJKChNUUHJvdG9Wb2x0UmlzZVNwZWVkEhAK",
+            "CFN0YXJ0Q2FwGAEgASgCEg4KBkVuZENhcBgCIAEoAhIRCglSaXNlVmFsdWUY",
+            "AyABKAIiTQoWVFByb3RvQXV0b1BsY0NvbmRpdGlvbhISCgpTdGF0dXNUeXBl",
+            "GAEgASgNEhAKCEFuZE9yTm90GAIgASgNEg0KBUluZGV4GAMgAygNYgZwcm90",
+            "bzM="));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         internal__static_SELNEVEX_TPacketStart__Descriptor = Descriptor.MessageTypes[0];
@@ -520,63 +644,79 @@ namespace SELNEVEX {
         internal__static_SELNEVEX_TProtoGarvimexSysInfo__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoGarvimexSysInfo, global::SELNEVEX.TProtoGarvimexSysInfo.Builder>(internal__static_SELNEVEX_TProtoGarvimexSysInfo__Descriptor,
                 new string[] { "CupRate", "TotalMemory", "UsedMemory", "DiskInfo", });
-        internal__static_SELNEVEX_JoinItem__Descriptor = Descriptor.MessageTypes[58];
+        internal__static_SELNEVEX_TProtoMTWStatus__Descriptor = Descriptor.MessageTypes[58];
+        internal__static_SELNEVEX_TProtoMTWStatus__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoMTWStatus, global::SELNEVEX.TProtoMTWStatus.Builder>(internal__static_SELNEVEX_TProtoMTWStatus__Descriptor,
+                new string[] { "FixLevel", "SetPress", "RealPress", "AutoStatus", "FixShield", "SmokeAlarm", "FixStatus", "Material", "FixTempRange", "Request", "PressChange", "WorkFinish", "Heart", "RunStatus", "CaliTrigger", "CaliFinish", "PressErrStop", "Move2", "FanStatus", "Forecast", "SpotCheckStart", "SpotCheckResult", "SpotCheckDoing", "TempHeartStop", "FixPolarity", "FixAbnormalAlarm", "ParticleSmokeAlarm", "COSmokeAlarm", "AllowFeed", "VolCurCheck", "Fire1230", "FireSprayStart", "EnvTemp", "SysAirPressStatus", "SmokeExhaustFanStatus", "LightActivatStatus", "UrgentPoweroff", "NeedleBedStatus", "NeedleBedEvent", "TrayStatus", "FireSpary", "FireSparyFault", "ComStatus", "NeedleBedClose", "FireLevel", "VolSuddenly", "SingleCellTempAlarm", "MultiCellTempAlarm", "SingleCellEarlyTempAlarm", "FixAbnorStop", "Move1", "TurnCap", "GlobalVolUp", "AccessDoor", "TempChangeOK", "PressChangeOK", "PushPollInPlace", "PushPollReset", });
+        internal__static_SELNEVEX_TProtoAUStatusItem__Descriptor = Descriptor.MessageTypes[59];
+        internal__static_SELNEVEX_TProtoAUStatusItem__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAUStatusItem, global::SELNEVEX.TProtoAUStatusItem.Builder>(internal__static_SELNEVEX_TProtoAUStatusItem__Descriptor,
+                new string[] { "RunStatus", "Request", "WorkFinish", "ReqStop", "Move2", "SmokeAlarm1", "Material", "FixTempRange", "PressAlarm", "AllNG", "PressChange", "AutoStatus", "PowerCali", "TestingAddr", "BarCodeBind", "FixShield", "SmokeAlarmOpp", "FixStatus", "FixTempRangeOpp", "Heart", "Form5Verr", "FireAlarm", "FixDoorClose", "FixOpen", "WholeError", "SmokeAlarm2", "MESFireAlarm", "FixReqSpray", "TurnCap", "FanStatus", });
+        internal__static_SELNEVEX_TProtoAUStatus__Descriptor = Descriptor.MessageTypes[60];
+        internal__static_SELNEVEX_TProtoAUStatus__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAUStatus, global::SELNEVEX.TProtoAUStatus.Builder>(internal__static_SELNEVEX_TProtoAUStatus__Descriptor,
+                new string[] { "FixLevel", "Status", "BarCode", "LocationAddr", "SetPress", "RealPress", "FixComeFrom", "Temp", });
+        internal__static_SELNEVEX_TProtoAirStatus__Descriptor = Descriptor.MessageTypes[61];
+        internal__static_SELNEVEX_TProtoAirStatus__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAirStatus, global::SELNEVEX.TProtoAirStatus.Builder>(internal__static_SELNEVEX_TProtoAirStatus__Descriptor,
+                new string[] { "FixLevel", "InTray", "HasTray", "CylinderForeIn", "CylinderBackIn", "SmokeParticls", "SmokeScope", "DoorState", "CylinderPowerState", "WzyAirState", "LowAirState", "HighAirState", "IsTrayTop", "AutoState", "LightState", "SprayRequest", "NegAirValue", "EnvTemp", "OptionType", "ErrCode", });
+        internal__static_SELNEVEX_JoinItem__Descriptor = Descriptor.MessageTypes[62];
         internal__static_SELNEVEX_JoinItem__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.JoinItem, global::SELNEVEX.JoinItem.Builder>(internal__static_SELNEVEX_JoinItem__Descriptor,
                 new string[] { "JoinType", "JoinChar", "SignalGlo", });
-        internal__static_SELNEVEX_TProtoAbsEndTime__Descriptor = Descriptor.MessageTypes[59];
+        internal__static_SELNEVEX_TProtoAbsEndTime__Descriptor = Descriptor.MessageTypes[63];
         internal__static_SELNEVEX_TProtoAbsEndTime__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAbsEndTime, global::SELNEVEX.TProtoAbsEndTime.Builder>(internal__static_SELNEVEX_TProtoAbsEndTime__Descriptor,
                 new string[] { "Hour", "Min", "Sec", "DTime", });
-        internal__static_SELNEVEX_TProtoDTVdtSetting__Descriptor = Descriptor.MessageTypes[60];
+        internal__static_SELNEVEX_TProtoDTVdtSetting__Descriptor = Descriptor.MessageTypes[64];
         internal__static_SELNEVEX_TProtoDTVdtSetting__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoDTVdtSetting, global::SELNEVEX.TProtoDTVdtSetting.Builder>(internal__static_SELNEVEX_TProtoDTVdtSetting__Descriptor,
                 new string[] { "TheDV", "Timedt", });
-        internal__static_SELNEVEX_TProtoAddVolt__Descriptor = Descriptor.MessageTypes[61];
+        internal__static_SELNEVEX_TProtoAddVolt__Descriptor = Descriptor.MessageTypes[65];
         internal__static_SELNEVEX_TProtoAddVolt__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAddVolt, global::SELNEVEX.TProtoAddVolt.Builder>(internal__static_SELNEVEX_TProtoAddVolt__Descriptor,
                 new string[] { "VoltDiffAbs", "LiveTime", });
-        internal__static_SELNEVEX_TProtoGlobalVoltUpLow__Descriptor = Descriptor.MessageTypes[62];
+        internal__static_SELNEVEX_TProtoGlobalVoltUpLow__Descriptor = Descriptor.MessageTypes[66];
         internal__static_SELNEVEX_TProtoGlobalVoltUpLow__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoGlobalVoltUpLow, global::SELNEVEX.TProtoGlobalVoltUpLow.Builder>(internal__static_SELNEVEX_TProtoGlobalVoltUpLow__Descriptor,
                 new string[] { "VoltH", "VoltL", "OperatorConditionH", "OperatorConditionL", "LiveTime", });
-        internal__static_SELNEVEX_TProtoGlobalPowUpLow__Descriptor = Descriptor.MessageTypes[63];
+        internal__static_SELNEVEX_TProtoGlobalPowUpLow__Descriptor = Descriptor.MessageTypes[67];
         internal__static_SELNEVEX_TProtoGlobalPowUpLow__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoGlobalPowUpLow, global::SELNEVEX.TProtoGlobalPowUpLow.Builder>(internal__static_SELNEVEX_TProtoGlobalPowUpLow__Descriptor,
                 new string[] { "PowH", "PowL", "OperatorConditionH", "OperatorConditionL", "LiveTime", });
-        internal__static_SELNEVEX_TProtoVoltOnTime__Descriptor = Descriptor.MessageTypes[64];
+        internal__static_SELNEVEX_TProtoVoltOnTime__Descriptor = Descriptor.MessageTypes[68];
         internal__static_SELNEVEX_TProtoVoltOnTime__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoVoltOnTime, global::SELNEVEX.TProtoVoltOnTime.Builder>(internal__static_SELNEVEX_TProtoVoltOnTime__Descriptor,
                 new string[] { "VoltValue", "Time", "OperatorCondition", });
-        internal__static_SELNEVEX_TProtoBMSCommTime__Descriptor = Descriptor.MessageTypes[65];
+        internal__static_SELNEVEX_TProtoBMSCommTime__Descriptor = Descriptor.MessageTypes[69];
         internal__static_SELNEVEX_TProtoBMSCommTime__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoBMSCommTime, global::SELNEVEX.TProtoBMSCommTime.Builder>(internal__static_SELNEVEX_TProtoBMSCommTime__Descriptor,
                 new string[] { "BusesCount", "BusesIndex", "TimeOutNum", "SingleTimeOut", "Rs485ReadNum", });
-        internal__static_SELNEVEX_TProtoCapEngBaseValue__Descriptor = Descriptor.MessageTypes[66];
+        internal__static_SELNEVEX_TProtoCapEngBaseValue__Descriptor = Descriptor.MessageTypes[70];
         internal__static_SELNEVEX_TProtoCapEngBaseValue__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoCapEngBaseValue, global::SELNEVEX.TProtoCapEngBaseValue.Builder>(internal__static_SELNEVEX_TProtoCapEngBaseValue__Descriptor,
                 new string[] { "CapValue", "EngValue", "ClearValue", });
-        internal__static_SELNEVEX_TProtoFreeCurr__Descriptor = Descriptor.MessageTypes[67];
+        internal__static_SELNEVEX_TProtoFreeCurr__Descriptor = Descriptor.MessageTypes[71];
         internal__static_SELNEVEX_TProtoFreeCurr__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoFreeCurr, global::SELNEVEX.TProtoFreeCurr.Builder>(internal__static_SELNEVEX_TProtoFreeCurr__Descriptor,
                 new string[] { "FreeCurr", "LiveTime", });
-        internal__static_SELNEVEX_TProtoIntervalVolDeviate__Descriptor = Descriptor.MessageTypes[68];
+        internal__static_SELNEVEX_TProtoIntervalVolDeviate__Descriptor = Descriptor.MessageTypes[72];
         internal__static_SELNEVEX_TProtoIntervalVolDeviate__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoIntervalVolDeviate, global::SELNEVEX.TProtoIntervalVolDeviate.Builder>(internal__static_SELNEVEX_TProtoIntervalVolDeviate__Descriptor,
                 new string[] { "IdleVol", "BusyVol", "IntervalTime", "LiveTime", });
-        internal__static_SELNEVEX_TProtoRateValueOnTime__Descriptor = Descriptor.MessageTypes[69];
+        internal__static_SELNEVEX_TProtoRateValueOnTime__Descriptor = Descriptor.MessageTypes[73];
         internal__static_SELNEVEX_TProtoRateValueOnTime__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoRateValueOnTime, global::SELNEVEX.TProtoRateValueOnTime.Builder>(internal__static_SELNEVEX_TProtoRateValueOnTime__Descriptor,
                 new string[] { "RateValue", "RateTime", });
-        internal__static_SELNEVEX_TProtoStepMinDuration__Descriptor = Descriptor.MessageTypes[70];
+        internal__static_SELNEVEX_TProtoStepMinDuration__Descriptor = Descriptor.MessageTypes[74];
         internal__static_SELNEVEX_TProtoStepMinDuration__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoStepMinDuration, global::SELNEVEX.TProtoStepMinDuration.Builder>(internal__static_SELNEVEX_TProtoStepMinDuration__Descriptor,
                 new string[] { "Type", "Time", });
-        internal__static_SELNEVEX_TProtoVoltRiseSpeed__Descriptor = Descriptor.MessageTypes[71];
+        internal__static_SELNEVEX_TProtoVoltRiseSpeed__Descriptor = Descriptor.MessageTypes[75];
         internal__static_SELNEVEX_TProtoVoltRiseSpeed__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoVoltRiseSpeed, global::SELNEVEX.TProtoVoltRiseSpeed.Builder>(internal__static_SELNEVEX_TProtoVoltRiseSpeed__Descriptor,
                 new string[] { "StartCap", "EndCap", "RiseValue", });
-        internal__static_SELNEVEX_TProtoAutoPlcCondition__Descriptor = Descriptor.MessageTypes[72];
+        internal__static_SELNEVEX_TProtoAutoPlcCondition__Descriptor = Descriptor.MessageTypes[76];
         internal__static_SELNEVEX_TProtoAutoPlcCondition__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoAutoPlcCondition, global::SELNEVEX.TProtoAutoPlcCondition.Builder>(internal__static_SELNEVEX_TProtoAutoPlcCondition__Descriptor,
                 new string[] { "StatusType", "AndOrNot", "Index", });
