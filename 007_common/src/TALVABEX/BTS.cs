@@ -201,7 +201,6 @@ namespace TALVABEX
             WriteFullMsg_Max_Len            =64
         }
 
-#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
         /// <summary>
         /// This is the whitelist of built-in variables that can be plotted. ToVarBuildInType and
         /// ToAxisType both filter through it.
@@ -210,7 +209,6 @@ namespace TALVABEX
                                                                         VarBuildIn.Type.Voltage,	    VarBuildIn.Type.Capacitance,	                     VarBuildIn.Type.Energy,	     VarBuildIn.Type.RtcTimer,	    VarBuildIn.Type.RunTimer,
                                                                         VarBuildIn.Type.CapSpecCC,	    VarBuildIn.Type.CapSpecDC,	                     VarBuildIn.Type.Power,	     VarBuildIn.Type.AuxVoltMax,	VarBuildIn.Type.AuxVoltMin,
                                                                         VarBuildIn.Type.AuxTempMax,	    VarBuildIn.Type.AuxTempMin,	                     VarBuildIn.Type.AuxVolt,	     VarBuildIn.Type.AuxTemp};
-#endif
 
         public enum UnitType : uint
         {
@@ -346,7 +344,6 @@ namespace TALVABEX
             return strTmp;
         }
 
-#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
         public static Common.Unit.type GetUnitType(PulseModes t, bool bPrt = false)
         {
             Common.Unit.type unitType = Common.Unit.type.undefine;
@@ -383,7 +380,6 @@ namespace TALVABEX
 
             return unitType;
         }
-#endif
         public enum PulseModes : int
         {
             Undefine    = 0,
@@ -542,7 +538,6 @@ namespace TALVABEX
             return strTmp;
         }
 
-#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
         public static Common.Unit.type  GetUnitType(DcrModes t)
         {
             Common.Unit.type unitType = Common.Unit.type.undefine;
@@ -567,7 +562,6 @@ namespace TALVABEX
 
             return unitType;
         }
-#endif
 
         public enum DcrModes : int
         {
@@ -620,7 +614,6 @@ namespace TALVABEX
             return strTmp;
         }
 
-#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
         public static Common.Unit.type GetUnitType(SimModes t)
         {
             Common.Unit.type type = Common.Unit.type.undefine;
@@ -645,7 +638,6 @@ namespace TALVABEX
 
             return type;
         }
-#endif
 
         public enum SimModes : int
         {
@@ -771,7 +763,7 @@ namespace TALVABEX
 
         }
 
-#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
+#if COMMON_STEP // needs Common.CutoffValueItem, StepType (the step cluster) and Curve.AxisType (008)
         /// <summary>
         /// BTS转换界面截止条件为为Common.Can使用的类型
         /// </summary>
@@ -865,7 +857,7 @@ namespace TALVABEX
             }
         }
 
-#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
+#if COMMON_STEP // needs Common.CutoffValueItem, StepType (the step cluster) and Curve.AxisType (008)
         /// <summary>
         /// BTS转换界面截止条件要求的跳转表示
         /// </summary>
@@ -2122,7 +2114,6 @@ namespace TALVABEX
             return btType;
         }
 
-#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
         /// <summary>
         /// UnitType to Common.Unit.type
         /// </summary>
@@ -2840,7 +2831,6 @@ namespace TALVABEX
                 return btTagID;
             }
         }
-#endif
 
         /// <summary>
         ///BTS_TagValueType转Common_ValueType
@@ -2915,7 +2905,6 @@ namespace TALVABEX
             }
         }
 
-#if COMMON_STEP // needs Common.Unit, VarBuildIn, VarItem, CutoffValueItem, StepType, Curve.AxisType (the step cluster)
         /// <summary>
         /// BTS_TagIDClass转Common_VarType
         /// </summary>
@@ -3174,6 +3163,7 @@ namespace TALVABEX
             }
         }
 
+#if COMMON_STEP // needs Common.CutoffValueItem, StepType (the step cluster) and Curve.AxisType (008)
         /// <summary>
         /// 曲线类型与内部VarBuildIn.Type的转换
         /// </summary>
@@ -3291,6 +3281,7 @@ namespace TALVABEX
             }
         }
 
+#endif
         /// <summary>
         /// ConvertType9s转化内部DataBase的Pos
         /// </summary>
@@ -3331,7 +3322,6 @@ namespace TALVABEX
                 return 0;
             }
         }
-#endif
 
 
         public enum AuxParamNum : uint
@@ -3613,6 +3603,30 @@ namespace TALVABEX
             eOPID_XORBw = 0x07000011,
             eOPID_Mod = 0x07000012,
             eOPID_Count = 18,
+        }
+        /// <summary>
+        /// The operator IDs under the names Operator uses (the same values as EnumOperatorID).
+        /// </summary>
+        public enum EnumOptype : uint
+        {
+            eOpPlus = EnumOperatorID.eOPID_Add,
+            eOpMinus = EnumOperatorID.eOPID_Sub,
+            eOpMultiple = EnumOperatorID.eOPID_Ride,
+            eOpDevide = EnumOperatorID.eOPID_Divi,
+            eOpEqual = EnumOperatorID.eOPID_Eq,
+            eOpBig = EnumOperatorID.eOPID_Gre,
+            eOpSmall = EnumOperatorID.eOPID_Less,
+            eOpEqualEx = EnumOperatorID.eOPID_EqEq,
+            eOpBigEqual = EnumOperatorID.eOPID_Gre_Eq,
+            eOpSmaEqual = EnumOperatorID.eOPID_Less_Eq,
+            eOpNotEqual = EnumOperatorID.eOPID_Neq,
+            eOpLogicAnd = EnumOperatorID.eOPID_And,
+            eOpLogicOr = EnumOperatorID.eOPID_Or,
+            eOpAnd = EnumOperatorID.eOPID_AndBw,
+            eOpOr = EnumOperatorID.eOPID_OrBw,
+            eOpNot = EnumOperatorID.eOPID_NotBw,
+            eOpNoTAnd = EnumOperatorID.eOPID_XORBw,
+            eOptMod = EnumOperatorID.eOPID_Mod,
         }
 
         public enum EnumSIMDefine : int
@@ -4490,17 +4504,18 @@ namespace TALVABEX
             eSwjWj9 = 9,
             eSwjWj10 = 10,
             eSwjWj13 = 13,
-            // Later formats that readers test for. This client writes and reads eVerSWJ_HEAD files
-            // (StepInfoTS refuses newer ones), so the fields they add are neither written nor read.
-            eVerSWJ_9_0_7 = 15,
-            eVerSWJ_10_0_3,
-            eVerSWJ_13_2_6,
-            eVerSWJ_730,
-            VERSWJ_095,
-            SWJV9,
-            VER_GF,
-            VER_MHZ,
-            VER_GUI,
+            // Versions that readers test for, named after later releases. The files this client
+            // writes carry every field they gate (StopCondParam.Encode always writes them), so they
+            // stand at the newest version here.
+            eVerSWJ_9_0_7 = eVerSWJ_HEAD,
+            eVerSWJ_10_0_3 = eVerSWJ_HEAD,
+            eVerSWJ_13_2_6 = eVerSWJ_HEAD,
+            eVerSWJ_730 = eVerSWJ_HEAD,
+            VERSWJ_095 = eVerSWJ_HEAD,
+            SWJV9 = eVerSWJ_HEAD,
+            VER_GF = eVerSWJ_HEAD,
+            VER_MHZ = eVerSWJ_HEAD,
+            VER_GUI = eVerSWJ_HEAD,
         }
 
         public enum EnumLogCode : uint
