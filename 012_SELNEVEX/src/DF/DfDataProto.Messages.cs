@@ -383,7 +383,7 @@ namespace DF {
         private VecV() { }
         private static readonly VecV defaultInstance = new VecV().MakeReadOnly();
         private static readonly string[] _vecVFieldNames = new string[] { "VBytes", "VDouble", "VFloat", "VSint32", "VSint64", "VUint32", "VUint64" };
-        private static readonly uint[] _vecVFieldTags = new uint[] { 58, 10, 18, 42, 50, 26, 34 };
+        private static readonly uint[] _vecVFieldTags = new uint[] { 58, 9, 21, 40, 48, 24, 32 };
         public static VecV DefaultInstance {
           get { return defaultInstance; }
         }
@@ -502,22 +502,22 @@ namespace DF {
           CalcSerializedSize();
           string[] field_names = _vecVFieldNames;
           if (vDouble_.Count > 0) {
-            output.WritePackedDoubleArray(1, field_names[1], vDoubleMemoizedSerializedSize, vDouble_);
+            output.WriteDoubleArray(1, field_names[1], vDouble_);
           }
           if (vFloat_.Count > 0) {
-            output.WritePackedFloatArray(2, field_names[2], vFloatMemoizedSerializedSize, vFloat_);
+            output.WriteFloatArray(2, field_names[2], vFloat_);
           }
           if (vUint32_.Count > 0) {
-            output.WritePackedUInt32Array(3, field_names[5], vUint32MemoizedSerializedSize, vUint32_);
+            output.WriteUInt32Array(3, field_names[5], vUint32_);
           }
           if (vUint64_.Count > 0) {
-            output.WritePackedUInt64Array(4, field_names[6], vUint64MemoizedSerializedSize, vUint64_);
+            output.WriteUInt64Array(4, field_names[6], vUint64_);
           }
           if (vSint32_.Count > 0) {
-            output.WritePackedSInt32Array(5, field_names[3], vSint32MemoizedSerializedSize, vSint32_);
+            output.WriteSInt32Array(5, field_names[3], vSint32_);
           }
           if (vSint64_.Count > 0) {
-            output.WritePackedSInt64Array(6, field_names[4], vSint64MemoizedSerializedSize, vSint64_);
+            output.WriteSInt64Array(6, field_names[4], vSint64_);
           }
           if (vBytes_.Count > 0) {
             output.WriteBytesArray(7, field_names[0], vBytes_);
@@ -526,12 +526,6 @@ namespace DF {
         }
         
         private int memoizedSerializedSize = -1;
-        private int vDoubleMemoizedSerializedSize;
-        private int vFloatMemoizedSerializedSize;
-        private int vUint32MemoizedSerializedSize;
-        private int vUint64MemoizedSerializedSize;
-        private int vSint32MemoizedSerializedSize;
-        private int vSint64MemoizedSerializedSize;
         public override int SerializedSize {
           get {
             int size = memoizedSerializedSize;
@@ -549,19 +543,13 @@ namespace DF {
             int dataSize = 0;
             dataSize = 8 * vDouble_.Count;
             size += dataSize;
-            if (vDouble_.Count != 0) {
-              size += 1 + pb::CodedOutputStream.ComputeInt32SizeNoTag(dataSize);
-            }
-            vDoubleMemoizedSerializedSize = dataSize;
+            size += 1 * vDouble_.Count;
           }
           {
             int dataSize = 0;
             dataSize = 4 * vFloat_.Count;
             size += dataSize;
-            if (vFloat_.Count != 0) {
-              size += 1 + pb::CodedOutputStream.ComputeInt32SizeNoTag(dataSize);
-            }
-            vFloatMemoizedSerializedSize = dataSize;
+            size += 1 * vFloat_.Count;
           }
           {
             int dataSize = 0;
@@ -569,10 +557,7 @@ namespace DF {
               dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
             }
             size += dataSize;
-            if (vUint32_.Count != 0) {
-              size += 1 + pb::CodedOutputStream.ComputeInt32SizeNoTag(dataSize);
-            }
-            vUint32MemoizedSerializedSize = dataSize;
+            size += 1 * vUint32_.Count;
           }
           {
             int dataSize = 0;
@@ -580,10 +565,7 @@ namespace DF {
               dataSize += pb::CodedOutputStream.ComputeUInt64SizeNoTag(element);
             }
             size += dataSize;
-            if (vUint64_.Count != 0) {
-              size += 1 + pb::CodedOutputStream.ComputeInt32SizeNoTag(dataSize);
-            }
-            vUint64MemoizedSerializedSize = dataSize;
+            size += 1 * vUint64_.Count;
           }
           {
             int dataSize = 0;
@@ -591,10 +573,7 @@ namespace DF {
               dataSize += pb::CodedOutputStream.ComputeSInt32SizeNoTag(element);
             }
             size += dataSize;
-            if (vSint32_.Count != 0) {
-              size += 1 + pb::CodedOutputStream.ComputeInt32SizeNoTag(dataSize);
-            }
-            vSint32MemoizedSerializedSize = dataSize;
+            size += 1 * vSint32_.Count;
           }
           {
             int dataSize = 0;
@@ -602,10 +581,7 @@ namespace DF {
               dataSize += pb::CodedOutputStream.ComputeSInt64SizeNoTag(element);
             }
             size += dataSize;
-            if (vSint64_.Count != 0) {
-              size += 1 + pb::CodedOutputStream.ComputeInt32SizeNoTag(dataSize);
-            }
-            vSint64MemoizedSerializedSize = dataSize;
+            size += 1 * vSint64_.Count;
           }
           {
             int dataSize = 0;

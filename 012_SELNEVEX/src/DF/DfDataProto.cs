@@ -31,13 +31,12 @@ namespace DF {
     static DfDataProto() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
-            "CgxEZkRhdGEucHJvdG8SAkRGIoYCCgdERl9EQVRBEiUKBU1hcERmGAEgAygL",
+            "CgxEZkRhdGEucHJvdG8SAkRGIu0BCgdERl9EQVRBEiUKBU1hcERmGAEgAygL",
             "MhYuREYuREZfREFUQS5NYXBEZkVudHJ5Gj4KCk1hcERmRW50cnkSCwoDS2V5",
-            "GAEgASgJEh8KBVZhbHVlGAIgASgLMhAuREYuREZfREFUQS5WZWNWOgI4ARqT",
-            "AQoEVmVjVhITCgdWRG91YmxlGAEgAygBQgIQARISCgZWRmxvYXQYAiADKAJC",
-            "AhABEhMKB1ZVaW50MzIYAyADKA1CAhABEhMKB1ZVaW50NjQYBCADKARCAhAB",
-            "EhMKB1ZTaW50MzIYBSADKBFCAhABEhMKB1ZTaW50NjQYBiADKBJCAhABEg4K",
-            "BlZCeXRlcxgHIAMoDGIGcHJvdG8z"));
+            "GAEgASgJEh8KBVZhbHVlGAIgASgLMhAuREYuREZfREFUQS5WZWNWOgI4ARp7",
+            "CgRWZWNWEg8KB1ZEb3VibGUYASADKAESDgoGVkZsb2F0GAIgAygCEg8KB1ZV",
+            "aW50MzIYAyADKA0SDwoHVlVpbnQ2NBgEIAMoBBIPCgdWU2ludDMyGAUgAygR",
+            "Eg8KB1ZTaW50NjQYBiADKBISDgoGVkJ5dGVzGAcgAygMYgZwcm90bzM="));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         internal__static_DF_DF_DATA__Descriptor = Descriptor.MessageTypes[0];
