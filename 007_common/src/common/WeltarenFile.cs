@@ -1,7 +1,5 @@
-using ICSharpCode.SharpZipLib.Zip;
 using System;
 using Newtonsoft.Json;
-using ICSharpCode.SharpZipLib.GZip;
 using System.Windows.Forms;
 using Common.Weltaren;
 

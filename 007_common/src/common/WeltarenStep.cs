@@ -13,7 +13,7 @@ namespace Common
             /// types and array lengths are part of the wire format, so reordering, retyping or
             /// resizing any member corrupts every field after it.
             /// </summary>
-            public class WeltarenStep
+            public partial class WeltarenStep
             {
                
 

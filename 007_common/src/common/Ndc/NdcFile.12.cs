@@ -3,29 +3,19 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Common.DataType;
 using Common.Weltaren;
 using static Common.Weltaren.Curve;
 using static Common.Weltaren.WeltarenFile;
 using Common.Ndf;
-using Common.PCDataSync;
-using Common.Step;
+using static Common.Step;
 using Google.ProtocolBuffers.DescriptorProtos;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Linq;
 using Common;
 using System.IO.Compression;
-using Common.DataTypeManager;
-using static Common.GenerateReport.GenerateReport;
-using Common.Beckman;
 using Google.ProtocolBuffers;
-using Common.SysVarManager;
-using static Common.ReportMessage.ReportMgr;
 
-using static Common.Sheet_Global.Sheet_Global;
-using BTSZipSharp.Model;
-using Common.ExportDataManager;
 using System.Text;
 using static Common.Log;
 using Common.Ndc;
@@ -585,7 +575,7 @@ namespace Common.Ndc
                 set { _sysDa = value; }
             }
 
-            public Step.Step Step
+            public Common.Step Step
             {
                 get { return _step; }
                 set { _step = value; }
@@ -598,7 +588,7 @@ namespace Common.Ndc
             }
 
             SystemDA _sysDa = new SystemDA();
-            Step.Step _step;
+            Common.Step _step;
             XmlNdaxConfig _ndaxConfig;
             UInt32 _voltRange = 5;
             float _currRange = 1000;

@@ -1,15 +1,10 @@
-using Ionic.Zip;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using NPOI.HSSF.Util;
-using ProtoBuf;
-using ProtoBuf.Meta;
-using ProtoExtend;
 using TALVABEX;
 using Common.Ndc;
 using System;
 using System.Collections.Generic;
-using System.Data.HashFunction;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;

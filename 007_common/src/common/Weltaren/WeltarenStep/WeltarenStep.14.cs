@@ -5,7 +5,7 @@ namespace Common.Weltaren.WeltarenStep
     /// <summary>
     /// 工步创建器
     /// </summary>
-    public class WeltarenStep
+    public partial class WeltarenStep
     {
         /// <summary>
         /// M7550/M7500 正式文件结构

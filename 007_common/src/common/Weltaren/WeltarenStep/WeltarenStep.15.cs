@@ -6,7 +6,7 @@ namespace Common.Weltaren.WeltarenStep
 	/// Holds one struct per step-table version. A record must be marshalled with the struct that
 	/// matches its version, because the two layouts differ in size and in some field types.
 	/// </summary>
-	public class WeltarenStep
+	public partial class WeltarenStep
 	{
 		/// <summary>
 		/// Pack = 1 with sequential layout makes the marshalled bytes match the file record field

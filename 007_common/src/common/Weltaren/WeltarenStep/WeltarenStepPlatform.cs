@@ -1,8 +1,4 @@
-using Common.CommonData.BaseClass;
 using Common.Weltaren.WeltarenStep;
-using Common.Weltaren.WeltarenStep.StepCondtion;
-using Common.Weltaren.WeltarenStep.StepTip;
-using Common.Utils;
 using System;
 using System.Runtime.InteropServices;
 using static Common.Weltaren.WeltarenStep.WeltarenStep;
