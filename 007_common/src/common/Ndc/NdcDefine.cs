@@ -83,6 +83,7 @@ namespace Common.Ndc
 
             MAIN_DF_RUN_HEAD = 18,
             MAIN_DF_RUN_INFO = 19,
+            AUX_DATA = AUX_HEAD, ES = ES_HEAD, RUN_INFO = MAIN_DF_RUN_HEAD,
         }
         #endregion
 
@@ -699,6 +700,7 @@ namespace Common.Ndc
             AuxCustom17,			                    // 该附属通道数据为自定义17
             AuxCustom18,			                    // 该附属通道数据为自定义18			
             AuxCustomEnd,                               //自定义结束标记
+            NdcDataTypeMax = AuxCustomEnd,
             Log = 100,
             Step,
             RunInfo,
@@ -1839,6 +1841,8 @@ namespace Common.Ndc
             TotalCap, //总充电容量
             TotalEng, //总充电能量
             ATimeMs,//绝对时间毫秒
+            Cap_Ah_f,//容量不合并
+            Eng_Wh_f,//能量不合并
             #region DBC数据段
             /// <summary>
             /// Each extended family owns a block of 100000 values. The base value marks the family,
@@ -1852,6 +1856,7 @@ namespace Common.Ndc
             #region SMBUS数据段
             SMBUS = 200000,
             SMBUS1 = 200001,
+            SmbusBit1 = SMBUS1,
             SMBUSMax = 299999,
             #endregion
 

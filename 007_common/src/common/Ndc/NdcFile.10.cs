@@ -203,7 +203,7 @@ namespace Common.Ndc
                 CloseFileStream(nAuxKey);
                 return;
             }
-            if (stHead.wFlag != (int)NdcFlag.LOG_DATA)
+            if (stHead.wFlag != (int)NdcFlag.LOG_HEAD)
             {
                 _errCode = string.Format(Resource.Resource1.undefineNdcLogFileType, stHead.wFlag);
                 LogFile.LogErr(_errCode);
@@ -239,7 +239,7 @@ namespace Common.Ndc
                 CloseFileStream(nAuxKey);
                 return;
             }
-            if (stHead.wFlag != (int)NdcFlag.LOG_DATA)
+            if (stHead.wFlag != (int)NdcFlag.LOG_HEAD)
             {
                 _errCode = string.Format(Resource.Resource1.undefineNdcLogFileType, stHead.wFlag);
                 LogFile.LogErr(_errCode);

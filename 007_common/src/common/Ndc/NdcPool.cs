@@ -39,7 +39,7 @@ namespace Common.Ndc
         }
 
         /// <summary>
-        /// 块的CRC校验: 块除去最后4字节(dwCrcPwd)的CRC32; 结果按块缓存在state中
+        /// 块的CRC校验: 与写文件时一样计算块除去最后4字节(dwCrcPwd)的CRC32; 结果按块缓存在state中
         /// </summary>
         protected bool CheckCrc32<T>(uint dwCrcPwd, ref byte state, T block) where T : struct
         {
@@ -47,7 +47,7 @@ namespace Common.Ndc
             {
                 byte[] buffer = StructChange.StructToBytes(block);
                 Crc32 crc32 = new Crc32();
-                crc32.CalcCrc32(buffer, 0, buffer.Length - 4);
+                crc32.CalcCrc32(buffer, buffer.Length - 4);
                 state = (byte)(crc32.Get() == dwCrcPwd ? 1 : 2);
                 if (state == 2)
                 {
