@@ -84,6 +84,9 @@ namespace Common.Ndc
             MAIN_DF_RUN_HEAD = 18,
             MAIN_DF_RUN_INFO = 19,
             AUX_DATA = AUX_HEAD, ES = ES_HEAD, RUN_INFO = MAIN_DF_RUN_HEAD,
+            FLAG_Def = 0, FLAG_MAIN = MAIN_HEAD, FLAG_AUX_INDEX = AUX_INDEX_HEAD, FLAG_AUX = AUX_HEAD, FLAG_STEP_LAYER = CAP_STEP_HEAD, FLAG_Step_Lay = CAP_STEP_HEAD,
+            FLAG_LOG = LOG_HEAD, FLAG_RUN_INFO = MAIN_DF_RUN_HEAD, FLAG_Run_Info = MAIN_DF_RUN_HEAD, FLAG_EIS_DATA = ES_HEAD,
+            pttTest = MAIN_HEAD, pttData = MAIN_DF, pttAux = AUX_HEAD, pttLog = LOG_HEAD, pttRunInfo = MAIN_DF_RUN_HEAD,
         }
         #endregion
 
@@ -109,6 +112,12 @@ namespace Common.Ndc
             V16 = 16,               //支持激光器电源
             V17 = 17,               //支持计量的数据头
             Ver5 = V5, Ver13 = V13, Ver_8_0 = V5,
+            Ver1 = V1, Ver2 = V2, Ver6 = V6, Ver7 = V7, Ver8 = V8, Ver9 = V9, Ver11 = V11, Ver12 = V12, Ver14 = V14, Ver15 = V15, Ver16 = V16, Ver17 = V17,
+            NdcVer2 = V2, NdcVer5 = V5, NdcVer11 = V11, NdcVer12 = V12, NdcVer13 = V13, NdcVer14 = V14,
+            NDC_V5 = V5, NDC_V7 = V7, NDC_V9 = V9, NDC_V11 = V11, NDC_V18 = 18, NDC_V20 = 20, NDC_V22 = 22, NDC_V24 = 24,
+            Series15 = V15, Series18 = NDC_V18, Series22 = NDC_V22, Series25 = 25,
+            V_BTS82 = 82, V_BTS85 = 85,
+            NDC1011 = 1011, NDC1012 = 1012, NDC1013 = 1013,
         }
 
         /// <summary>
@@ -701,12 +710,16 @@ namespace Common.Ndc
             AuxCustom18,			                    // 该附属通道数据为自定义18			
             AuxCustomEnd,                               //自定义结束标记
             NdcDataTypeMax = AuxCustomEnd,
+            MAIN = Normal, DataCommon = Normal, NDC_AUX_DATA = Normal,
+            //0x74记录的自定义数据
+            TIM_RANGE = AuxCustom1, TIM_PULSE_WIDTH = AuxCustom2, TIM_ETIME_EXT = AuxCustom3, TIM_UTIME_EXT = AuxCustom4, TIM_SOC_EXT = AuxCustom5, TIM_SOH_EXT = AuxCustom6, TIM_SOThigh_EXT = AuxCustom7, TIM_SOTlow_EXT = AuxCustom8, TIM_PSOC_EXT = AuxCustom9, TIM_PSOH_EXT = AuxCustom10, TIM_PSOThigh_EXT = AuxCustom11, TIM_PSOTlow_EXT = AuxCustom12, TIM_SE_EXT = AuxCustom13, TIM_SE_EXT2 = AuxCustom14, TIM_SEthigh_EXT = AuxCustom15, TIM_SEtlow_EXT = AuxCustom16, TIM_PAEAH_EXT = AuxCustom17, TIM_PAEAH_EXT2 = AuxCustom18,
             Log = 100,
             Step,
             RunInfo,
             GARRAVEX,
             Free,
-            Es
+            Es,
+            LOG = Log, STEPLAYER = Step, RUN_INFO = RunInfo, NDC_DATA_TYPE_AUX_GARRAVEX = GARRAVEX,
         }
 
 
@@ -1843,6 +1856,16 @@ namespace Common.Ndc
             ATimeMs,//绝对时间毫秒
             Cap_Ah_f,//容量不合并
             Eng_Wh_f,//能量不合并
+            e1 = 1, e2 = 2, e3 = 3, e4 = 4, e5 = 5, e6 = 6, e7 = 7, e8 = 8, e9 = 9, e10 = 10, e11 = 11, e12 = 12, e13 = 13, e14 = 14, e15 = 15, e16 = 16, e17 = 17, e18 = 18, e19 = 19, e20 = 20, e21 = 21, e28 = 28, e29 = 29, e36 = 36, e37 = 37, e38 = 38, e39 = 39, e40 = 40, e49 = 49, e50 = 50, e51 = 51, e52 = 52,
+            DF_TYPE_DATAFLAG = DataFlag, DF_TYPE_TESTID = TestID, DF_TYPE_CYCLEID = Cycle, DF_TYPE_STEPID = StepID, DF_TYPE_STEPTYPE = StepType, DF_TYPE_STEPCHGCOUNT = StepChgCount, DF_TYPE_WORKTYPE = WorkType, DF_TYPE_TEST_TIME = TestTime, DF_TYPE_VOLT = Volt, DF_TYPE_CURR = Curr, DF_TYPE_INTER_RES = InterRes, DF_TYPE_TEMPRATURE = Tempature, DF_TYPE_CCAP = CCap, DF_TYPE_DCCAP = DCCap, DF_TYPE_CENG = CEng, DF_TYPE_DCENG = DCEng, DF_TYPE_CURSTEPRANGE = CurStepRange, DF_TYPE_TEST_ATIME = ATime,
+            DfVt_btDataFlag = DataFlag, DfVt_dwTestSn = TestSn, DfVt_dwCycle = Cycle, DfVt_wStepID = StepID, DfVt_btStepType = StepType, DfVt_btStepChgCount = StepChgCount, DfVt_dwWorkType = WorkType, DfVt_nTestTime = TestTime, DfVt_fVolt = Volt, DfVt_fCurr = Curr, DfVt_wInterRes = InterRes, DfVt_sTempature = Tempature, DfVt_nCCap = CCap, DfVt_nDCCap = DCCap, DfVt_nCEng = CEng, DfVt_nDCEng = DCEng, DfVt_aTime = ATime, DfVt_fCurStepRange = CurStepRange,
+            ndcdata_cardid = DataFlag, ndcdata_unitid = SubDevID, ndcdata_chlid = ChannelID, ndcdata_auxchlid = AuxChlID, ndcdata_testid = TestID, ndcdata_rec = TestSn, ndcdata_cycid = Cycle, ndcdata_stepid = StepID, ndcdata_steptype = StepType, ndcdata_stepjmpcnt = StepChgCount, ndcdata_worktype = WorkType, ndcdata_testtime = TestTime, ndcdata_volt = Volt, ndcdata_curr = Curr, ndcdata_ir = InterRes, ndcdata_temp = Tempature, ndcdata_capacity_c = CCap, ndcdata_capacity_d = DCCap, ndcdata_energy_c = CEng, ndcdata_energy_d = DCEng, ndcdata_abstime = ATime, ndcdata_ris = CurStepRange, ndcdata_sum = TotalTime, ndcdata_logid = LogCode, ndcdata_logval1 = LogValue1, ndcdata_logval2 = LogValue2, ndcdata_logval3 = LogValue3, ndcdata_logval4 = LogValue4, ndcdata_logval5 = LogValue5, ndcdata_stp = StepIndex, ndcdata_gotost1 = SubStep1, ndcdata_gotost2 = SubStep2, ndcdata_gotost3 = SubStep3, ndcdata_gotost4 = SubStep4, ndcdata_gotost5 = SubStep5, fisrt_ndcdata_sum = FirstTotalTime, fisrt_ndcdata_rec = FirstSeqID, Tim_Time_Interval = TimeInterval, ndcdata_Total_capacity = TotalCap, ndcdata_TotalEng = TotalEng,
+            DtIndex = TestSn, DtTimeMillisecond = ATimeMs, DtCurrent = Curr, DtVoltage = Volt, DtTestTime = TestTime, dtAuxTemperature = Tempature,
+            //数据查看的列
+            NDC_VALUE_TYPE_INDEX = 1000, NDC_VALUE_TYPE_CYCLE, NDC_VALUE_TYPE_STEP, NDC_VALUE_TYPE_STEPTIME, NDC_VALUE_TYPE_VOLTAGE, NDC_VALUE_TYPE_CURRENT, NDC_VALUE_TYPE_POWER, NDC_VALUE_TYPE_CAPACITY,
+            NDC_VALUE_TYPE_SPECCAPACITY, NDC_VALUE_TYPE_CAP, NDC_VALUE_TYPE_ENERGY, NDC_VALUE_TYPE_ENERGYMWH, NDC_VALUE_TYPE_ENERGYRATIO, NDC_VALUE_TYPE_AH, NDC_VALUE_TYPE_WH, NDC_VALUE_TYPE_STATE,
+            NDC_VALUE_TYPE_REALTIME, NDC_VALUE_TYPE_STARTDATETIME, NDC_VALUE_TYPE_STARTTIMESTAMP, NDC_VALUE_TYPE_ENDDATETIME, NDC_VALUE_TYPE_LAYERSTEP, NDC_VALUE_TYPE_LAYERCAPAC, NDC_VALUE_TYPE_LAYERTIME, NDC_VALUE_TYPE_LAYEROVER,
+            NDC_VALUE_TYPE_CALSTATE, NDC_VALUE_TYPE_CALSTATE_STR, NDC_VALUE_TYPE_SYNC, NDC_VALUE_TYPE_TIMEZONE, NDC_VALUE_TYPE_RUNINFO, NDC_VALUE_TYPE_RUNINFO_STR, NDC_VALUE_TYPE_DIALOG_STR,
             #region DBC数据段
             /// <summary>
             /// Each extended family owns a block of 100000 values. The base value marks the family,
@@ -1850,13 +1873,14 @@ namespace Common.Ndc
             /// </summary>
             GARRAVEX = 100000,
             GARRAVEX1 = 100001,
+            NDC_VALUE_TYPE_GARRAVEX_CUS_1 = GARRAVEX1,
             GARRAVEXMax = 199999,
             #endregion
 
             #region SMBUS数据段
             SMBUS = 200000,
             SMBUS1 = 200001,
-            SmbusBit1 = SMBUS1,
+            SmbusBit1 = SMBUS1, NDC_VALUE_TYPE_SMBUS_CUS_1 = SMBUS1,
             SMBUSMax = 299999,
             #endregion
 
