@@ -1,4 +1,4 @@
-using Common.BmsEnum;
+using static Common.BmsEnum;
 using static Common.DataFlag;
 using Common.Weltaren;
 using static Common.Weltaren.Curve;

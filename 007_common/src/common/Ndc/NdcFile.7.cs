@@ -12,18 +12,6 @@ namespace Common.Ndc
 {
     public partial class NdcFile : IDisposable, IBTSFile, IPool
     {
-        /// <summary>
-        /// Keyed by axis type; only consulted when Is9s() is true. Entries in 400000..499998 are
-        /// treated as variable parameters by GetDfParam9s.
-        /// </summary>
-        private Dictionary<AxisType, DfParam> _dicDfParam9;
-        /// <summary>
-        /// Keyed by axis type; only consulted when Is9s() is true. Keys in 500001..509998 are
-        /// voltage channels and keys in 510001..519998 are temperature channels, with the aux ID
-        /// being the key minus the range base.
-        /// </summary>
-        private Dictionary<AxisType, DfParam> _dicAuxData9;
-
         #region 对外提供的数据
 
         /// <summary>

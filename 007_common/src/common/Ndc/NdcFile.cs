@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using Common.Weltaren;
 using static Common.Weltaren.Curve;
-using Common.Weltaren.SQL;
 using static Common.Weltaren.WeltarenFile;
 using System.Runtime.InteropServices;
 using Common.Ndc;

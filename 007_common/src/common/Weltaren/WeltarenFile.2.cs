@@ -1,7 +1,6 @@
 using Common.Ndc;
 using static Common.Weltaren.Curve;
 using static Common.Log;
-using ProtoDefine;
 using System;
 using System.Collections.Generic;
 using System.Linq;

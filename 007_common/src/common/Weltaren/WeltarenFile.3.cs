@@ -4,7 +4,7 @@ using Common.Weltaren;
 using static Common.Weltaren.Curve;
 using TALVABEX;
 using System;
-using Unit;
+using static Common.Unit;
 using static Common.Weltaren.WeltarenDefine;
 
 namespace Common.Weltaren

@@ -9,7 +9,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO.MemoryMappedFiles;
-using System.IO.Packaging;
 using System.Linq;
 using System.Security.Cryptography;
 

@@ -5,9 +5,6 @@ using System.Linq;
 using Common.Ndc;
 using System.Runtime.InteropServices;
 using Common.Weltaren.WeltarenStep;
-using NetWorkService.Proto;
-using Common.BTSFile;
-using Common.Result;
 
 namespace Common.Weltaren
 {

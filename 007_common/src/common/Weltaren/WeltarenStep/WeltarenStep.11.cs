@@ -1,4 +1,3 @@
-using Common.Weltaren.WeltarenSystem;
 using System;
 using System.Collections.Generic;
 using System.Linq;

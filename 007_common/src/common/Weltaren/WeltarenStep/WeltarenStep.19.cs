@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Web.UI.WebControls;
-using static Common.Weltaren.CalibrateTable;
 
 namespace Common.Weltaren.WeltarenStep
 {
