@@ -1017,24 +1017,24 @@ namespace Common
         /// <summary>
         /// 基本单位转显示数据 
         /// </summary>
-        public static string ToDisplayValueStr(string strValue, Unit.UnitIndex u, Single fCurrRange, bool bTrim = true, Int32 nRadio = 0)
+        public static string ToDisplayValueStr(string strValue, Unit.UnitIndex u, Single fCurrRange = 0, bool bTrim = true, Int32 decimals = 0)
         {
             double dTemp = 0;
             if (!Double.TryParse(strValue, out dTemp)) return string.Empty;
-            return ToDisplayValueStr(dTemp, u, fCurrRange, bTrim, nRadio);
+            return ToDisplayValueStr(dTemp, u, fCurrRange, bTrim, decimals);
         }
         /// <summary>
         /// 基本单位转显示数据 
         /// </summary>
-        public static string ToDisplayValueStr(Single fValue, Unit.UnitIndex u, Single fCurrRange, bool bTrim = true, Int32 nRadio = 0)
+        public static string ToDisplayValueStr(Single fValue, Unit.UnitIndex u, Single fCurrRange = 0, bool bTrim = true, Int32 decimals = 0)
         {
             double tempDouble = Double.Parse(fValue.ToString());
-            return ToDisplayValueStr(tempDouble, u, fCurrRange, bTrim, nRadio);
+            return ToDisplayValueStr(tempDouble, u, fCurrRange, bTrim, decimals);
         }
         /// <summary>
         /// 基本单位转显示数据 
         /// </summary>
-        public static string ToDisplayValueStr(double dValue, Unit.UnitIndex u, Single fCurrRange, bool bTrim = true, Int32 nRadio = 0)
+        public static string ToDisplayValueStr(double dValue, Unit.UnitIndex u, Single fCurrRange = 0, bool bTrim = true, Int32 nRadio = 0)
         {
             if (u == Unit.UnitIndex.hhmmss)
             {

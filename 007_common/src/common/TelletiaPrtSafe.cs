@@ -741,8 +741,8 @@ namespace Common
         public void FindDifference(ref List<ToTOMData> listToTomInfoPrt)
         {
             // Two records are always added, even when the fields are empty.
-            listToTomInfoPrt.Add(StepChangeInfo.GetToTOMData(StepChangeInfo.PrtType.prtCCDCDVInterval, SystemUnit.ToDisplayValueStr(this.prtCCDCDVInterval, Unit.UnitIndex.s, MidValue: 2000f, CompareFlag: true, MaxStrCount: 4)));
-            listToTomInfoPrt.Add(StepChangeInfo.GetToTOMData(StepChangeInfo.PrtType.prtCCDCDVValue, SystemUnit.ToDisplayValueStr(this.prtCCDCDVValue, Unit.UnitIndex.mV, MidValue: 2000f, CompareFlag: true, MaxStrCount: 4)));
+            listToTomInfoPrt.Add(StepChangeInfo.GetToTOMData(StepChangeInfo.PrtType.prtCCDCDVInterval, SystemUnit.ToDisplayValueStr(this.prtCCDCDVInterval, Unit.UnitIndex.s, 2000f, true, 4)));
+            listToTomInfoPrt.Add(StepChangeInfo.GetToTOMData(StepChangeInfo.PrtType.prtCCDCDVValue, SystemUnit.ToDisplayValueStr(this.prtCCDCDVValue, Unit.UnitIndex.mV, 2000f, true, 4)));
         }
 
         /// <summary>
