@@ -1,6 +1,7 @@
 using Common.Resource;
 using System;
 using System.Collections.Generic;
+using row_ctrl_object = Common.StepLimitItem;
 
 namespace Common
 {

@@ -307,11 +307,11 @@ namespace Common
                 t.DT = EncodeDecodeBase.DecodeInt32(listBuf, ref iPos, false);
                 t.ErrCount = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos, false);
                 t.TimeInterval = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
-                if (_stepType == StepBase.StepType.type.cc_chg)
+                if (_stepType == StepType.type.cc_chg)
                 {
                     _telletia.CCChg.SecondTempPrt = t;
                 }
-                else if (_stepType == StepBase.StepType.type.cccv_chg)
+                else if (_stepType == StepType.type.cccv_chg)
                 {
                     _telletia.CCCVChg.SecondTempPrt = t;
                 }
@@ -436,23 +436,23 @@ namespace Common
                 _telletia.Safe.T4.Time = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
                 // The threshold is also copied to the per-type setting. Rest, control and any type
                 // code above 31 share the rest setting, and types not listed get no copy.
-                if (_stepType == StepBase.StepType.type.rest || _stepType ==StepBase.StepType.type.ctrl || (int)_stepType > 31)
+                if (_stepType == StepType.type.rest || _stepType ==StepType.type.ctrl || (int)_stepType > 31)
                 {
                     _telletia.Rest.T4Temp = _telletia.Safe.T4.TempRiseF.ToString();
                 }
-                else if (_stepType == StepBase.StepType.type.cc_chg)
+                else if (_stepType == StepType.type.cc_chg)
                 {
                     _telletia.CCChg.T4Temp = _telletia.Safe.T4.TempRiseF.ToString();
                 }
-                else if (_stepType == StepBase.StepType.type.cccv_chg)
+                else if (_stepType == StepType.type.cccv_chg)
                 {
                     _telletia.CCCVChg.T4Temp = _telletia.Safe.T4.TempRiseF.ToString();
                 }
-                else if(_stepType == StepBase.StepType.type.cv_chg)
+                else if(_stepType == StepType.type.cv_chg)
                 {
                     _telletia.CVChg.T4Temp = _telletia.Safe.T4.TempRiseF.ToString();
                 }
-                else if (_stepType == StepBase.StepType.type.cc_dchg)
+                else if (_stepType == StepType.type.cc_dchg)
                 {
                     _telletia.CCDChg.T4Temp = _telletia.Safe.T4.TempRiseF.ToString();
                 }
@@ -470,23 +470,23 @@ namespace Common
                 _telletia.Safe.P2.PressRiseF = (float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
                 _telletia.Safe.P2.Time = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
                 // Same routing by step type as for bit 8.
-                if (_stepType == StepBase.StepType.type.rest || _stepType == StepBase.StepType.type.ctrl || (int)_stepType > 31)
+                if (_stepType == StepType.type.rest || _stepType == StepType.type.ctrl || (int)_stepType > 31)
                 {
                     _telletia.Rest.P2Press = _telletia.Safe.P2.PressRiseF.ToString();
                 }
-                else if (_stepType == StepBase.StepType.type.cc_chg)
+                else if (_stepType == StepType.type.cc_chg)
                 {
                     _telletia.CCChg.P2Press = _telletia.Safe.P2.PressRiseF.ToString();
                 }
-                else if (_stepType == StepBase.StepType.type.cccv_chg)
+                else if (_stepType == StepType.type.cccv_chg)
                 {
                     _telletia.CCCVChg.P2Press = _telletia.Safe.P2.PressRiseF.ToString();
                 }
-                else if (_stepType == StepBase.StepType.type.cv_chg)
+                else if (_stepType == StepType.type.cv_chg)
                 {
                     _telletia.CVChg.P2Press = _telletia.Safe.P2.PressRiseF.ToString();
                 }
-                else if (_stepType == StepBase.StepType.type.cc_dchg)
+                else if (_stepType == StepType.type.cc_dchg)
                 {
                     _telletia.CCDChg.P2Press = _telletia.Safe.P2.PressRiseF.ToString();
                 }

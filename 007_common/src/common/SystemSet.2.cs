@@ -27,15 +27,15 @@ namespace Common
 			// neighbours so its history reads alike.
 			if (this._startIfProtected != sysConfigNew.StartIfProtected)
 			{
-				listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.Foolproof, SysSet.SysSetChangeInfo.ConfigName.StartIfProtected, this.Text(this._startIfProtected), this.Text(sysConfigNew.StartIfProtected)));
+				listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.Foolproof, SysSet.SysSetChangeInfo.ConfigName.StartIfProtected, Text(this._startIfProtected), Text(sysConfigNew.StartIfProtected)));
 			}
 			if (this._continueIfProteced != sysConfigNew.ContinueIfProtected)
 			{
-				listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.Foolproof, SysSet.SysSetChangeInfo.ConfigName.ContinueIfProtected, this.Text(this._continueIfProteced), this.Text(sysConfigNew.ContinueIfProtected)));
+				listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.Foolproof, SysSet.SysSetChangeInfo.ConfigName.ContinueIfProtected, Text(this._continueIfProteced), Text(sysConfigNew.ContinueIfProtected)));
 			}
 			if (this._continueTip != sysConfigNew.ContinueTip)
 			{
-				listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.Foolproof, SysSet.SysSetChangeInfo.ConfigName.ContinueTip, this.Text(this._continueTip), this.Text(sysConfigNew.ContinueTip)));
+				listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.Foolproof, SysSet.SysSetChangeInfo.ConfigName.ContinueTip, Text(this._continueTip), Text(sysConfigNew.ContinueTip)));
 			}
 			// Message strings are compared through GetclassTString rather than directly, so both
 			// sides go through the same conversion that is then stored in the entry; the compare
@@ -46,7 +46,7 @@ namespace Common
 			}
 			if (this._startTip != sysConfigNew.StartTip)
 			{
-				listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.Foolproof, SysSet.SysSetChangeInfo.ConfigName.StartTip, this.Text(this._startTip), this.Text(sysConfigNew.StartTip)));
+				listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.Foolproof, SysSet.SysSetChangeInfo.ConfigName.StartTip, Text(this._startTip), Text(sysConfigNew.StartTip)));
 			}
 			if (SysSet.SysSetChangeInfo.GetclassTString<string>(this._startTipMsg) != SysSet.SysSetChangeInfo.GetclassTString<string>(sysConfigNew.StartTipMsg))
 			{
@@ -54,7 +54,7 @@ namespace Common
 			}
 			if (this._stopTip != sysConfigNew.StopTip)
 			{
-				listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.Foolproof, SysSet.SysSetChangeInfo.ConfigName.StopTip, this.Text(this._stopTip), this.Text(sysConfigNew.StopTip)));
+				listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.Foolproof, SysSet.SysSetChangeInfo.ConfigName.StopTip, Text(this._stopTip), Text(sysConfigNew.StopTip)));
 			}
 			if (SysSet.SysSetChangeInfo.GetclassTString<string>(this._stopTipMsg) != SysSet.SysSetChangeInfo.GetclassTString<string>(sysConfigNew.StopTipMsg))
 			{
@@ -66,7 +66,7 @@ namespace Common
 			}
 			if (this._prtWhenSingleStart != sysConfigNew.PrtWhenSingleStartt)
 			{
-				listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.Foolproof, SysSet.SysSetChangeInfo.ConfigName.PrtWhenSingleStartt, this.Text(this._prtWhenSingleStart), this.Text(sysConfigNew.PrtWhenSingleStartt)));
+				listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.Foolproof, SysSet.SysSetChangeInfo.ConfigName.PrtWhenSingleStartt, Text(this._prtWhenSingleStart), Text(sysConfigNew.PrtWhenSingleStartt)));
 			}
 			if (this._tipWhenPrt != sysConfigNew.TipWhenPrt)
 			{
@@ -95,7 +95,7 @@ namespace Common
 			}
 			if (this.LogoffType != sysConfigNew.LogoffType)
 			{
-				listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.Foolproof, SysSet.SysSetChangeInfo.ConfigName.LogoffType, this.Text(this.LogoffType), this.Text(sysConfigNew.LogoffType)));
+				listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.Foolproof, SysSet.SysSetChangeInfo.ConfigName.LogoffType, Text(this.LogoffType), Text(sysConfigNew.LogoffType)));
 			}
 			// The user name is recorded in plain text, unlike the password below.
 			if (SysSet.SysSetChangeInfo.GetclassTString<string>(this.LogOffUser) != SysSet.SysSetChangeInfo.GetclassTString<string>(sysConfigNew.LogOffUser))

@@ -84,6 +84,28 @@ namespace Common
         /// 二级温度保护
         /// </summary>
         public SecondTempProtect SecondTempPrt;
+        /// <summary>
+        /// 第一段入口延时，"1"为启用，及入口延时时间、主辅板延时
+        /// </summary>
+        public string fristDelayEnable = "";
+        public string delayStep = string.Empty;
+        public string delayMainAux = string.Empty;
+        /// <summary>
+        /// 电池循环内阻及其辅板采样、主辅板差值、计算内阻差值的电流、延时与电流分段
+        /// </summary>
+        public string cycleIR = string.Empty;
+        public string auxDiffVolt = string.Empty;
+        public string mainAuxDiffVolt = string.Empty;
+        public string DiffCurr = string.Empty;
+        public string CycleIRDelay { get; set; } = string.Empty;
+        public CycleIRCurrSection CurrSection = null;
+        /// <summary>
+        /// 电压跳变值、电压跳变差值与检测电压
+        /// </summary>
+        public string voltJumpValue = string.Empty;
+        public string VoltJumpDiff = string.Empty;
+        public string voltInspect = string.Empty;
+        public string CCDCPortDiffVolt { get; set; } = string.Empty;
 
         public TelletiaPrtCCChg Clone()
         {
@@ -130,6 +152,30 @@ namespace Common
             retVal.StartCap = StartCap;
             retVal.EndCap = EndCap;
             retVal.SecondTempPrt = SecondTempPrt != null ? SecondTempPrt.Clone() : null;
+            retVal.fristDelayEnable = fristDelayEnable;
+            retVal.delayStep = delayStep;
+            retVal.delayMainAux = delayMainAux;
+            retVal.cycleIR = cycleIR;
+            retVal.auxDiffVolt = auxDiffVolt;
+            retVal.mainAuxDiffVolt = mainAuxDiffVolt;
+            retVal.DiffCurr = DiffCurr;
+            retVal.CycleIRDelay = CycleIRDelay;
+            if (CurrSection != null)
+            {
+                retVal.CurrSection = new CycleIRCurrSection();
+                foreach (CycleIRCurrSectionItem item in CurrSection.ListSections)
+                {
+                    CycleIRCurrSectionItem newItem = new CycleIRCurrSectionItem();
+                    newItem.CurrH = item.CurrH;
+                    newItem.CurrL = item.CurrL;
+                    newItem.IR = item.IR;
+                    retVal.CurrSection.ListSections.Add(newItem);
+                }
+            }
+            retVal.voltJumpValue = voltJumpValue;
+            retVal.VoltJumpDiff = VoltJumpDiff;
+            retVal.voltInspect = voltInspect;
+            retVal.CCDCPortDiffVolt = CCDCPortDiffVolt;
             return retVal;
         }
 
@@ -156,6 +202,13 @@ namespace Common
             if (!string.IsNullOrWhiteSpace(MoreThanSetVoltTime) || !string.IsNullOrWhiteSpace(MoreThanSetVoltH)) { iRet++; }
             if (!string.IsNullOrWhiteSpace(VoltDip) || !string.IsNullOrWhiteSpace(StartCap) || !string.IsNullOrWhiteSpace(EndCap)) { iRet++; }
             if (SecondTempPrt != null) { iRet++; }
+            // 循环内阻的各项合计为1项
+            if (!string.IsNullOrWhiteSpace(cycleIR) || !string.IsNullOrWhiteSpace(mainAuxDiffVolt) || !string.IsNullOrWhiteSpace(auxDiffVolt)
+                || !string.IsNullOrWhiteSpace(DiffCurr) || !string.IsNullOrWhiteSpace(CycleIRDelay) || (CurrSection != null && CurrSection.ListSections.Count > 0)) { iRet++; }
+            foreach (string value in new string[] { voltJumpValue, voltInspect, CCDCPortDiffVolt })
+            {
+                if (!string.IsNullOrWhiteSpace(value)) { iRet++; }
+            }
             return iRet;
         }
 
@@ -224,6 +277,22 @@ namespace Common
             AddDifference(StepChangeInfo.PrtType.StartCap, StartCap, cCChgNew.StartCap, Unit.UnitIndex.mAh, "mAh", listChangeInfoPrt);
             AddDifference(StepChangeInfo.PrtType.EndCap, EndCap, cCChgNew.EndCap, Unit.UnitIndex.mAh, "mAh", listChangeInfoPrt);
             AddDifference(StepChangeInfo.PrtType.VoltDip, VoltDip, cCChgNew.VoltDip, Unit.UnitIndex.mV, "mV", listChangeInfoPrt);
+            if (fristDelayEnable != cCChgNew.fristDelayEnable)
+            {
+                listChangeInfoPrt.Add(StepChangeInfo.GetChangeInfoPrt(StepChangeInfo.StepChangeType.cc_chg, StepChangeInfo.PrtType.fristStepEnable,
+                    fristDelayEnable == "1" ? Resource.Resource.Check : Resource.Resource.Unchecked,
+                    cCChgNew.fristDelayEnable == "1" ? Resource.Resource.Check : Resource.Resource.Unchecked));
+            }
+            AddDifference(StepChangeInfo.PrtType.delayStep, delayStep, cCChgNew.delayStep, Unit.UnitIndex.ms, "ms", listChangeInfoPrt);
+            AddDifference(StepChangeInfo.PrtType.delayMainAux, delayMainAux, cCChgNew.delayMainAux, Unit.UnitIndex.ms, "ms", listChangeInfoPrt);
+            AddDifference(StepChangeInfo.PrtType.cycleIR, cycleIR, cCChgNew.cycleIR, Unit.UnitIndex.mOhm, "mΩ", listChangeInfoPrt);
+            AddDifference(StepChangeInfo.PrtType.auxDiffVolt, auxDiffVolt, cCChgNew.auxDiffVolt, Unit.UnitIndex.mV, "mV", listChangeInfoPrt);
+            AddDifference(StepChangeInfo.PrtType.mainAuxDiffVolt, mainAuxDiffVolt, cCChgNew.mainAuxDiffVolt, Unit.UnitIndex.mV, "mV", listChangeInfoPrt);
+            AddDifference(StepChangeInfo.PrtType.diffCurr, DiffCurr, cCChgNew.DiffCurr, Unit.UnitIndex.mA, "mA", listChangeInfoPrt);
+            AddDifference(StepChangeInfo.PrtType.CycleIRDelay, CycleIRDelay, cCChgNew.CycleIRDelay, Unit.UnitIndex.ms, "ms", listChangeInfoPrt);
+            AddDifference(StepChangeInfo.PrtType.voltJumpValue, voltJumpValue, cCChgNew.voltJumpValue, Unit.UnitIndex.mV, "mV", listChangeInfoPrt);
+            AddDifference(StepChangeInfo.PrtType.voltInspect, voltInspect, cCChgNew.voltInspect, Unit.UnitIndex.mV, "mV", listChangeInfoPrt);
+            AddDifference(StepChangeInfo.PrtType.CCDCPortDiffVolt, CCDCPortDiffVolt, cCChgNew.CCDCPortDiffVolt, Unit.UnitIndex.mV, "mV", listChangeInfoPrt);
         }
 
         private static void AddDifference(StepChangeInfo.PrtType prtType, string oldValue, string newValue, Unit.UnitIndex unit, string strUnit, List<ChangeInfoPrt> listChangeInfoPrt)

@@ -103,7 +103,7 @@ namespace Common
             {
                 obj.Remove(XML_FILE_PATH);
             }
-            return obj.ToString(Formatting.None);
+            return obj.ToString(Newtonsoft.Json.Formatting.None);
         }
     }
 }
