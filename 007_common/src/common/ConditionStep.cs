@@ -1131,7 +1131,7 @@ namespace Common
                 // below auxVolt1 and is rejected, so the result stays undefine.
                 if (UInt32.TryParse(strIndex, out n) && ((UInt32)arrayType.auxVolt1 + n - 1 >= (UInt32)arrayType.auxVolt1) && ((UInt32)arrayType.auxVolt1 + n - 1 <= (UInt32)arrayType.auxVolt248))
                 {
-                    t = (arrayType)(UInt32)(arrayType.auxVolt1 + n - 1);
+                    t = (arrayType)((UInt32)arrayType.auxVolt1 + n - 1);
                 }
             }
             else if (str.IndexOf(Resource.Resource.auxTemp) == 0)//列表索引，辅通道温度
@@ -1141,7 +1141,7 @@ namespace Common
                 // Same 1 to 248 rule: suffix "5" gives 105. Anything outside stays undefine.
                 if (UInt32.TryParse(strIndex, out n) && ((UInt32)arrayType.auxTemp1 + n - 1 >= (UInt32)arrayType.auxTemp1) && ((UInt32)arrayType.auxTemp1 + n - 1 <= (UInt32)arrayType.auxTemp248))
                 {
-                    t = (arrayType)(UInt32)(arrayType.auxTemp1 + n - 1);
+                    t = (arrayType)((UInt32)arrayType.auxTemp1 + n - 1);
                 }
             }
             return t;

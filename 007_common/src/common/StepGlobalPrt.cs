@@ -374,7 +374,7 @@ namespace Common
             for (int i = 0; i < lMapList.Count; i++)
             {
                 EncodeValue(listBuf, lMapList[i]);
-                oCrc.CalcCrc32(lMapList[i]);
+                oCrc.CalcCrc32(BitConverter.GetBytes(lMapList[i]), 0);
             }
 
             listBuf.AddRange(listMapBuf);

@@ -58,7 +58,7 @@ namespace Common
             if (barr[2])
             {//bit2=1--控温水套参数
                 _prt.TempFloww = new TempFlow();
-                _prt.TempFloww.Decode(listBuf, ref iPos);
+                _prt.TempFloww.Decode(listBuf, ref iPos, false);
             }
             
             if (barr[3])

@@ -192,7 +192,7 @@ namespace Common
                 {
                     // Current ramps are converted to amperes and voltage ramps to volts. Time and
                     // time grain are always sent in ms as unsigned 32-bit integers.
-                    if (_limit.SlopeValue.SlopeType == SlopeStep.SlopeType.electric)
+                    if (_limit.SlopeValue.SlopeType == SlopeStep.type.Curr)
                     {
                         EncodeDecodeBase.EncodeValue(listBuf, (float)SystemUnit.ToDisplayValue(item.StartValue, Unit.UnitIndex.A), false);
                         EncodeDecodeBase.EncodeValue(listBuf, (float)SystemUnit.ToDisplayValue(item.EndValue, Unit.UnitIndex.A), false);

@@ -526,7 +526,7 @@ namespace Common
                 {
                     // Current slopes send their start and end values in A, and voltage slopes send
                     // them in V. Both send times in ms and a float slope.
-                    if (_limit.SlopeValue.SlopeType == Global.EnumSlopeType.CurrentSlope)
+                    if (_limit.SlopeValue.SlopeType == SlopeStep.type.Curr)
                     {
                         EncodeDecodeBase.EncodeValue(listBuf, (float)SystemUnit.ToDisplayValue(ssi.StartValue, Unit.UnitIndex.A));
                         EncodeDecodeBase.EncodeValue(listBuf, (float)SystemUnit.ToDisplayValue(ssi.EndValue, Unit.UnitIndex.A));

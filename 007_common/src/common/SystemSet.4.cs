@@ -224,11 +224,11 @@ namespace Common
         /// This appends change records for the factory execution system settings, comparing this
         /// instance, which holds the old values, with sysConfigNew.
         /// </summary>
-        private void FindDifference_SamsungMESConfiguration(SystemSet sysConfigNew, ref List<SysSet.SysChangeInfo> listSysChangeInfo)
+        private void FindDifference_QuavilorMESConfiguration(SystemSet sysConfigNew, ref List<SysSet.SysChangeInfo> listSysChangeInfo)
         {
             if (_MesIsClient != sysConfigNew.MesIsClient)
             {
-                listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.SamsungMESConfiguration, SysSet.SysSetChangeInfo.ConfigName.MesIsClient,
+                listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.QuavilorMESConfiguration, SysSet.SysSetChangeInfo.ConfigName.MesIsClient,
                     SysSet.SysSetChangeInfo.GetIsCheck(_MesIsClient), SysSet.SysSetChangeInfo.GetIsCheck(sysConfigNew.MesIsClient)));
             }
             // The MES dictionaries are compared by their joined text rather than entry by entry.
@@ -240,12 +240,12 @@ namespace Common
             string newMesConfigInfo = GetDicMesConfigInfo(sysConfigNew.DicMesConfigInfo);
             if (oldMesConfigInfo != newMesConfigInfo)
             {
-                listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.SamsungMESConfiguration, SysSet.SysSetChangeInfo.ConfigName.DicMesConfigInfo,
+                listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.QuavilorMESConfiguration, SysSet.SysSetChangeInfo.ConfigName.DicMesConfigInfo,
                     oldMesConfigInfo, newMesConfigInfo));
             }
             if (_startNoMesInfo != sysConfigNew.StartNoMesInfo)
             {
-                listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.SamsungMESConfiguration, SysSet.SysSetChangeInfo.ConfigName.StartNoMesInfo,
+                listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.QuavilorMESConfiguration, SysSet.SysSetChangeInfo.ConfigName.StartNoMesInfo,
                     Text(_startNoMesInfo), Text(sysConfigNew.StartNoMesInfo)));
             }
         }
