@@ -743,7 +743,7 @@ namespace Common
             // voltage range times the current range. For example, a range of 10000 with a voltage
             // range of 5 gives a limit of 50000.
             double dMaxRange = dCurrRange;
-            if (_limit.simStep.SimMode != SimStep.SimType.Curr)
+            if (_limit.simStep.SimMode != SimStepParam.type.curr)
             {
                 dMaxRange = nVoltRange * dCurrRange;
             }
@@ -752,7 +752,7 @@ namespace Common
                 // Only the magnitude is compared, so negative values are checked against the same
                 // limit.
                 double dData = Math.Abs(_limit.simStep.ListSimData[i].ValueData);
-                if (_limit.simStep.SimMode == SimStep.SimType.Curr)
+                if (_limit.simStep.SimMode == SimStepParam.type.curr)
                 {
                     // Values given in A are scaled by 1000 before the comparison, so 2.5 A becomes
                     // 2500.
@@ -792,7 +792,7 @@ namespace Common
 
                 // With relative timing, each row's time must not be greater than the next row's
                 // time. Equal times pass, and the last row has no successor to compare against.
-                if (i < _limit.simStep.ListSimData.Count - 1 && _limit.simStep.TimeTypee == SimStep.SimTimeRelationType.Relation)
+                if (i < _limit.simStep.ListSimData.Count - 1 && _limit.simStep.TimeTypee == SimStepParam.TimeType.AddTime)
                 {
                     if (_limit.simStep.ListSimData[i].TimeData > _limit.simStep.ListSimData[i + 1].TimeData)
                     {
