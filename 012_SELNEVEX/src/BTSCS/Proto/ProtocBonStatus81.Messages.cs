@@ -9,7 +9,7 @@ namespace BTSCS {
 
   #region Messages
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public sealed partial class ProtocBonStatus81 : pb::GeneratedMessage<ProtocBonStatus81, ProtocBonStatus81.Builder>, global::BTSCS.ProtoInterface {
+  public sealed partial class ProtocBonStatus81 : pb::GeneratedMessage<ProtocBonStatus81, ProtocBonStatus81.Builder>, global::BTSCS.ProtoInterface, global::BTSCS.ProtoRespInterface {
     private ProtocBonStatus81() { }
     private static readonly ProtocBonStatus81 defaultInstance = new ProtocBonStatus81().MakeReadOnly();
     private static readonly string[] _protocBonStatus81FieldNames = new string[] { "Auto", "BonStatus", "BonType", "ConnectStatus", "DevID", "DevType", "FireAlarmTemp1", "FireAlarmTemp2", "FireAlarmTemp3", "FireAlarmTemp4", "FormErr", "FormStatus", "HaveMaterial", "HighVacuum", "LowVacuum", "NegativePressure1", "NegativePressure2", "NegativePressure3", "NegativePressure4", "OpenOrClose", "OrdinaryVacuum", "PositivePressure1", "PositivePressure2", "PositivePressure3", "PositivePressure4", "PressErr", "Result", "Smoke", "StartReq", "TempErr", "UnitID" };

@@ -9,7 +9,7 @@ namespace BTSCS {
 
   #region Messages
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public sealed partial class ProtocCaliCancel : pb::GeneratedMessage<ProtocCaliCancel, ProtocCaliCancel.Builder>, global::BTSCS.ProtoInterface {
+  public sealed partial class ProtocCaliCancel : pb::GeneratedMessage<ProtocCaliCancel, ProtocCaliCancel.Builder>, global::BTSCS.ProtoInterface, global::BTSCS.ProtoRespInterface {
     private ProtocCaliCancel() { }
     private static readonly ProtocCaliCancel defaultInstance = new ProtocCaliCancel().MakeReadOnly();
     private static readonly string[] _protocCaliCancelFieldNames = new string[] { "CaliToolID", "CaliToolIP", "Chl", "DevID", "DevIP", "DevType", "MultimeterID", "MultimeterIP", "Result", "UnitID" };

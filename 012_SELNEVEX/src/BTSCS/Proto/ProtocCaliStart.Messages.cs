@@ -9,7 +9,7 @@ namespace BTSCS {
 
   #region Messages
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public sealed partial class ProtocCaliStart : pb::GeneratedMessage<ProtocCaliStart, ProtocCaliStart.Builder>, global::BTSCS.ProtoInterface {
+  public sealed partial class ProtocCaliStart : pb::GeneratedMessage<ProtocCaliStart, ProtocCaliStart.Builder>, global::BTSCS.ProtoInterface, global::BTSCS.ProtoRespInterface {
     private ProtocCaliStart() { }
     private static readonly ProtocCaliStart defaultInstance = new ProtocCaliStart().MakeReadOnly();
     private static readonly string[] _protocCaliStartFieldNames = new string[] { "CaliToolID", "CaliToolIP", "Chl", "DevID", "DevIP", "DevType", "MultimeterID", "MultimeterIP", "Result", "UnitID" };

@@ -373,7 +373,7 @@ namespace BTSCS {
   }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public sealed partial class ProtocGarvimexTotalRT : pb::GeneratedMessage<ProtocGarvimexTotalRT, ProtocGarvimexTotalRT.Builder>, global::BTSCS.ProtoInterface {
+  public sealed partial class ProtocGarvimexTotalRT : pb::GeneratedMessage<ProtocGarvimexTotalRT, ProtocGarvimexTotalRT.Builder>, global::BTSCS.ProtoInterface, global::BTSCS.ProtoRespInterface {
     private ProtocGarvimexTotalRT() { }
     private static readonly ProtocGarvimexTotalRT defaultInstance = new ProtocGarvimexTotalRT().MakeReadOnly();
     private static readonly string[] _protocGarvimexTotalRTFieldNames = new string[] { "Cpu", "DevID", "DevType", "Disk", "DraughtFan", "Memory", "PanStatus", "Result", "Temperature", "UnitID" };

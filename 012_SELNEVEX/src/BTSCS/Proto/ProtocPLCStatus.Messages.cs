@@ -9,7 +9,7 @@ namespace BTSCS {
 
   #region Messages
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public sealed partial class ProtocPLCStatus : pb::GeneratedMessage<ProtocPLCStatus, ProtocPLCStatus.Builder>, global::BTSCS.ProtoInterface {
+  public sealed partial class ProtocPLCStatus : pb::GeneratedMessage<ProtocPLCStatus, ProtocPLCStatus.Builder>, global::BTSCS.ProtoInterface, global::BTSCS.ProtoRespInterface {
     private ProtocPLCStatus() { }
     private static readonly ProtocPLCStatus defaultInstance = new ProtocPLCStatus().MakeReadOnly();
     private static readonly string[] _protocPLCStatusFieldNames = new string[] { "AllNG", "BarcodeComeFrom", "BarcodeValid", "CapFinish", "Chl5VErr", "CommuniStatus", "ConnectStatus", "DevID", "DevType", "FixtureScreen", "FixtureTemp", "FloorsPLCStatus", "IcOrAg", "InputPLCResult", "Move12", "Move22", "OutputPLCResult", "PLCDeviceType", "PLCStatus", "PLCStatus10PPM", "PLCStatus432", "PLCStatusM2AU", "PLCStatusMiniCell", "PLCStatusTFE", "Param", "Param1", "Param10", "Param11", "Param12", "Param13", "Param14", "Param15", "Param16", "Param17", "Param18", "Param19", "Param2", "Param20", "Param3", "Param4", "Param5", "Param6", "Param7", "Param8", "Param9", "PlcStatus3PT", "PlcStatusJN", "PlcStatusMTW", "Polarity", "PressureChange", "PressureErr", "Result", "StepFinish", "TempHeatingSwitch", "UnitID", "WithOrWithoutBattery2" };
