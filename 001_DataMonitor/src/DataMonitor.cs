@@ -1402,11 +1402,11 @@ namespace DataMonitor
                         // matters only when its PrtCode is in the GarvimexFileError list.
                         foreach (Channel chl in listChlAll)
                         {
-                            if (chl.WorkTypee == Common.WorkType.type.working)
+                            if (chl.WorkTypee == Common.WorkType.type.running)
                             {
                                 listChl.Add(chl);
                             }
-                            else if (chl.WorkTypee == Common.WorkType.type.protect || chl.WorkTypee == Common.WorkType.type.syncProtect)
+                            else if (chl.WorkTypee == Common.WorkType.type.protect || chl.WorkTypee == Common.WorkType.type.protect)
                             {
                                 if (Nums.Contains(chl.PrtCode))
                                 {

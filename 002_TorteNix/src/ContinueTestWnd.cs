@@ -276,7 +276,7 @@ namespace TorteNix
                                     isChlFinish = false;
                                     break;
                                 }
-                                else if (oChl.WorkTypee != WorkType.type.workForwardModel)
+                                else if (oChl.WorkTypee != WorkType.type.Continue)
                                 {
                                     //通道是否已在接续或已经完成
                                     isChlFinish = false;
@@ -374,7 +374,7 @@ namespace TorteNix
                         Common.Channel oChl = _client.LookForChl(chl.DevType, chl.DevID, (int)chl.UnitID, chl.ChlID);
                         // Only channels that exist and are not yet in workForwardModel are sent. A
                         // device with none of these gets no command on this pass.
-                        if (oChl != null && oChl.WorkTypee != WorkType.type.workForwardModel)
+                        if (oChl != null && oChl.WorkTypee != WorkType.type.Continue)
                         {
                             listChl.Add(oChl);
                         }

@@ -128,7 +128,7 @@ namespace Common
                                  nVoltage,
                                  nCurrent / 10,
                                  true,
-                                 WorkType.type.TYPE_UNKNOWN,
+                                 WorkType.type.undefine,
                                  SystemSet.StartMode.MODE_SINGLE_ADVANCE
                              );
                         logCodeData.strLog = strTest;
@@ -205,7 +205,7 @@ namespace Common
 
             // Device types from BATT_GH upward name the column batch_no; older types store it as
             // testBatch_no, aliased so both read the same column.
-            if (btDevType >= (byte)DevType.type.BATT_GH)
+            if (btDevType >= (byte)DevType.type.BTS80)
             {
                 strSql += " batch_no ";
             }

@@ -367,7 +367,7 @@ namespace Common
                 strSql = "select ";
                 // Before BTS5V10 the batch column in the old note table was named differently. It
                 // is aliased to batch_no here so the same field name is read for both.
-                if (chl.DevType >= DevType.type.BTS5V10)
+                if (chl.DevType >= DevType.type.BTS80)
                 { strSql += " batch_no "; }
                 else
                 { strSql += " testBatch_no as batch_no "; }

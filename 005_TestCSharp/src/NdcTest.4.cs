@@ -552,7 +552,7 @@ namespace TestCSharp
             {
                 // Device types at or above BTSDRV62 always use unit 0, so the field is locked.
                 // Older types default to unit 1 and stay editable.
-                if (Common.DevType.TextToType(comboBoxDevType.Text) >= Common.DevType.type.BTSDRV62)
+                if (Common.DevType.TextToType(comboBoxDevType.Text) >= Common.DevType.type.BTS85)
                 {
                     txtUnitID.Text = "0";
                     txtUnitID.Enabled = false;

@@ -966,15 +966,15 @@ namespace TestCSharp
             // Order matters here. BTS84 is matched with == before the >= BTS83 test, which would
             // otherwise take it too. Anything at or above BTS85 goes to the 85 importer, and
             // anything below BTS83 goes to 82.
-            if (chl.DevType >= DevType.type.TYPE_BTS85)
+            if (chl.DevType >= DevType.type.BTS85)
             {
                 ImportMainNdcFile85(ndc, chl, strTableName, strMainFirstTable, strMainSecondTable);
             }
-            else if (chl.DevType == DevType.type.TYPE_BTS84)
+            else if (chl.DevType == DevType.type.BTS84)
             {
                 ImportMainNdcFile84(ndc, chl, strTableName, strMainFirstTable, strMainSecondTable);
             }
-            else if (chl.DevType >= DevType.type.TYPE_BTS83)
+            else if (chl.DevType >= DevType.type.BTS83)
             {
                 ImportMainNdcFile83(ndc, chl, strTableName, strMainFirstTable, strMainSecondTable);
             }
@@ -1713,11 +1713,11 @@ namespace TestCSharp
 
             // There is no separate BTS84 case here. Everything from BTS83 up to but not including
             // BTS85 takes the 83 path, and only that path receives ndcMain.
-            if (chl.DevType >= DevType.type.TYPE_BTS85)
+            if (chl.DevType >= DevType.type.BTS85)
             {
                 ImportAuxNdcFile85(ndc, chl, strTableName, strAuxFirstTable, strAuxSecondTable);
             }
-            else if (chl.DevType >= DevType.type.TYPE_BTS83)
+            else if (chl.DevType >= DevType.type.BTS83)
             {
                 ImportAuxNdcFile83(ndc, chl, strTableName, strAuxFirstTable, strAuxSecondTable, ndcMain);
             }
@@ -2970,11 +2970,11 @@ namespace TestCSharp
             }
 
             // Same generation split as the aux import, with no separate BTS84 case.
-            if (chl.DevType >= DevType.type.TYPE_BTS85)
+            if (chl.DevType >= DevType.type.BTS85)
             {
                 ImportLogNdcFile85(ndc, chl, strTableName);
             }
-            else if (chl.DevType >= DevType.type.TYPE_BTS83)
+            else if (chl.DevType >= DevType.type.BTS83)
             {
                 ImportLogNdcFile83(ndc, chl, strTableName);
             }

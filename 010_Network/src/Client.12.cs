@@ -464,7 +464,7 @@ namespace Network
 
         private void SendResetStep85(Common.Channel chl,Common.Step step,object parent,bool bIsBusIndexMap = false,bool bRestGarravexMap = true)
         {
-            PreResetStep(Common.DevType.type.LY85, chl,step,parent, bIsBusIndexMap,bRestGarravexMap);
+            PreResetStep(Common.DevType.type.BTS85, chl,step,parent, bIsBusIndexMap,bRestGarravexMap);
         }
         private void SendResetStep85Child(Common.Channel chl, Common.Step step, object parent)
         {

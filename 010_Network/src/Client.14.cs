@@ -323,12 +323,12 @@ namespace Network
             // Reports a protection only on entry into a protection state (ePrt, eTmpC or ePrtC) or
             // when the code changes while already protected, so a channel that stays in the same
             // protection does not raise a new event on every packet.
-            if (((nType == WorkType.type.ePrt)
-                 || (nType == WorkType.type.eTmpC)
-                 || (nType == WorkType.type.ePrtC))
-                && (((chl.WorkTypee != WorkType.type.ePrt)
-                     && (chl.WorkTypee != WorkType.type.eTmpC)
-                     && (chl.WorkTypee != WorkType.type.ePrtC))
+            if (((nType == WorkType.type.protect)
+                 || (nType == WorkType.type.protect)
+                 || (nType == WorkType.type.FinshProtect))
+                && (((chl.WorkTypee != WorkType.type.protect)
+                     && (chl.WorkTypee != WorkType.type.protect)
+                     && (chl.WorkTypee != WorkType.type.FinshProtect))
                     || (chl.PrtCode != nPrtCode)))
             {
                 return true;
@@ -518,8 +518,8 @@ namespace Network
                         {
                             SendStart82(unitChls, step, listBarcode, null, parent, bIsBusIndexMap);
                         }
-                        else if (unitChls[0].DevType == DevType.type.BTS8000 ||
-                                 unitChls[0].DevType == DevType.type.BTS8600)
+                        else if (unitChls[0].DevType == DevType.type.BTS80 ||
+                                 unitChls[0].DevType == DevType.type.BTS80)
                         {
                             SendStart83(unitChls, step, listBarcode, null, parent, bIsBusIndexMap);
                         }
@@ -553,8 +553,8 @@ namespace Network
                     {
                         SendStart82(devChls, step, listBarcode, null, parent, bIsBusIndexMap);
                     }
-                    else if (devChls[0].DevType == DevType.type.BTS8000 ||
-                             devChls[0].DevType == DevType.type.BTS8600)
+                    else if (devChls[0].DevType == DevType.type.BTS80 ||
+                             devChls[0].DevType == DevType.type.BTS80)
                     {
                         SendStart83(devChls, step, listBarcode, null, parent, bIsBusIndexMap);
                     }
@@ -724,8 +724,8 @@ namespace Network
                         // above, together with the optional per-channel step list.
                         SendStart82(chlList, step, listBarcode, stepList, parent, bIsBusIndexMap);
                     }
-                    else if (devType == DevType.type.BTS8000 ||
-                             devType == DevType.type.BTS8600)
+                    else if (devType == DevType.type.BTS80 ||
+                             devType == DevType.type.BTS80)
                     {
                         SendStart83(chlList, step, listBarcode, stepList, parent, bIsBusIndexMap);
                     }

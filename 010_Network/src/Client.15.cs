@@ -256,7 +256,7 @@ namespace Network
                     // after it. This relies on the order of the DevType.type members. For all
                     // device types the XML info is cleared from the step, so it is not carried
                     // along with the step itself.
-                    if (devType >= DevType.type.BTSDAQ5000Mix)
+                    if (devType >= DevType.type.TALVABEX)
                     {
                         initXmlInfo = new StepStartXmlInfo(step.StepFileName, step.XmlInfo.StepXmlInfo, step.XmlInfo.AdvancedPrtXmlInfo);
                     }
@@ -518,7 +518,7 @@ namespace Network
                     {
                         SendStart82Child(listChlTmp, step, listBarcodeTmp, stepList, parent, null);
                     }
-                    else if (devType == DevType.type.BTSDAQ5000Mix || devType == DevType.type.BTSADAQ818X)
+                    else if (devType == DevType.type.TALVABEX || devType == DevType.type.BTS9Vir)
                     {
                         SendStart83Child(listChlTmp, step, listBarcodeTmp, stepList, parent, initXmlInfo2);
                     }

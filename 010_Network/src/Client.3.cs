@@ -703,7 +703,7 @@ namespace Network
             Common.Version.ClientVersion ver = Common.Version.ClientVersion.type_with_current, 
             bool bStart = true, 
             SysConfigParam.Language_Tpye language = SysConfigParam.Language_Tpye.chinese)
-            :base(strIP, DevType.type.PC, parent, (ushort)ver, bStart, language)
+            :base(strIP, DevType.type.BTS_CLIENT, parent, (ushort)ver, bStart, language)
         {
             _version = (ushort)ver;
             if (TestSimuIni.IsBTSClientDebug() || TestSimuIni.IsDeBugMode())

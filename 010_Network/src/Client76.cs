@@ -306,7 +306,7 @@ namespace Network
             {
                 // Types at or above MCGS_4SNORMAL use the extended protobuf light command; lower
                 // types use the older PacketLight format.
-                if (listDevChl[0].DevType>= Common.DevType.type.MCGS_4SNORMAL)
+                if (listDevChl[0].DevType>= Common.DevType.type.BTS80)
                 {
                     SendLight82(listDevChl, bLight);
                 }
@@ -425,7 +425,7 @@ namespace Network
         {
             // Device types below MCGS_4SNORMAL have no temperature-map support; the command is
             // logged as an error and dropped.
-            if(btDevType < (byte)Common.DevType.type.MCGS_4SNORMAL)
+            if(btDevType < (byte)Common.DevType.type.BTS80)
             {
                 LogErr(string.Format(string.Format("中位机类型{0}不支持温箱映射", (Common.DevType.type)btDevType)));
                 return;
@@ -557,7 +557,7 @@ namespace Network
         private void SendGetTempMap(byte btDevType, ushort sDevID)
         {
             // Types below MCGS_4SNORMAL are skipped silently, matching the check in SendTempMap.
-            if (btDevType < (byte)Common.DevType.type.MCGS_4SNORMAL)
+            if (btDevType < (byte)Common.DevType.type.BTS80)
             {
                 return;
             }

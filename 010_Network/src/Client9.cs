@@ -990,7 +990,7 @@ namespace Network
         private void UpdateDevice(PackDev devInfo)
         {
             var dev = new Device();
-            dev.DevType = DevType.type.VirGARVIMEX;
+            dev.DevType = DevType.type.BTS9Vir;
             dev.SvrIP = SvrIP;
             dev.DevID = (ushort)devInfo.DevID;
             dev.DevStatus = (devInfo.IsOnline != 0) ? (byte)1 : (byte)2;
@@ -1057,7 +1057,7 @@ namespace Network
                 LogErr(string.Format("引用中位机回应解包失败"));
                 return;
             }
-            Common.Device dev = LookForDev(DevType.type.VirGARVIMEX, (ushort)resp.DevInfo.DevID);
+            Common.Device dev = LookForDev(DevType.type.BTS9Vir, (ushort)resp.DevInfo.DevID);
             if (dev == null)
             {
                 LogErr(string.Format("设备{0}不存在", resp.DevInfo.DevID));
@@ -1065,7 +1065,7 @@ namespace Network
             }
             uint devUid = ValueValidate.MakeDevUid((byte)dev.DevType, dev.DevID);
             Dictionary<uint, Common.ChlLock> dicLockChl =
-                Common.ChlLock.LoadLockedDic(SvrIP, (byte)DevType.type.VirGARVIMEX, (ushort)resp.DevInfo.DevID);
+                Common.ChlLock.LoadLockedDic(SvrIP, (byte)DevType.type.BTS9Vir, (ushort)resp.DevInfo.DevID);
             Dictionary<uint, Channel> dicChl = new Dictionary<uint, Channel>();
             int nCount = 0;
             //需要先更新通道和工步信息,再上报界面，否则刷新界面的时候，读取不到通道所对应的工步信息
@@ -1104,7 +1104,7 @@ namespace Network
                             chl.Dev = dev;
                             chl.SvrIP = SvrIP;
                             chl.Garvimex = item;
-                            chl.DevType = DevType.type.VirGARVIMEX;
+                            chl.DevType = DevType.type.BTS9Vir;
                             chl.DevID = (ushort)resp.DevInfo.DevID;
                             chl.UnitID = chlInfo.Chl.UnitID;
                             chl.ChlID = (int)chlInfo.Chl.RealChlID;
@@ -1194,7 +1194,7 @@ namespace Network
                         auxChl.Dev = dev;
                         auxChl.SvrIP = SvrIP;
                         auxChl.Garvimex = item;
-                        auxChl.DevType = DevType.type.VirGARVIMEX;
+                        auxChl.DevType = DevType.type.BTS9Vir;
                         auxChl.DevID = (ushort)resp.DevInfo.DevID;
                         auxChl.UnitID = chlInfo.Chl.UnitID;
                         auxChl.ChlID = (int)chlInfo.Chl.RealChlID;
@@ -1215,7 +1215,7 @@ namespace Network
                 // last unit's set can stay.
                 lock (_lockListChl)
                 {
-                    List<Channel> list = (from table in _listChl where table.DevType == DevType.type.VirGARVIMEX && table.DevID == resp.DevInfo.DevID && table.ChlType != ChlType.type.Null select table).ToList();
+                    List<Channel> list = (from table in _listChl where table.DevType == DevType.type.BTS9Vir && table.DevID == resp.DevInfo.DevID && table.ChlType != ChlType.type.Null select table).ToList();
                     foreach (Channel chl in list)
                     {
                         _listChl.Remove(chl);

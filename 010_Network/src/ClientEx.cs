@@ -988,7 +988,7 @@ namespace Network
 
                 // This depends on the order of the enum values. Every type at or after
                 // BTS8000_83_LEG uses the 83 jump, which takes a single step.
-                if ((int)list[0].DevType >= (int)DevType.type.BTS8000_83_LEG) //限定改83机型
+                if ((int)list[0].DevType >= (int)DevType.type.BTS83) //限定改83机型
                 {
                     SendJump83(list, listSubStep[0]);
                     continue;

@@ -776,7 +776,7 @@ namespace Network
 
 		private void SendStart85(List<Channel> listChl, Step step, List<BarcodeDefine> listBarcode, List<Common.StepDefine> stepList=null, object parent = null, bool bIsBusIndexMap=false) //通常启动
 		{
-			PretreatmentStartChl(Common.DevType.type.DevPlusZJ, listChl, step, listBarcode, stepList, parent, bIsBusIndexMap);
+			PretreatmentStartChl(Common.DevType.type.BTS85, listChl, step, listBarcode, stepList, parent, bIsBusIndexMap);
 		}
 	}
 }

@@ -806,7 +806,7 @@ namespace Network
                     }
 
                     netEvent.MsgType = t;
-                    netEvent.DevTypee = Common.DevType.type.BTSDEV9;
+                    netEvent.DevTypee = Common.DevType.type.TALVABEX;
                     // resp is read here without the null check used above, so a null resp ends in
                     // the general catch and the event is not queued.
                     netEvent.Nuid = resp.NUID;

@@ -491,7 +491,7 @@ namespace Network
             {
                 UpdateDevicePlus(dev, isRemoved);
             }
-            else if (dev.DevType >= DevType.type.BoostShortage)
+            else if (dev.DevType >= DevType.type.BTS80)
             {
                 // Once an offline device's entry has been replaced, the map is not re-requested.
                 // It is still requested when the device was not listed before or is online.
@@ -567,7 +567,7 @@ namespace Network
                 UpdateDevicePlus(btDevType, sDevID);
                 return;
             }
-            else if (btDevType >= (byte)DevType.type.BoostShortage)
+            else if (btDevType >= (byte)DevType.type.BTS80)
             {
                 UpdateDevice83(btDevType, sDevID);
                 return;

@@ -54,8 +54,10 @@ namespace Common
             BTSG = 253,
             // 不限机种 (查找全部设备)
             unknown = -1, Null = unknown, NULL = unknown, None = unknown, company = unknown, unknown_2 = -2,
-            PC = BTS_CLIENT, VirGARVIMEX = BTS9Vir, UPGRADE_GARVIMEX = 205, LBT_21020 = 29,
-            BATT_GH = BTS80, BTS5V10 = BATT_GH, Battery_FCT_500A_ADCsg_V2_1 = TALVABEX,
+            UPGRADE_GARVIMEX = 205, LBT_21020 = 29, FTP3000 = Max4SDevType, FTP3010 = Max4SDevType,
+            // 其他产品线的机种 (本程序的设备不上报这些编号)
+            AndBTS = 100, BtsRTUMachine, BTS793, VeldedorBTS, WBCS8000, RK, P16S80V512ACIM, BDM, BMDSServer, BTSServer,
+            DigSignalMachine, DigTeperMachine, CC, CE, MCFC, MC, IC,
         }
 
         /// <summary>

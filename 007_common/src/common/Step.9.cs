@@ -45,7 +45,7 @@ namespace Common
         /// </summary>
         public static int MaxStepCount(DevType.type devType)
         {
-            if (devType == DevType.type.TP_PLUS)
+            if (devType == DevType.type.BTS85)
             {
                 return Step.MAX_STEP_COUNT_PLUS;
             }

@@ -184,7 +184,7 @@ namespace Common
                 {
                     _listCheckErr.Add(Resource.Resource.currLimitOutofRange);
                 }
-                else if ((int)devType < (int)DevType.type.SP_60V_100A && (currLimitVal * dScale < 1))
+                else if ((int)devType < (int)DevType.type.BTS80 && (currLimitVal * dScale < 1))
                 {
                     _listCheckErr.Add(String.Format(Resource1.tooSmallRange, Resource.Resource.curr));
                 }
@@ -266,7 +266,7 @@ namespace Common
                 Double.TryParse(_limit.limitIr, out dIrLimitVal);
                 // Internal resistance is divided by dScale here, whereas current above is
                 // multiplied; the scale direction differs per quantity.
-                if ((int)devType < (int)DevType.type.SP_60V_100A && dIrLimitVal / dScale < 1)
+                if ((int)devType < (int)DevType.type.BTS80 && dIrLimitVal / dScale < 1)
                 {
                     _listCheckErr.Add(String.Format(Resource1.tooSmallRange, Resource.Resource.ir));
                 }
@@ -337,7 +337,7 @@ namespace Common
                     else if (sysSet.TipWhenStepValueLessThenThousand == SystemSet.TipType.Tip)
                         _listCheckWarning.Add(Resource.Resource.currCutoffTooSmall);
                 }
-                else if ((int)devType < (int)DevType.type.SP_60V_100A && (currCutoffVal * dScale < 1) && !isZero )
+                else if ((int)devType < (int)DevType.type.BTS80 && (currCutoffVal * dScale < 1) && !isZero )
                 {
                     _listCheckErr.Add(String.Format(Resource1.tooSmallRange, Resource.Resource.cutoffCurr));
                 }

@@ -82,7 +82,7 @@ namespace Common {
                         // DevType is compared by its enum order. Any type ordered before AFE lacks
                         // this feature, so reordering the DevType enum changes every check written
                         // this way.
-                        if (dev.DevType < DevType.type.AFE) {
+                        if (dev.DevType < DevType.type.BTS80) {
                             _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnableEnvironmentCtrl, item.StepID.ToString (), item.StepTypee));
                         }
                     }
@@ -133,37 +133,37 @@ namespace Common {
                     }
 
                     if (cnd.ConditionType == ConditionStep.type.VoltRate) {
-                        if (dev.DevType < DevType.type.AFE) {
+                        if (dev.DevType < DevType.type.BTS80) {
                             _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnableVoltRate, item.StepID.ToString (), item.StepTypee));
                         }
                     }
                     if (cnd.ConditionType == ConditionStep.type.PressRate) {
-                        if (dev.DevType < DevType.type.AFE_V2) {
+                        if (dev.DevType < DevType.type.BTS80) {
                             _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnablePressRate, item.StepID.ToString (), item.StepTypee));
                         }
                     }
                     if (cnd.ConditionType == ConditionStep.type.TempRate) {
-                        if (dev.DevType < DevType.type.AFE) {
+                        if (dev.DevType < DevType.type.BTS80) {
                             _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnableTempRate, item.StepID.ToString (), item.StepTypee));
                         }
                     }
                     if (cnd.ConditionType == ConditionStep.type.Environment) {
-                        if (dev.DevType < DevType.type.AFE) {
+                        if (dev.DevType < DevType.type.BTS80) {
                             _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnableEnvironment, item.StepID.ToString (), item.StepTypee));
                         }
                     }
                     if (cnd.ConditionType == ConditionStep.type.BmsSendWriteSignal) {
-                        if (dev.DevType < DevType.type.AFE) {
+                        if (dev.DevType < DevType.type.BTS80) {
                             _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnableBmsSend, item.StepID.ToString (), item.StepTypee));
                         }
                     }
                     if (cnd.ConditionType == ConditionStep.type.AnalyticThrow) {
-                        if (dev.DevType < DevType.type.AFE) {
+                        if (dev.DevType < DevType.type.BTS80) {
                             _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnableAnaylicThrow, item.StepID.ToString (), item.StepTypee));
                         }
                     }
                     if (cnd.ConditionType == ConditionStep.type.PlcCondition) {
-                        if (dev.DevType < DevType.type.Plc) {
+                        if (dev.DevType < DevType.type.BTS80) {
                             _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnablePlcCondition, item.StepID.ToString (), item.StepTypee));
                         }
                     }
@@ -186,11 +186,11 @@ namespace Common {
                     // two errors comes from the type itself. Expressions and global sets are
                     // checked for the same values further down.
                     if (cnd.ConditionType == ConditionStep.type.TotalCap) {
-                        if (dev.DevType < DevType.type.AFE_V2) {
+                        if (dev.DevType < DevType.type.BTS80) {
                             _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnableTotalCap, item.StepID.ToString (), item.StepTypee));
                         }
                     } else if (cnd.ConditionType == ConditionStep.type.TotalEng) {
-                        if (dev.DevType < DevType.type.AFE_V2) {
+                        if (dev.DevType < DevType.type.BTS80) {
                             _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnableTotalEng, item.StepID.ToString (), item.StepTypee));
                         }
                     }
@@ -200,7 +200,7 @@ namespace Common {
                     if (cnd.ConditionType == ConditionStep.type.expression || cnd.ConditionType == ConditionStep.type.set) {
                         if (cnd.FuncParam != null && cnd.FuncParam.IsSetRange) {
                             bool con = true;
-                            if (dev.DevType < DevType.type.AFE_ERP) {
+                            if (dev.DevType < DevType.type.BTS80) {
                                 con = false;
                             }
                             if (cnd.ConditionType == ConditionStep.type.expression && DevType.Is4SNormal (dev.DevType)) {
@@ -214,10 +214,10 @@ namespace Common {
                             // The expression text is searched for the key string of TotalCap and
                             // TotalEng. A matching key anywhere in the text counts, even inside a
                             // longer name.
-                            if (dev.DevType < DevType.type.AFE_V2 && cnd.Expression.Contains (Expression.Key (Expression.ValueType.TotalCap))) {
+                            if (dev.DevType < DevType.type.BTS80 && cnd.Expression.Contains (Expression.Key (Expression.ValueType.TotalCap))) {
                                 _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnableTotalCap, item.StepID.ToString (), item.StepTypee));
                             }
-                            if (dev.DevType < DevType.type.AFE_V2 && cnd.Expression.Contains (Expression.Key (Expression.ValueType.TotalEng))) {
+                            if (dev.DevType < DevType.type.BTS80 && cnd.Expression.Contains (Expression.Key (Expression.ValueType.TotalEng))) {
                                 _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnableTotalEng, item.StepID.ToString (), item.StepTypee));
                             }
                             // An expression that fails to compile adds an error built from the
@@ -232,7 +232,7 @@ namespace Common {
                             }
                         } else if (cnd.ConditionType == ConditionStep.type.set) {
                             if (cnd.GlobleType == ConditionStep.SetType.Global) {
-                                if (dev.DevType < DevType.type.AFE_V2) {
+                                if (dev.DevType < DevType.type.BTS80) {
                                     // This is an if/else-if, so a set condition that refers to
                                     // both TotalCap and TotalEng reports only TotalCap.
                                     if (cnd.GlobleVarUserID == Expression.ValueType.TotalCap || cnd.ISGlobleVarID == Expression.ValueType.TotalCap) {
@@ -252,10 +252,10 @@ namespace Common {
                                     _listCheckErr.Add (new StepErr (cnd.ISGlobleVarID, item.StepID.ToString (), item.StepTypee));
                                 }
                             } else if (cnd.GlobleType == ConditionStep.SetType.Expression) {
-                                if (dev.DevType < DevType.type.AFE_V2 && cnd.Expression.Contains (Expression.Key (Expression.ValueType.TotalCap))) {
+                                if (dev.DevType < DevType.type.BTS80 && cnd.Expression.Contains (Expression.Key (Expression.ValueType.TotalCap))) {
                                     _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnableTotalCap, item.StepID.ToString (), item.StepTypee));
                                 }
-                                if (dev.DevType < DevType.type.AFE_V2 && cnd.Expression.Contains (Expression.Key (Expression.ValueType.TotalEng))) {
+                                if (dev.DevType < DevType.type.BTS80 && cnd.Expression.Contains (Expression.Key (Expression.ValueType.TotalEng))) {
                                     _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnableTotalEng, item.StepID.ToString (), item.StepTypee));
                                 }
                                 if (!string.IsNullOrWhiteSpace (cnd.Expression)) {
@@ -275,7 +275,7 @@ namespace Common {
                 if (item.Limit.ListGARRAVEX != null && item.Limit.ListGARRAVEX.Count > 0) {
                     foreach (DBCcndStep garravexCnd in item.Limit.ListGARRAVEX) {
                         if (garravexCnd.ConditionType == ConditionStep.type.BmsSendWriteSignal) {
-                            if (dev.DevType < DevType.type.AFE) {
+                            if (dev.DevType < DevType.type.BTS80) {
                                 _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnableBmsSend, item.StepID.ToString (), item.StepTypee));
                             }
                         } else if (garravexCnd.ConditionType == ConditionStep.type.AdapterParamSet) {
@@ -291,7 +291,7 @@ namespace Common {
                 if (item.Limit.ListSmbusCnd != null && item.Limit.ListSmbusCnd.Count > 0) {
                     foreach (DBCcndStep garravexCnd in item.Limit.ListGARRAVEX) {
                         if (garravexCnd.ConditionType == ConditionStep.type.BmsSendWriteSignal) {
-                            if (dev.DevType < DevType.type.AFE) {
+                            if (dev.DevType < DevType.type.BTS80) {
                                 _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnableBmsSend, item.StepID.ToString (), item.StepTypee));
                             }
                         } else if (garravexCnd.ConditionType == ConditionStep.type.AdapterParamSet) {
@@ -401,13 +401,13 @@ namespace Common {
                 }
 
                 if (item.Limit.CapEngStartValue != null) {
-                    if (dev.DevType < DevType.type.AFE_V2) {
+                    if (dev.DevType < DevType.type.BTS80) {
                         _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnableECEPRTSettingStart, item.StepID.ToString (), item.StepTypee));
                     }
                 }
 
                 if (!string.IsNullOrWhiteSpace (item.Limit.ChangeCVPre)) {
-                    if (dev.DevType < DevType.type.AFE_V2) {
+                    if (dev.DevType < DevType.type.BTS80) {
                         _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnableECEPRTSettingChangeCV, item.StepID.ToString (), item.StepTypee));
                     }
                 }
@@ -503,7 +503,7 @@ namespace Common {
 
                 // The minimum step duration needs AFE_V2 or later. It is checked whenever the text
                 // is non-blank.
-                if (dev.DevType < DevType.type.AFE_V2 && !string.IsNullOrWhiteSpace (item.Limit.StepMinDuration)) {
+                if (dev.DevType < DevType.type.BTS80 && !string.IsNullOrWhiteSpace (item.Limit.StepMinDuration)) {
                     _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnableStepMinDuration, item.StepID.ToString (), item.StepTypee));
                 }
 
@@ -653,7 +653,7 @@ namespace Common {
             var globalPrt = SysGlobalPrt.Load (bAddDev, dev.DevUid);
             if (globalPrt != null) {
                 if (globalPrt.IsRevDataAddTime) {
-                    if (dev != null && dev.DevType < DevType.type.AFE_V2) {
+                    if (dev != null && dev.DevType < DevType.type.BTS80) {
                         var err = new StepErr (true, SysStepLimit.type.SysGlobalPrtRevDataAddTime, "", StepType.type.undefine);
                         err.IsWarning = true;
                         _listCheckWarning.Add (err);

@@ -454,7 +454,7 @@ namespace Common
             }            
 
             // Device types ordered before all_e610 get only the bit 0 field.
-            if(devType < DevType.type.all_e610)
+            if(devType < DevType.type.BTS80)
             {
                 SetMap(bArray, out iMap);               
                 return;
@@ -524,7 +524,7 @@ namespace Common
             }
 
             // Device types ordered before all_plus stop after bit 9.
-            if (devType<DevType.type.all_plus)
+            if (devType<DevType.type.BTS85)
             {
                 SetMap(bArray, out iMap);
                 return;

@@ -24,7 +24,7 @@ namespace Common
             BitArray bitArray = new BitArray(new int[1]);
             // This relies on the enum order: every type up to TELLETIA210_H gets the basic map from
             // SetMap and has nothing appended here.
-            if (devType <= DevType.type.TELLETIA210_H)
+            if (devType <= DevType.type.BTS79)
             {
                 SetMap(bitArray, out iMap);
                 return;

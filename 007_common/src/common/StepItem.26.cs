@@ -17,7 +17,7 @@ namespace Common
         protected void EncodeMap11(List<byte> listBuf, out uint iMap, DevType.type devType, Device dev)
         {
             var bit = new BitArray(new[] { 0 });
-            if (devType <= DevType.type.BTSDTVMFI005V06H00P00C)
+            if (devType <= DevType.type.BTS79)
             {
                 // Devices at or below this type get an all-zero map with no payload: none of the
                 // Map9 fields below are sent to them.
@@ -568,7 +568,7 @@ namespace Common
         {
             var bit = new BitArray(new[] { 0 });
             // Devices older than A4606 get an empty map and no payload for any of these fields.
-            if (devType < DevType.type.A4606)
+            if (devType < DevType.type.BTS80)
             {
                 SetMap(bit, out iMap);
                 return;

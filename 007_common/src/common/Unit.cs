@@ -252,7 +252,7 @@ namespace Common
         {
             // Device types ordered at or after this value use a float scale of 1; the check relies
             // on the enum's numeric order.
-            bool bF = devType >= DevType.type.Battery_FCT_500A_ADCsg_V2_1;
+            bool bF = devType >= DevType.type.TALVABEX;
             return GetCurrScale(fRange, bF);
         }
 

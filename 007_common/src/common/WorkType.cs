@@ -42,8 +42,7 @@ namespace Common
             Removal,
             Start,
             undefine = 100,
-            TYPE_UNKNOWN = undefine, working = running, workForwardModel = Continue,
-            ePrt = protect, eTmpC = protect, syncProtect = protect, ePrtC = FinshProtect, Batval = 101,
+            Batval = 101,
         }
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace Network
                 _devType = value;
                 // Device types below TCS get 1000-byte packets; set DevType before reading
                 // PacketCount, since it changes the packet split.
-                if (_devType < (byte)Common.DevType.type.TCS)
+                if (_devType < (byte)Common.DevType.type.BTS80)
                 {
                     //较早之前的中位机升级程序有问题，每次数据包不能大于1024，要控制在1000
                     MAX_DATA_ONE_PACKET = 1000;                 
@@ -246,7 +246,7 @@ namespace Network
                 _devType = value;
                 // Device types below TCS get 1000-byte packets; set DevType before reading
                 // PacketCount, since it changes the packet split.
-                if (_devType < (byte)Common.DevType.type.TCS)
+                if (_devType < (byte)Common.DevType.type.BTS80)
                 {
                     //较早之前的下位机升级程序有问题，每次数据包不能大于1024，要控制在1000
                     MAX_DATA_ONE_PACKET = 1000;

@@ -89,7 +89,7 @@ namespace Common.Weltaren.WeltarenStep
             // Each extended pulse entry is CONTROL_STEP_PARAM_LENGTH bytes; the first 8 bytes of
             // length cover the length and cycle fields, which are already read.
             int pulseCount = (length - 8) / CONTROL_STEP_PARAM_LENGTH;
-            if (DevType >= Common.DevType.type.VEUK24A)
+            if (DevType >= Common.DevType.type.BTS80)
             {
                 bExpand = true;
             }
