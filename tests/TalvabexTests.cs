@@ -55,4 +55,50 @@ public class TalvabexTests
         Assert.Equal(0, new StepInfoT() { dwStepID = 0 }.Encode(new System.IO.BinaryWriter(new System.IO.MemoryStream()), BTS.EnumVerSWJ.eVerSWJ_HEAD, ref err));
         Assert.Equal(Common.Resource.Resource.InvalidStepNumZero, err);
     }
+
+    [Fact]
+    public void TempBoxConfig_SavedFileLoadsBackAndItsPayloadDecodes()
+    {
+        TempBoxConfig config = new TempBoxConfig() { ConfigName = "Chamber-A" };
+        config.ComCofig.TempArea = 2;
+        config.ComCofig.IPPort = 5020;
+        config.ComCofig.TimeInterval = 1000;
+        config.MsgList.Add(new TempBoxMsg() { CmdName = "ReadTemp", MsgMode = TempBoxEnum.TempBoxMsgMode.CycleCall });
+        string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "talvabex_tempbox.xml");
+        Assert.True(XmlTempBox.SaveFile(config, path, "1.0"));
+
+        TempBoxConfig back = XmlTempBox.LoadFile(path);
+        Assert.Equal("Chamber-A", back.ConfigName);
+        Assert.Equal(2u, back.ComCofig.TempArea);
+        Assert.Equal(5020u, back.ComCofig.IPPort);
+        Assert.Equal("ReadTemp", back.MsgList[0].CmdName);
+        Assert.Equal(TempBoxEnum.TempBoxMsgMode.CycleCall, back.MsgList[0].MsgMode);
+
+        List<byte> data = new List<byte>();
+        string err = "";
+        Assert.True(back.Encode(data, ref err));
+        TempBoxConfig decoded = new TempBoxConfig();
+        Assert.Equal(data.Count, decoded.Decode(data.ToArray(), 0, ref err));
+        Assert.Equal("Chamber-A", decoded.ConfigName);
+        Assert.Equal(1000u, decoded.ComCofig.TimeInterval);
+        Assert.Equal(TempBoxEnum.TempBoxMsgMode.CycleCall, decoded.MsgList[0].MsgMode);
+    }
+
+    [Fact]
+    public void TempBoxConfig_BadConfig_GivesItsCheckErrors()
+    {
+        TempBoxConfig config = new TempBoxConfig();
+        config.ComCofig.TempArea = 5;
+        config.ComCofig.IPPort = 0;
+        List<TempBoxConfigError> errors = config.CheckError();
+        Assert.Equal(2, errors.FindAll(e => e.ErrorType == TempBoxEnum.TempBoxConfigErrorType.Com).Count);
+        Assert.Single(errors.FindAll(e => e.ErrorType == TempBoxEnum.TempBoxConfigErrorType.Msg));
+
+        config.ComCofig.TempArea = 4;
+        config.ComCofig.IPPort = 502;
+        config.MsgList.Add(new TempBoxMsg() { CmdName = "", MsgMode = TempBoxEnum.TempBoxMsgMode.Undefine });
+        errors = config.CheckError();
+        Assert.DoesNotContain(errors, e => e.ErrorType == TempBoxEnum.TempBoxConfigErrorType.Com);
+        Assert.True(errors.FindAll(e => e.ErrorType == TempBoxEnum.TempBoxConfigErrorType.Msg).Count >= 2);
+    }
 }

@@ -110,10 +110,9 @@ namespace TALVABEX
             {
                 EncodeValue(data, _cmd, false);//cmd
                 EncodeValue(data, _rspCmd, false);//rspcmd
-                // The count is written as a single byte, so only the low 8 bits of the list size
-                // are stored.
-                byte segmentCount = (byte)_sendSegmentList.Count;
-                EncodeValue(data, segmentCount);//编码发送段总数
+                // The count is written as two bytes, as Decode reads it.
+                UInt16 segmentCount = (UInt16)_sendSegmentList.Count;
+                EncodeValue(data, segmentCount, false);//编码发送段总数
                 for (int i = 0; i < _sendSegmentList.Count; i++)//加入发送包数据段
                 {
                     // A segment whose Var is null throws inside its own Encode. That segment
@@ -125,8 +124,8 @@ namespace TALVABEX
                     }
                 }
 
-                segmentCount = (byte)_receiveSegmentList.Count;
-                EncodeValue(data, segmentCount);//编码接收段总数
+                segmentCount = (UInt16)_receiveSegmentList.Count;
+                EncodeValue(data, segmentCount, false);//编码接收段总数
                 for (int i = 0; i < _receiveSegmentList.Count; i++)//加入接收包数据段
                 {
                     _receiveSegmentList[i].Encode(data, ref strError);//编码接收数据
