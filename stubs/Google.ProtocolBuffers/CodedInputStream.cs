@@ -25,6 +25,9 @@ namespace Google.ProtocolBuffers
         bool ReadString(ref string value);
         bool ReadBytes(ref ByteString value);
         void ReadFloatArray(uint fieldTag, string fieldName, ICollection<float> list);
+        void ReadDoubleArray(uint fieldTag, string fieldName, ICollection<double> list);
+        void ReadSInt32Array(uint fieldTag, string fieldName, ICollection<int> list);
+        void ReadSInt64Array(uint fieldTag, string fieldName, ICollection<long> list);
         void ReadUInt64Array(uint fieldTag, string fieldName, ICollection<ulong> list);
         void ReadInt32Array(uint fieldTag, string fieldName, ICollection<int> list);
         void ReadUInt32Array(uint fieldTag, string fieldName, ICollection<uint> list);
@@ -140,6 +143,21 @@ namespace Google.ProtocolBuffers
         public void ReadFloatArray(uint fieldTag, string fieldName, ICollection<float> list)
         {
             ReadPackableArray(fieldTag, list, s => s.ReadFloat());
+        }
+
+        public void ReadDoubleArray(uint fieldTag, string fieldName, ICollection<double> list)
+        {
+            ReadPackableArray(fieldTag, list, s => s.ReadDouble());
+        }
+
+        public void ReadSInt32Array(uint fieldTag, string fieldName, ICollection<int> list)
+        {
+            ReadPackableArray(fieldTag, list, s => s.ReadSInt32());
+        }
+
+        public void ReadSInt64Array(uint fieldTag, string fieldName, ICollection<long> list)
+        {
+            ReadPackableArray(fieldTag, list, s => s.ReadSInt64());
         }
 
         public void ReadUInt64Array(uint fieldTag, string fieldName, ICollection<ulong> list)

@@ -21,6 +21,9 @@ namespace Google.ProtocolBuffers
         void WriteString(int fieldNumber, string fieldName, string value);
         void WriteBytes(int fieldNumber, string fieldName, ByteString value);
         void WriteFloatArray(int fieldNumber, string fieldName, IEnumerable<float> list);
+        void WriteDoubleArray(int fieldNumber, string fieldName, IEnumerable<double> list);
+        void WriteSInt32Array(int fieldNumber, string fieldName, IEnumerable<int> list);
+        void WriteSInt64Array(int fieldNumber, string fieldName, IEnumerable<long> list);
         void WriteUInt64Array(int fieldNumber, string fieldName, IEnumerable<ulong> list);
         void WriteInt32Array(int fieldNumber, string fieldName, IEnumerable<int> list);
         void WriteUInt32Array(int fieldNumber, string fieldName, IEnumerable<uint> list);
@@ -141,6 +144,31 @@ namespace Google.ProtocolBuffers
             foreach (float value in list)
             {
                 WriteFloat(fieldNumber, fieldName, value);
+            }
+        }
+
+        public void WriteDoubleArray(int fieldNumber, string fieldName, IEnumerable<double> list)
+        {
+            foreach (double value in list)
+            {
+                WriteDouble(fieldNumber, fieldName, value);
+            }
+        }
+
+        public void WriteSInt32Array(int fieldNumber, string fieldName, IEnumerable<int> list)
+        {
+            foreach (int value in list)
+            {
+                output.WriteTag(fieldNumber, GP.WireFormat.WireType.Varint);
+                output.WriteSInt32(value);
+            }
+        }
+
+        public void WriteSInt64Array(int fieldNumber, string fieldName, IEnumerable<long> list)
+        {
+            foreach (long value in list)
+            {
+                WriteSInt64(fieldNumber, fieldName, value);
             }
         }
 
@@ -286,6 +314,16 @@ namespace Google.ProtocolBuffers
         public static int ComputeUInt32Size(int fieldNumber, uint value)
         {
             return GP.CodedOutputStream.ComputeTagSize(fieldNumber) + GP.CodedOutputStream.ComputeUInt32Size(value);
+        }
+
+        public static int ComputeSInt32SizeNoTag(int value)
+        {
+            return GP.CodedOutputStream.ComputeSInt32Size(value);
+        }
+
+        public static int ComputeSInt64SizeNoTag(long value)
+        {
+            return GP.CodedOutputStream.ComputeSInt64Size(value);
         }
 
         public static int ComputeUInt32SizeNoTag(uint value)
