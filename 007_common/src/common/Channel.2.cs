@@ -9,8 +9,6 @@ namespace Common
     public partial class Channel
     {
         public GarvimexItem Garvimex { get; set; }
-        public Device Dev { get; set; }
-        public StepType.type StepType { get; set; }
         public ChlLock LockInfo { get; set; }
 
         #region 辅助通道
@@ -25,9 +23,6 @@ namespace Common
         #endregion
 
         public List<RtCurveItem> ListRtCurveData { get; set; } = new List<RtCurveItem>();
-        public List<GARRAVEX> ListGarravex { get; set; } = new List<GARRAVEX>();
-        public SMBUS Smbus { get; set; }
-        public AdapterRtDf AdapterRt { get; set; }
         public ChlRtParam ChlRtParam9 { get; set; }
         public TALVABEX.WorkStatus WorkStatus { get; set; }
     }
