@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common.Resource;
-using 开放性文件.LZMA;
 using System.Windows.Forms;
-using Common.Structure;
-using Common.Function;
 namespace Common
 {
     #region StepClass

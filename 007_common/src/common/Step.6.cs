@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
-using Common.Script;
 using System.Collections.Generic;
-using static Common.PublicFun;
 
 namespace Common
 {

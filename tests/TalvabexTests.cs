@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using TALVABEX;
+using Xunit;
+
+public class TalvabexTests
+{
+    [Fact]
+    public void PackChl_WithBarcodeAndTestInfo_DecodesBackTheSameChannel()
+    {
+        PackChl chl = new PackChl() { SwjVer = BTS.EnumVerSWJ.eSwjWj13, DevID = 7, RealChlID = 3 };
+        chl.Barcode = new PackBarcode() { DevID = 7, ChlID = 3, Barcode = "CELL-0001" };
+        chl.Barcode.ListBarcode.Add(new PackBarcodeItem() { Barcode = "CELL-0001", BarcodeIndex = 1, ScanTime = new DateTime(2024, 5, 6, 7, 8, 9) });
+        chl.TestInfo = new PackTestInfo() { Sn = "LOT-42", TestID = 1234, StartTime = 99, NgCode = 5 };
+        List<byte> data = new List<byte>();
+        chl.Encode(data);
+
+        PackChl back = new PackChl();
+        Assert.Equal(data.Count, back.Decode(data.ToArray(), 0));
+        Assert.Equal(3, back.RealChlID);
+        Assert.Equal("CELL-0001", back.Barcode.Barcode);
+        Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), back.Barcode.ListBarcode[0].ScanTime);
+        Assert.Equal(1, back.Barcode.ListBarcode[0].BarcodeIndex);
+        Assert.Equal("LOT-42", back.TestInfo.Sn);
+        Assert.Equal(1234u, back.TestInfo.TestID);
+        Assert.Equal(5u, back.TestInfo.NgCode);
+        Assert.Null(back.DfInfo);
+    }
+
+    [Fact]
+    public void StepInfoT_ChargeStepWithStopCondition_DecodesBackTheSameStep()
+    {
+        StepInfoT step = new StepInfoT() { dwStepID = 3, btStepType = BTS.EnumStepType.stChgCurr, dCtlParamValue = 500, dPrtVoltUpperValue = 4.2 };
+        step.m_vcStopParamS.Add(new StopCondParam() { endCond = 7, endCondValue = 3.65, dwJumpType = BTS.TagCondActType.ENUM_COND_ACT_JUMP, dwJumpNo = 4 }, 0);
+        System.IO.MemoryStream ms = new System.IO.MemoryStream();
+        string err = "";
+        int size = step.Encode(new System.IO.BinaryWriter(ms), BTS.EnumVerSWJ.eVerSWJ_HEAD, ref err);
+        Assert.Equal(ms.Length, size);
+
+        StepInfoT back = new StepInfoT();
+        ms.Position = 0;
+        Assert.Equal(size, back.Decode(new System.IO.BinaryReader(ms), BTS.EnumVerSWJ.eVerSWJ_HEAD, ref err));
+        Assert.Equal(BTS.EnumStepType.stChgCurr, back.btStepType);
+        Assert.Equal(500, back.dCtlParamValue);
+        Assert.Equal(4.2, back.dPrtVoltUpperValue);
+        Assert.Equal(3.65, back.m_vcStopParamS.m_vcStopCondParam[0].endCondValue);
+        Assert.Equal(4u, back.m_vcStopParamS.m_vcStopCondParam[0].dwJumpNo);
+        Assert.Null(back.m_vcStopParamS.m_vcStopCondParam[1]);
+    }
+
+    [Fact]
+    public void StepInfoT_StepNumberZero_IsRefused()
+    {
+        string err = "";
+        Assert.Equal(0, new StepInfoT() { dwStepID = 0 }.Encode(new System.IO.BinaryWriter(new System.IO.MemoryStream()), BTS.EnumVerSWJ.eVerSWJ_HEAD, ref err));
+        Assert.Equal(Common.Resource.Resource.InvalidStepNumZero, err);
+    }
+
+    [Fact]
+    public void TempBoxConfig_SavedFileLoadsBackAndItsPayloadDecodes()
+    {
+        TempBoxConfig config = new TempBoxConfig() { ConfigName = "Chamber-A" };
+        config.ComCofig.TempArea = 2;
+        config.ComCofig.IPPort = 5020;
+        config.ComCofig.TimeInterval = 1000;
+        config.MsgList.Add(new TempBoxMsg() { CmdName = "ReadTemp", MsgMode = TempBoxEnum.TempBoxMsgMode.CycleCall });
+        string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "talvabex_tempbox.xml");
+        Assert.True(XmlTempBox.SaveFile(config, path, "1.0"));
+
+        TempBoxConfig back = XmlTempBox.LoadFile(path);
+        Assert.Equal("Chamber-A", back.ConfigName);
+        Assert.Equal(2u, back.ComCofig.TempArea);
+        Assert.Equal(5020u, back.ComCofig.IPPort);
+        Assert.Equal("ReadTemp", back.MsgList[0].CmdName);
+        Assert.Equal(TempBoxEnum.TempBoxMsgMode.CycleCall, back.MsgList[0].MsgMode);
+
+        List<byte> data = new List<byte>();
+        string err = "";
+        Assert.True(back.Encode(data, ref err));
+        TempBoxConfig decoded = new TempBoxConfig();
+        Assert.Equal(data.Count, decoded.Decode(data.ToArray(), 0, ref err));
+        Assert.Equal("Chamber-A", decoded.ConfigName);
+        Assert.Equal(1000u, decoded.ComCofig.TimeInterval);
+        Assert.Equal(TempBoxEnum.TempBoxMsgMode.CycleCall, decoded.MsgList[0].MsgMode);
+    }
+
+    [Fact]
+    public void TempBoxConfig_BadConfig_GivesItsCheckErrors()
+    {
+        TempBoxConfig config = new TempBoxConfig();
+        config.ComCofig.TempArea = 5;
+        config.ComCofig.IPPort = 0;
+        List<TempBoxConfigError> errors = config.CheckError();
+        Assert.Equal(2, errors.FindAll(e => e.ErrorType == TempBoxEnum.TempBoxConfigErrorType.Com).Count);
+        Assert.Single(errors.FindAll(e => e.ErrorType == TempBoxEnum.TempBoxConfigErrorType.Msg));
+
+        config.ComCofig.TempArea = 4;
+        config.ComCofig.IPPort = 502;
+        config.MsgList.Add(new TempBoxMsg() { CmdName = "", MsgMode = TempBoxEnum.TempBoxMsgMode.Undefine });
+        errors = config.CheckError();
+        Assert.DoesNotContain(errors, e => e.ErrorType == TempBoxEnum.TempBoxConfigErrorType.Com);
+        Assert.True(errors.FindAll(e => e.ErrorType == TempBoxEnum.TempBoxConfigErrorType.Msg).Count >= 2);
+    }
+}
