@@ -407,5 +407,97 @@ namespace ObdeTec.Device.PLC.Omron.HostLink
             }
             return new OperateResult() { Code = ResultCode.Failure, Message = "写入超时失败" };
         }
+
+        public OperateResult<short> ReadShort(IAddress address, int times = 200, int interval = 10)
+        {
+            var res = ReadUShort(address, times, interval);
+            return new OperateResult<short>() { Code = res.Code, Data = (short)res.Data, Message = res.Message };
+        }
+
+        public OperateResult<byte[]> ReadBytes(IAddress address, int times = 200, int interval = 10)
+        {
+            var pAddress = address as Address;
+            if (pAddress == null)
+            {
+                return new OperateResult<byte[]>() { Code = ResultCode.Failure, Data = null, Message = "地址类型有误" };
+            }
+            if (times <= 0) times = 1;
+            if (interval <= 0) interval = 100;
+            for (int index = 0; index < times; index++)
+            {
+                var res = read(pAddress);
+                if (res != null && res.Code == ResultCode.Success && res.Data != null)
+                {
+                    return res;
+                }
+                Thread.Sleep(interval);
+            }
+            return new OperateResult<byte[]>() { Code = ResultCode.Failure, Data = null, Message = "读取超时失败" };
+        }
+
+        public OperateResult<bool> WaitBool(IAddress address, bool waitValue, int times = 10, int interval = 100)
+        {
+            return WaitBytes(address, new byte[] { (byte)(waitValue ? 0x01 : 0x00) }, times, interval);
+        }
+
+        public OperateResult<bool> WaitShort(IAddress address, short waitValue, int times = 10, int interval = 100)
+        {
+            return WaitUShort(address, (ushort)waitValue, times, interval);
+        }
+
+        public OperateResult<bool> WaitBytes(IAddress address, byte[] waitValue, int times = 10, int interval = 100)
+        {
+            var pAddress = address as Address;
+            if (pAddress == null)
+            {
+                return new OperateResult<bool>() { Code = ResultCode.Failure, Data = false, Message = "地址类型有误" };
+            }
+            if (times <= 0) times = 1;
+            if (interval <= 0) interval = 100;
+            for (int index = 0; index < times; index++)
+            {
+                var res = read(pAddress);
+                if (res != null && res.Code == ResultCode.Success && res.Data != null && res.Data.Length >= waitValue.Length)
+                {
+                    bool same = true;
+                    for (int i = 0; i < waitValue.Length; i++)
+                    {
+                        same &= res.Data[i] == waitValue[i];
+                    }
+                    if (same)
+                    {
+                        return new OperateResult<bool>() { Code = ResultCode.Success, Data = true, Message = string.Empty };
+                    }
+                }
+                System.Threading.Thread.Sleep(interval);
+            }
+            return new OperateResult<bool>() { Code = ResultCode.Failure, Data = false, Message = "等待信号超时失败" };
+        }
+
+        public OperateResult WriteShort(IAddress address, short data, int times = 200, int interval = 10)
+        {
+            return WriteUShort(address, (ushort)data, times, interval);
+        }
+
+        public OperateResult WriteBytes(IAddress address, byte[] data, int times = 200, int interval = 10)
+        {
+            var pAddress = address as Address;
+            if (pAddress == null)
+            {
+                return new OperateResult() { Code = ResultCode.Failure, Message = "地址类型有误" };
+            }
+            if (times <= 0) times = 1;
+            if (interval <= 0) interval = 100;
+            for (int index = 0; index < times; index++)
+            {
+                var res = write(pAddress, data);
+                if (res != null && res.Code == ResultCode.Success)
+                {
+                    return new OperateResult() { Code = ResultCode.Success, Message = string.Empty };
+                }
+                System.Threading.Thread.Sleep(interval);
+            }
+            return new OperateResult() { Code = ResultCode.Failure, Message = "写入超时失败" };
+        }
     }
 }
