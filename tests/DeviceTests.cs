@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using ObdeTec.Device;
+using ObdeTec.Device.PLC.Mitsubishi;
+using Xunit;
+
+public class DeviceTests
+{
+    /// <summary>A plain stand-in of a PLC on 127.0.0.1: each request read is answered by the handler.</summary>
+    private sealed class PlcStandIn : IDisposable
+    {
+        private readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
+        public int Port { get { return ((IPEndPoint)_listener.LocalEndpoint).Port; } }
+
+        public PlcStandIn(Func<byte[], byte[]> answer)
+        {
+            _listener.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    using (TcpClient client = _listener.AcceptTcpClient())
+                    {
+                        NetworkStream stream = client.GetStream();
+                        byte[] buffer = new byte[4096];
+                        int n;
+                        while ((n = stream.Read(buffer, 0, buffer.Length)) > 0)
+                        {
+                            byte[] reply = answer(buffer.Head(n));
+                            stream.Write(reply, 0, reply.Length);
+                        }
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose() { _listener.Stop(); }
+    }
+
+    [Fact]
+    public void ModbusTcp_WrittenRegisterReadsBack()
+    {
+        ushort[] registers = new ushort[256];
+        using (PlcStandIn plc = new PlcStandIn(req =>
+        {
+            int addr = req[8] << 8 | req[9], value = req[10] << 8 | req[11];
+            if (req[7] == 6)
+            {
+                registers[addr] = (ushort)value;
+                return req;
+            }
+            byte[] ans = new byte[9 + value * 2];
+            Array.Copy(req, ans, 8);
+            ans[5] = (byte)(3 + value * 2);
+            ans[8] = (byte)(value * 2);
+            for (int i = 0; i < value; i++)
+            {
+                ans[9 + i * 2] = (byte)(registers[addr + i] >> 8);
+                ans[10 + i * 2] = (byte)registers[addr + i];
+            }
+            return ans;
+        }))
+        {
+            var driver = new ObdeTec.Device.PLC.Modbus.PlcNet("127.0.0.1", plc.Port);
+            string err;
+            var address = ObdeTec.Device.PLC.Modbus.Tools.AddressAnalysis(1, "HoldingRegister100", out err);
+            Assert.Equal(ResultCode.Success, driver.WriteUShort(address, 0x1234).Code);
+            var read = driver.ReadUShort(address);
+            Assert.Equal(ResultCode.Success, read.Code);
+            Assert.Equal(0x1234, read.Data);
+            Assert.Equal(0x1234, registers[100]);
+            driver.Close();
+        }
+    }
+
+    [Fact]
+    public void MelsecMC_WrittenWordReadsBack()
+    {
+        var memory = new Dictionary<int, byte[]>();
+        using (PlcStandIn plc = new PlcStandIn(req =>
+        {
+            int addr = req[15] | req[16] << 8 | req[17] << 16;
+            byte[] data = new byte[0];
+            if (req[11] == 0x01 && req[12] == 0x14)
+                memory[addr] = new byte[] { req[21], req[22] };
+            else
+                data = memory.ContainsKey(addr) ? memory[addr] : new byte[2];
+            byte[] ans = new byte[11 + data.Length];
+            ans[0] = 0xD0;
+            ans[7] = (byte)(2 + data.Length);
+            data.CopyTo(ans, 11);
+            return ans;
+        }))
+        {
+            var driver = new ObdeTec.Device.PLC.Mitsubishi.MelsecMC.PlcNetBinary("127.0.0.1", plc.Port);
+            var address = ObdeTec.Device.PLC.Mitsubishi.MelsecMC.Tools.AddressBuilder(MelsecAddressZone.D, "100");
+            Assert.Equal(ResultCode.Success, driver.WriteUShort(address, 4321).Code);
+            Assert.Equal(4321, driver.ReadUShort(address).Data);
+            Assert.Equal(new byte[] { 0xE1, 0x10 }, memory[100]);
+            driver.Close();
+        }
+    }
+
+    [Fact]
+    public void Mewtocol_WrittenRegisterReadsBackAndErrorAnswerFails()
+    {
+        var memory = new Dictionary<string, string>();
+        using (PlcStandIn plc = new PlcStandIn(req =>
+        {
+            string cmd = Encoding.ASCII.GetString(req).TrimEnd('\r');
+            string body = cmd.Substring(0, cmd.Length - 2);
+            Assert.Equal(ObdeTec.Device.PLC.Panasonic.Tools.Bcc(body), cmd.Substring(cmd.Length - 2));
+            string op = body.Substring(4, 2), area = body.Substring(6, 11), ans;
+            if (area.StartsWith("D00099"))
+                ans = "%01!61";
+            else if (op == "WD")
+            {
+                memory[area] = body.Substring(17);
+                ans = "%01$WD";
+            }
+            else
+                ans = "%01$RD" + (memory.ContainsKey(area) ? memory[area] : "0000");
+            return Encoding.ASCII.GetBytes(ans + ObdeTec.Device.PLC.Panasonic.Tools.Bcc(ans) + "\r");
+        }))
+        {
+            var driver = new ObdeTec.Device.PLC.Panasonic.Mewtocol.PlcNet("127.0.0.1", plc.Port);
+            var address = new ObdeTec.Device.PLC.Panasonic.Address("D12");
+            Assert.Equal(ResultCode.Success, driver.WriteUShort(address, 0x1234).Code);
+            Assert.Equal("3412", memory["D0001200012"]);
+            Assert.Equal(0x1234, driver.ReadUShort(address).Data);
+            var bad = driver.WriteUShort(new ObdeTec.Device.PLC.Panasonic.Address("D99"), 1);
+            Assert.Equal(ResultCode.Failure, bad.Code);
+            Assert.Contains("61", bad.Message);
+            driver.Close();
+        }
+    }
+}
+
+internal static class DeviceTestBytes
+{
+    public static byte[] Head(this byte[] buffer, int n)
+    {
+        byte[] copy = new byte[n];
+        Array.Copy(buffer, copy, n);
+        return copy;
+    }
+}
