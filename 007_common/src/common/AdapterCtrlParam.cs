@@ -552,7 +552,7 @@ namespace Common
         /// <summary>
         /// Crc类型
         /// </summary>
-        private AdapterEnum.CrcTypes _crcTypes;
+        private AdapterEnum.CheckTypes _crcTypes;
         /// <summary>
         /// 转成字符串时用
         /// </summary>
@@ -570,7 +570,7 @@ namespace Common
         /// <summary>
         /// Crc类型
         /// </summary>
-        public AdapterEnum.CrcTypes CrcType { get => this._crcTypes; set => this._crcTypes = value; }
+        public AdapterEnum.CheckTypes CrcType { get => this._crcTypes; set => this._crcTypes = value; }
         /// <summary>
         /// 转成字符串时用
         /// </summary>
@@ -585,7 +585,7 @@ namespace Common
         {
             _isCrc = false;
             // The default type is CheckSum8, with CRC off and the start at 0.
-            _crcTypes = AdapterEnum.CrcTypes.CheckSum8;
+            _crcTypes = AdapterEnum.CheckTypes.CheckSum8;
             _crcStart = "0";
             _crcLen = string.Empty;
             _crcResultInsertPos = string.Empty;
@@ -630,7 +630,7 @@ namespace Common
                 _isCrc = dataInsertFormat.CrcFlag == 1 ? true : false;
                 // The type is cast without a range check, so an unknown number is kept as an
                 // undefined enum value.
-                _crcTypes = (AdapterEnum.CrcTypes)dataInsertFormat.CrcType;
+                _crcTypes = (AdapterEnum.CheckTypes)dataInsertFormat.CrcType;
                 _crcStart = dataInsertFormat.CrcStart.ToString();
                 _crcLen = dataInsertFormat.CrcLen.ToString();
                 _crcResultInsertPos = dataInsertFormat.CrcResultInsertPos.ToString();

@@ -1,4 +1,3 @@
-using SP;
 using System;
 using System.Collections.Generic;
 using System.Linq;

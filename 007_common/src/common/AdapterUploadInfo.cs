@@ -1,4 +1,4 @@
-using AdapterEnum;
+using static Common.AdapterEnum;
 using Common.ExternalAdapter;
 using Common.Resource;
 using System;
