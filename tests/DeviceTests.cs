@@ -139,6 +139,45 @@ public class DeviceTests
             driver.Close();
         }
     }
+    [Fact]
+    public void ChlLock_SavedLocksLoadBackFromCsv()
+    {
+        ushort devID = (ushort)(1000 + DateTime.Now.Millisecond);
+        Common.ChlLock.SaveLockCSV("127.0.0.1", Common.DevType.type.BTS8, devID, 1, 7, "volt err");
+        Common.ChlLock.SaveLockCSV("127.0.0.1", Common.DevType.type.BTS8, devID, 2, 3, "temp err");
+        var locks = Common.ChlLock.LoadLockedDic("127.0.0.1", (byte)Common.DevType.type.BTS8, devID);
+        Assert.Equal(2, locks.Count);
+        var chl = locks[Common.ValueValidate.MakeUint32(1, 7)];
+        Assert.True(chl.Locked);
+        Assert.Equal("volt err", chl.LockReason);
+        Assert.Equal("temp err", locks[Common.ValueValidate.MakeUint32(2, 3)].LockReason);
+    }
+
+    [Fact]
+    public void SearchBmsID_RequestPacketAndStatusReply()
+    {
+        var search = new Common.SearchBmsID();
+        search.CanInfo.CmdType = (byte)Common.SearchCanInfo.CmdTypes.StopSearch;
+        search.CanInfo.CanItem.IsCanFD = true;
+        search.CanInfo.CanItem.SearchTime = "5";
+        search.CanInfo.CanItem.AdjacentInterval = "10";
+        search.CanInfo.CanItem.ListActivateMsg.Add(new Common.ActivateMsgItem() { MsgID = 0x18FF50E5, ActivateData = "0102" });
+        Assert.True(search.IsStopCmd());
+        byte[] packet = search.GetEncodeCmdPlus().ToArray();
+        Assert.Equal(1, packet[0]);
+        Assert.Equal(10u, BitConverter.ToUInt32(packet, 4));
+        Assert.Equal(5000u, BitConverter.ToUInt32(packet, 8));
+        Assert.Equal((byte)Common.SearchCanInfo.CmdTypes.StopSearch, packet[12]);
+        Assert.Equal(1, BitConverter.ToUInt16(packet, 13));
+        Assert.Equal(0x18FF50E5u, BitConverter.ToUInt32(packet, 17));
+        Assert.Equal(new byte[] { 1, 2 }, new[] { packet[24], packet[25] });
+
+        var resp = new Common.PacketSearchBmsIdResp(Common.DevType.type.BTS8, 1, 1);
+        Assert.True(resp.DecodeProbuf(SELNEVEX.TRespGetBmsSearch.CreateBuilder()
+            .SetSearchType((uint)Common.SearchBmsID.CmdTypes.QueryStatus).SetSearchResult(3).Build()));
+        Assert.Equal(3, resp.SearchStatus.PackCount);
+        Assert.Null(resp.SetSearchCnd);
+    }
 }
 
 internal static class DeviceTestBytes

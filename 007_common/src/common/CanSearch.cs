@@ -27,6 +27,11 @@ namespace Common
         /// 命令类型
         /// </summary>
         private byte _cmdType;
+        public enum CmdTypes : byte
+        {
+            StartSearch = 0,    //开始搜索
+            StopSearch = 1      //停止搜索
+        }
         /// <summary>
         /// 命令类型
         /// </summary>
@@ -866,7 +871,7 @@ namespace Common
                     _setSearchCnd = new SetSearchCndResp();
                     if (pro.HasSearchResult)
                     {
-                        _setSearchCnd.Result = pro.SearchResult;
+                        _setSearchCnd.Result = (int)pro.SearchResult;
                     }
                     // Without a SearchResult field, Result keeps its default of 0 and the reply is
                     // logged as a success.
@@ -889,7 +894,7 @@ namespace Common
                     _searchStatus = new SearchStatusResp();
                     if (pro.HasSearchResult)
                     {
-                        _searchStatus.SearchStatus = pro.SearchResult;
+                        _searchStatus.SearchStatus = (int)pro.SearchResult;
                     }
                     // A positive status doubles as the number of result packets, so PackCount is
                     // filled only in that case. For example, a status of 3 means three get-result

@@ -10,6 +10,7 @@ namespace Common
         public enum CmdTypes
         {
             SetCnd = 0,             //执行邻道搜索
+            SetSearchCondition = SetCnd,
             GetResult = 1,          //获取搜索结果
             QueryStatus =2          //查询状态
         }
@@ -153,7 +154,7 @@ namespace Common
             {
                 return false;
             }
-            if(SearchCanInfo.CmdTypes.StopSearch == _canInfo.CmdType)
+            if((byte)SearchCanInfo.CmdTypes.StopSearch == _canInfo.CmdType)
             {
                 return true;
             }
