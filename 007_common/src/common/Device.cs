@@ -50,7 +50,7 @@ namespace Common
             {
                 // Plus device types skip the version check. Other units need controller version
                 // 2.11.1 or later.
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (GetSubGarvimexVer(1) > 2) return true;
                 if (GetSubGarvimexVer(1) == 2 && GetSubGarvimexVer(2) > 11) return true;
                 if (GetSubGarvimexVer(1) == 2 && GetSubGarvimexVer(2) == 11 && GetSubGarvimexVer(3) >= 1) return true;
@@ -66,7 +66,7 @@ namespace Common
             {
                 // Same gate as EnableNegativeRange: Plus types, or controller version 2.12.1 and
                 // later.
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (GetSubGarvimexVer(1) > 2) return true;
                 if (GetSubGarvimexVer(1) == 2 && GetSubGarvimexVer(2) > 12) return true;
                 if (GetSubGarvimexVer(1) == 2 && GetSubGarvimexVer(2) == 12 && GetSubGarvimexVer(3) >= 1) return true;
@@ -80,7 +80,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (GetSubGarvimexVer(1) > 2) return true;
                 if (GetSubGarvimexVer(1) == 2 && GetSubGarvimexVer(2) > 12) return true;
                 if (GetSubGarvimexVer(1) == 2 && GetSubGarvimexVer(2) == 12 && GetSubGarvimexVer(3) >= 1) return true;
@@ -94,7 +94,7 @@ namespace Common
         {
             // Plus types count as supporting every feature bit below Ver24. From Ver24 up they
             // must report the bit like any other unit.
-            if (v < EnumGarvimexVer.Ver24 && DevType.IsPlus(DevType)) return true;
+            if (v < EnumGarvimexVer.Ver24 && Common.DevType.IsPlus(DevType)) return true;
             // A bit past the end of the reported code counts as unsupported. An empty code
             // therefore disables every feature gated here.
             if (_bitVer.Count > (int)v && _bitVer[(int)v]==true)
@@ -108,7 +108,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 return EnableVer(EnumGarvimexVer.Ver1);
             }
         }
@@ -119,7 +119,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver1))
                     return true;
                 // The message logs the raw support code in hex so the missing bit can be checked
@@ -135,7 +135,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver1))
                     return true;
                 LogFile.LogErr(string.Format("中位机上传功能支持码：0x{0},不支持功能:是否支持容量使能", StrChg.BufToStr16(_listGarvimexFunc.ToArray(), false)));
@@ -149,7 +149,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 return EnableVer(EnumGarvimexVer.Ver2);
             }
         }
@@ -160,7 +160,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 return EnableVer(EnumGarvimexVer.Ver2);
             }
         }
@@ -171,7 +171,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver2))
                     return true;
                 LogFile.LogErr(string.Format("中位机上传功能支持码：0x{0},不支持功能:是否设置中位机记录0时刻数据", StrChg.BufToStr16(_listGarvimexFunc.ToArray(), false)));
@@ -185,7 +185,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver3))
                     return true;          
                 LogFile.LogErr(string.Format("中位机上传功能支持码：0x{0},不支持功能:CC相邻电压下降异常保护", StrChg.BufToStr16(_listGarvimexFunc.ToArray(), false)));
@@ -199,7 +199,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver3))
                     return true;
                 LogFile.LogErr(string.Format("中位机上传功能支持码：0x{0},不支持功能:拖尾电芯功能变更到工步参数中", StrChg.BufToStr16(_listGarvimexFunc.ToArray(), false)));
@@ -215,7 +215,7 @@ namespace Common
             {
                 // This uses an ordinal cut on the DevType value rather than IsPlus. Types from
                 // BTS720 upward are always enabled.
-                if (DevType >= DevType.BTS720) return true;
+                if (DevType >= Common.DevType.type.BTS720) return true;
                 
                 return EnableVer(EnumGarvimexVer.Ver4);
             }
@@ -227,7 +227,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver4))
                     return true;
                 LogFile.LogErr(string.Format("中位机上传功能支持码：0x{0},不支持功能:恒压充电时电流突变超过百分比保护功能", StrChg.BufToStr16(_listGarvimexFunc.ToArray(), false)));
@@ -241,7 +241,7 @@ namespace Common
         {
             get 
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 return EnableVer(EnumGarvimexVer.Ver4);
             }
         }
@@ -252,7 +252,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver5)) return true;
                 LogFile.LogErr(string.Format("中位机上传功能支持码：0x{0},不支持功能:表达式是否支持随机函数", StrChg.BufToStr16(_listGarvimexFunc.ToArray(), false)));
                 return false;
@@ -265,7 +265,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 return EnableVer(EnumGarvimexVer.Ver6);
             }
         }
@@ -276,7 +276,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 return EnableVer(EnumGarvimexVer.Ver8);
             }
         }
@@ -287,7 +287,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver9)) return true;
                 LogFile.LogErr(string.Format("中位机上传功能支持码：0x{0},不支持功能:是否支持通道空闲电压判断", StrChg.BufToStr16(_listGarvimexFunc.ToArray(), false)));
                 return false;
@@ -300,7 +300,7 @@ namespace Common
         {
             get
             {
-                if (DevType >= DevType.BTS720) return true;
+                if (DevType >= Common.DevType.type.BTS720) return true;
                 return EnableVer(EnumGarvimexVer.Ver10);
             }
         }
@@ -311,7 +311,7 @@ namespace Common
         {
             get
             {
-                if (DevType >= DevType.BTS720) return true;
+                if (DevType >= Common.DevType.type.BTS720) return true;
                 if (EnableVer(EnumGarvimexVer.Ver12)) return true;
                 LogFile.LogErr(string.Format("中位机上传功能支持码：0x{0},不支持功能:是否支持新跟随工步协议及smbus条件", StrChg.BufToStr16(_listGarvimexFunc.ToArray(), false)));
                 return false;
@@ -324,7 +324,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 return EnableVer(EnumGarvimexVer.Ver13);
             }
         }
@@ -335,7 +335,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 return EnableVer(EnumGarvimexVer.Ver13);
             }
         }
@@ -346,7 +346,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if(EnableVer(EnumGarvimexVer.Ver13)) return true;
                 LogFile.LogErr(string.Format("中位机上传功能支持码：0x{0},不支持功能:电流超差保护异常点个数", StrChg.BufToStr16(_listGarvimexFunc.ToArray(), false)));
                 return false; 
@@ -359,7 +359,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver14)) return true;
                 LogFile.LogErr(string.Format("中位机上传功能支持码：0x{0},不支持功能:压力传感器条件", StrChg.BufToStr16(_listGarvimexFunc.ToArray(), false)));
                 return false;
@@ -372,7 +372,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver15)) return true;
                 LogFile.LogErr(string.Format("中位机上传功能支持码：0x{0},不支持功能:真空氮气值", StrChg.BufToStr16(_listGarvimexFunc.ToArray(), false)));
                 return false;
@@ -385,7 +385,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver16)) return true;
                 LogFile.LogErr(string.Format("中位机上传功能支持码：0x{0},不支持功能:全局保护条件", StrChg.BufToStr16(_listGarvimexFunc.ToArray(), false)));
                 return false;
@@ -398,7 +398,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver18)) return true;
                 LogFile.LogErr(string.Format("中位机上传功能支持码：0x{0},不支持功能:倍率工步参数", StrChg.BufToStr16(_listGarvimexFunc.ToArray(), false)));
                 return false;
@@ -411,7 +411,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver17)) return true;
                 LogFile.LogErr(string.Format("中位机上传功能支持码：0x{0},不支持功能:恒功率恒压工步", StrChg.BufToStr16(_listGarvimexFunc.ToArray(), false)));
                 return false;
@@ -424,7 +424,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver18)) return true;
                 return false;
             }
@@ -436,7 +436,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver19)) return true;
                 return false;
             }
@@ -448,7 +448,7 @@ namespace Common
         {
             get 
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver19)) return true;
                 LogFile.LogErr(string.Format("中位机上传功能支持码：0x{0},不支持功能:User100", StrChg.BufToStr16(_listGarvimexFunc.ToArray(), false)));
                 return false;
@@ -461,7 +461,7 @@ namespace Common
         {
             get
             {
-                if (DevType >= DevType.BTS720) return true;
+                if (DevType >= Common.DevType.type.BTS720) return true;
                   
                 if (EnableVer(EnumGarvimexVer.Ver19)) return true;
                 LogFile.LogErr(string.Format("中位机上传功能支持码：0x{0},不支持功能:ASCII", StrChg.BufToStr16(_listGarvimexFunc.ToArray(), false)));
@@ -475,7 +475,7 @@ namespace Common
         {
             get
             {
-                if (DevType >= DevType.BTS720) return true;
+                if (DevType >= Common.DevType.type.BTS720) return true;
                 if (EnableVer(EnumGarvimexVer.Ver21)) return true;
                 LogFile.LogErr(string.Format("中位机上传功能支持码：0x{0},不支持功能:CanFD", StrChg.BufToStr16(_listGarvimexFunc.ToArray(), false)));
                 return false;
@@ -488,7 +488,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver20)) return true;
                 LogFile.LogErr(string.Format("中位机上传功能支持码：0x{0},不支持功能:绝对时间截止", StrChg.BufToStr16(_listGarvimexFunc.ToArray(), false)));
                 return false;
@@ -501,7 +501,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver22)) return true;
                 return false;
             }
@@ -513,7 +513,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver23)) return true;
                 return false;
             }
@@ -538,7 +538,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver25)) return true;
                 LogFile.LogErr(string.Format("中位机上传功能支持码：0x{0},不支持功能:外部设备转换器相关功能", StrChg.BufToStr16(_listGarvimexFunc.ToArray(), false)));
                 return false;
@@ -551,7 +551,7 @@ namespace Common
         {
             get
             {
-                if (DevType.IsPlus(DevType)) return true;
+                if (Common.DevType.IsPlus(DevType)) return true;
                 if (EnableVer(EnumGarvimexVer.Ver26)) return true;
                 LogFile.LogErr(string.Format("中位机上传功能支持码：0x{0},不支持功能:外部设备转换器相关功能", StrChg.BufToStr16(_listGarvimexFunc.ToArray(), false)));
                 return false;
