@@ -178,6 +178,38 @@ public class DeviceTests
         Assert.Equal(3, resp.SearchStatus.PackCount);
         Assert.Null(resp.SetSearchCnd);
     }
+    [Fact]
+    public void CanSignals_PackIntoFrameAndBack_SmbusSlotsWrapAtUploadLimit()
+    {
+        var msg = new Common.GARRAVEXMessage();
+        msg.vSignals.Add(new Common.GARRAVEXSignal() { Order = 0, iStartBit = 7, iLength = 12, nRawValue = 0xABC });
+        msg.vSignals.Add(new Common.GARRAVEXSignal() { Order = 1, iStartBit = 16, iLength = 8, nRawValue = 0x5A });
+        msg.SetListBinData();
+        Assert.Equal(new byte[] { 0xAB, 0xC0, 0x5A, 0, 0, 0, 0, 0 }, msg.ListBinData.ToArray());
+        msg.vSignals.ForEach(sig => sig.nRawValue = 0);
+        msg.GetSignalRawValue();
+        Assert.Equal(0xABCUL, msg.vSignals[0].nRawValue);
+        Assert.Equal(0x5AUL, msg.vSignals[1].nRawValue);
+
+        var smbus = new Common.SMBUS();
+        var chip = new Common.Chip();
+        var read = new Common.Register();
+        var write = new Common.Register() { readWrite = Common.SMBUS.RwType.Write };
+        read.listBit.Add(new Common.BitRegister() { Length = 64 });
+        read.listBit.Add(new Common.BitRegister() { Length = 32 });
+        write.listBit.Add(new Common.BitRegister() { Length = 8 });
+        chip.listReg.Add(read);
+        chip.listReg.Add(write);
+        smbus.listChip.Add(chip);
+        uint globalVar = 0, auxID = 1, uploadPos = 0x40, logIndex = 0;
+        Assert.True(smbus.Calc(ref globalVar, ref auxID, ref uploadPos, ref logIndex));
+        Assert.Equal(2u, read.listBit[0].AuxID);
+        Assert.Equal(0u, read.listBit[0].DataPos);
+        Assert.Equal(8u, read.listBit[1].DataPos);
+        Assert.Equal(2u, globalVar);
+        Assert.Equal(0u, write.listBit[0].AuxID);
+        Assert.Equal(2u, smbus.GetEndAuxID());
+    }
 }
 
 internal static class DeviceTestBytes
