@@ -1,6 +1,6 @@
 using System;
 using Common.Milavia;
-using Common.Milavia.MilaviaEnum;
+using static Common.Milavia.MilaviaEnum;
 using NetworkBase;
 using Common;
 

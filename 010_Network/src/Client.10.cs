@@ -3,12 +3,11 @@ using System.Net.Sockets;
 using System.Collections.Generic;
 using System.Linq;
 using Common;
-using BTS;
+using static TALVABEX.BTS;
 using Google.ProtocolBuffers;
 using System.IO;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using AppTool;
 
 namespace Network
 {

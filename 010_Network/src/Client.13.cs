@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Net.Sockets;
 using Network;
-using Com.BTS.Communication;
 using BTSPB = SELNEVEX;
 using BTSCS;
 using Common;

@@ -6,31 +6,19 @@ using System.Text;
 using Common;
 using Common.Milavia;
 using Common.Milavia.Calculate;
-using Common.DevType;
-using Common.Unit;
+using static Common.DevType;
+using static Common.Unit;
 
 using NetworkBase;
-using KBNetworkBase;
-using KBNetworkBase.KBDcWasteWater;
 
 using static Common.Log;
-using NetworkBase.ReverseJson;
 using Proto;
-using Common.AmendCalc;
-using Common.AmendCalc.CH_FJ;
-using NetworkBase.Reverse.ReversePost;
-using NetworkBase.UpAppJson;
 using System.Net.NetworkInformation;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using NetworkBase.PJCD_JG;
 using Microsoft.CSharp.RuntimeBinder;
 using System.Data;
-using CommonMySql.FacilityLayoutDB;
 using System.ComponentModel.Design;
-using CommonMySql.LimsDB;
-using NetworkBase.KBCaliInfos;
-using NetworkBase.LimsControlPcbHarwareChange;
 
 namespace Network
 {

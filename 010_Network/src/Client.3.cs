@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 #if MSSQL
-using BTSDB = MssqlSvr.BTSDB;
 #else
-using BTSDB = MySQLHelper.MySQLHelper;
 #endif
 
 using Common;
@@ -14,8 +12,8 @@ namespace Network
 {
     public partial class Client : OnLineEx, IClient
     {
-        private Dictionary<uint, Dictionary<int, Milavia.CaliChannel>> _dicChlRealMilavia = new Dictionary<uint, Dictionary<int, Milavia.CaliChannel>>();
-        private Dictionary<uint, Dictionary<int, Milavia.MilaviaBox>> _dicZaldemexMilaviaBox = new Dictionary<uint, Dictionary<int, Milavia.MilaviaBox>>();
+        private Dictionary<uint, Dictionary<int, Common.Milavia.CaliChannel>> _dicChlRealMilavia = new Dictionary<uint, Dictionary<int, Common.Milavia.CaliChannel>>();
+        private Dictionary<uint, Dictionary<int, Common.Milavia.MilaviaBox>> _dicZaldemexMilaviaBox = new Dictionary<uint, Dictionary<int, Common.Milavia.MilaviaBox>>();
         private Dictionary<uint, List<Byte>> _dicAuxBuf = new Dictionary<uint, List<Byte>>();
 
         private Object _lockListChl = new object();

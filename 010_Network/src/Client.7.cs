@@ -2,17 +2,13 @@ using System;
 using System.Collections.Generic;
 using BTSCS;
 using Common;
-using Middle;
 using Newtonsoft.Json;
 using NetworkBase;
 using System.Linq;
 using Version = Common.Version;
 
-using CommonSystemMySqlAccess;
 using System.Data;
-using AsyncTask;
 using MySql.Data.MySqlClient;
-using Logging;
 namespace Network
 {
     public partial class Client : OnLineEx, IClient

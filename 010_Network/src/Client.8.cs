@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Sockets;
 using Common;
-using Com.Network.Base;
 using System.Windows;
 using BTSCS;
 using System.Transactions;

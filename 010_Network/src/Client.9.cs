@@ -7,7 +7,7 @@ using System.Text;
 
 namespace Network
 {
-    public partial class Client : Common.OnLineEx, Common.IClient
+    public partial class Client : OnLineEx, IClient
     {
         /// <summary>
         /// 接收服务器整机信息

@@ -3,8 +3,6 @@ using BTSCS;
 using Common;
 using Google.ProtocolBuffers;
 
-using BTSCS.SelneVex.Cmd;
-using BTSCS.SelneVex;
 
 //Global Prt
 namespace Network

@@ -1,10 +1,7 @@
-using BTSPROTOCOL;
 using BTSCS;
 using SELNEVEX;
-using BTSOCOL;
 
 using Common;
-using G3.Sockets;
 
 namespace Network
 {

@@ -1,15 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BTSCS.PacketSendStep80;
+using static BTSCS.PacketSendStep80;
 using Common;
 
 namespace Network
 {
     public partial class Client
     {
-        public bool AllowStartConfirm82 { get; }
-
         /// <summary>
         /// 发送启动测试命令
         /// </summary>

@@ -7,7 +7,6 @@ using System.Linq;
 using BTSCS;
 using SELNEVEX;
 using Common;
-using G3.Sockets;
 
 namespace Network
 {

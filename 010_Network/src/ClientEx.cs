@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Google.ProtocolBuffers;
 using System.Linq;
 using System;
-using Decoder;
 using Common;
 using BTSCS;
 

@@ -2,11 +2,10 @@ using System;
 using System.Text;
 using Common;
 using Common.Milavia.Calculate;
-using Common.Unit;
+using static Common.Unit;
 using NetworkBase;
 using Common.Milavia;
-using Common.Milavia.MilaviaEnum;
-using Common.TestRecord;
+using static Common.Milavia.MilaviaEnum;
 using System.Data;
 using System.Security.Cryptography;
 

@@ -5,10 +5,7 @@ using System.Linq;
 using System.Net.Sockets;
 using SELNEVEX;
 using Common;
-using CommunicationLib;
 using Google.ProtocolBuffers;
-using MySqlAccess;
-using Protocol;
 namespace Network
 {
 	public partial class Client : OnLineEx, IClient
@@ -24,7 +21,7 @@ namespace Network
             Channel hisChl,
             uint nHisTestID,
             byte[] esBuf,
-            Ndc.NdcFile ndcLastDf,
+            Common.Ndc.NdcFile ndcLastDf,
             Step step,
             uint nMaxSeqID,
             bool bResumeWorking,

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common;
-using Common.DevType;
-using Common.Version;
+using static Common.DevType;
+using static Common.Version;
 
 namespace Network
 {

@@ -2,11 +2,12 @@ using System;
 using System.Collections.Generic;
 using Common;
 using Network;
+using NetworkBase;
 using static Common.Log;
 using SELNEVEX;
 using System.Threading;
 using BTSCS;
-using Common.Version;
+using static Common.Version;
 using Newtonsoft.Json;
 using System.Linq;
 

@@ -367,10 +367,6 @@ namespace Network
         {
             _isUserLogin = false;
         }
-        public PacketGetPopedomResp.UserInfo UserInfo
-        {
-            get { return _currUserInfo; }
-        }
 
         public void SendGetVersionInfo(DevType.type devType, ushort sDevID, byte btUnitID, int nChlID, uint nTestID, object objParent)
         {

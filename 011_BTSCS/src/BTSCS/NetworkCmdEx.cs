@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Network;
-using Common.SystemTime;
+using static Common.SystemTime;
 using Common;
 
 namespace BTSCS

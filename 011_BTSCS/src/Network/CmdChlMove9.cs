@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using TALVABEX;
 using Common;
-using Common.Data;
 
 namespace Network
 {

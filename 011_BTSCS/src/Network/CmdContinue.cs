@@ -1,5 +1,4 @@
 using Common;
-using Common.Print;
 using BTSCS;
 
 namespace Network

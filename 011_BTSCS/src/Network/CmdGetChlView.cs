@@ -1,7 +1,5 @@
 using BTSCS;
 using Common;
-using Common.Data;
-using Common.Print;
 
 namespace Network
 {

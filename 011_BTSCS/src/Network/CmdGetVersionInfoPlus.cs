@@ -5,7 +5,7 @@ namespace Network
     /// </summary>
     public class CmdGetVersionInfoPlus : CmdSingle
     {
-        public Network.SELNEVEX.TPacketGetVersionInfo Cmd
+        public SELNEVEX.TPacketGetVersionInfo Cmd
         {
             get { return _cmd; }
             set { _cmd = value; }
@@ -13,7 +13,7 @@ namespace Network
         /// <summary>
         /// Defaults to the empty message instance, so a query is sent even if Cmd is never set.
         /// </summary>
-        private Network.SELNEVEX.TPacketGetVersionInfo _cmd = Network.SELNEVEX.TPacketGetVersionInfo.DefaultInstance;
+        private SELNEVEX.TPacketGetVersionInfo _cmd = SELNEVEX.TPacketGetVersionInfo.DefaultInstance;
 
         private Common.DevType.type _devType;
 
@@ -55,7 +55,7 @@ namespace Network
         /// </summary>
         protected override void SendCurrCmd()
         {
-            Network.SELNEVEX.PacketPlus packet = new Network.SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.GetVersionInfo, _cmd);
+            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.GetVersionInfo, _cmd);
             packet.DevType = (byte)_devType;
             packet.DevID =_devID;
             SendNetWork.SendCmd(packet);

@@ -60,7 +60,7 @@ namespace Network
         /// <summary>
         /// 历史接续信息
         /// </summary>
-        protected List<Network.SELNEVEX.PacketPlus> _listHisInfoCmd = new List<Network.SELNEVEX.PacketPlus>();
+        protected List<SELNEVEX.PacketPlus> _listHisInfoCmd = new List<SELNEVEX.PacketPlus>();
         protected int _HisInfoIndex = 0;
         public CmdHisContinue(OnLineInterface netWork, byte btDevType, UInt16 sDevID)
             : base(netWork, btDevType, sDevID)
@@ -214,7 +214,7 @@ namespace Network
             hisContinueInfo.ChNo = ChlID;
             hisContinueInfo.TestID = TestID;
             //判断分包
-            Network.SELNEVEX.TPacketESFileInfo tmpInfo = hisContinueInfo.Build();     //当前信息
+            SELNEVEX.TPacketESFileInfo tmpInfo = hisContinueInfo.Build();     //当前信息
             int subIndex = 0;
             int totallen = tmpInfo.SerializedSize;
             // A message over 3996 bytes is split into raw chunks of at most 3996 bytes each. For
@@ -225,7 +225,7 @@ namespace Network
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
                 tmpInfo.WriteTo(ms);
                 int startIndex = 0;
-                Network.SELNEVEX.PacketPlus packetPlus=null;
+                SELNEVEX.PacketPlus packetPlus=null;
                 while (startIndex < totallen)
                 {
                     int currlen = 3996;
@@ -233,12 +233,12 @@ namespace Network
                     // totallen.
                     if ((currlen + startIndex) >= totallen)
                         currlen = totallen - startIndex;
-                    packetPlus = new Network.SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.CmdSendESData, null);
+                    packetPlus = new SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.CmdSendESData, null);
                     packetPlus.DevType = DevType;
                     packetPlus.DevID = DevID;
                     packetPlus.ProtoBuf = new byte[currlen];
                     packetPlus.SubIndex = (ushort)subIndex++;
-                    packetPlus.SubFlagg = Network.SELNEVEX.PacketPlus.SubFlag.data;
+                    packetPlus.SubFlagg = SELNEVEX.PacketPlus.SubFlag.data;
                     // Each chunk reads from its own offset, because WriteTo left the stream
                     // position at the end.
                     ms.Seek(startIndex, System.IO.SeekOrigin.Begin);
@@ -249,13 +249,13 @@ namespace Network
                 //最后一包
                 if (packetPlus != null)
                 {
-                    packetPlus.SubFlagg = Network.SELNEVEX.PacketPlus.SubFlag.end;
+                    packetPlus.SubFlagg = SELNEVEX.PacketPlus.SubFlag.end;
                 }
             }
             else
             {
                 // A message that fits is sent whole with no split flags.
-                Network.SELNEVEX.PacketPlus packetPlus = new Network.SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.CmdSendESData, tmpInfo);
+                SELNEVEX.PacketPlus packetPlus = new SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.CmdSendESData, tmpInfo);
                 packetPlus.DevType = DevType;
                 packetPlus.DevID = DevID;
                 _listHisInfoCmd.Add(packetPlus);
@@ -275,7 +275,7 @@ namespace Network
                 SendCmd();
                 return;
             }
-            Network.SELNEVEX.PacketPlus packetPlus = _listHisInfoCmd[_HisInfoIndex];
+            SELNEVEX.PacketPlus packetPlus = _listHisInfoCmd[_HisInfoIndex];
             LogFile.LogDebug(String.Format("发送历史接续信息信息,GUID:{0},分包标识:{1},分包序号:{2}", StrChg.BufToStr16(this.Guid, false), packetPlus.SubFlagg, packetPlus.SubIndex));
             SendNetWork.SendCmd(packetPlus);
         }
@@ -289,8 +289,8 @@ namespace Network
             RecoverInfo.Guid = Google.ProtocolBuffers.ByteString.CopyFrom(_guid);
             // Casts the configured enum, so any TResumType value reaches the device unchanged.
             RecoverInfo.Type =(uint)_continueType;
-            LogFile.LogHit(String.Format("发送特殊接续指令,GUID:{0},接续类型:{1}", StrChg.BufToStr16(_guid, false), (Network.SELNEVEX.TResumType)RecoverInfo.Type));
-            Network.SELNEVEX.PacketPlus packet = new Network.SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.CmdResume, RecoverInfo.Build());
+            LogFile.LogHit(String.Format("发送特殊接续指令,GUID:{0},接续类型:{1}", StrChg.BufToStr16(_guid, false), (SELNEVEX.TResumType)RecoverInfo.Type));
+            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.CmdResume, RecoverInfo.Build());
             packet.DevType = DevType;
             packet.DevID = DevID;
             SendNetWork.SendCmd(packet);

@@ -1,8 +1,6 @@
 using System;
 using BTSCS;
 using Common;
-using Common.Data;
-using Common.Print;
 
 namespace Network
 {

@@ -174,7 +174,7 @@ namespace Network
             }
             info.AuxMapSetList.Add(singlemap.Build());
             info.Guid = Google.ProtocolBuffers.ByteString.CopyFrom(_guid);
-            Network.SELNEVEX.PacketPlus packet = new Network.SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.CmdSetAuxMode, info.Build());
+            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.CmdSetAuxMode, info.Build());
             packet.DevType = (byte)_moveToChl.DevType;
             packet.DevID = _moveToChl.DevID;
             SendNetWork.SendCmd(packet);
@@ -195,7 +195,7 @@ namespace Network
             move.SrcDevID = (uint)_moveFromChl.DevID;
             move.SrcUnitID = (uint)_moveFromChl.UnitID;
             move.SrcMapChlID = (uint)_moveFromChl.ChlID;
-            Network.SELNEVEX.PacketPlus packet = new Network.SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.Move, move.Build());
+            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.Move, move.Build());
             packet.DevType = (byte)_moveToChl.DevType;
             packet.DevID = (ushort)_moveToChl.DevID;
             SendNetWork.SendCmd(packet);
@@ -214,8 +214,8 @@ namespace Network
                 RecoverInfo.Type = 3;   //迁移类型
             else
                 RecoverInfo.Type = 1;          //正续传，需要进程状态	0x00	表示不需要进程状态，只发送数据
-            LogFile.LogHit(String.Format("发送特殊接续指令,GUID:{0},通道:{1},接续类型:{2}", StrChg.BufToStr16(_guid, false), _moveToChl.ToString(), (Network.SELNEVEX.TResumType)RecoverInfo.Type));
-            Network.SELNEVEX.PacketPlus packet = new Network.SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.CmdResume, RecoverInfo.Build());
+            LogFile.LogHit(String.Format("发送特殊接续指令,GUID:{0},通道:{1},接续类型:{2}", StrChg.BufToStr16(_guid, false), _moveToChl.ToString(), (SELNEVEX.TResumType)RecoverInfo.Type));
+            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.CmdResume, RecoverInfo.Build());
             packet.DevType = (byte)_moveToChl.DevType;
             packet.DevID = (ushort)_moveToChl.DevID;
             SendNetWork.SendCmd(packet);

@@ -137,7 +137,7 @@ namespace Network
             SELNEVEX.TPacketStepReset.Builder info = SELNEVEX.TPacketStepReset.CreateBuilder();
             info.ChNo = _chlID;
             info.Guid = Google.ProtocolBuffers.ByteString.CopyFrom(_guid);
-            Network.SELNEVEX.PacketPlus packet = new Network.SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.StepReset, info.Build());
+            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.StepReset, info.Build());
             packet.DevType = DevType;
             packet.DevID = DevID;
             SendNetWork.SendCmd(packet);
@@ -156,8 +156,8 @@ namespace Network
                 RecoverInfo.Type = 4;   //特殊接续
             else
                 RecoverInfo.Type = 2;   //未完成接续
-            LogFile.LogHit(String.Format("发送特殊接续指令,GUID:{0},接续类型:{1}", StrChg.BufToStr16(_guid, false), (Network.SELNEVEX.TResumType)RecoverInfo.Type));
-            Network.SELNEVEX.PacketPlus packet = new Network.SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.CmdResume, RecoverInfo.Build());
+            LogFile.LogHit(String.Format("发送特殊接续指令,GUID:{0},接续类型:{1}", StrChg.BufToStr16(_guid, false), (SELNEVEX.TResumType)RecoverInfo.Type));
+            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.CmdResume, RecoverInfo.Build());
             packet.DevType = DevType;
             packet.DevID = DevID;
             SendNetWork.SendCmd(packet);

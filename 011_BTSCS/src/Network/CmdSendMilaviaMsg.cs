@@ -2,6 +2,7 @@ using System;
 using Common;
 using BTSCS;
 using SELNEVEX;
+using PacketPlus = SELNEVEX.PacketPlus;
 
 namespace Network
 {
@@ -45,11 +46,11 @@ namespace Network
         /// <summary>
         /// 标定消息
         /// </summary>
-        Milavia.MilaviaMessage _milaviaMessage;
+        Common.Milavia.MilaviaMessage _milaviaMessage;
         /// <summary>
         /// 标定消息属性
         /// </summary>
-        public Milavia.MilaviaMessage milaviaMessage
+        public Common.Milavia.MilaviaMessage milaviaMessage
         {
             get { return _milaviaMessage; }
             set { _milaviaMessage = value; }

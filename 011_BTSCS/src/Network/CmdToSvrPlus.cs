@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using BTSCS;
 using SELNEVEX;
+using PacketPlus = SELNEVEX.PacketPlus;
+using ProtoInterface = SELNEVEX.ProtoInterface;
 
 namespace Network
 {

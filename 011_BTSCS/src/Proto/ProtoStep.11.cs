@@ -1,5 +1,5 @@
 using Common;
-using Common.Unit;
+using static Common.Unit;
 
 namespace Proto
 {

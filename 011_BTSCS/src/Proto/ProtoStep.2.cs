@@ -4,7 +4,7 @@ using google.protobuf;
 using Google.ProtocolBuffers;
 namespace Proto
 {
-    public class ProtoStep
+    public partial class ProtoStep
     {
         /// <summary>
         /// Builds the end conditions of one step. Each field is sent only when its text is not

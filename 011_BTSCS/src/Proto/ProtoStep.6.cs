@@ -1,6 +1,6 @@
 using SELNEVEX;
 using Common;
-using Common.Unit;
+using static Common.Unit;
 using Google.ProtocolBuffers;
 using google.protobuf;
 using System;
@@ -203,7 +203,7 @@ namespace Proto
             }
         }
 
-        private static void ToProtoVoltInspect(StepPrtItem prt, StepType.type stepType, TProtoStepProtect.Builder build)
+        private static void ToProtoVoltInspect(StepPrtItem prt, Common.StepType.type stepType, TProtoStepProtect.Builder build)
         {
             // The voltage inspection condition applies only to V_Nofix and RDC_V steps.
             if (stepType == Common.StepType.type.V_Nofix || stepType == Common.StepType.type.RDC_V)

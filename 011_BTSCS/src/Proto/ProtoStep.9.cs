@@ -3,12 +3,9 @@ using System.Linq;
 
 using SELNEVEX;
 using Common;
-using Common.Runtime;
 using static Common.Log;
-using ProtoCommon.Inspect;
 using GARRAVEX;
 using static Common.StepType;
-using static Common.GlobalSetting;
 
 namespace Proto
 {

@@ -24,7 +24,7 @@ namespace Proto
             return builder;
         }
 
-        public static void StepFromProto(List<SqlStep> listSqlStep, float fCurrRange, DevType.type devType, Step step, bool bHideCtrl)
+        public static void StepFromProto(List<SqlStep> listSqlStep, float fCurrRange, DevType.type devType, Common.Step step, bool bHideCtrl)
         {
             // Plus devices store protobuf hex per row. Other devices use Step.Decode, followed by
             // the signal and adapter fix-ups, in that order.
@@ -48,7 +48,7 @@ namespace Proto
             {
                 int numStepRecord = 0;
                 int.TryParse(step.ListStep[0].Other.param2, out numStepRecord);
-                step.RateTypee = (Step.RateType)numStepRecord;
+                step.RateTypee = (Common.Step.RateType)numStepRecord;
             }
             // A mass of exactly "0" is treated as unset and blanked. The unit conversion below
             // therefore never runs on it.
@@ -60,14 +60,14 @@ namespace Proto
             {
                 // Mass is converted to base units only for rate types up to and including
                 // UNIT_MindDigremass, which relies on the enum's ordering.
-                if (!string.IsNullOrWhiteSpace(step.BatteryMass) && step.RateTypee <= Step.RateType.UNIT_MindDigremass)
+                if (!string.IsNullOrWhiteSpace(step.BatteryMass) && step.RateTypee <= Common.Step.RateType.UNIT_MindDigremass)
                 {
                     step.BatteryMass = SystemUnit.ToBaseValueStr(step.BatteryMass, Unit.UnitIndex.CAPACITY);
                 }
             }
         }
 
-        private static void StepItemFromProto(SqlStep stepSqlItem, Step step)
+        private static void StepItemFromProto(SqlStep stepSqlItem, Common.Step step)
         {
             List<byte> listBuff = new List<byte>();
 
@@ -89,7 +89,7 @@ namespace Proto
             StepItemValeFromProto(stepProto, step, step.StandardCap);
         }
 
-        private static void StepItemValeFromProto(TPacketStepData stepProto, Step step, int nStandardCap)
+        private static void StepItemValeFromProto(TPacketStepData stepProto, Common.Step step, int nStandardCap)
         {
             foreach (var protoItem in stepProto.StepInfoList)
             {
@@ -101,7 +101,7 @@ namespace Proto
                 // protect fields are never read from the message.
                 if (item.StepTypee == StepType.type.循环)
                 {
-                    Step subSteps = new Step();
+                    Common.Step subSteps = new Common.Step();
                     // This recurses on the nested packet with the same nStandardCap. As a result,
                     // nested cycles to any depth are decoded into their own Step objects.
                     StepItemValeFromProto(protoItem.SubStep, subSteps, nStandardCap);
@@ -129,7 +129,7 @@ namespace Proto
             StepProtectFromProto(stepProto.GlobalProtect, step.WholePrt);
             // RateMode is cast straight to the enum with no range check. A value the enum does not
             // define is kept as a bare number.
-            step.RateTypee = (Step.RateType)(int)stepProto.RateMode;
+            step.RateTypee = (Common.Step.RateType)(int)stepProto.RateMode;
             if (stepProto.HasMultCap)
             {
                 // MultCap is converted back from display units to base units only when the message

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Common;
-using BTS;
+using static TALVABEX.BTS;
 
 namespace TALVABEX
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BTS;
+using static TALVABEX.BTS;
 using Common;
 
 namespace TALVABEX

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using static Common.Log;
 using Common;
-using BTS;
+using static TALVABEX.BTS;
 
 namespace TALVABEX
 {

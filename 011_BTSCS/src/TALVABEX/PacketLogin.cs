@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using BTS;
+using static TALVABEX.BTS;
 using Common;
 
 namespace TALVABEX

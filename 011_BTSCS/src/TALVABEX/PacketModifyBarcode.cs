@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using BTS;
+using static TALVABEX.BTS;
 using Common;
 
 namespace TALVABEX
