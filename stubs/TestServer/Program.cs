@@ -1,0 +1,28 @@
+// Stands in for the test server (see Server.cs): starts it on 127.0.0.1 with a small device table.
+// Usage: TestServer.exe [port]   (default 8001; the 9-series clients use 8002)
+using System;
+using System.Threading;
+
+namespace TestServer
+{
+    public static class Program
+    {
+        public static void Main(string[] args)
+        {
+            int port = args.Length > 0 ? int.Parse(args[0]) : 8001;
+            using (Server server = new Server(port))
+            {
+                for (byte devID = 1; devID <= 2; devID++)
+                {
+                    Dev dev = new Dev { DevID = devID, Version = 0x0100, Status = 1 };
+                    for (ulong chl = 1; chl <= 8; chl++)
+                        dev.Running[((ulong)devID << 16) | chl] = false;
+                    server.Devs.Add(dev);
+                }
+                server.Start();
+                Console.WriteLine("TestServer listening on 127.0.0.1:{0}", server.Port);
+                Thread.Sleep(Timeout.Infinite);
+            }
+        }
+    }
+}
