@@ -54,10 +54,10 @@ namespace BTSCS
 		{
 			int iPos = DecodeHead(data);
 
-            iPos += Packet.DecodeValue(data, iPos, out _devType);
+            iPos += Packet.DecodeValue(data, iPos, ref _devType);
             // The false argument pairs with the one in Encode. Both sides must agree for the
             // 64-bit ID to round-trip.
-            iPos += Packet.DecodeValue(data, iPos, out _channelID, false);
+            iPos += Packet.DecodeValue(data, iPos, ref _channelID, false);
 
             iPos += DecodeTail(data, iPos);
 
@@ -132,12 +132,12 @@ namespace BTSCS
 			// order here must track Encode.
 			int iPos = DecodeHead(data);
 
-            iPos += Packet.DecodeValue(data, iPos, out _devType);
+            iPos += Packet.DecodeValue(data, iPos, ref _devType);
 
 			byte bNum = 0;
             // The count is a single byte, so a packet holds 0 to 255 records. With 0 the loop is
             // skipped and the tail follows the count directly.
-            iPos += Packet.DecodeValue(data, iPos, out bNum);
+            iPos += Packet.DecodeValue(data, iPos, ref bNum);
 
 			// Each record reports how many bytes it consumed, and that advances iPos to the next
 			// record.
@@ -293,17 +293,17 @@ namespace BTSCS
 			{
 				int iPosOld = iPos;
 
-                iPos += Packet.DecodeValue(data, iPos, out _chlID);
-                iPos += Packet.DecodeValue(data, iPos, out _cycle, false);
-                iPos += Packet.DecodeValue(data, iPos, out _stepID);
-                iPos += Packet.DecodeValue(data, iPos, out _stepType);
-                iPos += Packet.DecodeValue(data, iPos, out _workType);
-                iPos += Packet.DecodeValue(data, iPos, out _testTime, false);
-                iPos += Packet.DecodeValue(data, iPos, out _volt, false);
-                iPos += Packet.DecodeValue(data, iPos, out _curr, false);
-                iPos += Packet.DecodeValue(data, iPos, out _ir, false);
-                iPos += Packet.DecodeValue(data, iPos, out _temp, false);
-                iPos += Packet.DecodeValue(data, iPos, out _cap, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _chlID);
+                iPos += Packet.DecodeValue(data, iPos, ref _cycle, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _stepID);
+                iPos += Packet.DecodeValue(data, iPos, ref _stepType);
+                iPos += Packet.DecodeValue(data, iPos, ref _workType);
+                iPos += Packet.DecodeValue(data, iPos, ref _testTime, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _volt, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _curr, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _ir, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _temp, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _cap, false);
                 
 				// Length of this record, found as the end minus the start offset.
 				return iPos - iPosOld;
@@ -381,13 +381,13 @@ namespace BTSCS
 		{
 			int iPos = DecodeHead(data);
 
-            iPos += Packet.DecodeValue(data, iPos, out _devType);
+            iPos += Packet.DecodeValue(data, iPos, ref _devType);
 
 			// Must be read before the count, matching the write order in Encode.
-			iPos += Packet.DecodeValue(data, iPos, out _dataPoint, false);
+			iPos += Packet.DecodeValue(data, iPos, ref _dataPoint, false);
 
 			byte bNum = 0;
-            iPos += Packet.DecodeValue(data, iPos, out bNum);
+            iPos += Packet.DecodeValue(data, iPos, ref bNum);
 
 			// Entries are appended to _listRtData. A reused instance keeps the records from
 			// earlier decodes.
@@ -562,19 +562,19 @@ namespace BTSCS
 			{
 				int iPosOld = iPos;
 
-				iPos += Packet.DecodeValue(data, iPos, out _dataFlag);
-				iPos += Packet.DecodeValue(data, iPos, out _chlID);
-				iPos += Packet.DecodeValue(data, iPos, out _auxChlID);
-				iPos += Packet.DecodeValue(data, iPos, out _cycle, false);
-                iPos += Packet.DecodeValue(data, iPos, out _stepID);
-                iPos += Packet.DecodeValue(data, iPos, out _stepType);
-                iPos += Packet.DecodeValue(data, iPos, out _workType);
-				iPos += Packet.DecodeValue(data, iPos, out _testTime, false);
-				iPos += Packet.DecodeValue(data, iPos, out _volt, false);
-				iPos += Packet.DecodeValue(data, iPos, out _curr, false);
-				iPos += Packet.DecodeValue(data, iPos, out _ir, false);
-				iPos += Packet.DecodeValue(data, iPos, out _temp, false);
-				iPos += Packet.DecodeValue(data, iPos, out _cap, false);
+				iPos += Packet.DecodeValue(data, iPos, ref _dataFlag);
+				iPos += Packet.DecodeValue(data, iPos, ref _chlID);
+				iPos += Packet.DecodeValue(data, iPos, ref _auxChlID);
+				iPos += Packet.DecodeValue(data, iPos, ref _cycle, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _stepID);
+                iPos += Packet.DecodeValue(data, iPos, ref _stepType);
+                iPos += Packet.DecodeValue(data, iPos, ref _workType);
+				iPos += Packet.DecodeValue(data, iPos, ref _testTime, false);
+				iPos += Packet.DecodeValue(data, iPos, ref _volt, false);
+				iPos += Packet.DecodeValue(data, iPos, ref _curr, false);
+				iPos += Packet.DecodeValue(data, iPos, ref _ir, false);
+				iPos += Packet.DecodeValue(data, iPos, ref _temp, false);
+				iPos += Packet.DecodeValue(data, iPos, ref _cap, false);
 
 				return iPos - iPosOld;
 			}
@@ -645,12 +645,12 @@ namespace BTSCS
         {
             int iPos = DecodeHead(data);
 
-            iPos += Packet.DecodeValue(data, iPos, out _devType);
+            iPos += Packet.DecodeValue(data, iPos, ref _devType);
 
-            iPos += Packet.DecodeValue(data, iPos, out _dataPoint, false);
+            iPos += Packet.DecodeValue(data, iPos, ref _dataPoint, false);
 
             byte bNum = 0;
-            iPos += Packet.DecodeValue(data, iPos, out bNum);
+            iPos += Packet.DecodeValue(data, iPos, ref bNum);
 
             // Zero records is valid. The tail is then read right after the count.
             for (int i = 0; i < bNum; i++)
@@ -844,22 +844,22 @@ namespace BTSCS
             {
                 int iPosOld = iPos;
 
-                iPos += Packet.DecodeValue(data, iPos, out _dataFlag);
-                iPos += Packet.DecodeValue(data, iPos, out _chlID);
-                iPos += Packet.DecodeValue(data, iPos, out _auxChlID);
-                iPos += Packet.DecodeValue(data, iPos, out _cycle, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _dataFlag);
+                iPos += Packet.DecodeValue(data, iPos, ref _chlID);
+                iPos += Packet.DecodeValue(data, iPos, ref _auxChlID);
+                iPos += Packet.DecodeValue(data, iPos, ref _cycle, false);
                 // Must use the same false argument as in Encode, so StepID round-trips.
-                iPos += Packet.DecodeValue(data, iPos, out _stepID, false);
-                iPos += Packet.DecodeValue(data, iPos, out _stepType);
-                iPos += Packet.DecodeValue(data, iPos, out _workType);
-                iPos += Packet.DecodeValue(data, iPos, out _testTime, false);
-                iPos += Packet.DecodeValue(data, iPos, out _volt, false);
-                iPos += Packet.DecodeValue(data, iPos, out _curr, false);
-                iPos += Packet.DecodeValue(data, iPos, out _ir, false);
-                iPos += Packet.DecodeValue(data, iPos, out _temp, false);
-                iPos += Packet.DecodeValue(data, iPos, out _cap, false);
-                iPos += Packet.DecodeValue(data, iPos, out _currStepRange, false);
-                iPos += Packet.DecodeValue(data, iPos, out _prtCode, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _stepID, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _stepType);
+                iPos += Packet.DecodeValue(data, iPos, ref _workType);
+                iPos += Packet.DecodeValue(data, iPos, ref _testTime, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _volt, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _curr, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _ir, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _temp, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _cap, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _currStepRange, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _prtCode, false);
 
                 return iPos - iPosOld;
             }
@@ -929,12 +929,12 @@ namespace BTSCS
         {
             int iPos = DecodeHead(data);
 
-            iPos += Packet.DecodeValue(data, iPos, out _devType);
+            iPos += Packet.DecodeValue(data, iPos, ref _devType);
 
-            iPos += Packet.DecodeValue(data, iPos, out _dataPoint, false);
+            iPos += Packet.DecodeValue(data, iPos, ref _dataPoint, false);
 
             byte bNum = 0;
-            iPos += Packet.DecodeValue(data, iPos, out bNum);
+            iPos += Packet.DecodeValue(data, iPos, ref bNum);
 
             // Each RtData is built new per entry, so records do not share state.
             for (int i = 0; i < bNum; i++)
@@ -1152,24 +1152,24 @@ namespace BTSCS
             {
                 int iPosOld = iPos;
 
-                iPos += Packet.DecodeValue(data, iPos, out _dataFlag);
-                iPos += Packet.DecodeValue(data, iPos, out _chlID);
-                iPos += Packet.DecodeValue(data, iPos, out _auxChlID);
-                iPos += Packet.DecodeValue(data, iPos, out _cycle, false);
-                iPos += Packet.DecodeValue(data, iPos, out _stepID, false);
-                iPos += Packet.DecodeValue(data, iPos, out _stepType);
-                iPos += Packet.DecodeValue(data, iPos, out _workType);
-                iPos += Packet.DecodeValue(data, iPos, out _testTime, false);
-                iPos += Packet.DecodeValue(data, iPos, out _volt, false);
-                iPos += Packet.DecodeValue(data, iPos, out _curr, false);
-                iPos += Packet.DecodeValue(data, iPos, out _ir, false);
-                iPos += Packet.DecodeValue(data, iPos, out _temp, false);
-                iPos += Packet.DecodeValue(data, iPos, out _ccap, false);
-                iPos += Packet.DecodeValue(data, iPos, out _dcap, false);
-                iPos += Packet.DecodeValue(data, iPos, out _ceng, false);
-                iPos += Packet.DecodeValue(data, iPos, out _deng, false);
-                iPos += Packet.DecodeValue(data, iPos, out _currStepRange, false);
-                iPos += Packet.DecodeValue(data, iPos, out _prtCode, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _dataFlag);
+                iPos += Packet.DecodeValue(data, iPos, ref _chlID);
+                iPos += Packet.DecodeValue(data, iPos, ref _auxChlID);
+                iPos += Packet.DecodeValue(data, iPos, ref _cycle, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _stepID, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _stepType);
+                iPos += Packet.DecodeValue(data, iPos, ref _workType);
+                iPos += Packet.DecodeValue(data, iPos, ref _testTime, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _volt, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _curr, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _ir, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _temp, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _ccap, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _dcap, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _ceng, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _deng, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _currStepRange, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _prtCode, false);
 
                 return iPos - iPosOld;
             }
@@ -1239,12 +1239,12 @@ namespace BTSCS
         {
             int iPos = DecodeHead(data);
 
-            iPos += Packet.DecodeValue(data, iPos, out _devType);
+            iPos += Packet.DecodeValue(data, iPos, ref _devType);
 
-            iPos += Packet.DecodeValue(data, iPos, out _dataPoint, false);
+            iPos += Packet.DecodeValue(data, iPos, ref _dataPoint, false);
 
             byte bNum = 0;
-            iPos += Packet.DecodeValue(data, iPos, out bNum);
+            iPos += Packet.DecodeValue(data, iPos, ref bNum);
 
             // Records are appended to the existing list, so decode into a new instance to get only
             // this packet's records.
@@ -1446,24 +1446,24 @@ namespace BTSCS
             {
                 int iPosOld = iPos;
 
-                iPos += Packet.DecodeValue(data, iPos, out _dataFlag);
-                iPos += Packet.DecodeValue(data, iPos, out _chlID);
-                iPos += Packet.DecodeValue(data, iPos, out _auxChlID);
-                iPos += Packet.DecodeValue(data, iPos, out _cycle, false);
-                iPos += Packet.DecodeValue(data, iPos, out _stepID, false);
-                iPos += Packet.DecodeValue(data, iPos, out _stepType);
-                iPos += Packet.DecodeValue(data, iPos, out _workType);
-                iPos += Packet.DecodeValue(data, iPos, out _testTime, false);
-                iPos += Packet.DecodeValue(data, iPos, out _volt, false);
-                iPos += Packet.DecodeValue(data, iPos, out _curr, false);
-                iPos += Packet.DecodeValue(data, iPos, out _ir, false);
-                iPos += Packet.DecodeValue(data, iPos, out _temp, false);
-                iPos += Packet.DecodeValue(data, iPos, out _cap, false);
-                iPos += Packet.DecodeValue(data, iPos, out _currStepRange, false);
-                iPos += Packet.DecodeValue(data, iPos, out _prtCode, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _dataFlag);
+                iPos += Packet.DecodeValue(data, iPos, ref _chlID);
+                iPos += Packet.DecodeValue(data, iPos, ref _auxChlID);
+                iPos += Packet.DecodeValue(data, iPos, ref _cycle, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _stepID, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _stepType);
+                iPos += Packet.DecodeValue(data, iPos, ref _workType);
+                iPos += Packet.DecodeValue(data, iPos, ref _testTime, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _volt, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _curr, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _ir, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _temp, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _cap, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _currStepRange, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _prtCode, false);
                 // Read last to mirror Encode. Dropping it would make the tail be read from inside
                 // the record.
-                iPos += Packet.DecodeValue(data, iPos, out _testID, false);
+                iPos += Packet.DecodeValue(data, iPos, ref _testID, false);
 
                 return iPos - iPosOld;
             }

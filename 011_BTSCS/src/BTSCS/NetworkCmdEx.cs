@@ -268,7 +268,7 @@ namespace BTSCS
 
         public PacketGetGarvimexSnEx()
         {
-            CmdEx = PacketCmdEx.CmdGetZWJSN;
+            CmdEx = PacketCS.CMD_GET_GARVIMEX_SN_EX;
         }
 
         #region 属性定义
@@ -323,7 +323,7 @@ namespace BTSCS
 
         public PacketGetGarvimexSnExResp()
         {
-            CmdEx = PacketCmdEx.CmdGetZWJSNResp;
+            CmdEx = PacketCS.RESP_GET_GARVIMEX_SN_EX;
         }
 
         #region 属性定义
@@ -492,7 +492,7 @@ namespace BTSCS
 
         public PacketGetZaldemexSn()
         {
-            CmdEx = PacketCmdEx.CmdGetXWJSN;
+            CmdEx = PacketCS.CMD_GET_ZALDEMEX_SN;
         }
 
         #region 属性定义
@@ -548,7 +548,7 @@ namespace BTSCS
 
         public PacketGetZaldemexSnResp()
         {
-            CmdEx = PacketCmdEx.CmdGetXWJSNResp;
+            CmdEx = PacketCS.RESP_GET_ZALDEMEX_SN;
         }
 
         #region 属性定义
@@ -806,7 +806,7 @@ namespace BTSCS
 
         public PacketSetParalDB()
         {
-            CmdEx = PacketCmdEx.CmdSetParalDB;
+            CmdEx = PacketCS.CMD_SET_PARAL_DB;
         }
 
         #region 属性定义
@@ -885,7 +885,7 @@ namespace BTSCS
         
         public PacketSetParalDBResp()
         {
-            CmdEx = PacketCmdEx.CmdSetParalDBResp;
+            CmdEx = PacketCS.RESP_SET_PARAL_DB;
         }
 
         #region 属性定义               
@@ -948,7 +948,7 @@ namespace BTSCS
 
         public PacketSetParal()
         {
-            CmdEx = PacketCmdEx.CmdSetParal;
+            CmdEx = PacketCS.CMD_SET_PARAL;
         }
 
         #region 属性定义
@@ -1022,7 +1022,7 @@ namespace BTSCS
 
         public PacketSetParalResp()
         {
-            CmdEx = PacketCmdEx.CmdSetParalResp;
+            CmdEx = PacketCS.RESP_SET_PARAL;
         }
 
         #region 属性定义
@@ -1066,7 +1066,7 @@ namespace BTSCS
 
         public PacketDelParal()
         {
-            CmdEx = PacketCmdEx.CmdDelerateParal;
+            CmdEx = PacketCS.CMD_DEL_PARAL;
         }
 
         #region 属性定义
@@ -1129,7 +1129,7 @@ namespace BTSCS
         
         public PacketDelParalResp()
         {
-            CmdEx = PacketCmdEx.CmdDelerateParalResp;
+            CmdEx = PacketCS.RESP_DEL_PARAL;
         }
 
         #region 属性定义            
@@ -1188,7 +1188,7 @@ namespace BTSCS
     {
         public PacketGetParal()
         {
-            CmdEx = PacketCmdEx.CmdGetParal;
+            CmdEx = PacketCS.CMD_GET_PARAL;
         }
     }
     #endregion

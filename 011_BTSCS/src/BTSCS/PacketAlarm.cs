@@ -67,7 +67,7 @@ namespace BTSCS
     {
         public PacketGetAlarm()
         {
-            CmdEx = (ushort)CmdExSet.PoVAlarm;
+            CmdEx = (ushort)PacketCS.CMD_GET_ALARM;
         }
     }
 
@@ -83,7 +83,7 @@ namespace BTSCS
 
         public PacketGetAlarmResp()
         {
-            CmdEx = (ushort)CmdExSet.PoVAlarm_Resp;
+            CmdEx = (ushort)PacketCS.RESP_GET_ALARM;
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace BTSCS
 
         public PacketSetAlarm()
         {
-            CmdEx = (ushort)CmdExSet.PoVSetAlarm;
+            CmdEx = (ushort)PacketCS.CMD_SET_ALARM;
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace BTSCS
 
         public PacketSetAlarmResp()
         {
-            CmdEx = (ushort)CmdExSet.PoVSetAlarm_Resp;
+            CmdEx = (ushort)PacketCS.RESP_SET_ALARM;
         }
 
         public override void Encode(List<byte> data)

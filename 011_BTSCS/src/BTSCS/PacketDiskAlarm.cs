@@ -30,7 +30,7 @@ namespace BTSCS
 
         public PacketDiskAlarm()
         {
-            CmdEx = (ushort)CMD_EX.DISK_ALARM;
+            CmdEx = (ushort)PacketCS.CMD_DISK_ALARM;
         }
 
         public override void Encode(List<byte> data)

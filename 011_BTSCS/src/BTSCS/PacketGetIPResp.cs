@@ -94,7 +94,7 @@ namespace BTSCS
 
         public PacketGetIPResp()
         {
-            CmdEx = (ushort)CmdExSet.PoVGetIP_Resp;
+            CmdEx = (ushort)PacketCS.RESP_GET_IP;
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace BTSCS
 
         public PacketLight()
         {
-            CmdEx = (ushort)CMD_EX.LIGHT;
+            CmdEx = (ushort)PacketCS.CMD_LIGHT;
         }
 
         public override void Encode(List<byte> data)

@@ -52,7 +52,7 @@ namespace BTSCS
 
         public PacketSendBarcode760()
         {
-            CmdEx = (ushort)CMD_EX.BARCODE_760;
+            CmdEx = (ushort)PacketCS.CMD_SEND_BARCODE760;
         }
 
         public override void Encode(List<byte> data)
@@ -129,7 +129,7 @@ namespace BTSCS
 
         public PacketSendBarcode760Resp()
         {
-            CmdEx = (ushort)CMD_EX.BARCODE_760_RESP;
+            CmdEx = (ushort)PacketCS.RESP_SEND_BARCODE760;
         }
 
         public override void Encode(List<byte> data)

@@ -43,7 +43,7 @@ namespace BTSCS
         }
 
         public PacketSendChlMap70()
-        { CmdEx = (byte)PacketSendCMD.CMD_EX.CMD_EX_ChlMap; }
+        { CmdEx = (byte)PacketCS.CMD_SEND_CHLMAP70; }
 
         /// <summary>
         /// The layout is device type, guid, a ushort entry count, then four bytes per entry. Three
@@ -103,7 +103,7 @@ namespace BTSCS
         /// The acknowledgement carries only device type and guid.
         /// </summary>
         public PacketSendChlMap70Resp()
-        { CmdEx = (ushort)PacketSendCMD.CMD_EX.CMD_EX_ChlMapResp; }
+        { CmdEx = (ushort)PacketCS.RESP_SEND_CHLMAP70; }
 
         public override void Encode(List<byte> data)
         {

@@ -28,7 +28,7 @@ namespace BTSCS
             End = 2     // 文件结束。
         }
         public PacketSendGarvimexFile()
-        { CmdEx = (byte)PacketSendCMD.CMD_EX.CMD_EX_FILE; }
+        { CmdEx = (byte)PacketCS.CMD_SEND_GARVIMEX_FILE; }
 
         /// <summary>
         /// The length field is always written. Payload bytes follow only for Data or End with a
@@ -102,7 +102,7 @@ namespace BTSCS
         PacketSendGarvimexFile.CmdType _cmdType;
 
         public PacketSendGarvimexFileResp()
-        { CmdEx = (ushort)PacketSendCMD.CMD_EX.CMD_EX_FILE_RESP; }
+        { CmdEx = (ushort)PacketCS.RESP_SEND_GARVIMEX_FILE; }
 
         public override void Encode(List<byte> data)
         {

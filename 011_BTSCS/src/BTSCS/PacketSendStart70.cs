@@ -9,7 +9,7 @@ namespace BTSCS
     public class PacketSendStart70 : PacketSendEx
     {
         public PacketSendStart70()
-        {CmdEx = (byte)PacketSendCMD.CMD_EX.CMD_EX_StartCh;}
+        {CmdEx = (byte)PacketCS.CMD_SEND_START70;}
 
         /// <summary>
         /// Field order here is the wire layout. Decode reads the same fields in the same order and
@@ -112,7 +112,7 @@ namespace BTSCS
         /// The response echoes the channel and adds a one-byte test id.
         /// </summary>
         public PacketSendStart70Resp()
-        { CmdEx = (ushort)PacketSendCMD.CMD_EX.CMD_EX_StartChResp; }
+        { CmdEx = (ushort)PacketCS.RESP_SEND_START70; }
 
         public override void Encode(List<byte> data)
         {
@@ -153,7 +153,7 @@ namespace BTSCS
         /// BatteryMassF.
         /// </summary>
         public PacketSendStart80()
-        { CmdEx = (byte)PacketSendCMD.CMD_EX.CMD_EX_StartCh80; }
+        { CmdEx = (byte)PacketCS.CMD_SEND_START80; }
 
         public override void Encode(List<byte> data)
         {
@@ -246,7 +246,7 @@ namespace BTSCS
         /// and TestID are not sent and not filled by Decode.
         /// </summary>
         public PacketSendStart80Resp()
-        { CmdEx = (ushort)PacketSendCMD.CMD_EX.CMD_EX_StartChResp80; }
+        { CmdEx = (ushort)PacketCS.RESP_SEND_START80; }
 
         public override void Encode(List<byte> data)
         {
@@ -299,7 +299,7 @@ namespace BTSCS
         }
 
         public PacketSendTestIDResp()
-        { CmdEx = (ushort)PacketSendCMD.CMD_EX.CMD_EX_TestIDResp; }
+        { CmdEx = (ushort)PacketCS.RESP_START_TESTID; }
 
         public override void Encode(List<byte> data)
         {

@@ -8,7 +8,7 @@ namespace BTSCS
     public class PacketSendStep76 : PacketSendEx
     {
         public PacketSendStep76()
-		{CmdEx = (byte)PacketSendCMD.CMD_EX.CMD_EX_DownloadStepPacket;}
+		{CmdEx = (byte)PacketCS.CMD_SEND_STEP76;}
 
         /// <summary>
         /// A step file is sent in chunks. Each chunk repeats the total file length and step count,
@@ -91,7 +91,7 @@ namespace BTSCS
         /// reply to the chunk.
         /// </summary>
         public PacketSendStep76Resp()
-        { CmdEx = (ushort)PacketSendCMD.CMD_EX.CMD_EX_DownloadStepPacketResp; }
+        { CmdEx = (ushort)PacketCS.RESP_SEND_STEP76; }
 
         public override void Encode(List<byte> data)
         {
@@ -130,12 +130,12 @@ namespace BTSCS
         /// <summary>
         /// Same wire layout as Step76; only the command code differs.
         /// </summary>
-        public PacketSendStep78() { CmdEx = (byte)PacketSendCMD.CMD_EX.CMD_EX_DLStepPacket78; }
+        public PacketSendStep78() { CmdEx = (byte)PacketCS.CMD_SEND_STEP78; }
     }
     // 工步下载新响应
     public class PacketSendStep78Resp : PacketSendStep76Resp
     {
-        public PacketSendStep78Resp() { CmdEx = (ushort)PacketSendCMD.CMD_EX.CMD_EX_DLStepPacketResp78; }
+        public PacketSendStep78Resp() { CmdEx = (ushort)PacketCS.RESP_SEND_STEP78; }
     }
     // 工步下载新命令78，改联机号大小
     public class PacketSendStep79 : PacketSendStep78
@@ -143,12 +143,12 @@ namespace BTSCS
         /// <summary>
         /// Same layout as Step78; only the command code differs.
         /// </summary>
-        public PacketSendStep79() { CmdEx = (byte)PacketSendCMD.CMD_EX.CMD_EX_DLStepPacket79; }
+        public PacketSendStep79() { CmdEx = (byte)PacketCS.CMD_SEND_STEP79; }
     }
     // 工步下载新响应78，改联机号大小
     public class PacketSendStep79Resp : PacketSendStep78Resp
     {
-        public PacketSendStep79Resp() { CmdEx = (ushort)PacketSendCMD.CMD_EX.CMD_EX_DLStepPacketResp79; }
+        public PacketSendStep79Resp() { CmdEx = (ushort)PacketCS.RESP_SEND_STEP79; }
     }
     // 工步下载新命令80，改联机号大小
     public class PacketSendStep80 : PacketSendStep79
@@ -164,7 +164,7 @@ namespace BTSCS
         }
 
         public PacketSendStep80()
-        { CmdEx = (byte)PacketSendCMD.CMD_EX.CMD_EX_DLStepPacket80; }
+        { CmdEx = (byte)PacketCS.CMD_SEND_STEP80; }
 
         /// <summary>
         /// Replaces the single channel id of Step76 with a byte count followed by unit and channel
@@ -249,7 +249,7 @@ namespace BTSCS
     public class PacketSendStep80Resp : PacketSendStep79Resp
     {
         public PacketSendStep80Resp()
-        { CmdEx = (ushort)PacketSendCMD.CMD_EX.CMD_EX_DLStepPacketResp80; }
+        { CmdEx = (ushort)PacketCS.RESP_SEND_STEP80; }
 
         /// <summary>
         /// Echoes the channel list in the same form as the command, followed by end flag and index.

@@ -8,7 +8,7 @@ namespace BTSCS
     public class PacketSendStepModify : PacketSendEx
     {
         public PacketSendStepModify()
-        { CmdEx = (byte)PacketSendCMD.CMD_EX.CMD_EX_StepModify; }
+        { CmdEx = (byte)PacketCS.CMD_STEP_MODIFY; }
 
         /// <summary>
         /// Unlike Start70, the channel and step id here are single bytes and no polarity is sent.
