@@ -55,6 +55,14 @@ namespace TALVABEX
             /// Responses set this high bit on the command, e.g. 176 becomes 32944.
             /// </summary>
             Resp = 0x8000,
+            ConnectResp = Resp + Connect,
+            GetDevListResp = Resp + GetDevList,
+            SelectGarvimexResp = Resp + SelectGarvimex,
+            SendChlImageResp = Resp + SendChlImage,
+            SetChlStatusResp = Resp + SetChlStatus,
+            SetStepResp = Resp + SetStep,
+            ChlUploadDFResp = Resp + ChlUploadDF,
+            RTData = RT,
         }
     }
 }
