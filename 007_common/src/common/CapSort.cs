@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Common;
 using Common.Resource;
-using newBarcodeUserName;
 
 namespace Common
 {

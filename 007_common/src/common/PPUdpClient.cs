@@ -164,4 +164,19 @@ namespace Common
         #endregion
 
     }
+
+    /// <summary>
+    /// 收到的UDP数据及其来源
+    /// </summary>
+    public class UdpReceiveDataEventArgs : EventArgs
+    {
+        public byte[] Data { get; private set; }
+        public IPEndPoint Remote { get; private set; }
+
+        public UdpReceiveDataEventArgs(byte[] data, IPEndPoint remote)
+        {
+            Data = data;
+            Remote = remote;
+        }
+    }
 }
