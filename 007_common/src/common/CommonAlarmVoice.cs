@@ -200,7 +200,7 @@ namespace common
                 string voiceName = "";
                 //判断系统是否为Win8或WinServer2012及其更高版本，若是，采用简体中文特定语音音色
                 System.Version restartRequiredVersion = System.Environment.OSVersion.Version;
-                Version systemVersion = new Version("6.2");
+                System.Version systemVersion = new System.Version("6.2");
                 // OSVersion 6.2 or higher selects the first voice name, anything lower selects the
                 // second; an ini override below replaces either.
                 if (restartRequiredVersion.CompareTo(systemVersion) >= 0)

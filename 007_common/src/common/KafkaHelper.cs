@@ -203,7 +203,8 @@ namespace Common
                         #   用户端口, 范围是1024~49151
                         [2-9]\d{3} | 1[1-9]\d{2} | 10[3-9]\d | 102[4-9] | 
                         [1-3]\d{4} | 4[0-8]\d{3} | 490\d{2} | 491[0-4]\d | 4915[01]
-                    )";
+                    )
+                    (?!\d)     #   端口须取完整, 36002不可只取3600";
                 // IgnorePatternWhitespace is what allows the spaces, line breaks and # notes in
                 // the pattern above. ExplicitCapture keeps only the named groups ip and port.
                 RegexOptions JoinRegexOptions = RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.ExplicitCapture | RegexOptions.IgnorePatternWhitespace;

@@ -6,7 +6,6 @@ using NPOI.XSSF.UserModel;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Windows.Forms;
 using System.IO;
 using NPOI.HSSF.Util;
 using NPOI.Util;

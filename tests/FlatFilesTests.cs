@@ -1,0 +1,202 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Common;
+using NPOI.XSSF.UserModel;
+using Xunit;
+
+public class FlatFilesTests
+{
+    static string ReadShared(string strFile)
+    {
+        using (StreamReader reader = new StreamReader(new FileStream(strFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+        {
+            return reader.ReadToEnd();
+        }
+    }
+
+    static int FreePort()
+    {
+        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        int port = ((IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        return port;
+    }
+
+    static bool WaitFor(Func<bool> cond, int ms = 10000)
+    {
+        DateTime end = DateTime.Now.AddMilliseconds(ms);
+        while (!cond() && DateTime.Now < end) Thread.Sleep(50);
+        return cond();
+    }
+
+    [Fact]
+    public void Logs_WriteTheirLines()
+    {
+        string strId = Guid.NewGuid().ToString("N");
+        string strDay = DateTime.Now.ToString("yyyy-MM-dd");
+
+        LogNetwork.GetInstance().InitLog("NetWork_" + strId);
+        LogNetwork.GetInstance().WriteLine(Log.Leaver.Error, "net " + strId);
+        LogNetwork.GetInstance().WriteLine(Log.Leaver.Debug, "hidden " + strId);
+        string strNet = ReadShared(Path.Combine(Log.LogDir(), "NetWork_" + strId + "_" + strDay + ".log"));
+        Assert.Contains("Error net " + strId, strNet);
+        Assert.DoesNotContain("hidden", strNet);
+
+        LogDPL.GetInstance().WriteLine(Log.Leaver.Warning, "dpl " + strId);
+        LogDPL.GetInstance().Flush();
+        Assert.Contains(">>>Warning>>>dpl " + strId, ReadShared(Path.Combine(Log.LogDir(), "DPL", "DPL_" + strDay + ".log")));
+
+        LogMiniCell.GetInstance().WriteLine(Log.Leaver.Hit, "cell " + strId);
+        LogMiniCell.GetInstance().Flush();
+        Assert.Contains("cell " + strId, ReadShared(Path.Combine(Log.LogDir(), "AutoLine", "AutoLine_" + strDay + ".log")));
+    }
+
+    [Fact]
+    public void Kafka_RecordSentIsReceived()
+    {
+        int port = 20000 + new Random().Next(20000);
+        using (KafkaNet.KafkaBrokerStandIn broker = new KafkaNet.KafkaBrokerStandIn(port))
+        {
+            broker.Start();
+            string strUrl = "127.0.0.1:" + port;
+            string strErr;
+            Assert.True(KafkaHelper.CheckKafkaUrl(ref strUrl, out strErr), strErr);
+            Assert.Equal("http://127.0.0.1:" + port, strUrl);
+            string strBad = "127.0.0.1:80";
+            Assert.False(KafkaHelper.CheckKafkaUrl(ref strBad, out strErr));
+
+            KafkaHelper kafka = new KafkaHelper(strUrl, true, true);
+            List<string> listGot = new List<string>();
+            kafka.TopicMessageEvent += (topic, msgs) => { lock (listGot) listGot.AddRange(msgs.Select(m => topic + ":" + m)); };
+            kafka.AddTopicToMessage("DevAlarm");
+            kafka.AddSendMessage("DevAlarm", new List<string> { "{\"a\":1}", "{\"a\":2}" });
+            Assert.True(WaitFor(() => { lock (listGot) return listGot.Count >= 2; }));
+            Assert.Equal(new[] { "DevAlarm:{\"a\":1}", "DevAlarm:{\"a\":2}" }, listGot);
+            kafka.Dispose();
+        }
+    }
+
+    [Fact]
+    public void Mqtt_MessageSentIsReceived()
+    {
+        using (MQTTnet.Server.MqttBrokerStandIn broker = new MQTTnet.Server.MqttBrokerStandIn(0))
+        {
+            broker.Start();
+            MQTTHelper sub = new MQTTHelper("127.0.0.1", broker.Port, "sub");
+            MQTTHelper pub = new MQTTHelper("127.0.0.1", broker.Port, "pub", "user", "pwd");
+            List<string> listGot = new List<string>();
+            sub.MqttSubscriptionEvent += (s, e) => { lock (listGot) listGot.Add(e.Topic + "=" + e.Message); };
+            Assert.True(sub.CreateMqttClient().Result);
+            Assert.True(pub.CreateMqttClient().Result);
+            Assert.True(sub.AddSubscription("dev/+/status").Result);
+            Assert.True(pub.SendMeesage("dev/7/status", "running", MqttSendMode.AtLeastOnce, false));
+            Assert.True(WaitFor(() => { lock (listGot) return listGot.Count > 0; }));
+            Assert.Equal("dev/7/status=running", listGot[0]);
+            Assert.False(pub.SendMeesage("", "x"));
+            sub.Dispose();
+            pub.Dispose();
+        }
+    }
+
+    [Fact]
+    public void SendMail_DeliversThroughSmtp()
+    {
+        TcpListener smtp = new TcpListener(IPAddress.Loopback, 0);
+        smtp.Start();
+        int port = ((IPEndPoint)smtp.LocalEndpoint).Port;
+        StringBuilder sbGot = new StringBuilder();
+        Thread t = new Thread(() =>
+        {
+            using (TcpClient c = smtp.AcceptTcpClient())
+            {
+                StreamReader r = new StreamReader(c.GetStream());
+                StreamWriter w = new StreamWriter(c.GetStream()) { NewLine = "\r\n", AutoFlush = true };
+                w.WriteLine("220 localhost");
+                string line;
+                bool bData = false;
+                while ((line = r.ReadLine()) != null)
+                {
+                    sbGot.AppendLine(line);
+                    if (bData) { if (line == ".") { bData = false; w.WriteLine("250 queued"); } continue; }
+                    if (line.StartsWith("EHLO")) w.WriteLine("250 localhost");
+                    else if (line.StartsWith("DATA")) { bData = true; w.WriteLine("354 go on"); }
+                    else if (line.StartsWith("QUIT")) { w.WriteLine("221 bye"); break; }
+                    else w.WriteLine("250 ok");
+                }
+            }
+        }) { IsBackground = true };
+        t.Start();
+        SendMail.Send("127.0.0.1", port, "bts@example.com", "pwd", "a@example.com;b@example.com;", "Alarm", "Channel 3 stopped", null, false);
+        Assert.True(t.Join(10000));
+        smtp.Stop();
+        string strGot = sbGot.ToString();
+        Assert.Contains("RCPT TO:<a@example.com>", strGot);
+        Assert.Contains("RCPT TO:<b@example.com>", strGot);
+        Assert.Contains("Alarm", strGot);
+    }
+
+    [Fact]
+    public void TcpServerAndClient_ExchangeMessages()
+    {
+        int port = FreePort();
+        TcpServer server = new TcpServer(port, 1, true);
+        List<byte[]> listSvr = new List<byte[]>();
+        List<byte[]> listCli = new List<byte[]>();
+        server.ClientAppEvent += msg => { lock (listSvr) listSvr.Add(msg); };
+        server.StartListen();
+        TcpNega client = new TcpNega("127.0.0.1", port);
+        client.ClientAppEvent += msg => { lock (listCli) listCli.Add(msg); };
+        client.StartRecv();
+        Assert.True(WaitFor(() => client.IsTcpConnect && TcpServer.clients.Count > 0));
+        client.Send(Encoding.ASCII.GetBytes("PRESS?"));
+        Assert.True(WaitFor(() => { lock (listSvr) return listSvr.Count > 0; }));
+        Assert.Equal("PRESS?", Encoding.ASCII.GetString(listSvr[0]));
+        server.Send(Encoding.ASCII.GetBytes("-80kPa"), TcpServer.clients.Last());
+        Assert.True(WaitFor(() => { lock (listCli) return listCli.Count > 0; }));
+        Assert.Equal("-80kPa", Encoding.ASCII.GetString(listCli[0]));
+        client.StopRecvThread();
+    }
+
+    [Fact]
+    public void XlsxStreamWriter_ReportReadsBackWithNpoi()
+    {
+        string strFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+        XlsxStreamWriter writer = new XlsxStreamWriter(strFile);
+        XlsxStreamWriter.UseSheet sheet = writer.OpenSheet("Cycle");
+        sheet[1, 1].Value = "Cycle";
+        sheet[1, 2].Value = "Cap(mAh)";
+        sheet[2, 1].ValueNumeric = 1;
+        sheet[2, 2].ValueNumeric = 2512.5;
+        writer.Save();
+        using (FileStream fs = File.OpenRead(strFile))
+        {
+            XSSFWorkbook book = new XSSFWorkbook(fs);
+            NPOI.SS.UserModel.ISheet s = book.GetSheet("Cycle");
+            Assert.Equal("Cap(mAh)", s.GetRow(0).GetCell(1).StringCellValue);
+            Assert.Equal(2512.5, s.GetRow(1).GetCell(1).NumericCellValue);
+        }
+    }
+
+    [Fact]
+    public void CapSort_GradeRangesAndUnits()
+    {
+        Assert.Equal(string.Empty, SortRangeItem.IsValidate("-1.5--0.5", new SortCol { SortType = CapSort.type.endVolt }));
+        Assert.NotEqual(string.Empty, SortRangeItem.IsValidate("-1.5--0.5", new SortCol { SortType = CapSort.type.dchgCap }));
+        Assert.Equal(Common.Resource.Resource.gradRangeErr, SortRangeItem.IsValidate("3-2", new SortCol { SortType = CapSort.type.dchgCap }));
+        double dMin, dMax;
+        Assert.True(SortRangeItem.TryParse("2.5-3.6", out dMin, out dMax));
+        Assert.Equal(new[] { 2.5, 3.6 }, new[] { dMin, dMax });
+        Assert.False(SortRangeItem.TryParse("1-2-3", out dMin, out dMax));
+        SystemUnit unit = new SystemUnit();
+        double dBase = SortRangeItem.GetBaseValue(2, CapSort.type.dchgTime, unit);
+        Assert.Equal(120000, dBase);
+        Assert.Equal(2, SortRangeItem.GetDisplayValue(dBase, CapSort.type.dchgTime, unit), 6);
+    }
+}
