@@ -1,4 +1,3 @@
-using BTSCommon;
 using Newtonsoft.Json;
 using System;
 

@@ -1,11 +1,9 @@
 using Common.Resource;
-using Common.UI;
 using static Common.Log;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using static Common.DataBase.DataBase;
 using static Common.SystemSet;
 
 namespace Common

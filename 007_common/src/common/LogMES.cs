@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Common.Schedule.Interface;
 namespace Common
 {
     /// <summary>
