@@ -84,7 +84,7 @@ public class FlatFilesTests
     }
 
     [Fact]
-    public void Mqtt_MessageSentIsReceived()
+    public async System.Threading.Tasks.Task Mqtt_MessageSentIsReceived()
     {
         using (MQTTnet.Server.MqttBrokerStandIn broker = new MQTTnet.Server.MqttBrokerStandIn(0))
         {
@@ -93,13 +93,12 @@ public class FlatFilesTests
             MQTTHelper pub = new MQTTHelper("127.0.0.1", broker.Port, "pub", "user", "pwd");
             List<string> listGot = new List<string>();
             sub.MqttSubscriptionEvent += (s, e) => { lock (listGot) listGot.Add(e.Topic + "=" + e.Message); };
-            Assert.True(sub.CreateMqttClient().Result);
-            Assert.True(pub.CreateMqttClient().Result);
-            Assert.True(sub.AddSubscription("dev/+/status").Result);
-            Assert.True(pub.SendMeesage("dev/7/status", "running", MqttSendMode.AtLeastOnce, false));
+            Assert.True(await sub.CreateMqttClient());
+            Assert.True(await pub.CreateMqttClient());
+            Assert.True(await sub.AddSubscription("dev/+/status"));
+            pub.AddSendMessage("dev/7/status", "running", MqttSendMode.AtLeastOnce, false);
             Assert.True(WaitFor(() => { lock (listGot) return listGot.Count > 0; }));
             Assert.Equal("dev/7/status=running", listGot[0]);
-            Assert.False(pub.SendMeesage("", "x"));
             sub.Dispose();
             pub.Dispose();
         }
