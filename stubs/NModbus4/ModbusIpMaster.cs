@@ -82,6 +82,22 @@ namespace Modbus.Device
             return ReadRegisters(slaveAddress, 4, startAddress, numberOfPoints);
         }
 
+        // The Modbus TCP overloads without a slave address use the default IP unit id 0, as NModbus4's own do.
+        public ushort[] ReadInputRegisters(ushort startAddress, ushort numberOfPoints)
+        {
+            return ReadInputRegisters(0, startAddress, numberOfPoints);
+        }
+
+        public void WriteSingleRegister(ushort registerAddress, ushort value)
+        {
+            WriteSingleRegister(0, registerAddress, value);
+        }
+
+        public void WriteMultipleRegisters(ushort startAddress, ushort[] data)
+        {
+            WriteMultipleRegisters(0, startAddress, data);
+        }
+
         public void WriteSingleCoil(byte slaveAddress, ushort coilAddress, bool value)
         {
             Request(slaveAddress, 5, Words(coilAddress, value ? (ushort)0xFF00 : (ushort)0));

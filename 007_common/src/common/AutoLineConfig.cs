@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using Common.AutoLinePlusConfig.ExportData;
-using Common.AutoLinePlusConfig.AutoClassifyConditions;
 using static Newtonsoft.Json.JsonConvert;
 
 

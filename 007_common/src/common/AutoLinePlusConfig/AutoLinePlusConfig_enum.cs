@@ -74,7 +74,8 @@ namespace Common.AutoLinePlusConfig
         First,
         Thelastone,
         articleRecords,
-        msRecord
+        msRecord,
+        Firstone = First
     }
 
     /// <summary>

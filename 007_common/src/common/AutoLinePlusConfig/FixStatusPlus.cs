@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Controller;
 using static Common.Log;
 
 namespace Common.AutoLinePlusConfig

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Timers;
-using Controller;
 using static Common.Log;
 
 namespace Common.AutoLinePlusConfig

@@ -624,7 +624,7 @@ namespace Common.AutoLinePlusConfig
             switch (t)
             {
                 case ChlStates.No:
-                    str = Resource.Nix;
+                    str = Resource.Resource.Nix;
                     break;
                 case ChlStates.MES:
                     str = "MES";
@@ -649,7 +649,7 @@ namespace Common.AutoLinePlusConfig
             ChlStates t = ChlStates.No;
             // An if/else chain is used because Resource.Nix is not a compile-time constant and
             // cannot be a switch case label. Anything unmatched, including null, gives No.
-            if (str == Resource.Nix)
+            if (str == Resource.Resource.Nix)
                 t = ChlStates.No;
             else if (str == "MES")
                 t = ChlStates.MES;

@@ -2,7 +2,6 @@ using Resource = Common.Resource.Resource;
 
 using System.Collections.Generic;
 using Proto;
-using WCF.DataModel;
 using Common.AutoLinePlusConfig;
 
 namespace Common.AutoLinePlusConfig

@@ -8,7 +8,7 @@ using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Web;
 
-namespace Common.BTSService
+namespace Common.BTSService.WebStuff
 {
     /// <summary>
     /// http请求工具类

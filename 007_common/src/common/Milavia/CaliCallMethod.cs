@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Threading;
-using Common.Item;
 
 namespace Common.Milavia
 {

@@ -1,5 +1,4 @@
 using Common.Milavia.Calculate;
-using Common.frmCaliManage;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -430,5 +429,47 @@ namespace Common.Milavia
         /// 单台下位机支持的最大的大量程个数 
         /// </summary>
         public const int MAX_RANGE_INDEX = 8;
+    }
+    /// <summary>
+    /// 校准表格中一行（一个点）的数据
+    /// </summary>
+    public class CaliGridDate
+    {
+        public CaliChannel caliChl { get; set; }
+        public MilaviaBox toolBox { get; set; }
+        public MilaviaBox multiBox { get; set; }
+        public MilaviaBox tempBox { get; set; }
+        public int nRangeIndex { get; set; }
+        public int segIndex { get; set; }
+        public int precIndex { get; set; }
+        public byte byCaliType { get; set; }
+        public MilaviaEnum.PointLoc loc { get; set; }
+        /// <summary>
+        /// 设定值
+        /// </summary>
+        public double SetValue { get; set; }
+        /// <summary>
+        /// 实际下发值（步次的限制值）
+        /// </summary>
+        public double ActualReleaseValue { get; set; }
+        /// <summary>
+        /// 下位机显示值
+        /// </summary>
+        public double ShowValue { get; set; }
+        /// <summary>
+        /// 万用表读数
+        /// </summary>
+        public double MeterValue { get; set; }
+        /// <summary>
+        /// 下位机工作模式
+        /// </summary>
+        public CaliWorkType.WorkProcessType cmdMode { get; set; }
+        /// <summary>
+        /// 行类型，由校准类型得出
+        /// </summary>
+        public CaliType.eStepType RowType
+        {
+            get { return CaliType.GetType(byCaliType); }
+        }
     }
 }

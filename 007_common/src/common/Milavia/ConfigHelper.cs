@@ -1,4 +1,3 @@
-using Common.Milavia.SqliteDatabase;
 using System;
 using System.IO;
 

@@ -1,4 +1,3 @@
-using Common.Milavia.SqliteDatabase;
 using System;
 
 namespace Common.Milavia

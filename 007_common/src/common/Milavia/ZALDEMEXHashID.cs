@@ -1,4 +1,3 @@
-using RM.MessageDataSource;
 using System.Collections.Generic;
 using System.Linq;
 

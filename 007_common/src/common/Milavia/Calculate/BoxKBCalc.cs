@@ -1,4 +1,3 @@
-using Common.Milavia.Interface;
 using Common.Resource;
 using System.Collections.Generic;
 
