@@ -22,6 +22,7 @@ namespace Common.BTSService.ApiUrls
         /// <returns></returns>
         public static string GetApi()
         {
+            if (!string.IsNullOrEmpty(CloudApiHost.Url)) return CloudApiHost.Url;
             string api = ServiceApi;
             if (IsHttps)
             {

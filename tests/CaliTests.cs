@@ -1,0 +1,215 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Common;
+using Common.BTSService;
+using Common.BTSService.ApiUrls;
+using Common.BTSService.Services;
+using Common.Milavia;
+using Common.NewCali;
+using Common.SysSet;
+using JudgOKNG = Common.BTSJudgOKNG.BTSJudgOKNG;
+using Xunit;
+
+public class CaliTests
+{
+    // A plain stand-in of the IGBT fixture: a Modbus TCP slave holding a register map (functions 4, 6, 16).
+    class ModbusFixture
+    {
+        public readonly Dictionary<ushort, ushort> Regs = new Dictionary<ushort, ushort>();
+        readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
+        public int Port { get { return ((IPEndPoint)_listener.LocalEndpoint).Port; } }
+
+        public ModbusFixture()
+        {
+            _listener.Start();
+            new Thread(Serve) { IsBackground = true }.Start();
+        }
+
+        void Serve()
+        {
+            using (TcpClient client = _listener.AcceptTcpClient())
+            {
+                NetworkStream s = client.GetStream();
+                byte[] head = new byte[7];
+                while (Read(s, head))
+                {
+                    byte[] pdu = new byte[(head[4] << 8 | head[5]) - 1];
+                    if (!Read(s, pdu)) return;
+                    ushort addr = (ushort)(pdu[1] << 8 | pdu[2]), n = (ushort)(pdu[3] << 8 | pdu[4]);
+                    List<byte> resp = new List<byte> { pdu[0] };
+                    lock (Regs)
+                    {
+                        if (pdu[0] == 4)
+                        {
+                            resp.Add((byte)(n * 2));
+                            for (int i = 0; i < n; i++)
+                            {
+                                ushort v;
+                                Regs.TryGetValue((ushort)(addr + i), out v);
+                                resp.Add((byte)(v >> 8)); resp.Add((byte)v);
+                            }
+                        }
+                        else
+                        {
+                            if (pdu[0] == 6) Regs[addr] = n;
+                            else for (int i = 0; i < n; i++) Regs[(ushort)(addr + i)] = (ushort)(pdu[6 + i * 2] << 8 | pdu[7 + i * 2]);
+                            resp.AddRange(new[] { pdu[1], pdu[2], pdu[3], pdu[4] });
+                        }
+                    }
+                    byte[] frame = new byte[6 + 1 + resp.Count];
+                    Array.Copy(head, frame, 4);
+                    frame[4] = (byte)((resp.Count + 1) >> 8); frame[5] = (byte)(resp.Count + 1); frame[6] = head[6];
+                    resp.CopyTo(frame, 7);
+                    s.Write(frame, 0, frame.Length);
+                }
+            }
+        }
+
+        static bool Read(Stream s, byte[] buf)
+        {
+            for (int off = 0, r; off < buf.Length; off += r)
+                if ((r = s.Read(buf, off, buf.Length - off)) <= 0) return false;
+            return true;
+        }
+    }
+
+    [Fact]
+    public void IgbtTool_ReadsVersionShuntAndStatus_WritesModesAndVoltage()
+    {
+        ModbusFixture fixture = new ModbusFixture();
+        fixture.Regs[30000] = 0x0102;
+        fixture.Regs[40004] = 5;
+        fixture.Regs[30001] = (ushort)CaliEnum.IGBTToolStatusTypes.CaliVoltStatus;
+
+        IGBT_Tool tool = new IGBT_Tool(0, "127.0.0.1", fixture.Port);
+        Assert.Equal(0x0102u, tool.SoftwareVer);
+        Assert.Equal(SystemUnit.ToBaseValue(5f, Unit.UnitIndex.mOhm), tool.SplitFlow);
+        Assert.True(tool.SetChlCaliVolt(5));
+        Assert.True(tool.SetToolVolt(1.0));
+        Assert.True(tool.ToolStatusCheck(CaliEnum.IGBTToolStatusTypes.CaliVoltStatus, 500));
+        lock (fixture.Regs)
+        {
+            Assert.Equal(0x0105, fixture.Regs[40000]);
+            Assert.Equal(0x3F80, fixture.Regs[40002]);
+            Assert.Equal(0, fixture.Regs[40003]);
+        }
+
+        tool.Disconnect();
+        Assert.False(tool.ChlRelayClose(1));
+    }
+
+    [Fact]
+    public void CaliConfigIni_LaboratoryConfigSavedAndLoadedBack()
+    {
+        string strPublic = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        string strOld = Environment.GetEnvironmentVariable("Public");
+        Environment.SetEnvironmentVariable("Public", strPublic);
+        try
+        {
+            ConfigHelper helper = new ConfigHelper();
+            Assert.True(File.Exists(helper.configPath));
+            Assert.Equal("CaliConfig.ini", Path.GetFileName(helper.configPath));
+
+            LaboratoryConfig config = new LaboratoryConfig { Temperature = 23.5, CalibrationEngineer = "李工", WithACAL = true };
+            IniAttribute.SaveIniConfig(config, helper.configPath, "LaboratoryConfig");
+            ComSaveIni.SaveIni(helper.configPath);
+
+            IniAttribute.LoadAllConfigParams(helper.configPath);
+            LaboratoryConfig loaded = IniAttribute.LoadIniConfig(new LaboratoryConfig(), helper.configPath, "LaboratoryConfig");
+            Assert.Equal(23.5, loaded.Temperature);
+            Assert.Equal("李工", loaded.CalibrationEngineer);
+            Assert.True(loaded.WithACAL);
+            Assert.Equal(30, loaded.Humidity);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("Public", strOld);
+            Directory.Delete(strPublic, true);
+        }
+    }
+
+    [Fact]
+    public void CloudServices_AgainstStandIn_SignInRefusedAndReportUnpaid()
+    {
+        // The cloud stand-in answers as it would an unsigned, unpaid user.
+        int nPort;
+        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start(); nPort = ((IPEndPoint)probe.LocalEndpoint).Port; probe.Stop();
+        HttpListener listener = new HttpListener();
+        listener.Prefixes.Add("http://127.0.0.1:" + nPort + "/");
+        listener.Start();
+        List<string> requests = new List<string>();
+        new Thread(() =>
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext ctx;
+                try { ctx = listener.GetContext(); } catch { return; }
+                string body = new StreamReader(ctx.Request.InputStream).ReadToEnd();
+                lock (requests) requests.Add(ctx.Request.Url.AbsolutePath + " " + body);
+                string answer = "{}";
+                if (ctx.Request.Url.AbsolutePath == "/api/Account2/Login")
+                    answer = "{\"Code\":400,\"Success\":false,\"Message\":\"用户名或密码错误\"}";
+                else if (ctx.Request.Url.AbsolutePath == "/api/order/calicertquery")
+                    answer = "{\"Success\":true,\"code\":\"200\",\"Data\":[{\"GUID\":\"G1\",\"isPay\":false}]}";
+                else if (ctx.Request.Url.AbsolutePath == "/api/Update/RemoteIP")
+                    answer = "{\"Code\":200,\"Success\":true,\"Response\":\"127.0.0.1\"}";
+                byte[] b = Encoding.UTF8.GetBytes(answer);
+                ctx.Response.ContentType = "application/json";
+                ctx.Response.OutputStream.Write(b, 0, b.Length);
+                ctx.Response.Close();
+            }
+        }) { IsBackground = true }.Start();
+        try
+        {
+            CloudApiHost.Url = "http://127.0.0.1:" + nPort;
+            UpdateConfig.Instance.ServerIp = "127.0.0.1";
+            UpdateConfig.Instance.Port = nPort;
+
+            ResultModel<UserInfo> login = new UserLoginService().Login("nobody", "pwd", false, "", "");
+            Assert.False(login.Success);
+            Assert.Null(login.Data);
+
+            ResultModelShop<List<CaliReportPaid>> paid = ShopService.CheckMilaviaCertPaid("u1", new List<string> { "G1" });
+            Assert.False(paid.Data[0].isPay);
+            Assert.Equal("127.0.0.1", UserDevInfoService.GetRemoteIP().Response);
+            lock (requests)
+            {
+                Assert.Contains(requests, r => r.StartsWith("/api/Account2/Login ") && r.Contains("\"userName\":\"nobody\""));
+                Assert.Contains(requests, r => r.StartsWith("/api/order/calicertquery ") && r.Contains("\"guids\":[\"G1\"]"));
+            }
+        }
+        finally
+        {
+            CloudApiHost.Url = null;
+            listener.Close();
+        }
+    }
+
+    [Fact]
+    public void SysSetAudit_ChangeRecordsShowEmptyAndCheckText()
+    {
+        SysChangeInfo info = SysSetChangeInfo.GetChangeInfoPrt(SysSetChangeInfo.SetItem.StartMode, SysSetChangeInfo.ConfigName.StartMode,
+            SysSetChangeInfo.GetclassTString<string>(null), SysSetChangeInfo.GetIsCheck(true));
+        Assert.Equal(Common.Resource.Resource.Air, info.OriginalValue);
+        Assert.Equal(Common.Resource.Resource.Check, info.ModifyValue);
+        Assert.Equal(Common.Resource.Resource.startMode, SysSetChangeInfo.Text(info.configName));
+        Assert.NotEqual("", SysSetChangeInfo.Text(SysSetChangeInfo.SetItem.UpgradeConfiguration));
+    }
+
+    [Fact]
+    public void JudgOKNG_GradeLookups()
+    {
+        Assert.Equal(3, JudgOKNG.DicCapGrade[JudgOKNG.type.Capgrade3]);
+        Assert.Equal(JudgOKNG.type.Capgrade3, JudgOKNG.AllCapGrade[2]);
+        Assert.Equal(10, JudgOKNG.DicVoltGrade[JudgOKNG.type.EndVoltage10]);
+        Assert.True(JudgOKNG.IsCapgrade(JudgOKNG.type.Capgrade10));
+        Assert.False(JudgOKNG.IsCapgrade(JudgOKNG.type.EndVoltage));
+        Assert.Equal(JudgOKNG.type.Capgrade2, JudgOKNG.TextToType(JudgOKNG.Text(JudgOKNG.type.Capgrade2)));
+    }
+}
