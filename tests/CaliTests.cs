@@ -5,6 +5,8 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Drawing;
+using System.Windows.Forms;
 using Common;
 using Common.BTSService;
 using Common.BTSService.ApiUrls;
@@ -13,6 +15,8 @@ using Common.Milavia;
 using Common.NewCali;
 using Common.SysSet;
 using JudgOKNG = Common.BTSJudgOKNG.BTSJudgOKNG;
+using OperaGrid = Common.OperaDataGridView.OperaDataGridView;
+using Common.FontGra;
 using Xunit;
 
 public class CaliTests
@@ -211,5 +215,65 @@ public class CaliTests
         Assert.True(JudgOKNG.IsCapgrade(JudgOKNG.type.Capgrade10));
         Assert.False(JudgOKNG.IsCapgrade(JudgOKNG.type.EndVoltage));
         Assert.Equal(JudgOKNG.type.Capgrade2, JudgOKNG.TextToType(JudgOKNG.Text(JudgOKNG.type.Capgrade2)));
+    }
+    [Fact]
+    public void FontImages_IconDrawnOnBackgroundOrTransparent()
+    {
+        using (Bitmap bmp = FontImages.GetImage(FontIcons.Lock1, 24, Color.Red, Color.White))
+        {
+            Assert.Equal(24, bmp.Width);
+            Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(23, 23).ToArgb());
+            bool bRed = false;
+            for (int x = 0; x < 24; x++) for (int y = 0; y < 24; y++) { Color c = bmp.GetPixel(x, y); bRed |= c.R > 200 && c.G < 100; }
+            Assert.True(bRed);
+        }
+        using (Bitmap bmp = FontImages.GetImage(FontIcons.Lock1, 24))
+            Assert.Equal(0, bmp.GetPixel(23, 23).A);
+    }
+
+    // A grid opened by the context-menu message, as a right click opens it (that sets the menu's SourceControl).
+    class MenuGrid : DataGridView
+    {
+        public void OpenContextMenu()
+        {
+            Message m = Message.Create(Handle, 0x7B, Handle, IntPtr.Zero);
+            WndProc(ref m);
+        }
+    }
+
+    [Fact]
+    public void GridDeleteRowsMenu_RemovesSelectedRowsOnYes()
+    {
+        using (Form form = new Form())
+        {
+            MenuGrid dgv = new MenuGrid { AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, Dock = DockStyle.Fill };
+            dgv.Columns.Add("c", "c");
+            for (int i = 0; i < 4; i++) dgv.Rows.Add(i.ToString());
+            form.Controls.Add(dgv);
+            ContextMenuStrip menu = new ContextMenuStrip();
+            ToolStripMenuItem item = new ToolStripMenuItem("delete", null, OperaGrid.DeleteDataGridViewRow);
+            menu.Items.Add(item);
+            dgv.ContextMenuStrip = menu;
+            form.Show();
+            dgv.ClearSelection();
+            dgv.Rows[1].Selected = true;
+            dgv.Rows[3].Selected = true;
+            dgv.OpenContextMenu();
+
+            // Answers the confirmation box with its default (Yes) button.
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f != form && f.AcceptButton != null) { timer.Stop(); f.AcceptButton.PerformClick(); return; }
+            };
+            timer.Start();
+            item.PerformClick();
+            timer.Stop();
+
+            Assert.Equal(2, dgv.Rows.Count);
+            Assert.Equal("0", dgv.Rows[0].Cells[0].Value);
+            Assert.Equal("2", dgv.Rows[1].Cells[0].Value);
+        }
     }
 }
