@@ -460,8 +460,8 @@ namespace GARRAVEX.Net
                     byte byValue = (byte)((listData[i].ByteFormat >> 5) & 0x03);//符号位
                     // This uses Msg.DataType, which is set only from the first item's MessageType.
                     // Every signal of the message is converted with that message-level type.
-                    sig.ValueType = GarravexEnum.ConvertValueTypes((GarravexEnum.DataTypes)Msg.DataType, byDataFormat, (bool)sig.IsSigned);
-                    sig.EndianType = GarravexEnum.ConvertEndianTypes(byOrder, byDataFormat, byValue);
+                    sig.ValueType = BmsEnum.ConvertValueTypes((BmsEnum.DataTypes)Msg.DataType, byDataFormat, (bool)sig.IsSigned);
+                    sig.EndianType = BmsEnum.ConvertEndianTypes(byOrder, byDataFormat, byValue);
                     if (listData[i].HasCtrlSignalType)
                     {
                         sig.CtrlType = (GARRAVEX.CtrlSignalType)listData[i].CtrlSignalType;
@@ -576,7 +576,7 @@ namespace GARRAVEX.Net
                     cusGroup.GlobalVar = item.GlobalVariable;
                     // JOIN groups are always added, with no parse check and no duplicate-name
                     // check.
-                    if (cusGroup.CusType == (byte)CustomVar.CustomVarType.JOIN)//字符串拼接类型
+                    if (cusGroup.CusType == (byte)CustomVar.CustomType.Join)//字符串拼接类型
                     {
                         cusGroup.JoinInfo = new GarravexJoin();
                         int nCount = item.ListJoinItemCount;
@@ -584,19 +584,19 @@ namespace GARRAVEX.Net
                         {
                             BTSCS.JoinItem itemJoin = item.ListJoinItemList[i];
                             GarravexJoinItem tmpInfo = new GarravexJoinItem();
-                            tmpInfo.JoinType = (GarravexEnum.JoinTypes)itemJoin.JoinType;
-                            if (GarravexEnum.JoinTypes.TYPE_SIGNAL == tmpInfo.JoinType)
+                            tmpInfo.JoinType = (BmsEnum.JoinTypes)itemJoin.JoinType;
+                            if (BmsEnum.JoinTypes.Signal == tmpInfo.JoinType)
                             {
                                 // Signal references outside the flat list leave JoinContent unset,
                                 // but the item is still appended so the join keeps its item count.
                                 if (itemJoin.HasSignalGlo && itemJoin.SignalGlo < listTotalAllIfStr.Count)
                                 {
                                     tmpInfo.JoinContent = listTotalAllIfStr[(int)itemJoin.SignalGlo];
-                                    Grouping.SetJoinSignalInfo(tmpInfo.JoinContent, listGarravex, Smbus, tmpInfo.JoinSignal);
+                                    cusVarGroups.SetJoinSignalInfo(tmpInfo.JoinContent, listGarravex, Smbus, tmpInfo.JoinSignal);
 
                                 }
                             }
-                            else if (GarravexEnum.JoinTypes.TYPE_STRING == tmpInfo.JoinType && itemJoin.HasJoinChar)
+                            else if (BmsEnum.JoinTypes.JoinChar == tmpInfo.JoinType && itemJoin.HasJoinChar)
                             {
                                 tmpInfo.JoinContent = itemJoin.JoinChar;
                             }

@@ -83,7 +83,7 @@ namespace GARRAVEX.Net
                             }
                             if (garravex.sendType == Common.GARRAVEX.Type.ISO15765)
                             {
-                                builder.IsSigned = Common.GarravexEnum.IsSigned(item.ValueType);
+                                builder.IsSigned = Common.BmsEnum.IsSigned(item.ValueType);
                                 // MessageType packing: bit 0 is set when a response length exists,
                                 // bits 1-3 hold DataType, bits 4-5 hold InputType and bits 6-7
                                 // hold SendReceiveMode. For example, ResLen 8, DataType 2,
@@ -91,27 +91,27 @@ namespace GARRAVEX.Net
                                 byte byteMsgType = (byte)((msg.ResLen == 0) ? 0 : 1);
                                 byteMsgType |= (byte)((msg.DataType & 0x07) << 1);
                                 byteMsgType |= (byte)((msg.InputType & 0x03) << 4);
-                                byteMsgType |= (byte)(((int)(msg.SendReceiveMode & 0x03)) << 6);
+                                byteMsgType |= (byte)(((int)msg.SendReceiveMode & 0x03) << 6);
                                 builder.MessageType = byteMsgType;
                                 // ByteFormat packing: bit 0 is the byte order and bits 1-4 hold
                                 // the format type. Special orders are sent as Intel in bit 0, with
                                 // their offset from ORDER34 or ORDER78 placed from bit 5 up.
-                                if (Common.GarravexEnum.IsNormalEndianType(item.EndianType))
+                                if (Common.BmsEnum.IsNormalEndianType(item.EndianType))
                                 {
                                     builder.ByteFormat = Convert.ToByte(item.EndianType);
-                                    builder.ByteFormat |= (byte)(Convert.ToByte(Common.GarravexEnum.ConvertFormatType(item.ValueType, item.EndianType)) << 1);
+                                    builder.ByteFormat |= (byte)(Convert.ToByte(Common.BmsEnum.ConvertFormatType(item.ValueType, item.EndianType)) << 1);
                                 }
                                 else
                                 {
                                     builder.ByteFormat = (byte)Common.GARRAVEX.Order_Type.E_IntelFormat;
-                                    builder.ByteFormat |= (byte)(Convert.ToByte(Common.GarravexEnum.ConvertFormatType(item.ValueType, item.EndianType)) << 1);
-                                    if (Common.GarravexEnum.IsSupportSpecialEndian32(item.ValueType))
+                                    builder.ByteFormat |= (byte)(Convert.ToByte(Common.BmsEnum.ConvertFormatType(item.ValueType, item.EndianType)) << 1);
+                                    if (Common.BmsEnum.IsSupportSpecialEndian32(item.ValueType))
                                     {
-                                        builder.ByteFormat |= (byte)((byte)(item.EndianType - Common.Enum.MULTI_ORDER.ORDER34) << 5);
+                                        builder.ByteFormat |= (byte)((byte)(item.EndianType - Common.BmsEnum.EndianTypes.ABCD) << 5);
                                     }
-                                    else if (Common.GarravexEnum.IsSupportSpecialEndian64(item.ValueType))
+                                    else if (Common.BmsEnum.IsSupportSpecialEndian64(item.ValueType))
                                     {
-                                        builder.ByteFormat |= (byte)((byte)(item.EndianType - Common.Enum.MULTI_ORDER.ORDER78) << 5);
+                                        builder.ByteFormat |= (byte)((byte)(item.EndianType - Common.BmsEnum.EndianTypes.ABCDEFGH) << 5);
                                     }
                                 }
                                 builder.SignalDataType = (byte)item.DataType;
@@ -119,23 +119,23 @@ namespace GARRAVEX.Net
                             }
                             else if (garravex.sendType == Common.GARRAVEX.Type.CAN)
                             {
-                                builder.IsSigned = Common.GarravexEnum.IsSigned(item.ValueType);
-                                if (Common.GarravexEnum.IsNormalEndianType(item.EndianType))
+                                builder.IsSigned = Common.BmsEnum.IsSigned(item.ValueType);
+                                if (Common.BmsEnum.IsNormalEndianType(item.EndianType))
                                 {
                                     builder.ByteFormat = Convert.ToByte(item.EndianType);
-                                    builder.ByteFormat |= (byte)(Convert.ToByte(Common.GarravexEnum.ConvertFormatType(item.ValueType, item.EndianType)) << 1);
+                                    builder.ByteFormat |= (byte)(Convert.ToByte(Common.BmsEnum.ConvertFormatType(item.ValueType, item.EndianType)) << 1);
                                 }
                                 else
                                 {
                                     builder.ByteFormat = (byte)Common.GARRAVEX.Order_Type.E_IntelFormat;
-                                    builder.ByteFormat |= (byte)(Convert.ToByte(Common.GarravexEnum.ConvertFormatType(item.ValueType, item.EndianType)) << 1);
-                                    if (Common.GarravexEnum.IsSupportSpecialEndian32(item.ValueType))
+                                    builder.ByteFormat |= (byte)(Convert.ToByte(Common.BmsEnum.ConvertFormatType(item.ValueType, item.EndianType)) << 1);
+                                    if (Common.BmsEnum.IsSupportSpecialEndian32(item.ValueType))
                                     {
-                                        builder.ByteFormat |= (byte)((byte)(item.EndianType - Common.Enum.MULTI_ORDER.ORDER34) << 5);
+                                        builder.ByteFormat |= (byte)((byte)(item.EndianType - Common.BmsEnum.EndianTypes.ABCD) << 5);
                                     }
-                                    else if (Common.GarravexEnum.IsSupportSpecialEndian64(item.ValueType))
+                                    else if (Common.BmsEnum.IsSupportSpecialEndian64(item.ValueType))
                                     {
-                                        builder.ByteFormat |= (byte)((byte)(item.EndianType - Common.Enum.MULTI_ORDER.ORDER78) << 5);
+                                        builder.ByteFormat |= (byte)((byte)(item.EndianType - Common.BmsEnum.EndianTypes.ABCDEFGH) << 5);
                                     }
                                 }
                                 // Only CAN signals carry multiplexor data. ISO 15765 records leave
@@ -247,7 +247,7 @@ namespace GARRAVEX.Net
                     builder2.GlobalVariable = cus.GlobalVar;
                     builder2.AuxID = cus.AuxID;
                     builder2.DataPos = cus.DataPos;
-                    builder2.SignalType = (byte)Common.Signal_Type.Sig2;
+                    builder2.SignalType = (byte)Common.GARRAVEX.SignalType.TYPE_PERIOD;
                     builder2.GroupsName = cus.Name;
                     builder2.Unit = cus.Unit;
                     builder2.InterfaceID = IDDB12;
@@ -259,7 +259,7 @@ namespace GARRAVEX.Net
                         {
                             SELNEVEX.JoinItem.Builder jIBuild = new SELNEVEX.JoinItem.Builder();
                             jIBuild.JoinType = (byte)item.JoinType;
-                            if (item.JoinType == Common.GarravexEnum.JoinTypes.enumSignalVar)
+                            if (item.JoinType == Common.BmsEnum.JoinTypes.Signal)
                             {
                                 jIBuild.SignalGlo = item.GetSignalGloIndex();
                             }
@@ -306,7 +306,7 @@ namespace GARRAVEX.Net
                             builder.SendIndex = sendindex;
                             builder.StepLength = (UInt32)sigItem.StepLength;
                             builder.Cycle = sigItem.CycleTime;
-                            builder.SignalType = (byte)Common.Signal_Type.Sig2;
+                            builder.SignalType = (byte)Common.GARRAVEX.SignalType.TYPE_PERIOD;
                             builder.InterfaceID = interfaceID;
                             builder.GarravexIndex = (UInt32)nGarravexIndex;
                             builder.Path = garravex.GARRAVEXFilePath;

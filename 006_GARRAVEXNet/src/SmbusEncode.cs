@@ -24,7 +24,7 @@ namespace GARRAVEX.Net
                 Int32 nPackIndex = 0; //第几个发送类型包
                 // SMBus interface IDs are offset by 16 from the SMBus ID. For example, ID 1
                 // becomes 17.
-                UInt32 interfaceID = smbus.ID + 16;
+                UInt32 interfaceID = (UInt32)smbus.ID + 16;
                 int packCount = 0;              //一个包的个数
                 foreach (var chip in smbus.listChip)
                 {
@@ -36,7 +36,7 @@ namespace GARRAVEX.Net
                         if (reg.readWrite == Common.SMBUS.RwType.Read)
                         {
                             int bitCount = reg.listBit.Count;
-                            builder.SignalType = (byte)Common.Signal_Type.Sig0;
+                            builder.SignalType = (byte)Common.GARRAVEX.SignalType.TYPE_SEND;
                             builder.InterfaceID = interfaceID;
                             int bitTotalSize = 0;
                             for (int j = 0; j < bitCount; j++)
@@ -78,7 +78,7 @@ namespace GARRAVEX.Net
                             nTotal++;
                             builder.SendIndex = sendIndex;
                             builder.AdjacentInterval = smbus.AdjacentInterval;
-                            builder.SignalType = (byte)Common.Signal_Type.Sig2;
+                            builder.SignalType = (byte)Common.GARRAVEX.SignalType.TYPE_PERIOD;
                             builder.InterfaceID = interfaceID;
                             int writeSize = builder.Build().SerializedSize;
                             // A write record that does not fit opens a new pack before it is
@@ -88,7 +88,7 @@ namespace GARRAVEX.Net
                                 nPackIndex++;
                                 packCount = 0;
                             }
-                            EncodePackData(dicPackData, nPackIndex, builder, (byte)Common.Signal_Type.Sig2, interfaceID);
+                            EncodePackData(dicPackData, nPackIndex, builder, (byte)Common.GARRAVEX.SignalType.TYPE_PERIOD, interfaceID);
                             sendIndex++;
                             packCount += writeSize;
                         }

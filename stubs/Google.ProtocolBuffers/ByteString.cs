@@ -1,11 +1,13 @@
 // Stands in for Google.ProtocolBuffers.ByteString of the old protobuf C# runtime:
 // an immutable run of bytes, the value of every "bytes" field.
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Text;
 
 namespace Google.ProtocolBuffers
 {
-    public sealed class ByteString : IEquatable<ByteString>
+    public sealed class ByteString : IEnumerable<byte>, IEquatable<ByteString>
     {
         private static readonly ByteString empty = new ByteString(new byte[0]);
 
@@ -60,6 +62,16 @@ namespace Google.ProtocolBuffers
         public byte[] ToByteArray()
         {
             return (byte[])bytes.Clone();
+        }
+
+        public IEnumerator<byte> GetEnumerator()
+        {
+            return ((IEnumerable<byte>)bytes).GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
 
         public string ToStringUtf8()

@@ -164,7 +164,7 @@ namespace Common
             }
         }
 
-        public bool GetRegister(string strRegName, out Register reg)
+        public bool GetRegister(string strRegName, ref Register reg)
         {
             reg = new Register();
             try

@@ -18,6 +18,10 @@ namespace Common
             /// </summary>
             Many = 0, // 多发一收
             Cycle, //周期收发
+            ByPolling = Many,
+            BySignal = Cycle,
+            nByTime = Many,
+            nByFrame = Cycle,
         }
 
         public Mode ProcessMode { get; set; }

@@ -200,7 +200,7 @@ namespace Common
             }
         }
 
-        public bool GetChip(string strChip, out Chip chip)
+        public bool GetChip(string strChip, ref Chip chip)
         {
             chip = new Chip();
             try
