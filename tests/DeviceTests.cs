@@ -1,0 +1,223 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using ObdeTec.Device;
+using ObdeTec.Device.PLC.Mitsubishi;
+using Xunit;
+
+public class DeviceTests
+{
+    /// <summary>A plain stand-in of a PLC on 127.0.0.1: each request read is answered by the handler.</summary>
+    private sealed class PlcStandIn : IDisposable
+    {
+        private readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
+        public int Port { get { return ((IPEndPoint)_listener.LocalEndpoint).Port; } }
+
+        public PlcStandIn(Func<byte[], byte[]> answer)
+        {
+            _listener.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    using (TcpClient client = _listener.AcceptTcpClient())
+                    {
+                        NetworkStream stream = client.GetStream();
+                        byte[] buffer = new byte[4096];
+                        int n;
+                        while ((n = stream.Read(buffer, 0, buffer.Length)) > 0)
+                        {
+                            byte[] reply = answer(buffer.Head(n));
+                            stream.Write(reply, 0, reply.Length);
+                        }
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose() { _listener.Stop(); }
+    }
+
+    [Fact]
+    public void ModbusTcp_WrittenRegisterReadsBack()
+    {
+        ushort[] registers = new ushort[256];
+        using (PlcStandIn plc = new PlcStandIn(req =>
+        {
+            int addr = req[8] << 8 | req[9], value = req[10] << 8 | req[11];
+            if (req[7] == 6)
+            {
+                registers[addr] = (ushort)value;
+                return req;
+            }
+            byte[] ans = new byte[9 + value * 2];
+            Array.Copy(req, ans, 8);
+            ans[5] = (byte)(3 + value * 2);
+            ans[8] = (byte)(value * 2);
+            for (int i = 0; i < value; i++)
+            {
+                ans[9 + i * 2] = (byte)(registers[addr + i] >> 8);
+                ans[10 + i * 2] = (byte)registers[addr + i];
+            }
+            return ans;
+        }))
+        {
+            var driver = new ObdeTec.Device.PLC.Modbus.PlcNet("127.0.0.1", plc.Port);
+            string err;
+            var address = ObdeTec.Device.PLC.Modbus.Tools.AddressAnalysis(1, "HoldingRegister100", out err);
+            Assert.Equal(ResultCode.Success, driver.WriteUShort(address, 0x1234).Code);
+            var read = driver.ReadUShort(address);
+            Assert.Equal(ResultCode.Success, read.Code);
+            Assert.Equal(0x1234, read.Data);
+            Assert.Equal(0x1234, registers[100]);
+            driver.Close();
+        }
+    }
+
+    [Fact]
+    public void MelsecMC_WrittenWordReadsBack()
+    {
+        var memory = new Dictionary<int, byte[]>();
+        using (PlcStandIn plc = new PlcStandIn(req =>
+        {
+            int addr = req[15] | req[16] << 8 | req[17] << 16;
+            byte[] data = new byte[0];
+            if (req[11] == 0x01 && req[12] == 0x14)
+                memory[addr] = new byte[] { req[21], req[22] };
+            else
+                data = memory.ContainsKey(addr) ? memory[addr] : new byte[2];
+            byte[] ans = new byte[11 + data.Length];
+            ans[0] = 0xD0;
+            ans[7] = (byte)(2 + data.Length);
+            data.CopyTo(ans, 11);
+            return ans;
+        }))
+        {
+            var driver = new ObdeTec.Device.PLC.Mitsubishi.MelsecMC.PlcNetBinary("127.0.0.1", plc.Port);
+            var address = ObdeTec.Device.PLC.Mitsubishi.MelsecMC.Tools.AddressBuilder(MelsecAddressZone.D, "100");
+            Assert.Equal(ResultCode.Success, driver.WriteUShort(address, 4321).Code);
+            Assert.Equal(4321, driver.ReadUShort(address).Data);
+            Assert.Equal(new byte[] { 0xE1, 0x10 }, memory[100]);
+            driver.Close();
+        }
+    }
+
+    [Fact]
+    public void Mewtocol_WrittenRegisterReadsBackAndErrorAnswerFails()
+    {
+        var memory = new Dictionary<string, string>();
+        using (PlcStandIn plc = new PlcStandIn(req =>
+        {
+            string cmd = Encoding.ASCII.GetString(req).TrimEnd('\r');
+            string body = cmd.Substring(0, cmd.Length - 2);
+            Assert.Equal(ObdeTec.Device.PLC.Panasonic.Tools.Bcc(body), cmd.Substring(cmd.Length - 2));
+            string op = body.Substring(4, 2), area = body.Substring(6, 11), ans;
+            if (area.StartsWith("D00099"))
+                ans = "%01!61";
+            else if (op == "WD")
+            {
+                memory[area] = body.Substring(17);
+                ans = "%01$WD";
+            }
+            else
+                ans = "%01$RD" + (memory.ContainsKey(area) ? memory[area] : "0000");
+            return Encoding.ASCII.GetBytes(ans + ObdeTec.Device.PLC.Panasonic.Tools.Bcc(ans) + "\r");
+        }))
+        {
+            var driver = new ObdeTec.Device.PLC.Panasonic.Mewtocol.PlcNet("127.0.0.1", plc.Port);
+            var address = new ObdeTec.Device.PLC.Panasonic.Address("D12");
+            Assert.Equal(ResultCode.Success, driver.WriteUShort(address, 0x1234).Code);
+            Assert.Equal("3412", memory["D0001200012"]);
+            Assert.Equal(0x1234, driver.ReadUShort(address).Data);
+            var bad = driver.WriteUShort(new ObdeTec.Device.PLC.Panasonic.Address("D99"), 1);
+            Assert.Equal(ResultCode.Failure, bad.Code);
+            Assert.Contains("61", bad.Message);
+            driver.Close();
+        }
+    }
+    [Fact]
+    public void ChlLock_SavedLocksLoadBackFromCsv()
+    {
+        ushort devID = (ushort)(1000 + DateTime.Now.Millisecond);
+        Common.ChlLock.SaveLockCSV("127.0.0.1", Common.DevType.type.BTS8, devID, 1, 7, "volt err");
+        Common.ChlLock.SaveLockCSV("127.0.0.1", Common.DevType.type.BTS8, devID, 2, 3, "temp err");
+        var locks = Common.ChlLock.LoadLockedDic("127.0.0.1", (byte)Common.DevType.type.BTS8, devID);
+        Assert.Equal(2, locks.Count);
+        var chl = locks[Common.ValueValidate.MakeUint32(1, 7)];
+        Assert.True(chl.Locked);
+        Assert.Equal("volt err", chl.LockReason);
+        Assert.Equal("temp err", locks[Common.ValueValidate.MakeUint32(2, 3)].LockReason);
+    }
+
+    [Fact]
+    public void SearchBmsID_RequestPacketAndStatusReply()
+    {
+        var search = new Common.SearchBmsID();
+        search.CanInfo.CmdType = (byte)Common.SearchCanInfo.CmdTypes.StopSearch;
+        search.CanInfo.CanItem.IsCanFD = true;
+        search.CanInfo.CanItem.SearchTime = "5";
+        search.CanInfo.CanItem.AdjacentInterval = "10";
+        search.CanInfo.CanItem.ListActivateMsg.Add(new Common.ActivateMsgItem() { MsgID = 0x18FF50E5, ActivateData = "0102" });
+        Assert.True(search.IsStopCmd());
+        byte[] packet = search.GetEncodeCmdPlus().ToArray();
+        Assert.Equal(1, packet[0]);
+        Assert.Equal(10u, BitConverter.ToUInt32(packet, 4));
+        Assert.Equal(5000u, BitConverter.ToUInt32(packet, 8));
+        Assert.Equal((byte)Common.SearchCanInfo.CmdTypes.StopSearch, packet[12]);
+        Assert.Equal(1, BitConverter.ToUInt16(packet, 13));
+        Assert.Equal(0x18FF50E5u, BitConverter.ToUInt32(packet, 17));
+        Assert.Equal(new byte[] { 1, 2 }, new[] { packet[24], packet[25] });
+
+        var resp = new Common.PacketSearchBmsIdResp(Common.DevType.type.BTS8, 1, 1);
+        Assert.True(resp.DecodeProbuf(SELNEVEX.TRespGetBmsSearch.CreateBuilder()
+            .SetSearchType((uint)Common.SearchBmsID.CmdTypes.QueryStatus).SetSearchResult(3).Build()));
+        Assert.Equal(3, resp.SearchStatus.PackCount);
+        Assert.Null(resp.SetSearchCnd);
+    }
+    [Fact]
+    public void CanSignals_PackIntoFrameAndBack_SmbusSlotsWrapAtUploadLimit()
+    {
+        var msg = new Common.GARRAVEXMessage();
+        msg.vSignals.Add(new Common.GARRAVEXSignal() { Order = 0, iStartBit = 7, iLength = 12, nRawValue = 0xABC });
+        msg.vSignals.Add(new Common.GARRAVEXSignal() { Order = 1, iStartBit = 16, iLength = 8, nRawValue = 0x5A });
+        msg.SetListBinData();
+        Assert.Equal(new byte[] { 0xAB, 0xC0, 0x5A, 0, 0, 0, 0, 0 }, msg.ListBinData.ToArray());
+        msg.vSignals.ForEach(sig => sig.nRawValue = 0);
+        msg.GetSignalRawValue();
+        Assert.Equal(0xABCUL, msg.vSignals[0].nRawValue);
+        Assert.Equal(0x5AUL, msg.vSignals[1].nRawValue);
+
+        var smbus = new Common.SMBUS();
+        var chip = new Common.Chip();
+        var read = new Common.Register();
+        var write = new Common.Register() { readWrite = Common.SMBUS.RwType.Write };
+        read.listBit.Add(new Common.BitRegister() { Length = 64 });
+        read.listBit.Add(new Common.BitRegister() { Length = 32 });
+        write.listBit.Add(new Common.BitRegister() { Length = 8 });
+        chip.listReg.Add(read);
+        chip.listReg.Add(write);
+        smbus.listChip.Add(chip);
+        uint globalVar = 0, auxID = 1, uploadPos = 0x40, logIndex = 0;
+        Assert.True(smbus.Calc(ref globalVar, ref auxID, ref uploadPos, ref logIndex));
+        Assert.Equal(2u, read.listBit[0].AuxID);
+        Assert.Equal(0u, read.listBit[0].DataPos);
+        Assert.Equal(8u, read.listBit[1].DataPos);
+        Assert.Equal(2u, globalVar);
+        Assert.Equal(0u, write.listBit[0].AuxID);
+        Assert.Equal(2u, smbus.GetEndAuxID());
+    }
+}
+
+internal static class DeviceTestBytes
+{
+    public static byte[] Head(this byte[] buffer, int n)
+    {
+        byte[] copy = new byte[n];
+        Array.Copy(buffer, copy, n);
+        return copy;
+    }
+}
