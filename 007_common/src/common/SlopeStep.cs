@@ -15,7 +15,9 @@ namespace Common
         {
             Curr=0, //电流
             Volt=1,  //电压
-            CyclicVoltammetry=2 //循环伏安
+            CyclicVoltammetry=2, //循环伏安
+            Current = Curr,
+            current = Curr,
         }
 
         List<SlopeStepItem> _listSlopeItem = new List<SlopeStepItem>();  //斜率步骤项集合
