@@ -14,7 +14,7 @@
 #include <stdint.h>
 #include <malloc.h>
 
-typedef struct { char **lines; int count; int utf16; } IniText;
+typedef struct { char **lines; int count; int utf16; int utf8bom; } IniText;
 
 /* Mono maps backslashes in managed paths when MONO_IOMAP is set: do the same here. */
 static char *map_path(const char *path)
@@ -58,7 +58,7 @@ static void put_utf16(FILE *f, const char *s)
 
 static void ini_load(const char *file, IniText *t)
 {
-    t->lines = NULL; t->count = 0; t->utf16 = 0;
+    t->lines = NULL; t->count = 0; t->utf16 = 0; t->utf8bom = 0;
     FILE *f = fopen(file, "rb");
     if (!f) return;
     fseek(f, 0, SEEK_END); long n = ftell(f); fseek(f, 0, SEEK_SET);
@@ -66,7 +66,7 @@ static void ini_load(const char *file, IniText *t)
     n = (long)fread(raw, 1, n, f); fclose(f); raw[n] = 0;
     char *text; size_t len;
     if (n >= 2 && raw[0] == 0xFF && raw[1] == 0xFE) { t->utf16 = 1; text = utf16_to_utf8(raw + 2, n - 2, &len); free(raw); }
-    else if (n >= 3 && raw[0] == 0xEF && raw[1] == 0xBB && raw[2] == 0xBF) { text = strdup((char *)raw + 3); len = strlen(text); free(raw); }
+    else if (n >= 3 && raw[0] == 0xEF && raw[1] == 0xBB && raw[2] == 0xBF) { t->utf8bom = 1; text = strdup((char *)raw + 3); len = strlen(text); free(raw); }
     else { text = (char *)raw; len = n; }
     char *p = text;
     while (p < text + len) {
@@ -84,6 +84,7 @@ static int ini_save(const char *file, IniText *t)
     FILE *f = fopen(file, "wb");
     if (!f) return 0;
     if (t->utf16) { fputc(0xFF, f); fputc(0xFE, f); }
+    if (t->utf8bom) fputs("\xEF\xBB\xBF", f);
     for (int i = 0; i < t->count; i++) {
         if (t->utf16) { put_utf16(f, t->lines[i]); put_utf16(f, "\r\n"); }
         else fprintf(f, "%s\r\n", t->lines[i]);
