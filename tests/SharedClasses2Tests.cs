@@ -42,7 +42,11 @@ public class SharedClasses2Tests
     {
         byte[] data = Encoding.ASCII.GetBytes("xx123456789");
         Crc32 crc = new Crc32();
-        crc.CalcCrc32(data, 2);
+        crc.CalcCrc32(Encoding.ASCII.GetBytes("123456789"), 0);
+        Assert.Equal(0xCBF43926u, crc.Get());
+
+        crc.Reset();
+        crc.CalcCrc32(Encoding.ASCII.GetBytes("123456789crc!"), 9);
         Assert.Equal(0xCBF43926u, crc.Get());
 
         crc.Reset();

@@ -38,11 +38,11 @@ namespace Common
         }
 
         /// <summary>
-        /// 累计计算从nStart到末尾的数据
+        /// 累计计算前nLen个字节, nLen为0时计算整个数组
         /// </summary>
-        public void CalcCrc32(byte[] data, int nStart)
+        public void CalcCrc32(byte[] data, int nLen)
         {
-            CalcCrc32(data, nStart, data.Length - nStart);
+            CalcCrc32(data, 0, nLen > 0 ? nLen : data.Length);
         }
 
         /// <summary>
