@@ -288,6 +288,17 @@ namespace Common
             /// new mode must be added above it so it stays last.
             /// </summary>
             Count,
+            QUAVILOR = SAMSUNG,
+            PRIRALOR_DCR_8CH = BYD_DCR_8CH,
+            PRIRALOR_DCR_256CH = BYD_DCR_256CH,
+            PRIRALOR_From = BYD_From,
+            PRIRALOR_Cap = BYD_Cap,
+            PRIRALOR_DCIR = BYD_DCIR,
+            SZ_PRIRALOR = SZ_BYD,
+            SH_PRIRALOR = SH_BYD,
+            HZ_PRIRALOR = HZ_BYD,
+            PRIVIBEX = TESLA,
+            Seltenia = Volexion,
         }
 
         //4.0新增软件模式
