@@ -155,6 +155,7 @@ namespace Common
             OpenWaterCooler=65522,     // 0xFFF2 打开冷却器
             CloseWaterCooler=65521,    // 0xFFF1 关闭冷却器
             AnalyticThrowData=65520,  // 0xFFF0 投出解析数据
+            No = undefine,              //不跳转
             
                
         }
