@@ -523,7 +523,7 @@ namespace Common {
                     // Any non-None function on a set or AnalyticThrow condition counts as an
                     // expression-random use and also ends the scan early.
                     if (cond.ConditionType == ConditionStep.type.set || cond.ConditionType == ConditionStep.type.AnalyticThrow) {
-                        if (cond.Function != ConditionStep.FuncType.None) {
+                        if (cond.Function != ConditionStep.FuncType.undefine) {
                             bexpRandom = true;
                             break;
                         }

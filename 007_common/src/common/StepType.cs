@@ -373,7 +373,7 @@ namespace Common
             else
             {
                 ControlStep.CtrlType ctrl = ControlStep.TextToCtrlType(str);
-                if (ctrl != ControlStep.CtrlType.Undefine)
+                if (ctrl != ControlStep.CtrlType.undefine)
                     tpRet = type.wait + (int)ctrl - 1;
             }
             return tpRet;
