@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -209,6 +210,71 @@ public class DeviceTests
         Assert.Equal(2u, globalVar);
         Assert.Equal(0u, write.listBit[0].AuxID);
         Assert.Equal(2u, smbus.GetEndAuxID());
+    }
+    [Fact]
+    public void SiemensFetchWrite_WrittenWordReadsBack()
+    {
+        var memory = new Dictionary<int, byte[]>();
+        using (PlcStandIn plc = new PlcStandIn(req =>
+        {
+            int key = req[9] << 16 | req[10] << 8 | req[11];
+            byte[] ans = new byte[16];
+            ans[0] = 0x53;
+            if (req[5] == 0x03)
+                memory[key] = req.Skip(16).ToArray();
+            else
+                ans = ans.Concat(memory.ContainsKey(key) ? memory[key] : new byte[2]).ToArray();
+            return ans;
+        }))
+        {
+            var driver = new ObdeTec.Device.PLC.Siemens.FetchWrite.PlcNetBinary("127.0.0.1", plc.Port);
+            string err;
+            var address = ObdeTec.Device.PLC.Siemens.FetchWrite.Tools.AddressAnalysis("DB5.20", out err);
+            Assert.Equal(ResultCode.Success, driver.WriteUShort(address, 258).Code);
+            Assert.True(memory.ContainsKey(5 << 16 | 20));
+            Assert.Equal(258, driver.ReadUShort(address).Data);
+            driver.Close();
+        }
+    }
+
+    [Fact]
+    public void KeyenceUpperLink_WordsAndBitsReadBackAndRefusalFails()
+    {
+        var memory = new Dictionary<string, string>();
+        using (PlcStandIn plc = new PlcStandIn(req =>
+        {
+            string[] cmd = Encoding.ASCII.GetString(req).TrimEnd('\r').Split(' ');
+            string dev = cmd[1].Split('.')[0], ans;
+            if (dev == "DM9999")
+                ans = "E0";
+            else if (cmd[0] == "WRS")
+            {
+                memory[dev] = cmd[3];
+                ans = "OK";
+            }
+            else if (cmd[0] == "ST" || cmd[0] == "RS")
+            {
+                memory[dev] = cmd[0] == "ST" ? "1" : "0";
+                ans = "OK";
+            }
+            else
+                ans = memory.ContainsKey(dev) ? memory[dev] : "0";
+            return Encoding.ASCII.GetBytes(ans + "\r\n");
+        }))
+        {
+            var driver = new ObdeTec.Device.PLC.Keyence.PlcNetAscii("127.0.0.1", plc.Port);
+            var dm = new ObdeTec.Device.PLC.Keyence.Address() { AddressAscii = "DM100" };
+            var mr = new ObdeTec.Device.PLC.Keyence.Address() { AddressAscii = "MR1000" };
+            Assert.Equal(ResultCode.Success, driver.WriteUShort(dm, 0x1234).Code);
+            Assert.Equal("1234", memory["DM100"]);
+            Assert.Equal(0x1234, driver.ReadUShort(dm).Data);
+            Assert.Equal(ResultCode.Success, driver.WriteBool(mr, true).Code);
+            Assert.True(driver.ReadBool(mr).Data);
+            var bad = driver.WriteUShort(new ObdeTec.Device.PLC.Keyence.Address() { AddressAscii = "DM9999" }, 1, 1, 1);
+            Assert.Equal(ResultCode.Failure, bad.Code);
+            Assert.Contains("E0", bad.Message);
+            driver.Close();
+        }
     }
 }
 
