@@ -276,6 +276,23 @@ public class DeviceTests
             driver.Close();
         }
     }
+    [Fact]
+    public void AdapterWriteFrame_ScaledValueAndModbusCrcInserted()
+    {
+        var item = new Common.AdapterWriteCustomItem() { ReqHeadData = "01 06" };
+        item.ListInitValue = new List<string>() { "00 0A 00 00" };
+        item.ListValue = new List<Common.SingleDataWrite>() { new Common.SingleDataWrite() { Pos = "16", Factor = "10", Offset = "0" } };
+        item.CheckInfo = new Common.AdapterCheck()
+        {
+            IsCheck = true, CheckType = Common.AdapterEnum.CheckTypes.CRC16_Modbus,
+            StartPosType = Common.AdapterEnum.CheckPosTypes.ReqHeadSeq, Start = "0",
+            EndEnabled = true, EndPosType = Common.AdapterEnum.CheckPosTypes.DataContentEnd,
+            ResultInsertPosType = Common.AdapterEnum.CheckPosTypes.DataContentEndAdd1,
+        };
+        var frame = item.CalcReqData(new List<string>() { "12.3" }, Common.AdapterEnum.ProtocolTypes.Custom, false);
+        Assert.Equal(new byte[] { 0x01, 0x06, 0x00, 0x0A, 0x00, 0x7B, 0xE9, 0xEB }, frame.ToArray());
+        Assert.Empty(item.CalcReqData(new List<string>() { "abc" }, Common.AdapterEnum.ProtocolTypes.Custom, false));
+    }
 }
 
 internal static class DeviceTestBytes
