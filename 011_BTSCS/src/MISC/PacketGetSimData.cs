@@ -74,7 +74,7 @@ namespace MISC
 			Packet.EncodeValue(data,_testID,false);
 			// The GUID goes on the wire only for device types that DevType.IsPlus accepts, so
 			// encoder and decoder must agree on the device type before this point.
-			if(DevType.IsPlus( _devType))
+			if(Common.DevType.IsPlus( _devType))
 			{
 				Packet.EncodeValue(data,_guid,false);
 			}
@@ -88,7 +88,7 @@ namespace MISC
 			ret += Packet.DecodeValue(data,ret,ref _chlID );
 			ret += Packet.DecodeValue(data,ret,ref _stepID );
 			ret += Packet.DecodeValue(data,ret,ref _testID,false );
-			if(DevType.IsPlus( _devType))
+			if(Common.DevType.IsPlus( _devType))
 			{
 				ret += Packet.DecodeValue(data,ret,ref _guid,false );
 			}
