@@ -708,7 +708,7 @@ namespace Network
                         kbValue.lDA_B_Save = (int) resp.BValue;
                         break;
                 }
-                LogTxt.LogTxt.LogHits(string.Format("设置自检回读K:{0} B:{1}", (int) resp.KValue, (int) resp.BValue),false);
+                LogCaliPacket.LogHit(string.Format("设置自检回读K:{0} B:{1}", (int) resp.KValue, (int) resp.BValue));
                 // The updated pair is written back with the same kind of setter as the getter
                 // above, so the CV, CC, DV and DC tables stay separate.
                 switch (stepCaliType)

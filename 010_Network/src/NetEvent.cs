@@ -160,6 +160,15 @@ namespace Network
             msg8,
             msg9,
             msg10,
+            CONNECT = svrOnline,
+            CONNECTED = svrOnline,
+            DISCONNECT = svrOffline,
+            QUIT = svrOffline,
+            GET_NDC_INFO_FAILED = GetNdcInfoFailed,
+            GET_NDC_INFO_SUCCESS = GetNdcInfoSuccess,
+            GET_NDC_DATA_FAILED = GetNdcDataFailed,
+            GET_NDC_DATA_SUCCESS = GetNdcDataSuccess,
+            notifyClientHeart = ClientHeartBeatResp,
         }
         /// <summary>
         /// This counter is only for control use; it is not the id of the message content.

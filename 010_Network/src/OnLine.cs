@@ -620,7 +620,7 @@ namespace Network
         }
 
         //没有调试状态下,直接抛消息给主线程
-        protected void SendMsgToParent_Fastest(NetEvent.type t, byte btDevType, UInt16 sDevID, byte btUnitID, object obj1, object obj2, object obj3)
+        protected void SendMsgToParent_Fastest(NetEvent.type t, byte btDevType, UInt16 sDevID, byte btUnitID, object obj1, object obj2 = null, object obj3 = null)
         {
             using (FuncTime funcTime = new FuncTime(string.Format("OnLineIndex:{0} 转发网络消息{1}", _onlineIndex, t), 1000))
             {

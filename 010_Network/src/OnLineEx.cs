@@ -96,6 +96,7 @@ namespace Network
         private SpecialTypes _clientSpecialType = SpecialTypes.unknow;
         protected ushort _version = 0;
         private List<byte> _recBufList = new List<byte>();
+        private bool _logResPack = false; // 记录收到的每个回应包
         #endregion
 
         #region 构造函数
@@ -106,12 +107,13 @@ namespace Network
             _clientType = clientType;
             _version = version;
         }
-        public OnLineEx(string strIP, SpecialTypes clientType, object parent, ushort version, bool bStart=true, SysConfigParam.Language_Tpye language = SysConfigParam.Language_Tpye.Chinese)
+        public OnLineEx(string strIP, SpecialTypes clientType, object parent, ushort version, bool bStart=true, SysConfigParam.Language_Tpye language = SysConfigParam.Language_Tpye.Chinese, bool logResPack = false)
             :base(strIP, parent, bStart, language)
         {
             _isDevTypeType = false;
             _clientSpecialType = clientType;
             _version = version;
+            _logResPack = logResPack;
         }
         #endregion
 
@@ -158,6 +160,8 @@ namespace Network
                     do
                     {
                         byte btCmd = Packet.GetCmdFromData(_recBufList.ToArray());
+                        if (_logResPack)
+                            LogHit(string.Format("收到回应包 命令:{0:X}, 长度:{1}", btCmd, Packet.GetMsgLenFromData(_recBufList)));
 
                         try
                         {

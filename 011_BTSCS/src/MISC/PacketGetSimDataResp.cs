@@ -16,6 +16,7 @@ namespace MISC
 	/// </summary>
 	public class PacketGetSimDataResp :PacketRespEx
 	{
+		public const ushort RespCmdEx = CmdDefine.RESP_GET_SIM_DATA;
 		private byte[]  _data ;
 
 		public byte[]  Data

@@ -109,6 +109,7 @@ namespace MISC
     }
     public class PacketGetDfDataInfoResp : PacketRespEx
     {
+        public const ushort RespCmdEx = CmdDefine.RESP_GET_DF_DATA_INFO;
         public enum ResultType
         {
             NoErr = 0,		// 无异常
@@ -232,6 +233,7 @@ namespace MISC
 
     public class PacketGetDfDataResp : PacketRespEx
     {
+        public const ushort RespCmdEx = CmdDefine.RESP_GET_DF_DATA;
         public enum ResultType
         {
             Data = 0,
@@ -327,6 +329,7 @@ namespace MISC
 
     public class PacketGetGarvimexFileInfoResp : PacketRespEx
     {
+        public const ushort RespCmdEx = CmdDefine.RESP_GET_GARVIMEX_FILE_INFO;
         public enum ResultType
         {
             NoErr = 0,		// 无异常
@@ -425,6 +428,7 @@ namespace MISC
 
     public class PacketGetGarvimexFileDataResp : PacketRespEx
     {
+        public const ushort RespCmdEx = CmdDefine.RESP_GET_GARVIMEX_FILE_DATA;
         public enum ResultType
         {
             PackageBgn = 0, // 包开始（消息包内数据长度为0）
@@ -568,6 +572,7 @@ namespace MISC
 
     public class PacketGetSimInfoResp : PacketRespEx
     {
+        public const ushort RespCmdEx = CmdDefine.RESP_GET_SIM_INFO;
         public enum ResultType
         {
             NoErr = 0,		// 无异常

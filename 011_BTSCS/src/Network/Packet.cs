@@ -705,6 +705,7 @@ namespace Network
     //系统登陆发送数据包
     public class PacketConnect : PacketSend
     {
+        public const byte RespCmd = RESP_CONNECT;
         private byte _clientType;
         private ushort _version;
 
