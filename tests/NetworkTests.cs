@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using BTSCS;
+using MISC;
 using Network;
 using Xunit;
 
@@ -9,22 +12,28 @@ namespace Tests
 {
     public class NetworkTests
     {
-        /// <summary>Sends one packet and reads one whole answer (its length stands at offset 10).</summary>
-        private static byte[] Exchange(NetworkStream stream, Packet packet)
+        private readonly List<byte> _rec = new List<byte>();
+
+        /// <summary>Sends one packet (when given) and reads one whole answer (its length stands at offset 10).</summary>
+        private byte[] Exchange(NetworkStream stream, Packet packet)
         {
-            List<byte> data = new List<byte>();
-            packet.Encode(data);
-            stream.Write(data.ToArray(), 0, data.Count);
-            List<byte> rec = new List<byte>();
+            if (packet != null)
+            {
+                List<byte> data = new List<byte>();
+                packet.Encode(data);
+                stream.Write(data.ToArray(), 0, data.Count);
+            }
             byte[] buf = new byte[PacketDefine.LEN_BUF];
-            while (rec.Count < PacketDefine.LEN_CMD_HEAD || rec.Count < Packet.GetMsgLenFromData(rec))
+            while (_rec.Count < PacketDefine.LEN_CMD_HEAD || _rec.Count < Packet.GetMsgLenFromData(_rec))
             {
                 int n = stream.Read(buf, 0, buf.Length);
                 Assert.True(n > 0, "the server closed the connection");
-                for (int i = 0; i < n; i++)
-                    rec.Add(buf[i]);
+                _rec.AddRange(buf.Take(n));
             }
-            return rec.ToArray();
+            int len = Packet.GetMsgLenFromData(_rec);
+            byte[] answer = _rec.GetRange(0, len).ToArray();
+            _rec.RemoveRange(0, len);
+            return answer;
         }
 
         [Fact]
@@ -56,6 +65,61 @@ namespace Tests
                     Assert.Equal((ulong)0x70001, stopResp.ChannelID);
                     Assert.False(dev.Running[0x70001]);
                 }
+            }
+        }
+    
+        [Fact]
+        public void NdcInfoAndDataOfATestArriveWhole()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "NetworkTests_" + Guid.NewGuid().ToString("N") + ".ndc");
+            byte[] content = Enumerable.Range(0, TestServer.Server.NDC_CHUNK * 2 + 5).Select(i => (byte)i).ToArray();
+            File.WriteAllBytes(file, content);
+            try
+            {
+                using (TestServer.Server server = new TestServer.Server(0))
+                {
+                    TestServer.Dev dev = new TestServer.Dev { DevID = 3 };
+                    dev.NdcFiles[42] = new List<string> { file };
+                    server.Devs.Add(dev);
+                    server.Start();
+                    using (TcpClient client = new TcpClient("127.0.0.1", server.Port))
+                    {
+                        NetworkStream stream = client.GetStream();
+                        stream.ReadTimeout = 5000;
+
+                        PacketProto ask = new PacketProto(ProtocGetNdcInfo.Cmd,
+                            ProtocGetNdcInfo.CreateBuilder().SetDevType(1).SetDevID(3).SetUnitID(0).SetChlID(1).SetTestID(42).Build());
+                        PacketProtoResp infoResp = new PacketProtoResp(0, null);
+                        infoResp.ParseProto += ProtocGetNdcInfoResp.ParseFrom;
+                        infoResp.Decode(Exchange(stream, ask));
+                        ProtocGetNdcInfoResp info = (ProtocGetNdcInfoResp)infoResp.Proto;
+                        Assert.Equal(0, info.Result);
+                        Assert.Equal(Path.GetFileName(file), info.MainNdcFileName);
+                        Assert.Equal((ulong)content.Length, info.NdcFileSizeList[0]);
+
+                        PacketProto askData = new PacketProto(ProtocGetNdcData.Cmd,
+                            ProtocGetNdcData.CreateBuilder().SetDevType(1).SetDevID(3).SetNdcFileName(info.MainNdcFileName).SetStartPos(0).Build());
+                        List<byte> got = new List<byte>();
+                        ProtocGetNdcDataResp part;
+                        Packet next = askData;
+                        do
+                        {
+                            PacketProtoResp dataResp = new PacketProtoResp(0, null);
+                            dataResp.ParseProto += ProtocGetNdcDataResp.ParseFrom;
+                            dataResp.Decode(Exchange(stream, next));
+                            next = null;
+                            part = (ProtocGetNdcDataResp)dataResp.Proto;
+                            Assert.Equal((ulong)got.Count, part.LocalPos);
+                            got.AddRange(part.DataBuf.ToByteArray());
+                        }
+                        while (part.EndFlag == 0);
+                        Assert.Equal(content, got.ToArray());
+                    }
+                }
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
     }

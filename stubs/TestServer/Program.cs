@@ -1,6 +1,9 @@
 // Stands in for the test server (see Server.cs): starts it on 127.0.0.1 with a small device table.
-// Usage: TestServer.exe [port]   (default 8001; the 9-series clients use 8002)
+// Usage: TestServer.exe [port] [ndcDir]   (default 8001; the 9-series clients use 8002). The files
+// in ndcDir are the NDC files of test 1 on device 1, served to the NDC download clients.
 using System;
+using System.IO;
+using System.Linq;
 using System.Threading;
 
 namespace TestServer
@@ -19,6 +22,8 @@ namespace TestServer
                         dev.Running[((ulong)devID << 16) | chl] = false;
                     server.Devs.Add(dev);
                 }
+                if (args.Length > 1 && Directory.Exists(args[1]))
+                    server.Devs[0].NdcFiles[1] = Directory.GetFiles(args[1]).OrderBy(f => !f.EndsWith(".ndc")).ToList();
                 server.Start();
                 Console.WriteLine("TestServer listening on 127.0.0.1:{0}", server.Port);
                 Thread.Sleep(Timeout.Infinite);

@@ -4,10 +4,14 @@
 // project's own packet classes and answers from the device table it keeps.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using BTSCS;
+using Google.ProtocolBuffers;
+using MISC;
 using Network;
 
 namespace TestServer
@@ -22,6 +26,8 @@ namespace TestServer
         public ushort Version;
         public byte Status;
         public Dictionary<ulong, bool> Running = new Dictionary<ulong, bool>();
+        /// <summary>The NDC files of each test (test ID -> file paths), the main file first.</summary>
+        public Dictionary<uint, List<string>> NdcFiles = new Dictionary<uint, List<string>>();
     }
 
     public class Server : IDisposable
@@ -56,6 +62,9 @@ namespace TestServer
             }
         }
 
+        /// <summary>Bytes of NDC data sent in one answer packet.</summary>
+        public const int NDC_CHUNK = 2048;
+
         private void Serve(TcpClient client)
         {
             using (client)
@@ -75,7 +84,13 @@ namespace TestServer
                     byte[] packet;
                     while ((packet = NextPacket(buf)) != null)
                     {
-                        List<byte> resp = Answer(packet);
+                        List<byte> resp;
+                        try { resp = Answer(packet); }
+                        catch (Exception ex)
+                        {
+                            Console.Error.WriteLine("TestServer: " + ex);
+                            continue;
+                        }
                         if (resp == null)
                             continue;
                         byte[] outBuf = resp.ToArray();
@@ -196,10 +211,95 @@ namespace TestServer
                         stopResp.Encode(resp);
                         return resp;
                     }
+                case ProtocGetNdcInfo.Cmd:
+                    return AnswerNdcInfo(data);
+                case ProtocGetNdcData.Cmd:
+                    return AnswerNdcData(data);
                 default:
                     Console.WriteLine("TestServer: no answer for command 0x{0:X4}", cmdEx);
                     return null;
             }
+        }
+
+        /// <summary>
+        /// NDC info: the files of the asked test from FileIndex on, their sizes, and how many
+        /// there are in all; Result 0 when the device holds the test, else RESULT_FAILED.
+        /// </summary>
+        private List<byte> AnswerNdcInfo(byte[] data)
+        {
+            PacketProto req = new PacketProto(0, null);
+            req.ParseProto = ProtocGetNdcInfo.ParseFrom;
+            req.Decode(data);
+            ProtocGetNdcInfo ask = (ProtocGetNdcInfo)req.Proto;
+            ProtocGetNdcInfoResp.Builder info = ProtocGetNdcInfoResp.CreateBuilder();
+            info.SetDevType(ask.DevType).SetDevID(ask.DevID).SetUnitID(ask.UnitID).SetChlID(ask.ChlID)
+                .SetTestID(ask.TestID).SetFileIndex(ask.FileIndex).SetResult(PacketDefine.RESULT_FAILED);
+            List<string> files = null;
+            lock (Devs)
+            {
+                Dev dev = Devs.FirstOrDefault(d => d.DevID == ask.DevID);
+                if (dev != null)
+                    dev.NdcFiles.TryGetValue(ask.TestID, out files);
+            }
+            if (files != null && files.Count > 0)
+            {
+                info.SetResult(PacketDefine.RESULT_NO_ERR).SetMainNdcFileName(Path.GetFileName(files[0]))
+                    .SetFileCount((uint)files.Count);
+                foreach (string file in files.Skip((int)ask.FileIndex))
+                {
+                    info.AddNdcFiles(Path.GetFileName(file));
+                    info.AddNdcFileSize((ulong)new FileInfo(file).Length);
+                }
+            }
+            List<byte> resp = new List<byte>();
+            new PacketProtoResp(ProtocGetNdcInfoResp.Cmd, info.Build()).Encode(resp);
+            return resp;
+        }
+
+        /// <summary>
+        /// NDC data: the named file from StartPos on, in packets of NDC_CHUNK bytes, each with
+        /// its LocalPos and CRC32; the last one carries EndFlag 1. An unknown file gets one RESULT_FAILED.
+        /// </summary>
+        private List<byte> AnswerNdcData(byte[] data)
+        {
+            PacketProto req = new PacketProto(0, null);
+            req.ParseProto = ProtocGetNdcData.ParseFrom;
+            req.Decode(data);
+            ProtocGetNdcData ask = (ProtocGetNdcData)req.Proto;
+            string path = null;
+            lock (Devs)
+            {
+                path = Devs.Where(d => d.DevID == ask.DevID).SelectMany(d => d.NdcFiles.Values).SelectMany(l => l)
+                    .FirstOrDefault(f => Path.GetFileName(f) == ask.NdcFileName);
+            }
+            List<byte> resp = new List<byte>();
+            ProtocGetNdcDataResp.Builder head = ProtocGetNdcDataResp.CreateBuilder();
+            head.SetDevType(ask.DevType).SetDevID(ask.DevID).SetUnitID(ask.UnitID).SetNdcFileName(ask.NdcFileName)
+                .SetStartPos(ask.StartPos);
+            if (path == null)
+            {
+                head.SetResult(PacketDefine.RESULT_FAILED).SetLocalPos(ask.StartPos).SetEndFlag(1).SetCRC32(0);
+                new PacketProtoResp(ProtocGetNdcDataResp.Cmd, head.Build()).Encode(resp);
+                return resp;
+            }
+            byte[] file = File.ReadAllBytes(path);
+            ulong pos = ask.StartPos;
+            do
+            {
+                int len = (int)Math.Min((ulong)NDC_CHUNK, (ulong)file.Length - Math.Min(pos, (ulong)file.Length));
+                ProtocGetNdcDataResp.Builder chunk = head.Clone();
+                Common.Crc32 crc = new Common.Crc32();
+                crc.CalcCrc32(file, (int)pos, len);
+                chunk.SetResult(PacketDefine.RESULT_NO_ERR).SetLocalPos(pos).SetCRC32(crc.Get())
+                    .SetDataBuf(ByteString.CopyFrom(file, (int)pos, len));
+                pos += (ulong)len;
+                chunk.SetEndFlag(pos >= (ulong)file.Length ? 1 : 0);
+                List<byte> one = new List<byte>(); // a packet encodes into a list of its own
+                new PacketProtoResp(ProtocGetNdcDataResp.Cmd, chunk.Build()).Encode(one);
+                resp.AddRange(one);
+            }
+            while (pos < (ulong)file.Length);
+            return resp;
         }
 
         public void Dispose()
