@@ -139,6 +139,77 @@ public class DeviceTests
             driver.Close();
         }
     }
+    [Fact]
+    public void ChlLock_SavedLocksLoadBackFromCsv()
+    {
+        ushort devID = (ushort)(1000 + DateTime.Now.Millisecond);
+        Common.ChlLock.SaveLockCSV("127.0.0.1", Common.DevType.type.BTS8, devID, 1, 7, "volt err");
+        Common.ChlLock.SaveLockCSV("127.0.0.1", Common.DevType.type.BTS8, devID, 2, 3, "temp err");
+        var locks = Common.ChlLock.LoadLockedDic("127.0.0.1", (byte)Common.DevType.type.BTS8, devID);
+        Assert.Equal(2, locks.Count);
+        var chl = locks[Common.ValueValidate.MakeUint32(1, 7)];
+        Assert.True(chl.Locked);
+        Assert.Equal("volt err", chl.LockReason);
+        Assert.Equal("temp err", locks[Common.ValueValidate.MakeUint32(2, 3)].LockReason);
+    }
+
+    [Fact]
+    public void SearchBmsID_RequestPacketAndStatusReply()
+    {
+        var search = new Common.SearchBmsID();
+        search.CanInfo.CmdType = (byte)Common.SearchCanInfo.CmdTypes.StopSearch;
+        search.CanInfo.CanItem.IsCanFD = true;
+        search.CanInfo.CanItem.SearchTime = "5";
+        search.CanInfo.CanItem.AdjacentInterval = "10";
+        search.CanInfo.CanItem.ListActivateMsg.Add(new Common.ActivateMsgItem() { MsgID = 0x18FF50E5, ActivateData = "0102" });
+        Assert.True(search.IsStopCmd());
+        byte[] packet = search.GetEncodeCmdPlus().ToArray();
+        Assert.Equal(1, packet[0]);
+        Assert.Equal(10u, BitConverter.ToUInt32(packet, 4));
+        Assert.Equal(5000u, BitConverter.ToUInt32(packet, 8));
+        Assert.Equal((byte)Common.SearchCanInfo.CmdTypes.StopSearch, packet[12]);
+        Assert.Equal(1, BitConverter.ToUInt16(packet, 13));
+        Assert.Equal(0x18FF50E5u, BitConverter.ToUInt32(packet, 17));
+        Assert.Equal(new byte[] { 1, 2 }, new[] { packet[24], packet[25] });
+
+        var resp = new Common.PacketSearchBmsIdResp(Common.DevType.type.BTS8, 1, 1);
+        Assert.True(resp.DecodeProbuf(SELNEVEX.TRespGetBmsSearch.CreateBuilder()
+            .SetSearchType((uint)Common.SearchBmsID.CmdTypes.QueryStatus).SetSearchResult(3).Build()));
+        Assert.Equal(3, resp.SearchStatus.PackCount);
+        Assert.Null(resp.SetSearchCnd);
+    }
+    [Fact]
+    public void CanSignals_PackIntoFrameAndBack_SmbusSlotsWrapAtUploadLimit()
+    {
+        var msg = new Common.GARRAVEXMessage();
+        msg.vSignals.Add(new Common.GARRAVEXSignal() { Order = 0, iStartBit = 7, iLength = 12, nRawValue = 0xABC });
+        msg.vSignals.Add(new Common.GARRAVEXSignal() { Order = 1, iStartBit = 16, iLength = 8, nRawValue = 0x5A });
+        msg.SetListBinData();
+        Assert.Equal(new byte[] { 0xAB, 0xC0, 0x5A, 0, 0, 0, 0, 0 }, msg.ListBinData.ToArray());
+        msg.vSignals.ForEach(sig => sig.nRawValue = 0);
+        msg.GetSignalRawValue();
+        Assert.Equal(0xABCUL, msg.vSignals[0].nRawValue);
+        Assert.Equal(0x5AUL, msg.vSignals[1].nRawValue);
+
+        var smbus = new Common.SMBUS();
+        var chip = new Common.Chip();
+        var read = new Common.Register();
+        var write = new Common.Register() { readWrite = Common.SMBUS.RwType.Write };
+        read.listBit.Add(new Common.BitRegister() { Length = 64 });
+        read.listBit.Add(new Common.BitRegister() { Length = 32 });
+        write.listBit.Add(new Common.BitRegister() { Length = 8 });
+        chip.listReg.Add(read);
+        chip.listReg.Add(write);
+        smbus.listChip.Add(chip);
+        uint globalVar = 0, auxID = 1, uploadPos = 0x40, logIndex = 0;
+        Assert.True(smbus.Calc(ref globalVar, ref auxID, ref uploadPos, ref logIndex));
+        Assert.Equal(2u, read.listBit[0].AuxID);
+        Assert.Equal(0u, read.listBit[0].DataPos);
+        Assert.Equal(8u, read.listBit[1].DataPos);
+        Assert.Equal(2u, globalVar);
+        Assert.Equal(0u, write.listBit[0].AuxID);
+        Assert.Equal(2u, smbus.GetEndAuxID());
+    }
 }
 
 internal static class DeviceTestBytes
