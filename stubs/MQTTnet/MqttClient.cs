@@ -198,7 +198,7 @@ namespace MQTTnet.Client
                 if (options.Credentials.Password != null) MqttPacket.WriteBinary(body, options.Credentials.Password);
             }
 
-            _connAck = new TaskCompletionSource<MqttPacket>();
+            _connAck = new TaskCompletionSource<MqttPacket>(TaskCreationOptions.RunContinuationsAsynchronously);
             Thread reader = new Thread(() => ReceiveLoop(tcp, _stream)) { IsBackground = true };
             reader.Start();
             Write(MqttPacket.Build(MqttPacketType.Connect, 0, body.ToArray()));
@@ -322,7 +322,7 @@ namespace MQTTnet.Client
 
         private async Task<MqttPacket> RequestAsync(MqttPacketType type, byte flags, byte[] body, int packetId)
         {
-            TaskCompletionSource<MqttPacket> tcs = new TaskCompletionSource<MqttPacket>();
+            TaskCompletionSource<MqttPacket> tcs = new TaskCompletionSource<MqttPacket>(TaskCreationOptions.RunContinuationsAsynchronously);
             _pending[packetId] = tcs;
             Write(MqttPacket.Build(type, flags, body));
             return await WaitAsync(tcs.Task, Options.Timeout).ConfigureAwait(false);
