@@ -138,7 +138,7 @@ public class CaliTests
     }
 
     [Fact]
-    public void CloudServices_AgainstStandIn_SignInRefusedAndReportUnpaid()
+    public void CloudServices_AgainstStandIn_SignInRefusedReportUnpaidStepFilesDenied()
     {
         // The cloud stand-in answers as it would an unsigned, unpaid user.
         int nPort;
@@ -163,6 +163,8 @@ public class CaliTests
                     answer = "{\"Success\":true,\"code\":\"200\",\"Data\":[{\"GUID\":\"G1\",\"isPay\":false}]}";
                 else if (ctx.Request.Url.AbsolutePath == "/api/Update/RemoteIP")
                     answer = "{\"Code\":200,\"Success\":true,\"Response\":\"127.0.0.1\"}";
+                else if (ctx.Request.Url.AbsolutePath == "/api/Step/GetStepFileFolderList")
+                    ctx.Response.StatusCode = 401;
                 byte[] b = Encoding.UTF8.GetBytes(answer);
                 ctx.Response.ContentType = "application/json";
                 ctx.Response.OutputStream.Write(b, 0, b.Length);
@@ -182,6 +184,7 @@ public class CaliTests
             ResultModelShop<List<CaliReportPaid>> paid = ShopService.CheckMilaviaCertPaid("u1", new List<string> { "G1" });
             Assert.False(paid.Data[0].isPay);
             Assert.Equal("127.0.0.1", UserDevInfoService.GetRemoteIP().Response);
+            Assert.Null(StepFileService.GetStepFileFolderList("0"));
             lock (requests)
             {
                 Assert.Contains(requests, r => r.StartsWith("/api/Account2/Login ") && r.Contains("\"userName\":\"nobody\""));
