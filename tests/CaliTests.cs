@@ -11,6 +11,7 @@ using Common;
 using Common.BTSService;
 using Common.BTSService.ApiUrls;
 using Common.BTSService.Services;
+using Common.BTSService.Models;
 using Common.Milavia;
 using Common.NewCali;
 using Common.SysSet;
@@ -163,6 +164,8 @@ public class CaliTests
                     answer = "{\"Success\":true,\"code\":\"200\",\"Data\":[{\"GUID\":\"G1\",\"isPay\":false}]}";
                 else if (ctx.Request.Url.AbsolutePath == "/api/Update/RemoteIP")
                     answer = "{\"Code\":200,\"Success\":true,\"Response\":\"127.0.0.1\"}";
+                else if (ctx.Request.Url.AbsolutePath == "/api/device/control/jump")
+                    answer = "{\"Status\":200,\"Success\":" + (ctx.Request.Headers["token"] == "t1" ? "true" : "false") + "}";
                 else if (ctx.Request.Url.AbsolutePath == "/api/Step/GetStepFileFolderList")
                     ctx.Response.StatusCode = 401;
                 byte[] b = Encoding.UTF8.GetBytes(answer);
@@ -185,10 +188,13 @@ public class CaliTests
             Assert.False(paid.Data[0].isPay);
             Assert.Equal("127.0.0.1", UserDevInfoService.GetRemoteIP().Response);
             Assert.Null(StepFileService.GetStepFileFolderList("0"));
+            HttpStatusCode status;
+            Assert.True(LimsStartService.SendLimsJumpStep(CloudApiHost.Url, new LimsJumpInfo { EdgeGuid = "E1" }, "t1", out status).Success);
             lock (requests)
             {
                 Assert.Contains(requests, r => r.StartsWith("/api/Account2/Login ") && r.Contains("\"userName\":\"nobody\""));
                 Assert.Contains(requests, r => r.StartsWith("/api/order/calicertquery ") && r.Contains("\"guids\":[\"G1\"]"));
+                Assert.Contains(requests, r => r.StartsWith("/api/device/control/jump ") && r.Contains("\"EdgeGuid\":\"E1\""));
             }
         }
         finally
