@@ -12,11 +12,11 @@ namespace Common.Milavia
         /// </summary>
         public enum BoxType
         {
-            eUnf = -1,
-            eMain = 0,
-            eAux = 1,
-            eTool = 2,
-            eMeter = 3
+            eUnf = 0,
+            eMain = 1,
+            eAux = 2,
+            eTool = 3,
+            eMeter = 4
         }
 
         /// <summary>

@@ -244,9 +244,7 @@ namespace Common.Milavia.Calculate
             if (CaliType.GetMultType(byCaliType) == MilaviaEnum.MultType.eCurr)
             {   //电流档
                 val = GetBoxCurrRangeVal(box, rangeIndex);
-                // The return value here is discarded, so val keeps the raw table value. The 1000
-                // threshold and the "mA" suffix apply to that raw value.
-                SystemUnit.ToDisplayValue(val, Unit.UnitIndex.mA);
+                val = SystemUnit.ToDisplayValue(val, Unit.UnitIndex.mA);
                 // Values of 1000 or more are shown in A. For example, 2000 becomes "2A" and 200
                 // stays "200mA".
                 if (val >= 1000)
