@@ -162,6 +162,8 @@ public class CaliTests
                     answer = "{\"Code\":400,\"Success\":false,\"Message\":\"用户名或密码错误\"}";
                 else if (ctx.Request.Url.AbsolutePath == "/api/order/calicertquery")
                     answer = "{\"Success\":true,\"code\":\"200\",\"Data\":[{\"GUID\":\"G1\",\"isPay\":false}]}";
+                else if (ctx.Request.Url.AbsolutePath == "/api/BTSUserInfo")
+                    answer = "{\"Code\":200,\"Success\":true,\"Response\":\"ok\"}";
                 else if (ctx.Request.Url.AbsolutePath == "/api/Update/RemoteIP")
                     answer = "{\"Code\":200,\"Success\":true,\"Response\":\"127.0.0.1\"}";
                 else if (ctx.Request.Url.AbsolutePath == "/api/device/control/jump")
@@ -187,6 +189,7 @@ public class CaliTests
             ResultModelShop<List<CaliReportPaid>> paid = ShopService.CheckMilaviaCertPaid("u1", new List<string> { "G1" });
             Assert.False(paid.Data[0].isPay);
             Assert.Equal("127.0.0.1", UserDevInfoService.GetRemoteIP().Response);
+            Assert.True(UserDevInfoService.UploadUserDevInfo(new VersionInformation { User = "u1" }).Success);
             Assert.Null(StepFileService.GetStepFileFolderList("0"));
             HttpStatusCode status;
             Assert.True(LimsStartService.SendLimsJumpStep(CloudApiHost.Url, new LimsJumpInfo { EdgeGuid = "E1" }, "t1", out status).Success);
@@ -194,6 +197,7 @@ public class CaliTests
             {
                 Assert.Contains(requests, r => r.StartsWith("/api/Account2/Login ") && r.Contains("\"userName\":\"nobody\""));
                 Assert.Contains(requests, r => r.StartsWith("/api/order/calicertquery ") && r.Contains("\"guids\":[\"G1\"]"));
+                Assert.Contains(requests, r => r.StartsWith("/api/BTSUserInfo \"") && !r.Contains("u1"));
                 Assert.Contains(requests, r => r.StartsWith("/api/device/control/jump ") && r.Contains("\"EdgeGuid\":\"E1\""));
             }
         }
