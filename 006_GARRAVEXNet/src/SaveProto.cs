@@ -36,7 +36,7 @@ namespace GARRAVEX.Net
                 string str = Common.StrChg.BufToStr16(listData.ToArray(), false);
                 StringBuilder sbsql = new StringBuilder("insert into " + strTableName + " (dev_uid, unit_id, chl_id, send_time, data_type, garravex_data)");
                 sbsql.Append(string.Format("values ('{0}', '{1}' ,'{2}', '{3}', '{4}', '{5}')", devID, unitID, chlID, 
-                    dt, dataType, str));
+                    dt.ToString("yyyy-MM-dd HH:mm:ss"), dataType, str));
                 sbsql.Append("ON DUPLICATE KEY UPDATE garravex_data = '" + str + "'");
                 MySqlHelper.ExecuteNonQuery(strIp, sbsql.ToString());
             }

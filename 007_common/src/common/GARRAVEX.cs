@@ -19,8 +19,8 @@ namespace Common
             Rs485 = 1,
             Bin = 2,
             Rs485Bin = 3,
-            ISO15765 = 4,
-            SAEJ1939 = 5,
+            ISO15765 = Rs485,
+            SAEJ1939 = Rs485Bin,
             W380 = 6,
             MIX = 7,
 
