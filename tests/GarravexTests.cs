@@ -194,17 +194,23 @@ public class GarravexTests
         MySqlHelper.DbName = "bts63"; MySqlHelper.UserName = "BtsClient"; MySqlHelper.Pwd = "<db-password>"; MySqlHelper.Port = "3306";
         const string ip = "127.0.0.1";
         string table = "RightSendBinData_t" + Guid.NewGuid().ToString("N").Substring(0, 8);
-        MySqlHelper.ExecuteNonQuery(ip, "DROP TABLE IF EXISTS " + table);
         SaveProto.CreateProtoTable(ip, table);
-        var dt = new DateTime(2024, 6, 19, 13, 45, 7);
-        SaveProto.SaveProtoTableSingle(ip, table, 0x0105, 2, 3, dt, 1, new List<byte> { 0x0A, 0xFF, 0x00 });
-        SaveProto.SaveProtoTableSingle(ip, table, 0x0105, 2, 3, dt, 1, new List<byte> { 0x12, 0x34 });
-        DataView dv = MySqlHelper.Execute(ip, "SELECT garravex_data, send_time, data_type FROM " + table + " WHERE dev_uid = 261 AND unit_id = 2 AND chl_id = 3");
-        Assert.True(1 == dv.Count, MySqlHelper.ErrorCode);
-        Assert.Equal("1234", Encoding.ASCII.GetString((byte[])dv[0]["garravex_data"]));
-        Assert.Equal(dt, Convert.ToDateTime(dv[0]["send_time"]));
+        try
+        {
+            var dt = new DateTime(2024, 6, 19, 13, 45, 7);
+            SaveProto.SaveProtoTableSingle(ip, table, 0x0105, 2, 3, dt, 1, new List<byte> { 0x0A, 0xFF, 0x00 });
+            SaveProto.SaveProtoTableSingle(ip, table, 0x0105, 2, 3, dt, 1, new List<byte> { 0x12, 0x34 });
+            DataView dv = MySqlHelper.Execute(ip, "SELECT garravex_data, send_time FROM " + table + " WHERE dev_uid = 261 AND unit_id = 2 AND chl_id = 3");
+            Assert.True(1 == dv.Count, MySqlHelper.ErrorCode);
+            Assert.Equal("1234", Encoding.ASCII.GetString((byte[])dv[0]["garravex_data"]));
+            Assert.Equal(dt, Convert.ToDateTime(dv[0]["send_time"]));
 
-        SaveProto.CreateProtoTable(ip, "x; DROP TABLE " + table);
-        Assert.Equal(1, MySqlHelper.Execute(ip, "SELECT * FROM " + table).Count);
+            SaveProto.CreateProtoTable(ip, "x; DROP TABLE " + table);
+            Assert.Equal(1, MySqlHelper.Execute(ip, "SELECT * FROM " + table).Count);
+        }
+        finally
+        {
+            MySqlHelper.ExecuteNonQuery(ip, "DROP TABLE IF EXISTS " + table);
+        }
     }
 }
