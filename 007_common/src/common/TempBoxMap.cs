@@ -5,29 +5,37 @@ using System.Linq;
 namespace Common
 {
     /// <summary>
-    /// 外接设备 (温箱、水浴箱、加压箱、温度模式、测高仪) 的类型
+    /// 外接设备类型: 0 温箱, 1 水浴箱, 2 气压, 3 温度模式, 4 测高仪. The device and the protocol give the
+    /// same kinds under the "en" names too.
     /// </summary>
     public class OtherDev
     {
-        /// <summary>
-        /// 协议中 0 为温箱
-        /// </summary>
         public enum type
         {
-            none = 0, water = 1, Preesure = 2, WorkMode = 3, HeightGauge = 4, TempPress = 5,
-            TempBox = none, Channel = none, enThermosbox = none, WaterBox = water, enWater = water, enPressure = Preesure,
-            enTempMode = WorkMode, enHightGuage = HeightGauge,
+            none = 0,               //温箱
+            TempBox = none,
+            Channel = none,         //通道映射的温箱
+            enThermosbox = none,
+            water = 1,              //水浴箱
+            WaterBox = water,
+            enWater = water,
+            TempPress = water,      //温压: sent in the water box's shape (one device, its channels)
+            Preesure = 2,           //气压
+            enPressure = Preesure,
+            WorkMode = 3,           //温度模式
+            enTempMode = WorkMode,
+            HeightGauge = 4,        //测高仪
+            enHightGuage = HeightGauge,
         }
-        /// <summary>
-        /// 外接设备控制命令
-        /// </summary>
+
+        /// <summary>外接设备控制命令 (sent as its number)</summary>
         public enum ctrlType
         {
         }
     }
 
     /// <summary>
-    /// 一个通道映射到的温箱 (或外接设备) 位置
+    /// 通道与温箱(层)的映射
     /// </summary>
     [Serializable]
     public class TempBoxMapItem
@@ -36,16 +44,18 @@ namespace Common
         public ushort DevID { get; set; }
         public int UnitID { get; set; }
         public int ChlID { get; set; }
-        public int ThermostatID { get; set; }
-        public int FloorID { get; set; }
+        public int ThermostatID { get; set; }   //温箱号
+        public int FloorID { get; set; }        //温箱层号
         public OtherDev.type OtherDevType { get; set; }
+
         /// <summary>
-        /// 温箱和层: 映射到同一温箱同一层的通道 Key 相同
+        /// 温箱和层: the items of one box floor share it.
         /// </summary>
-        public long Key
+        public uint Key
         {
-            get { return ((long)ThermostatID << 32) | (uint)FloorID; }
+            get { return ValueValidate.MakeUint32((ushort)FloorID, (ushort)ThermostatID); }
         }
+
         public override string ToString()
         {
             return string.Format("{0}-{1}", UnitID, ChlID);
@@ -53,42 +63,48 @@ namespace Common
     }
 
     /// <summary>
-    /// 设备的温箱映射: 单元号+通道号 → 映射位置
+    /// 设备的温箱映射, by box floor (TempBoxMapItem.Key)
     /// </summary>
     [Serializable]
     public class TempBoxMap
     {
+        /// <summary>
+        /// 映射命令类型: one setting spelled three ways by its callers.
+        /// </summary>
         public enum Action
         {
-            set = 1, setMap = set, enManual = set,
+            set = 0,
+            setMap = set,
+            enManual = set,
         }
 
-        public Dictionary<uint, TempBoxMapItem> DicMap { get; set; } = new Dictionary<uint, TempBoxMapItem>();
+        private Dictionary<uint, List<TempBoxMapItem>> _dicMap = new Dictionary<uint, List<TempBoxMapItem>>();
+        public Dictionary<uint, List<TempBoxMapItem>> DicMap
+        {
+            get { return _dicMap; }
+            set { _dicMap = value; }
+        }
 
         public void AddMap(TempBoxMapItem item)
         {
-            DicMap[ValueValidate.MakeUnitChl((uint)item.UnitID, (uint)item.ChlID)] = item;
+            if (!_dicMap.ContainsKey(item.Key))
+            {
+                _dicMap[item.Key] = new List<TempBoxMapItem>();
+            }
+            _dicMap[item.Key].Add(item);
         }
 
-        /// <summary>
-        /// 删除映射到该温箱该层的全部通道
-        /// </summary>
         public void DelMap(int nThermostatID, int nFloorID)
         {
-            foreach (uint key in DicMap.Where(p => p.Value.ThermostatID == nThermostatID && p.Value.FloorID == nFloorID).Select(p => p.Key).ToList())
-            {
-                DicMap.Remove(key);
-            }
+            _dicMap.Remove(ValueValidate.MakeUint32((ushort)nFloorID, (ushort)nThermostatID));
         }
 
         /// <summary>
-        /// 没有映射时返回 null
+        /// 通道所在的温箱映射, null when the channel has none
         /// </summary>
         public TempBoxMapItem LookForChl(int nUnitID, int nChlID)
         {
-            TempBoxMapItem item;
-            DicMap.TryGetValue(ValueValidate.MakeUnitChl((uint)nUnitID, (uint)nChlID), out item);
-            return item;
+            return _dicMap.Values.SelectMany(list => list).FirstOrDefault(item => item.UnitID == nUnitID && item.ChlID == nChlID);
         }
     }
 }
