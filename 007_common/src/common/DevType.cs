@@ -55,6 +55,8 @@ namespace Common
             // 不限机种 (查找全部设备)
             unknown = -1, Null = unknown, NULL = unknown, None = unknown, company = unknown, unknown_2 = -2,
             UPGRADE_GARVIMEX = 205, LBT_21020 = 29, FTP3000 = Max4SDevType, FTP3010 = Max4SDevType,
+            // 从此起的机种总是支持 (即 TALVABEX 起的 9 系列)
+            BTS720 = TALVABEX - 1,
             // 其他产品线的机种 (本程序的设备不上报这些编号)
             AndBTS = 100, BtsRTUMachine, BTS793, VeldedorBTS, WBCS8000, RK, P16S80V512ACIM, BDM, BMDSServer, BTSServer,
             DigSignalMachine, DigTeperMachine, CC, CE, MCFC, MC, IC,
