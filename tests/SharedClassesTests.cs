@@ -44,6 +44,8 @@ public class SharedClassesTests
         Channel chl = new Channel { SvrIP = "127.0.0.1", DevType = DevType.type.BTS83, DevID = 3, UnitID = 1, ChlID = 2, TestID = 7, WorkType = 0x100, ChgCurrRange = 5 };
         Assert.Equal(ValueValidate.MakeDevUid((byte)DevType.type.BTS83, 3), chl.DevUid);
         Assert.Equal(WorkType.type.pause, chl.WorkTypee);
+        // the type's own name: DevType.TextToType reads it back from the text
+        Assert.Equal("BTS83-3-1-2", chl.ToString());
         chl.DevUid = ValueValidate.MakeDevUid((byte)DevType.type.BTS85, 9);
         Assert.Equal(DevType.type.BTS85, chl.DevType);
         Assert.Equal(9, chl.DevID);
