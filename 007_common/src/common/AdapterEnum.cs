@@ -20,6 +20,8 @@ namespace Common
             PCLinkSum = 6,
             Mewtocol = 7,
             Count = 8,
+            // the custom-frame protocol, named by what it carries (Pa4/倍福, MQTT, the standard frame)
+            STANDARD = Custom, MQTT = Custom, Pa4 = Custom,
         }
 
         /// <summary>
@@ -192,6 +194,7 @@ namespace Common
             PauseComm = 2,
             OfflineProtect = 3,
             Count = 4,
+            Panel = NotProtect,     //触摸屏: no protection section of its own
         }
 
         public static LogicTypes[] DefaultLogicTypes
@@ -269,6 +272,7 @@ namespace Common
             ASCIIToHex = 2,
             SpecialASCII = 3,
             Count = 4,
+            Unknown = 0xFF,
         }
 
 
@@ -2663,6 +2667,7 @@ namespace Common
             ReqTailEnd = 8,
             ReqTailEndAdd1 = 9,
             Count = 10,
+            StringFullMsg = SpecifyPos,
         }
 
         public static CheckPosTypes[] DefaultCheckPosTypes
@@ -3080,6 +3085,12 @@ namespace Common
             StatVar = 16,
             StatVarSub = 17,
             Count = 18,
+            // the names of the ExternalAdapter checks for the same places
+            General = Undefined, PlcInfo = Plc, PLCHead = Plc, ReadMessageCell = PlcRead, ReadMessageCellSignal = Signal,
+            ReadMessageCellBit = PlcWriteSub, WriteMsg = PlcWrite, ReqMsg = PlcWriteSub, WriteValue = PlcWriteSub,
+            ActionParam = PlcWriteSub, Temp = TempFollow, Custom = TempFollowChild, ListLedInfo = Led,
+            EachTriColorLightConfig = LedChild, LedTargetValue = LedChild, ReadFun = ReadFuns, UCWriteFun = WriteFuns,
+            AssociaFilter = AssociationPrt,
         }
         #endregion
     }

@@ -63,6 +63,22 @@ namespace Common
         }
 
         /// <summary>
+        /// ASCII content carries a value as its decimal text (integer and decimal digits), which a
+        /// bit or a hex value does not have.
+        /// </summary>
+        public bool CheckIntegerAndDecimalLen(AdapterEnum.DataContentTypes dataContentType, out string strErr)
+        {
+            strErr = string.Empty;
+            if (dataContentType == AdapterEnum.DataContentTypes.ASCII
+                && (DataType == AdapterEnum.DataTypes.Type_bit || DataType == AdapterEnum.DataTypes.Type_hex))
+            {
+                strErr = string.Format("{0}内容不支持数据类型{1}", AdapterEnum.Text(dataContentType), AdapterEnum.Text(DataType));
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
         /// 按格式把值变为字节: integers and floats in the byte order set; hex text as its bytes,
         /// a string as its ASCII bytes.
         /// </summary>
