@@ -293,6 +293,42 @@ public class DeviceTests
         Assert.Equal(new byte[] { 0x01, 0x06, 0x00, 0x0A, 0x00, 0x7B, 0xE9, 0xEB }, frame.ToArray());
         Assert.Empty(item.CalcReqData(new List<string>() { "abc" }, Common.AdapterEnum.ProtocolTypes.Custom, false));
     }
+    [Fact]
+    public void AdapterConfig_ConvertsToAllPlcConfigAndBack_BadIpIsReported()
+    {
+        var cfg = new Common.ExternalAdapter.AllPlcConfig()
+        {
+            GUID = Guid.NewGuid().ToByteArray().ToList(), LevSyncTimeout = 15,
+            PlcCfg = new List<Common.ExternalAdapter.EachPlcConfig>() { new Common.ExternalAdapter.EachPlcConfig()
+            {
+                IP = new List<byte>() { 127, 0, 0, 1 }, Port = 502, DevAddr = 1, CommTimeout = 300, RepeactReadToTimes = 3, FrameCommInterval = 50,
+                ProtoType = (int)Common.AdapterEnum.ProtocolTypes.ModbusTcp, ErrLogicType = new Common.ExternalAdapter.CommErrLogicType(),
+                ReadCustomMsg = new List<Common.ExternalAdapter.ReadCustomFrameMsg>(), ReadSpecifyMsg = new List<Common.ExternalAdapter.ReadSpecifyFrameMsg>(),
+                TriColLigArray = new List<Common.ExternalAdapter.TriColorLightInfo>(), AuxChlFolTempArray = new List<Common.ExternalAdapter.AuxChlFollowTempInfo>(),
+                WriteCustomGroup = new List<Common.ExternalAdapter.CustomWriteInfoGroup>(), WriteSpecifyGroup = new List<Common.ExternalAdapter.SpecifyWriteInfoGroup>(),
+            } },
+            ThirdSysArray = new List<Common.ExternalAdapter.ThirdSysInfo>(),
+        };
+        var info = new Common.AdapterInfo();
+        Assert.True(info.OtherConvertThis(cfg));
+        Assert.Equal("127.0.0.1", info.ListPlc[0].Ip);
+        info.ListReadElement.Add(new Common.AdapterReadElement() { Name = "V1", LevelIndex = "2" });
+        var back = new Common.ExternalAdapter.AllPlcConfig();
+        Assert.True(info.ThisConvertOther(back));
+        Assert.Equal(cfg.GUID, back.GUID);
+        Assert.Equal(new List<byte>() { 127, 0, 0, 1 }, back.PlcCfg[0].IP);
+        Assert.Equal(502, back.PlcCfg[0].Port);
+        Assert.Equal(15, back.LevSyncTimeout);
+
+        var errs = new List<Common.AdapterErr>();
+        Assert.True(info.CheckingParam(errs));
+        Assert.Contains(errs, e => e.Err == Common.Resource.Resource.PlcReadSignalEmpty);
+        Assert.DoesNotContain(errs, e => e.Err == Common.Resource.Resource.ipFormatErr);
+        errs.Clear();
+        info.ListPlc[0].Ip = "127.0.0";
+        Assert.True(info.CheckingParam(errs));
+        Assert.Contains(errs, e => e.Err == Common.Resource.Resource.ipFormatErr && e.GetErrType() == "PLC1");
+    }
 }
 
 internal static class DeviceTestBytes
