@@ -27,7 +27,7 @@ namespace NetworkBase
         public override int Decode(byte[] data)
         {
             int iIndex = DecodeHead(data);
-            iIndex += Packet.DecodeValue(data, iIndex, out _result);
+            iIndex += Packet.DecodeValue(data, iIndex, ref _result);
             return iIndex;
         }
     }
@@ -94,11 +94,11 @@ namespace NetworkBase
         public override int Decode(byte[] data)
         {
             int iIndex = DecodeHead(data);
-            iIndex += Packet.DecodeValue(data, iIndex, out VolValue, false);
-            iIndex += Packet.DecodeValue(data, iIndex, out TempValue, false);
-            iIndex += Packet.DecodeValue(data, iIndex, out PressValue, false);
-            iIndex += Packet.DecodeValue(data, iIndex, out TimeRoundOff);
-            iIndex += Packet.DecodeValue(data, iIndex, out _result);
+            iIndex += Packet.DecodeValue(data, iIndex, ref VolValue, false);
+            iIndex += Packet.DecodeValue(data, iIndex, ref TempValue, false);
+            iIndex += Packet.DecodeValue(data, iIndex, ref PressValue, false);
+            iIndex += Packet.DecodeValue(data, iIndex, ref TimeRoundOff);
+            iIndex += Packet.DecodeValue(data, iIndex, ref _result);
             return iIndex;
         }
     }
@@ -144,11 +144,11 @@ namespace NetworkBase
         public override int Decode(byte[] data)
         {
             int iIndex = DecodeHead(data);
-            iIndex += Packet.DecodeValue(data, iIndex, out MaxTemperatureLimit, false);
-            iIndex += Packet.DecodeValue(data, iIndex, out MinTemperatureLimit, false);
-            iIndex += Packet.DecodeValue(data, iIndex, out TemperaturePrecision, false);
-            iIndex += Packet.DecodeValue(data, iIndex, out TemperatureType);
-            iIndex += Packet.DecodeValue(data, iIndex, out _result);
+            iIndex += Packet.DecodeValue(data, iIndex, ref MaxTemperatureLimit, false);
+            iIndex += Packet.DecodeValue(data, iIndex, ref MinTemperatureLimit, false);
+            iIndex += Packet.DecodeValue(data, iIndex, ref TemperaturePrecision, false);
+            iIndex += Packet.DecodeValue(data, iIndex, ref TemperatureType);
+            iIndex += Packet.DecodeValue(data, iIndex, ref _result);
             return iIndex;
         }
     }
@@ -215,25 +215,25 @@ namespace NetworkBase
         public override int Decode(byte[] data)
         {
             int iIndex = DecodeHead(data);
-            iIndex += Packet.DecodeValue(data, iIndex, out PackageNo);
-            iIndex += Packet.DecodeValue(data, iIndex, out SensorType);
+            iIndex += Packet.DecodeValue(data, iIndex, ref PackageNo);
+            iIndex += Packet.DecodeValue(data, iIndex, ref SensorType);
 
             if (1 == PackageNo)
             {
-                iIndex += Packet.DecodeValue(data, iIndex, out MaxTemprature, false);
-                iIndex += Packet.DecodeValue(data, iIndex, out MinTemprature, false);
-                iIndex += Packet.DecodeValue(data, iIndex, out TempratuACKace);
+                iIndex += Packet.DecodeValue(data, iIndex, ref MaxTemprature, false);
+                iIndex += Packet.DecodeValue(data, iIndex, ref MinTemprature, false);
+                iIndex += Packet.DecodeValue(data, iIndex, ref TempratuACKace);
             }
             else
             {
-                iIndex += Packet.DecodeValue(data, iIndex, out Res, false);
-                iIndex += Packet.DecodeValue(data, iIndex, out Data0, false);
-                iIndex += Packet.DecodeValue(data, iIndex, out Data1, false);
-                iIndex += Packet.DecodeValue(data, iIndex, out Data2, false);
-                iIndex += Packet.DecodeValue(data, iIndex, out Data3, false);
-                iIndex += Packet.DecodeValue(data, iIndex, out Data4, false);
-                iIndex += Packet.DecodeValue(data, iIndex, out Data5, false);
-                iIndex += Packet.DecodeValue(data, iIndex, out Data6, false);
+                iIndex += Packet.DecodeValue(data, iIndex, ref Res, false);
+                iIndex += Packet.DecodeValue(data, iIndex, ref Data0, false);
+                iIndex += Packet.DecodeValue(data, iIndex, ref Data1, false);
+                iIndex += Packet.DecodeValue(data, iIndex, ref Data2, false);
+                iIndex += Packet.DecodeValue(data, iIndex, ref Data3, false);
+                iIndex += Packet.DecodeValue(data, iIndex, ref Data4, false);
+                iIndex += Packet.DecodeValue(data, iIndex, ref Data5, false);
+                iIndex += Packet.DecodeValue(data, iIndex, ref Data6, false);
             }
 
             // The version is read for both package kinds, unlike Encode, which writes it only for
@@ -326,12 +326,12 @@ namespace NetworkBase
         public override int Decode(byte[] data)
         {
             int iIndex = DecodeHead(data);
-            iIndex += Packet.DecodeValue(data, iIndex, out VolRef);
-            iIndex += Packet.DecodeValue(data, iIndex, out CalMode);
-            iIndex += Packet.DecodeValue(data, iIndex, out range);
-            iIndex += Packet.DecodeValue(data, iIndex, out Chl, false);
-            iIndex += Packet.DecodeValue(data, iIndex, out Voltage, false);
-            iIndex += Packet.DecodeValue(data, iIndex, out PwrSrcType);
+            iIndex += Packet.DecodeValue(data, iIndex, ref VolRef);
+            iIndex += Packet.DecodeValue(data, iIndex, ref CalMode);
+            iIndex += Packet.DecodeValue(data, iIndex, ref range);
+            iIndex += Packet.DecodeValue(data, iIndex, ref Chl, false);
+            iIndex += Packet.DecodeValue(data, iIndex, ref Voltage, false);
+            iIndex += Packet.DecodeValue(data, iIndex, ref PwrSrcType);
             iIndex += DecodeVer(data, iIndex);
             return iIndex;
         }
@@ -379,7 +379,7 @@ namespace NetworkBase
         public override int Decode(byte[] data)
         {
             int iIndex = DecodeHead(data);
-            iIndex += Packet.DecodeValue(data, iIndex, out Voltage, false);
+            iIndex += Packet.DecodeValue(data, iIndex, ref Voltage, false);
             iIndex += DecodeVer(data, iIndex);
             return iIndex;
         }
@@ -427,8 +427,8 @@ namespace NetworkBase
         public override int Decode(byte[] data)
         {
             int iIndex = DecodeHead(data);
-            iIndex += Packet.DecodeValue(data, iIndex, out RealValue, false);
-            iIndex += Packet.DecodeValue(data, iIndex, out retResult);
+            iIndex += Packet.DecodeValue(data, iIndex, ref RealValue, false);
+            iIndex += Packet.DecodeValue(data, iIndex, ref retResult);
             return iIndex;
         }
     }
@@ -455,7 +455,7 @@ namespace NetworkBase
         public override int Decode(byte[] data)
         {
             int iIndex = DecodeHead(data);
-            iIndex += Packet.DecodeValue(data, iIndex, out rangeIndexNum);
+            iIndex += Packet.DecodeValue(data, iIndex, ref rangeIndexNum);
             iIndex += DecodeVer(data, iIndex);
             return iIndex;
         }
@@ -480,8 +480,8 @@ namespace NetworkBase
         public override int Decode(byte[] data)
         {
             int iIndex = DecodeHead(data);
-            iIndex += Packet.DecodeValue(data, iIndex, out ResisValue, false);
-            iIndex += Packet.DecodeValue(data, iIndex, out _result);
+            iIndex += Packet.DecodeValue(data, iIndex, ref ResisValue, false);
+            iIndex += Packet.DecodeValue(data, iIndex, ref _result);
             return iIndex;
         }
     }
@@ -511,7 +511,7 @@ namespace NetworkBase
         public override int Decode(byte[] data)
         {
             int iIndex = DecodeHead(data);
-            iIndex += Packet.DecodeValue(data, iIndex, out rangeIndexNum);
+            iIndex += Packet.DecodeValue(data, iIndex, ref rangeIndexNum);
             iIndex += DecodeVer(data, iIndex);
             return iIndex;
         }
@@ -615,9 +615,9 @@ namespace NetworkBase
         public override int Decode(byte[] data)
         {
             int iIndex = DecodeHead(data);
-            iIndex += Packet.DecodeValue(data, iIndex, out GreenStatus);
-            iIndex += Packet.DecodeValue(data, iIndex, out RedStatus);
-            iIndex += Packet.DecodeValue(data, iIndex, out pwrStatus);
+            iIndex += Packet.DecodeValue(data, iIndex, ref GreenStatus);
+            iIndex += Packet.DecodeValue(data, iIndex, ref RedStatus);
+            iIndex += Packet.DecodeValue(data, iIndex, ref pwrStatus);
             return iIndex;
         }
     }
@@ -648,7 +648,7 @@ namespace NetworkBase
         public override int Decode(byte[] data)
         {
             int iIndex = DecodeHead(data);
-            iIndex += Packet.DecodeValue(data, iIndex, out Reset);
+            iIndex += Packet.DecodeValue(data, iIndex, ref Reset);
             return iIndex;
         }
     }
@@ -686,7 +686,7 @@ namespace NetworkBase
         public override int Decode(byte[] data)
         {
             int iIndex = DecodeHead(data);
-            iIndex += Packet.DecodeValue(data, iIndex, out CheckType);
+            iIndex += Packet.DecodeValue(data, iIndex, ref CheckType);
             return iIndex;
         }
     }
@@ -711,7 +711,7 @@ namespace NetworkBase
         public override int Decode(byte[] data)
         {
             int iIndex = DecodeHead(data);
-            iIndex += Packet.DecodeValue(data, iIndex, out DevStatusErrCode, false);
+            iIndex += Packet.DecodeValue(data, iIndex, ref DevStatusErrCode, false);
             return iIndex;
         }
     }
