@@ -168,6 +168,15 @@ namespace TestServer
                         heartResp.Encode(resp);
                         return resp;
                     }
+                case CmdDefine.CMD_HEART_BEAT:
+                    {
+                        // the download clients' heartbeat (MISC)
+                        PacketRespEmptyEx heartResp = new PacketRespEmptyEx();
+                        heartResp.CmdEx = CmdDefine.RESP_HEART_BEAT;
+                        heartResp.Result = PacketDefine.RESULT_NO_ERR;
+                        heartResp.Encode(resp);
+                        return resp;
+                    }
                 case PacketCS.CMD_GET_DEV_LIST:
                     {
                         PacketGetDevList req = new PacketGetDevList();
