@@ -198,4 +198,24 @@ public class FlatFilesTests
         Assert.Equal(120000, dBase);
         Assert.Equal(2, SortRangeItem.GetDisplayValue(dBase, CapSort.type.dchgTime, unit), 6);
     }
+
+    [Fact]
+    public void ServerBackupTask_SavedLoadsBack()
+    {
+        string strFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+        XmlChlTestBackupInfo info = new XmlChlTestBackupInfo { SvrIP = "127.0.0.1", TestID = 42, StartTime = "2026-12-13 08:00:00" };
+        info.Chl.DevID = 7; info.Chl.UnitID = 2; info.Chl.ChlID = 5;
+        DownloadChlBase from = new DownloadChlBase { DevID = 3, UnitID = 1, ChlID = 8 };
+        info.ListMoveFromChl.Add(new Tuple<string, DownloadChlBase, uint>("127.0.0.1", from, 41));
+        info.Save(strFile);
+
+        XmlChlTestBackupInfo back = new XmlChlTestBackupInfo();
+        Assert.True(back.LoadFile(strFile));
+        Assert.Equal(new object[] { "127.0.0.1", 42u, "2026-12-13 08:00:00", (ushort)7, (byte)2, 5 }, new object[] { back.SvrIP, back.TestID, back.StartTime, back.Chl.DevID, back.Chl.UnitID, back.Chl.ChlID });
+        Assert.Single(back.ListMoveFromChl);
+        Assert.Equal(new object[] { (ushort)3, 8, 41u }, new object[] { back.ListMoveFromChl[0].Item2.DevID, back.ListMoveFromChl[0].Item2.ChlID, back.ListMoveFromChl[0].Item3 });
+
+        File.WriteAllText(strFile, File.ReadAllText(strFile).Replace("Server Backup Info File", "Other File"));
+        Assert.False(new XmlChlTestBackupInfo().LoadFile(strFile));
+    }
 }
