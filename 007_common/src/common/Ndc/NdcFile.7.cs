@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using Common.Weltaren;
 using static Common.Weltaren.Curve;
-using DataFlag;
+using static Common.DataFlag;
 using static Common.LogFile;
 using static Common.Ndc.NdcDefine;
 
