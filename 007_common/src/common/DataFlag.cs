@@ -181,6 +181,22 @@ namespace Common
             {
                 return ListAuxParam.Count > 0 || StatisticsDataType.Count > 0;
             }
+
+            /// <summary>
+            /// 单位为ut的全部辅助通道数据列, 按通道号
+            /// </summary>
+            public List<Weltaren.Curve.AxisType> GetAuxAxisType(Unit.type ut)
+            {
+                var list = new List<Weltaren.Curve.AxisType>();
+                foreach (var item in DicAuxItem)
+                {
+                    if (Common.AuxDataType.UnitType(item.Key) != ut)
+                        continue;
+                    foreach (var v in item.Value)
+                        list.Add(v.Item1);
+                }
+                return list;
+            }
         }
     }
 }

@@ -461,7 +461,7 @@ namespace Common.Ndc
             foreach (var item in dir.GetFiles(strFileName))
             {
                 string strFreeName = Path.GetFileNameWithoutExtension(item.Name);
-                if (IsPlus(_ndcVersion))
+                if (NdcDefine.IsPlus(_ndcVersion))
                 {
                     int nAuxID = 0;
                     int nAuxType = 0;
@@ -588,7 +588,7 @@ namespace Common.Ndc
                 foreach (var item in dir.GetFiles(strFileName))
                 {
                     string strFreeName = Path.GetFileNameWithoutExtension(item.Name);
-                    if (IsPlus(_ndcVersion))
+                    if (NdcDefine.IsPlus(_ndcVersion))
                     {
                         int nAuxID = 0;
                         int nAuxType = 0;
@@ -632,7 +632,7 @@ namespace Common.Ndc
             if (File.Exists(FullFilePathMain))
             {
                 string strFreeName = Path.GetFileNameWithoutExtension(FullFilePathMain);
-                if (IsPlus(_ndcVersion))
+                if (NdcDefine.IsPlus(_ndcVersion))
                 {
                     int nAuxID = 0;
                     int nAuxType = 0;
@@ -899,7 +899,7 @@ namespace Common.Ndc
         public bool IsPlus()
         {
             // This checks RealNdcVersion, while the open methods above branch on _ndcVersion.
-            return IsPlus(RealNdcVersion);
+            return NdcDefine.IsPlus(RealNdcVersion);
         }
 
         public bool Is9sWeltaren()

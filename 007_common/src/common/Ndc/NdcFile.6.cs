@@ -519,7 +519,7 @@ namespace Common.Ndc
         private void SetCustomType(long nAuxKey, List<CustomItem> listCustom)
         {
             NdcDefine.NDC_DATA_TYPE nType = NdcDefine.NDC_DATA_TYPE.Normal;
-            if (AuxDataFlag(nAuxKey) == DataFlag.type.auxCustom)
+            if (AuxDataFlag(nAuxKey) == Common.DataFlag.type.auxCustom)
             {
                 int nAuxID = AuxKey.GetAuxID(nAuxKey);
                 SeekFirstCustomAux(nAuxID);
@@ -749,7 +749,7 @@ namespace Common.Ndc
 
                 if (nAuxKey != 0)
                 {
-                    if (AuxDataFlag(nAuxKey) == DataFlag.type.auxCustom)
+                    if (AuxDataFlag(nAuxKey) == Common.DataFlag.type.auxCustom)
                     {
                         SeekFirstCustomAux(AuxKey.GetAuxID(nAuxKey));
 
@@ -866,13 +866,13 @@ namespace Common.Ndc
         {
             foreach (var v in GetAllCustom())
             {
-                if (DataFlag.GetUnitType(v.T) == t)
+                if (Common.DataFlag.GetUnitType(v.T) == t)
                     return true;
             }
 
             foreach (var v in GetAllCustomD())
             {
-                if (DataFlag.GetUnitType(v.T) == t)
+                if (Common.DataFlag.GetUnitType(v.T) == t)
                     return true;
             }
             return false;

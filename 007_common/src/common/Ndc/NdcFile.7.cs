@@ -1212,7 +1212,7 @@ namespace Common.Ndc
                 {
                     return false;
                 }
-                if (IsPlus(_ndcVersion) || IsExtract(_ndcVersion))
+                if (NdcDefine.IsPlus(_ndcVersion) || IsExtract(_ndcVersion))
                 {
                     // The data size for the step key must be registered before CreateStep writes
                     // anything.

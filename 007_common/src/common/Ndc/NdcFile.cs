@@ -936,7 +936,7 @@ namespace Common.Ndc
 
                             foreach (var item in listCustom)
                             {
-                                if (allUnitType == AuxDataType.UnitType(DataFlag.ToAuxDataType(item.T)))
+                                if (allUnitType == AuxDataType.UnitType(Common.DataFlag.ToAuxDataType(item.T)))
                                 {
                                     curve.ListCustomAuxDataKey.Add(item);
                                     curve.DicData[$"{item.AuxID}-{item.CustomType}"] = new List<double>();
@@ -945,7 +945,7 @@ namespace Common.Ndc
 
                             foreach (var item in listCustomD)
                             {
-                                if (allUnitType == AuxDataType.UnitType(DataFlag.ToAuxDataType(item.T)))
+                                if (allUnitType == AuxDataType.UnitType(Common.DataFlag.ToAuxDataType(item.T)))
                                 {
                                     curve.ListCustomDAuxDataKey.Add(item);
                                     curve.DicData[$"{item.AuxID}-{item.T}-{item.CustomType}"] = new List<double>();

@@ -450,6 +450,69 @@ namespace Common.Weltaren
         }
 
         /// <summary>
+        /// 当前记录的一个辅助数据值: 与 ToDisplayAuxValueStr 取同一位段, 未显示换算前的值
+        /// </summary>
+        public static double GetAuxValue(IBTSFile file, AuxDataType.type auxDataType, NdcDefine.NDC_DATA_TYPE customType)
+        {
+            switch (auxDataType)
+            {
+                case AuxDataType.type.U: return file.Volt();
+                case AuxDataType.type.T: return file.Temp();
+                case AuxDataType.type.I: return file.Curr();
+                case AuxDataType.type.UTP_P: case AuxDataType.type.UTP_F: case AuxDataType.type.UTPEar_F: return (int)file.CCap() / 1000.0;
+                case AuxDataType.type.UTTPP_P: return (int)file.DCap() / 1000.0;
+                case AuxDataType.type.UTTPP_FT1: return (int)file.CCap();
+                case AuxDataType.type.UTTPP_FT2: return (int)file.DEng();
+                case AuxDataType.type.UTPEar_T3: case AuxDataType.type.UTTPP_F: return (int)file.CEng();
+                case AuxDataType.type.UTP_FT1: case AuxDataType.type.UTTFF_F1: case AuxDataType.type.T8F2_F1: return (int)(file.CEng() & 0xFFFFFFFF);
+                case AuxDataType.type.UTP_FT2: case AuxDataType.type.UTTFF_F2: case AuxDataType.type.T8F2_F2: return (int)((file.CEng() >> 32) & 0xFFFFFFFF);
+                case AuxDataType.type.UTTFF_FT11: return (int)(file.CCap() & 0xFFFFFFFF);
+                case AuxDataType.type.UTTFF_FT12: return (int)((file.CCap() >> 32) & 0xFFFFFFFF);
+                case AuxDataType.type.UTPEar_T1: case AuxDataType.type.UTTFF_FT21: return (int)(file.DCap() & 0xFFFFFFFF);
+                case AuxDataType.type.UTPEar_T2: case AuxDataType.type.UTTFF_FT22: return (int)((file.DCap() >> 32) & 0xFFFFFFFF);
+                case AuxDataType.type.T12PP_F1: return (int)(file.DEng() & 0xFFFFFFFF);
+                case AuxDataType.type.T12PP_F2: return (int)((file.DEng() >> 32) & 0xFFFFFFFF);
+                case AuxDataType.type.Temp: case AuxDataType.type.AirPressure: case AuxDataType.type.TempErr: return file.GetCustomValue(customType);
+                case AuxDataType.type.Pressure: return file.GetCustomValue(customType, AuxDataType.DataType.Press);
+                case AuxDataType.type.Humidity: return file.GetCustomValue(customType, AuxDataType.DataType.Humidity);
+                case AuxDataType.type.VoltD: return SystemUnit.ToBaseValue(file.GetCustomD(customType), Unit.UnitIndex.V);
+                case AuxDataType.type.CurrD: return SystemUnit.ToBaseValue(file.GetCustomD(customType), Unit.UnitIndex.A);
+                case AuxDataType.type.Thickness: case AuxDataType.type.PressD: case AuxDataType.type.FlowD: case AuxDataType.type.IrD: case AuxDataType.type.VocD:
+                case AuxDataType.type.BarD: case AuxDataType.type.AirPressureD: case AuxDataType.type.Newton: case AuxDataType.type.TempD: case AuxDataType.type.Speed:
+                    return file.GetCustomD(customType);
+                case AuxDataType.type.PlusAUXVOL:
+                    if (file is NdcFile && !NdcDefine.IsPlus(((NdcFile)file).DataVer)) return file.Volt();
+                    break;
+                case AuxDataType.type.PlusAUXTEMP:
+                    if (file is NdcFile && !NdcDefine.IsPlus(((NdcFile)file).DataVer)) return file.Temp();
+                    break;
+            }
+            // T8F2 / T12PP 温度: CCap、DCap、CEng 各4个16位
+            if (auxDataType >= AuxDataType.type.T8F2_TL1 && auxDataType <= AuxDataType.type.T8F2_TD2)
+            {
+                int n = auxDataType - AuxDataType.type.T8F2_TL1;
+                return (short)(((n < 4 ? file.CCap() : file.DCap()) >> (16 * (n % 4))) & 0xFFFF);
+            }
+            if (auxDataType >= AuxDataType.type.T12PP_T1 && auxDataType <= AuxDataType.type.T12PP_T12)
+            {
+                int n = auxDataType - AuxDataType.type.T12PP_T1;
+                return (short)(((n < 4 ? file.CCap() : n < 8 ? file.DCap() : file.CEng()) >> (16 * (n % 4))) & 0xFFFF);
+            }
+            // Plus / External: AuxValue 按其单位换算为基本单位
+            int nType = (int)auxDataType;
+            if (nType > 1000 && nType < 10000)
+            {
+                Unit.type ut = AuxDataType.UnitType(auxDataType);
+                Unit.UnitIndex u = ut == Unit.type.volt ? Unit.UnitIndex.V : ut == Unit.type.temp ? Unit.UnitIndex.oC : ut == Unit.type.curr ? Unit.UnitIndex.A
+                    : ut == Unit.type.weight || ut == Unit.type.Press ? Unit.UnitIndex.kg : ut == Unit.type.pa ? Unit.UnitIndex.kPa : ut == Unit.type.Humidity ? Unit.UnitIndex.humidity
+                    : ut == Unit.type.length ? Unit.UnitIndex.mm : ut == Unit.type.Flow ? Unit.UnitIndex.Flow : ut == Unit.type.VOC ? Unit.UnitIndex.ppm
+                    : ut == Unit.type.Bar ? Unit.UnitIndex.Bar : ut == Unit.type.Newton ? Unit.UnitIndex.N : Unit.UnitIndex.undefine;
+                return SystemUnit.ToBaseValue(file.AuxValue(), u);
+            }
+            return 0;
+        }
+
+        /// <summary>
         /// This method returns the display scale for unit u. For per-mass, per-length, per-area and
         /// per-volume rate units, the scale is multiplied by the cell's size, taken from
         /// strBatteryMass. The string holds a length, area or volume for those units, not just a
