@@ -5,7 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Common;
-using Common.Version;
+using static Common.Version;
 using Network;
 using System.Net.Sockets;
 using System.Drawing;

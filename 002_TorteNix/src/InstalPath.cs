@@ -1,6 +1,6 @@
 using Common;
 using Common.Resource;
-using Common.Version;
+using static Common.Version;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;

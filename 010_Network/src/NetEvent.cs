@@ -149,6 +149,9 @@ namespace Network
             GetNdcInfoSuccess,
             GetNdcDataFailed,
             GetNdcDataSuccess,
+            BTS_MSG_GET_FILEINFO_FAILED,
+            BTS_MSG_GET_FILE_DATA_RESP,
+            BTS_MSG_GET_FILE_DATA_FINISH,
 
             msg1 = 10000,
             msg2,
