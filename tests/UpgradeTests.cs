@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Common;
+using Microsoft.Win32;
+using TorteNix;
+using Xunit;
+using static Common.Version;
+
+// 002_TorteNix, the server upgrade: its state file and the install-path check.
+public class UpgradeTests
+{
+    [Fact]
+    public void TaskParam_SavedLoadsBack()
+    {
+        var task = new TaskParam { OldPath = "/opt/old", NewPath = "/opt/new", OldVer = ServerVersion.Version_7_6_0, NewVer = ServerVersion.Version_8_0_0,
+            MsiName = "svr800.msi", InstallModee = TaskParam.InstallMode.ChangeIP, NewSvrIP = "127.0.0.1", OldDbPort = "8010" };
+        task.ListProgress = new List<UpgradeProgress.type> { UpgradeProgress.type.CheckVersion, UpgradeProgress.type.SelDev, UpgradeProgress.type.CopyBaseInfo, UpgradeProgress.type.CopyData };
+        task.ListProgressStatus = task.ListProgress.Select(p => new ProgressStatus { T = ProgressStatus.type.Success }).ToList();
+        task.ListProgressStatus[2].T = ProgressStatus.type.Failed;
+        task.ProgressIndex = 2;
+        task.ListDevUid = new List<uint> { 80003, 80004 };
+        task.ListAllTest.Add(new TaskTest { DevUid = 80003, UnitID = 1, ChlID = 2, TestID = 5, IsCurrTest = true, Finished = true, TableName = "h_test" });
+        string file = Path.GetTempFileName();
+        task.Save(file);
+
+        var back = new TaskParam();
+        Assert.True(back.Load(file));
+        File.Delete(file);
+        Assert.Equal(new object[] { "/opt/old", "/opt/new", ServerVersion.Version_7_6_0, ServerVersion.Version_8_0_0, "svr800.msi", TaskParam.InstallMode.ChangeIP, "8010" },
+            new object[] { back.OldPath, back.NewPath, back.OldVer, back.NewVer, back.MsiName, back.InstallModee, back.OldDbPort });
+        Assert.Equal(task.ListProgress, back.ListProgress);
+        Assert.Equal(UpgradeProgress.type.CopyBaseInfo, back.CurrPregress);
+        Assert.Equal(ProgressStatus.type.Failed, back.CurrStatus.T);
+        Assert.Equal(new uint[] { 80003, 80004 }, back.ListDevUid);
+        var test = Assert.Single(back.ListAllTest);
+        Assert.Equal("80003-1-2-5-h_test-True-True", string.Join("-", test.DevUid, test.UnitID, test.ChlID, test.TestID, test.TableName, test.IsCurrTest, test.Finished));
+    }
+
+    [Fact]
+    public void InstalPath_RefusesServer750()
+    {
+        string svr = Path.Combine(Path.GetTempPath(), "svr750");
+        using (var key = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\BriribexServer"))
+        {
+            key.SetValue("ImagePath", Path.Combine(svr, "bin", "BtsServer.exe"));
+            key.SetValue("DisplayName", "BtsServer 7.5.0");
+        }
+        string ini = Path.Combine(BTS.ExePath(), "config.ini");
+        IniFile.Write(ini, "BTSUP", "MsiCount", "1");
+        IniFile.Write(ini, "BTSUP", "Msi0", "svr800.msi");
+        IniFile.Write(ini, "BTSUP", "Ver0", ((int)ServerVersion.Version_8_0_0).ToString());
+        IniFile.Write(ini, "BTSUP", "CurMsi", "0");
+
+        var messages = new List<string>();
+        using (var wnd = new InstalPath())
+        using (var timer = new Timer { Interval = 100 })
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != wnd).ToList())
+                {
+                    // Mono draws the message box text itself: it stands in a field of the box
+                    messages.AddRange(f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(fi => fi.FieldType == typeof(string)).Select(fi => (string)fi.GetValue(f)));
+                    f.Close();
+                }
+            };
+            wnd.Show();
+            Application.DoEvents();
+            Assert.Equal(ServerVersion.Version_7_5_0, wnd.OldVer);
+            timer.Start();
+            typeof(InstalPath).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wnd, new object[] { null, EventArgs.Empty });
+            Assert.NotEqual(DialogResult.OK, wnd.DialogResult);
+            Assert.Equal(string.Empty, wnd.MsiName);
+        }
+        File.Delete(ini);
+        Registry.LocalMachine.DeleteSubKeyTree(@"SYSTEM\CurrentControlSet\Services\BriribexServer");
+        Assert.Contains(string.Format(Common.Resource.Resource1.cannotVerUpgrate, MyServiceControl.Svr(ServerVersion.Version_7_5_0)), messages);
+    }
+}
