@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -10,9 +11,42 @@ using TorteNix;
 using Xunit;
 using static Common.Version;
 
-// 002_TorteNix, the server upgrade: its state file and the install-path check.
+// 002_TorteNix, the server upgrade: its state file, the install-path check and the copies from the old
+// database (bts63) to the new one (bts63_new), both on MariaDB 127.0.0.1:3306 (stubs/mysql/setup.sh).
 public class UpgradeTests
 {
+    const string IP = "127.0.0.1";
+    const uint Dev = 80021;
+
+    static void Exec(string db, string sql) => MySqlHelper.ExecuteNonQuery(IP, db, "BtsServer", "<db-password>", "3306", sql);
+
+    static DataView Query(string db, string sql) => MySqlHelper.Execute(IP, db, "BtsServer", "<db-password>", "3306", sql);
+
+    static TaskParam OldTask()
+    {
+        MySqlHelper.DbName = "bts63_new"; MySqlHelper.UserName = "BtsServer"; MySqlHelper.Pwd = "<db-password>";
+        string dir = Path.Combine(Path.GetTempPath(), "upgrade");
+        Directory.CreateDirectory(Path.Combine(dir, "old"));
+        return new TaskParam { OldSvrIP = IP, NewSvrIP = IP, OldDbPort = "3306", OldVer = ServerVersion.Version_8_0_0, NewVer = ServerVersion.Version_8_0_0,
+            OldPath = Path.Combine(dir, "old"), NewPath = Path.Combine(dir, "new"), ListDevUid = new List<uint> { Dev } };
+    }
+
+    [Fact]
+    public void CopyBaseInfo_MovesChannelRows()
+    {
+        foreach (string db in new[] { "bts63", "bts63_new" })
+        {
+            Exec(db, "DELETE FROM channel WHERE dev_uid = " + Dev);
+        }
+        Exec("bts63", "INSERT INTO channel (dev_uid, unit_id, chl_id, max_test_id, max_seq_id) VALUES (" + Dev + ", 1, 2, 7, 9)");
+        using (var wnd = new Upgrade())
+        {
+            Assert.True(new CopyBaseInfoDemo().Run(OldTask(), wnd, "3306"));
+        }
+        DataView dv = Query("bts63_new", "SELECT unit_id, chl_id, max_test_id, max_seq_id FROM channel WHERE dev_uid = " + Dev);
+        Assert.Equal("1 2 7 9", string.Join(" ", dv[0].Row.ItemArray));
+    }
+
     [Fact]
     public void TaskParam_SavedLoadsBack()
     {
