@@ -48,6 +48,28 @@ public class UpgradeTests
     }
 
     [Fact]
+    public void CopyTestData_MovesTheTestRows()
+    {
+        foreach (string db in new[] { "bts63", "bts63_new" })
+        {
+            Exec(db, "DELETE FROM test WHERE dev_uid = " + Dev);
+        }
+        Exec("bts63_new", "DROP TABLE IF EXISTS h_test202612");
+        Exec("bts63", "INSERT INTO test (dev_uid, unit_id, chl_id, test_id, table_name, ndc_path, start_time) VALUES (" + Dev + ", 1, 2, 5, '202612', '/data/80021_1_2_5.ndc', NOW())");
+        TaskParam task = OldTask();
+        Directory.CreateDirectory(Path.Combine(task.OldPath, "data"));
+        File.WriteAllBytes(Path.Combine(task.OldPath, "data", "80021_1_2_5.ndc"), new byte[16]);
+        using (var wnd = new Upgrade())
+        {
+            Assert.True(new CopyTestDataDemo { AllTestWnd = new AllTestInfoWnd() }.Run(task, wnd, "3306"));
+        }
+        var test = Assert.Single(task.ListAllTest);
+        Assert.True(test.Finished && test.Success);
+        Assert.Equal(1, Query("bts63_new", "SELECT test_id FROM h_test202612 WHERE dev_uid = " + Dev + " AND test_id = 5").Count);
+        Assert.True(File.Exists(Path.Combine(task.NewPath, "data", "80021_1_2_5.ndc")));
+    }
+
+    [Fact]
     public void TaskParam_SavedLoadsBack()
     {
         var task = new TaskParam { OldPath = "/opt/old", NewPath = "/opt/new", OldVer = ServerVersion.Version_7_6_0, NewVer = ServerVersion.Version_8_0_0,
