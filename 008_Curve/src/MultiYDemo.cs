@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Common;
 using BTSGraph;
+using ZedGraph;
 using System.Text;
 using System.Linq;
 using Common.Resource;
