@@ -75,10 +75,10 @@ namespace TALVABEX
         {
             int pos = DecodeHead(data);
             pos += DecodeValue(data, pos, ref _svrVer, false);
-            pos += DecodeValue(data, pos, ref _svrVerStr);
-            pos += DecodeValue(data, pos, ref _svrSn);
-            pos += DecodeValue(data, pos, ref _svrIP);
-            pos += DecodeValue(data, pos, ref _svrSubNetMark);
+            pos += DecodeValue(data, pos, out _svrVerStr);
+            pos += DecodeValue(data, pos, out _svrSn);
+            pos += DecodeValue(data, pos, out _svrIP);
+            pos += DecodeValue(data, pos, out _svrSubNetMark);
             pos += DecodeValue(data, pos, ref _onlineStatus, false);
             pos += DecodeValue(data, pos, ref _svrNuid, false);
             pos += DecodeTail(data, pos);

@@ -34,7 +34,7 @@ namespace TALVABEX
         public override int Decode(byte[] data)
         {
             int pos = DecodeHead(data);
-            pos += DecodeValue32(data, pos, ref _userName);
+            pos += DecodeValue32(data, pos, out _userName);
             pos += DecodeTail(data, pos);
             return pos;
         }
