@@ -11,6 +11,7 @@ using Common;
 using Common.BTSService;
 using Common.BTSService.ApiUrls;
 using Common.BTSService.Services;
+using Common.BTSService.Models;
 using Common.Milavia;
 using Common.NewCali;
 using Common.SysSet;
@@ -138,7 +139,7 @@ public class CaliTests
     }
 
     [Fact]
-    public void CloudServices_AgainstStandIn_SignInRefusedAndReportUnpaid()
+    public void CloudServices_AgainstStandIn_SignInRefusedReportUnpaidStepFilesDenied()
     {
         // The cloud stand-in answers as it would an unsigned, unpaid user.
         int nPort;
@@ -161,8 +162,14 @@ public class CaliTests
                     answer = "{\"Code\":400,\"Success\":false,\"Message\":\"用户名或密码错误\"}";
                 else if (ctx.Request.Url.AbsolutePath == "/api/order/calicertquery")
                     answer = "{\"Success\":true,\"code\":\"200\",\"Data\":[{\"GUID\":\"G1\",\"isPay\":false}]}";
+                else if (ctx.Request.Url.AbsolutePath == "/api/BTSUserInfo")
+                    answer = "{\"Code\":200,\"Success\":true,\"Response\":\"ok\"}";
                 else if (ctx.Request.Url.AbsolutePath == "/api/Update/RemoteIP")
                     answer = "{\"Code\":200,\"Success\":true,\"Response\":\"127.0.0.1\"}";
+                else if (ctx.Request.Url.AbsolutePath == "/api/device/control/jump")
+                    answer = "{\"Status\":200,\"Success\":" + (ctx.Request.Headers["token"] == "t1" ? "true" : "false") + "}";
+                else if (ctx.Request.Url.AbsolutePath == "/api/Step/GetStepFileFolderList")
+                    ctx.Response.StatusCode = 401;
                 byte[] b = Encoding.UTF8.GetBytes(answer);
                 ctx.Response.ContentType = "application/json";
                 ctx.Response.OutputStream.Write(b, 0, b.Length);
@@ -182,10 +189,16 @@ public class CaliTests
             ResultModelShop<List<CaliReportPaid>> paid = ShopService.CheckMilaviaCertPaid("u1", new List<string> { "G1" });
             Assert.False(paid.Data[0].isPay);
             Assert.Equal("127.0.0.1", UserDevInfoService.GetRemoteIP().Response);
+            Assert.True(UserDevInfoService.UploadUserDevInfo(new VersionInformation { User = "u1" }).Success);
+            Assert.Null(StepFileService.GetStepFileFolderList("0"));
+            HttpStatusCode status;
+            Assert.True(LimsStartService.SendLimsJumpStep(CloudApiHost.Url, new LimsJumpInfo { EdgeGuid = "E1" }, "t1", out status).Success);
             lock (requests)
             {
                 Assert.Contains(requests, r => r.StartsWith("/api/Account2/Login ") && r.Contains("\"userName\":\"nobody\""));
                 Assert.Contains(requests, r => r.StartsWith("/api/order/calicertquery ") && r.Contains("\"guids\":[\"G1\"]"));
+                Assert.Contains(requests, r => r.StartsWith("/api/BTSUserInfo \"") && !r.Contains("u1"));
+                Assert.Contains(requests, r => r.StartsWith("/api/device/control/jump ") && r.Contains("\"EdgeGuid\":\"E1\""));
             }
         }
         finally

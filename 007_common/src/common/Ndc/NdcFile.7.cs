@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using Common.Weltaren;
 using static Common.Weltaren.Curve;
-using DataFlag;
+using static Common.DataFlag;
 using static Common.LogFile;
 using static Common.Ndc.NdcDefine;
 
@@ -1212,7 +1212,7 @@ namespace Common.Ndc
                 {
                     return false;
                 }
-                if (IsPlus(_ndcVersion) || IsExtract(_ndcVersion))
+                if (NdcDefine.IsPlus(_ndcVersion) || IsExtract(_ndcVersion))
                 {
                     // The data size for the step key must be registered before CreateStep writes
                     // anything.
