@@ -109,6 +109,7 @@ namespace Common
       EncodingString,
       HexString,
       Byte,
+      客户端报文心跳,      //客户端的报文即为心跳
    }
 
    public interface IStepDownloadGuidFile

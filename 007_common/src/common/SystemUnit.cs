@@ -936,7 +936,7 @@ namespace Common
         /// <summary>
         /// 基本单位转显示数据 
         /// </summary>
-        public string ToDisplayValueStr(Single fValue, Unit.type t, Single fCurrRange, bool bTrim = true, Int32 nRadio = 0)
+        public string ToDisplayValueStr(Single fValue, Unit.type t, Single fCurrRange = 0, bool bTrim = true, Int32 nRadio = 0)
         {
             double tempDouble = Double.Parse(fValue.ToString());
             return ToDisplayValueStr(tempDouble, t, fCurrRange, bTrim, nRadio);
@@ -945,7 +945,7 @@ namespace Common
         /// <summary>
         /// 自动小数点基本值换算成显示值
         /// </summary>
-        public string ToDisplayValueStr(double dValue, Unit.type t, Single fCurrRange, bool bTrim = true, Int32 nRadio = 0)
+        public string ToDisplayValueStr(double dValue, Unit.type t, Single fCurrRange = 0, bool bTrim = true, Int32 nRadio = 0)
         {
             Unit.UnitIndex u = GetUnitIndex(t);
             // Clock-format units bypass decimals and scaling; the raw value is shown as a
