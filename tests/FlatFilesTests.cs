@@ -53,6 +53,13 @@ public class FlatFilesTests
         LogDPL.GetInstance().Flush();
         Assert.Contains(">>>Warning>>>dpl " + strId, ReadShared(Path.Combine(Log.LogDir(), "DPL", "DPL_" + strDay + ".log")));
 
+        string strMesDir = Path.Combine(Path.GetTempPath(), strId);
+        LogMES.SetMesLogPath(strMesDir);
+        LogMES.InitLog("dev1");
+        LogMES.LogHit(SystemSet.InterfaceType.start, "mes " + strId);
+        LogMES.Flush();
+        Assert.Contains("] mes " + strId, ReadShared(strMesDir + "\\start\\dev1_start_log_" + strDay + ".log"));
+
         LogMiniCell.GetInstance().WriteLine(Log.Leaver.Hit, "cell " + strId);
         LogMiniCell.GetInstance().Flush();
         Assert.Contains("cell " + strId, ReadShared(Path.Combine(Log.LogDir(), "AutoLine", "AutoLine_" + strDay + ".log")));
