@@ -204,6 +204,8 @@ public class CaliTests
         finally
         {
             CloudApiHost.Url = null;
+            UpdateConfig.Instance.ServerIp = UpdateConfig.Instance.FormalServerIp;
+            UpdateConfig.Instance.Port = UpdateConfig.Instance.FormalPort;
             listener.Close();
         }
     }
