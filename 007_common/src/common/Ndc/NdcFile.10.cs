@@ -842,7 +842,7 @@ namespace Common.Ndc
         /// This returns true only when both a stream and a reader are registered under the key.
         /// Otherwise both ref values come back null.
         /// </summary>
-        private bool GetFileStream(long nAuxKey, ref FileStream fileStream, ref MyBinaryReader fileReader)
+        private bool GetFileStream(long nAuxKey, out FileStream fileStream, out MyBinaryReader fileReader)
         {
             fileStream = null;
             fileReader = null;

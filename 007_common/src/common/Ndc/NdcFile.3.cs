@@ -105,7 +105,7 @@ namespace Common.Ndc
                 GARRAVEXSignal currSig =
                     DicDBCsignal[(NdcDefine.DfDataValueType)(100001 + (t - AxisType.GARRAVEX_Value_Start))];
 
-                var garravexKey = AuxKey.GetGARRAVEXKey(currSig.AuxID);
+                var garravexKey = AuxKey.GetGARRAVEXKey((int)currSig.AuxID);
                 // Only signals whose bus data file is present in this result set are collected.
                 // Others return without touching either dictionary.
                 if (!_dicPathAuxGARRAVEX.ContainsKey(garravexKey))
@@ -154,7 +154,7 @@ namespace Common.Ndc
                 BitRegister currSig =
                     DicSmbusBit[(NdcDefine.DfDataValueType)(200001 + (t - AxisType.SMBU_Value_Start))];
 
-                var garravexKey = AuxKey.GetGARRAVEXKey(currSig.AuxID);
+                var garravexKey = AuxKey.GetGARRAVEXKey((int)currSig.AuxID);
                 if (!_dicPathAuxGARRAVEX.ContainsKey(garravexKey))
                 {
                     return;
@@ -197,7 +197,7 @@ namespace Common.Ndc
                 CustomVar currSig =
                     DicCustomVar[(NdcDefine.DfDataValueType)(300001 + (t - AxisType.Custom_Value_Start))];
 
-                var garravexKey = AuxKey.GetGARRAVEXKey(currSig.AuxID);
+                var garravexKey = AuxKey.GetGARRAVEXKey((int)currSig.AuxID);
                 if (!_dicPathAuxGARRAVEX.ContainsKey(garravexKey))
                 {
                     return;
@@ -643,7 +643,7 @@ namespace Common.Ndc
                 AdapterRtDfItem currSig =
                     DicAdapterDfItem[(NdcDefine.DfDataValueType)(500001 + (t - AxisType.Adapter_Value_Start))];
 
-                var garravexKey = AuxKey.GetGARRAVEXKey(currSig.AuxID);
+                var garravexKey = AuxKey.GetGARRAVEXKey((int)currSig.AuxID);
                 if (!_dicPathAuxGARRAVEX.ContainsKey(garravexKey))
                 {
                     return;

@@ -888,10 +888,10 @@ public partial class NdcFile:IDisposable, IBTSFile, IPool
                 return 0;
             // Version V15 can store power directly. Other 9s versions, or a missing power column,
             // fall back to current times voltage converted to the base unit.
-            if (DetailExistsType(Curve.AxisType.pow))
+            if (DetailExistsType(Weltaren.Curve.AxisType.pow))
             {
                 if (_ndcVersion == NdcDefine.NdcVer.V15)
-                    return _data.GetValueFloatBase(this, Curve.AxisType.pow);
+                    return _data.GetValueFloatBase(this, Weltaren.Curve.AxisType.pow);
                 return SystemUnit.ToBaseValue(Curr(Unit.UnitIndex.A) * Volt(Unit.UnitIndex.V), Unit.UnitIndex.W);
             }
             return SystemUnit.ToBaseValue(Curr(Unit.UnitIndex.A) * Volt(Unit.UnitIndex.V), Unit.UnitIndex.W);

@@ -71,7 +71,7 @@ namespace Common.Weltaren
         /// <returns></returns>
         public string MaxAuxPress(SystemUnit u, uint nSeqID)
         {
-            return u.ToDisplayValueStr(MaxAuxPress(nSeqID), Unit.type.Press);
+            return u.ToDisplayValueStr(MaxAuxPress(nSeqID), Unit.type.Press, 1000f, false, 0);
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace Common.Weltaren
         /// <returns></returns>
         public string MinAuxPress(SystemUnit u, uint nSeqID)
         {
-            return u.ToDisplayValueStr(MinAuxPress(nSeqID), Unit.type.Press);
+            return u.ToDisplayValueStr(MinAuxPress(nSeqID), Unit.type.Press, 1000f, false, 0);
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace Common.Weltaren
         /// <returns></returns>
         public string DiffAuxPress(SystemUnit u, uint nSeqID)
         {
-            return u.ToDisplayValueStr(DiffAuxPress(nSeqID), Unit.type.Press);
+            return u.ToDisplayValueStr(DiffAuxPress(nSeqID), Unit.type.Press, 1000f, false, 0);
         }
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace Common.Weltaren
         /// <returns></returns>
         public string AvgAuxPress(SystemUnit u, uint nSeqID)
         {
-            return u.ToDisplayValueStr(AvgAuxPress(nSeqID), Unit.type.Press);
+            return u.ToDisplayValueStr(AvgAuxPress(nSeqID), Unit.type.Press, 1000f, false, 0);
         }
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace Common.Weltaren
         /// <returns></returns>
         public string MaxAuxAirPress(SystemUnit u, uint nSeqID)
         {
-            return u.ToDisplayValueStr(MaxAuxAirPress(nSeqID), Unit.type.pa);
+            return u.ToDisplayValueStr(MaxAuxAirPress(nSeqID), Unit.type.pa, 1000f, false, 0);
         }
 
         /// <summary>
@@ -206,7 +206,7 @@ namespace Common.Weltaren
         /// <returns></returns>
         public string MinAuxAirPress(SystemUnit u, uint nSeqID)
         {
-            return u.ToDisplayValueStr(MinAuxAirPress(nSeqID), Unit.type.pa);
+            return u.ToDisplayValueStr(MinAuxAirPress(nSeqID), Unit.type.pa, 1000f, false, 0);
         }
 
         /// <summary>
@@ -231,7 +231,7 @@ namespace Common.Weltaren
         /// <returns></returns>
         public string DiffAuxAirPress(SystemUnit u, uint nSeqID)
         {
-            return u.ToDisplayValueStr(DiffAuxAirPress(nSeqID), Unit.type.pa);
+            return u.ToDisplayValueStr(DiffAuxAirPress(nSeqID), Unit.type.pa, 1000f, false, 0);
         }
 
         /// <summary>
@@ -261,7 +261,7 @@ namespace Common.Weltaren
         /// <returns></returns>
         public string AvgAuxAirPress(SystemUnit u, uint nSeqID)
         {
-            return u.ToDisplayValueStr(AvgAuxAirPress(nSeqID), Unit.type.pa);
+            return u.ToDisplayValueStr(AvgAuxAirPress(nSeqID), Unit.type.pa, 1000f, false, 0);
         }
 
         /// <summary>
@@ -287,7 +287,7 @@ namespace Common.Weltaren
         /// <returns></returns>
         public string MaxAuxHumidity(SystemUnit u, uint nSeqID)
         {
-            return u.ToDisplayValueStr(MaxAuxHumidity(nSeqID), Unit.type.Humidity);
+            return u.ToDisplayValueStr(MaxAuxHumidity(nSeqID), Unit.type.Humidity, 1000f, false, 0);
         }
 
         /// <summary>
@@ -313,7 +313,7 @@ namespace Common.Weltaren
         /// <returns></returns>
         public string MinAuxHumidity(SystemUnit u, uint nSeqID)
         {
-            return u.ToDisplayValueStr(MinAuxHumidity(nSeqID), Unit.type.Humidity);
+            return u.ToDisplayValueStr(MinAuxHumidity(nSeqID), Unit.type.Humidity, 1000f, false, 0);
         }
 
         /// <summary>
@@ -338,7 +338,7 @@ namespace Common.Weltaren
         /// <returns></returns>
         public string DiffAuxHumidity(SystemUnit u, uint nSeqID)
         {
-            return u.ToDisplayValueStr(DiffAuxHumidity(nSeqID), Unit.type.Humidity);
+            return u.ToDisplayValueStr(DiffAuxHumidity(nSeqID), Unit.type.Humidity, 1000f, false, 0);
         }
 
         /// <summary>
@@ -368,7 +368,7 @@ namespace Common.Weltaren
         /// <returns></returns>
         public string AvgAuxHumidity(SystemUnit u, uint nSeqID)
         {
-            return u.ToDisplayValueStr(AvgAuxHumidity(nSeqID), Unit.type.Humidity);
+            return u.ToDisplayValueStr(AvgAuxHumidity(nSeqID), Unit.type.Humidity, 1000f, false, 0);
         }
 
         #endregion

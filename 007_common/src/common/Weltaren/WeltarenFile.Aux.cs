@@ -283,7 +283,7 @@ namespace Common.Weltaren
             }
             foreach (var item in GetAllCustom())
             {
-                if (DataFlag.GetUnitType(item.T) != ut)
+                if (Common.DataFlag.GetUnitType(item.T) != ut)
                 {
                     continue;
                 }
@@ -292,7 +292,7 @@ namespace Common.Weltaren
                 {
                     continue;
                 }
-                double d = GetCustomValue(item.CustomType, DataFlag.ToDataType(item.T));
+                double d = GetCustomValue(item.CustomType, Common.DataFlag.ToDataType(item.T));
                 if (d > dMax)
                 {
                     dMax = d;
@@ -305,7 +305,7 @@ namespace Common.Weltaren
             }
             foreach (var item in GetAllCustomD())
             {
-                if (DataFlag.GetUnitType(item.T) != ut)
+                if (Common.DataFlag.GetUnitType(item.T) != ut)
                 {
                     continue;
                 }
@@ -314,7 +314,7 @@ namespace Common.Weltaren
                 {
                     continue;
                 }
-                double d = SystemUnit.ToBaseValue(GetCustomD(item.CustomType), DataFlag.GetUnit(item.T));
+                double d = SystemUnit.ToBaseValue(GetCustomD(item.CustomType), Common.DataFlag.GetUnit(item.T));
                 if (d > dMax)
                 {
                     dMax = d;
@@ -335,7 +335,7 @@ namespace Common.Weltaren
             }
             foreach (var item in GetAllCustom())
             {
-                if (DataFlag.GetUnitType(item.T) != ut)
+                if (Common.DataFlag.GetUnitType(item.T) != ut)
                 {
                     continue;
                 }
@@ -350,7 +350,7 @@ namespace Common.Weltaren
             }
             foreach (var item in GetAllCustomD())
             {
-                if (DataFlag.GetUnitType(item.T) != ut)
+                if (Common.DataFlag.GetUnitType(item.T) != ut)
                 {
                     continue;
                 }
@@ -359,7 +359,7 @@ namespace Common.Weltaren
                 {
                     continue;
                 }
-                dTotal += SystemUnit.ToBaseValue(GetCustomD(item.CustomType), DataFlag.GetUnit(item.T));
+                dTotal += SystemUnit.ToBaseValue(GetCustomD(item.CustomType), Common.DataFlag.GetUnit(item.T));
                 nCount++;
                 bEnable = true;
             }
@@ -425,7 +425,7 @@ namespace Common.Weltaren
 
         public DataFlag.type AuxDataFlag(long nAuxKey)
         {
-            return DataFlag.type.undefine;
+            return Common.DataFlag.type.undefine;
         }
 
         public List<DataFlag.CustomItem> GetAllCustom()
@@ -457,12 +457,12 @@ namespace Common.Weltaren
         {
             foreach (var v in GetAllCustom())
             {
-                if (DataFlag.GetUnitType(v.T) == t)
+                if (Common.DataFlag.GetUnitType(v.T) == t)
                     return true;
             }
             foreach (var v in GetAllCustomD())
             {
-                if (DataFlag.GetUnitType(v.T) == t)
+                if (Common.DataFlag.GetUnitType(v.T) == t)
                     return true;
             }
             return false;

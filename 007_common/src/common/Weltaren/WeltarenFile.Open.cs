@@ -20,8 +20,8 @@ namespace Common.Weltaren
         private Dictionary<Int64, Tuple<uint, uint>> _dicDataPosRange = new Dictionary<Int64, Tuple<uint, uint>>();
         private bool _enableTmpBuf = false;
         private object _lockTmpKey = new object();
-        private Dictionary<long, WeltarenFile> _dicTmpWeltaren = new Dictionary<long, WeltarenFile>();
-        private List<long> _listTmpKey = new List<long>();
+        private Dictionary<ulong, WeltarenFile> _dicTmpWeltaren = new Dictionary<ulong, WeltarenFile>();
+        private List<ulong> _listTmpKey = new List<ulong>();
 
         /// <summary>文件路径</summary>
         public string FilePath { get; set; }

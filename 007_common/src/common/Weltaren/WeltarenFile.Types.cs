@@ -110,7 +110,7 @@ namespace Common.Weltaren
         {
             public int nAxisType;
             public byte btValueType;
-            public uint nPos;
+            public int nPos;
         }
 
         /// <summary>

@@ -656,7 +656,7 @@ namespace Common.Weltaren
                     }
                     foreach (DataFlag.CustomItem custom in allCustom)
                     {
-                        if (aUnitType == AuxDataType.UnitType(DataFlag.ToAuxDataType(custom.T)))
+                        if (aUnitType == AuxDataType.UnitType(Common.DataFlag.ToAuxDataType(custom.T)))
                         {
                             c.ListCustomAuxDataKey.Add(custom);
                             c.DicData[string.Format("{0}-{1}", custom.AuxID, custom.CustomType)] = new List<double>();
@@ -664,7 +664,7 @@ namespace Common.Weltaren
                     }
                     foreach (DataFlag.CustomDItem customD in allCustomD)
                     {
-                        if (aUnitType == AuxDataType.UnitType(DataFlag.ToAuxDataType(customD.T)))
+                        if (aUnitType == AuxDataType.UnitType(Common.DataFlag.ToAuxDataType(customD.T)))
                         {
                             c.ListCustomDAuxDataKey.Add(customD);
                             c.DicData[string.Format("{0}-{1}-{2}", customD.AuxID, customD.T, customD.CustomType)] = new List<double>();
