@@ -705,40 +705,40 @@ namespace Common.Ndc
 
             switch (item.ValueType)
             {
-                case Weltaren.WeltarenFile.ValueType.Type.UChar:
+                case Common.ValueType.Type.UChar:
                     ret = _df.GetValueByte(item).ToString();
                     break;
-                case Weltaren.WeltarenFile.ValueType.Type.Int16:
+                case Common.ValueType.Type.Int16:
                     ret = _df.GetValueInt16(item).ToString();
                     break;
-                case Weltaren.WeltarenFile.ValueType.Type.UInt16:
+                case Common.ValueType.Type.UInt16:
                     ret = _df.GetValueUInt16(item).ToString();
                     break;
-                case Weltaren.WeltarenFile.ValueType.Type.Int32:
+                case Common.ValueType.Type.Int32:
                     ret = _df.GetValueInt32(item).ToString();
                     break;
-                case Weltaren.WeltarenFile.ValueType.Type.UInt32:
+                case Common.ValueType.Type.UInt32:
                     ret = _df.GetValueUInt32(item).ToString();
                     break;
-                case Weltaren.WeltarenFile.ValueType.Type.UInt64:
+                case Common.ValueType.Type.UInt64:
                     ret = _df.GetValueUInt64(item).ToString();
                     break;
-                case Weltaren.WeltarenFile.ValueType.Type.Float:
+                case Common.ValueType.Type.Float:
                     ret = _df.GetValueFloat(item).ToString("f6");
                     break;
-                case Weltaren.WeltarenFile.ValueType.Type.Double:
+                case Common.ValueType.Type.Double:
                     ret = _df.GetValueDouble(item).ToString("f6");
                     break;
-                case Weltaren.WeltarenFile.ValueType.Type.Char16:
+                case Common.ValueType.Type.Char16:
                     ret = _df.GetValueChar(item, 16);
                     break;
-                case Weltaren.WeltarenFile.ValueType.Type.Char32:
+                case Common.ValueType.Type.Char32:
                     ret = _df.GetValueChar(item, 32);
                     break;
-                case Weltaren.WeltarenFile.ValueType.Type.Char64:
+                case Common.ValueType.Type.Char64:
                     ret = _df.GetValueChar(item, 64);
                     break;
-                case Weltaren.WeltarenFile.ValueType.Type.RTC:
+                case Common.ValueType.Type.RTC:
                     ret = _df.GetValueDateRtcStr(item);
                     break;
                 default:

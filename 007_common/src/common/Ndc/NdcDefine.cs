@@ -88,6 +88,26 @@ namespace Common.Ndc
             FLAG_LOG = LOG_HEAD, FLAG_RUN_INFO = MAIN_DF_RUN_HEAD, FLAG_Run_Info = MAIN_DF_RUN_HEAD, FLAG_EIS_DATA = ES_HEAD,
             pttTest = MAIN_HEAD, pttData = MAIN_DF, pttAux = AUX_HEAD, pttLog = LOG_HEAD, pttRunInfo = MAIN_DF_RUN_HEAD,
         }
+        /// <summary>
+        /// 写入的数据块标记 (wFlag)
+        /// </summary>
+        public enum Flag
+        {
+            DataLayer = NdcFlag.MAIN_DF,
+            AuxLayer = NdcFlag.AUX_DF,
+            StepLayer = NdcFlag.CAP_STEP_DATA,
+            LogLayer = NdcFlag.LOG_DATA,
+            RunInfoLayer = NdcFlag.MAIN_DF_RUN_INFO,
+        }
+        /// <summary>
+        /// 记录的数据标志: 主通道数据、GARRAVEX数据、SMBUS数据
+        /// </summary>
+        public enum DfDataType
+        {
+            Main = 0x55,
+            GARRAVEX = 0x73,
+            Smbus = 0x75,
+        }
         #endregion
 
         #region 版本

@@ -205,7 +205,7 @@ namespace Common.Ndc
                 // change counts match, the step is a special type, or the new first time is not
                 // earlier than the old test time.
                 if (firstStepTmp.nStepChgCount == 0 || lastStep.nStepChgCount == firstStepTmp.nStepChgCount 
-                                                    || StepType.IsSpecialStep((Common.StepType.type)lastStep.btStepType)
+                                                    || Common.StepType.IsSpecialStep((Common.StepType.type)lastStep.btStepType)
                                                     || NdcDefine.ToUnit64(firstStepTmp.FirstTime) >= NdcDefine.ToUnit64(lastStep.TestTime))
                 {
                     if (lastStep.nSubStep2 == firstStepTmp.nSubStep2 && lastStep.nSubStep3 == firstStepTmp.nSubStep3

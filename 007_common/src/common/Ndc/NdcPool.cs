@@ -57,6 +57,14 @@ namespace Common.Ndc
             return state == 1;
         }
 
+        /// <summary>
+        /// 关闭文件时释放: 块计数与校验状态清零
+        /// </summary>
+        public virtual void Dispose()
+        {
+            ResetBlockCount(0);
+        }
+
         internal abstract ushort GetNdcFlag(uint nSeqID);
 
         public abstract void Init(byte[] value, uint nBlockCount, long nAuxKey);

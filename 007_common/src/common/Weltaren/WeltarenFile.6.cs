@@ -320,7 +320,7 @@ namespace Common.Weltaren
                 var nSimIndex = 0;
                 foreach (var item in step.ListStep)
                 {
-                    if (item.StepTypee == StepType.type.sim)
+                    if (item.StepTypee == Common.StepType.type.sim)
                     {
                         var sim = item.Limit.simStep;
                         if (sim != null)

@@ -186,9 +186,8 @@ namespace Common.Weltaren
                     continue;
                 }
                 var axisType = (Curve.AxisType)item.nAxisType;
-                var dfParam = new DfParam();
+                var dfParam = new DfParam(new VarItem(VarItem.Types.Custom) { ValueType = (ValueType.Type)item.btValueType });
                 dfParam.DfPos = (int)item.nPos;
-                dfParam.ValueType = (ValueType.Type)item.btValueType;
                 if (axisType >= Curve.AxisType.AuxChannel && axisType <= Curve.AxisType.IVChain10)
                 {
                     _dicAuxData9[axisType] = dfParam;

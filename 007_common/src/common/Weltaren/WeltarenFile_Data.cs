@@ -349,6 +349,46 @@ namespace Common.Weltaren
 
                 return value;
             }
+
+            /// <summary>
+            /// 按参数的数据类型读出数值, 由参数的单位换算为基本单位; 没有该参数时为0
+            /// </summary>
+            public double GetValueFloatBase(Dictionary<Curve.AxisType, DfParam> dicDfParam9, Curve.AxisType t)
+            {
+                if (!dicDfParam9.ContainsKey(t))
+                {
+                    return 0;
+                }
+                return GetValueFloatBase(dicDfParam9[t]);
+            }
+
+            public double GetValueFloatBase(DfParam dfParam9)
+            {
+                double value = 0;
+                switch (dfParam9.ValueType)
+                {
+                    case Common.ValueType.Type.UChar: value = GetValueByte(dfParam9); break;
+                    case Common.ValueType.Type.Int16: value = GetValueInt16(dfParam9); break;
+                    case Common.ValueType.Type.UInt16: value = GetValueUInt16(dfParam9); break;
+                    case Common.ValueType.Type.Int32: value = GetValueInt32(dfParam9); break;
+                    case Common.ValueType.Type.UInt32: value = GetValueUInt32(dfParam9); break;
+                    case Common.ValueType.Type.UInt64: value = GetValueUInt64(dfParam9); break;
+                    case Common.ValueType.Type.Float: value = GetValueFloat(dfParam9); break;
+                    case Common.ValueType.Type.Double: value = GetValueDouble(dfParam9); break;
+                }
+                return SystemUnit.ToBaseValue(value, dfParam9.Unit);
+            }
+
+            /// <summary>
+            /// RTC参数(7字节: 年2字节, 月日时分秒各1字节)的文本
+            /// </summary>
+            public string GetValueDateRtcStr(DfParam dfParam9)
+            {
+                ushort wYear = 0;
+                EncodeDecodeBase.DecodeValue(ListVarData, dfParam9.DfPos, ref wYear);
+                var bt = ListVarData.GetRange(dfParam9.DfPos + 2, 5);
+                return string.Format("{0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}", wYear, bt[0], bt[1], bt[2], bt[3], bt[4]);
+            }
         }
     }
 }
