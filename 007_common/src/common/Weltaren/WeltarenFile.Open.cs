@@ -199,5 +199,56 @@ namespace Common.Weltaren
             }
             return true;
         }
+
+        /// <summary>
+        /// 读位置移到主数据区起点之后nPos字节
+        /// </summary>
+        private void SeekMainRead(uint nPos)
+        {
+            long nBegin = Is9sWeltaren() ? (long)_headInfo9.piMainData.nBegin : (long)_headInfo.piMainData.nBegin;
+            _fileReader.Seek(nBegin + nPos, SeekOrigin.Begin);
+        }
+
+        /// <summary>
+        /// 文件里出现的辅助通道: NdcReader先返回个数, 再按个数填入通道号
+        /// </summary>
+        private List<WeltarenAuxInfo> ReadAuxChlInfo()
+        {
+            var list = new List<WeltarenAuxInfo>();
+            IntPtr pFilePath = Marshal.StringToHGlobalUni(FilePath);
+            try
+            {
+                byte[] customBuf = null;
+                GCHandle? gcCustomDf = null;
+                CustomDf? customDf = GetCustomDf();
+                if (customDf.HasValue)
+                {
+                    customBuf = StructChange.StructToBytes(customDf);
+                    gcCustomDf = GCHandle.Alloc(customBuf, GCHandleType.Pinned);
+                }
+                IntPtr pCustomDf = gcCustomDf.HasValue ? gcCustomDf.Value.AddrOfPinnedObject() : IntPtr.Zero;
+                int nCount = GetWeltarenAuxCount(pFilePath, IntPtr.Zero, pCustomDf);
+                if (nCount > 0)
+                {
+                    byte[] arrayID = new byte[nCount];
+                    var gcID = GCHandle.Alloc(arrayID, GCHandleType.Pinned);
+                    GetWeltarenAuxCount(pFilePath, gcID.AddrOfPinnedObject(), pCustomDf);
+                    gcID.Free();
+                    foreach (byte id in arrayID)
+                    {
+                        list.Add(new WeltarenAuxInfo { btAuxChannelID = id });
+                    }
+                }
+                if (gcCustomDf.HasValue)
+                {
+                    gcCustomDf.Value.Free();
+                }
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(pFilePath);
+            }
+            return list;
+        }
     }
 }

@@ -125,6 +125,14 @@ namespace Common.Weltaren
         }
 
         /// <summary>
+        /// 文件里的一个辅助通道
+        /// </summary>
+        public struct WeltarenAuxInfo
+        {
+            public byte btAuxChannelID;
+        }
+
+        /// <summary>
         /// 9系列单元信息(测试信息表reserved1_data)
         /// </summary>
         public class WeltarenUnitInfo9
