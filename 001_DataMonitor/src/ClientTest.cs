@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Network;
-using Common.Version;
+using static Common.Version;
 using Common;
 
 namespace DataMonitor

@@ -1744,8 +1744,8 @@ namespace DataMonitor
                 if (chl.StepID > 0)
                 {
                     DateTime dtLast = item.Item2;
-                    List<SqlStep> list = MySql.GetStepInfo(chl);
-                    Step curStep = new Step();
+                    List<SqlStep> list = Common.MySql.GetStepInfo(chl);
+                    Common.Step curStep = new Common.Step();
                     ProtoStep.StepFromProto(list, chl.ChgCurrRange, chl.DevType, curStep, false);
                     if (chl.StepID < curStep.ListStep.Count)
                     {
