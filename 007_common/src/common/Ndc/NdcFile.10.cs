@@ -461,7 +461,7 @@ namespace Common.Ndc
             foreach (var item in dir.GetFiles(strFileName))
             {
                 string strFreeName = Path.GetFileNameWithoutExtension(item.Name);
-                if (IsPlus(_ndcVersion))
+                if (NdcDefine.IsPlus(_ndcVersion))
                 {
                     int nAuxID = 0;
                     int nAuxType = 0;
@@ -588,7 +588,7 @@ namespace Common.Ndc
                 foreach (var item in dir.GetFiles(strFileName))
                 {
                     string strFreeName = Path.GetFileNameWithoutExtension(item.Name);
-                    if (IsPlus(_ndcVersion))
+                    if (NdcDefine.IsPlus(_ndcVersion))
                     {
                         int nAuxID = 0;
                         int nAuxType = 0;
@@ -632,7 +632,7 @@ namespace Common.Ndc
             if (File.Exists(FullFilePathMain))
             {
                 string strFreeName = Path.GetFileNameWithoutExtension(FullFilePathMain);
-                if (IsPlus(_ndcVersion))
+                if (NdcDefine.IsPlus(_ndcVersion))
                 {
                     int nAuxID = 0;
                     int nAuxType = 0;
@@ -842,7 +842,7 @@ namespace Common.Ndc
         /// This returns true only when both a stream and a reader are registered under the key.
         /// Otherwise both ref values come back null.
         /// </summary>
-        private bool GetFileStream(long nAuxKey, ref FileStream fileStream, ref MyBinaryReader fileReader)
+        private bool GetFileStream(long nAuxKey, out FileStream fileStream, out MyBinaryReader fileReader)
         {
             fileStream = null;
             fileReader = null;
@@ -899,7 +899,7 @@ namespace Common.Ndc
         public bool IsPlus()
         {
             // This checks RealNdcVersion, while the open methods above branch on _ndcVersion.
-            return IsPlus(RealNdcVersion);
+            return NdcDefine.IsPlus(RealNdcVersion);
         }
 
         public bool Is9sWeltaren()

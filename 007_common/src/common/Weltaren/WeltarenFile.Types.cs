@@ -110,7 +110,7 @@ namespace Common.Weltaren
         {
             public int nAxisType;
             public byte btValueType;
-            public uint nPos;
+            public int nPos;
         }
 
         /// <summary>
@@ -122,6 +122,14 @@ namespace Common.Weltaren
             public int nCustomLen;
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = MaxCustomCount)]
             public CustomAxisItem[] CustomItems;
+        }
+
+        /// <summary>
+        /// 文件里的一个辅助通道
+        /// </summary>
+        public struct WeltarenAuxInfo
+        {
+            public byte btAuxChannelID;
         }
 
         /// <summary>
