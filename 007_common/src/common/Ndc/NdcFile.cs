@@ -805,7 +805,7 @@ namespace Common.Ndc
             MyBinaryReader reader = null;
             MyBinaryWriter writer = null;
 
-            long AuxKey = Weltaren.SQL.AuxKey.GetLogKey();
+            long AuxKey = Common.Ndc.AuxKey.GetLogKey();
 
             if (GetFileStream(AuxKey, ref reader, ref writer))
             {

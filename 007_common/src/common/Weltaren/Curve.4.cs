@@ -127,6 +127,18 @@ namespace Common.Weltaren
         //用于存储一个Cycle, 包含下面所有的Step
         public partial class CycleParam
         {
+            /// <summary>
+            /// 充放电方向(累计容量用)
+            /// </summary>
+            public enum ChargeType
+            {
+                eUndef = 0,
+                eCharge,
+                eDisCharge,
+            }
+
+            private List<StepParam> _listStep = new List<StepParam>();
+
             #region 公有属性
 
             public uint CycleID { get; set; }

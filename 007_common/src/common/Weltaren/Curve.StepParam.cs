@@ -38,6 +38,8 @@ namespace Common.Weltaren
             public double TestTime { get { return NdcDefine.ToUnit64(_step.TestTime); } }
             /// <summary>总时间: 之前各工步的总时间加本工步时间</summary>
             public double TotalTime { get { return NdcDefine.ToUnit64(_step.LastStepTotalTime) + TestTime; } }
+            /// <summary>之前各工步的总时间</summary>
+            public double LastStepTotalTime { get { return NdcDefine.ToUnit64(_step.LastStepTotalTime); } }
             public double ChgTime { get { return NdcDefine.ToUnit64(_step.nChgTime); } }
             public double DChgTime { get { return NdcDefine.ToUnit64(_step.nDChgTime); } }
 
@@ -59,6 +61,8 @@ namespace Common.Weltaren
             public double DCap { get { return _step.dDCap; } }
             public double CEng { get { return _step.dCEng; } }
             public double DEng { get { return _step.dDEng; } }
+            /// <summary>工步容量: 放电工步为放电容量, 其余为充电容量</summary>
+            public double Cap { get { return StepType.IsDisCharge(StepTypee) ? DCap : CCap; } }
 
             /// <summary>开始绝对时间</summary>
             public DateTime StartATime
