@@ -179,7 +179,7 @@ namespace Common.Ndc
                     if (DfCustom.ListBuildInDf.Contains(df.VarBuildInType) && df.VarBuildInType != VarBuildIn.Type.RtcTimer)
                     {
                         //为系统内置类型
-                        uDfPos = (uint)BTS.ToDfDataPos(df.VarBuildInType);
+                        uDfPos = (uint)TALVABEX.BTS.ToDfDataPos(df.VarBuildInType);
                     }
                     else
                     {
@@ -197,7 +197,7 @@ namespace Common.Ndc
                     }
 
                     var item = new CustomAxisItem();
-                    var axisType = BTS.ToAxisType(df.VarBuildInType);
+                    var axisType = TALVABEX.BTS.ToAxisType(df.VarBuildInType);
                     switch (axisType)
                     {
                         case AxisType.undefine:

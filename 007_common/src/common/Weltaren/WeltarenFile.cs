@@ -405,7 +405,7 @@ namespace Common.Weltaren
                         {
                             WeltarenDATA_9022 n = new WeltarenDATA_9022(itemBuf.ToList());
                             if ((n.btDataFlag == 0 || n.btDataFlag == 0x55) && n.dwTestDataSN != 0
-                                && n.btStepType != 0 && (byte)BTS.ChangeStepType((BTS.EnumStepType)n.btStepType) < (byte)BTS.EnumStepType.Comment
+                                && n.btStepType != 0 && (byte)TALVABEX.BTS.ChangeStepType((TALVABEX.BTS.EnumStepType)n.btStepType) < (byte)TALVABEX.BTS.EnumStepType.Comment
                                 && n.btStepID != 0 && n.btStepID <= 255)
                             {
                                 return n.dwTestDataSN;
