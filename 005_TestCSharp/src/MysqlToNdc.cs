@@ -905,18 +905,17 @@ namespace TestCSharp
         private SysConfigParam.Language_Tpye _language;
         private void btnExportDir_Click(object sender, EventArgs e)
         {
-            Microsoft.WindowsAPICodePack.Dialogs.CommonOpenFileDialog openFile = new Microsoft.WindowsAPICodePack.Dialogs.CommonOpenFileDialog();
-            openFile.IsFolderPicker = true;
+            FolderBrowserDialog openFile = new FolderBrowserDialog();
 
             string strPath = IniFile.ReadLocal("BTS.ini", "BTS", "NdcExportDir");
             if (!string.IsNullOrWhiteSpace(strPath) && Directory.Exists(strPath))
             {
-                openFile.InitialDirectory = strPath;
+                openFile.SelectedPath = strPath;
             }
-            if (openFile.ShowDialog() == Microsoft.WindowsAPICodePack.Dialogs.CommonFileDialogResult.Ok)
+            if (openFile.ShowDialog() == DialogResult.OK)
             {
-                txtExportDir.Text = openFile.FileName;
-                IniFile.WriteLocal("BTS.ini", "BTS", "NdcExportDir", openFile.FileName);
+                txtExportDir.Text = openFile.SelectedPath;
+                IniFile.WriteLocal("BTS.ini", "BTS", "NdcExportDir", openFile.SelectedPath);
             }
         }
 

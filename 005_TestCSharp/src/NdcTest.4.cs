@@ -10,7 +10,6 @@ using BTSGraph;
 using Common;
 using Common.Weltaren;
 using Curve;
-using Common.ImportBatchStepFile;
 using Common.Ndc;
 namespace TestCSharp
 {

@@ -815,7 +815,7 @@ namespace TestCSharp
         CT_Cell GetCellValue(double value)
         {
             _cell.SetCellValue(value);
-            return _cell.Cell;
+            return _cell.GetCTCell();
         }
     }
 }

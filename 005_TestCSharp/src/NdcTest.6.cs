@@ -9,15 +9,12 @@ using NPOI.XSSF.UserModel;
 using NPOI.SS.Converter;
 using NPOI.HSSF.Util;
 using Common;
-using Snap7;
 using NPOI.OpenXmlFormats.Spreadsheet;
 
 namespace TestCSharp
 {
     public partial class NdcTest : Form
     {
-        private XSSFCell _cell = null;
-
         /// <summary>
         /// Requires _cell to be set first. The value is written into that shared cell, and its
         /// underlying CT_Cell is returned.
@@ -25,13 +22,13 @@ namespace TestCSharp
         private CT_Cell GetCellValue(string str)
         {
             _cell.SetCellValue(str);
-            return _cell.Cell;
+            return _cell.GetCTCell();
         }
 
         private CT_Cell GetCellValue(DateTime value)
         {
             _cell.SetCellValue(value);
-            return _cell.Cell;
+            return _cell.GetCTCell();
         }
 
         private void AppendProperty(HSSFWorkbook workbook)
@@ -118,11 +115,5 @@ namespace TestCSharp
         private delegate void DelegateFinishExport(object obj);
         private delegate void DelegateUpdateCurve(object obj);
         private delegate void LogAppendDelegate(bool bErr, String text);
-        private class DiffTimeErr
-        {
-            public uint SeqID { get; set; }
-            public string Msg { get; set; }
-            public bool IsContinue { get; set; }
-        }
     }
 }

@@ -343,5 +343,15 @@ namespace TestCSharp
             OpenNdc();
         }
 
+        /// <summary>
+        /// 曲线倍率：the factor from a drawn value to its axis unit. NdcTest draws each line in the
+        /// unit that its axis names (Curr(CurrentA) on the Current axis, Volt(VoltageV),
+        /// Cap(CapacityAh), Eng(EnergyWh), the time in PassTimeSecond), so the factor is 1.
+        /// </summary>
+        private double GetUnitMag(Unit.UnitIndex unitIndex)
+        {
+            return 1;
+        }
+
     }
 }

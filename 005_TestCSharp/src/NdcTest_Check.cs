@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using Common;
 using Common.Ndc;
 using Common.Resource;
-using Common.Version;
+using static Common.Version;
 
 namespace TestCSharp
 {
-    partial class NdcTest
+    public partial class NdcTest
     {
         /// <summary>
         /// 开始校验文件
