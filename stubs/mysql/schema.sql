@@ -277,7 +277,9 @@ CREATE TABLE `h_bts_step_move` (
   `move_dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `move_unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `move_chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
-  `move_test_id` int(10) unsigned NOT NULL DEFAULT '0'
+  `move_test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `max_seq_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `move_time` datetime DEFAULT NULL
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `h_comb_garvimex_map`;
