@@ -157,12 +157,9 @@ namespace TestCSharp
                         LogFile.LogErr("sheet in null");
                         return;
                     }
-                    CT_SheetData sheetData = sheet.GetCTWorksheet().sheetData;
-                    // With IsSimple set, rows are not held in the sheet model. Their XML is
-                    // produced by the OnWriteSheet handler straight into the output stream while
-                    // the workbook is saved.
-                    sheetData.IsSimple = true;
-                    sheetData.SheetName = sheet.SheetName;
+                    SimpleSheetData sheetData = new SimpleSheetData();
+                    // Rows are not held in the sheet model. Their XML is produced by the
+                    // OnWriteSheet handler straight into the file when SaveExcel commits the sheet.
                     sheetData.Sheet = sheet;
                     // Row 0 and cell 0 exist only to give GetCellValue a scratch XSSFCell. Row 0
                     // content in the file comes from the handler.
@@ -309,7 +306,7 @@ namespace TestCSharp
         }
 
         ////编写Excel文件委托内容
-        private void SheetData_OnWriteSheet(object sender, CT_SheetData.EventWriteSheet e)
+        private void SheetData_OnWriteSheet(object sender, SimpleSheetData.EventWriteSheet e)
         {
             using (new FuncTime("SheetData_OnWriteSheet", 10, true))
             {
@@ -385,7 +382,7 @@ namespace TestCSharp
                     // stays bounded for up to about a million rows.
                     if (e.stream.BaseStream.Length > (1024 * 1024)) //1M釋放一次
                     {
-                        ((XSSFSheet)e.Sheet).FlushMemory(e.stream);
+                        SimpleSheetData.FlushMemory(e.Sheet, e.stream);
                     }
                 }
             }
@@ -815,7 +812,7 @@ namespace TestCSharp
         CT_Cell GetCellValue(double value)
         {
             _cell.SetCellValue(value);
-            return _cell.GetCTCell();
+            return ((XSSFRow)_cell.Row).GetCTRow().c[_cell.ColumnIndex];
         }
     }
 }

@@ -22,13 +22,13 @@ namespace TestCSharp
         private CT_Cell GetCellValue(string str)
         {
             _cell.SetCellValue(str);
-            return _cell.GetCTCell();
+            return ((XSSFRow)_cell.Row).GetCTRow().c[_cell.ColumnIndex];
         }
 
         private CT_Cell GetCellValue(DateTime value)
         {
             _cell.SetCellValue(value);
-            return _cell.GetCTCell();
+            return ((XSSFRow)_cell.Row).GetCTRow().c[_cell.ColumnIndex];
         }
 
         private void AppendProperty(HSSFWorkbook workbook)
@@ -106,6 +106,7 @@ namespace TestCSharp
             FileStream file = new FileStream(strFilePath, FileMode.Create);
             workbook.Write(file);
             file.Close();
+            SimpleSheetData.Commit(workbook, strFilePath);
 
             ClearMemory.Clear();
         }
