@@ -1,0 +1,66 @@
+using System.Collections.Generic;
+using Common;
+using Xunit;
+
+public class CoreTests
+{
+    [Fact]
+    public void AdapterCustomCtrlStep_EncodesAndDecodesBack_ExtraActionsRebindToAdapter()
+    {
+        AdapterConfigInfo adapter = new AdapterConfigInfo();
+        AdapterWriteElement lamp = new AdapterWriteElement();
+        lamp.Name = "lamp";
+        lamp.GloIndex = 7;
+        adapter.ListWriteElement.Add(lamp);
+
+        AdapterCtrlCustomParam param = new AdapterCtrlCustomParam();
+        AdapterCtrlCustomItem custom = new AdapterCtrlCustomItem(AdapterEnum.ProtocolTypes.STANDARD) { PlcIndex = 1, LevelIndex = "3" };
+        custom.ListCtrlCustomMsg.Add(new AdapterCtrlCustomMsg { Name = "start", ReqData = "01 02 0A", RespHeadData = "AA", RespLen = "4", ListExtraAction = new List<AdapterWriteElement> { lamp } });
+        AdapterCtrlCustomItem modbus = new AdapterCtrlCustomItem(AdapterEnum.ProtocolTypes.ModbusTcp) { LevelIndex = "1" };
+        modbus.ListCtrlSpecifyMsg.Add(new AdapterCtrlSpecifyMsg { Name = "speed", FunType = AdapterEnum.FunTypes.ModbusTcpFunType, RegAddr = "40001", ListData = new List<string> { "5", "6" } });
+        param.ListCtrlItem.Add(custom);
+        param.ListCtrlItem.Add(modbus);
+
+        List<byte> buf = new List<byte>();
+        param.Encode(buf);
+        AdapterCtrlCustomParam back = new AdapterCtrlCustomParam();
+        int pos = 0;
+        back.Decode(buf, ref pos);
+        back.SetElementValue(adapter);
+
+        Assert.Equal(buf.Count, pos);
+        Assert.Equal(2, back.ListCtrlItem.Count);
+        AdapterCtrlCustomMsg msg = back.ListCtrlItem[0].ListCtrlCustomMsg[0];
+        Assert.Equal(new object[] { 1, "3", "start", "4" }, new object[] { back.ListCtrlItem[0].PlcIndex, back.ListCtrlItem[0].LevelIndex, msg.Name, msg.RespLen });
+        Assert.Equal(AdapterConvert.HexStrToListByte("01 02 0A"), AdapterConvert.HexStrToListByte(msg.ReqData));
+        Assert.Same(lamp, msg.ListExtraAction[0]);
+        AdapterCtrlSpecifyMsg spec = back.ListCtrlItem[1].ListCtrlSpecifyMsg[0];
+        Assert.Equal(AdapterEnum.ProtocolTypes.ModbusTcp, back.ListCtrlItem[1].ProtoType);
+        Assert.Equal("40001 5,6", spec.RegAddr + " " + spec.GetDataStr());
+    }
+
+    [Fact]
+    public void AdapterFunParamStep_DecodesBackAndFindsItsWriteFunctionByIndex()
+    {
+        AdapterConfigInfo adapter = new AdapterConfigInfo();
+        adapter.WriteFuns.ListWriteFunItem.Add(new WriteFunItems { FunName = "SetTemp", Index = 4 });
+
+        AdapterCtrlWriteFunParam param = new AdapterCtrlWriteFunParam();
+        AdapterCtrlFunItem item = new AdapterCtrlFunItem();
+        item.WriteFun = adapter.WriteFuns.ListWriteFunItem[0];
+        item.ListSetValue = new List<string> { "25", "30" };
+        item.ListResultData = new List<List<byte>> { new List<byte> { 0x10, 0x20 } };
+        param.ListCtrlFunItem.Add(item);
+
+        List<byte> buf = new List<byte>();
+        param.Encode(buf, "step 1");
+        AdapterCtrlWriteFunParam back = new AdapterCtrlWriteFunParam();
+        int pos = 0;
+        back.Decode(buf, ref pos);
+        back.SetWriteFunCollection(adapter);
+
+        Assert.Equal(buf.Count, pos);
+        Assert.Equal("SetTemp(25,30)", back.ToString());
+        Assert.Equal(item.GetResultDataStr(), back.ListCtrlFunItem[0].GetResultDataStr());
+    }
+}
