@@ -405,7 +405,7 @@ namespace Common.Weltaren
                         {
                             WeltarenDATA_9022 n = new WeltarenDATA_9022(itemBuf.ToList());
                             if ((n.btDataFlag == 0 || n.btDataFlag == 0x55) && n.dwTestDataSN != 0
-                                && n.btStepType != 0 && (byte)BTS.ChangeStepType((BTS.EnumStepType)n.btStepType) < (byte)BTS.EnumStepType.Comment
+                                && n.btStepType != 0 && (byte)TALVABEX.BTS.ChangeStepType((TALVABEX.BTS.EnumStepType)n.btStepType) < (byte)TALVABEX.BTS.EnumStepType.Comment
                                 && n.btStepID != 0 && n.btStepID <= 255)
                             {
                                 return n.dwTestDataSN;
@@ -656,7 +656,7 @@ namespace Common.Weltaren
                     }
                     foreach (DataFlag.CustomItem custom in allCustom)
                     {
-                        if (aUnitType == AuxDataType.UnitType(DataFlag.ToAuxDataType(custom.T)))
+                        if (aUnitType == AuxDataType.UnitType(Common.DataFlag.ToAuxDataType(custom.T)))
                         {
                             c.ListCustomAuxDataKey.Add(custom);
                             c.DicData[string.Format("{0}-{1}", custom.AuxID, custom.CustomType)] = new List<double>();
@@ -664,7 +664,7 @@ namespace Common.Weltaren
                     }
                     foreach (DataFlag.CustomDItem customD in allCustomD)
                     {
-                        if (aUnitType == AuxDataType.UnitType(DataFlag.ToAuxDataType(customD.T)))
+                        if (aUnitType == AuxDataType.UnitType(Common.DataFlag.ToAuxDataType(customD.T)))
                         {
                             c.ListCustomDAuxDataKey.Add(customD);
                             c.DicData[string.Format("{0}-{1}-{2}", customD.AuxID, customD.T, customD.CustomType)] = new List<double>();
