@@ -13,7 +13,7 @@ namespace Network
         /// 获取预约停车的封包
         /// </summary>
         private PacketProto _cmd =
-            new PacketProto((uint)TPackType.ProtocGetReserveStop, ProtocGetReserveStop82.DefaultInstance);
+            new PacketProto(PacketCS.CMD_GET_RESERVE_PAUSE, ProtocGetReserveStop82.DefaultInstance);
         /// <summary>
         /// 获取预约停车的封包属性
         /// </summary>

@@ -12,7 +12,7 @@ namespace Network
         /// 下发往棉花机的封包
         /// </summary>
         private PacketProto _cmd
-            = new PacketProto((uint)TPackType.ProtocPLCFormationResult, ProtocPLCFormationResult.DefaultInstance);
+            = new PacketProto(PacketCS.CMD_PLC_FORMATION_RESULT, ProtocPLCFormationResult.DefaultInstance);
         
         /// <summary>
         /// 下发往棉花机的封包属性

@@ -21,13 +21,13 @@ namespace Network
         /// 下发往棉花机的封包
         /// </summary>
         private PacketProto _cmd
-            = new PacketProto((uint)TPackType.ProtocCali, ProtocCali.DefaultInstance);
+            = new PacketProto(PacketCS.CMD_FORWARD_CALI, ProtocCali.DefaultInstance);
         /// <summary>
         /// Alternative packet for Plus devices; callers must fill whichever packet matches the
         /// device type.
         /// </summary>
         private PacketPlus _cmdPlus
-            = new PacketPlus((uint)TPackPlusType.TPackCali, TPacketCali.DefaultInstance);
+            = new PacketPlus(BTSCS.PacketPlus.CMD_CALI, TPacketCali.DefaultInstance);
 
         /// <summary>
         /// 下发往棉花机的封包属性

@@ -78,7 +78,7 @@ namespace Network
                 {
                     SearchBmsID s = _listCmdItem[i];
 
-                    if (s.CmdType == SearchBmsID.CmdTypes.eCmdTypeSearch)
+                    if (s.CmdType == SearchBmsID.CmdTypes.SetCnd)
                     {
                         TPacketGetBmsSearch.Builder builder = new TPacketGetBmsSearch.Builder();
                         builder.BusIndex = (uint)s.CanID;
@@ -99,7 +99,7 @@ namespace Network
                         }
                         LogFile.LogHit(str);
                     }
-                    else if (s.CmdType == SearchBmsID.CmdTypes.eCmdTypeGetResult)
+                    else if (s.CmdType == SearchBmsID.CmdTypes.GetResult)
                     {
                         TPacketGetBmsSearch.Builder builder = new TPacketGetBmsSearch.Builder();
                         builder.BusIndex = (uint)s.CanID;
@@ -112,7 +112,7 @@ namespace Network
                         this.SetSubCmd(builder.Build(), (ushort)TPacketCMDType.ePktGetBmsSearch, _listCmd);
                         LogFile.LogHit(string.Format("设备{0}-{1}-{2}-{3}发送BMS的ID检索命令,总线序号:{4},检索指令类型:{5}(获取搜索结果), 分包索引:{6}", s.DevType, s.DevID, s.UnitID, s.ChlID, s.CanID, (uint)s.CmdType, s.GetResultIndex));
                     }
-                    else if (s.CmdType == SearchBmsID.CmdTypes.eCmdTypeGetState)
+                    else if (s.CmdType == SearchBmsID.CmdTypes.QueryStatus)
                     {
                         TPacketGetBmsSearch.Builder builder = new TPacketGetBmsSearch.Builder();
                         builder.BusIndex = (uint)s.CanID;

@@ -35,7 +35,7 @@ namespace NetworkBase
         public AlarmClearPacket()
         {
 
-            _cmd = ((int)CJCmd.CMD_ALARM_CLEAR);
+            _cmd = Network.PacketDefine.ERR_CLEAR;
         }
         /// <summary>
         /// Decoding starts at offset 2 because the first two bytes hold the command code; the IP is

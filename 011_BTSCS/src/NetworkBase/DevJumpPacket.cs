@@ -47,7 +47,7 @@ namespace NetworkBase
         public DevJumpPacket()
         {
 
-            _cmd = ((int)CJCmd.CMD_DEV_JUMP);
+            _cmd = Network.PacketDefine.DEV_JUMP;
         }
         /// <summary>
         /// The layout matches the alarm-clear packet except that a 32-bit step index sits between

@@ -13,6 +13,10 @@ namespace SELNEVEX {
     ePktGetBmsSearch = 555,
   }
 
+  public enum CtrljmpValue {
+    eSetGarravexDataContinue = 2,
+  }
+
   public enum TPlcResultType {
     EtPlcFormatResult = 0,
   }
