@@ -6,6 +6,16 @@ namespace Common
     public partial class PlcStatus
     {
         /// <summary>
+        /// 压床控制类型 (Client.SendBedCtrl): high vacuum, low vacuum, positive pressure.
+        /// </summary>
+        public enum CtrlType
+        {
+            HighVacuum,
+            LowVacuum,
+            PressurePositive,
+        }
+
+        /// <summary>
         /// 状态信号类型: V1..V12 and DCIR1..DCIR12 are the numbered per-channel fields (901 up).
         /// </summary>
         public enum type
