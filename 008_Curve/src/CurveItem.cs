@@ -326,7 +326,7 @@ namespace Curve
         /// <summary>
         /// Copies one line's settings and resolves its unit index through the system unit settings.
         /// </summary>
-        public CurverLineItem(CurveLineParam lineParam, SystemUnit sysUnit, Step.RateType rateType)
+        public CurverLineItem(CurveLineParam lineParam, SystemUnit sysUnit, Common.Step.RateType rateType)
         {
             YAxisType = lineParam.YAxisType.ToString();
             ParamType = lineParam.AxisType;
@@ -541,7 +541,7 @@ namespace Curve
         /// Builds the X axis settings from a curve parameter and appends one line item per Y line
         /// to the list.
         /// </summary>
-        public CurverItem(CurveParam curveParam, SystemUnit sysUnit, Step.RateType rateType)
+        public CurverItem(CurveParam curveParam, SystemUnit sysUnit, Common.Step.RateType rateType)
         {
             Text = curveParam.ToString();
             Tooltip = curveParam.ToString();

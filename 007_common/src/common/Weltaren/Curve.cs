@@ -4,6 +4,11 @@ namespace Common.Weltaren
 {
     public partial class Curve
     {
+        /// <summary>
+        /// 自定义报表数据类型
+        /// </summary>
+        public enum DataType { Detail, }
+
         public static string ToDisplayValueStr(IBTSFile file, AxisType t, SystemUnit sysUnit, 
             bool bTrim, AuxDataType.type auxDataType, NdcDefine.NDC_DATA_TYPE customType = NdcDefine.NDC_DATA_TYPE.Normal)
         {
