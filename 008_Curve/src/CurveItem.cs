@@ -550,7 +550,7 @@ namespace Curve
             Unit.UnitIndex unitIndex = sysUnit.GetUnitIndex(unitType);
             // A NULL unit type forces a NULL unit index, whatever the system units would map it
             // to.
-            if (unitType == Unit.type.NULL)
+            if (unitType == Unit.type.undefine)
             {
                 unitIndex = Unit.UnitIndex.NULL;
             }

@@ -324,7 +324,7 @@ namespace Curve
                 // An invalid unit type means the axis has no unit. Stored strings are then shown
                 // unconverted, and the unit list is cleared and disabled.
                 Common.Unit.type unitType = Common.Unit.GetUnitType(scaleParam.UnitIndex);
-                if (unitType != Common.Unit.type.invalid)
+                if (unitType != Common.Unit.type.undefine)
                 {
                     if (scaleParam.UnitIndex == Common.Unit.UnitIndex.ms_Index || scaleParam.UnitIndex == Common.Unit.UnitIndex.us_Index)
                     {

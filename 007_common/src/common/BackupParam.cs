@@ -471,7 +471,7 @@ namespace Common
             string str;
             // Base name from the IDs, e.g. DevID 3, unit 2, channel 3, test 7 gives "3_2_3_7". The
             // SvrIP type puts the server IP first.
-            if (defaultFileType == Common.SystemSet.DefaultFileNameType.SvrIP)
+            if (defaultFileType == Common.SystemSet.DefaultFileNameType.SvrIPTestID)
             {
                 str = string.Format("{0}_{1}_{2}_{3}_{4}",
                     SvrIP, DevID, UnitIDDisplay, ChlIDDisplay, TestID);

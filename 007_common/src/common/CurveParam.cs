@@ -121,7 +121,7 @@ namespace Common
             // NONE is the only value this replaces, so a line type chosen by the user is kept.
             // Cycle-based X axes get points joined by lines, and every other X axis gets a plain
             // line.
-            if (_lineType == LineType.type.NONE)
+            if (_lineType == LineType.type.Undefine)
             {
                 if (_xType == Weltaren.Curve.AxisType.cycle || _xType == Weltaren.Curve.AxisType.CycleID)
                 {

@@ -103,7 +103,7 @@ namespace Common
         /// <summary>
         /// Prefix text for this settings group. It is not read in this file.
         /// </summary>
-        const string strSystemSetApp = "SystemSet-";
+        internal const string strSystemSetApp = "SystemSet-";
 
 
 

@@ -42,7 +42,7 @@ namespace Common
                     // Only a CV step keeps the sign of the value, so a net negative capacity stays
                     // visible; every other step returns the magnitude. The F, energy and total
                     // methods follow the same rule and must be changed together.
-                    if (StepType() == (int)Common.StepType.type.CV)
+                    if (StepType() == (int)Common.StepType.type.cv)
                         return capVal;
                     return Math.Abs(capVal);
                 }
@@ -118,7 +118,7 @@ namespace Common
                         default:
                             break;
                     }
-                    if (StepType() == (int)Common.StepType.type.CV)
+                    if (StepType() == (int)Common.StepType.type.cv)
                         return capVal;
                     return Math.Abs(capVal);
                 }
@@ -189,7 +189,7 @@ namespace Common
                         default:
                             break;
                     }
-                    if (StepType() == (int)Common.StepType.type.CV)
+                    if (StepType() == (int)Common.StepType.type.cv)
                         return capVal;
                     return Math.Abs(capVal);
                 }
@@ -263,7 +263,7 @@ namespace Common
                         default:
                             break;
                     }
-                    if (StepType() == (int)Common.StepType.type.CV)
+                    if (StepType() == (int)Common.StepType.type.cv)
                         return capVal;
                     return Math.Abs(capVal);
                 }
@@ -328,7 +328,7 @@ namespace Common
                         double capVal = SystemUnit.ToBaseValue(val, Unit.UnitIndex.mAs);
                         // CapF applies the CV sign rule here, while the long Cap above returns the
                         // value unchanged.
-                        if (StepType() == (int)Common.StepType.type.CV)
+                        if (StepType() == (int)Common.StepType.type.cv)
                             return capVal;
                         return Math.Abs(capVal);
                     }
@@ -495,7 +495,7 @@ namespace Common
                         default:
                             break;
                     }
-                    if (StepType() == (int)Common.StepType.type.CV)
+                    if (StepType() == (int)Common.StepType.type.cv)
                         return engVal;
                     return Math.Abs(engVal);
                 }               
@@ -566,7 +566,7 @@ namespace Common
                         default:
                             break;
                     }
-                    if (StepType() == (int)Common.StepType.type.CV)
+                    if (StepType() == (int)Common.StepType.type.cv)
                         return engVal;
                     return Math.Abs(engVal);
                 }
@@ -614,7 +614,7 @@ namespace Common
                         default:
                             break;
                     }
-                    if (StepType() == (int)Common.StepType.type.CV)
+                    if (StepType() == (int)Common.StepType.type.cv)
                         return engVal;
                     return Math.Abs(engVal);
                 }               
@@ -686,7 +686,7 @@ namespace Common
                         default:
                             break;
                     }
-                    if (StepType() == (int)Common.StepType.type.CV)
+                    if (StepType() == (int)Common.StepType.type.cv)
                         return engVal;
                     return Math.Abs(engVal);
                 }
@@ -723,7 +723,7 @@ namespace Common
                         // An unparsable energy text leaves val at 0.
                         Double.TryParse(_tmpDf9022.fEnergy.ToString(), out val);
                         double engVal = SystemUnit.ToBaseValue(val, Unit.UnitIndex.mWs);
-                        if (StepType() == (int)Common.StepType.type.CV)
+                        if (StepType() == (int)Common.StepType.type.cv)
                             return engVal;
                         return Math.Abs(engVal);
                     }

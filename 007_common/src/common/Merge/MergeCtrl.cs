@@ -96,7 +96,7 @@ namespace Common.Merge
                             // Low vacuum uses the low deviation and any other vacuum type uses the
                             // high deviation; with 50 and 3 the band is 47 to 53, stored as 47000
                             // and 53000.
-                            if(step.ListStep[i].Limit.ctrlValue.VacuumTypee == ControlStep.VacuumType.low)
+                            if(step.ListStep[i].Limit.ctrlValue.VacuumTypee == ControlStep.VacuumType.LowVacuum)
                             {
                                 dValue = step.ListStep[i].Limit.ctrlValue.VacuumValueF + merctrlpar.dPressDLow;
                                 dValueL = step.ListStep[i].Limit.ctrlValue.VacuumValueF - merctrlpar.dPressDLow;
