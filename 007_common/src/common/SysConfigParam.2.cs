@@ -10,6 +10,7 @@ namespace Common
     {
         public SystemSet sysSet = new SystemSet();
         public SystemUnit SysUnit = new SystemUnit();
+        public SystemDA SysDA = new SystemDA();
 
         public static string FilePath()
         {
@@ -25,6 +26,7 @@ namespace Common
                 IniAttribute.LoadIniConfig(this, strPath, ConfigApp, null);
                 sysSet = IniAttribute.LoadIniConfig(sysSet, strPath, SystemSet.strSystemSetApp, sysSet.LoadSpecial);
                 SysUnit = IniAttribute.LoadIniConfig(SysUnit, strPath, "SysUnit", null);
+                SysDA = IniAttribute.LoadIniConfig(SysDA, strPath, "SysDA", null);
             }
             sysSet.Init();
         }
@@ -36,6 +38,7 @@ namespace Common
             IniAttribute.SaveIniConfig(this, strPath, ConfigApp, null);
             IniAttribute.SaveIniConfig(sysSet, strPath, SystemSet.strSystemSetApp, sysSet.SaveSpecial);
             IniAttribute.SaveIniConfig(SysUnit, strPath, "SysUnit", null);
+            IniAttribute.SaveIniConfig(SysDA, strPath, "SysDA", null);
             ComSaveIni.SaveIni(strPath);
         }
     }

@@ -30,25 +30,31 @@ namespace Common
         /// <summary>
         /// 模拟工步按放电统计
         /// </summary>
+        [IniConventional]
         public bool IsSimAsDC { get; set; }
 
         /// <summary>
         /// 电压平台检测范围 - 中心值
         /// </summary>
+        [IniConventional]
         public double PlatVolt { get; set; }
 
+        [IniConventional]
         public double PlatVolt2 { get; set; }
 
+        [IniConventional]
         public double PlatVolt3 { get; set; }
 
         /// <summary>
         /// 电压平台检测范围 - 波动范围
         /// </summary>
+        [IniConventional]
         public double PlatVoltRange { get; set; }
 
         /// <summary>
         /// 电压平台检测的放电工步序号(从1开始)
         /// </summary>
+        [IniConventional]
         public int PlatVoltStepID { get; set; } = 1;
 
         /// <summary>
