@@ -228,19 +228,19 @@ namespace Common
                 // The RateType ranges are tested in ascending order, so the first bound that is
                 // not below the type picks the unit the mass, length, area or volume is converted
                 // with.
-                if (this.RateTypee <= RateType.g_AhPerg)
+                if (this.RateTypee <= RateType.MultCapRateModeF)
                 {
                     mass = SystemUnit.ToDisplayValue(mass, Unit.UnitIndex.g);
                 }
-                else if (this.RateTypee <= RateType.cm_AhPercm)
+                else if (this.RateTypee <= RateType.SpecificCapLengthRateMode)
                 {
                     mass = SystemUnit.ToDisplayValue(mass, Unit.UnitIndex.cm);
                 }
-                else if (this.RateTypee <= RateType.cm2_AhPercm2)
+                else if (this.RateTypee <= RateType.SpecificCapSquareRateMode)
                 {
                     mass = SystemUnit.ToDisplayValue(mass, Unit.UnitIndex.cm2);
                 }
-                else if (this.RateTypee <= RateType.cm3_AhPercm3)
+                else if (this.RateTypee <= RateType.SpecificCapCubeRateMode)
                 {
                     mass = SystemUnit.ToDisplayValue(mass, Unit.UnitIndex.cm3);
                 }
@@ -282,19 +282,19 @@ namespace Common
                 double.TryParse(this._batteryMass, out mass);
                 double specCap = 0;
                 double.TryParse(this._specificCap, out specCap);
-                if (this._rateType <= RateType.g_AhPerg)
+                if (this._rateType <= RateType.MultCapRateModeF)
                 {
                     mass = SystemUnit.ToDisplayValue(mass, Unit.UnitIndex.g);
                 }
-                else if (this._rateType <= RateType.cm_AhPercm)
+                else if (this._rateType <= RateType.SpecificCapLengthRateMode)
                 {
                     mass = SystemUnit.ToDisplayValue(mass, Unit.UnitIndex.cm);
                 }
-                else if (this._rateType <= RateType.cm2_AhPercm2)
+                else if (this._rateType <= RateType.SpecificCapSquareRateMode)
                 {
                     mass = SystemUnit.ToDisplayValue(mass, Unit.UnitIndex.cm2);
                 }
-                else if (this._rateType <= RateType.cm3_AhPercm3)
+                else if (this._rateType <= RateType.SpecificCapCubeRateMode)
                 {
                     mass = SystemUnit.ToDisplayValue(mass, Unit.UnitIndex.cm3);
                 }

@@ -74,9 +74,9 @@ namespace Common.Weltaren
 
                     double curr = 1E-3;
 
-                    // These checks depend on the RateType order: mass kinds up to W所有, then
-                    // length, area and volume. A type past V所有 keeps the 1E-3 divisor.
-                    if (rateType <= Step.RateType.W所有)
+                    // These checks depend on the RateType order: mass kinds up to MultCapRateModeF, then
+                    // length, area and volume. A type past SpecificCapCubeRateMode keeps the 1E-3 divisor.
+                    if (rateType <= Step.RateType.MultCapRateModeF)
                     {
                         curr = 1E-3;
                         if (!string.IsNullOrWhiteSpace(min))
@@ -84,7 +84,7 @@ namespace Common.Weltaren
                             curr = SystemUnit.ToDisplayValue(min, Unit.UnitIndex.g);
                         }
                     }
-                    else if (rateType <= Step.RateType.L所有)
+                    else if (rateType <= Step.RateType.SpecificCapLengthRateMode)
                     {
                         curr = SystemUnit.ToBaseValue(1, Unit.UnitIndex.cm);
                         if (!string.IsNullOrWhiteSpace(min))
@@ -92,7 +92,7 @@ namespace Common.Weltaren
                             curr = SystemUnit.ToDisplayValue(min, Unit.UnitIndex.cm);
                         }
                     }
-                    else if (rateType <= Step.RateType.LW所有)
+                    else if (rateType <= Step.RateType.SpecificCapSquareRateMode)
                     {
                         curr = SystemUnit.ToBaseValue(1, Unit.UnitIndex.cm2);
                         if (!string.IsNullOrWhiteSpace(min))
@@ -100,7 +100,7 @@ namespace Common.Weltaren
                             curr = SystemUnit.ToDisplayValue(min, Unit.UnitIndex.cm2);
                         }
                     }
-                    else if (rateType <= Step.RateType.V所有)
+                    else if (rateType <= Step.RateType.SpecificCapCubeRateMode)
                     {
                         curr = SystemUnit.ToBaseValue(1, Unit.UnitIndex.cm3);
                         if (!string.IsNullOrWhiteSpace(min))

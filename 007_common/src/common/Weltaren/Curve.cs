@@ -134,11 +134,11 @@ namespace Common.Weltaren
                 case AxisType.DQMDV:
                     return Unit.type.DQMDV;
                 case AxisType.capRate: case AxisType.chgRateCap: case AxisType.dchgRateCap: case AxisType.PlatCapDensity: case AxisType.PlatCapDensity2: case AxisType.PlatCapDensity3:
-                    return rateType <= Step.RateType.GramMult5 ? Unit.type.CapRate : rateType <= Step.RateType.LengthMult5 ? Unit.type.CapRateLength
-                        : rateType <= Step.RateType.SquareMult5 ? Unit.type.CapRateSquare : Unit.type.CapRateCube;
+                    return rateType <= Step.RateType.MultCapRateModeF ? Unit.type.CapRate : rateType <= Step.RateType.SpecificCapLengthRateMode ? Unit.type.CapRateLength
+                        : rateType <= Step.RateType.SpecificCapSquareRateMode ? Unit.type.CapRateSquare : Unit.type.CapRateCube;
                 case AxisType.engRate: case AxisType.cengRate: case AxisType.dengRage:
-                    return rateType <= Step.RateType.GramMult5 ? Unit.type.EngRate : rateType <= Step.RateType.LengthMult5 ? Unit.type.EngRateLength
-                        : rateType <= Step.RateType.SquareMult5 ? Unit.type.EngRateSquare : Unit.type.EngRateCure;
+                    return rateType <= Step.RateType.MultCapRateModeF ? Unit.type.EngRate : rateType <= Step.RateType.SpecificCapLengthRateMode ? Unit.type.EngRateLength
+                        : rateType <= Step.RateType.SpecificCapSquareRateMode ? Unit.type.EngRateSquare : Unit.type.EngRateCure;
             }
             return Unit.type.undefine;
         }
@@ -656,7 +656,7 @@ namespace Common.Weltaren
                 var u = Step.GetRateUnit(sysUnit, rateType, bCap);
                 var unit = Unit.GetUnitType(u);
 
-                if (rateType <= Step.RateType.GramMult5)
+                if (rateType <= Step.RateType.MultCapRateModeF)
                 {
                     // With no mass given, the default is 0.001 g. For example, a value of 2 then
                     // gives a rate of 2000 per g.
@@ -670,7 +670,7 @@ namespace Common.Weltaren
                     double rate = dValue / dBatteryMass;
                     return sysUnit.ToDisplayValue(SystemUnit.ToBaseValue(rate, Unit.UnitIndex.mAhg), unit);
                 }
-                else if (rateType <= Step.RateType.LengthMult5)
+                else if (rateType <= Step.RateType.SpecificCapLengthRateMode)
                 {
                     double dLength = 1;
                     if (!string.IsNullOrWhiteSpace(strBatteryMass))
@@ -680,7 +680,7 @@ namespace Common.Weltaren
                     double rate = dValue / dLength;
                     return sysUnit.ToDisplayValue(SystemUnit.ToBaseValue(rate, Unit.UnitIndex.mAhcm), unit);
                 }
-                else if (rateType <= Step.RateType.SquareMult5)
+                else if (rateType <= Step.RateType.SpecificCapSquareRateMode)
                 {
                     double dSquare = 1;
                     if (!string.IsNullOrWhiteSpace(strBatteryMass))
@@ -690,7 +690,7 @@ namespace Common.Weltaren
                     double rate = dValue / dSquare;
                     return sysUnit.ToDisplayValue(SystemUnit.ToBaseValue(rate, Unit.UnitIndex.mAhcm2), unit);
                 }
-                else if (rateType <= Step.RateType.CubMult5)
+                else if (rateType <= Step.RateType.SpecificCapCubeRateMode)
                 {
                     double dCube = 1;
                     if (!string.IsNullOrWhiteSpace(strBatteryMass))
@@ -718,7 +718,7 @@ namespace Common.Weltaren
                 var u = Step.GetRateUnit(sysUnit, rateType, bCap);
                 var unit = Unit.GetUnitType(u);
 
-                if (rateType <= Step.RateType.GramMult5)
+                if (rateType <= Step.RateType.MultCapRateModeF)
                 {
                     double dBatteryMass = 0.001;
                     if (!string.IsNullOrWhiteSpace(strBatteryMass))
@@ -728,7 +728,7 @@ namespace Common.Weltaren
                     double rate = dValue / dBatteryMass;
                     str = sysUnit.ToDisplayValueStr(SystemUnit.ToBaseValue(rate, Unit.UnitIndex.mAhg), unit, 1000, bTrim);
                 }
-                else if (rateType <= Step.RateType.LengthMult5)
+                else if (rateType <= Step.RateType.SpecificCapLengthRateMode)
                 {
                     double dLength = 1;
                     if (!string.IsNullOrWhiteSpace(strBatteryMass))
@@ -738,7 +738,7 @@ namespace Common.Weltaren
                     double rate = dValue / dLength;
                     str = sysUnit.ToDisplayValueStr(SystemUnit.ToBaseValue(rate, Unit.UnitIndex.mAhcm), unit, 1000, bTrim);
                 }
-                else if (rateType <= Step.RateType.SquareMult5)
+                else if (rateType <= Step.RateType.SpecificCapSquareRateMode)
                 {
                     double dSquare = 1;
                     if (!string.IsNullOrWhiteSpace(strBatteryMass))
@@ -748,7 +748,7 @@ namespace Common.Weltaren
                     double rate = dValue / dSquare;
                     str = sysUnit.ToDisplayValueStr(SystemUnit.ToBaseValue(rate, Unit.UnitIndex.mAhcm2), unit, 1000, bTrim);
                 }
-                else if (rateType <= Step.RateType.CubMult5)
+                else if (rateType <= Step.RateType.SpecificCapCubeRateMode)
                 {
                     double dCube = 1;
                     if (!string.IsNullOrWhiteSpace(strBatteryMass))
