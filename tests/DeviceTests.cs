@@ -329,6 +329,23 @@ public class DeviceTests
         Assert.True(info.CheckingParam(errs));
         Assert.Contains(errs, e => e.Err == Common.Resource.Resource.ipFormatErr && e.GetErrType() == "PLC1");
     }
+
+    [Fact]
+    public void GetChlModes_ListsTheModesOfOneChannelFromTheDeviceInfo()
+    {
+        Func<uint, byte[], string, SELNEVEX.TProtoChlMode.Builder> mode = (chl, guid, ver) => SELNEVEX.TProtoChlMode.CreateBuilder().SetRealChlID(chl)
+            .SetGuidNo(Google.ProtocolBuffers.ByteString.CopyFrom(guid)).SetSoftVersion(Google.ProtocolBuffers.ByteString.CopyFrom(Encoding.Default.GetBytes(ver + "\0\0")));
+        var info = SELNEVEX.DevInfo.CreateBuilder().AddChlMode(mode(3, new byte[] { 0x1A, 0x2B }, "V1.2")).AddChlMode(mode(5, new byte[] { 0xFF }, "V2"));
+        byte[] wire = SELNEVEX.TRespGetDeviceInfo.CreateBuilder().SetDeviceInfo(info).Build().ToByteArray();
+        var device = new Common.Device { DevType = Common.DevType.type.BTS85, DevInfoPlus = SELNEVEX.TRespGetDeviceInfo.ParseFrom(wire) };
+
+        Common.DevParam param = Assert.Single(device.GetChlModes(3));
+        Assert.Equal(Common.DevParam.type.ChlMode, param.T);
+        Assert.Equal(3, param.ID);
+        Assert.Equal("1A2B", param.Guid);
+        Assert.Equal("V1.2", param.Ver);
+        Assert.Empty(device.GetChlModes(4));
+    }
 }
 
 internal static class DeviceTestBytes

@@ -12,8 +12,8 @@ namespace SELNEVEX {
   public sealed partial class DevInfo : pb::GeneratedMessage<DevInfo, DevInfo.Builder> {
     private DevInfo() { }
     private static readonly DevInfo defaultInstance = new DevInfo().MakeReadOnly();
-    private static readonly string[] _devInfoFieldNames = new string[] { "AuxChlMap", "CNPCompatib", "CNPLanguage", "CNPTime", "CopyCounter", "CopyRight", "CreateNo", "ExternalDev", "FactoryTime", "GUIModuleInfo", "GarvimexFunc", "GuidNo", "GuidTime", "Parallel", "RangeStruct", "SMBusZaldemexInfo", "SN", "SoftVersion", "Thermostat", "ZaldemexInfo" };
-    private static readonly uint[] _devInfoFieldTags = new uint[] { 114, 80, 72, 66, 56, 10, 42, 146, 50, 162, 136, 26, 34, 122, 16, 154, 98, 90, 130, 106 };
+    private static readonly string[] _devInfoFieldNames = new string[] { "AuxChlMap", "CNPCompatib", "CNPLanguage", "CNPTime", "ChlMode", "CopyCounter", "CopyRight", "CreateNo", "ExternalDev", "FactoryTime", "GUIModuleInfo", "GarvimexFunc", "GuidNo", "GuidTime", "Parallel", "RangeStruct", "SMBusZaldemexInfo", "SN", "SoftVersion", "Thermostat", "ZaldemexInfo" };
+    private static readonly uint[] _devInfoFieldTags = new uint[] { 114, 80, 72, 66, 170, 56, 10, 42, 146, 50, 162, 136, 26, 34, 122, 16, 154, 98, 90, 130, 106 };
     public static DevInfo DefaultInstance {
       get { return defaultInstance; }
     }
@@ -256,6 +256,18 @@ namespace SELNEVEX {
       return gUIModuleInfo_[index];
     }
     
+    public const int ChlModeFieldNumber = 21;
+    private pbc::PopsicleList<global::SELNEVEX.TProtoChlMode> chlMode_ = new pbc::PopsicleList<global::SELNEVEX.TProtoChlMode>();
+    public scg::IList<global::SELNEVEX.TProtoChlMode> ChlModeList {
+      get { return chlMode_; }
+    }
+    public int ChlModeCount {
+      get { return chlMode_.Count; }
+    }
+    public global::SELNEVEX.TProtoChlMode GetChlMode(int index) {
+      return chlMode_[index];
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -266,25 +278,25 @@ namespace SELNEVEX {
       CalcSerializedSize();
       string[] field_names = _devInfoFieldNames;
       if (hasCopyRight) {
-        output.WriteBytes(1, field_names[5], CopyRight);
+        output.WriteBytes(1, field_names[6], CopyRight);
       }
       if (hasRangeStruct) {
-        output.WriteUInt32(2, field_names[14], RangeStruct);
+        output.WriteUInt32(2, field_names[15], RangeStruct);
       }
       if (hasGuidNo) {
-        output.WriteBytes(3, field_names[11], GuidNo);
+        output.WriteBytes(3, field_names[12], GuidNo);
       }
       if (hasGuidTime) {
-        output.WriteBytes(4, field_names[12], GuidTime);
+        output.WriteBytes(4, field_names[13], GuidTime);
       }
       if (hasCreateNo) {
-        output.WriteBytes(5, field_names[6], CreateNo);
+        output.WriteBytes(5, field_names[7], CreateNo);
       }
       if (hasFactoryTime) {
-        output.WriteBytes(6, field_names[8], FactoryTime);
+        output.WriteBytes(6, field_names[9], FactoryTime);
       }
       if (hasCopyCounter) {
-        output.WriteUInt32(7, field_names[4], CopyCounter);
+        output.WriteUInt32(7, field_names[5], CopyCounter);
       }
       if (hasCNPTime) {
         output.WriteBytes(8, field_names[3], CNPTime);
@@ -296,34 +308,37 @@ namespace SELNEVEX {
         output.WriteUInt32(10, field_names[1], CNPCompatib);
       }
       if (hasSoftVersion) {
-        output.WriteBytes(11, field_names[17], SoftVersion);
+        output.WriteBytes(11, field_names[18], SoftVersion);
       }
       if (hasSN) {
-        output.WriteBytes(12, field_names[16], SN);
+        output.WriteBytes(12, field_names[17], SN);
       }
       if (zaldemexInfo_.Count > 0) {
-        output.WriteMessageArray(13, field_names[19], zaldemexInfo_);
+        output.WriteMessageArray(13, field_names[20], zaldemexInfo_);
       }
       if (auxChlMap_.Count > 0) {
         output.WriteMessageArray(14, field_names[0], auxChlMap_);
       }
       if (parallel_.Count > 0) {
-        output.WriteMessageArray(15, field_names[13], parallel_);
+        output.WriteMessageArray(15, field_names[14], parallel_);
       }
       if (thermostat_.Count > 0) {
-        output.WriteMessageArray(16, field_names[18], thermostat_);
+        output.WriteMessageArray(16, field_names[19], thermostat_);
       }
       if (garvimexFunc_.Count > 0) {
-        output.WriteUInt32Array(17, field_names[10], garvimexFunc_);
+        output.WriteUInt32Array(17, field_names[11], garvimexFunc_);
       }
       if (externalDev_.Count > 0) {
-        output.WriteMessageArray(18, field_names[7], externalDev_);
+        output.WriteMessageArray(18, field_names[8], externalDev_);
       }
       if (sMBusZaldemexInfo_.Count > 0) {
-        output.WriteMessageArray(19, field_names[15], sMBusZaldemexInfo_);
+        output.WriteMessageArray(19, field_names[16], sMBusZaldemexInfo_);
       }
       if (gUIModuleInfo_.Count > 0) {
-        output.WriteMessageArray(20, field_names[9], gUIModuleInfo_);
+        output.WriteMessageArray(20, field_names[10], gUIModuleInfo_);
+      }
+      if (chlMode_.Count > 0) {
+        output.WriteMessageArray(21, field_names[4], chlMode_);
       }
       UnknownFields.WriteTo(output);
     }
@@ -407,6 +422,9 @@ namespace SELNEVEX {
       foreach (global::SELNEVEX.TProtoGUIModuleInfo element in GUIModuleInfoList) {
         size += pb::CodedOutputStream.ComputeMessageSize(20, element);
       }
+      foreach (global::SELNEVEX.TProtoChlMode element in ChlModeList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(21, element);
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -450,6 +468,7 @@ namespace SELNEVEX {
       externalDev_.MakeReadOnly();
       sMBusZaldemexInfo_.MakeReadOnly();
       gUIModuleInfo_.MakeReadOnly();
+      chlMode_.MakeReadOnly();
       return this;
     }
     
@@ -597,6 +616,9 @@ namespace SELNEVEX {
         if (other.gUIModuleInfo_.Count != 0) {
           result.gUIModuleInfo_.Add(other.gUIModuleInfo_);
         }
+        if (other.chlMode_.Count != 0) {
+          result.chlMode_.Add(other.chlMode_);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -718,6 +740,10 @@ namespace SELNEVEX {
           }
           case 162: {
             input.ReadMessageArray(tag, field_name, result.gUIModuleInfo_, global::SELNEVEX.TProtoGUIModuleInfo.DefaultInstance, extensionRegistry);
+            break;
+          }
+          case 170: {
+            input.ReadMessageArray(tag, field_name, result.chlMode_, global::SELNEVEX.TProtoChlMode.DefaultInstance, extensionRegistry);
             break;
           }
           }
@@ -1325,6 +1351,50 @@ namespace SELNEVEX {
       public Builder ClearGUIModuleInfo() {
         PrepareBuilder();
         result.gUIModuleInfo_.Clear();
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::SELNEVEX.TProtoChlMode> ChlModeList {
+        get { return PrepareBuilder().chlMode_; }
+      }
+      public int ChlModeCount {
+        get { return result.ChlModeCount; }
+      }
+      public global::SELNEVEX.TProtoChlMode GetChlMode(int index) {
+        return result.GetChlMode(index);
+      }
+      public Builder SetChlMode(int index, global::SELNEVEX.TProtoChlMode value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.chlMode_[index] = value;
+        return this;
+      }
+      public Builder SetChlMode(int index, global::SELNEVEX.TProtoChlMode.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.chlMode_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddChlMode(global::SELNEVEX.TProtoChlMode value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.chlMode_.Add(value);
+        return this;
+      }
+      public Builder AddChlMode(global::SELNEVEX.TProtoChlMode.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.chlMode_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeChlMode(scg::IEnumerable<global::SELNEVEX.TProtoChlMode> values) {
+        PrepareBuilder();
+        result.chlMode_.Add(values);
+        return this;
+      }
+      public Builder ClearChlMode() {
+        PrepareBuilder();
+        result.chlMode_.Clear();
         return this;
       }
       
@@ -3571,6 +3641,372 @@ namespace SELNEVEX {
       
     }
     static TAuxData() {
+      object.ReferenceEquals(global::SELNEVEX.Proto.DevInfo.Descriptor, null);
+    }
+  }
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class TProtoChlMode : pb::GeneratedMessage<TProtoChlMode, TProtoChlMode.Builder>, global::SELNEVEX.ProtoInterface {
+    private TProtoChlMode() { }
+    private static readonly TProtoChlMode defaultInstance = new TProtoChlMode().MakeReadOnly();
+    private static readonly string[] _tProtoChlModeFieldNames = new string[] { "GuidNo", "RealChlID", "SoftVersion" };
+    private static readonly uint[] _tProtoChlModeFieldTags = new uint[] { 18, 8, 26 };
+    public static TProtoChlMode DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override TProtoChlMode DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override TProtoChlMode ThisMessage {
+      get { return this; }
+    }
+    
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::SELNEVEX.Proto.DevInfo.internal__static_SELNEVEX_TProtoChlMode__Descriptor; }
+    }
+    
+    protected override pb::FieldAccess.FieldAccessorTable<TProtoChlMode, TProtoChlMode.Builder> InternalFieldAccessors {
+      get { return global::SELNEVEX.Proto.DevInfo.internal__static_SELNEVEX_TProtoChlMode__FieldAccessorTable; }
+    }
+    
+    public const int RealChlIDFieldNumber = 1;
+    private bool hasRealChlID;
+    private uint realChlID_;
+    public bool HasRealChlID {
+      get { return hasRealChlID; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint RealChlID {
+      get { return realChlID_; }
+    }
+    
+    public const int GuidNoFieldNumber = 2;
+    private bool hasGuidNo;
+    private pb::ByteString guidNo_ = pb::ByteString.Empty;
+    public bool HasGuidNo {
+      get { return hasGuidNo; }
+    }
+    public pb::ByteString GuidNo {
+      get { return guidNo_; }
+    }
+    
+    public const int SoftVersionFieldNumber = 3;
+    private bool hasSoftVersion;
+    private pb::ByteString softVersion_ = pb::ByteString.Empty;
+    public bool HasSoftVersion {
+      get { return hasSoftVersion; }
+    }
+    public pb::ByteString SoftVersion {
+      get { return softVersion_; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _tProtoChlModeFieldNames;
+      if (hasRealChlID) {
+        output.WriteUInt32(1, field_names[1], RealChlID);
+      }
+      if (hasGuidNo) {
+        output.WriteBytes(2, field_names[0], GuidNo);
+      }
+      if (hasSoftVersion) {
+        output.WriteBytes(3, field_names[2], SoftVersion);
+      }
+      UnknownFields.WriteTo(output);
+    }
+    
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+    
+      size = 0;
+      if (hasRealChlID) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, RealChlID);
+      }
+      if (hasGuidNo) {
+        size += pb::CodedOutputStream.ComputeBytesSize(2, GuidNo);
+      }
+      if (hasSoftVersion) {
+        size += pb::CodedOutputStream.ComputeBytesSize(3, SoftVersion);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+    public static TProtoChlMode ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TProtoChlMode ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoChlMode ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static TProtoChlMode ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoChlMode ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TProtoChlMode ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    public static TProtoChlMode ParseDelimitedFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+    }
+    public static TProtoChlMode ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+    }
+    public static TProtoChlMode ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static TProtoChlMode ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+    private TProtoChlMode MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(TProtoChlMode prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<TProtoChlMode, Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(TProtoChlMode cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private bool resultIsReadOnly;
+      private TProtoChlMode result;
+      
+      private TProtoChlMode PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TProtoChlMode original = result;
+          result = new TProtoChlMode();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override TProtoChlMode MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::SELNEVEX.TProtoChlMode.Descriptor; }
+      }
+      
+      public override TProtoChlMode DefaultInstanceForType {
+        get { return global::SELNEVEX.TProtoChlMode.DefaultInstance; }
+      }
+      
+      public override TProtoChlMode BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TProtoChlMode) {
+          return MergeFrom((TProtoChlMode) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(TProtoChlMode other) {
+        if (other == global::SELNEVEX.TProtoChlMode.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasRealChlID) {
+          RealChlID = other.RealChlID;
+        }
+        if (other.HasGuidNo) {
+          GuidNo = other.GuidNo;
+        }
+        if (other.HasSoftVersion) {
+          SoftVersion = other.SoftVersion;
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tProtoChlModeFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tProtoChlModeFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+          case 8: {
+            result.hasRealChlID = input.ReadUInt32(ref result.realChlID_);
+            break;
+          }
+          case 18: {
+            result.hasGuidNo = input.ReadBytes(ref result.guidNo_);
+            break;
+          }
+          case 26: {
+            result.hasSoftVersion = input.ReadBytes(ref result.softVersion_);
+            break;
+          }
+          }
+        }
+      
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+      
+      public bool HasRealChlID {
+        get { return result.hasRealChlID; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint RealChlID {
+        get { return result.RealChlID; }
+        set { SetRealChlID(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetRealChlID(uint value) {
+        PrepareBuilder();
+        result.hasRealChlID = true;
+        result.realChlID_ = value;
+        return this;
+      }
+      public Builder ClearRealChlID() {
+        PrepareBuilder();
+        result.hasRealChlID = false;
+        result.realChlID_ = 0;
+        return this;
+      }
+      
+      public bool HasGuidNo {
+        get { return result.hasGuidNo; }
+      }
+      public pb::ByteString GuidNo {
+        get { return result.GuidNo; }
+        set { SetGuidNo(value); }
+      }
+      public Builder SetGuidNo(pb::ByteString value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasGuidNo = true;
+        result.guidNo_ = value;
+        return this;
+      }
+      public Builder ClearGuidNo() {
+        PrepareBuilder();
+        result.hasGuidNo = false;
+        result.guidNo_ = pb::ByteString.Empty;
+        return this;
+      }
+      
+      public bool HasSoftVersion {
+        get { return result.hasSoftVersion; }
+      }
+      public pb::ByteString SoftVersion {
+        get { return result.SoftVersion; }
+        set { SetSoftVersion(value); }
+      }
+      public Builder SetSoftVersion(pb::ByteString value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasSoftVersion = true;
+        result.softVersion_ = value;
+        return this;
+      }
+      public Builder ClearSoftVersion() {
+        PrepareBuilder();
+        result.hasSoftVersion = false;
+        result.softVersion_ = pb::ByteString.Empty;
+        return this;
+      }
+      
+    }
+    static TProtoChlMode() {
       object.ReferenceEquals(global::SELNEVEX.Proto.DevInfo.Descriptor, null);
     }
   }

@@ -7,8 +7,8 @@ using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
 namespace SELNEVEX.Proto {
   /// <summary>
-  /// Holds the file descriptor for DevInfo, TProtoZaldemexInfo, TProtoSMBusZaldemexInfo, TProtoGUIModuleInfo
-  /// and TAuxData, together with their reflection accessor tables.
+  /// Holds the file descriptor for DevInfo, TProtoZaldemexInfo, TProtoSMBusZaldemexInfo, TProtoGUIModuleInfo,
+  /// TAuxData and TProtoChlMode, together with their reflection accessor tables.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static class DevInfo {
@@ -35,6 +35,8 @@ namespace SELNEVEX.Proto {
     internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoGUIModuleInfo, global::SELNEVEX.TProtoGUIModuleInfo.Builder> internal__static_SELNEVEX_TProtoGUIModuleInfo__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_SELNEVEX_TAuxData__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TAuxData, global::SELNEVEX.TAuxData.Builder> internal__static_SELNEVEX_TAuxData__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TProtoChlMode__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoChlMode, global::SELNEVEX.TProtoChlMode.Builder> internal__static_SELNEVEX_TProtoChlMode__FieldAccessorTable;
     #endregion
     #region Descriptor
     public static pbd::FileDescriptor Descriptor {
@@ -49,7 +51,7 @@ namespace SELNEVEX.Proto {
           string.Concat(
             "Cg1EZXZJbmZvLnByb3RvEgdCVFNQTFVTGg5EYXRhVHlwZS5wcm90bxoPQXV4",
             "Q2hsTWFwLnByb3RvGhFQYXJhbGxlbE1hcC5wcm90bxoTVGhlcm1vc3RhdE1h",
-            "cC5wcm90byKWBgoHRGV2SW5mbxIcCglDb3B5UmlnaHQYASABKAxSCUNvcHlS",
+            "cC5wcm90byLIBgoHRGV2SW5mbxIcCglDb3B5UmlnaHQYASABKAxSCUNvcHlS",
             "aWdodBIgCgtSYW5nZVN0cnVjdBgCIAEoDVILUmFuZ2VTdHJ1Y3QSFgoGR3Vp",
             "ZE5vGAMgASgMUgZHdWlkTm8SGgoIR3VpZFRpbWUYBCABKAxSCEd1aWRUaW1l",
             "EhoKCENyZWF0ZU5vGAUgASgMUghDcmVhdGVObxIgCgtGYWN0b3J5VGltZRgG",
@@ -66,30 +68,33 @@ namespace SELNEVEX.Proto {
             "CzIVLkJUU1BMVVMuVEV4dGVybmFsRGV2UgtFeHRlcm5hbERldhI/CgxTTUJ1",
             "c1h3akluZm8YEyADKAsyGy5CVFNQTFVTLlRQcm90b1NNQnVzWHdqSW5mb1IM",
             "U01CdXNYd2pJbmZvEkIKDUdVSU1vZHVsZUluZm8YFCADKAsyHC5CVFNQTFVT",
-            "LlRQcm90b0dVSU1vZHVsZUluZm9SDUdVSU1vZHVsZUluZm8ingQKDVRQcm90",
-            "b1h3akluZm8SFAoFWHdqTm8YASABKA1SBVh3ak5vEh4KClh3akNoYW5uZWwY",
-            "AiABKA1SClh3akNoYW5uZWwSLQoIRGF0YVR5cGUYAyADKAsyES5CVFNQTFVT",
-            "LlRBdXhEYXRhUghEYXRhVHlwZRIgCgtDaGdDdXJSYW5nZRgEIAMoAlILQ2hn",
-            "Q3VyUmFuZ2USIgoMRGNoZ0N1clJhbmdlGAUgAygCUgxEY2hnQ3VyUmFuZ2US",
-            "GgoIVm9sUmFuZ2UYBiABKAJSCFZvbFJhbmdlEhwKCVRlbXBSYW5nZRgHIAEo",
-            "AlIJVGVtcFJhbmdlEiQKDUlubmVyUmVzUmFuZ2UYCCABKAJSDUlubmVyUmVz",
-            "UmFuZ2USHgoKU2FtcGxlUmF0ZRgJIAEoDVIKU2FtcGxlUmF0ZRIWCgZHdWlk",
-            "Tm8YCiABKAxSBkd1aWRObxIaCghHdWlkVGltZRgLIAEoDFIIR3VpZFRpbWUS",
-            "HAoJRmFjdG9yeVNOGAwgASgMUglGYWN0b3J5U04SIAoLRmFjdG9yeVRpbWUY",
-            "DSABKAxSC0ZhY3RvcnlUaW1lEiAKC1NvZnRWZXJzaW9uGA4gASgMUgtTb2Z0",
-            "VmVyc2lvbhIaCghMYW5ndWFnZRgPIAEoDVIITGFuZ3VhZ2USMAoHWHdqVHlw",
-            "ZRgQIAEoDjIWLkJUU1BMVVMuVFByb3RvWFdKVHlwZVIHWHdqVHlwZSLAAQoS",
-            "VFByb3RvU01CdXNYd2pJbmZvEhQKBVh3ak5vGAEgASgNUgVYd2pObxIWCgZH",
-            "dWlkTm8YAiABKAxSBkd1aWRObxIaCghHdWlkVGltZRgDIAEoDFIIR3VpZFRp",
-            "bWUSHAoJRmFjdG9yeVNOGAQgASgMUglGYWN0b3J5U04SIAoLRmFjdG9yeVRp",
-            "bWUYBSABKAxSC0ZhY3RvcnlUaW1lEiAKC1NvZnRWZXJzaW9uGAYgASgMUgtT",
-            "b2Z0VmVyc2lvbiKBAQoTVFByb3RvR1VJTW9kdWxlSW5mbxIUCgVHVUlObxgB",
-            "IAEoDVIFR1VJTm8SFgoGR3VpZE5vGAIgASgMUgZHdWlkTm8SGgoIR3VpZFRp",
-            "bWUYAyABKAxSCEd1aWRUaW1lEiAKC1NvZnRWZXJzaW9uGAQgASgMUgtTb2Z0",
-            "VmVyc2lvbiJYCghUQXV4RGF0YRIuCghEYXRhVHlwZRgBIAEoDjISLkJUU1BM",
-            "VVMuVERhdGFUeXBlUghEYXRhVHlwZRIcCglUeXBlQ291bnQYAiABKA1SCVR5",
-            "cGVDb3VudCowCg1UUHJvdG9YV0pUeXBlEg8KC3R4dFVuZGVmaW5lEAASDgoK",
-            "dHh0Q2FsY0tpdBAZYgZwcm90bzM="));
+            "LlRQcm90b0dVSU1vZHVsZUluZm9SDUdVSU1vZHVsZUluZm8SMAoHQ2hsTW9k",
+            "ZRgVIAMoCzIWLkJUU1BMVVMuVFByb3RvQ2hsTW9kZVIHQ2hsTW9kZSKeBAoN",
+            "VFByb3RvWHdqSW5mbxIUCgVYd2pObxgBIAEoDVIFWHdqTm8SHgoKWHdqQ2hh",
+            "bm5lbBgCIAEoDVIKWHdqQ2hhbm5lbBItCghEYXRhVHlwZRgDIAMoCzIRLkJU",
+            "U1BMVVMuVEF1eERhdGFSCERhdGFUeXBlEiAKC0NoZ0N1clJhbmdlGAQgAygC",
+            "UgtDaGdDdXJSYW5nZRIiCgxEY2hnQ3VyUmFuZ2UYBSADKAJSDERjaGdDdXJS",
+            "YW5nZRIaCghWb2xSYW5nZRgGIAEoAlIIVm9sUmFuZ2USHAoJVGVtcFJhbmdl",
+            "GAcgASgCUglUZW1wUmFuZ2USJAoNSW5uZXJSZXNSYW5nZRgIIAEoAlINSW5u",
+            "ZXJSZXNSYW5nZRIeCgpTYW1wbGVSYXRlGAkgASgNUgpTYW1wbGVSYXRlEhYK",
+            "Bkd1aWRObxgKIAEoDFIGR3VpZE5vEhoKCEd1aWRUaW1lGAsgASgMUghHdWlk",
+            "VGltZRIcCglGYWN0b3J5U04YDCABKAxSCUZhY3RvcnlTThIgCgtGYWN0b3J5",
+            "VGltZRgNIAEoDFILRmFjdG9yeVRpbWUSIAoLU29mdFZlcnNpb24YDiABKAxS",
+            "C1NvZnRWZXJzaW9uEhoKCExhbmd1YWdlGA8gASgNUghMYW5ndWFnZRIwCgdY",
+            "d2pUeXBlGBAgASgOMhYuQlRTUExVUy5UUHJvdG9YV0pUeXBlUgdYd2pUeXBl",
+            "IsABChJUUHJvdG9TTUJ1c1h3akluZm8SFAoFWHdqTm8YASABKA1SBVh3ak5v",
+            "EhYKBkd1aWRObxgCIAEoDFIGR3VpZE5vEhoKCEd1aWRUaW1lGAMgASgMUghH",
+            "dWlkVGltZRIcCglGYWN0b3J5U04YBCABKAxSCUZhY3RvcnlTThIgCgtGYWN0",
+            "b3J5VGltZRgFIAEoDFILRmFjdG9yeVRpbWUSIAoLU29mdFZlcnNpb24YBiAB",
+            "KAxSC1NvZnRWZXJzaW9uIoEBChNUUHJvdG9HVUlNb2R1bGVJbmZvEhQKBUdV",
+            "SU5vGAEgASgNUgVHVUlObxIWCgZHdWlkTm8YAiABKAxSBkd1aWRObxIaCghH",
+            "dWlkVGltZRgDIAEoDFIIR3VpZFRpbWUSIAoLU29mdFZlcnNpb24YBCABKAxS",
+            "C1NvZnRWZXJzaW9uIlgKCFRBdXhEYXRhEi4KCERhdGFUeXBlGAEgASgOMhIu",
+            "QlRTUExVUy5URGF0YVR5cGVSCERhdGFUeXBlEhwKCVR5cGVDb3VudBgCIAEo",
+            "DVIJVHlwZUNvdW50ImcKDVRQcm90b0NobE1vZGUSHAoJUmVhbENobElEGAEg",
+            "ASgNUglSZWFsQ2hsSUQSFgoGR3VpZE5vGAIgASgMUgZHdWlkTm8SIAoLU29m",
+            "dFZlcnNpb24YAyABKAxSC1NvZnRWZXJzaW9uKjAKDVRQcm90b1hXSlR5cGUS",
+            "DwoLdHh0VW5kZWZpbmUQABIOCgp0eHRDYWxjS2l0EBliBnByb3RvMw=="));
       // Called by the library once the descriptor and its dependencies are built.
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
@@ -100,8 +105,8 @@ namespace SELNEVEX.Proto {
         // message class, because reflection access is bound by these names.
         internal__static_SELNEVEX_DevInfo__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.DevInfo, global::SELNEVEX.DevInfo.Builder>(internal__static_SELNEVEX_DevInfo__Descriptor,
-                new string[] { "CopyRight", "RangeStruct", "GuidNo", "GuidTime", "CreateNo", "FactoryTime", "CopyCounter", "CNPTime", "CNPLanguage", "CNPCompatib", "SoftVersion", "SN", "ZaldemexInfo", "AuxChlMap", "Parallel", "Thermostat", "GarvimexFunc", "ExternalDev", "SMBusZaldemexInfo", "GUIModuleInfo", });
-        // The MessageTypes indexes 0 to 4 follow the order in which the messages appear in the
+                new string[] { "CopyRight", "RangeStruct", "GuidNo", "GuidTime", "CreateNo", "FactoryTime", "CopyCounter", "CNPTime", "CNPLanguage", "CNPCompatib", "SoftVersion", "SN", "ZaldemexInfo", "AuxChlMap", "Parallel", "Thermostat", "GarvimexFunc", "ExternalDev", "SMBusZaldemexInfo", "GUIModuleInfo", "ChlMode", });
+        // The MessageTypes indexes 0 to 5 follow the order in which the messages appear in the
         // embedded descriptor.
         internal__static_SELNEVEX_TProtoZaldemexInfo__Descriptor = Descriptor.MessageTypes[1];
         internal__static_SELNEVEX_TProtoZaldemexInfo__FieldAccessorTable = 
@@ -119,6 +124,10 @@ namespace SELNEVEX.Proto {
         internal__static_SELNEVEX_TAuxData__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TAuxData, global::SELNEVEX.TAuxData.Builder>(internal__static_SELNEVEX_TAuxData__Descriptor,
                 new string[] { "DataType", "TypeCount", });
+        internal__static_SELNEVEX_TProtoChlMode__Descriptor = Descriptor.MessageTypes[5];
+        internal__static_SELNEVEX_TProtoChlMode__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoChlMode, global::SELNEVEX.TProtoChlMode.Builder>(internal__static_SELNEVEX_TProtoChlMode__Descriptor,
+                new string[] { "RealChlID", "GuidNo", "SoftVersion", });
         // Combines the extensions of this file and of every file it imports into one registry for
         // the library.
         pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();

@@ -12,8 +12,8 @@ namespace SELNEVEX {
   public sealed partial class DevInfo83 : pb::GeneratedMessage<DevInfo83, DevInfo83.Builder> {
     private DevInfo83() { }
     private static readonly DevInfo83 defaultInstance = new DevInfo83().MakeReadOnly();
-    private static readonly string[] _devInfo83FieldNames = new string[] { "CNPCompatib", "CNPLanguage", "CNPTime", "ChlMap", "CopyCounter", "CopyRight", "CreateNo", "FactoryTime", "GarvimexFunc", "GuidNo", "GuidTime", "ParalInfo", "RangeStruct", "SN", "SoftVersion", "TempBox", "ZaldemexInfo" };
-    private static readonly uint[] _devInfo83FieldTags = new uint[] { 80, 72, 66, 122, 56, 10, 42, 50, 104, 26, 34, 130, 16, 98, 90, 138, 114 };
+    private static readonly string[] _devInfo83FieldNames = new string[] { "CNPCompatib", "CNPLanguage", "CNPTime", "ChlMap", "ChlMode", "CopyCounter", "CopyRight", "CreateNo", "FactoryTime", "GarvimexFunc", "GuidNo", "GuidTime", "ParalInfo", "RangeStruct", "SN", "SoftVersion", "TempBox", "ZaldemexInfo" };
+    private static readonly uint[] _devInfo83FieldTags = new uint[] { 80, 72, 66, 122, 146, 56, 10, 42, 50, 104, 26, 34, 130, 16, 98, 90, 138, 114 };
     public static DevInfo83 DefaultInstance {
       get { return defaultInstance; }
     }
@@ -220,6 +220,18 @@ namespace SELNEVEX {
       return tempBox_[index];
     }
     
+    public const int ChlModeFieldNumber = 18;
+    private pbc::PopsicleList<global::SELNEVEX.TProtoChlMode> chlMode_ = new pbc::PopsicleList<global::SELNEVEX.TProtoChlMode>();
+    public scg::IList<global::SELNEVEX.TProtoChlMode> ChlModeList {
+      get { return chlMode_; }
+    }
+    public int ChlModeCount {
+      get { return chlMode_.Count; }
+    }
+    public global::SELNEVEX.TProtoChlMode GetChlMode(int index) {
+      return chlMode_[index];
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -230,25 +242,25 @@ namespace SELNEVEX {
       CalcSerializedSize();
       string[] field_names = _devInfo83FieldNames;
       if (hasCopyRight) {
-        output.WriteBytes(1, field_names[5], CopyRight);
+        output.WriteBytes(1, field_names[6], CopyRight);
       }
       if (hasRangeStruct) {
-        output.WriteUInt32(2, field_names[12], RangeStruct);
+        output.WriteUInt32(2, field_names[13], RangeStruct);
       }
       if (hasGuidNo) {
-        output.WriteBytes(3, field_names[9], GuidNo);
+        output.WriteBytes(3, field_names[10], GuidNo);
       }
       if (hasGuidTime) {
-        output.WriteBytes(4, field_names[10], GuidTime);
+        output.WriteBytes(4, field_names[11], GuidTime);
       }
       if (hasCreateNo) {
-        output.WriteBytes(5, field_names[6], CreateNo);
+        output.WriteBytes(5, field_names[7], CreateNo);
       }
       if (hasFactoryTime) {
-        output.WriteBytes(6, field_names[7], FactoryTime);
+        output.WriteBytes(6, field_names[8], FactoryTime);
       }
       if (hasCopyCounter) {
-        output.WriteUInt32(7, field_names[4], CopyCounter);
+        output.WriteUInt32(7, field_names[5], CopyCounter);
       }
       if (hasCNPTime) {
         output.WriteBytes(8, field_names[2], CNPTime);
@@ -260,25 +272,28 @@ namespace SELNEVEX {
         output.WriteUInt32(10, field_names[0], CNPCompatib);
       }
       if (hasSoftVersion) {
-        output.WriteBytes(11, field_names[14], SoftVersion);
+        output.WriteBytes(11, field_names[15], SoftVersion);
       }
       if (hasSN) {
-        output.WriteBytes(12, field_names[13], SN);
+        output.WriteBytes(12, field_names[14], SN);
       }
       if (garvimexFunc_.Count > 0) {
-        output.WriteUInt32Array(13, field_names[8], garvimexFunc_);
+        output.WriteUInt32Array(13, field_names[9], garvimexFunc_);
       }
       if (zaldemexInfo_.Count > 0) {
-        output.WriteMessageArray(14, field_names[16], zaldemexInfo_);
+        output.WriteMessageArray(14, field_names[17], zaldemexInfo_);
       }
       if (chlMap_.Count > 0) {
         output.WriteMessageArray(15, field_names[3], chlMap_);
       }
       if (paralInfo_.Count > 0) {
-        output.WriteMessageArray(16, field_names[11], paralInfo_);
+        output.WriteMessageArray(16, field_names[12], paralInfo_);
       }
       if (tempBox_.Count > 0) {
-        output.WriteMessageArray(17, field_names[15], tempBox_);
+        output.WriteMessageArray(17, field_names[16], tempBox_);
+      }
+      if (chlMode_.Count > 0) {
+        output.WriteMessageArray(18, field_names[4], chlMode_);
       }
       UnknownFields.WriteTo(output);
     }
@@ -353,6 +368,9 @@ namespace SELNEVEX {
       foreach (global::SELNEVEX.TProtoTempBox83 element in TempBoxList) {
         size += pb::CodedOutputStream.ComputeMessageSize(17, element);
       }
+      foreach (global::SELNEVEX.TProtoChlMode element in ChlModeList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(18, element);
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -393,6 +411,7 @@ namespace SELNEVEX {
       chlMap_.MakeReadOnly();
       paralInfo_.MakeReadOnly();
       tempBox_.MakeReadOnly();
+      chlMode_.MakeReadOnly();
       return this;
     }
     
@@ -531,6 +550,9 @@ namespace SELNEVEX {
         if (other.tempBox_.Count != 0) {
           result.tempBox_.Add(other.tempBox_);
         }
+        if (other.chlMode_.Count != 0) {
+          result.chlMode_.Add(other.chlMode_);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -640,6 +662,10 @@ namespace SELNEVEX {
           }
           case 138: {
             input.ReadMessageArray(tag, field_name, result.tempBox_, global::SELNEVEX.TProtoTempBox83.DefaultInstance, extensionRegistry);
+            break;
+          }
+          case 146: {
+            input.ReadMessageArray(tag, field_name, result.chlMode_, global::SELNEVEX.TProtoChlMode.DefaultInstance, extensionRegistry);
             break;
           }
           }
@@ -1115,6 +1141,50 @@ namespace SELNEVEX {
       public Builder ClearTempBox() {
         PrepareBuilder();
         result.tempBox_.Clear();
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::SELNEVEX.TProtoChlMode> ChlModeList {
+        get { return PrepareBuilder().chlMode_; }
+      }
+      public int ChlModeCount {
+        get { return result.ChlModeCount; }
+      }
+      public global::SELNEVEX.TProtoChlMode GetChlMode(int index) {
+        return result.GetChlMode(index);
+      }
+      public Builder SetChlMode(int index, global::SELNEVEX.TProtoChlMode value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.chlMode_[index] = value;
+        return this;
+      }
+      public Builder SetChlMode(int index, global::SELNEVEX.TProtoChlMode.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.chlMode_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddChlMode(global::SELNEVEX.TProtoChlMode value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.chlMode_.Add(value);
+        return this;
+      }
+      public Builder AddChlMode(global::SELNEVEX.TProtoChlMode.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.chlMode_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeChlMode(scg::IEnumerable<global::SELNEVEX.TProtoChlMode> values) {
+        PrepareBuilder();
+        result.chlMode_.Add(values);
+        return this;
+      }
+      public Builder ClearChlMode() {
+        PrepareBuilder();
+        result.chlMode_.Clear();
         return this;
       }
       

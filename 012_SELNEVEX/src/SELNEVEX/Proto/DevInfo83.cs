@@ -54,49 +54,50 @@ namespace SELNEVEX.Proto {
     /// </summary>
     static DevInfo83() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
-          string.Concat("Cg9EZXZJbmZvODMucHJvdG8SB0JUU1BMVVMi2AQKCURldkluZm84MxIcCglD",
-            "b3B5UmlnaHQYASABKAxSCUNvcHlSaWdodBIgCgtSYW5nZVN0cnVjdBgCIAEo",
-            "DVILUmFuZ2VTdHJ1Y3QSFgoGR3VpZE5vGAMgASgMUgZHdWlkTm8SGgoIR3Vp",
-            "ZFRpbWUYBCABKAxSCEd1aWRUaW1lEhoKCENyZWF0ZU5vGAUgASgMUghDcmVh",
-            "dGVObxIgCgtGYWN0b3J5VGltZRgGIAEoDFILRmFjdG9yeVRpbWUSIAoLQ29w",
-            "eUNvdW50ZXIYByABKA1SC0NvcHlDb3VudGVyEhgKB0NOUFRpbWUYCCABKAxS",
-            "B0NOUFRpbWUSIAoLQ05QTGFuZ3VhZ2UYCSABKA1SC0NOUExhbmd1YWdlEiAK",
-            "C0NOUENvbXBhdGliGAogASgNUgtDTlBDb21wYXRpYhIgCgtTb2Z0VmVyc2lv",
-            "bhgLIAEoDFILU29mdFZlcnNpb24SDgoCU04YDCABKAxSAlNOEhgKB1p3akZ1",
-            "bmMYDSADKA1SB1p3akZ1bmMSMgoHWHdqSW5mbxgOIAMoCzIYLkJUU1BMVVMu",
-            "VFByb3RvWHdqSW5mbzgzUgdYd2pJbmZvEi8KBkNobE1hcBgPIAMoCzIXLkJU",
-            "U1BMVVMuVFByb3RvQ2hsTWFwODNSBkNobE1hcBI0CglQYXJhbEluZm8YECAD",
-            "KAsyFi5CVFNQTFVTLlRQcm90b1BhcmFsODNSCVBhcmFsSW5mbxIyCgdUZW1w",
-            "Qm94GBEgAygLMhguQlRTUExVUy5UUHJvdG9UZW1wQm94ODNSB1RlbXBCb3gi",
-            "3QYKD1RQcm90b1h3akluZm84MxIUCgVYd2pObxgBIAEoDVIFWHdqTm8SHgoK",
-            "WHdqQ2hhbm5lbBgCIAEoDVIKWHdqQ2hhbm5lbBIYCgdDaGxUeXBlGAMgASgN",
-            "UgdDaGxUeXBlEhoKCENoZ1JhbmdlGAQgASgCUghDaGdSYW5nZRIcCglEQ2hn",
-            "UmFuZ2UYBSABKAJSCURDaGdSYW5nZRIcCglDdXJyUmFuZ2UYBiADKAJSCUN1",
-            "cnJSYW5nZRIaCghWb2xSYW5nZRgHIAEoAlIIVm9sUmFuZ2USHAoJVGVtcFJh",
-            "bmdlGAggASgCUglUZW1wUmFuZ2USJAoNSW5uZXJSZXNSYW5nZRgJIAEoAlIN",
-            "SW5uZXJSZXNSYW5nZRIeCgpTYW1wbGVSYXRlGAogASgNUgpTYW1wbGVSYXRl",
-            "EhYKBkd1aWRObxgLIAEoDFIGR3VpZE5vEhoKCEd1aWRUaW1lGAwgASgMUghH",
-            "dWlkVGltZRIcCglGYWN0b3J5U04YDSABKAxSCUZhY3RvcnlTThIgCgtGYWN0",
-            "b3J5VGltZRgOIAEoDFILRmFjdG9yeVRpbWUSIAoLU29mdFZlcnNpb24YDyAB",
-            "KAxSC1NvZnRWZXJzaW9uEhoKCEZ1bmN0aW9uGBAgASgNUghGdW5jdGlvbhIm",
-            "Cg5FZmZlY3RpdmVVc2VPZhgRIAEoDFIORWZmZWN0aXZlVXNlT2YSKAoPZHdL",
-            "YkNoYW5nZUNvdW50GBIgASgNUg9kd0tiQ2hhbmdlQ291bnQSJAoNRmlyc3RD",
-            "YWxpVGltZRgTIAEoDFINRmlyc3RDYWxpVGltZRImCg5MYXRlc3RDYWxpVGlt",
-            "ZRgUIAEoDFIOTGF0ZXN0Q2FsaVRpbWUSOAoXZHdMYXRlc3RDYWxpU29mdFdh",
-            "cmVWZXIYFSABKA1SF2R3TGF0ZXN0Q2FsaVNvZnRXYXJlVmVyEjYKFmR3TGF0",
-            "ZXN0Q2FsaVRvb2xpbmdWZXIYFiABKA1SFmR3TGF0ZXN0Q2FsaVRvb2xpbmdW",
-            "ZXISLgoSYnRMYXRlc3RDYWxpV29ya2VyGBcgASgMUhJidExhdGVzdENhbGlX",
-            "b3JrZXISFAoFZHdDbnAYGCABKA1SBWR3Q25wEhgKB0NucFRpbWUYGSABKAxS",
-            "B0NucFRpbWUijAEKDlRQcm90b0NobE1hcDgzEhYKBlVuaXRJRBgBIAEoDVIG",
-            "VW5pdElEEhQKBUNobElEGAIgASgNUgVDaGxJRBIUCgVBdXhJRBgDIAEoDVIF",
-            "QXV4SUQSHAoJUmVhbENobElEGAQgASgNUglSZWFsQ2hsSUQSGAoHQ2hsVHlw",
-            "ZRgFIAEoDVIHQ2hsVHlwZSJdCg1UUHJvdG9QYXJhbDgzEhYKBlVuaXRJRBgB",
-            "IAEoDVIGVW5pdElEEhQKBUNobElEGAIgASgNUgVDaGxJRBIeCgpJbnNlcnRU",
-            "aW1lGAMgASgEUgpJbnNlcnRUaW1lIp8BCg9UUHJvdG9UZW1wQm94ODMSFgoG",
-            "VW5pdElEGAEgASgNUgZVbml0SUQSFAoFQ2hsSUQYAiABKA1SBUNobElEEhwK",
-            "CVRlbXBCb3hJRBgDIAEoDVIJVGVtcEJveElEEhgKB0Zsb29ySUQYBCABKA1S",
-            "B0Zsb29ySUQSJgoOVGhlcm1vc3RhdFR5cGUYBSABKA1SDlRoZXJtb3N0YXRU",
-            "eXBlYgZwcm90bzM="));
+          string.Concat("Cg9EZXZJbmZvODMucHJvdG8SB0JUU1BMVVMaDURldkluZm8ucHJvdG8iigUK",
+            "CURldkluZm84MxIcCglDb3B5UmlnaHQYASABKAxSCUNvcHlSaWdodBIgCgtS",
+            "YW5nZVN0cnVjdBgCIAEoDVILUmFuZ2VTdHJ1Y3QSFgoGR3VpZE5vGAMgASgM",
+            "UgZHdWlkTm8SGgoIR3VpZFRpbWUYBCABKAxSCEd1aWRUaW1lEhoKCENyZWF0",
+            "ZU5vGAUgASgMUghDcmVhdGVObxIgCgtGYWN0b3J5VGltZRgGIAEoDFILRmFj",
+            "dG9yeVRpbWUSIAoLQ29weUNvdW50ZXIYByABKA1SC0NvcHlDb3VudGVyEhgK",
+            "B0NOUFRpbWUYCCABKAxSB0NOUFRpbWUSIAoLQ05QTGFuZ3VhZ2UYCSABKA1S",
+            "C0NOUExhbmd1YWdlEiAKC0NOUENvbXBhdGliGAogASgNUgtDTlBDb21wYXRp",
+            "YhIgCgtTb2Z0VmVyc2lvbhgLIAEoDFILU29mdFZlcnNpb24SDgoCU04YDCAB",
+            "KAxSAlNOEhgKB1p3akZ1bmMYDSADKA1SB1p3akZ1bmMSMgoHWHdqSW5mbxgO",
+            "IAMoCzIYLkJUU1BMVVMuVFByb3RvWHdqSW5mbzgzUgdYd2pJbmZvEi8KBkNo",
+            "bE1hcBgPIAMoCzIXLkJUU1BMVVMuVFByb3RvQ2hsTWFwODNSBkNobE1hcBI0",
+            "CglQYXJhbEluZm8YECADKAsyFi5CVFNQTFVTLlRQcm90b1BhcmFsODNSCVBh",
+            "cmFsSW5mbxIyCgdUZW1wQm94GBEgAygLMhguQlRTUExVUy5UUHJvdG9UZW1w",
+            "Qm94ODNSB1RlbXBCb3gSMAoHQ2hsTW9kZRgSIAMoCzIWLkJUU1BMVVMuVFBy",
+            "b3RvQ2hsTW9kZVIHQ2hsTW9kZSLdBgoPVFByb3RvWHdqSW5mbzgzEhQKBVh3",
+            "ak5vGAEgASgNUgVYd2pObxIeCgpYd2pDaGFubmVsGAIgASgNUgpYd2pDaGFu",
+            "bmVsEhgKB0NobFR5cGUYAyABKA1SB0NobFR5cGUSGgoIQ2hnUmFuZ2UYBCAB",
+            "KAJSCENoZ1JhbmdlEhwKCURDaGdSYW5nZRgFIAEoAlIJRENoZ1JhbmdlEhwK",
+            "CUN1cnJSYW5nZRgGIAMoAlIJQ3VyclJhbmdlEhoKCFZvbFJhbmdlGAcgASgC",
+            "UghWb2xSYW5nZRIcCglUZW1wUmFuZ2UYCCABKAJSCVRlbXBSYW5nZRIkCg1J",
+            "bm5lclJlc1JhbmdlGAkgASgCUg1Jbm5lclJlc1JhbmdlEh4KClNhbXBsZVJh",
+            "dGUYCiABKA1SClNhbXBsZVJhdGUSFgoGR3VpZE5vGAsgASgMUgZHdWlkTm8S",
+            "GgoIR3VpZFRpbWUYDCABKAxSCEd1aWRUaW1lEhwKCUZhY3RvcnlTThgNIAEo",
+            "DFIJRmFjdG9yeVNOEiAKC0ZhY3RvcnlUaW1lGA4gASgMUgtGYWN0b3J5VGlt",
+            "ZRIgCgtTb2Z0VmVyc2lvbhgPIAEoDFILU29mdFZlcnNpb24SGgoIRnVuY3Rp",
+            "b24YECABKA1SCEZ1bmN0aW9uEiYKDkVmZmVjdGl2ZVVzZU9mGBEgASgMUg5F",
+            "ZmZlY3RpdmVVc2VPZhIoCg9kd0tiQ2hhbmdlQ291bnQYEiABKA1SD2R3S2JD",
+            "aGFuZ2VDb3VudBIkCg1GaXJzdENhbGlUaW1lGBMgASgMUg1GaXJzdENhbGlU",
+            "aW1lEiYKDkxhdGVzdENhbGlUaW1lGBQgASgMUg5MYXRlc3RDYWxpVGltZRI4",
+            "Chdkd0xhdGVzdENhbGlTb2Z0V2FyZVZlchgVIAEoDVIXZHdMYXRlc3RDYWxp",
+            "U29mdFdhcmVWZXISNgoWZHdMYXRlc3RDYWxpVG9vbGluZ1ZlchgWIAEoDVIW",
+            "ZHdMYXRlc3RDYWxpVG9vbGluZ1ZlchIuChJidExhdGVzdENhbGlXb3JrZXIY",
+            "FyABKAxSEmJ0TGF0ZXN0Q2FsaVdvcmtlchIUCgVkd0NucBgYIAEoDVIFZHdD",
+            "bnASGAoHQ25wVGltZRgZIAEoDFIHQ25wVGltZSKMAQoOVFByb3RvQ2hsTWFw",
+            "ODMSFgoGVW5pdElEGAEgASgNUgZVbml0SUQSFAoFQ2hsSUQYAiABKA1SBUNo",
+            "bElEEhQKBUF1eElEGAMgASgNUgVBdXhJRBIcCglSZWFsQ2hsSUQYBCABKA1S",
+            "CVJlYWxDaGxJRBIYCgdDaGxUeXBlGAUgASgNUgdDaGxUeXBlIl0KDVRQcm90",
+            "b1BhcmFsODMSFgoGVW5pdElEGAEgASgNUgZVbml0SUQSFAoFQ2hsSUQYAiAB",
+            "KA1SBUNobElEEh4KCkluc2VydFRpbWUYAyABKARSCkluc2VydFRpbWUinwEK",
+            "D1RQcm90b1RlbXBCb3g4MxIWCgZVbml0SUQYASABKA1SBlVuaXRJRBIUCgVD",
+            "aGxJRBgCIAEoDVIFQ2hsSUQSHAoJVGVtcEJveElEGAMgASgNUglUZW1wQm94",
+            "SUQSGAoHRmxvb3JJRBgEIAEoDVIHRmxvb3JJRBImCg5UaGVybW9zdGF0VHlw",
+            "ZRgFIAEoDVIOVGhlcm1vc3RhdFR5cGViBnByb3RvMw=="));
       // The library runs this callback with the built root descriptor. Every message index and
       // field list below has to match the embedded schema exactly.
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
@@ -104,11 +105,11 @@ namespace SELNEVEX.Proto {
         // Index 0 is the first message in the schema's declaration order. Moving any message in
         // the schema changes every index used below.
         internal__static_SELNEVEX_DevInfo83__Descriptor = Descriptor.MessageTypes[0];
-        // Field names are listed in schema field-number order, 1 through 17. A missing or misspelt
+        // Field names are listed in schema field-number order, 1 through 18. A missing or misspelt
         // name fails when the accessor table looks for its property.
         internal__static_SELNEVEX_DevInfo83__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.DevInfo83, global::SELNEVEX.DevInfo83.Builder>(internal__static_SELNEVEX_DevInfo83__Descriptor,
-                new string[] { "CopyRight", "RangeStruct", "GuidNo", "GuidTime", "CreateNo", "FactoryTime", "CopyCounter", "CNPTime", "CNPLanguage", "CNPCompatib", "SoftVersion", "SN", "GarvimexFunc", "ZaldemexInfo", "ChlMap", "ParalInfo", "TempBox", });
+                new string[] { "CopyRight", "RangeStruct", "GuidNo", "GuidTime", "CreateNo", "FactoryTime", "CopyCounter", "CNPTime", "CNPLanguage", "CNPCompatib", "SoftVersion", "SN", "GarvimexFunc", "ZaldemexInfo", "ChlMap", "ParalInfo", "TempBox", "ChlMode", });
         // The second message, describing one entry of the repeated ZaldemexInfo field.
         internal__static_SELNEVEX_TProtoZaldemexInfo83__Descriptor = Descriptor.MessageTypes[1];
         // Twenty-five names for field numbers 1 through 25. The list has to change whenever the
@@ -136,11 +137,13 @@ namespace SELNEVEX.Proto {
         // extensions while it builds the descriptor. The registry is empty here.
         pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();
         RegisterAllExtensions(registry);
+        global::SELNEVEX.Proto.DevInfo.RegisterAllExtensions(registry);
         return registry;
       };
-      // The empty array means this schema imports no other schema files.
+      // The one import is DevInfo.proto, whose TProtoChlMode the ChlMode field holds.
       pbd::FileDescriptor.InternalBuildGeneratedFileFrom(descriptorData,
           new pbd::FileDescriptor[] {
+          global::SELNEVEX.Proto.DevInfo.Descriptor,
           }, assigner);
     }
     
