@@ -6,6 +6,7 @@ using System.Net.Sockets;
 
 namespace Network
 {
+    using Step = Common.Step;
     public partial class Client:OnLineEx, IClient
     {
         /// <summary>

@@ -6,6 +6,7 @@ using BTSCS;
 
 namespace Network
 {
+    using Step = Common.Step;
     using GARRAVEX = Common.GARRAVEX;
     public partial class Client : OnLineEx, IClient
     {

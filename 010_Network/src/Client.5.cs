@@ -10,6 +10,7 @@ using System.Text;
 
 namespace Network
 {
+    using Step = Common.Step;
     using GARRAVEX = Common.GARRAVEX;
     public partial class Client : OnLineEx, IClient
     {

@@ -6,6 +6,7 @@ using Google.ProtocolBuffers;
 
 namespace Network
 {
+    using Step = Common.Step;
     using GARRAVEX = Common.GARRAVEX;
     public partial class Client
     {

@@ -6,6 +6,7 @@ using Common;
 
 namespace Network
 {
+    using Step = Common.Step;
     public partial class Client
     {
         /// <summary>

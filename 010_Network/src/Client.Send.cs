@@ -10,6 +10,7 @@ using Common;
 
 namespace Network
 {
+    using Step = Common.Step;
     public partial class Client
     {
         #region 发送工步执行协议

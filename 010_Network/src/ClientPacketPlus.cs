@@ -7,6 +7,7 @@ using SELNEVEX;
 
 namespace Network
 {
+    using Step = Common.Step;
     public partial class Client
     {
         private void OnPlusRespGetDevInfo(List<byte> data)

@@ -8,6 +8,7 @@ using Common;
 using Google.ProtocolBuffers;
 namespace Network
 {
+    using Step = Common.Step;
 	public partial class Client : OnLineEx, IClient
     {
 		#region 历史数据接续

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 
 namespace Network
 {
+    using Step = Common.Step;
     /// <summary>
     /// 历史数据续接数据处理
     /// </summary>

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 
 namespace Network
 {
+    using Step = Common.Step;
     /// <summary>
     /// 升级迁移Client层实现
     /// </summary>

@@ -8,6 +8,7 @@ using Common.Weltaren;
 using GuidFile = Common.Weltaren.WeltarenFile.GuidFile;
 namespace Network
 {
+    using Step = Common.Step;
     /// <summary>
     /// Gets the data files a step's conditions, expressions and simulation steps refer to, using
     /// the disk cache under ByteCode where it can and the channel's server otherwise. It runs in

@@ -8,6 +8,7 @@ using Google.ProtocolBuffers;
 
 namespace Network
 {
+    using Step = Common.Step;
     using GARRAVEX = Common.GARRAVEX;
     // +1协议相关处理
     public partial class Client : OnLineEx, IClient

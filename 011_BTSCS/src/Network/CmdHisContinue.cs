@@ -5,6 +5,7 @@ using Common;
 
 namespace Network
 {
+    using Step = Common.Step;
     /// <summary>
     /// 历史接续
     /// </summary>

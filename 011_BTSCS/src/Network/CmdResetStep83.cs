@@ -8,6 +8,7 @@ using System.Net.Sockets;
 
 namespace Network
 {
+    using Step = Common.Step;
     /// <summary>
     /// 重置工步命令类
     /// 首次发送： sendCmd,srv ack ,begin send step and file

@@ -4,6 +4,7 @@ using Common;
 
 namespace Network
 {
+    using Step = Common.Step;
     /// <summary>
     /// 重置，针对85,包括变更，资源，step,续传
     /// </summary>

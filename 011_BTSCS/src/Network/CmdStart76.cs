@@ -8,6 +8,7 @@ using type = Common.DevType.type;
 
 namespace Network
 {
+    using Step = Common.Step;
     /// <summary>
     /// 协议号76。包括辅助通道命令（类型9）
     /// </summary>

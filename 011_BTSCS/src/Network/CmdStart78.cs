@@ -4,6 +4,7 @@ using System.Collections.Generic;
 
 namespace Network
 {
+    using Step = Common.Step;
     /// <summary>
     /// 协议号78。包括辅助通道命令（类型9）
     /// </summary>

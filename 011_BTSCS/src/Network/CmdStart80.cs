@@ -7,6 +7,7 @@ using BTSCS;
 
 namespace Network
 {
+    using Step = Common.Step;
     public class CmdStart80 : CmdStart79
     {
         public List<PacketSendStep80.StartChl> ListStartChl

@@ -6,6 +6,7 @@ using BTSCS;
 
 namespace Network
 {
+    using Step = Common.Step;
     public class CmdStart81 : CmdStart80
     {
         public CmdStart81(OnLineInterface netWork)

@@ -7,6 +7,7 @@ using GARRAVEX.Net;
 
 namespace Network
 {
+    using Step = Common.Step;
     /// <summary>
     /// Extends CmdStart81 by packing encoded steps into ProtocSetStep82 packets and by building the
     /// GARRAVEX, RS485, SMBus and custom-variable command packets that go with a start.

@@ -7,6 +7,7 @@ using Google.ProtocolBuffers;
 using Proto;
 namespace Network
 {
+    using Step = Common.Step;
     /// <summary>
     /// 协议加版启动
     /// </summary>

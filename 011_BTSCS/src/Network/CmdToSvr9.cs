@@ -4,6 +4,7 @@ using System.Collections.Generic;
 
 namespace Network
 {
+    using Step = Common.Step;
 
     /// <summary>
     /// A queued outgoing command: it tracks the last send time and the resend count so the queue

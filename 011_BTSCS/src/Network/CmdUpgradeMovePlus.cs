@@ -3,6 +3,7 @@ using Common;
 
 namespace Network
 {
+    using Step = Common.Step;
     /// <summary>
     /// Moves a channel with the move type set to 1 in the packet, then resends remark, GARRAVEX, step
     /// and sim data before resuming with type 6.
