@@ -612,7 +612,7 @@ namespace TALVABEX
                 {
                     // Channel IDs are spaced 3 apart from the start tag. For example, i = 2 gives
                     // AuxVoltSelectStart + 6, and the last channel is start + 765.
-                    constomVar.m_dwVarID = (UInt32)(TagID_Certain.AuxVoltSelectStart + i * 3);
+                    constomVar.m_dwVarID = (UInt32)(TagID_Certain.AuxVoltSelectStart + (uint)i * 3);
                     constomVar.m_vcchName = AuxVarNameToStr(constomVar.m_dwVarID).ToArray();
                     constomVar.m_vcchComment = AuxVarNameToStr(constomVar.m_dwVarID).ToArray();
                 }
@@ -674,7 +674,7 @@ namespace TALVABEX
                 {
                     // Uses the same 3-apart spacing from AuxTempSelectStart as the voltage
                     // channels.
-                    constomVar.m_dwVarID = (UInt32)(TagID_Certain.AuxTempSelectStart + i * 3);
+                    constomVar.m_dwVarID = (UInt32)(TagID_Certain.AuxTempSelectStart + (uint)i * 3);
                     constomVar.m_vcchName = AuxVarNameToStr(constomVar.m_dwVarID).ToArray();
                     constomVar.m_vcchComment = AuxVarNameToStr(constomVar.m_dwVarID).ToArray();
                 }

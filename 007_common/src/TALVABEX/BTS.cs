@@ -304,7 +304,10 @@ namespace TALVABEX
 
             // 压力
             Pressure_Pa = 0xA00,
-            Pressure_kPa = 0xA01
+            Pressure_kPa = 0xA01,
+
+            // Names of the njob step compiler (endCond 48 = other variable, 49 = cycle count, 3 = time as s/ns)
+            stUnit_Other = OtherVar, stUnit_CycleCnt = CycleEnd, stUnit_HTime = Time
         }
 
         public static string Text(PulseModes t)
@@ -569,6 +572,7 @@ namespace TALVABEX
 
             Count,
 
+            Unknown = Undefine, NR = Count,     // bounds of the mode list (Unknown, NR)
         }
 
         public static DcrModes TextToDcrModes(string str)
@@ -644,6 +648,8 @@ namespace TALVABEX
             Power,
 
             Count,
+            // The mode list runs from Volt up to TempMax: the modes that Text() names (Curr, Power)
+            Volt = Curr, TempMax = Count,
         }
 
         public static SimModes TextToSimModes(string str)
@@ -1350,7 +1356,24 @@ namespace TALVABEX
             /// <summary>
             /// 64 variables numbered 0 to 63, so this count is 64.
             /// </summary>
-            eVarInterMediate_Count
+            eVarInterMediate_Count,
+            // The same 64 slots under the names of the njob compiler (SetInterMediateVarID)
+            eInterMediate_RealTime_ms = eVarType_Var1, eInterMediate_Rising_ms = eVarType_Var2, eInterMediate_Falling_ms = eVarType_Var3, eInterMediate_High_ms = eVarType_Var4,
+            eInterMediate_Low_ms = eVarType_Var5, eInterMediate_Current_mA = eVarType_Var6, eInterMediate_Volatge_mV = eVarType_Var7, eInterMediate_CAN0Status = eVarType_Var8,
+            eInterMediate_CAN1Status = eVarType_Var9, eInterMediate_CAN2Status = eVarType_Var10, eInterMediate_CAN3Status = eVarType_Var11, eInterMediate_CAN4Status = eVarType_Var12,
+            eInterMediate_CAN5Status = eVarType_Var13, eInterMediate_CAN6Status = eVarType_Var14, eInterMediate_CAN7Status = eVarType_Var15, eInterMediate_LIN0Status = eVarType_Var16,
+            eInterMediate_LIN1Status = eVarType_Var17, eInterMediate_Global01 = eVarType_Var18, eInterMediate_Global02 = eVarType_Var19, eInterMediate_Global03 = eVarType_Var20,
+            eInterMediate_Global04 = eVarType_Var21, eInterMediate_Global05 = eVarType_Var22, eInterMediate_Global06 = eVarType_Var23, eInterMediate_Global07 = eVarType_Var24,
+            eInterMediate_Global08 = eVarType_Var25, eInterMediate_Global09 = eVarType_Var26, eInterMediate_Global10 = eVarType_Var27, eInterMediate_Global11 = eVarType_Var28,
+            eInterMediate_Global12 = eVarType_Var29, eInterMediate_Global13 = eVarType_Var30, eInterMediate_Global14 = eVarType_Var31, eInterMediate_Global15 = eVarType_Var32,
+            eInterMediate_Global16 = eVarType_Var33, eInterMediate_Global17 = eVarType_Var34, eInterMediate_Global18 = eVarType_Var35, eInterMediate_Global19 = eVarType_Var36,
+            eInterMediate_Global20 = eVarType_Var37, eInterMediate_Global21 = eVarType_Var38, eInterMediate_Global22 = eVarType_Var39, eInterMediate_Global23 = eVarType_Var40,
+            eInterMediate_Global24 = eVarType_Var41, eInterMediate_Global25 = eVarType_Var42, eInterMediate_Global26 = eVarType_Var43, eInterMediate_Global27 = eVarType_Var44,
+            eInterMediate_Global28 = eVarType_Var45, eInterMediate_Global29 = eVarType_Var46, eInterMediate_Global30 = eVarType_Var47, eInterMediate_Global31 = eVarType_Var48,
+            eInterMediate_Global32 = eVarType_Var49, eInterMediate_Global33 = eVarType_Var50, eInterMediate_Global34 = eVarType_Var51, eInterMediate_Global35 = eVarType_Var52,
+            eInterMediate_Global36 = eVarType_Var53, eInterMediate_Global37 = eVarType_Var54, eInterMediate_Global38 = eVarType_Var55, eInterMediate_Global39 = eVarType_Var56,
+            eInterMediate_Global40 = eVarType_Var57, eInterMediate_Global41 = eVarType_Var58, eInterMediate_Global42 = eVarType_Var59, eInterMediate_Global43 = eVarType_Var60,
+            eInterMediate_Global44 = eVarType_Var61, eInterMediate_Global45 = eVarType_Var62, eInterMediate_Global46 = eVarType_Var63, eInterMediate_Global47 = eVarType_Var64,
         }
 
         public static string Text(EnumeInterMediateVarType eType)
@@ -3907,7 +3930,8 @@ namespace TALVABEX
             eModeHDQ,            // hdq   方式
             eModeI2C,            // i2c   方式
             eModeRS485,          // rs485 方式
-            eModeEthernet        // eth   方式
+            eModeEthernet,       // eth   方式
+            CAN_NO = eModeInvalid,
         }
 
         public enum TagValueType : byte
@@ -3925,6 +3949,15 @@ namespace TALVABEX
             eValue_sz16,         // 字符串 16字节
             eValue_sz32,         // 字符串 32字节
             eValue_sz64,         // 字符串 64字节
+
+            // Spellings of the same type codes (bits 20-23 of a variable ID) used by other callers
+            eValue_U8 = eValue_u8, eValue_S16 = eValue_s16, eValue_U16 = eValue_u16, eValue_S32 = eValue_s32,
+            eValue_U32 = eValue_u32, eValue_U64 = eValue_u64, eValue_i32 = eValue_s32, eValue_i64 = eValue_u64, eValue_s64 = eValue_u64,
+            eValue_Bool = eValue_u8,
+            // Register-width names of the code generator: 0 is the 8-bit width, 6 and 8 the 64-bit ones
+            BOBOOL = eValue_u8, BOINT16 = eValue_s16, BOUINT16 = eValue_u16, BOINT32 = eValue_s32,
+            BOUINT32 = eValue_u32, BOINT64 = eValue_u64, BOFLOAT = eValue_float, BODOUBLE = eValue_double,
+            eValue_s8 = 13, eValue_INTL, eValue_2i64, eValue_3i64, eValue_4i64, eValue_Enum,
         }
 
         public enum TagIDClass : uint
@@ -4121,6 +4154,10 @@ namespace TALVABEX
             unChamberSampReserved4 = 0x0140098E,
 
             Max,
+            // Aux channel variables of CreateAuxChlVar: the first volt/temp channel and the shown max/min
+            AuxVoltSelectStart = (uint)AuxVoltID.eID_Certain_asAuxVolt1, AuxTempSelectStart = (uint)AuxTempID.eID_Certain_asAuxTemp1,
+            AuxVoltShowMax = MaxVoltValue, AuxVoltShowMin = MinVoltValue, AuxTempShowMax = MaxTempValue, AuxTempShowMin = MinTempValue,
+            AuxVoltMUXCnt = 0x01400360, AuxVoltMUXChlID = 0x01400361, AuxTempMUXCnt = 0x01400362, AuxTempMUXChlID = 0x01400363,
         }
 
         /// <summary>
@@ -4318,6 +4355,7 @@ namespace TALVABEX
 
             stCondition = 240,
             stConditionAdd = 241,
+            Comment = (byte)StepType.type.MAX,    // first type code above the process steps
         }
 
         public enum EnumVarUpdateTime : byte
@@ -4689,5 +4727,157 @@ namespace TALVABEX
             LOG_S_WARN_InsufficientDiskSpace = 0xFFFF0000 | 0x012,    //: 磁盘空间不足
         }
 
+
+        /// <summary>
+        /// The value-type codes (bits 20-23 of a variable ID) as the expression compiler names them.
+        /// </summary>
+        public enum EnumValueType : byte
+        {
+            eU8 = (byte)TagValueType.eValue_u8, eS16 = (byte)TagValueType.eValue_s16, eU16 = (byte)TagValueType.eValue_u16,
+            eS32 = (byte)TagValueType.eValue_s32, eU32 = (byte)TagValueType.eValue_u32, eU64 = (byte)TagValueType.eValue_u64,
+            eFloat = (byte)TagValueType.eValue_float, eDouble = (byte)TagValueType.eValue_double,
+        }
+
+        /// <summary>
+        /// Storage bytes of a value type.
+        /// </summary>
+        public enum TagValueSaveBytesCount : uint
+        {
+            eValue_Bool = 1, eValue_i32 = 4, eValue_u32 = 4, eValue_Enum = 4,
+            eValue_i64 = 8, eValue_2i64 = 16, eValue_3i64 = 24, eValue_4i64 = 32,
+        }
+
+        /// <summary>
+        /// Data type of a bus signal (bits 13-15 of its BisData), as the DBC parser writes it
+        /// (GARRAVEXValueType: 0 unsigned, 1 signed, 2 float, 5 string). Compared with a byte, so constants.
+        /// </summary>
+        public static class AMBTSDataType
+        {
+            public const byte eDataType_Uint = 0;
+            public const byte eDataType_Sint = 1;
+            public const byte eDataType_Float = 2;
+            public const byte eDataType_String = 5;
+            public const byte eDataType_Bool = 7;
+            public const byte eDataType_Enum = 8;
+            public const byte eDataType_4AlgFloat = 9;
+        }
+
+        /// <summary>
+        /// 数据类型(0:u,1:i,2:double,3.float,4.packed integer,5.ieee float, 6. 无符号定点小数)
+        /// </summary>
+        public enum TagVarType : byte
+        {
+            eVarTypeUnsignedInt = 0,
+            eVarTypeSignedInt = 1,
+            eVarTypeDouble = 2,
+            eVarTypeFloat = 3,
+            eVarTypePackedInteger = 4,
+            eVarTypeIEEEFloat = 5,
+            eVarTypeUnsignedFixedDataPoint = 6,
+        }
+
+        /// <summary>
+        /// System arguments a step sets (IDRefValueID.dwValID): the step parameters of TagStepPara
+        /// and the cycle stack counters of TagID_Certain.
+        /// </summary>
+        public enum EnumSysArgVarID : uint
+        {
+            srcControlCurr = (uint)TagStepPara.eStepPara_OutputCurr,
+            srcChgControlSOC = (uint)TagStepPara.eStepPara_OutputRateStatic,
+            radChgControlSOC = (uint)TagStepPara.eStepPara_OutputRateDynamic,
+            srcControlVolt = (uint)TagStepPara.eStepPara_OutputVolt,
+            srcControlPower = (uint)TagStepPara.eStepPara_OutputPower,
+            srcControlRes = (uint)TagStepPara.eStepPara_OutputRes,
+            srcCycleCount = (uint)TagStepPara.eStepPara_BeginStep,          // a cycle step's first value is its start step
+            nsrcStackAddCycles = (uint)TagStepPara.eStepPara_CycleCnt,
+            stackSrcCycleIndex = (uint)TagStepPara.eStepPara_CycleGrade,
+            stepSrcCurrRange = (uint)TagStepPara.eStepPara_Max,
+            nsrcStackSerialCycles = (uint)TagID_Certain.CycleStack1,        // + layer - 1 for layers 1..4
+        }
+
+        /// <summary>
+        /// Bit positions in StepInfoT.dwCtrlDataBitmap1 (the ones Step9 sets: 5 C-rate, 6 auto rate).
+        /// </summary>
+        public enum EnumStepNumInfoEnableBit : uint
+        {
+            stControlPrm_BITPOS_CTRL_PRM0_FLAG = 0,
+            stControlPrm_BITPOS_CTRL_PRM3_FLAG = 3,
+            stControlPrm_BITPOS_SOC_CTRL = 5,
+            stControlPrm_BITPOS_SOC_CTRL_RATE_FLAG = 6,
+            stControlPrm_BITPOS_CTRL_PRM6_FLAG = 6,
+        }
+
+        public enum EnumVarFieldDef : uint
+        {
+            eVarFieldDef_CommMask = (uint)EnumIDMask.eIDTypeNormalMask,
+            eVarFieldDef_Custom = (uint)EnumTypeVarID.eCustomerVarTypeID,
+        }
+
+        public enum EnumStandardFun : uint
+        {
+            eSysArg_ValueTypeMask = (uint)EnumIDMask.eIDSizeMask,
+            eSysArg_ValueTypeMaskShift = (uint)ShiftSize.eShift_20,
+        }
+
+        /// <summary>
+        /// Target type handed to ReversePolish.ExplainPoloshUseID for a float variable.
+        /// </summary>
+        public enum EnumLocalDef : byte
+        {
+            SIMPLEADD_SETFLOAT = (byte)EnumValueType.eFloat,
+        }
+
+        public enum EnumSpecEvent : uint
+        {
+            MSG_BUS_EX_SEND_SPECIFY_STEP_BY_STEPID_START = 1,
+            MSG_BUS_EX_SEND_SPECIFY_STEP_BY_STEPINDEX_START = 2,
+        }
+
+        /// <summary>
+        /// End condition codes (StopCondParam.endCond, a UnitType): 48 reads a variable.
+        /// </summary>
+        public enum EnumEndCondition : uint
+        {
+            enumEndCondCalcParam = UnitType.OtherVar,
+        }
+
+        public enum EndCondType : uint
+        {
+            stop_garravex = (uint)UnitType.OtherVar,
+        }
+
+        /// <summary>
+        /// Function IDs the code generator treats itself (IF, ptr) and the run-time system calls.
+        /// </summary>
+        public enum E_RTSFunID : uint
+        {
+            eRTS_IF = (uint)EnumFunID.eIDFun_IF,
+            eRTS_Ptr = (uint)EnumFunID.eIDFun_Ptr,
+            eRTS_Exce = 0x0A00001E,
+            eRTS_Calculate = 0x0A00001F,
+            eRTS_DECODE = 0x0A000020,
+        }
+
+        /// <summary>
+        /// Registers 26 and 27 hold the X and Y segment bases; 0..27 are the normal registers.
+        /// </summary>
+        public enum eLowReg : int
+        {
+            REG_X = (int)VIRReg.eVIRReg26,
+            REG_Y = (int)VIRReg.eVIRReg27,
+            REG_MAX = (int)VIRReg.eVIRNorRegCnt,
+        }
+
+        public enum RecordUnionIndexType : uint
+        {
+            RecItemValueIndex = 0,
+        }
+
+        public enum PotType : uint
+        {
+            PotX = 0,
+            PotY = 1,
+            PotXStatus = 2,
+        }
     }
 }

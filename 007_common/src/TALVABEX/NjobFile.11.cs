@@ -127,7 +127,7 @@ namespace TALVABEX
             // because each packet is encoded as its own record.
             nMsgCount = binStreamMsg.m_vcMsgSubPackT.Count();
             binStream.Write((UInt32)nMsgCount);
-            int nTraMode = mPros.m_StGARRAVEXPros.m_btTrafMode;
+            int nTraMode = (int)mPros.m_StGARRAVEXPros.m_btTrafMode;
             if (nMsgCount > 0)
             {
                 for (int i = 0; i < binStreamMsg.m_vcMsgSubPackT.Count; i++)
@@ -241,7 +241,7 @@ namespace TALVABEX
             UInt32 nVarID = 0;
             bool bFlag = true;
             List<MsgSubPackT> vcBusSP = m_BusSubPackTS.m_vcMsgSubPackT;
-            List<SetSMB> vcAddConstomVar = m_AddConstomVarS.m_vcAddConstomVar;
+            List<ConstomVar> vcAddConstomVar = m_AddConstomVarS.m_vcConstomVar;
             List<ParamName> vcParamName = m_vcParamNameS;
 
 

@@ -808,8 +808,8 @@ namespace TALVABEX
                                 // Each ID carries its value type in the bits selected by
                                 // eSysArg_ValueTypeMask. Those bits are compared on both sides of
                                 // the condition.
-                                SrcValueType = (BTS.TagValueType)((curID & ((uint)BTS.EnumStandardFun.eSysArg_ValueTypeMask)) >> (((uint)BTS.EnumStandardFun.eSysArg_ValueTypeMaskShift)));
-                                DestValueType = (BTS.TagValueType)((curID1 & ((uint)BTS.EnumStandardFun.eSysArg_ValueTypeMask)) >> (((uint)BTS.EnumStandardFun.eSysArg_ValueTypeMaskShift)));
+                                SrcValueType = (BTS.TagValueType)((curID & ((uint)BTS.EnumStandardFun.eSysArg_ValueTypeMask)) >> (((int)BTS.EnumStandardFun.eSysArg_ValueTypeMaskShift)));
+                                DestValueType = (BTS.TagValueType)((curID1 & ((uint)BTS.EnumStandardFun.eSysArg_ValueTypeMask)) >> (((int)BTS.EnumStandardFun.eSysArg_ValueTypeMaskShift)));
                                 // Different types are allowed, except that a u32u32 or u64 side
                                 // may only be compared with a float or double side. Any other mix
                                 // throws with the 1-based step number.

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 
 using Common.Resource;
+using static TALVABEX.BTS;
 namespace TALVABEX
 {
 	public partial class NjobFile

@@ -4,6 +4,7 @@ using System.IO;
 using System.Diagnostics;
 using System.Xml.Serialization;
 using Common.Resource;
+using static TALVABEX.BTS;
 
 namespace TALVABEX {
     public partial class NjobFile {

@@ -1182,6 +1182,10 @@ namespace TALVABEX
         }
 
         //控制参数
+        public bool IsEnableCtrlPrmBit(uint nIndex)
+        {
+            return IsEnableCtrlPrmBit((int)nIndex);
+        }
         public bool IsEnableCtrlPrmBit(int nIndex)
         {
             if (nIndex < 0 || nIndex > 31)
