@@ -22,6 +22,7 @@ namespace Common
             Count = 8,
             // the custom-frame protocol, named by what it carries (Pa4/倍福, MQTT, the standard frame)
             STANDARD = Custom, MQTT = Custom, Pa4 = Custom,
+            CAN = Custom,
         }
 
         /// <summary>

@@ -1052,7 +1052,8 @@ namespace Common
             GHEFCDAB,
             BADCFEHG,
             HGFEDCBA,
-            Count
+            Count,
+            BigStringIntel = HGFEDCBA,
         }
         static EndianTypes[] _defaultEndianTypesNormal = new EndianTypes[]
         {

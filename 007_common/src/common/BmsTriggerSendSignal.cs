@@ -16,6 +16,7 @@ namespace Common
             Cnd_If = 0,     //IF-DBC触发的下发指令
             Cnd_GARRAVEX = 1,    //GARRAVEX_Rx_Condition_Signal_Eidit
             Cnd_SMBUS = 2,  //SMBUS_MSG_RX_CD_SIGNAL_EDIT
+            Cnd_BMS = Cnd_If,
         }
 
         /// <summary>

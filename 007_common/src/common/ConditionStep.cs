@@ -158,6 +158,8 @@ namespace Common
             No = undefine,              //不跳转
             
                
+            // values guessed: report..inStep are cast to CutoffValueItem.Action (0xff01..0xff08)
+            report = 0xFF01, inStep = 0xFF08,
         }
 
         /// <summary>

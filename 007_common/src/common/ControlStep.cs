@@ -1001,7 +1001,7 @@ namespace Common
                     {
                         foreach (var item in adapterItem.ListCtrlItem)
                         {
-                            if (item.ProtoType == AdapterCtrlCustomItem.AdapterProtoType.UserCustom)
+                            if (item.ProtoType == AdapterEnum.ProtocolTypes.Custom)
                             {
                                 cnt += item.ListCtrlCustomMsg.Count;
                             }

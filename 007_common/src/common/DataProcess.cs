@@ -22,6 +22,7 @@ namespace Common
             BySignal = Cycle,
             nByTime = Many,
             nByFrame = Cycle,
+            BitSelect0 = Many,
         }
 
         public Mode ProcessMode { get; set; }

@@ -307,7 +307,10 @@ namespace Common
             /// string it cannot resolve. Unit also reports it as UnitIndex.undefine, since it has
             /// no case.
             /// </summary>
-            undefine = 0x7fffffff
+            undefine = 0x7fffffff,
+            // Spellings used by callers: the first of the signal variables (signal i is NORM + i), the
+            // signals from the 301st on, the extended user variables and the last-N-cycle values.
+            NORM = GARRAVEX1, DCDC_SETTING = GARRAVEX301, custom = user51, custom10 = LC1_ChargeAh,
         }
 
         /// <summary>

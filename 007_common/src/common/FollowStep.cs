@@ -129,6 +129,7 @@ namespace Common
             Chg,
             DChg,
             Count,
+            OnVolt,
         }
         /// <summary>
         /// Offered follow types exclude undefine and Count; the BMS limit list also leaves out

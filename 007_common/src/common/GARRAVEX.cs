@@ -393,6 +393,28 @@ namespace Common
         }
 
         /// <summary>
+        /// 控制工步提示: 每条报文的名称和下发数据
+        /// </summary>
+        public List<string> GetBmsCtrlStepTip()
+        {
+            List<string> list = new List<string>();
+            try
+            {
+                string prefix = GetPrefix();
+                foreach (GARRAVEXMessage msg in messages)
+                {
+                    list.Add(string.Format("{0}  {1}  {2}{3}", prefix, msg.Name, Resource.Resource.data + ":0x", GARRAVEXMessage.GetHexStr(msg.ListBinData)));
+                }
+                return list;
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr(ex.ToString());
+                return list;
+            }
+        }
+
+        /// <summary>
         /// 读写权限在列表中的信号名
         /// </summary>
         public List<string> GetAllSignalName(List<ReadWrite> listEnum)

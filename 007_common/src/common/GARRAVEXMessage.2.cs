@@ -33,6 +33,14 @@ namespace Common
             SmbusStr = BitRegister.FormatType.Type_string,
         }
 
+        /// <summary>
+        /// 数据类型(DataType)的取值
+        /// </summary>
+        public static class Type
+        {
+            public const byte ASCII = 1;
+        }
+
         private BmsEnum.TxRxModes _sendReceiveMode = BmsEnum.TxRxModes.TxRx;
 
         public GARRAVEXMessage()

@@ -51,7 +51,7 @@ namespace Common
                             err.Error = Common.Resource.Resource.StepAndMapAdapterGuidErr;
                             _listCheckErr.Add(err);
                         }
-                        if (dev != null && dev.AdapterType != Device.Type.None && dev.AdapterGuid.Count > 0)
+                        if (dev != null && dev.AdapterType != DevType.AdapterTypes.NormalGarvimex && dev.AdapterGuid.Count > 0)
                         {
                             // The device reports its adapter GUID as raw bytes. The Guid
                             // constructor needs exactly 16 of them, and any other count throws

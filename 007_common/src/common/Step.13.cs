@@ -503,6 +503,7 @@ namespace Common
             //Cap Mode:电池尺寸: mm3,  RateMode: 电池尺寸:mm3
             MultCapCubeRateMode = 0x0194,//404
             SpecificCapCubeRateMode = 0x0195,//405
+            Temp720 = 6, //旧温度模式 (value guessed: the next free one below Client800)
         }
         private List<StepItem> _listStep = new List<StepItem>();
         private int _startStepID = 1;

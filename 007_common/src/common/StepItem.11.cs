@@ -117,7 +117,7 @@ namespace Common
             // Power is exempt from the negative check only on a follow step whose follow signal is
             // OnVolt. Every other step type, or a follow step with no followValue, still checks
             // it.
-            if (StepTypee != StepType.type.follow || _limit.followValue == null || _limit.followValue.SigType != FollowValue.SigType.OnVolt)
+            if (StepTypee != StepType.type.follow || _limit.followValue == null || _limit.followValue.SigType != FollowStep.SignalType.OnVolt)
             {
                 CheckNegative(_limit.limitPow, Common.Resource.Resource.powCanNotBeNegative);
             }

@@ -503,7 +503,7 @@ namespace Common
                         //位域从机地址是否为7位（当N设为1时）：1：16位从机地址，0：7位从机地址
                         //位域寄存器地址是否为7位（当N设为1时）：1：16位寄存器地址，0：7位寄存器地址
                         byte mode = 0;
-                        if (reg.WData.ProcessMode == SMBUS.ProcessType.BitSelect0)
+                        if (reg.WData.ProcessMode == DataProcess.Mode.BitSelect0)
                             mode = 1;
                         if (chip.AddressLength == 2)
                             mode |= 2;

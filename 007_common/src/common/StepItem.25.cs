@@ -337,7 +337,7 @@ namespace Common
                         // ordered before CAN1 are always sent 1, whatever was entered.
                         uint rs485RereadNum = 0;
                         uint.TryParse(item.Rs485RereadNum, out rs485RereadNum);
-                        if (item.BusIndex < BusItemType.BusItem.CAN1)
+                        if (item.BusIndex < BusCommTime.BusType.CAN1)
                         {
                             rs485RereadNum = 1;
                         }

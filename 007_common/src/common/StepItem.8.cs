@@ -693,7 +693,7 @@ namespace Common
                     // A count that fails to parse leaves rs485D at 0. Buses whose index is below
                     // BMS0 always send 1, whatever was entered.
                     uint.TryParse(bct.Rs485RereadNum, out uint rs485D);
-                    if ((int)bct.BusIndex < (int)DataCycle.DataStructSource.BMS0)
+                    if ((int)bct.BusIndex < (int)BusCommTime.BusType.CAN1)
                     {
                         rs485D = 1;
                     }

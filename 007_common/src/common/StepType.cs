@@ -104,6 +104,12 @@ namespace Common
             ENDED_ENGY,         //结束能量
             DCIR_Charge,        //充电直流内阻
             DCIR_Discharge,     //放电直流内阻
+            tagDefine,
+            preCycle,
+            // Spellings of the process/control boundary (MAX) and of existing types used by callers.
+            FutureStepFlag = MAX, rangeSet = MAX, AdapterEnd = MAX, DBCwrite = MAX, zero = MAX, otherStep = MAX,
+            cc_chg_back = MAX, customDelayEn = MAX, device_power_on = MAX, valueSettingBegin = MAX,
+            slope = Slope, DC_Ir_test = ir, custom = ctrl,
         }
         /// <summary>
         /// crcv_chg appears in none of these lists, although Text, GetStepType and the classifiers

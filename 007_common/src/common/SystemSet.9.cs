@@ -299,6 +299,7 @@ namespace Common
             HZ_PRIRALOR = HZ_BYD,
             PRIVIBEX = TESLA,
             Seltenia = Volexion,
+            MODE_SINGLE_ADVANCE = Count + 1,
         }
 
         //4.0新增软件模式

@@ -44,7 +44,8 @@ namespace Common
             pa = 0xa0,
             length = 0xB0,
             CapRate = 0xC0,
-            EngRate = 0xD0
+            EngRate = 0xD0,
+            hhmmss = time,
         }
         /// <summary>
         /// Unit存储的时候出来Newton外采用默认计量单位，其余均采用基本计量单位

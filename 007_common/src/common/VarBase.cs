@@ -82,6 +82,7 @@ namespace Common
             /// the last value.
             /// </summary>
             Count = 6, // 不能多于该值, 程序用其表示类型个数,不能移动其位置.
+            Text = Undefine, // 纯文本值 (ParamValueBase.T of a value without variable)
         }
 
         VarItem.Types _t; // 变量类型.

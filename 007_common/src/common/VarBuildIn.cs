@@ -146,7 +146,8 @@ namespace Common
 			/// Count is an end marker, not a real variable. Every lookup method returns its default
 			/// for it.
 			/// </summary>
-			Count
+			Count,
+			finalEnd = Count,
 		}
 
         /// <summary>

@@ -192,7 +192,7 @@ namespace Common
                 // The reread count is written only for bus indexes from RS485_01 up to but not
                 // including STEP_VERSION17, so this range check depends on that enum ordering;
                 // other buses get no reread attribute.
-                if ((int)para.BusIndex >= (int)BusTypeEnum.RS485_01 && (int)para.BusIndex < STEP_VERSION17)
+                if ((int)para.BusIndex >= (int)BusCommTime.BusType.Rs485_1 && (int)para.BusIndex < STEP_VERSION17)
                 {
                     SetAttribute(xmlDoc, nodeChl, XML_REREAD_COUNT, para.Rs485RereadNum);
                 }
@@ -327,7 +327,7 @@ namespace Common
 
                 // JOIN variables store their join items instead of a signal list; all other types
                 // store ListSignalStr joined with commas.
-                if (CustomType.JOIN == tempCus.CusType)
+                if ((byte)CustomVar.CustomType.Join == tempCus.CusType)
                 {
                     // A JOIN variable with no join info gets no join node, but its common
                     // attributes above are still written.
