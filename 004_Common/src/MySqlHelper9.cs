@@ -817,9 +817,8 @@ namespace Common
                 }
 
                 // Rows are cut into fixed records of DfSize bytes; blockSize is how many records
-                // fill one DevType.DevFileSize-kilobyte block. Example: a 256-kilobyte block with
-                // 128-byte records gives 2048 records per block.
-                UInt32 blockSize = (DevType.DevFileSize * UInt32.Parse("1024")) / taskItem.DfSize;
+                // fill the data area of one .ndc block, as SaveDfData9 writes it (3960 bytes).
+                UInt32 blockSize = (UInt32)Ndc.NdcDefine.NDC_DATA_SIZE_IN_BLOCK_PLUS / taskItem.DfSize;
 
                 tableNameCount = dv.Count;
                 UInt32 nSeqID = 0;

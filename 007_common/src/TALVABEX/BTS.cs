@@ -4326,6 +4326,7 @@ namespace TALVABEX
 
             stCondition = 240,
             stConditionAdd = 241,
+            Comment = (byte)Common.StepType.type.MAX,   // 过程工步之后的第一个编号: 记录的工步类型须小于它
         }
 
         public enum EnumVarUpdateTime : byte

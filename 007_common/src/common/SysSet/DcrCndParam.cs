@@ -40,7 +40,8 @@ namespace Common.SysSet
              /// <summary>取指定时间数据记录条件。</summary>
              TimeRecord,
              /// <summary>取工步当前电流数据记录条件。</summary>
-             Curr
+             Curr,
+             Step = FirstRecord,
          }
 
          private type _t = type.FirstRecord;

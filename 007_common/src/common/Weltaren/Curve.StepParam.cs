@@ -100,6 +100,219 @@ namespace Common.Weltaren
             public double AutolineAccStepCap { get; set; }
             public double AutolineAccStepEng { get; set; }
 
+            #region 由本工步的数据记录统计的特征值(容量为基本单位, 时间同TestTime)
+
+            /// <summary>
+            /// 按序号读本工步的记录, 交给match直到它返回true; 读位置事后复原
+            /// </summary>
+            private bool ScanRecords(IBTSFile file, Func<IBTSFile, bool> match)
+            {
+                long curAux = file.CurrAuxKey();
+                uint seq = file.SeqID(true);
+                try
+                {
+                    for (uint i = StartSeqID; i != 0 && i <= EndSeqID; i++)
+                    {
+                        file.Seek(0, i);
+                        if (!file.IsOK())
+                            continue;
+                        if (match(file))
+                            return true;
+                    }
+                    return false;
+                }
+                finally
+                {
+                    if (seq != 0 && file.IsOpened)
+                    {
+                        file.Seek(curAux, seq);
+                    }
+                }
+            }
+
+            private static double VoltBase(IBTSFile file)
+            {
+                return SystemUnit.ToBaseValue(file.Volt(Unit.UnitIndex.V), Unit.UnitIndex.V);
+            }
+
+            private static double CapBase(IBTSFile file)
+            {
+                return SystemUnit.ToBaseValue(file.Cap(Unit.UnitIndex.mAh), Unit.UnitIndex.mAh);
+            }
+
+            /// <summary>
+            /// 工步容量达到dCap(mAh)的第一条记录的电压; 达不到时为0
+            /// </summary>
+            public double GetMidVolt(IBTSFile file, double dCap)
+            {
+                double dVolt = 0;
+                ScanRecords(file, f =>
+                {
+                    if (Math.Abs(f.Cap(Unit.UnitIndex.mAh)) < dCap)
+                        return false;
+                    dVolt = VoltBase(f);
+                    return true;
+                });
+                return dVolt;
+            }
+
+            /// <summary>
+            /// 充电中点电压: 充电容量一半处的电压
+            /// </summary>
+            public double GetChgMidVolt(IBTSFile file)
+            {
+                return GetMidVolt(file, SystemUnit.ToDisplayValue(CCap / 2, Unit.UnitIndex.mAh));
+            }
+
+            /// <summary>
+            /// 放电中点电压: 放电容量一半处的电压
+            /// </summary>
+            public double GetDChgMidVolt(IBTSFile file)
+            {
+                return GetMidVolt(file, SystemUnit.ToDisplayValue(DCap / 2, Unit.UnitIndex.mAh));
+            }
+
+            /// <summary>
+            /// 恒流转恒压点: 电压第一次到达恒压值(工步设定电压, 未设定时为本工步最高电压)减dVoltRange的记录
+            /// </summary>
+            private bool GetCVPoint(Step step, IBTSFile file, double dVoltRange, out double dCap, out double dTime)
+            {
+                double dCVVolt = MaxVolt;
+                if (step != null && StepID >= 1 && StepID <= step.ListStep.Count)
+                {
+                    double dLimit;
+                    if (double.TryParse(step.ListStep[(int)StepID - 1].Limit.limitVolt, out dLimit) && dLimit > 0)
+                    {
+                        dCVVolt = dLimit;
+                    }
+                }
+
+                double cap = 0, time = 0;
+                bool bFind = ScanRecords(file, f =>
+                {
+                    if (VoltBase(f) < dCVVolt - dVoltRange)
+                        return false;
+                    cap = Math.Abs(CapBase(f));
+                    time = f.TestTime();
+                    return true;
+                });
+                dCap = cap;
+                dTime = time;
+                return bFind;
+            }
+
+            /// <summary>
+            /// 恒流段容量: 没有转恒压时为整个充电容量
+            /// </summary>
+            public double GetCCCap(Step step, IBTSFile file, double dVoltRange)
+            {
+                double dCap, dTime;
+                return GetCVPoint(step, file, dVoltRange, out dCap, out dTime) ? dCap : CCap;
+            }
+
+            /// <summary>
+            /// 恒压段容量
+            /// </summary>
+            public double GetCVCap(Step step, IBTSFile file, double dVoltRange)
+            {
+                double dCap, dTime;
+                return GetCVPoint(step, file, dVoltRange, out dCap, out dTime) ? CCap - dCap : 0;
+            }
+
+            /// <summary>
+            /// 恒压段时间
+            /// </summary>
+            public double GetCVTime(Step step, IBTSFile file, double dVoltRange)
+            {
+                double dCap, dTime;
+                return GetCVPoint(step, file, dVoltRange, out dCap, out dTime) ? TestTime - dTime : 0;
+            }
+
+            /// <summary>
+            /// 平台点: 电压第一次落在dPlatVolt±dPlatVoltRange内的记录, 得到该处的工步时间和容量
+            /// </summary>
+            public bool GetPlatCatchNF(IBTSFile file, double dPlatVolt, double dPlatVoltRange, ref double dTime, ref double dCap)
+            {
+                double cap = 0, time = 0;
+                bool bFind = ScanRecords(file, f =>
+                {
+                    if (Math.Abs(VoltBase(f) - dPlatVolt) > dPlatVoltRange)
+                        return false;
+                    cap = Math.Abs(CapBase(f));
+                    time = f.TestTime();
+                    return true;
+                });
+                if (bFind)
+                {
+                    dTime = time;
+                    dCap = cap;
+                }
+                return bFind;
+            }
+
+            /// <summary>
+            /// 平台容量(平台电压1/2/3): 到平台点的容量; 未到时为0
+            /// </summary>
+            public double GetPlatCap(IBTSFile file, double dPlatVolt, double dPlatVoltRange)
+            {
+                double dTime = 0, dCap = 0;
+                GetPlatCatchNF(file, dPlatVolt, dPlatVoltRange, ref dTime, ref dCap);
+                return dCap;
+            }
+
+            public double GetPlatCap2(IBTSFile file, double dPlatVolt, double dPlatVoltRange)
+            {
+                return GetPlatCap(file, dPlatVolt, dPlatVoltRange);
+            }
+
+            public double GetPlatCap3(IBTSFile file, double dPlatVolt, double dPlatVoltRange)
+            {
+                return GetPlatCap(file, dPlatVolt, dPlatVoltRange);
+            }
+
+            /// <summary>
+            /// 平台时间(平台电压1/2/3): 到平台点的工步时间; 未到时为0
+            /// </summary>
+            public double GetPlatTime(IBTSFile file, double dPlatVolt, double dPlatVoltRange)
+            {
+                double dTime = 0, dCap = 0;
+                GetPlatCatchNF(file, dPlatVolt, dPlatVoltRange, ref dTime, ref dCap);
+                return dTime;
+            }
+
+            public double GetPlatTime2(IBTSFile file, double dPlatVolt, double dPlatVoltRange)
+            {
+                return GetPlatTime(file, dPlatVolt, dPlatVoltRange);
+            }
+
+            public double GetPlatTime3(IBTSFile file, double dPlatVolt, double dPlatVoltRange)
+            {
+                return GetPlatTime(file, dPlatVolt, dPlatVoltRange);
+            }
+
+            /// <summary>
+            /// 超级电容容量: 电压在SupperCapL~SupperCapH(测试的配置文件, 没有时为其缺省值)之间走过的容量
+            /// </summary>
+            public double GetSupperCap(IBTSFile file, SystemDA sysDa, XmlNdaxConfig ndaxConfig)
+            {
+                XmlNdaxConfig config = ndaxConfig ?? new XmlNdaxConfig();
+                double dMin = double.MaxValue, dMax = double.MinValue;
+                ScanRecords(file, f =>
+                {
+                    double v = VoltBase(f);
+                    if (v >= config.SupperCapL && v <= config.SupperCapH)
+                    {
+                        double c = Math.Abs(CapBase(f));
+                        dMin = Math.Min(dMin, c);
+                        dMax = Math.Max(dMax, c);
+                    }
+                    return false;
+                });
+                return dMax > dMin ? dMax - dMin : 0;
+            }
+
+            #endregion
+
             private static DateTime ToDateTime(short wYear, byte btMonth, byte btDay, byte btHour, byte btMin, byte btSec)
             {
                 try

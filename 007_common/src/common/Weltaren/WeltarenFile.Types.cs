@@ -87,19 +87,66 @@ namespace Common.Weltaren
         }
 
         /// <summary>
-        /// 9系列日志记录, 451字节(NdcLogV15每块8条)
+        /// 9系列日志记录, 451字节(NdcLogV15每块8条). 头部与DF记录同形: 标志在0, 测试ID在4, 数据序号在8;
+        /// 文本长度为BTS的MaxUserNameLen/MaxHostAddrLen/MaxHostNameLen/MaxLogDescLen
         /// </summary>
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
         public struct WeltarenLog9
         {
             public byte btDataFlag;
+            public byte btChlIDAuxChlIndex;
+            public byte btChlIDRow;
+            public byte btChlIDCol;
+            public uint dwTestID;
             public uint dwTestDataSN;
             public uint dwLogCode;
             public ulong u64LocalTime;      //绝对时间, 微秒
             public float fVolt;
             public float fCurr;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 426)]
-            public byte[] btLogValue;
+            public byte btDevType;
+            public ushort wDevId;
+            public uint dwMidNuid;
+            public uint dwUnitNuid;
+            public byte btUnitID;
+            public byte btPhyChlID;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
+            public byte[] vcUserName;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
+            public byte[] vcHostAddr;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)]
+            public byte[] vcHostName;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 128)]
+            public byte[] vcLogDesc;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 150)]
+            public byte[] btReserved;
+
+            /// <summary>
+            /// 从数据库的test_data(一条日志记录, 字段次序同结构)解出日志
+            /// </summary>
+            public void AnalysisDfData(List<byte> buf)
+            {
+                int npos = 0;
+                btDataFlag = EncodeDecodeBase.DecodeByte(buf, ref npos);
+                btChlIDAuxChlIndex = EncodeDecodeBase.DecodeByte(buf, ref npos);
+                btChlIDRow = EncodeDecodeBase.DecodeByte(buf, ref npos);
+                btChlIDCol = EncodeDecodeBase.DecodeByte(buf, ref npos);
+                dwTestID = EncodeDecodeBase.DecodeUInt32(buf, ref npos);
+                dwTestDataSN = EncodeDecodeBase.DecodeUInt32(buf, ref npos);
+                dwLogCode = EncodeDecodeBase.DecodeUInt32(buf, ref npos);
+                u64LocalTime = EncodeDecodeBase.DecodeUInt64(buf, ref npos);
+                fVolt = EncodeDecodeBase.DecodeFloat(buf, ref npos);
+                fCurr = EncodeDecodeBase.DecodeFloat(buf, ref npos);
+                btDevType = EncodeDecodeBase.DecodeByte(buf, ref npos);
+                wDevId = EncodeDecodeBase.DecodeUInt16(buf, ref npos);
+                dwMidNuid = EncodeDecodeBase.DecodeUInt32(buf, ref npos);
+                dwUnitNuid = EncodeDecodeBase.DecodeUInt32(buf, ref npos);
+                btUnitID = EncodeDecodeBase.DecodeByte(buf, ref npos);
+                btPhyChlID = EncodeDecodeBase.DecodeByte(buf, ref npos);
+                vcUserName = EncodeDecodeBase.DecodeBuf(buf, ref npos, 32);
+                vcHostAddr = EncodeDecodeBase.DecodeBuf(buf, ref npos, 32);
+                vcHostName = EncodeDecodeBase.DecodeBuf(buf, ref npos, 64);
+                vcLogDesc = EncodeDecodeBase.DecodeBuf(buf, ref npos, 128);
+            }
         }
 
         /// <summary>

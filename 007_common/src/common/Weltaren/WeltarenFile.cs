@@ -418,7 +418,7 @@ namespace Common.Weltaren
                         {
                             case FileVer.Ver1:
                                 WeltarenData1 n1 = (WeltarenData1)StructChange.BytesToStruct(itemBuf, typeof(WeltarenData1));
-                                if (n1.nSeq != 0 && n1.btStepType != 0 && n1.btStepType < (byte)BTS.EnumStepType.Comment && n1.btStepID != 0 && n1.btStepID <= 255)
+                                if (n1.nSeq != 0 && n1.btStepType != 0 && n1.btStepType < (byte)TALVABEX.BTS.EnumStepType.Comment && n1.btStepID != 0 && n1.btStepID <= 255)
                                 {
                                     return n1.nSeq;
                                 }
@@ -427,7 +427,7 @@ namespace Common.Weltaren
                                 WeltarenData2 n2 = (WeltarenData2)StructChange.BytesToStruct(itemBuf, typeof(WeltarenData2));
                                 if (n2.btFlag == 0 || n2.btFlag == 0x55)
                                 {
-                                    if (n2.nSeq != 0 && n2.btStepType != 0 && n2.btStepType < (byte)BTS.EnumStepType.Comment && n2.btStepID != 0 && n2.btStepID <= 255)
+                                    if (n2.nSeq != 0 && n2.btStepType != 0 && n2.btStepType < (byte)TALVABEX.BTS.EnumStepType.Comment && n2.btStepID != 0 && n2.btStepID <= 255)
                                     {
                                         if (n2.bLocalTime == 0 || (n2.nLocalTime != 0 && n2.nLocalTime < GetUnixTime() + 10 * 356 * 24 * 3600))
                                         {
@@ -441,7 +441,7 @@ namespace Common.Weltaren
                                 WeltarenData3 n3 = (WeltarenData3)StructChange.BytesToStruct(itemBuf, typeof(WeltarenData3));
                                 if (n3.btFlag == 0 || n3.btFlag == 0x55)
                                 {
-                                    if (n3.nSeq != 0 && n3.btStepType != 0 && n3.btStepType < (byte)BTS.EnumStepType.Comment && n3.btStepID != 0 && n3.btStepID <= 255)
+                                    if (n3.nSeq != 0 && n3.btStepType != 0 && n3.btStepType < (byte)TALVABEX.BTS.EnumStepType.Comment && n3.btStepID != 0 && n3.btStepID <= 255)
                                     {
                                         return n3.nSeq;
                                     }
@@ -454,7 +454,7 @@ namespace Common.Weltaren
                                 WeltarenData5 n5 = (WeltarenData5)StructChange.BytesToStruct(itemBuf, typeof(WeltarenData5));
                                 if (n5.btFlag == 0 || n5.btFlag == 0x55)
                                 {
-                                    if (n5.nSeq != 0 && n5.btStepType != 0 && n5.btStepType < (byte)BTS.EnumStepType.Comment && n5.btStepID != 0 && n5.btStepID <= 255)
+                                    if (n5.nSeq != 0 && n5.btStepType != 0 && n5.btStepType < (byte)TALVABEX.BTS.EnumStepType.Comment && n5.btStepID != 0 && n5.btStepID <= 255)
                                     {
                                         if (n5.nLocalTime != 0 && n5.nLocalTime < GetUnixTime() + 10 * 356 * 24 * 3600)
                                         { return n5.nSeq; }
@@ -465,7 +465,7 @@ namespace Common.Weltaren
                                 WeltarenData9 n9 = (WeltarenData9)StructChange.BytesToStruct(itemBuf, typeof(WeltarenData9));
                                 if (n9.btFlag == 0x55)
                                 {
-                                    if (n9.nSeq != 0 && n9.btStepType != 0 && n9.btStepType < (byte)BTS.EnumStepType.Comment && n9.btStepID != 0
+                                    if (n9.nSeq != 0 && n9.btStepType != 0 && n9.btStepType < (byte)TALVABEX.BTS.EnumStepType.Comment && n9.btStepID != 0
                                         && n9.btStepID <= 255 && n9.nLocalTime != 0 && n9.nLocalTime < GetUnixTime() + 10 * 356 * 24 * 3600)
                                     {
                                         return n9.nSeq;
@@ -476,7 +476,7 @@ namespace Common.Weltaren
                                 WeltarenData10 nd10 = (WeltarenData10)StructChange.BytesToStruct(itemBuf, typeof(WeltarenData10));
                                 if (nd10.btFlag == 0x55)
                                 {
-                                    if (nd10.nSeq != 0 && nd10.btStepType != 0 && nd10.btStepType < (byte)BTS.EnumStepType.Comment && nd10.btStepID != 0 && nd10.btStepID <= 255
+                                    if (nd10.nSeq != 0 && nd10.btStepType != 0 && nd10.btStepType < (byte)TALVABEX.BTS.EnumStepType.Comment && nd10.btStepID != 0 && nd10.btStepID <= 255
                                         && nd10.nLocalTime != 0 && nd10.nLocalTime < GetUnixTime() + 10 * 356 * 24 * 3600)
                                     {
                                         return nd10.nSeq;
@@ -491,7 +491,7 @@ namespace Common.Weltaren
                                 WeltarenData11 nd11 = (WeltarenData11)StructChange.BytesToStruct(itemBuf, typeof(WeltarenData11));
                                 if (nd11.btFlag == 0x55)
                                 {
-                                    if (nd11.nSeq != 0 && nd11.btStepType != 0 && nd11.btStepType < (byte)BTS.EnumStepType.Comment && nd11.btStepID != 0 && nd11.btStepID <= 255
+                                    if (nd11.nSeq != 0 && nd11.btStepType != 0 && nd11.btStepType < (byte)TALVABEX.BTS.EnumStepType.Comment && nd11.btStepID != 0 && nd11.btStepID <= 255
                                         && nd11.nLocalTime != 0 && nd11.nLocalTime < GetUnixTime() + 10 * 356 * 24 * 3600)
                                     {
                                         return nd11.nSeq;
@@ -508,7 +508,7 @@ namespace Common.Weltaren
                                 WeltarenData14 nd14 = (WeltarenData14)StructChange.BytesToStruct(itemBuf, typeof(WeltarenData14));
                                 if (nd14.btFlag == 0x55)
                                 {
-                                    if (nd14.nSeq != 0 && nd14.btStepType != 0 && nd14.btStepType < (byte)BTS.EnumStepType.Comment && nd14.btStepID != 0 && nd14.btStepID <= 255
+                                    if (nd14.nSeq != 0 && nd14.btStepType != 0 && nd14.btStepType < (byte)TALVABEX.BTS.EnumStepType.Comment && nd14.btStepID != 0 && nd14.btStepID <= 255
                                         && nd14.nLocalTime != 0 && nd14.nLocalTime < GetUnixTime() + 10 * 356 * 24 * 3600)
                                     {
                                         return nd14.nSeq;
@@ -519,7 +519,7 @@ namespace Common.Weltaren
                                 WeltarenData19 nd19 = (WeltarenData19)StructChange.BytesToStruct(itemBuf, typeof(WeltarenData19));
                                 if (nd19.btFlag == 0x55)
                                 {
-                                    if (nd19.nSeq != 0 && nd19.btStepType != 0 && nd19.btStepType < (byte)BTS.EnumStepType.Comment && nd19.btStepID != 0 && nd19.btStepID <= 255
+                                    if (nd19.nSeq != 0 && nd19.btStepType != 0 && nd19.btStepType < (byte)TALVABEX.BTS.EnumStepType.Comment && nd19.btStepID != 0 && nd19.btStepID <= 255
                                         && nd19.nLocalTime != 0 && nd19.nLocalTime < GetUnixTime() + 10 * 356 * 24 * 3600)
                                     {
                                         return nd19.nSeq;
@@ -531,7 +531,7 @@ namespace Common.Weltaren
                                 WeltarenData25 nd25 = (WeltarenData25)StructChange.BytesToStruct(itemBuf, typeof(WeltarenData25));
                                 if (nd25.btFlag == 0x55)
                                 {
-                                    if (nd25.nSeq != 0 && nd25.btStepType != 0 && nd25.btStepType < (byte)BTS.EnumStepType.Comment && nd25.btStepID != 0 && nd25.btStepID <= 255
+                                    if (nd25.nSeq != 0 && nd25.btStepType != 0 && nd25.btStepType < (byte)TALVABEX.BTS.EnumStepType.Comment && nd25.btStepID != 0 && nd25.btStepID <= 255
                                         && nd25.nLocalTime != 0 && nd25.nLocalTime < GetUnixTime() + 10 * 356 * 24 * 3600)
                                     {
                                         return nd25.nSeq;
@@ -544,7 +544,7 @@ namespace Common.Weltaren
                                 WeltarenData29 nd29 = (WeltarenData29)StructChange.BytesToStruct(itemBuf, typeof(WeltarenData29));
                                 if (nd29.btFlag == 0 || nd29.btFlag == 0x55)
                                 {
-                                    if (nd29.nSeq != 0 && nd29.btStepType != 0 && nd29.btStepType < (byte)BTS.EnumStepType.Comment && nd29.btStepID != 0 && nd29.btStepID <= 255
+                                    if (nd29.nSeq != 0 && nd29.btStepType != 0 && nd29.btStepType < (byte)TALVABEX.BTS.EnumStepType.Comment && nd29.btStepID != 0 && nd29.btStepID <= 255
                                         && nd29.wATimeYear >= 1970 && nd29.wATimeYear <= 2300 && nd29.btATimeMon != 0 && nd29.btATimeMon <= 12
                                         && nd29.btATimeDay != 0 && nd29.btATimeDay <= 31 && nd29.btATimeHour <= 24 && nd29.btATimeMin <= 60 && nd29.btATimeSec <= 60)
                                     {

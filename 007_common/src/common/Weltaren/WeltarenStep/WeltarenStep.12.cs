@@ -303,20 +303,20 @@ namespace Common.Weltaren.WeltarenStep
                 nMap |= num << nMapPos;
                 EncodeDecodeBase.EncodeValue(list, (byte)value.ConditionType);
                 EncodeDecodeBase.EncodeValue(list, value.GUID.ToByteArray(), 0);
-                EncodeDecodeBase.EncodeValue<ushort>(list, (ushort)value.Function, false);
+                EncodeDecodeBase.EncodeValue(list, (ushort)value.Function, false);
                 EncodeDecodeBase.EncodeValue(list, value.ArrayType, false);
                 EncodeDecodeBase.EncodeValue(list, value.ArrayCount);
                 EncodeDecodeBase.EncodeValue(list, (byte)value.CompareType);
-                EncodeDecodeBase.EncodeValue<ushort>(list, (ushort)value.JumpLine, false);
+                EncodeDecodeBase.EncodeValue(list, (ushort)value.JumpLine, false);
                 // Only current, energy, capacity and power conditions are scaled by nStepScale.
                 // Other condition types store their value as given.
                 if (value.ConditionType == ConditionStep.type.curr || value.ConditionType == ConditionStep.type.eng || value.ConditionType == ConditionStep.type.cap || value.ConditionType == ConditionStep.type.pow)
                 {
-                    EncodeDecodeBase.EncodeValue<long>(list, BTS.ToInt64(value.Value * (double)nStepScale), false);
+                    EncodeDecodeBase.EncodeValue(list, BTS.ToInt64(value.Value * (double)nStepScale), false);
                 }
                 else
                 {
-                    EncodeDecodeBase.EncodeValue<long>(list, BTS.ToInt64(value.Value), false);
+                    EncodeDecodeBase.EncodeValue(list, BTS.ToInt64(value.Value), false);
                 }
             }
             if (list.Count > 0)
