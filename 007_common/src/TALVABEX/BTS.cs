@@ -1,7 +1,5 @@
 using Common;
-#if COMMON_STEP
 using static Common.Weltaren.Curve;
-#endif
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -763,7 +761,6 @@ namespace TALVABEX
 
         }
 
-#if COMMON_STEP // needs Common.CutoffValueItem, StepType (the step cluster) and Curve.AxisType (008)
         /// <summary>
         /// BTS转换界面截止条件为为Common.Can使用的类型
         /// </summary>
@@ -817,7 +814,6 @@ namespace TALVABEX
                 default: return UnitType.Invld;
             }
         }
-#endif
 
         /// <summary>
         /// BTS转换界面截止条件比较结果Common.Can使用的类型
@@ -857,7 +853,6 @@ namespace TALVABEX
             }
         }
 
-#if COMMON_STEP // needs Common.CutoffValueItem, StepType (the step cluster) and Curve.AxisType (008)
         /// <summary>
         /// BTS转换界面截止条件要求的跳转表示
         /// </summary>
@@ -1082,7 +1077,6 @@ namespace TALVABEX
                 }
             }
         }
-#endif
 
         #region 转换为字符串
 
@@ -3163,7 +3157,6 @@ namespace TALVABEX
             }
         }
 
-#if COMMON_STEP // needs Common.CutoffValueItem, StepType (the step cluster) and Curve.AxisType (008)
         /// <summary>
         /// 曲线类型与内部VarBuildIn.Type的转换
         /// </summary>
@@ -3281,7 +3274,6 @@ namespace TALVABEX
             }
         }
 
-#endif
         /// <summary>
         /// ConvertType9s转化内部DataBase的Pos
         /// </summary>
