@@ -205,6 +205,23 @@ namespace Common
         }
 
         /// <summary>
+        /// 辅助通道数据项的名称: 辅助通道号[单位]
+        /// </summary>
+        public static string Text(type t, long nAuxKey)
+        {
+            return TextAux(t, nAuxKey, AuxKey.GetAuxID(nAuxKey), false);
+        }
+
+        /// <summary>
+        /// 辅助通道数据项的名称; bMapID时用映射后的通道号nMapAuxID
+        /// </summary>
+        public static string TextAux(type t, long nAuxKey, int nMapAuxID, bool bMapID)
+        {
+            int nAuxID = bMapID ? nMapAuxID : AuxKey.GetAuxID(nAuxKey);
+            return Resource.Resource.auxChl + nAuxID + "[" + Unit.Text(UnitType(t)) + "]";
+        }
+
+        /// <summary>
         /// 文件的全部辅助通道数据项 (Plus: GetAuxType + 1000; 老版本: 按DataFlag展开)
         /// </summary>
         public static List<AuxDataTypeItem> GetAllAuxDataType(NdcFile file)
