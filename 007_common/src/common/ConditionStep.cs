@@ -87,6 +87,9 @@ namespace Common
             AdapterParamSet = 59,       //接口板通道的参数配置
             
             PlcCondition=100,           //PLC信号判断
+            // Guess: condition types the Proto files test for that no value above holds (next free values).
+            Neg_RecordStart, NegRecordPeriod, RecLearnStage, DOSetMode, DOSetModeLoad, WaterProtConfigEn, DigitIo, Jalvelio_ResultCode, Jalvelio_ResultColor,
+            Jalvelio_ResultScan, Jalvelio_ResultScoket, Jalvelio_ResultStatus, TimeS, DigitIoMs, ProcTime, Initimpedance, Jalvelio_BarWeight,
         }
 
         public enum CndType

@@ -1814,6 +1814,7 @@ namespace Common
             A5,
 
             undefine = -1,
+            OrStep = A1, AndStep = A2,
         }
     }
 }

@@ -122,6 +122,7 @@ namespace Common
             Volt,
             CurrentVolt,
             Count,
+            跟随电流 = Current, 跟随功率 = Power, 跟随电压 = Volt, Voltage = Volt,
         }
         public enum SignalType
         {

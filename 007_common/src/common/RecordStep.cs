@@ -14,7 +14,8 @@ namespace Common
         {
             time = 1,
             curr = 2,
-            volt = 3
+            volt = 3,
+            TIME = time, CURR = curr, VOLT = volt, RECORD_TYPE_TIME = time, RECORD_TYPE_CURR = curr, RECORD_TYPE_VOLT = volt
         }
         /// <summary>
         /// 记录类型

@@ -18,6 +18,7 @@ namespace Common
             CyclicVoltammetry=2, //循环伏安
             Current = Curr,
             current = Curr,
+            电压正斜率 = Volt, 电压负斜率 = Volt, VoltageUp = Volt, VoltageDown = Volt,
         }
 
         List<SlopeStepItem> _listSlopeItem = new List<SlopeStepItem>();  //斜率步骤项集合

@@ -104,6 +104,14 @@ namespace Common
             ENDED_ENGY,         //结束能量
             DCIR_Charge,        //充电直流内阻
             DCIR_Discharge,     //放电直流内阻
+            // Spellings the Proto files use for the values above.
+            CC_CHARGE = cc_chg, CC = cc_chg, CC_Chg = cc_chg, CCChg = cc_chg, CCCharg = cc_chg,
+            CC_DISCHAGE = cc_dchg, CD = cc_dchg, CC_Dchg = cc_dchg, CCDChg = cc_dchg, CCDischarg = cc_dchg,
+            CV_CHARGE = cv_chg, CV = cv_chg, CV_Chg = cv_chg, CVChg = cv_chg, CVCharg = cv_chg,
+            CCCV_CHARGE = cccv_chg, CCCV = cccv_chg, CCCV_Chg = cccv_chg, CCCVChg = cccv_chg, CCVCharg = cccv_chg, CC_CV = cccv_chg,
+            Rest = rest,
+            // Guess: types the Proto files test for that no value above holds (next free values).
+            StandByUntiAhChange = 263, cycletimes_start, V_Nofix, RDC_V,
         }
         /// <summary>
         /// crcv_chg appears in none of these lists, although Text, GetStepType and the classifiers

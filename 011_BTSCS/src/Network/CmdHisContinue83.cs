@@ -480,7 +480,7 @@ namespace Network
                 // Rate types up to RateType5 store the mass as a value to convert from MgPerAh.
                 // Other types parse it as a plain double, which throws on text that is not a
                 // number.
-                if (_step.RateTypee <= ContinueCondition.CondType.RateType5)
+                if (_step.RateTypee <= Common.Step.RateType.MultCapRateModeF)
                 {
                     proto.BatteryMass = Common.SystemUnit.ToDisplayValue(_step.BatteryMass, Common.Unit.UnitIndex.MgPerAh);
                 }

@@ -208,7 +208,7 @@ namespace Network
             if (!string.IsNullOrWhiteSpace(_step.BatteryMass))
             {
                 //老电源与64和81的电源需要添加单位
-                if (_step.RateTypee <= Common.Step.TRateType.Crate1)
+                if (_step.RateTypee <= Common.Step.RateType.MultCapRateModeF)
                 {
                     modify.BatteryMass = SystemUnit.ToDisplayValue(_step.BatteryMass, Unit.UnitIndex.mg);
                 }

@@ -529,7 +529,7 @@ namespace Network
             if (!string.IsNullOrWhiteSpace(_step.BatteryMass))
             {
                 //比容量
-                if (_step.RateTypee == RateType.mA || _step.RateTypee == RateType.mA_g)
+                if (_step.RateTypee == Common.Step.RateType.SpecificCap || _step.RateTypee == Common.Step.RateType.SpecificCapRateMode)
                 {
                     barcodeAll.BatteryMass = SystemUnit.ToDisplayValue(_step.BatteryMass, Unit.UnitIndex.I);
                 }
@@ -879,7 +879,7 @@ namespace Network
             if (!string.IsNullOrWhiteSpace(_step.BatteryMass))
             {
                 //比容量
-                if (_step.RateTypee == RateType.mA || _step.RateTypee == RateType.mA_g)
+                if (_step.RateTypee == Common.Step.RateType.SpecificCap || _step.RateTypee == Common.Step.RateType.SpecificCapRateMode)
                 {
                     // The integer mass and the floating-point mass are both sent, derived the same
                     // way as in SetBarcodeCmd.

@@ -122,9 +122,9 @@ namespace Network
                     // Plain expression jumps are always sent. The SD-log and V1 comm expression
                     // jumps are only sent when set as global values, because && binds tighter than
                     // ||.
-                    if(item.ConditionType == Common.ConditionStep.type.ExpressionJmp||
-                        (item.ConditionType == Common.ConditionStep.type.SdLogExpressionJmp ||
-                        item.ConditionType == Common.ConditionStep.type.ComExpressionJmp_V1) && item.GlobleType == ConditionStep.SetType.GlobalValue)//停止条件表达式转跳
+                    if(item.ConditionType == Common.ConditionStep.type.expression||
+                        (item.ConditionType == Common.ConditionStep.type.set ||
+                        item.ConditionType == Common.ConditionStep.type.AnalyticThrow) && item.GlobleType == ConditionStep.SetType.Expression)//停止条件表达式转跳
                     {
                         // The first expression that fails to compile stops the loop, and the
                         // caller aborts SetStep. Files already queued for earlier conditions stay
@@ -183,7 +183,7 @@ namespace Network
             _simFileIndex = 0;
             foreach (StepItem item in _step.ListStep)
             {
-                if (item.StepTypee != StepType.type.StepSimWork)
+                if (item.StepTypee != StepType.type.sim)
                 {
                     continue;
                 }
@@ -664,7 +664,7 @@ namespace Network
                 // Rate types up to IB1S_Time pass the mass through the display-unit conversion in
                 // grams. Other types parse the raw text, and double.Parse throws on text that is
                 // not a number.
-                if (_step.RateTypee <= Rate.type.IB1S_Time)//1C五倍率
+                if (_step.RateTypee <= Common.Step.RateType.MultCapRateModeF)//1C五倍率
                 {
                     ps.BatteryMass = BTS.ToUInt32(SystemUnit.ToDisplayValue(_step.BatteryMass, Unit.UnitIndex.CapUnit_g));
                     ps.BatteryMassF = SystemUnit.ToDisplayValue(_step.BatteryMass, Unit.UnitIndex.CapUnit_g);
@@ -705,7 +705,7 @@ namespace Network
             ps.StepID = (byte)_step.StartStepID;
             if (!string.IsNullOrWhiteSpace(_step.BatteryMass))
             {
-                if (_step.RateTypee <= Rate.type.IB1S_Time)//1C五倍率
+                if (_step.RateTypee <= Common.Step.RateType.MultCapRateModeF)//1C五倍率
                 {
                     ps.BatteryMass = BTS.ToUInt32(SystemUnit.ToDisplayValue(_step.BatteryMass, Unit.UnitIndex.CapUnit_g));
                     ps.BatteryMassF = SystemUnit.ToDisplayValue(_step.BatteryMass, Unit.UnitIndex.CapUnit_g);

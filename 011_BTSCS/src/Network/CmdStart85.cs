@@ -545,7 +545,7 @@ namespace Network
             for (int i = 0; i < step.ListStep.Count; i++)
             {
                 StepItem stepItem = step.ListStep[i];
-                if (stepItem.StepTypee == Common.StepType.type.substep)
+                if (stepItem.StepTypee == Common.StepType.type.SubStep)
                 {
                     // An empty sub-step is left out entirely. Its StepID slot is skipped, and the
                     // continue also bypasses the StepIndex increment.
@@ -632,7 +632,7 @@ namespace Network
                 {
                     SetSingleSimFile(stepItem);
                 }
-                else if (stepItem.StepTypee == Common.StepType.type.substep)
+                else if (stepItem.StepTypee == Common.StepType.type.SubStep)
                 {
                     SetSim(stepItem.SubStep);
                 }
@@ -797,7 +797,7 @@ namespace Network
                 // For rate modes up to Capacity_ElectricChargeMass, the mass is converted to
                 // grams. Otherwise the raw number is used as it stands. BatteryMass holds the
                 // value truncated to an integer, and BatteryMassF holds the full value.
-                if (_step.RateTypee <= RateType.Capacity_ElectricChargeMass)
+                if (_step.RateTypee <= Common.Step.RateType.MultCapRateModeF)
                 {
                     builder.BatteryMass = _step.BatteryMass.ToDisplayValue(Unit.UnitIndex.g).ToUInt32();
                     builder.BatteryMassF = _step.BatteryMass.ToDisplayValue(Unit.UnitIndex.g);

@@ -378,8 +378,8 @@ namespace Proto
                     // prtVoltDrop. CC_REST and MODULE_REST share the single Rest.prtVoltDrop slot.
                     stepItem.Telletia.CCDChg.prtVoltRise = value;
                 }
-                else if (stepItem.StepTypee == Common.StepType.type.CC_REST ||
-                    stepItem.StepTypee == Common.StepType.type.MODULE_REST)
+                else if (stepItem.StepTypee == Common.StepType.type.rest ||
+                    stepItem.StepTypee == Common.StepType.type.StandByUntiAhChange)
                 {
                     stepItem.Telletia.Rest.prtVoltDrop = value;
                 }

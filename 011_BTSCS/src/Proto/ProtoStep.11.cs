@@ -579,7 +579,7 @@ namespace Proto
             {
                 // A new RateParam replaces any earlier one, so a previous pressure rate is never
                 // partly kept.
-                prt.PressRate = new RateParam(Common.Unit.type.PressRate);
+                prt.PressRate = new RateParam(Common.Unit.type.Newton);
                 prt.PressRate.Value = SystemUnit.ToBaseValue(pro.RateValueOnTime.RateValue, UnitIndex.PressRateIgnoreDir).ToFloat();
                 prt.PressRate.Time = SystemUnit.ToBaseValue(pro.RateValueOnTime.RateTime, UnitIndex.TimeNatural).ToUInt32();
 

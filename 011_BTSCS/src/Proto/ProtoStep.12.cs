@@ -278,7 +278,7 @@ namespace Proto
                     var np = new SectionPrt();
                     np.DicSectionPrt[SectionPrt.Type.StartCap] = SystemUnit.ToBaseValue(volt.StartCap, Unit.UnitIndex.PCT).ToString();
                     np.DicSectionPrt[SectionPrt.Type.EndCap] = SystemUnit.ToBaseValue(volt.EndCap, Unit.UnitIndex.PCT).ToString();
-                    np.DicSectionPrt[SectionPrt.Type.Value] = SystemUnit.ToBaseValue(volt.RiseValue, Unit.UnitIndex.Volt).ToString();
+                    np.DicSectionPrt[SectionPrt.Type.VoltRiseValue] = SystemUnit.ToBaseValue(volt.RiseValue, Unit.UnitIndex.Volt).ToString();
                     sectionPrts.Add(np);
                 }
                 if (stepItem.StepTypee == StepType.type.CC_Chg)
@@ -394,7 +394,7 @@ namespace Proto
                 {
                     cndStep.Value = np.CmpData;
                 }
-                else if (cndStep.ConditionType == ConditionStep.type.Wx_FlowAndTemp)
+                else if (cndStep.ConditionType == ConditionStep.type.WaterParam)
                 {
                     cndStep.WaterParamm = new WaterParam();
                     cndStep.WaterParamm.WaterFlow = (float)SystemUnit.ToBaseValue(np.WaterFlow, Unit.UnitIndex.WaterFlow);
@@ -402,19 +402,19 @@ namespace Proto
                 }
                 else if (cndStep.ConditionType == ConditionStep.type.VoltRate)
                 {
-                    cndStep.VoltRate = new RateParam(Unit.type.Volt);
+                    cndStep.VoltRate = new RateParam(Unit.type.volt);
                     cndStep.VoltRate.Value = (float)SystemUnit.ToBaseValue(np.RateValue, Unit.UnitIndex.Volt);
                     cndStep.VoltRate.Time = BTS.ToUInt32(SystemUnit.ToBaseValue(np.RateTime, Unit.UnitIndex.Sec));
                 }
                 else if (cndStep.ConditionType == ConditionStep.type.TempRate)
                 {
-                    cndStep.TempRate = new RateParam(Unit.type.Deg);
+                    cndStep.TempRate = new RateParam(Unit.type.temp);
                     cndStep.TempRate.Value = (float)SystemUnit.ToBaseValue(np.RateValue, Unit.UnitIndex.Deg);
                     cndStep.TempRate.Time = BTS.ToUInt32(SystemUnit.ToBaseValue(np.RateTime, Unit.UnitIndex.Sec));
                 }
                 else if (cndStep.ConditionType == ConditionStep.type.PressRate)
                 {
-                    cndStep.PressRate = new RateParam(Unit.type.PreBAR);
+                    cndStep.PressRate = new RateParam(Unit.type.Newton);
                     cndStep.PressRate.Value = (float)SystemUnit.ToBaseValue(np.RateValue, Unit.UnitIndex.PreMBAR);
                     cndStep.PressRate.Time = BTS.ToUInt32(SystemUnit.ToBaseValue(np.RateTime, Unit.UnitIndex.Sec));
                 }
@@ -422,16 +422,16 @@ namespace Proto
                 {
                     cndStep.Environment = GetEnvironment(np.Environment);
                 }
-                else if (cndStep.ConditionType == ConditionStep.type.TriggerSendBms)
+                else if (cndStep.ConditionType == ConditionStep.type.BmsSendWriteSignal)
                 {
                     var trigBmsSend = new BmsTriggerSendSignal();
                     trigBmsSend.BmsBusID = (byte)np.BmsSendSignal.BmsBusID;
-                    trigBmsSend.EditSrc = BmsTriggerSendSignal.SrcType.Step;
+                    trigBmsSend.EditSrc = BmsTriggerSendSignal.SrcType.Cnd_If;
                     trigBmsSend.SendIndex = (ushort)np.BmsSendSignal.SendIndex;
                     trigBmsSend.SignalName = np.BmsSendSignal.Name;
                     cndStep.BmsSendSignal = trigBmsSend;
                 }
-                else if (cndStep.ConditionType == ConditionStep.type.AutoPlc_StatusCnd)
+                else if (cndStep.ConditionType == ConditionStep.type.PlcCondition)
                 {
                     var plcCnd = new PlcStatusCond();
                     plcCnd.plcType = np.AutoPlcCond.StatusType;
@@ -466,11 +466,11 @@ namespace Proto
                     }
                 }
                 if (cndStep.ConditionType != ConditionStep.type.GARRAVEX &&
-                    cndStep.ConditionType != ConditionStep.type.Smbus &&
+                    cndStep.ConditionType != ConditionStep.type.SMBUS &&
                     cndStep.ConditionType != ConditionStep.type.ProcTime)
                 {
-                    if ((int)cndStep.JumpLine == ConditionStep.jumpNPGroup1 ||
-                        (int)cndStep.JumpLine == ConditionStep.jumpNPGroup2)
+                    if (cndStep.JumpLine == ConditionStep.jumpType.n2Group ||
+                        cndStep.JumpLine == ConditionStep.jumpType.Group10PPM)
                     {
                         foreach (var group in np.GroupActionList)
                         {
@@ -497,11 +497,11 @@ namespace Proto
                     garravexCndStep.Unit = np.SignalUnit;
                     garravexCndStep.Comment = np.Comment;
                 }
-                else if (garravexCndStep.ConditionType == ConditionStep.type.TriggerSendBms)
+                else if (garravexCndStep.ConditionType == ConditionStep.type.BmsSendWriteSignal)
                 {
                     var trigBmsSend = new BmsTriggerSendSignal();
                     trigBmsSend.BmsBusID = (byte)np.BmsSendSignal.BmsBusID;
-                    trigBmsSend.EditSrc = BmsTriggerSendSignal.SrcType.GARRAVEX;
+                    trigBmsSend.EditSrc = BmsTriggerSendSignal.SrcType.Cnd_GARRAVEX;
                     trigBmsSend.SendIndex = (ushort)np.BmsSendSignal.SendIndex;
                     trigBmsSend.SignalName = np.BmsSendSignal.Name;
                     garravexCndStep.BmsSendSignal = trigBmsSend;
@@ -512,7 +512,7 @@ namespace Proto
             {
                 var cndStep = new SmbusCnd();
                 cndStep.ConditionType = (ConditionStep.type)np.CmpType;
-                if (cndStep.ConditionType == ConditionStep.type.Smbus)
+                if (cndStep.ConditionType == ConditionStep.type.SMBUS)
                 {
                     cndStep.CompareType = np.OperatorCondition;
                     cndStep.JumpLine = (ConditionStep.jumpType)np.JumpStepNo;
@@ -523,11 +523,11 @@ namespace Proto
                     cndStep.Unit = np.SignalUnit;
                     cndStep.Comment = np.Comment;
                 }
-                else if (cndStep.ConditionType == ConditionStep.type.TriggerSendBms)
+                else if (cndStep.ConditionType == ConditionStep.type.BmsSendWriteSignal)
                 {
                     var trigBmsSend = new BmsTriggerSendSignal();
                     trigBmsSend.BmsBusID = (byte)np.BmsSendSignal.BmsBusID;
-                    trigBmsSend.EditSrc = BmsTriggerSendSignal.SrcType.GARRAVEX;
+                    trigBmsSend.EditSrc = BmsTriggerSendSignal.SrcType.Cnd_GARRAVEX;
                     trigBmsSend.SendIndex = (ushort)np.BmsSendSignal.SendIndex;
                     trigBmsSend.SignalName = np.BmsSendSignal.Name;
                     cndStep.BmsSendSignal = trigBmsSend;

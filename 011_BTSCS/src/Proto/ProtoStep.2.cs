@@ -4,6 +4,7 @@ using google.protobuf;
 using Google.ProtocolBuffers;
 namespace Proto
 {
+    using StepType = Common.StepType;
     public partial class ProtoStep
     {
         /// <summary>
@@ -208,7 +209,7 @@ namespace Proto
             // Only fills the lower voltage limit when nothing earlier set it, so a value already
             // written by the shared protection settings or the helpers above always wins over the
             // constant-current discharge value.
-            if (!prtBuild.HasVolLower && stepItem.StepTypee == StepType.type.CCDischarge
+            if (!prtBuild.HasVolLower && stepItem.StepTypee == StepType.type.cc_dchg
                 && !string.IsNullOrWhiteSpace(stepItem.Telletia.CCDChg.prtVoltL))
                 prtBuild.VolLower = FloatValue.CreateBuilder().SetValue((float)SystemUnit.ToDisplayValue(stepItem.Telletia.CCDChg.prtVoltL, Unit.UnitIndex.Volt)).Build();
 

@@ -9,6 +9,7 @@ using Common;
 
 namespace Proto
 {
+    using StepType = Common.StepType;
     public partial class ProtoStep
     {       
         /// <summary>
@@ -450,7 +451,7 @@ namespace Proto
                 // and rest steps use for voltage drop.
                 strTemp = stepItem.Telletia.CCDChg.prtVoltRise;
             }
-            else if (stepItem.StepTypee == StepType.type.R || stepItem.StepTypee == StepType.type.SR)
+            else if (stepItem.StepTypee == StepType.type.rest || stepItem.StepTypee == StepType.type.StandByUntiAhChange)
             {
                 // Both R and SR steps read from the shared Rest block.
                 strTemp = stepItem.Telletia.Rest.prtVoltDrop;

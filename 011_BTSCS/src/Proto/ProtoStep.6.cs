@@ -418,7 +418,7 @@ namespace Proto
             // CC_CV_Dchg. Otherwise the field is left unset rather than set to 0.
             if (stepItem.Other.SplitCCCV)
             {
-                if (stepItem.StepTypee == Common.StepType.type.CC_CV || stepItem.StepTypee == Common.StepType.type.CC_CV_Dchg)
+                if (stepItem.StepTypee == Common.StepType.type.CC_CV || stepItem.StepTypee == Common.StepType.type.cccv_dchg)
                 {
                     build.IsSplitCCCVC = UInt32Value.CreateBuilder().SetValue((uint)1).Build();
                 }

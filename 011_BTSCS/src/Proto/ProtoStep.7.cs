@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 namespace Proto
 {
+    using StepType = Common.StepType;
     public partial class ProtoStep
     {
         /// <summary>
@@ -110,28 +111,26 @@ namespace Proto
                     foreach (SectionPrt prt in list)
                     {
                         TProtoVoltRiseSpeed.Builder builder4 = TProtoVoltRiseSpeed.CreateBuilder();
-                        if (prt.DicSectionPrt.ContainsKey(SectionPrt.Type.UpperCap))
+                        if (prt.DicSectionPrt.ContainsKey(SectionPrt.Type.StartCap))
                         {
-                            // UpperCap fills StartCap and LowerCap fills EndCap, so the upper
-                            // capacity is treated as the start of the section.
-                            builder4.StartCap = (float)SystemUnit.ToDisplayValue(prt.DicSectionPrt[SectionPrt.Type.UpperCap], Unit.UnitIndex.AH);
+                            builder4.StartCap = (float)SystemUnit.ToDisplayValue(prt.DicSectionPrt[SectionPrt.Type.StartCap], Unit.UnitIndex.AH);
                         }
                         else
                         {
                             // A missing key is sent as 0 rather than leaving the field unset.
                             builder4.StartCap = 0f;
                         }
-                        if (prt.DicSectionPrt.ContainsKey(SectionPrt.Type.LowerCap))
+                        if (prt.DicSectionPrt.ContainsKey(SectionPrt.Type.EndCap))
                         {
-                            builder4.EndCap = (float)SystemUnit.ToDisplayValue(prt.DicSectionPrt[SectionPrt.Type.LowerCap], Unit.UnitIndex.AH);
+                            builder4.EndCap = (float)SystemUnit.ToDisplayValue(prt.DicSectionPrt[SectionPrt.Type.EndCap], Unit.UnitIndex.AH);
                         }
                         else
                         {
                             builder4.EndCap = 0f;
                         }
-                        if (prt.DicSectionPrt.ContainsKey(SectionPrt.Type.EachRun))
+                        if (prt.DicSectionPrt.ContainsKey(SectionPrt.Type.VoltRiseValue))
                         {
-                            builder4.RiseValue = (float)SystemUnit.ToDisplayValue(prt.DicSectionPrt[SectionPrt.Type.EachRun], Unit.UnitIndex.V);
+                            builder4.RiseValue = (float)SystemUnit.ToDisplayValue(prt.DicSectionPrt[SectionPrt.Type.VoltRiseValue], Unit.UnitIndex.V);
                         }
                         else
                         {
@@ -290,7 +289,7 @@ namespace Proto
         {
             // The minimum duration is sent only for CV charge and Chg steps; other step types
             // ignore the setting.
-            if ((stepItem.StepTypee == StepType.type.CVCharg) || (stepItem.StepTypee == StepType.type.Chg))
+            if ((stepItem.StepTypee == StepType.type.CVCharg) || (stepItem.StepTypee == StepType.type.cv_dchg))
             {
                
                 if (!string.IsNullOrWhiteSpace(stepItem.Limit.StepMinDuration))

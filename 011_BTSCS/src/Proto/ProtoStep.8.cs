@@ -21,7 +21,7 @@ namespace Proto
                 // Only these condition types carry compiled expression bytecode. Auxiliary and
                 // GlobleVar need it only when their global type is Local. The && binds tighter
                 // than ||, so CmpIsExpress always compiles whatever its GlobleType.
-                if (item.ConditionType == ConditionStep.type.CmpIsExpress || (item.ConditionType == ConditionStep.type.Auxiliary || item.ConditionType == ConditionStep.type.GlobleVar) && item.GlobleType == ConditionStep.SetType.Local)
+                if (item.ConditionType == ConditionStep.type.expression || (item.ConditionType == ConditionStep.type.set || item.ConditionType == ConditionStep.type.AnalyticThrow) && item.GlobleType == ConditionStep.SetType.Expression)
                 {
                     string strErr = string.Empty;
                     byte[] exp = ExpressionFile.Complit(item.Expression, ref strErr);
@@ -56,7 +56,7 @@ namespace Proto
                     // into the integer CmpData field instead of CmpDataF.
                     proCnd.CmpData = BTS.ToUInt32(item.Value);
                 }
-                else if (item.ConditionType == ConditionStep.type.WaterProtFlowWater)
+                else if (item.ConditionType == ConditionStep.type.WaterParam)
                 {
                     if (item.WaterParamm != null)
                     {
@@ -64,7 +64,7 @@ namespace Proto
                         proCnd.WaterTemp = (float)(SystemUnit.ToDisplayValue(item.WaterParamm.WaterTemp, Unit.UnitIndex.Celsius));
                     }
                 }
-                else if (item.ConditionType == ConditionStep.type.RateVolt)
+                else if (item.ConditionType == ConditionStep.type.VoltRate)
                 {
                     if (item.VoltRate != null)
                     {
@@ -72,7 +72,7 @@ namespace Proto
                         proCnd.RateTime = BTS.ToUInt32(SystemUnit.ToDisplayValue((float)item.VoltRate.Time, Unit.UnitIndex.Second));
                     }
                 }
-                else if (item.ConditionType == ConditionStep.type.RateTemp)
+                else if (item.ConditionType == ConditionStep.type.TempRate)
                 {
                     if (item.TempRate != null)
                     {
@@ -80,7 +80,7 @@ namespace Proto
                         proCnd.RateTime = BTS.ToUInt32(SystemUnit.ToDisplayValue((float)item.TempRate.Time, Unit.UnitIndex.Second));
                     }
                 }
-                else if (item.ConditionType == ConditionStep.type.RatePress) // 压力变化率
+                else if (item.ConditionType == ConditionStep.type.PressRate) // 压力变化率
                 {
                     if (item.PressRate != null)
                     {
@@ -95,7 +95,7 @@ namespace Proto
                         proCnd.Environment = GetEnvironment(item.Environment);
                     }
                 }
-                else if (item.ConditionType == ConditionStep.type.TriggerCanSendSignal)
+                else if (item.ConditionType == ConditionStep.type.BmsSendWriteSignal)
                 {
                     SELNEVEX.TProtoBmsTriggerSendSignal.Builder proEnvironment = SELNEVEX.TProtoBmsTriggerSendSignal.CreateBuilder();
                     // Unlike the other branches, BmsSendSignal is not null-checked here. It must
@@ -105,7 +105,7 @@ namespace Proto
                     proEnvironment.Name = item.BmsSendSignal.SignalName;
                     proCnd.BmsSendSignal = proEnvironment.Build();
                 }
-                else if (item.ConditionType == ConditionStep.type.AutoPlcWork)
+                else if (item.ConditionType == ConditionStep.type.PlcCondition)
                 {
                     if (item.PlcCnd != null)
                     {
@@ -117,7 +117,7 @@ namespace Proto
                         proCnd.CmpDataF = item.PlcCnd.Value;
                     }
                 }
-                else if (item.ConditionType != ConditionStep.type.Auxiliary && item.ConditionType != ConditionStep.type.GlobleVar)
+                else if (item.ConditionType != ConditionStep.type.set && item.ConditionType != ConditionStep.type.AnalyticThrow)
                 {
                     if (item.ConditionType == ConditionStep.type.Initimpedance)
                     {
@@ -138,7 +138,7 @@ namespace Proto
                 // The random range is sent only for Rand functions with IsSetRange set. A bound
                 // that fails to parse is sent as 0, because TryParse leaves its out value at zero
                 // on failure.
-                if (item.FuncParam != null && item.FuncParam.Function == ConditionStep.FuncType.Rand && item.FuncParam.IsSetRange)
+                if (item.FuncParam != null && item.FuncParam.Function == ConditionStep.FuncType.Random && item.FuncParam.IsSetRange)
                 {
                     float tDouble;
                     float.TryParse(item.FuncParam.MinValue, out tDouble);
@@ -179,8 +179,8 @@ namespace Proto
 
                 // Group actions are filled only for the two expression-group jump targets. For any
                 // other jump, GroupActionList stays empty.
-                if (item.JumpLine == ProCmpF.type.GotoExpGroupF_Or ||
-                    item.JumpLine == ProCmpF.type.GotoExpGroupF_And) // 当为与或跳转时，计算是否需要 与或都跳转
+                if (item.JumpLine == ConditionStep.jumpType.n2Group ||
+                    item.JumpLine == ConditionStep.jumpType.Group10PPM) // 当为与或跳转时，计算是否需要 与或都跳转
                 {
                     bool isAndOrBothGoto = false;
                     if (item.ListN2Goto.Contains(ExpressionN2Group.GotoType.OrStep) &&
@@ -217,7 +217,7 @@ namespace Proto
             foreach (DBCcndStep item in stepItem.Limit.ListGARRAVEX)
             {
                 SELNEVEX.TProtoStepGarravexCondition.Builder proCnd = SELNEVEX.TProtoStepGarravexCondition.CreateBuilder();
-                if (item.ConditionType == ConditionStep.type.TriggerCanSendSignal)
+                if (item.ConditionType == ConditionStep.type.BmsSendWriteSignal)
                 {
                     SELNEVEX.TProtoBmsTriggerSendSignal.Builder proBmsTrigger = SELNEVEX.TProtoBmsTriggerSendSignal.CreateBuilder();
                     proBmsTrigger.SendIndex = (uint)item.BmsSendSignal.SendIndex;
@@ -230,7 +230,7 @@ namespace Proto
                     // This overwrites ConditionType on the caller's DBCcndStep, so the model item
                     // is changed as a side effect of encoding. Any type other than
                     // TriggerCanSendSignal is forced to DBCsignal before CmpType is written below.
-                    item.ConditionType = ConditionStep.type.DBCsignal;
+                    item.ConditionType = ConditionStep.type.GARRAVEX;
                     proCnd.OperatorCondition = (uint)item.CompareType;
                     proCnd.CmpDataF = item.Value;
                     proCnd.JumpStepNo = (uint)item.JumpLine;
@@ -246,7 +246,7 @@ namespace Proto
             foreach (SmbusCnd item in stepItem.Limit.ListSmbusCnd)
             {
                 SELNEVEX.TProtoStepSmbusCondition.Builder proCnd = SELNEVEX.TProtoStepSmbusCondition.CreateBuilder();
-                if (item.ConditionType == ConditionStep.type.TriggerCanSendSignal)
+                if (item.ConditionType == ConditionStep.type.BmsSendWriteSignal)
                 {
                     SELNEVEX.TProtoBmsTriggerSendSignal.Builder proBmsTrigger = SELNEVEX.TProtoBmsTriggerSendSignal.CreateBuilder();
                     proBmsTrigger.SendIndex = (uint)item.BmsSendSignal.SendIndex;
@@ -258,7 +258,7 @@ namespace Proto
                 {
                     // This has the same side effect as the GARRAVEX loop. The caller's SmbusCnd is
                     // relabelled Smbus, and that value is what CmpType below carries.
-                    item.ConditionType = ConditionStep.type.Smbus;
+                    item.ConditionType = ConditionStep.type.SMBUS;
                     proCnd.OperatorCondition = (uint)item.CompareType;
                     proCnd.CmpDataF = item.Value;
                     proCnd.JumpStepNo = (uint)item.JumpLine;
@@ -328,7 +328,7 @@ namespace Proto
             if (pro.HasPulse)
             {
                 // 恒流脉冲
-                if (stepItem.StepTypee == StepType.type.Pulse)
+                if (stepItem.StepTypee == StepType.type.pulse)
                 {
                     PulseStep pulse = new PulseStep();
                     pulse.Cycle = pro.Pulse.PulseCycleNum;
@@ -336,7 +336,7 @@ namespace Proto
                     foreach (var item in pro.Pulse.PulseContList)
                     {
                         PulseStepItem tPulseItem = new PulseStepItem();
-                        if (pulse.PulseType == PulseStep.type.PulseCurr)
+                        if (pulse.PulseType == PulseStep.type.curr)
                         {
                             // Power pulses use watts. Every pulse type other than PulseCurr is
                             // treated as a power pulse.
@@ -395,7 +395,7 @@ namespace Proto
             }
             if (pro.HasCurExpCdtCode)
             {
-                ExpLimitFromProto(stepItem, pro.CurExpCdtCode, ConditionStep.LimitConditionType.Cur);
+                ExpLimitFromProto(stepItem, pro.CurExpCdtCode, ConditionStep.LimitConditionType.Curr);
             }
             if (pro.HasPowExpCdtCode)
             {
@@ -407,12 +407,12 @@ namespace Proto
             {
                 ControlStep controlStep = new ControlStep();
                 controlStep.ControlType = (Common.ControlStep.CtrlType)(int)pro.CtrlPara.CtrlType;
-                if (controlStep.ControlType == ControlStep.CtrlType.DelayTime)
+                if (controlStep.ControlType == ControlStep.CtrlType.wait)
                 {
                     controlStep.WaitTime = (uint)SystemUnit.ToBaseValue((float)pro.CtrlPara.SyncTime, Unit.UnitIndex.Second);
                 }
-                else if (controlStep.ControlType == ControlStep.CtrlType.Vacuum ||
-                    controlStep.ControlType == ControlStep.CtrlType.Vaccum)
+                else if (controlStep.ControlType == ControlStep.CtrlType.vacuum ||
+                    controlStep.ControlType == ControlStep.CtrlType.vacuumF)
                 {
                     controlStep.VacuumValueF = (float)(SystemUnit.ToBaseValue(pro.CtrlPara.VaccuumVar, Unit.UnitIndex.Coyo1000Length));
                     controlStep.VacuumStylee = (ControlStep.VacuumStyle)(int)pro.CtrlPara.VacuumMethod;
@@ -420,56 +420,56 @@ namespace Proto
                     controlStep.OpenTime = (uint)SystemUnit.ToBaseValue((float)pro.CtrlPara.ValveOpenTime, Unit.UnitIndex.Second);
                     controlStep.CloseTime = (uint)SystemUnit.ToBaseValue((float)pro.CtrlPara.ValveCloseTime, Unit.UnitIndex.Second);
                 }
-                else if (controlStep.ControlType == ControlStep.CtrlType.AirLeakage ||
-                    controlStep.ControlType == ControlStep.CtrlType.LeakMeasurement)
+                else if (controlStep.ControlType == ControlStep.CtrlType.release ||
+                    controlStep.ControlType == ControlStep.CtrlType.releaseF)
                 {
                     controlStep.VacuumValueF = (float)(SystemUnit.ToBaseValue(pro.CtrlPara.LeakVar, Unit.UnitIndex.Coyo1000Length));
                 }
-                else if (controlStep.ControlType == ControlStep.CtrlType.Pressure ||
-                    controlStep.ControlType == ControlStep.CtrlType.PressurizeCtrl) // 电芯施加压力
+                else if (controlStep.ControlType == ControlStep.CtrlType.press ||
+                    controlStep.ControlType == ControlStep.CtrlType.PressF) // 电芯施加压力
                 {
                     controlStep.PressChangeF = (float)(SystemUnit.ToBaseValue(pro.CtrlPara.PressVar, Unit.UnitIndex.Kpa));
                 }
-                else if (controlStep.ControlType == ControlStep.CtrlType.Tempature ||
-                    controlStep.ControlType == ControlStep.CtrlType.TemperatureTracker) // 温度追踪
+                else if (controlStep.ControlType == ControlStep.CtrlType.temp ||
+                    controlStep.ControlType == ControlStep.CtrlType.tempF) // 温度追踪
                 {
                     controlStep.TempCtrlF = (float)(SystemUnit.ToBaseValue(pro.CtrlPara.TempVar, Unit.UnitIndex.Celsius));
                 }
-                else if (controlStep.ControlType == ControlStep.CtrlType.Locative ||
-                    controlStep.ControlType == ControlStep.CtrlType.Locate) // // 定压定温
+                else if (controlStep.ControlType == ControlStep.CtrlType.tempPress ||
+                    controlStep.ControlType == ControlStep.CtrlType.tempPressF) // // 定压定温
                 {
                     controlStep.PressChangeF = (float)(SystemUnit.ToBaseValue(pro.CtrlPara.PressVar, Unit.UnitIndex.Kpa));
                     controlStep.TempCtrlF = (float)(SystemUnit.ToBaseValue(pro.CtrlPara.TempVar, Unit.UnitIndex.Celsius));
                 }
-                else if (controlStep.ControlType == ControlStep.CtrlType.ChxkFanMode ||
-                    controlStep.ControlType == ControlStep.CtrlType.ChxkFan) // 测厚仪模式
+                else if (controlStep.ControlType == ControlStep.CtrlType.ModeOpenClose ||
+                    controlStep.ControlType == ControlStep.CtrlType.ModeOpenClose) // 测厚仪模式
                 {
                     controlStep.ModeOpenClose = (ControlStep.ModeOpenCloseType)(int)pro.CtrlPara.ModeOpenClose;
                 }
-                else if (controlStep.ControlType == ControlStep.CtrlType.PoleControl)
+                else if (controlStep.ControlType == ControlStep.CtrlType.PolarStatus)
                 {
                     controlStep.PolarStatusTypee = (ControlStep.PolarStatusType)(int)pro.CtrlPara.PolarStatus;
                 }
-                else if (controlStep.ControlType == ControlStep.CtrlType.HumidityControl ||
+                else if (controlStep.ControlType == ControlStep.CtrlType.HumidityF ||
                     controlStep.ControlType == ControlStep.CtrlType.Humidity) // 湿度环境箱 
                 {
                     // Humidity and water-cooler flow come from the device as fractions and are
                     // stored multiplied by 100; for example, 0.45 becomes 45.
                     controlStep.HumidityValueF = (double)(pro.CtrlPara.HumidityVar * 100);
                 }
-                else if (controlStep.ControlType == ControlStep.CtrlType.ThickCtrl)
+                else if (controlStep.ControlType == ControlStep.CtrlType.Thickness)
                 {
                     controlStep.ThickAction = (ControlStep.ThicknessAction)(int)pro.CtrlPara.Thickness;
                 }
-                else if (controlStep.ControlType == ControlStep.CtrlType.WaterCtrl)
+                else if (controlStep.ControlType == ControlStep.CtrlType.LiquidCoolingFlow)
                 {
                     controlStep.Flow = (float)(SystemUnit.ToBaseValue(pro.CtrlPara.Flow, Unit.UnitIndex.WaterFlow));
                 }
-                else if (controlStep.ControlType == ControlStep.CtrlType.CtrlNormalVoc)
+                else if (controlStep.ControlType == ControlStep.CtrlType.VOC)
                 {
                     controlStep.Voc = pro.CtrlPara.Voc;
                 }
-                else if (controlStep.ControlType == ControlStep.CtrlType.OcvTest)
+                else if (controlStep.ControlType == ControlStep.CtrlType.OcvAcr)
                 {
                     controlStep.OcvTestMode = (UInt16)(pro.CtrlPara.OcvMode);
                     controlStep.OcvMaxTestCount = (UInt16)(pro.CtrlPara.OcvMaxTestCount);
@@ -478,7 +478,7 @@ namespace Proto
                 {
                     controlStep.PressureSensorCtrlTypee = (ControlStep.PressureSensorCtrlType)(int)pro.CtrlPara.PressureSensorCtrl;
                 }
-                else if (controlStep.ControlType == ControlStep.CtrlType.VacuumN2TriggerPressure)
+                else if (controlStep.ControlType == ControlStep.CtrlType.VacuumN2Trigger)
                 {
                     controlStep.VacuumN2TriggerValue = (UInt16)pro.CtrlPara.VacuumN2TriggerValue;
                 }
@@ -486,7 +486,7 @@ namespace Proto
                 {
                     controlStep.Environment = GetEnvironment(pro.CtrlPara.Environment);
                 }
-                else if (controlStep.ControlType == ControlStep.CtrlType.DataRecord) // 数据记录
+                else if (controlStep.ControlType == ControlStep.CtrlType.BmsDataFrame) // 数据记录
                 {
                     // Data-record control parameters have their own decoder.
                     ProtoCtrlStep.Decode(pro.CtrlPara, controlStep);

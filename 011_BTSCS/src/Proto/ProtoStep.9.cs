@@ -19,7 +19,7 @@ namespace Proto
         {
             ConditionStep step = new ConditionStep();
             step.LimitExpressionType = t;
-            step.ConditionType = Common.ConditionStep.type.ESTEP_TYPE_LIMIT_EXPRESSION;
+            step.ConditionType = Common.ConditionStep.type.expression;
 
             step.ExpressionName = exp.ExpCodeName;
             step.Expression = exp.ExpCode;
@@ -98,7 +98,7 @@ namespace Proto
                 // On a constant-power pulse step whose pulse settings exist, the voltage becomes
                 // the pulse's upper voltage instead of the cutoff voltage. If pulseValue is null,
                 // it falls back to cutoffVolt.
-                if (stepItem.StepTypee == Common.StepType.type.ESTEP_CONST_POWER_PULSE
+                if (stepItem.StepTypee == Common.StepType.type.pulse
                     && stepItem.Limit.pulseValue != null)
                 {
                     stepItem.Limit.pulseValue.VoltH = Common.SystemUnit.ToBaseValueStr(pro.Voltage.Value.ToString(), Unit.UnitIndex.UINDEX_VOLT);
@@ -132,7 +132,7 @@ namespace Proto
             // The pulse lower voltage is taken only for a constant-power pulse step with pulse
             // settings present. In every other case the field is dropped.
             if (pro.HasPulseVolLower
-                && stepItem.StepTypee == Common.StepType.type.ESTEP_CONST_POWER_PULSE 
+                && stepItem.StepTypee == Common.StepType.type.pulse 
                 && stepItem.Limit.pulseValue != null)
             {
                 stepItem.Limit.pulseValue.VoltL = Common.SystemUnit.ToBaseValueStr(pro.PulseVolLower.Value.ToString(), Unit.UnitIndex.UINDEX_VOLT);

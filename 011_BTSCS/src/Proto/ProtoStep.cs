@@ -8,6 +8,7 @@ using google.protobuf;
 
 namespace Proto
 {
+    using StepType = Common.StepType;
     public partial class ProtoStep
     {
         public static TStepInfo.Builder StepItemToProto(StepItem stepItem, int nStandardCap)
@@ -60,7 +61,7 @@ namespace Proto
             {
                 // Mass is converted to base units only for rate types up to and including
                 // UNIT_MindDigremass, which relies on the enum's ordering.
-                if (!string.IsNullOrWhiteSpace(step.BatteryMass) && step.RateTypee <= Common.Step.RateType.UNIT_MindDigremass)
+                if (!string.IsNullOrWhiteSpace(step.BatteryMass) && step.RateTypee <= Common.Step.RateType.MultCapRateModeF)
                 {
                     step.BatteryMass = SystemUnit.ToBaseValueStr(step.BatteryMass, Unit.UnitIndex.CAPACITY);
                 }
@@ -99,7 +100,7 @@ namespace Proto
                 item.StepTypee = protoItem.StepType;
                 // A cycle step carries only its nested steps. Its own limit, cutoff, record and
                 // protect fields are never read from the message.
-                if (item.StepTypee == StepType.type.循环)
+                if (item.StepTypee == StepType.type.cycle)
                 {
                     Common.Step subSteps = new Common.Step();
                     // This recurses on the nested packet with the same nStandardCap. As a result,
@@ -205,7 +206,7 @@ namespace Proto
                     (float)SystemUnit.ToDisplayValue(stepItem.Limit.auxLimitVolt, Unit.UnitIndex.VOLT)).Build();
             }
             //脉冲文件
-            if (stepItem.Limit.pulseValue != null && stepItem.StepTypee == StepType.type.脉冲信息)
+            if (stepItem.Limit.pulseValue != null && stepItem.StepTypee == StepType.type.pulse)
             {
                 TProtoPulseSet.Builder pulseBuilder = TProtoPulseSet.CreateBuilder();
                 pulseBuilder.PulseCycleNum = stepItem.Limit.pulseValue.Cycle;
@@ -213,7 +214,7 @@ namespace Proto
                 foreach (var pItem in stepItem.Limit.pulseValue.ListPulse)
                 {
                     TProtoPulseCont.Builder contBuilder = TProtoPulseCont.CreateBuilder();
-                    if (stepItem.Limit.pulseValue.PulseType == PulseStep.type.脉冲)
+                    if (stepItem.Limit.pulseValue.PulseType == PulseStep.type.curr)
                     {
                         // Pulse amplitudes are current for the pulse type and power for every
                         // other pulse type.
@@ -249,7 +250,7 @@ namespace Proto
 
             // Slope steps reuse the pulse message. This block runs after the pulse block, so on a
             // slope step it sets builder.Pulse instead.
-            if (stepItem.Limit.SlopeValue != null && stepItem.StepTypee == StepType.type.斜波步)
+            if (stepItem.Limit.SlopeValue != null && stepItem.StepTypee == StepType.type.Slope)
             {
                 SlopeStep slopeStep = stepItem.Limit.SlopeValue;
                 TProtoPulseSet.Builder pulseBuilder = TProtoPulseSet.CreateBuilder();
@@ -306,11 +307,11 @@ namespace Proto
                 ControlStep ctrlParam = stepItem.Limit.ctrlValue;
                 TProtoCtrlStepPara.Builder ctrlBuilder = TProtoCtrlStepPara.CreateBuilder();
                 ctrlBuilder.CtrlType = (uint)ctrlParam.ControlType;
-                if (ctrlParam.ControlType == ControlStep.CtrlType.同步)
+                if (ctrlParam.ControlType == ControlStep.CtrlType.wait)
                 {
                     ctrlBuilder.SyncTime = (uint)SystemUnit.ToDisplayValue((float)ctrlParam.WaitTime, Unit.UnitIndex.TIME);
                 }
-                else if (ctrlParam.ControlType == ControlStep.CtrlType.真空 || ctrlParam.ControlType == ControlStep.CtrlType.抽气N2)
+                else if (ctrlParam.ControlType == ControlStep.CtrlType.vacuum || ctrlParam.ControlType == ControlStep.CtrlType.vacuumF)
                 {
                     ctrlBuilder.VaccuumVar = (float)SystemUnit.ToDisplayValue(ctrlParam.VacuumValueF, Unit.UnitIndex.AIR_PRESSURE);
                     ctrlBuilder.VacuumMethod = (uint)ctrlParam.VacuumStylee;
@@ -318,42 +319,42 @@ namespace Proto
                     ctrlBuilder.ValveOpenTime = (uint)SystemUnit.ToDisplayValue((float)ctrlParam.OpenTime, Unit.UnitIndex.TIME);
                     ctrlBuilder.ValveCloseTime = (uint)SystemUnit.ToDisplayValue((float)ctrlParam.CloseTime, Unit.UnitIndex.TIME);
                 }
-                else if (ctrlParam.ControlType == ControlStep.CtrlType.检漏 || ctrlParam.ControlType == ControlStep.CtrlType.检漏N2)
+                else if (ctrlParam.ControlType == ControlStep.CtrlType.release || ctrlParam.ControlType == ControlStep.CtrlType.releaseF)
                 {
                     ctrlBuilder.LeakVar = (float)SystemUnit.ToDisplayValue(ctrlParam.VacuumValueF, Unit.UnitIndex.AIR_PRESSURE);
                 }
-                else if (ctrlParam.ControlType == ControlStep.CtrlType.气压控制)
+                else if (ctrlParam.ControlType == ControlStep.CtrlType.press)
                 {
                     ctrlBuilder.PressVar = (float)SystemUnit.ToDisplayValue(ctrlParam.PressChangeF, Unit.UnitIndex.PRESS);
                 }
-                else if (ctrlParam.ControlType == ControlStep.CtrlType.热仓控制 || ctrlParam.ControlType == ControlStep.CtrlType.热仓N2)
+                else if (ctrlParam.ControlType == ControlStep.CtrlType.temp || ctrlParam.ControlType == ControlStep.CtrlType.tempF)
                 {
                     ctrlBuilder.TempVar = (float)SystemUnit.ToDisplayValue(ctrlParam.TempCtrlF, Unit.UnitIndex.TEMP);
                 }
-                else if (ctrlParam.ControlType == ControlStep.CtrlType.热仓气压 || ctrlParam.ControlType == ControlStep.CtrlType.热仓气压N2)
+                else if (ctrlParam.ControlType == ControlStep.CtrlType.tempPress || ctrlParam.ControlType == ControlStep.CtrlType.tempPressF)
                 {
                     ctrlBuilder.TempVar = (float)SystemUnit.ToDisplayValue(ctrlParam.TempCtrlF, Unit.UnitIndex.TEMP);
                     ctrlBuilder.PressVar = (float)SystemUnit.ToDisplayValue(ctrlParam.PressChangeF, Unit.UnitIndex.PRESS);
                 }
-                else if (ctrlParam.ControlType == ControlStep.CtrlType.开关引气 || ctrlParam.ControlType == ControlStep.CtrlType.开关二次引气)
+                else if (ctrlParam.ControlType == ControlStep.CtrlType.ModeOpenClose || ctrlParam.ControlType == ControlStep.CtrlType.ModeOpenClose)
                 {
                     ctrlBuilder.ModeOpenClose = (uint)ctrlParam.ModeOpenClose;
                 }
-                else if (ctrlParam.ControlType == ControlStep.CtrlType.极性)
+                else if (ctrlParam.ControlType == ControlStep.CtrlType.PolarStatus)
                 {
                     ctrlBuilder.PolarStatus = (uint)ctrlParam.PolarStatusTypee;
                 }
-                else if (ctrlParam.ControlType == ControlStep.CtrlType.湿度 || ctrlParam.ControlType == ControlStep.CtrlType.热仓湿度)
+                else if (ctrlParam.ControlType == ControlStep.CtrlType.Humidity || ctrlParam.ControlType == ControlStep.CtrlType.HumidityF)
                 {
                     // Humidity is entered as a percentage and sent as a fraction, so 55 becomes
                     // 0.55. WaterCooler flow below is divided by 100 in the same way.
                     ctrlBuilder.HumidityVar = (float)(ctrlParam.HumidityValueF / 100.0);
                 }
-                else if (ctrlParam.ControlType == ControlStep.CtrlType.除膜)
+                else if (ctrlParam.ControlType == ControlStep.CtrlType.Thickness)
                 {
                     ctrlBuilder.Thickness = (uint)ctrlParam.ThickAction;
                 }
-                else if (ctrlParam.ControlType == ControlStep.CtrlType.流量控制)
+                else if (ctrlParam.ControlType == ControlStep.CtrlType.LiquidCoolingFlow)
                 {
                     ctrlBuilder.Flow = (float)SystemUnit.ToDisplayValue(ctrlParam.Flow, Unit.UnitIndex.FLOW);
                 }
@@ -362,26 +363,26 @@ namespace Proto
                     ctrlBuilder.Voc = ctrlParam.Voc;
                 }
                 //OCV计时控制
-                else if (ctrlParam.ControlType == ControlStep.CtrlType.OCV计时)
+                else if (ctrlParam.ControlType == ControlStep.CtrlType.OcvAcr)
                 {
                     ctrlBuilder.OcvMode = (uint)ctrlParam.OcvTestMode;
                     ctrlBuilder.OcvMaxTestCount = (uint)ctrlParam.OcvMaxTestCount;
                 }
-                else if (ctrlParam.ControlType == ControlStep.CtrlType.压力传感器控制)
+                else if (ctrlParam.ControlType == ControlStep.CtrlType.PressureSensorCtrl)
                 {
                     // For the pressure-sensor control type, the field is always sent as 0. No
                     // model value is read.
                     ctrlBuilder.PressureSensorCtrl = 0;
                 }
-                else if (ctrlParam.ControlType == ControlStep.CtrlType.抽气N2触发)
+                else if (ctrlParam.ControlType == ControlStep.CtrlType.VacuumN2Trigger)
                 {
                     ctrlBuilder.VacuumN2TriggerValue = (uint)ctrlParam.VacuumN2TriggerValue;
                 }
-                else if (ctrlParam.ControlType == ControlStep.CtrlType.环境控制)
+                else if (ctrlParam.ControlType == ControlStep.CtrlType.Environment)
                 {
                     ctrlBuilder.Environment = GetEnvironment(ctrlParam.Environment);
                 }
-                else if (ctrlParam.ControlType == ControlStep.CtrlType.数据转储)
+                else if (ctrlParam.ControlType == ControlStep.CtrlType.BmsDataFrame)
                 {
                     ProtoCtrlStep.Encode(ctrlBuilder, ctrlParam);
                 }
@@ -586,11 +587,11 @@ namespace Proto
             }
             limBuilder.ExpCodeBuf = ByteString.CopyFrom(codeBuffer);
 
-            if (exp.LimitExpressionType == ConditionStep.LimitConditionType.条件1)
+            if (exp.LimitExpressionType == ConditionStep.LimitConditionType.Volt)
             {
                 build.VolExpCdtCode = limBuilder.Build();
             }
-            else if (exp.LimitExpressionType == ConditionStep.LimitConditionType.条件2)
+            else if (exp.LimitExpressionType == ConditionStep.LimitConditionType.Curr)
             {
                 build.CurExpCdtCode = limBuilder.Build();
             }
