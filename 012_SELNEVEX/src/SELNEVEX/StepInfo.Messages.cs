@@ -2055,8 +2055,8 @@ namespace SELNEVEX {
   public sealed partial class TProtoStepSet : pb::GeneratedMessage<TProtoStepSet, TProtoStepSet.Builder>, global::SELNEVEX.ProtoInterface {
     private TProtoStepSet() { }
     private static readonly TProtoStepSet defaultInstance = new TProtoStepSet().MakeReadOnly();
-    private static readonly string[] _tProtoStepSetFieldNames = new string[] { "AuxVol", "BmsLimit", "CRate", "CtrlPara", "CurExpCdtCode", "CurRange", "Current", "CycleLoopCnt", "CycleStartNo", "Environment", "FollowParam", "IsSplitCCCVC", "JempStepNo", "PowExpCdtCode", "Power", "PresetReserveTimePause", "Pressure", "Pulse", "Resistance", "SignalLimit", "Sim", "SwitchAuxElectrode", "TempFollow", "VolExpCdtCode", "Voltage", "WaterCooler" };
-    private static readonly uint[] _tProtoStepSetFieldTags = new uint[] { 98, 194, 210, 146, 138, 42, 10, 80, 72, 218, 186, 154, 88, 226, 26, 162, 58, 114, 34, 234, 122, 170, 202, 130, 18, 178 };
+    private static readonly string[] _tProtoStepSetFieldNames = new string[] { "AuxVol", "BmsLimit", "BusCommTime", "CRate", "ChangeCVPre", "CtrlPara", "CurExpCdtCode", "CurRange", "Current", "CycleLoopCnt", "CycleStartNo", "Environment", "FollowParam", "IsSplitCCCVC", "JempStepNo", "PowExpCdtCode", "Power", "PresetReserveTimePause", "Pressure", "Pulse", "Resistance", "SignalLimit", "Sim", "StepMinDuration", "SwitchAuxElectrode", "TempFollow", "VolExpCdtCode", "Voltage", "WaterCooler" };
+    private static readonly uint[] _tProtoStepSetFieldTags = new uint[] { 98, 194, 258, 210, 250, 146, 138, 42, 10, 80, 72, 218, 186, 154, 88, 226, 26, 162, 58, 114, 34, 234, 122, 242, 170, 202, 130, 18, 178 };
     public static TProtoStepSet DefaultInstance {
       get { return defaultInstance; }
     }
@@ -2356,82 +2356,91 @@ namespace SELNEVEX {
       CalcSerializedSize();
       string[] field_names = _tProtoStepSetFieldNames;
       if (hasCurrent) {
-        output.WriteMessage(1, field_names[6], Current);
+        output.WriteMessage(1, field_names[8], Current);
       }
       if (hasVoltage) {
-        output.WriteMessage(2, field_names[24], Voltage);
+        output.WriteMessage(2, field_names[27], Voltage);
       }
       if (hasPower) {
-        output.WriteMessage(3, field_names[14], Power);
+        output.WriteMessage(3, field_names[16], Power);
       }
       if (hasResistance) {
-        output.WriteMessage(4, field_names[18], Resistance);
+        output.WriteMessage(4, field_names[20], Resistance);
       }
       if (hasCurRange) {
-        output.WriteMessage(5, field_names[5], CurRange);
+        output.WriteMessage(5, field_names[7], CurRange);
       }
       if (hasPressure) {
-        output.WriteMessage(7, field_names[16], Pressure);
+        output.WriteMessage(7, field_names[18], Pressure);
       }
       if (hasCycleStartNo) {
-        output.WriteUInt32(9, field_names[8], CycleStartNo);
+        output.WriteUInt32(9, field_names[10], CycleStartNo);
       }
       if (hasCycleLoopCnt) {
-        output.WriteUInt32(10, field_names[7], CycleLoopCnt);
+        output.WriteUInt32(10, field_names[9], CycleLoopCnt);
       }
       if (hasJempStepNo) {
-        output.WriteUInt32(11, field_names[12], JempStepNo);
+        output.WriteUInt32(11, field_names[14], JempStepNo);
       }
       if (hasAuxVol) {
         output.WriteMessage(12, field_names[0], AuxVol);
       }
       if (hasPulse) {
-        output.WriteMessage(14, field_names[17], Pulse);
+        output.WriteMessage(14, field_names[19], Pulse);
       }
       if (hasSim) {
-        output.WriteMessage(15, field_names[20], Sim);
+        output.WriteMessage(15, field_names[22], Sim);
       }
       if (hasVolExpCdtCode) {
-        output.WriteMessage(16, field_names[23], VolExpCdtCode);
+        output.WriteMessage(16, field_names[26], VolExpCdtCode);
       }
       if (hasCurExpCdtCode) {
-        output.WriteMessage(17, field_names[4], CurExpCdtCode);
+        output.WriteMessage(17, field_names[6], CurExpCdtCode);
       }
       if (hasCtrlPara) {
-        output.WriteMessage(18, field_names[3], CtrlPara);
+        output.WriteMessage(18, field_names[5], CtrlPara);
       }
       if (hasIsSplitCCCVC) {
-        output.WriteMessage(19, field_names[11], IsSplitCCCVC);
+        output.WriteMessage(19, field_names[13], IsSplitCCCVC);
       }
       if (hasPresetReserveTimePause) {
-        output.WriteMessage(20, field_names[15], PresetReserveTimePause);
+        output.WriteMessage(20, field_names[17], PresetReserveTimePause);
       }
       if (hasSwitchAuxElectrode) {
-        output.WriteMessage(21, field_names[21], SwitchAuxElectrode);
+        output.WriteMessage(21, field_names[24], SwitchAuxElectrode);
       }
       if (hasWaterCooler) {
-        output.WriteMessage(22, field_names[25], WaterCooler);
+        output.WriteMessage(22, field_names[28], WaterCooler);
       }
       if (hasFollowParam) {
-        output.WriteMessage(23, field_names[10], FollowParam);
+        output.WriteMessage(23, field_names[12], FollowParam);
       }
       if (bmsLimit_.Count > 0) {
         output.WriteMessageArray(24, field_names[1], bmsLimit_);
       }
       if (tempFollow_.Count > 0) {
-        output.WriteMessageArray(25, field_names[22], tempFollow_);
+        output.WriteMessageArray(25, field_names[25], tempFollow_);
       }
       if (hasCRate) {
-        output.WriteMessage(26, field_names[2], CRate);
+        output.WriteMessage(26, field_names[3], CRate);
       }
       if (hasEnvironment) {
-        output.WriteMessage(27, field_names[9], Environment);
+        output.WriteMessage(27, field_names[11], Environment);
       }
       if (hasPowExpCdtCode) {
-        output.WriteMessage(28, field_names[13], PowExpCdtCode);
+        output.WriteMessage(28, field_names[15], PowExpCdtCode);
       }
       if (signalLimit_.Count > 0) {
-        output.WriteMessageArray(29, field_names[19], signalLimit_);
+        output.WriteMessageArray(29, field_names[21], signalLimit_);
+      }
+      if (hasStepMinDuration) {
+        output.WriteMessage(30, field_names[23], StepMinDuration);
+      }
+      if (hasChangeCVPre) {
+        output.WriteMessage(31, field_names[4], ChangeCVPre);
+      }
+      if (busCommTime_.Count > 0) {
+        output.WriteMessageArray(32, field_names[2], busCommTime_);
       }
       UnknownFields.WriteTo(output);
     }
@@ -2528,6 +2537,15 @@ namespace SELNEVEX {
       foreach (global::SELNEVEX.TProtoBmsChgDchgSignalLimit element in SignalLimitList) {
         size += pb::CodedOutputStream.ComputeMessageSize(29, element);
       }
+      if (hasStepMinDuration) {
+        size += pb::CodedOutputStream.ComputeMessageSize(StepMinDurationFieldNumber, StepMinDuration);
+      }
+      if (hasChangeCVPre) {
+        size += pb::CodedOutputStream.ComputeMessageSize(ChangeCVPreFieldNumber, ChangeCVPre);
+      }
+      foreach (global::SELNEVEX.TProtoBMSCommTime element in BusCommTimeList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(BusCommTimeFieldNumber, element);
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -2566,6 +2584,7 @@ namespace SELNEVEX {
       bmsLimit_.MakeReadOnly();
       tempFollow_.MakeReadOnly();
       signalLimit_.MakeReadOnly();
+      busCommTime_.MakeReadOnly();
       return this;
     }
     
@@ -2731,6 +2750,15 @@ namespace SELNEVEX {
         if (other.signalLimit_.Count != 0) {
           result.signalLimit_.Add(other.signalLimit_);
         }
+        if (other.HasStepMinDuration) {
+          MergeStepMinDuration(other.StepMinDuration);
+        }
+        if (other.HasChangeCVPre) {
+          MergeChangeCVPre(other.ChangeCVPre);
+        }
+        if (other.busCommTime_.Count != 0) {
+          result.busCommTime_.Add(other.busCommTime_);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -2760,6 +2788,28 @@ namespace SELNEVEX {
           switch (tag) {
             case 0: {
               throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            case 242: {
+              global::SELNEVEX.TProtoStepMinDuration.Builder subBuilder = global::SELNEVEX.TProtoStepMinDuration.CreateBuilder();
+              if (result.hasStepMinDuration) {
+                subBuilder.MergeFrom(StepMinDuration);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              StepMinDuration = subBuilder.BuildPartial();
+              break;
+            }
+            case 250: {
+              global::google.protobuf.FloatValue.Builder subBuilder = global::google.protobuf.FloatValue.CreateBuilder();
+              if (result.hasChangeCVPre) {
+                subBuilder.MergeFrom(ChangeCVPre);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              ChangeCVPre = subBuilder.BuildPartial();
+              break;
+            }
+            case 258: {
+              input.ReadMessageArray(tag, field_name, result.busCommTime_, global::SELNEVEX.TProtoBMSCommTime.DefaultInstance, extensionRegistry);
+              break;
             }
             default: {
               if (pb::WireFormat.IsEndGroupTag(tag)) {

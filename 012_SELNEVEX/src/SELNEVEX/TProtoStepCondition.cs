@@ -7,7 +7,7 @@ namespace SELNEVEX {
   #region Messages
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public sealed class TProtoStepCondition : pb::GeneratedMessage<TProtoStepCondition, TProtoStepCondition.Builder>, ProtoInterface {
+  public sealed partial class TProtoStepCondition : pb::GeneratedMessage<TProtoStepCondition, TProtoStepCondition.Builder>, ProtoInterface {
     #region Parsing
     /// <summary>
     /// This freezes the repeated list so that a built message cannot change through it. Scalar
@@ -41,17 +41,17 @@ namespace SELNEVEX {
       // Array.BinarySearch using StringComparer.Ordinal. The tag array below runs in parallel, so
       // entry i of both arrays describes the same field. Adding a field means inserting its name
       // in sorted position and its tag at the same index.
-      tProtoStepConditionFieldNames = new string[] { "ArrayNum", "ArrayType", "AuxID", "BmsSendSignal", "CmpData", "CmpDataF", "CmpType", "Environment", "ExpCode", "ExpCodeBuf", "ExpCodeName", "Func", "GlobalType", "GlobalUserID", "GlobalVarID", "GroupAction", "JumpStepNo", "OperatorCondition", "RandomMax", "RandomMin", "RateTime", "RateValue", "WaterFlow", "WaterTemp" };
+      tProtoStepConditionFieldNames = new string[] { "ArrayNum", "ArrayType", "AutoPlcCond", "AuxID", "BmsSendSignal", "CmpData", "CmpDataF", "CmpType", "Environment", "ExpCode", "ExpCodeBuf", "ExpCodeName", "Func", "GlobalType", "GlobalUserID", "GlobalVarID", "GroupAction", "JumpStepNo", "OperatorCondition", "RandomMax", "RandomMin", "RateTime", "RateValue", "WaterFlow", "WaterTemp" };
       // Each tag is the field number shifted left by three bits, OR'd with the wire type. For
       // example, CmpType is field 1 and a varint, so 1<<3|0 = 8. CmpDataF is field 10 and a 64-bit
       // double, so 10<<3|1 = 81. WaterFlow is field 17 and a 32-bit float, so 17<<3|5 = 141.
       // Environment is field 21 and length-delimited, so 21<<3|2 = 170.
-      tProtoStepConditionFieldTags = new uint[] { 56, 48, 128, 194, 88, 81, 8, 170, 26, 18, 34, 40, 104, 112, 120, 96, 72, 64, 189, 181, 160, 157, 141, 149 };
+      tProtoStepConditionFieldTags = new uint[] { 56, 48, 202, 128, 194, 88, 81, 8, 170, 26, 18, 34, 40, 104, 112, 120, 96, 72, 64, 189, 181, 160, 157, 141, 149 };
     }
     #endregion
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    public sealed class Builder : pb::GeneratedBuilder<TProtoStepCondition, Builder> {
+    public sealed partial class Builder : pb::GeneratedBuilder<TProtoStepCondition, Builder> {
       private bool resultIsReadOnly;
       private TProtoStepCondition result;
       protected override Builder ThisBuilder {
@@ -226,6 +226,9 @@ namespace SELNEVEX {
         if (other.HasBmsSendSignal) {
           MergeBmsSendSignal(other.BmsSendSignal);
         }
+        if (other.HasAutoPlcCond) {
+          MergeAutoPlcCond(other.AutoPlcCond);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -264,6 +267,15 @@ namespace SELNEVEX {
             // rather than looping on it.
             case 0: {
               throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            case 202: {
+              global::SELNEVEX.TProtoAutoPlcCondition.Builder subBuilder = global::SELNEVEX.TProtoAutoPlcCondition.CreateBuilder();
+              if (result.hasAutoPlcCond) {
+                subBuilder.MergeFrom(AutoPlcCond);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              AutoPlcCond = subBuilder.BuildPartial();
+              break;
             }
             default: {
               // An end-group tag closes this message when it is read as a group. Unknown fields
@@ -1323,22 +1335,22 @@ namespace SELNEVEX {
       int size = SerializedSize;
       string[] field_names = tProtoStepConditionFieldNames;
       // The field_names index passed with each write is the field's position in the sorted name
-      // array, not its field number. For example, CmpType sits at index 6. Any change to the name
+      // array, not its field number. For example, CmpType sits at index 7. Any change to the name
       // array must be mirrored in these indices.
       if (hasCmpType) {
-        output.WriteUInt32(1, field_names[6], CmpType);
+        output.WriteUInt32(1, field_names[7], CmpType);
       }
       if (hasExpCodeBuf) {
-        output.WriteBytes(2, field_names[9], ExpCodeBuf);
+        output.WriteBytes(2, field_names[10], ExpCodeBuf);
       }
       if (hasExpCode) {
-        output.WriteString(3, field_names[8], ExpCode);
+        output.WriteString(3, field_names[9], ExpCode);
       }
       if (hasExpCodeName) {
-        output.WriteString(4, field_names[10], ExpCodeName);
+        output.WriteString(4, field_names[11], ExpCodeName);
       }
       if (hasFunc) {
-        output.WriteUInt32(5, field_names[11], Func);
+        output.WriteUInt32(5, field_names[12], Func);
       }
       if (hasArrayType) {
         output.WriteUInt32(6, field_names[1], ArrayType);
@@ -1348,62 +1360,65 @@ namespace SELNEVEX {
       }
       if (hasOperatorCondition) {
         // The enum is written as its integer value under field 8.
-        output.WriteEnum(8, field_names[17], (int) OperatorCondition, OperatorCondition);
+        output.WriteEnum(8, field_names[18], (int) OperatorCondition, OperatorCondition);
       }
       if (hasJumpStepNo) {
-        output.WriteUInt32(9, field_names[16], JumpStepNo);
+        output.WriteUInt32(9, field_names[17], JumpStepNo);
       }
       if (hasCmpDataF) {
-        output.WriteDouble(10, field_names[5], CmpDataF);
+        output.WriteDouble(10, field_names[6], CmpDataF);
       }
       if (hasCmpData) {
-        output.WriteUInt32(11, field_names[4], CmpData);
+        output.WriteUInt32(11, field_names[5], CmpData);
       }
       // An empty list writes nothing, so it is indistinguishable from an absent field when read
       // back.
       if (groupAction_.Count > 0) {
-        output.WriteUInt32Array(12, field_names[15], groupAction_);
+        output.WriteUInt32Array(12, field_names[16], groupAction_);
       }
       if (hasGlobalType) {
-        output.WriteUInt32(13, field_names[12], GlobalType);
+        output.WriteUInt32(13, field_names[13], GlobalType);
       }
       if (hasGlobalUserID) {
-        output.WriteUInt32(14, field_names[13], GlobalUserID);
+        output.WriteUInt32(14, field_names[14], GlobalUserID);
       }
       if (hasGlobalVarID) {
-        output.WriteUInt32(15, field_names[14], GlobalVarID);
+        output.WriteUInt32(15, field_names[15], GlobalVarID);
       }
       if (hasAuxID) {
-        output.WriteUInt32(16, field_names[2], AuxID);
+        output.WriteUInt32(16, field_names[3], AuxID);
       }
       if (hasWaterFlow) {
-        output.WriteFloat(17, field_names[22], WaterFlow);
+        output.WriteFloat(17, field_names[23], WaterFlow);
       }
       if (hasWaterTemp) {
-        output.WriteFloat(18, field_names[23], WaterTemp);
+        output.WriteFloat(18, field_names[24], WaterTemp);
       }
       if (hasRateValue) {
-        output.WriteFloat(19, field_names[21], RateValue);
+        output.WriteFloat(19, field_names[22], RateValue);
       }
       if (hasRateTime) {
-        output.WriteUInt32(20, field_names[20], RateTime);
+        output.WriteUInt32(20, field_names[21], RateTime);
       }
       // Sub-messages are written only when the presence flag is set, even though the getter would
       // return the default.
       if (hasEnvironment) {
-        output.WriteMessage(21, field_names[7], Environment);
+        output.WriteMessage(21, field_names[8], Environment);
       }
       if (hasRandomMin) {
-        output.WriteFloat(22, field_names[19], RandomMin);
+        output.WriteFloat(22, field_names[20], RandomMin);
       }
       if (hasRandomMax) {
-        output.WriteFloat(23, field_names[18], RandomMax);
+        output.WriteFloat(23, field_names[19], RandomMax);
       }
       if (hasBmsSendSignal) {
-        output.WriteMessage(24, field_names[3], BmsSendSignal);
+        output.WriteMessage(24, field_names[4], BmsSendSignal);
       }
       // Unknown fields are written after every known field, so fields this type cannot read still
       // pass through unchanged.
+      if (hasAutoPlcCond) {
+        output.WriteMessage(25, field_names[2], AutoPlcCond);
+      }
       UnknownFields.WriteTo(output);
     }
     
@@ -1513,6 +1528,9 @@ namespace SELNEVEX {
       }
       // Unknown fields kept from parsing add to the size, matching WriteTo, which writes them
       // last.
+      if (hasAutoPlcCond) {
+        size += pb::CodedOutputStream.ComputeMessageSize(AutoPlcCondFieldNumber, AutoPlcCond);
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;

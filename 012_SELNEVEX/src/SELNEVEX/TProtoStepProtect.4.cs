@@ -440,6 +440,48 @@ namespace SELNEVEX {
       }
       // Fields this code does not recognise are kept from parsing and written back out, so they
       // are counted too. Without them a round trip through this class would drop those fields.
+      if (hasVoltLessOnTime) {
+        size += pb::CodedOutputStream.ComputeMessageSize(VoltLessOnTimeFieldNumber, VoltLessOnTime);
+      }
+      if (hasVoltGreaterOnTime) {
+        size += pb::CodedOutputStream.ComputeMessageSize(VoltGreaterOnTimeFieldNumber, VoltGreaterOnTime);
+      }
+      foreach (global::SELNEVEX.TProtoVoltRiseSpeed element in VoltRiseSpeedList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(VoltRiseSpeedFieldNumber, element);
+      }
+      if (hasVoltDrop) {
+        size += pb::CodedOutputStream.ComputeMessageSize(VoltDropFieldNumber, VoltDrop);
+      }
+      if (hasCurrSurge) {
+        size += pb::CodedOutputStream.ComputeMessageSize(CurrSurgeFieldNumber, CurrSurge);
+      }
+      if (hasIntervalVolDeviate) {
+        size += pb::CodedOutputStream.ComputeMessageSize(IntervalVolDeviateFieldNumber, IntervalVolDeviate);
+      }
+      if (hasGlobalVoltUpLow) {
+        size += pb::CodedOutputStream.ComputeMessageSize(GlobalVoltUpLowFieldNumber, GlobalVoltUpLow);
+      }
+      if (hasPowUpLow) {
+        size += pb::CodedOutputStream.ComputeMessageSize(PowUpLowFieldNumber, PowUpLow);
+      }
+      if (hasRateValueOnTime) {
+        size += pb::CodedOutputStream.ComputeMessageSize(RateValueOnTimeFieldNumber, RateValueOnTime);
+      }
+      if (hasFreeCurr) {
+        size += pb::CodedOutputStream.ComputeMessageSize(FreeCurrFieldNumber, FreeCurr);
+      }
+      if (hasCapEngBaseValue) {
+        size += pb::CodedOutputStream.ComputeMessageSize(CapEngBaseValueFieldNumber, CapEngBaseValue);
+      }
+      if (hasAddVolt) {
+        size += pb::CodedOutputStream.ComputeMessageSize(AddVoltFieldNumber, AddVolt);
+      }
+      if (hasVolJumpValue2) {
+        size += pb::CodedOutputStream.ComputeMessageSize(VolJumpValue2FieldNumber, VolJumpValue2);
+      }
+      if (hasStepStartCurrLowerDelay) {
+        size += pb::CodedOutputStream.ComputeMessageSize(StepStartCurrLowerDelayFieldNumber, StepStartCurrLowerDelay);
+      }
       size += UnknownFields.SerializedSize;
       // Store the result so that later calls, such as the repeated calls made when this message is
       // nested inside others, cost nothing.

@@ -67,6 +67,7 @@ namespace SELNEVEX {
       // Every repeated field must be listed here. A list left out would stay writable on built and
       // default instances.
       adjacentVoltDrop_.MakeReadOnly(); 
+      voltRiseSpeed_.MakeReadOnly();
       return this;
     }
     
@@ -87,11 +88,11 @@ namespace SELNEVEX {
       defaultInstance = new TProtoStepProtect().MakeReadOnly();
       // Field names sorted in ordinal order, used for lookup by name. Each name pairs with the tag
       // at the same index in the next array, so both arrays must be edited together.
-      _tProtoStepProtectFieldNames = new string[] { "AdjacentVoltDrop", "AirPressDelayTime", "AirPressHoldTime", "AllStopWhenFree", "AuxIdleTempDesendSud", "AuxIdleTempRiseSud", "AuxMaxMinVol", "AuxPressLower", "AuxPressUpper", "AuxSecondTempLower", "AuxSecondTempUpper", "AuxSecondVoltLower", "AuxSecondVoltUpper", "AuxTempLower", "AuxTempRiseSud", "AuxTempUpper", "AuxVolLower", "AuxVolUpper", "BMSCommunicationErr", "CCCTime", "CCCVolLower", "CCCVolUpper", "CCVolRiseRate", "CVCurRiseRate", "CapMult", "CapMultLower", "CapMultUpper", "CapStatisticsEnable", "CapUpper", "ChgDchgStartVoltRate", "ChgDchgTimePrt", "CurAbnormalProtect", "CurAbsSuperDiff", "CurBiasDeviate", "CurLower", "CurPerSuperDiff", "CurRiseAbnormal", "CurRiseErrorCount", "CurSuperDiffCCCVC", "CurSuperDiffPer", "CurUpper", "CurrErrCountPrt", "CycleCCapChange", "CycleCapStatisticsEnable", "CycleDCapChange", "CycleEndCCap", "DCVolDescendRate", "DelayTime", "DeltaIDelayTime", "DeltaIDown", "DeltaIUp", "DeltaVDown", "DeltaVUp", "DetalVol", "DetalVolTime", "Dtdt", "EndCapLower", "HasVolChangeOpen", "HasVolLowerBefStart", "HasVolUpperBefStart", "HoldAirDelayTime", "IdleVolDesendSud", "IdleVolRiseSud", "LeadTempLower", "LeadTempUpper", "LoopResi", "MainAuxDelayTime", "MultTemp", "N2User", "PPMUser", "PowerVolLower", "PowerVolUpper", "PressLower", "PressUpper", "PrtVoltDrop", "ReleaseTime", "ReleaseValue", "Remark", "RestVolDesendSud", "RestVolRiseSud", "RestVolSudTime", "ResumeDelayTime", "SecParaType", "SecTempUnion", "SecondVoltLower", "SecondVoltUpper", "SteadyPressTime", "StepDelayTime", "StepStartCurrDelay", "StepStartVoltDelay", "TP1Down", "TP1Up", "TP2Down", "TP2Up", "TResumAuto", "TailBattery", "ThridPartyVolLower", "ThridPartyVolUpper", "UseBedTempRange", "VBBT", "VLowerResumeDelayTime", "VacuumLeakRate", "VacuumLeakRateTime", "VacuumTime", "VacuumValue", "VolAbsSupperDiff", "VolChangeSud", "VolDescendAbnormal", "VolDescendErrorCount", "VolInspect", "VolInspectCond", "VolJumpValue", "VolLower", "VolPerSuperDiff", "VolRiseAbnormal", "VolRiseErrorCount", "VolSuperDiffCCCVC", "VolUpper", "VolViasDeviate", "VoltIntervalDeviation", "WXTempLower", "WXTempUpper" };
+      _tProtoStepProtectFieldNames = new string[] { "AddVolt", "AdjacentVoltDrop", "AirPressDelayTime", "AirPressHoldTime", "AllStopWhenFree", "AuxIdleTempDesendSud", "AuxIdleTempRiseSud", "AuxMaxMinVol", "AuxPressLower", "AuxPressUpper", "AuxSecondTempLower", "AuxSecondTempUpper", "AuxSecondVoltLower", "AuxSecondVoltUpper", "AuxTempLower", "AuxTempRiseSud", "AuxTempUpper", "AuxVolLower", "AuxVolUpper", "BMSCommunicationErr", "CCCTime", "CCCVolLower", "CCCVolUpper", "CCVolRiseRate", "CVCurRiseRate", "CapEngBaseValue", "CapMult", "CapMultLower", "CapMultUpper", "CapStatisticsEnable", "CapUpper", "ChgDchgStartVoltRate", "ChgDchgTimePrt", "CurAbnormalProtect", "CurAbsSuperDiff", "CurBiasDeviate", "CurLower", "CurPerSuperDiff", "CurRiseAbnormal", "CurRiseErrorCount", "CurSuperDiffCCCVC", "CurSuperDiffPer", "CurUpper", "CurrErrCountPrt", "CurrSurge", "CycleCCapChange", "CycleCapStatisticsEnable", "CycleDCapChange", "CycleEndCCap", "DCVolDescendRate", "DelayTime", "DeltaIDelayTime", "DeltaIDown", "DeltaIUp", "DeltaVDown", "DeltaVUp", "DetalVol", "DetalVolTime", "Dtdt", "EndCapLower", "FreeCurr", "GlobalVoltUpLow", "HasVolChangeOpen", "HasVolLowerBefStart", "HasVolUpperBefStart", "HoldAirDelayTime", "IdleVolDesendSud", "IdleVolRiseSud", "IntervalVolDeviate", "LeadTempLower", "LeadTempUpper", "LoopResi", "MainAuxDelayTime", "MultTemp", "N2User", "PPMUser", "PowUpLow", "PowerVolLower", "PowerVolUpper", "PressLower", "PressUpper", "PrtVoltDrop", "RateValueOnTime", "ReleaseTime", "ReleaseValue", "Remark", "RestVolDesendSud", "RestVolRiseSud", "RestVolSudTime", "ResumeDelayTime", "SecParaType", "SecTempUnion", "SecondVoltLower", "SecondVoltUpper", "SteadyPressTime", "StepDelayTime", "StepStartCurrDelay", "StepStartCurrLowerDelay", "StepStartVoltDelay", "TP1Down", "TP1Up", "TP2Down", "TP2Up", "TResumAuto", "TailBattery", "ThridPartyVolLower", "ThridPartyVolUpper", "UseBedTempRange", "VBBT", "VLowerResumeDelayTime", "VacuumLeakRate", "VacuumLeakRateTime", "VacuumTime", "VacuumValue", "VolAbsSupperDiff", "VolChangeSud", "VolDescendAbnormal", "VolDescendErrorCount", "VolInspect", "VolInspectCond", "VolJumpValue", "VolJumpValue2", "VolLower", "VolPerSuperDiff", "VolRiseAbnormal", "VolRiseErrorCount", "VolSuperDiffCCCVC", "VolUpper", "VolViasDeviate", "VoltDrop", "VoltGreaterOnTime", "VoltIntervalDeviation", "VoltLessOnTime", "VoltRiseSpeed", "WXTempLower", "WXTempUpper" };
       // Each tag is (field number << 3) | wire type. For example, 10 is field 1 with wire type 2
       // (length-delimited), and 477 is field 59 with wire type 5 (32-bit fixed). Order follows the
       // names array, not the tag value.
-      _tProtoStepProtectFieldTags = new uint[] { 970, 490, 498, 986, 626, 618, 378, 370, 362, 562, 554, 546, 538, 338, 394, 330, 354, 346, 962, 106, 122, 114, 130, 810, 242, 266, 258, 938, 66, 898, 890, 818, 146, 194, 18, 154, 848, 200, 274, 978, 10, 994, 906, 930, 914, 922, 138, 42, 762, 754, 746, 738, 730, 58, 50, 698, 634, 298, 514, 506, 450, 586, 578, 477, 469, 666, 386, 306, 674, 690, 234, 226, 98, 90, 858, 442, 434, 946, 602, 594, 610, 322, 658, 570, 530, 522, 458, 314, 882, 874, 786, 778, 802, 794, 682, 954, 650, 642, 706, 722, 714, 402, 410, 426, 418, 178, 290, 832, 168, 250, 770, 218, 34, 186, 840, 208, 282, 26, 162, 866, 82, 74 };
+      _tProtoStepProtectFieldTags = new uint[] { 1090, 970, 490, 498, 986, 626, 618, 378, 370, 362, 562, 554, 546, 538, 338, 394, 330, 354, 346, 962, 106, 122, 114, 130, 810, 1082, 242, 266, 258, 938, 66, 898, 890, 818, 146, 194, 18, 154, 848, 200, 274, 978, 10, 994, 1034, 906, 930, 914, 922, 138, 42, 762, 754, 746, 738, 730, 58, 50, 698, 634, 1074, 1050, 298, 514, 506, 450, 586, 578, 1042, 477, 469, 666, 386, 306, 674, 690, 1058, 234, 226, 98, 90, 858, 1066, 442, 434, 946, 602, 594, 610, 322, 658, 570, 530, 522, 458, 314, 882, 1106, 874, 786, 778, 802, 794, 682, 954, 650, 642, 706, 722, 714, 402, 410, 426, 418, 178, 290, 832, 168, 250, 770, 218, 1098, 34, 186, 840, 208, 282, 26, 162, 1026, 1010, 866, 1002, 1018, 82, 74 };
       // The result is discarded. The call is made only for its side effect of forcing the
       // descriptor's static initialization.
       global::SELNEVEX.StepInfo.Descriptor.ToString();
@@ -589,6 +590,48 @@ namespace SELNEVEX {
         }
         // Unknown fields are carried over, so fields not described by this type survive a parse,
         // merge and re-serialize round trip.
+        if (other.HasVoltLessOnTime) {
+          MergeVoltLessOnTime(other.VoltLessOnTime);
+        }
+        if (other.HasVoltGreaterOnTime) {
+          MergeVoltGreaterOnTime(other.VoltGreaterOnTime);
+        }
+        if (other.voltRiseSpeed_.Count != 0) {
+          result.voltRiseSpeed_.Add(other.voltRiseSpeed_);
+        }
+        if (other.HasVoltDrop) {
+          MergeVoltDrop(other.VoltDrop);
+        }
+        if (other.HasCurrSurge) {
+          MergeCurrSurge(other.CurrSurge);
+        }
+        if (other.HasIntervalVolDeviate) {
+          MergeIntervalVolDeviate(other.IntervalVolDeviate);
+        }
+        if (other.HasGlobalVoltUpLow) {
+          MergeGlobalVoltUpLow(other.GlobalVoltUpLow);
+        }
+        if (other.HasPowUpLow) {
+          MergePowUpLow(other.PowUpLow);
+        }
+        if (other.HasRateValueOnTime) {
+          MergeRateValueOnTime(other.RateValueOnTime);
+        }
+        if (other.HasFreeCurr) {
+          MergeFreeCurr(other.FreeCurr);
+        }
+        if (other.HasCapEngBaseValue) {
+          MergeCapEngBaseValue(other.CapEngBaseValue);
+        }
+        if (other.HasAddVolt) {
+          MergeAddVolt(other.AddVolt);
+        }
+        if (other.HasVolJumpValue2) {
+          MergeVolJumpValue2(other.VolJumpValue2);
+        }
+        if (other.HasStepStartCurrLowerDelay) {
+          MergeStepStartCurrLowerDelay(other.StepStartCurrLowerDelay);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }

@@ -58,6 +58,127 @@ namespace SELNEVEX {
               // instead of skipping bytes of unknown length.
               throw pb::InvalidProtocolBufferException.InvalidTag();
             }
+            case 1002: {
+              global::SELNEVEX.TProtoVoltOnTime.Builder subBuilder = global::SELNEVEX.TProtoVoltOnTime.CreateBuilder();
+              if (result.hasVoltLessOnTime) {
+                subBuilder.MergeFrom(VoltLessOnTime);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              VoltLessOnTime = subBuilder.BuildPartial();
+              break;
+            }
+            case 1010: {
+              global::SELNEVEX.TProtoVoltOnTime.Builder subBuilder = global::SELNEVEX.TProtoVoltOnTime.CreateBuilder();
+              if (result.hasVoltGreaterOnTime) {
+                subBuilder.MergeFrom(VoltGreaterOnTime);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              VoltGreaterOnTime = subBuilder.BuildPartial();
+              break;
+            }
+            case 1018: {
+              input.ReadMessageArray(tag, field_name, result.voltRiseSpeed_, global::SELNEVEX.TProtoVoltRiseSpeed.DefaultInstance, extensionRegistry);
+              break;
+            }
+            case 1026: {
+              global::SELNEVEX.TProtoVoltRiseSpeed.Builder subBuilder = global::SELNEVEX.TProtoVoltRiseSpeed.CreateBuilder();
+              if (result.hasVoltDrop) {
+                subBuilder.MergeFrom(VoltDrop);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              VoltDrop = subBuilder.BuildPartial();
+              break;
+            }
+            case 1034: {
+              global::SELNEVEX.TProtoVoltRiseSpeed.Builder subBuilder = global::SELNEVEX.TProtoVoltRiseSpeed.CreateBuilder();
+              if (result.hasCurrSurge) {
+                subBuilder.MergeFrom(CurrSurge);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              CurrSurge = subBuilder.BuildPartial();
+              break;
+            }
+            case 1042: {
+              global::SELNEVEX.TProtoIntervalVolDeviate.Builder subBuilder = global::SELNEVEX.TProtoIntervalVolDeviate.CreateBuilder();
+              if (result.hasIntervalVolDeviate) {
+                subBuilder.MergeFrom(IntervalVolDeviate);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              IntervalVolDeviate = subBuilder.BuildPartial();
+              break;
+            }
+            case 1050: {
+              global::SELNEVEX.TProtoGlobalVoltUpLow.Builder subBuilder = global::SELNEVEX.TProtoGlobalVoltUpLow.CreateBuilder();
+              if (result.hasGlobalVoltUpLow) {
+                subBuilder.MergeFrom(GlobalVoltUpLow);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              GlobalVoltUpLow = subBuilder.BuildPartial();
+              break;
+            }
+            case 1058: {
+              global::SELNEVEX.TProtoGlobalPowUpLow.Builder subBuilder = global::SELNEVEX.TProtoGlobalPowUpLow.CreateBuilder();
+              if (result.hasPowUpLow) {
+                subBuilder.MergeFrom(PowUpLow);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              PowUpLow = subBuilder.BuildPartial();
+              break;
+            }
+            case 1066: {
+              global::SELNEVEX.TProtoRateValueOnTime.Builder subBuilder = global::SELNEVEX.TProtoRateValueOnTime.CreateBuilder();
+              if (result.hasRateValueOnTime) {
+                subBuilder.MergeFrom(RateValueOnTime);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              RateValueOnTime = subBuilder.BuildPartial();
+              break;
+            }
+            case 1074: {
+              global::SELNEVEX.TProtoFreeCurr.Builder subBuilder = global::SELNEVEX.TProtoFreeCurr.CreateBuilder();
+              if (result.hasFreeCurr) {
+                subBuilder.MergeFrom(FreeCurr);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              FreeCurr = subBuilder.BuildPartial();
+              break;
+            }
+            case 1082: {
+              global::SELNEVEX.TProtoCapEngBaseValue.Builder subBuilder = global::SELNEVEX.TProtoCapEngBaseValue.CreateBuilder();
+              if (result.hasCapEngBaseValue) {
+                subBuilder.MergeFrom(CapEngBaseValue);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              CapEngBaseValue = subBuilder.BuildPartial();
+              break;
+            }
+            case 1090: {
+              global::SELNEVEX.TProtoAddVolt.Builder subBuilder = global::SELNEVEX.TProtoAddVolt.CreateBuilder();
+              if (result.hasAddVolt) {
+                subBuilder.MergeFrom(AddVolt);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              AddVolt = subBuilder.BuildPartial();
+              break;
+            }
+            case 1098: {
+              global::google.protobuf.Int32Value.Builder subBuilder = global::google.protobuf.Int32Value.CreateBuilder();
+              if (result.hasVolJumpValue2) {
+                subBuilder.MergeFrom(VolJumpValue2);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              VolJumpValue2 = subBuilder.BuildPartial();
+              break;
+            }
+            case 1106: {
+              global::google.protobuf.Int32Value.Builder subBuilder = global::google.protobuf.Int32Value.CreateBuilder();
+              if (result.hasStepStartCurrLowerDelay) {
+                subBuilder.MergeFrom(StepStartCurrLowerDelay);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              StepStartCurrLowerDelay = subBuilder.BuildPartial();
+              break;
+            }
             default: {
               // An end-group tag means this message was read as a group inside an enclosing one.
               // Returning here leaves the rest of the stream to the enclosing reader. Unknown
