@@ -185,7 +185,6 @@ namespace SELNEVEX
         output.WriteMessage(55, field_names[83], ReleaseTime);
       }
       if (hasHoldAirDelayTime) {
-        // Uses name index 60, the same index used for HasVolChangeOpen under field 37.
         output.WriteMessage(56, field_names[65], HoldAirDelayTime);
       }
       if (hasSteadyPressTime) {
@@ -287,7 +286,6 @@ namespace SELNEVEX
         output.WriteMessage(89, field_names[109], VLowerResumeDelayTime);
       }
       if (hasVBBT) {
-        // Uses name index 103, the same index used for VacuumTime under field 53.
         output.WriteMessage(90, field_names[108], VBBT);
       }
       if (hasDeltaVUp) {
