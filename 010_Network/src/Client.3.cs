@@ -461,14 +461,14 @@ namespace Network
                             else
                             {
                                 LogErr(cmdHeader.TimeOutLog(entry.Key));
-                                if (CmdToSvr.CmdType.LOGIN == cmdHeader.CurrCmdType)
+                                if (CmdToSvr.CmdType.Login == cmdHeader.CurrCmdType)
                                 {
                                     LogErr(string.Format("登录包未收到回应，网络断开重连"));
                                     Disconnect();
                                     isDeleteAll = true;
                                     return;
                                 }
-                                else if (CmdToSvr.CmdType.CALI_UPDATE_GARVIMEX == cmdHeader.CurrCmdType)
+                                else if (CmdToSvr.CmdType.UpdateGarvimex == cmdHeader.CurrCmdType)
                                 {
                                     CmdUpdateGarvimex cmdUpdate = cmdHeader as CmdUpdateGarvimex;
                                     if (null != cmdUpdate)
@@ -476,7 +476,7 @@ namespace Network
                                         SendMsgToParent(NetEvent.type.UpdateGarvimexTimeOut, cmdUpdate.DevType, (UInt16)cmdUpdate.DevID, (byte)0);
                                     }
                                 }
-                                else if (CmdToSvr.CmdType.CALI_UPDATE_ZALDEMEX == cmdHeader.CurrCmdType)
+                                else if (CmdToSvr.CmdType.UpdateZaldemex == cmdHeader.CurrCmdType)
                                 {
                                     CmdUpdateZaldemex cmdUpdate = cmdHeader as CmdUpdateZaldemex;
                                     CmdUpdateZaldemexPlus cmdUpdatePlus = cmdHeader as CmdUpdateZaldemexPlus;
@@ -489,7 +489,7 @@ namespace Network
                                         SendMsgToParent(NetEvent.type.UpdateZaldemexTimeOut, cmdUpdatePlus.DevType, cmdUpdatePlus.DevID, (byte)0);
                                     }
                                 }
-                                else if (CmdToSvr.CmdType.START == cmdHeader.CurrCmdType)
+                                else if (CmdToSvr.CmdType.start == cmdHeader.CurrCmdType)
                                 {
                                     if (cmdHeader is CmdStart80)
                                     {
@@ -523,7 +523,7 @@ namespace Network
                                     }
 
                                 }
-                                else if (CmdToSvr.CmdType.CALI_MOVE == cmdHeader.CurrCmdType)
+                                else if (CmdToSvr.CmdType.UpgradeMove == cmdHeader.CurrCmdType)
                                 {
                                     CmdUpgradeMovePlus cmdTemp = cmdHeader as CmdUpgradeMovePlus;
                                     if (null != cmdTemp)
@@ -532,7 +532,7 @@ namespace Network
                                         (UInt16)cmdTemp.DevID, (byte)0, 0, cmdTemp.MoveToChl.ChlID, cmdTemp.ChlIndex, null, null);
                                     }
                                 }
-                                else if (CmdToSvr.CmdType.SEARCH_BMS_ID == cmdHeader.CurrCmdType)
+                                else if (CmdToSvr.CmdType.SearchBmsId == cmdHeader.CurrCmdType)
                                 {
                                     if (cmdHeader is PacketSearchBmsId)
                                     {
@@ -540,7 +540,7 @@ namespace Network
                                             null, null, null, null, null);
                                     }
                                 }
-                                else if (CmdToSvr.CmdType.HIS_CONTINUE == cmdHeader.CurrCmdType)
+                                else if (CmdToSvr.CmdType.HisContinue == cmdHeader.CurrCmdType)
                                 {
                                     if (cmdHeader is CmdHisContinue83 || cmdHeader is CmdHisContinue)
                                     {

@@ -692,7 +692,7 @@ namespace Network
             }
             LogDebug(string.Format("发送并联指令回应，{0}-{1}，result:{2}", (Common.DevType.type)p.DevType, p.DevID, p.Result));
             //从队列中获取待回复的指令，并从队列中删除，如果没有对应的命令指令，返回null
-            List<CmdToSvr.CmdType> types = new List<CmdToSvr.CmdType>() { CmdToSvr.CmdType.StartTest_MCU, CmdToSvr.CmdType.StartTest_ZALDEMEX };
+            List<CmdToSvr.CmdType> types = new List<CmdToSvr.CmdType>() { CmdToSvr.CmdType.start };
             // The reply settles a queued start-test command of either kind, MCU or ZALDEMEX, and Result
             // is passed along so the queue can act on it.
             CmdToSvr cmd = SendNextCmd((Common.DevType.type)p.DevType, p.DevID, types, p.Result);

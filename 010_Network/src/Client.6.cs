@@ -77,7 +77,7 @@ namespace Network
                 try
                 {
                     // 固件版本必须>=2048
-                    if (SvrVersion < 2048)
+                    if (SvrVersion < Common.Version.ServerVersion.Ver_2048)
                     {
                         return false;
                     }
@@ -110,7 +110,7 @@ namespace Network
                 try
                 { 
                     // 固件版本必须>=1888
-                    if (SvrVersion < 1888)
+                    if (SvrVersion < Common.Version.ServerVersion.Ver_1888)
                     {
                         return false;
                     }
@@ -140,7 +140,7 @@ namespace Network
                 try
                 {
                     // 固件版本必须>=1888
-                    if (SvrVersion < 1888)
+                    if (SvrVersion < Common.Version.ServerVersion.Ver_1888)
                     {
                         return false;
                     }
@@ -168,7 +168,7 @@ namespace Network
             try
             {
                 // 固件版本必须>=1888
-                if (SvrVersion < 1888)
+                if (SvrVersion < Common.Version.ServerVersion.Ver_1888)
                 {
                     return false;
                 }
@@ -197,7 +197,7 @@ namespace Network
                 try
                 {
                     // 固件版本必须>=1888
-                    if (SvrVersion < 1888)
+                    if (SvrVersion < Common.Version.ServerVersion.Ver_1888)
                     {
                         return false;
                     }
@@ -227,7 +227,7 @@ namespace Network
                 try
                 {
                     // 固件版本必须>=1888
-                    if (SvrVersion < 1888)
+                    if (SvrVersion < Common.Version.ServerVersion.Ver_1888)
                     {
                         return false;
                     }
@@ -257,7 +257,7 @@ namespace Network
                 try
                 {
                     // 固件版本必须>=1888
-                    if (SvrVersion < 1888)
+                    if (SvrVersion < Common.Version.ServerVersion.Ver_1888)
                     {
                         return false;
                     }
@@ -288,7 +288,7 @@ namespace Network
                 try
                 {
                     // 固件版本必须>=1888
-                    if (SvrVersion < 1888)
+                    if (SvrVersion < Common.Version.ServerVersion.Ver_1888)
                     {
                         return false;
                     }
@@ -319,7 +319,7 @@ namespace Network
                 try
                 {
                     // 固件版本必须>=1888
-                    if (SvrVersion < 1888)
+                    if (SvrVersion < Common.Version.ServerVersion.Ver_1888)
                     {
                         return false;
                     }
@@ -350,7 +350,7 @@ namespace Network
                 try
                 {
                     // 固件版本必须>=1888
-                    if (SvrVersion < 1888)
+                    if (SvrVersion < Common.Version.ServerVersion.Ver_1888)
                     {
                         return false;
                     }
@@ -896,7 +896,7 @@ namespace Network
         /// 查找辅助通道
         /// plus: param.param2/param.param3/param.nTypeID二次索引
         /// </summary>
-        public AuxChl LookForAuxChl(DevType.type devType, ushort sDevID, byte btUnitID, int nChlID, int nAuxID, ChlType.type chlType, uint nTypeID)
+        public AuxChl LookForAuxChl(DevType.type devType, ushort sDevID, byte btUnitID, int nChlID, int nAuxID, ChlType.type chlType = ChlType.type.undefine, uint nTypeID = 0)
         {
             try
             {

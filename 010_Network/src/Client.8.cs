@@ -356,7 +356,7 @@ namespace Network
             LogDebug(String.Format("化成结果回应，{0}-{1}-{2}，result:{3}", (DevType.type)resp.DevType, resp.DevID, resp.UnitID, resp.Result));
             // The reply result is passed on when the next command is sent. Only a
             // CmdSendFormResult that comes back is reported to the parent.
-            var Cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.EtSendResult, (uint)resp.Result);
+            var Cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.SendFormResult, (uint)resp.Result);
             if (Cmd is CmdSendFormResult)
             {
                 ProtocPLCFormationResult proto = (ProtocPLCFormationResult)((CmdSendFormResult)Cmd).Cmd.Proto;

@@ -90,7 +90,7 @@ namespace Network
 
             // Releases the next queued command for this device once the jump reply arrives, even
             // when the reply reports failure.
-            SendNextCmd((DevType.type)parse.DevType, parse.DevID, CmdToSvr.CmdType.STEP_CMD_JUMP);
+            SendNextCmd((DevType.type)parse.DevType, parse.DevID, CmdToSvr.CmdType.Jump);
         }
     }
 }

@@ -126,7 +126,7 @@ namespace Network
             // Advances the queue for either a destroy or a reset-channel-status command, because
             // both are answered by this reply.
             CmdToSvr cmdSent = SendNextCmd((DevType.type)parse.DevType, parse.DevID,
-                new List<CmdToSvr.CmdType>() { CmdToSvr.CmdType.STEP_CMD_DESTROY, CmdToSvr.CmdType.STEP_CMD_RESET_CHL_STATUS });
+                new List<CmdToSvr.CmdType>() { CmdToSvr.CmdType.ResetChlStatus });
 
             // Parent is told that start succeeded only on a success result, and only after the
             // queue has advanced.

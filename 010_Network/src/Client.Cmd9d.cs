@@ -72,7 +72,7 @@ namespace Network
 
             // The result is passed on to the queue step so the waiting global-protection command
             // can finish with the device's outcome, before any failure is logged.
-            SendNextCmd((DevType.type)parse.DevType, parse.DevID, CmdToSvr.CmdType.SEND_GLOBAL_PROTECT, (uint)parse.Result);
+            SendNextCmd((DevType.type)parse.DevType, parse.DevID, CmdToSvr.CmdType.start, (uint)parse.Result);
 
             if(!ResultSuccess(parse.Result))
             {

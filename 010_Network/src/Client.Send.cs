@@ -182,7 +182,7 @@ namespace Network
                         CmdToSvr.CmdType.SendXml,
                         CmdToSvr.CmdType.SendStart,
                         CmdToSvr.CmdType.SendGarvimexFile,
-                        CmdToSvr.CmdType.CmdMove,
+                        CmdToSvr.CmdType.UpgradeMove,
                     };
 
             CmdToSvr cmdToSvr = SendNextCmd((DevType.type)p.DevType, p.DevID, listCmdType, p.Result);
@@ -462,7 +462,7 @@ namespace Network
                         CmdToSvr.CmdType.SendXml,
                         CmdToSvr.CmdType.SendStart,
                         CmdToSvr.CmdType.SendGarvimexFile,
-                        CmdToSvr.CmdType.CmdMove,
+                        CmdToSvr.CmdType.UpgradeMove,
                     };
             CmdToSvr cmdToSvr = SendNextCmd((DevType.type)p.DevType, p.DevID, listCmdType, p.Result);
 
@@ -476,9 +476,9 @@ namespace Network
                 {
                     SendMsgToParent(cmdToSvr, p, NetEvent.type.failedSendStep, p.Result, GetStartChl(cmdToSvr), GetStartStep(cmdToSvr), GetStartParent(cmdToSvr));
 
-                    // The cast assumes every CmdMove command is a CmdUpgradeMove83. Any other type
+                    // The cast assumes every UpgradeMove command is a CmdUpgradeMove83. Any other type
                     // would throw InvalidCastException.
-                    if (cmdToSvr.CurrCmdType == CmdToSvr.CmdType.CmdMove)
+                    if (cmdToSvr.CurrCmdType == CmdToSvr.CmdType.UpgradeMove)
                     {
                         SendMsgToParent(cmdToSvr, p, NetEvent.type.failedUpgradeMove, p.Result, ((CmdUpgradeMove83)cmdToSvr).MoveToChl.ChlID, ((CmdUpgradeMove83)cmdToSvr).ChlIndex);
                     }
@@ -520,7 +520,7 @@ namespace Network
                         CmdToSvr.CmdType.SendXml,
                         CmdToSvr.CmdType.SendStart,
                         CmdToSvr.CmdType.SendGarvimexFile,
-                        CmdToSvr.CmdType.CmdMove,
+                        CmdToSvr.CmdType.UpgradeMove,
                     };
 
             CmdToSvr cmdToSvr = SendNextCmd((DevType.type)p.DevType, p.DevID, listCmdType, p.Result);
@@ -534,7 +534,7 @@ namespace Network
 
                 // The move failure is sent in addition to failedSendStep, so the parent sees both
                 // events.
-                if ((cmdToSvr != null) && (cmdToSvr.CurrCmdType == CmdToSvr.CmdType.CmdMove))
+                if ((cmdToSvr != null) && (cmdToSvr.CurrCmdType == CmdToSvr.CmdType.UpgradeMove))
                 {
                     SendMsgToParent(cmdToSvr, p, NetEvent.type.failedUpgradeMove, p.Result,
                         ((CmdUpgradeMove83)cmdToSvr).MoveToChl.ChlID, ((CmdUpgradeMove83)cmdToSvr).ChlIndex);
@@ -615,14 +615,14 @@ namespace Network
                         CmdToSvr.CmdType.SendXml,
                         CmdToSvr.CmdType.SendStart,
                         CmdToSvr.CmdType.SendGarvimexFile,
-                        CmdToSvr.CmdType.CmdMove,
+                        CmdToSvr.CmdType.UpgradeMove,
                     };
 
             CmdToSvr cmdToSvr = SendNextCmd((DevType.type)p.DevType, p.DevID, listCmdType, p.Result);
 
             // Only a failed move is reported. Other GARRAVEX replies, successful or not, only advance
             // the queue.
-            if ((cmdToSvr != null) && (cmdToSvr.CurrCmdType == CmdToSvr.CmdType.CmdMove)
+            if ((cmdToSvr != null) && (cmdToSvr.CurrCmdType == CmdToSvr.CmdType.UpgradeMove)
                     && (!ResultSuccess(p.Result)))
             {
                 SendMsgToParent(cmdToSvr, p, NetEvent.type.failedUpgradeMove, p.Result,

@@ -175,7 +175,7 @@ namespace Network
                 SendMsgToParent_Fastest(NetEvent.type.CaliOk, respMain.DevType, respMain.DevID, 0,
                      milaviaMessage);
                 //发送下一条指令
-                SendNextCmd((Common.DevType.type)respMsg.DevType, respMsg.DevID, CmdToSvr.CmdType.CmdResponse, (uint)respMsg.Result);
+                SendNextCmd((Common.DevType.type)respMsg.DevType, respMsg.DevID, CmdToSvr.CmdType.SendMilaviaMsg, (uint)respMsg.Result);
             }
             catch (Exception ex)
             {
@@ -253,7 +253,7 @@ namespace Network
 
                 SendMsgToParent_Fastest(NetEvent.type.CaliOk, respMain.DevType, respMain.DevID, 0, milaviaMessage);
                 //发送下一条指令
-                SendNextCmd((Common.DevType.type)respMain.DevType, respMain.DevID, CmdToSvr.CmdType.CmdResponse, (uint)respMsg.Result);
+                SendNextCmd((Common.DevType.type)respMain.DevType, respMain.DevID, CmdToSvr.CmdType.SendMilaviaMsg, (uint)respMsg.Result);
             }
             catch (Exception ex)
             {

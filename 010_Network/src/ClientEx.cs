@@ -407,7 +407,7 @@ namespace Network
             {
                 // The Plus heartbeat needs both a server version of 2048 or higher and the
                 // AllowPlusHeartBeat flag. If either is missing, the plain packet is sent.
-                if (SvrVersion >= 2048 && AllowPlusHeartBeat)
+                if (SvrVersion >= Common.Version.ServerVersion.Ver_2048 && AllowPlusHeartBeat)
                 {
                     SendCmdHeartBeatPlus();
                 }
@@ -710,7 +710,7 @@ namespace Network
             // The queue is moved on with SetMapDb and a result of 0 no matter what the delete
             // result was, so the set step runs even after a failed delete.
             SendNextCmd((DevType.type)packetDelChlMapResp.DevType, packetDelChlMapResp.DevID,
-                CmdToSvr.CmdType.SetMapDb, 0);
+                CmdToSvr.CmdType.SetChlMapToDb, 0);
         }
 
         private void OnRespSetMapDb(List<byte> data)
@@ -725,7 +725,7 @@ namespace Network
                 packetSetChlMapDbResp.DevID, packetSetChlMapDbResp.Result));
 
             CmdToSvr sendCmd = SendNextCmd((DevType.type)packetSetChlMapDbResp.DevType,
-                packetSetChlMapDbResp.DevID, CmdToSvr.CmdType.SetMapDb, packetSetChlMapDbResp.Result);
+                packetSetChlMapDbResp.DevID, CmdToSvr.CmdType.SetChlMapToDb, packetSetChlMapDbResp.Result);
 
             // The outcome is reported for both success and failure.
             if (!ResultSuccess((int)packetSetChlMapDbResp.Result))

@@ -168,7 +168,7 @@ namespace Network
                             if (btCmd == 0xFE || btCmd == 0xff)
                             {
                                 ushort sCmd = Packet.GetCmdExFromData(_recBufList.ToArray());
-                                using (new FuncTime(string.Format("OnRespEx1 命令:{0:X}, IP:{1}", sCmd, SvrIP), 1000, bWrite: true))
+                                using (new FuncTime(string.Format("OnRespEx1 命令:{0:X}, IP:{1}", sCmd, SvrIP), 1000, bLog: true))
                                 {
                                     OnRespEx(sCmd, _recBufList);
                                 }
@@ -176,14 +176,14 @@ namespace Network
                             else if (btCmd == 0x7f)
                             {
                                 ushort sCmd = Packet.GetCmdPlusExFromData(_recBufList.ToArray());
-                                using (new FuncTime(string.Format("OnRespEx2 命令:{0:X}, IP:{1}", sCmd, SvrIP), 1000, bWrite: true))
+                                using (new FuncTime(string.Format("OnRespEx2 命令:{0:X}, IP:{1}", sCmd, SvrIP), 1000, bLog: true))
                                 {
                                     OnRespEx(sCmd, _recBufList);
                                 }
                             }
                             else
                             {
-                                using (new FuncTime(string.Format("OnResp3 命令:{0:X}, IP:{1}", btCmd, SvrIP), 1000, bWrite: true))
+                                using (new FuncTime(string.Format("OnResp3 命令:{0:X}, IP:{1}", btCmd, SvrIP), 1000, bLog: true))
                                 {
                                     OnResp(btCmd, _recBufList);
                                 }
@@ -244,7 +244,7 @@ namespace Network
                                     if (btCmd == 0xFE || btCmd == 0xff)
                                     {
                                         ushort sCmd = Packet.GetCmdExFromData(_recBufList.ToArray());
-                                        using (new FuncTime(string.Format("OnRespEx4 命令:{0:X}, IP:{1}", sCmd, SvrIP), 1000, bWrite: true))
+                                        using (new FuncTime(string.Format("OnRespEx4 命令:{0:X}, IP:{1}", sCmd, SvrIP), 1000, bLog: true))
                                         {
                                             OnRespEx(sCmd, _recBufList);
                                         }
@@ -252,14 +252,14 @@ namespace Network
                                     else if (btCmd == 0x7f)
                                     {
                                         ushort sCmd = Packet.GetCmdPlusExFromData(_recBufList.ToArray());
-                                        using (new FuncTime(string.Format("OnRespEx5 命令:{0:X}, IP:{1}", sCmd, SvrIP), 1000, bWrite: true))
+                                        using (new FuncTime(string.Format("OnRespEx5 命令:{0:X}, IP:{1}", sCmd, SvrIP), 1000, bLog: true))
                                         {
                                             OnRespEx(sCmd, _recBufList);
                                         }
                                     }
                                     else
                                     {
-                                        using (new FuncTime(string.Format("OnResp6 命令:{0:X}, IP:{1}", btCmd, SvrIP), 1000, bWrite: true))
+                                        using (new FuncTime(string.Format("OnResp6 命令:{0:X}, IP:{1}", btCmd, SvrIP), 1000, bLog: true))
                                         {
                                             OnResp(btCmd, _recBufList);
                                         }
@@ -364,7 +364,7 @@ namespace Network
         /// <returns>true:success</returns>
         public bool SendCmd(Packet packet)
         {
-            using (new FuncTime(string.Format("OnLineEx.SendCmd:0x{0}", packet.GetRealCmdStr()), 1000, bWrite: true))
+            using (new FuncTime(string.Format("OnLineEx.SendCmd:0x{0}", packet.GetRealCmdStr()), 1000, bLog: true))
             {
                 List<byte> data = new List<byte>();
                 packet.Encode(data);

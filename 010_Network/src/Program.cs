@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Common;
+using Common.Milavia;
 using Network;
 using NetworkBase;
 using static Common.Log;
@@ -217,7 +218,7 @@ namespace Network
             // once a supported server version is confirmed.
             _isLogined = false;
             CmdLogin cmd = new CmdLogin(this);
-            cmd.Cmd.ClientType = (byte)SCSClientType.CloseClient;
+            cmd.Cmd.ClientType = (byte)ClientType;
             cmd.Cmd.Version = (ushort)Version;
             LogHit("Client 发送登录命令");
             // Saved under BDM/0 so this login replaces any command queued before the server
@@ -250,7 +251,7 @@ namespace Network
 
             SendMsgToParent(null, resp, NetEvent.type.svrOnline);
 
-            SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.login, 0);
+            SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.Login, 0);
         }
         /// <summary>
         /// 获取服务器版本
@@ -320,7 +321,7 @@ namespace Network
                 return;
             }
             UpdateDevice(resp.DevType, resp.DevID, resp.Version, resp.Status, false);
-            SendMsgToParent(null, resp, OnLineInterface.NetEvent.type.OnUpDevStatus, resp.Status, 0, 0);
+            SendMsgToParent(null, resp, NetEvent.type.OnUpDevStatus, resp.Status, 0, 0);
         }
         #endregion
 
@@ -328,7 +329,7 @@ namespace Network
 
         private void SendGetDevListPlus()
         {
-            PacketPlus packetPlus = new PacketPlus((ushort)PacketPlus.CmdCode.getDevices, TPacketGetDeviceList.DefaultInstance);
+            SELNEVEX.PacketPlus packetPlus = new SELNEVEX.PacketPlus(BTSCS.PacketPlus.CMD_GET_DEV_LIST, TPacketGetDeviceList.DefaultInstance);
             SendCmd(packetPlus);
         }
 
@@ -340,7 +341,7 @@ namespace Network
         /// <param name="data"></param>
         private void OnRespGetDevListPlus(List<byte> data)
         {
-            PacketPlusResp resp = new PacketPlusResp((ushort)PacketPlus.CmdCode.resOK, null);
+            PacketPlusResp resp = new PacketPlusResp(BTSCS.PacketPlus.RESP_GET_DEV_LIST, null);
             resp.ParseProto += TRespGetDeviceList.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {
@@ -351,7 +352,7 @@ namespace Network
             if (!ResultSuccess(resp.ResultEx))
             {
                 LogErr(string.Format("获取设备列表回应失败，result:{0}", resp.ResultStr));
-                SendMsgToParent(null, resp, OnLineInterface.NetEvent.type.failedGetDevList, resp.ResultEx);
+                SendMsgToParent(null, resp, NetEvent.type.failedGetDevList, resp.ResultEx);
                 return;
             }
 
@@ -541,13 +542,13 @@ namespace Network
                 Thread.Sleep(2000);//等待通道映射加载完毕
                 byte btDevType = ValueValidate.GetDevTypeFromDevUid((uint)objDevUid);
                 ushort sDevID = ValueValidate.GetDevIDFromDevUid((uint)objDevUid);
-                SendGetGarvimexSnEx((DevType.type)btDevType, sDevID);
+                SendGetGarvimexSnEx((DevType.type)btDevType, sDevID, 0, 0, 0, null);
 
-                SendGetZaldemexSn((DevType.type)btDevType, sDevID);
+                SendGetZaldemexSn((DevType.type)btDevType, sDevID, 0, 0, 0, null);
 
                 // 全版本都要发此命令
 
-                SendGetVersionInfo((DevType.type)btDevType, sDevID);
+                SendGetVersionInfo((DevType.type)btDevType, sDevID, 0, 0, 0, null);
             }
             catch (Exception error)
             {
@@ -698,10 +699,10 @@ namespace Network
                         chl.AuxID = (int)chlMap.AuxChlMap;
                         chl.RealChlID = (int)chlMap.RealChlID;
                         chl.ChlType = (ChlType.type)chlMap.ChlType;
-                        // The lookup always passes PhaseChange and 0, whatever ChlType this entry
+                        // The lookup always passes undefine and 0, whatever ChlType this entry
                         // has.
                         AuxChl prevChl = LookForAuxChl((DevType.type)resp.DevType, resp.DevID, chlMap.SubDevID, chlMap.MainChlMap,
-                              chlMap.AuxChlMap, ChlType.type.PhaseChange, 0);
+                              chlMap.AuxChlMap, ChlType.type.undefine, 0);
                         if (prevChl != null)//通道已存在
                         {
                             chl.CycleID = prevChl.CycleID;
@@ -762,7 +763,7 @@ namespace Network
                     if (chl != null)
                     {
                         cmdMove.MoveToChl = chl;
-                        cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.move, resp.Result);
+                        cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.Move, resp.Result);
                     }
                     else
                     {
@@ -777,7 +778,7 @@ namespace Network
             }
             if (dev.IsOnline)
             {
-                SendGetChlView((DevType.type)resp.DevType, resp.DevID);
+                SendGetChlView((DevType.type)resp.DevType, resp.DevID, null);
             }
         }
         #endregion

@@ -67,7 +67,8 @@ namespace Common
         /// </summary>
         public enum SpecialTypes
         {
-            MISC = 26
+            MISC = 26,
+            unknow = -1 // guess: as type.unknown
         }
 
         /// <summary>

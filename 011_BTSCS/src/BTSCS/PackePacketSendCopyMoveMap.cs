@@ -838,7 +838,7 @@ namespace BTSCS
             }
         }
 
-        public PacketProtoResp(ushort cmd, ProtoRespInterface proto)
+        public PacketProtoResp(ushort cmd = 0, ProtoRespInterface proto = null)
             : base()
         {
             CmdEx = cmd;

@@ -40,7 +40,9 @@ namespace Network
             GetLastDfTime,
             SetGARRAVEX,
             SearchBmsId,
-            AllPlcConfigJson
+            AllPlcConfigJson,
+            // Older spellings of the Client replies (guess): the start command sends steps, files and the start, the reset-step command its steps.
+            SendXml = start, SendStart = ResetStep, SendGarvimexFile = start
         }
 
         protected CmdType _currCmdType; 

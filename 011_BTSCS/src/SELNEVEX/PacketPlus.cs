@@ -62,7 +62,7 @@ namespace SELNEVEX
         /// </summary>
         public DelegateParse ParseProto;
 
-        public PacketPlus(UInt16 cmd, ProtoInterface proto)
+        public PacketPlus(UInt16 cmd, ProtoInterface proto = null)
         {
             CmdEx = cmd;
             _proto = proto;
@@ -189,7 +189,7 @@ namespace SELNEVEX
 
         public DelegateParse ParseProto;
 
-        public PacketPlusResp(UInt16 cmd, ProtoInterface proto)
+        public PacketPlusResp(UInt16 cmd = 0, ProtoInterface proto = null)
         {
             CmdEx = cmd;
             _proto = proto;
