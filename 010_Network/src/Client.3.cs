@@ -23,6 +23,7 @@ namespace Network
             get{ return _listChl; }
         }
         protected Dictionary<uint, Device> _dicDev = new Dictionary<uint, Device>();
+        private Object _lockDicDev = new object();
         private Dictionary<uint, List<Channel>> _dicChlInDev = new Dictionary<uint, List<Channel>>();
         private Dictionary<uint, Dictionary<uint, Channel>> _dicChls = new Dictionary<uint, Dictionary<uint, Channel>>();
         private Dictionary<uint, Dictionary<int, ChlBase>> _dicChlReal = new Dictionary<uint, Dictionary<int, ChlBase>>();
@@ -59,7 +60,7 @@ namespace Network
             {
                 List<Channel> tempChlList = null;
                 tempChlList = (from chl in _listChl
-                               where chl.DevID == sDevID && chl.DevType == btDevType
+                               where chl.DevID == sDevID && chl.DevType == (DevType.type)btDevType
                                select chl).ToList<Channel>();
                 foreach (Channel chl in tempChlList)
                 {
@@ -361,7 +362,7 @@ namespace Network
         /// <param name="listCmdType"></param>
         /// <param name="iResult"></param>
         /// <returns>匹配时返回队首命令，否则返回空</returns>
-        private CmdToSvr SendNextCmd(DevType.type devType, ushort sDevID, List<CmdToSvr.CmdType> listCmdType, uint iResult)
+        private CmdToSvr SendNextCmd(DevType.type devType, ushort sDevID, List<CmdToSvr.CmdType> listCmdType, uint iResult = 0)
         {
             CmdToSvr doCmd = null;
             uint uiID = ValueValidate.MakeDevUid((byte)devType, (int)sDevID);
@@ -406,7 +407,7 @@ namespace Network
             }
             return doCmd;
         }
-        protected CmdToSvr SendNextCmd(DevType.type devType, ushort sDevID, CmdToSvr.CmdType cmdType, uint iResult)
+        protected CmdToSvr SendNextCmd(DevType.type devType, ushort sDevID, CmdToSvr.CmdType cmdType, uint iResult = 0)
         {
             List<CmdToSvr.CmdType> listCmdType = new List<CmdToSvr.CmdType>();
             listCmdType.Add(cmdType);

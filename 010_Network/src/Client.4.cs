@@ -732,10 +732,10 @@ namespace Network
                 LogErr(string.Format("发送升级中位机指令回应解包失败"));
                 return;
             }
-            // Only the data-block and device-back steps are logged at hit level, so each firmware
+            // Only the start and end steps are logged at hit level, so each firmware
             // block does not flood the log with the other steps.
-            if (p.UpdateCmdType == PacketUpdateGarvimex.type.DataBlock ||
-                p.UpdateCmdType == PacketUpdateGarvimex.type.DeviceBack)
+            if (p.UpdateCmdType == PacketUpdateGarvimex.type.start ||
+                p.UpdateCmdType == PacketUpdateGarvimex.type.end)
             {
                 LogHit(string.Format("发送升级中位机指令回应，{0}-{1}，result:{2}", (Common.DevType.type)p.DevType, p.DevID, p.Result));
             }
@@ -786,8 +786,8 @@ namespace Network
                 return;
             }
 
-            if (p.UpdateCmdType == PacketUpdateZaldemex.type.DataBlock ||
-                p.UpdateCmdType == PacketUpdateZaldemex.type.DeviceBack)
+            if (p.UpdateCmdType == PacketUpdateZaldemex.type.start ||
+                p.UpdateCmdType == PacketUpdateZaldemex.type.end)
             {
                 LogHit(string.Format("发送升级下位机指令回应，{0}-{1}，result:{2}", (Common.DevType.type)p.DevType, p.DevID, p.Result));
             }

@@ -52,7 +52,7 @@ namespace Network
             {
                 foreach (Channel item in listChl.Where(table =>
                 {
-                    return WorkType.IsAllowReset(table.WorkTypee) == bAllow;
+                    return WorkType.AllowClearFlag(table.WorkTypee) == bAllow;
                 }))
                 {
                     result |= (chl << (item.ChlID - 1));
@@ -334,18 +334,18 @@ namespace Network
             Device device = LookForDev((DevType.type)packetO.DevType, packetO.DevID);
             if (device != null)
             {
-                // A bed type of 0 is mapped to ecvBon. Any other value is cast straight to
+                // A bed type of 0 is mapped to plcN2. Any other value is cast straight to
                 // PlcType, with no check that the value is defined.
                 if (proto.BonType == 0)
                 {
-                    device.PlcTypee = Common.Device.PlcType.ecvBon;
+                    device.PlcTypee = Common.Device.PlcType.plcN2;
                 }
                 else
                 {
                     device.PlcTypee = (Common.Device.PlcType)proto.BonType;
                 }
 
-                device.PlcStatusN2.Status = proto.BonStatus;
+                device.PlcStatusN2.Status = (ulong)proto.BonStatus;
                 device.PlcStatusN2.CtrlType[0] = proto.PositivePressure1;
                 device.PlcStatusN2.CtrlType[1] = proto.PositivePressure2;
                 device.PlcStatusN2.CtrlType[2] = proto.PositivePressure3;

@@ -159,7 +159,7 @@ namespace Network
                 }
                 else
                 {
-                    List<AuxCanIndexMap> listAuxChlBusIndexMap = MySql.GetAllListAuxCANBusIndexMap(SvrIP, new List<Channel>() { Chl });
+                    List<AuxCanIndexMap> listAuxChlBusIndexMap = Common.MySql.GetAllListAuxCANBusIndexMap(SvrIP, new List<Channel>() { Chl });
                     // With auxiliary GARRAVEX but no stored mapping at all, the reset is refused and
                     // the parent gets EncodeStepFailed.
                     if (listAuxChlBusIndexMap.Count <= 0)
@@ -233,7 +233,7 @@ namespace Network
 
                 String strServerIp = SvrIP;
                 List<Channel> lstChls = new List<Channel>() { chl };
-                List<BusIndexMap> listBusIndexMap = MySql.GetListBusIndexMap(strServerIp, lstChls);
+                List<BusIndexMap> listBusIndexMap = Common.MySql.GetListBusIndexMap(strServerIp, lstChls);
 
                 // Every stored row that passes the count checks sends its own reset; a row with
                 // fewer bus indices than the step uses is skipped, and if all rows are skipped
@@ -285,13 +285,13 @@ namespace Network
                 // Adapter auxiliary channels start after the highest auxiliary ID the step already
                 // uses.
                 uint nStgAuxStartIndex = step.GetUseEndAuxID();
-                AdapterMapItem map = MySql.GetAdapterMap(SvrIP, chl);
+                AdapterMapItem map = Common.MySql.GetAdapterMap(SvrIP, chl);
                 //默认值
                 AdapterRtDf dDef = new AdapterRtDf();
 
                 // With no stored adapter map, a default AdapterRtDf replaces any adapter setting
                 // the step already had.
-                if (map != null && map.HaveValue())
+                if (map != null && map.HasValue())
                 {
                     if (step.StepGlobalPrt == null)
                     {

@@ -330,7 +330,7 @@ namespace Network
             cmd.AllowStartConfirm82 = AllowStartConfirm82;
             foreach (List<Channel> listItem in listUnit)
             {
-                StartChl oneUnitStartChls = new StartChl();
+                BTSCS.PacketSendStep80.StartChl oneUnitStartChls = new BTSCS.PacketSendStep80.StartChl();
                 oneUnitStartChls.btUnitID = listItem[0].UnitID;
                 oneUnitStartChls.nChlID = (uint)GetStartChl(listItem);
                 cmd.ListStartChl.Add(oneUnitStartChls);

@@ -34,7 +34,7 @@ namespace Network
             // The queue advances before the parent is told. The returned command is the source of
             // the channels, step and parent in the report, so the report must come after this
             // call.
-            CmdToSvr cmdToSvr = SendNextCmd(p.DevType, p.DevID, CmdToSvr.CmdType.SendXml, p.Result);
+            CmdToSvr cmdToSvr = SendNextCmd((DevType.type)p.DevType, p.DevID, CmdToSvr.CmdType.SendXml, p.Result);
 
             if (!ResultSuccess(p.Result))
             {
@@ -216,7 +216,7 @@ namespace Network
             LogHit(string.Format("发送启动指令回应，{0}-{1}-{2}-0x{3:X}，result:{4},GUID:{5}", p.DevType, p.DevID,
                 p.UnitID, p.ChannelID, p.Result, StrChg.BufToStr16(p.Guid, false)));
 
-            CmdToSvr cmdToSvr = SendNextCmd(p.DevType, p.DevID, CmdToSvr.CmdType.SendXml, p.Result);
+            CmdToSvr cmdToSvr = SendNextCmd((DevType.type)p.DevType, p.DevID, CmdToSvr.CmdType.SendXml, p.Result);
 
             if (!ResultSuccess(p.Result))
             {
@@ -245,7 +245,7 @@ namespace Network
             LogHit(string.Format("发送启动指令回应，{0}-{1} GUID:{2}，result:{3}", p.DevType, p.DevID,
                 StrChg.BufToStr16(p.Guid, false), p.Result));
 
-            CmdToSvr cmdToSvr = SendNextCmd(p.DevType, p.DevID, CmdToSvr.CmdType.SendXml, p.Result);
+            CmdToSvr cmdToSvr = SendNextCmd((DevType.type)p.DevType, p.DevID, CmdToSvr.CmdType.SendXml, p.Result);
 
             if (!ResultSuccess(p.Result))
             {
@@ -301,7 +301,7 @@ namespace Network
                         chl.DevType = (DevType.type)cmdS85.DevType;
                         chl.DevID = cmdS85.DevID;
                         chl.UnitID = (byte)0;
-                        chl.ChlID = cc.ChNo;
+                        chl.ChlID = (int)cc.ChNo;
 
                         listChl.Add(chl);
                     }
@@ -389,7 +389,7 @@ namespace Network
             {
                 // A channel that is not found is skipped for clearing but still appears in the log
                 // text.
-                Channel chl = LookForChl(p.DevType, p.DevID, p.UnitID, el.ChlID);
+                Channel chl = LookForChl((DevType.type)p.DevType, p.DevID, p.UnitID, el.ChlID);
 
                 if (chl != null)
                 {
@@ -491,9 +491,9 @@ namespace Network
                     SendMsgToParent(cmdToSvr, p, NetEvent.type.successSendStep, p.Result, GetStartChl(cmdToSvr), GetStartStep(cmdToSvr), GetStartParent(cmdToSvr));
                 }
 
-                // TransOk is the end-of-transfer marker. It is only logged, and success was
+                // End is the end-of-transfer marker. It is only logged, and success was
                 // already reported above.
-                if (p.CmdTypee == PacketSendGarvimexFile.CmdType.TransOk)
+                if (p.CmdTypee == PacketSendGarvimexFile.CmdType.End)
                 {
                     LogDebug("发送GUID文件结束");
                 }
