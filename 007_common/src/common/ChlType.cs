@@ -109,7 +109,7 @@ namespace Common
             /// </summary>
             PLC = 0x7FFFFFFE,
             Dev = 0x7FFFFFFF,
-            Device = Dev, EM_CHL_TYPE_AUX = aux, EM_CHL_TYPE_MILAVIA = auxMilaviaTool, // older spellings (guess: the device's channel-view codes are these types)
+            Device = Dev, EM_CHL_TYPE_NULL = undefine, EM_CHL_TYPE_AUX = aux, EM_CHL_TYPE_MILAVIA = auxMilaviaTool, // older spellings (guess: the device's channel-view codes are these types)
         }
 
         /// <summary>

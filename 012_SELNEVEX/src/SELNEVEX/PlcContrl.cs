@@ -33,15 +33,16 @@ namespace SELNEVEX {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
             "Cg9QbGNDb250cmwucHJvdG8SB0JUU1BMVVMaHmdvb2dsZS9wcm90b2J1Zi93",
-            "cmFwcGVycy5wcm90bxoRUGxjQ3RybFR5cGUucHJvdG8i2AEKDlRQYWNrZXRQ",
+            "cmFwcGVycy5wcm90bxoRUGxjQ3RybFR5cGUucHJvdG8imgIKDlRQYWNrZXRQ",
             "bGNDdHJsEjEKCEN0cmxUeXBlGAEgASgOMhUuQlRTUExVUy5UUGxjQ3RybFR5",
             "cGVSCEN0cmxUeXBlEhgKB1Byb2Nlc3MYAiABKA1SB1Byb2Nlc3MSFAoFTGV2",
             "ZWwYAyADKA1SBUxldmVsEjEKBVZhbHVlGAQgASgLMhsuZ29vZ2xlLnByb3Rv",
             "YnVmLkZsb2F0VmFsdWVSBVZhbHVlEjAKBFRpbWUYBSABKAsyHC5nb29nbGUu",
-            "cHJvdG9idWYuVUludDMyVmFsdWVSBFRpbWUicQoMVFJlc3BQbGNDdHJsEjEK",
-            "CEN0cmxUeXBlGAEgASgOMhUuQlRTUExVUy5UUGxjQ3RybFR5cGVSCEN0cmxU",
-            "eXBlEhgKB1Byb2Nlc3MYAiABKA1SB1Byb2Nlc3MSFAoFTGV2ZWwYAyADKA1S",
-            "BUxldmVsYgZwcm90bzM="));
+            "cHJvdG9idWYuVUludDMyVmFsdWVSBFRpbWUSIAoLRmxvYXRWYWx1ZXMYBiAD",
+            "KAJSC0Zsb2F0VmFsdWVzEh4KCkJ5dGVWYWx1ZXMYByABKAxSCkJ5dGVWYWx1",
+            "ZXMicQoMVFJlc3BQbGNDdHJsEjEKCEN0cmxUeXBlGAEgASgOMhUuQlRTUExV",
+            "Uy5UUGxjQ3RybFR5cGVSCEN0cmxUeXBlEhgKB1Byb2Nlc3MYAiABKA1SB1By",
+            "b2Nlc3MSFAoFTGV2ZWwYAyADKA1SBUxldmVsYgZwcm90bzM="));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         // Indexes 0 and 1 must follow the message order in the embedded descriptor: the request
@@ -49,7 +50,7 @@ namespace SELNEVEX {
         internal__static_SELNEVEX_TPacketPlcCtrl__Descriptor = Descriptor.MessageTypes[0];
         internal__static_SELNEVEX_TPacketPlcCtrl__FieldAccessorTable =
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketPlcCtrl, global::SELNEVEX.TPacketPlcCtrl.Builder>(internal__static_SELNEVEX_TPacketPlcCtrl__Descriptor,
-                new string[] { "CtrlType", "Process", "Level", "Value", "Time", });
+                new string[] { "CtrlType", "Process", "Level", "Value", "Time", "FloatValues", "ByteValues", });
         internal__static_SELNEVEX_TRespPlcCtrl__Descriptor = Descriptor.MessageTypes[1];
         internal__static_SELNEVEX_TRespPlcCtrl__FieldAccessorTable =
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespPlcCtrl, global::SELNEVEX.TRespPlcCtrl.Builder>(internal__static_SELNEVEX_TRespPlcCtrl__Descriptor,

@@ -15,15 +15,15 @@ namespace SELNEVEX {
     /// </summary>
     private static readonly TPacketPlcCtrl defaultInstance = new TPacketPlcCtrl().MakeReadOnly();
     /// <summary>
-    /// Sorted ordinally ("CtrlType" &lt; "Level" &lt; "Process" &lt; "Time" &lt; "Value"), not by
+    /// Sorted ordinally ("ByteValues" &lt; "CtrlType" &lt; "FloatValues" &lt; "Level" &lt; "Process" &lt; "Time" &lt; "Value"), not by
     /// field number, because name lookups during parsing binary-search this array.
     /// </summary>
-    private static readonly string[] _tPacketPlcCtrlFieldNames = new string[] { "CtrlType", "Level", "Process", "Time", "Value" };
+    private static readonly string[] _tPacketPlcCtrlFieldNames = new string[] { "ByteValues", "CtrlType", "FloatValues", "Level", "Process", "Time", "Value" };
     /// <summary>
     /// Parallel to the name array: each tag is field number shifted left by three plus wire type,
     /// e.g. Level is 3&lt;&lt;3|0 = 24 and Time is 5&lt;&lt;3|2 = 42.
     /// </summary>
-    private static readonly uint[] _tPacketPlcCtrlFieldTags = new uint[] { 8, 24, 16, 42, 34 };
+    private static readonly uint[] _tPacketPlcCtrlFieldTags = new uint[] { 58, 8, 53, 24, 16, 42, 34 };
 
     public const int CtrlTypeFieldNumber = 1;
     private bool hasCtrlType;
@@ -43,6 +43,13 @@ namespace SELNEVEX {
     public const int TimeFieldNumber = 5;
     private bool hasTime;
     private global::google.protobuf.UInt32Value time_;
+
+    public const int FloatValuesFieldNumber = 6;
+    private pbc::PopsicleList<float> floatValues_ = new pbc::PopsicleList<float>();
+
+    public const int ByteValuesFieldNumber = 7;
+    private bool hasByteValues;
+    private pb::ByteString byteValues_ = pb::ByteString.Empty;
 
     private int memoizedSerializedSize = -1;
 
@@ -113,6 +120,23 @@ namespace SELNEVEX {
       get { return time_ ?? global::google.protobuf.UInt32Value.DefaultInstance; }
     }
     
+    public scg::IList<float> FloatValuesList {
+      get { return pbc::Lists.AsReadOnly(floatValues_); }
+    }
+    public int FloatValuesCount {
+      get { return floatValues_.Count; }
+    }
+    public float GetFloatValues(int index) {
+      return floatValues_[index];
+    }
+    
+    public bool HasByteValues {
+      get { return hasByteValues; }
+    }
+    public pb::ByteString ByteValues {
+      get { return byteValues_; }
+    }
+    
     /// <summary>
     /// No field is required, so every message counts as initialised, including an empty one.
     /// </summary>
@@ -126,23 +150,29 @@ namespace SELNEVEX {
       // Reading the size first fills the cache used when this message is nested inside another
       // one.
       int size = SerializedSize;
-      // Field names are indexed by their sorted position, not field number, so Process is index 2
-      // and Level is index 1.
+      // Field names are indexed by their sorted position, not field number, so Process is index 4
+      // and Level is index 3.
       string[] field_names = _tPacketPlcCtrlFieldNames;
       if (hasCtrlType) {
-        output.WriteEnum(1, field_names[0], (int) CtrlType, CtrlType);
+        output.WriteEnum(1, field_names[1], (int) CtrlType, CtrlType);
       }
       if (hasProcess) {
-        output.WriteUInt32(2, field_names[2], Process);
+        output.WriteUInt32(2, field_names[4], Process);
       }
       if (level_.Count > 0) {
-        output.WriteUInt32Array(3, field_names[1], level_);
+        output.WriteUInt32Array(3, field_names[3], level_);
       }
       if (hasValue) {
-        output.WriteMessage(4, field_names[4], Value);
+        output.WriteMessage(4, field_names[6], Value);
       }
       if (hasTime) {
-        output.WriteMessage(5, field_names[3], Time);
+        output.WriteMessage(5, field_names[5], Time);
+      }
+      if (floatValues_.Count > 0) {
+        output.WriteFloatArray(6, field_names[2], floatValues_);
+      }
+      if (hasByteValues) {
+        output.WriteBytes(7, field_names[0], ByteValues);
       }
       UnknownFields.WriteTo(output);
     }
@@ -185,6 +215,15 @@ namespace SELNEVEX {
       if (hasTime) {
         size += pb::CodedOutputStream.ComputeMessageSize(5, Time);
       }
+      {
+        int dataSize = 0;
+        dataSize = 4 * floatValues_.Count;
+        size += dataSize;
+        size += 1 * floatValues_.Count;
+      }
+      if (hasByteValues) {
+        size += pb::CodedOutputStream.ComputeBytesSize(7, ByteValues);
+      }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
       return size;
@@ -221,6 +260,7 @@ namespace SELNEVEX {
     }
     private TPacketPlcCtrl MakeReadOnly() {
       level_.MakeReadOnly();
+      floatValues_.MakeReadOnly();
       return this;
     }
     
@@ -344,6 +384,12 @@ namespace SELNEVEX {
         if (other.HasTime) {
           MergeTime(other.Time);
         }
+        if (other.floatValues_.Count != 0) {
+          result.floatValues_.Add(other.floatValues_);
+        }
+        if (other.HasByteValues) {
+          ByteValues = other.ByteValues;
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -437,6 +483,14 @@ namespace SELNEVEX {
               }
               input.ReadMessage(subBuilder, extensionRegistry);
               Time = subBuilder.BuildPartial();
+              break;
+            }
+            case 50: case 53: {
+              input.ReadFloatArray(tag, field_name, result.floatValues_);
+              break;
+            }
+            case 58: {
+              result.hasByteValues = input.ReadBytes(ref result.byteValues_);
               break;
             }
           }
@@ -613,6 +667,57 @@ namespace SELNEVEX {
         PrepareBuilder();
         result.hasTime = false;
         result.time_ = null;
+        return this;
+      }
+      
+      public pbc::IPopsicleList<float> FloatValuesList {
+        get { return PrepareBuilder().floatValues_; }
+      }
+      public int FloatValuesCount {
+        get { return result.FloatValuesCount; }
+      }
+      public float GetFloatValues(int index) {
+        return result.GetFloatValues(index);
+      }
+      public Builder SetFloatValues(int index, float value) {
+        PrepareBuilder();
+        result.floatValues_[index] = value;
+        return this;
+      }
+      public Builder AddFloatValues(float value) {
+        PrepareBuilder();
+        result.floatValues_.Add(value);
+        return this;
+      }
+      public Builder AddRangeFloatValues(scg::IEnumerable<float> values) {
+        PrepareBuilder();
+        result.floatValues_.Add(values);
+        return this;
+      }
+      public Builder ClearFloatValues() {
+        PrepareBuilder();
+        result.floatValues_.Clear();
+        return this;
+      }
+      
+      public bool HasByteValues {
+        get { return result.hasByteValues; }
+      }
+      public pb::ByteString ByteValues {
+        get { return result.ByteValues; }
+        set { SetByteValues(value); }
+      }
+      public Builder SetByteValues(pb::ByteString value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasByteValues = true;
+        result.byteValues_ = value;
+        return this;
+      }
+      public Builder ClearByteValues() {
+        PrepareBuilder();
+        result.hasByteValues = false;
+        result.byteValues_ = pb::ByteString.Empty;
         return this;
       }
     }

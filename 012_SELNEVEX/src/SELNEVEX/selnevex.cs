@@ -217,6 +217,10 @@ namespace SELNEVEX
 
     public enum TPlcCtrlType
     {
-        ctpctCylinder =0 ,ctpctHighAir =1  ,ctpctLowAir =2  ,ctpctWZYAir =3,ctpctGapAir=4,ctpctTemp=5,ctpctPress=6
+        ctpctCylinder =0 ,ctpctHighAir =1  ,ctpctLowAir =2  ,ctpctWZYAir =3,ctpctGapAir=4,ctpctTemp=5,ctpctPress=6,
+        // The Client's names (guess: vacuum and positive-pressure controls are the air controls above, WZY = micro positive
+        // pressure; the bed, formation and pre-value controls take the next free values, EtPlcSetPreTemp last as its callers count on from it)
+        EtPlcCtrlHighVacuum = ctpctHighAir, EtPlcCtrlLowVacuum = ctpctLowAir, EtPlcCtrlPosPressure = ctpctWZYAir,
+        EtPlcUnload = 7, EtPlcLock, EtPlcUnlock, EtPlcReady, EtPlcCtrlFormation, EtPlcPreTemp, EtPlcSetFaultType, EtPlcPreVoltage, EtPlcSetPreTemp
     }
 }
