@@ -23,6 +23,7 @@ namespace Network
             get{ return _listChl; }
         }
         protected Dictionary<uint, Device> _dicDev = new Dictionary<uint, Device>();
+        private Object _lockDicDev = new object();
         private Dictionary<uint, List<Channel>> _dicChlInDev = new Dictionary<uint, List<Channel>>();
         private Dictionary<uint, Dictionary<uint, Channel>> _dicChls = new Dictionary<uint, Dictionary<uint, Channel>>();
         private Dictionary<uint, Dictionary<int, ChlBase>> _dicChlReal = new Dictionary<uint, Dictionary<int, ChlBase>>();
@@ -59,7 +60,7 @@ namespace Network
             {
                 List<Channel> tempChlList = null;
                 tempChlList = (from chl in _listChl
-                               where chl.DevID == sDevID && chl.DevType == btDevType
+                               where chl.DevID == sDevID && chl.DevType == (DevType.type)btDevType
                                select chl).ToList<Channel>();
                 foreach (Channel chl in tempChlList)
                 {
@@ -361,7 +362,7 @@ namespace Network
         /// <param name="listCmdType"></param>
         /// <param name="iResult"></param>
         /// <returns>匹配时返回队首命令，否则返回空</returns>
-        private CmdToSvr SendNextCmd(DevType.type devType, ushort sDevID, List<CmdToSvr.CmdType> listCmdType, uint iResult)
+        private CmdToSvr SendNextCmd(DevType.type devType, ushort sDevID, List<CmdToSvr.CmdType> listCmdType, uint iResult = 0)
         {
             CmdToSvr doCmd = null;
             uint uiID = ValueValidate.MakeDevUid((byte)devType, (int)sDevID);
@@ -406,7 +407,7 @@ namespace Network
             }
             return doCmd;
         }
-        protected CmdToSvr SendNextCmd(DevType.type devType, ushort sDevID, CmdToSvr.CmdType cmdType, uint iResult)
+        protected CmdToSvr SendNextCmd(DevType.type devType, ushort sDevID, CmdToSvr.CmdType cmdType, uint iResult = 0)
         {
             List<CmdToSvr.CmdType> listCmdType = new List<CmdToSvr.CmdType>();
             listCmdType.Add(cmdType);
@@ -461,14 +462,14 @@ namespace Network
                             else
                             {
                                 LogErr(cmdHeader.TimeOutLog(entry.Key));
-                                if (CmdToSvr.CmdType.LOGIN == cmdHeader.CurrCmdType)
+                                if (CmdToSvr.CmdType.Login == cmdHeader.CurrCmdType)
                                 {
                                     LogErr(string.Format("登录包未收到回应，网络断开重连"));
                                     Disconnect();
                                     isDeleteAll = true;
                                     return;
                                 }
-                                else if (CmdToSvr.CmdType.CALI_UPDATE_GARVIMEX == cmdHeader.CurrCmdType)
+                                else if (CmdToSvr.CmdType.UpdateGarvimex == cmdHeader.CurrCmdType)
                                 {
                                     CmdUpdateGarvimex cmdUpdate = cmdHeader as CmdUpdateGarvimex;
                                     if (null != cmdUpdate)
@@ -476,7 +477,7 @@ namespace Network
                                         SendMsgToParent(NetEvent.type.UpdateGarvimexTimeOut, cmdUpdate.DevType, (UInt16)cmdUpdate.DevID, (byte)0);
                                     }
                                 }
-                                else if (CmdToSvr.CmdType.CALI_UPDATE_ZALDEMEX == cmdHeader.CurrCmdType)
+                                else if (CmdToSvr.CmdType.UpdateZaldemex == cmdHeader.CurrCmdType)
                                 {
                                     CmdUpdateZaldemex cmdUpdate = cmdHeader as CmdUpdateZaldemex;
                                     CmdUpdateZaldemexPlus cmdUpdatePlus = cmdHeader as CmdUpdateZaldemexPlus;
@@ -489,7 +490,7 @@ namespace Network
                                         SendMsgToParent(NetEvent.type.UpdateZaldemexTimeOut, cmdUpdatePlus.DevType, cmdUpdatePlus.DevID, (byte)0);
                                     }
                                 }
-                                else if (CmdToSvr.CmdType.START == cmdHeader.CurrCmdType)
+                                else if (CmdToSvr.CmdType.start == cmdHeader.CurrCmdType)
                                 {
                                     if (cmdHeader is CmdStart80)
                                     {
@@ -523,7 +524,7 @@ namespace Network
                                     }
 
                                 }
-                                else if (CmdToSvr.CmdType.CALI_MOVE == cmdHeader.CurrCmdType)
+                                else if (CmdToSvr.CmdType.UpgradeMove == cmdHeader.CurrCmdType)
                                 {
                                     CmdUpgradeMovePlus cmdTemp = cmdHeader as CmdUpgradeMovePlus;
                                     if (null != cmdTemp)
@@ -532,7 +533,7 @@ namespace Network
                                         (UInt16)cmdTemp.DevID, (byte)0, 0, cmdTemp.MoveToChl.ChlID, cmdTemp.ChlIndex, null, null);
                                     }
                                 }
-                                else if (CmdToSvr.CmdType.SEARCH_BMS_ID == cmdHeader.CurrCmdType)
+                                else if (CmdToSvr.CmdType.SearchBmsId == cmdHeader.CurrCmdType)
                                 {
                                     if (cmdHeader is PacketSearchBmsId)
                                     {
@@ -540,7 +541,7 @@ namespace Network
                                             null, null, null, null, null);
                                     }
                                 }
-                                else if (CmdToSvr.CmdType.HIS_CONTINUE == cmdHeader.CurrCmdType)
+                                else if (CmdToSvr.CmdType.HisContinue == cmdHeader.CurrCmdType)
                                 {
                                     if (cmdHeader is CmdHisContinue83 || cmdHeader is CmdHisContinue)
                                     {

@@ -692,7 +692,7 @@ namespace Network
             }
             LogDebug(string.Format("发送并联指令回应，{0}-{1}，result:{2}", (Common.DevType.type)p.DevType, p.DevID, p.Result));
             //从队列中获取待回复的指令，并从队列中删除，如果没有对应的命令指令，返回null
-            List<CmdToSvr.CmdType> types = new List<CmdToSvr.CmdType>() { CmdToSvr.CmdType.StartTest_MCU, CmdToSvr.CmdType.StartTest_ZALDEMEX };
+            List<CmdToSvr.CmdType> types = new List<CmdToSvr.CmdType>() { CmdToSvr.CmdType.start };
             // The reply settles a queued start-test command of either kind, MCU or ZALDEMEX, and Result
             // is passed along so the queue can act on it.
             CmdToSvr cmd = SendNextCmd((Common.DevType.type)p.DevType, p.DevID, types, p.Result);
@@ -732,10 +732,10 @@ namespace Network
                 LogErr(string.Format("发送升级中位机指令回应解包失败"));
                 return;
             }
-            // Only the data-block and device-back steps are logged at hit level, so each firmware
+            // Only the start and end steps are logged at hit level, so each firmware
             // block does not flood the log with the other steps.
-            if (p.UpdateCmdType == PacketUpdateGarvimex.type.DataBlock ||
-                p.UpdateCmdType == PacketUpdateGarvimex.type.DeviceBack)
+            if (p.UpdateCmdType == PacketUpdateGarvimex.type.start ||
+                p.UpdateCmdType == PacketUpdateGarvimex.type.end)
             {
                 LogHit(string.Format("发送升级中位机指令回应，{0}-{1}，result:{2}", (Common.DevType.type)p.DevType, p.DevID, p.Result));
             }
@@ -786,8 +786,8 @@ namespace Network
                 return;
             }
 
-            if (p.UpdateCmdType == PacketUpdateZaldemex.type.DataBlock ||
-                p.UpdateCmdType == PacketUpdateZaldemex.type.DeviceBack)
+            if (p.UpdateCmdType == PacketUpdateZaldemex.type.start ||
+                p.UpdateCmdType == PacketUpdateZaldemex.type.end)
             {
                 LogHit(string.Format("发送升级下位机指令回应，{0}-{1}，result:{2}", (Common.DevType.type)p.DevType, p.DevID, p.Result));
             }
