@@ -13,7 +13,7 @@ namespace Network
     {
         private void OnRespRtData82(List<byte> data)
         {
-            var rtResp = new PacketProtoResp();
+            var rtResp = new PacketProtoResp(0, null);
             rtResp.ParseProto = ProtocSendRTData82Resp.ParseFrom;
             int ret;
             using (new FuncTime("OnRespRtData82 Decode"))

@@ -6,6 +6,13 @@ using System.Linq;
 using Common;
 using BTSCS;
 using System.Data;
+using Packet = TALVABEX.Packet;
+using BTS = TALVABEX.BTS;
+using PacketGetDevList = TALVABEX.PacketGetDevList;
+using PacketGetDevListResp = TALVABEX.PacketGetDevListResp;
+using PacketContinue = TALVABEX.PacketContinue;
+using PacketJump = TALVABEX.PacketJump;
+using PacketResetChlStatus = TALVABEX.PacketResetChlStatus;
 
 namespace Network
 {
@@ -1190,7 +1197,7 @@ namespace Network
                         {
                             continue;
                         }
-                        AuxChl auxChl = new AuxChl();
+                        Channel auxChl = new Channel();
                         auxChl.Dev = dev;
                         auxChl.SvrIP = SvrIP;
                         auxChl.Garvimex = item;

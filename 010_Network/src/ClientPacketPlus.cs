@@ -12,7 +12,7 @@ namespace Network
     {
         private void OnPlusRespGetDevInfo(List<byte> data)
 		{
-			PacketPlusResp resp = new PacketPlusResp(Cmd.type.CMD_GETDEV_INFO_RESP);
+			PacketPlusResp resp = new PacketPlusResp((ushort)DevType.enCmdIDPlus.GET_INFO, null);
 
 			resp.ParseProto += TRespGetDeviceInfo.ParseFrom;
 
@@ -547,7 +547,7 @@ namespace Network
 		}
 		private void OnPlusCmdRt(List<byte> data)
 		{
-			PacketPlus resp = new PacketPlus(Cmd.type.GARVIMEX_RT);
+			PacketPlus resp = new PacketPlus((ushort)DevType.enCmdIDPlus.CMD_RT, null);
 
 			resp.ParseProto += TPacketRtData.ParseFrom;
 

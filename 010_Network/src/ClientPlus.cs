@@ -267,7 +267,7 @@ namespace Network
         /// </summary>
         void SendCmdHeartBeatPlus()
         {
-            PacketPlus packet = new PacketPlus((ushort)CmdPacket.CmdPlus.cmdClientHeart,
+            PacketPlus packet = new PacketPlus((ushort)DevType.enCmdIDPlus.SEND_HEART,
                 TPacketClientHeart.DefaultInstance);
 
             var builder = (packet.Proto as TPacketClientHeart).ToBuilder();
@@ -348,7 +348,7 @@ namespace Network
             FtpUpgradeType.UpgradeType tftpUpgradeType,
             String strFileName, int nPort)
         {
-            PacketPlus packet = new PacketPlus((ushort)CmdPacket.CmdPlus.cmdTftpFile,
+            PacketPlus packet = new PacketPlus((ushort)DevType.enCmdIDPlus.SEND_TFTP,
                 TPacketTftpFile.DefaultInstance);
 
             var builder = (packet.Proto as TPacketTftpFile).ToBuilder();
@@ -397,7 +397,7 @@ namespace Network
         /// </summary>
         void OnSetParalDBPlus(List<Channel> listChl, Boolean bSet)
         {
-            PacketPlus packet = new PacketPlus((ushort)CmdPacket.CmdPlus.cmdParal,
+            PacketPlus packet = new PacketPlus((ushort)DevType.enCmdIDPlus.SET_PARA_DB,
                 TPacketParallel.DefaultInstance);
 
             var builder = (packet.Proto as TPacketParallel).ToBuilder();
@@ -542,7 +542,7 @@ namespace Network
         void SendReservePausePlus(List<Channel> listChl, ReservePause reservePause,
              ReservePause.Action action)
         {
-            PacketPlus packet = new PacketPlus((ushort)CmdPacket.CmdPlus.cmdReserveSet,
+            PacketPlus packet = new PacketPlus((ushort)DevType.enCmdIDPlus.SEND_RESERVE_PAUSE,
                 TPacketReserveSet.DefaultInstance);
 
             var builder = (packet.Proto as TPacketReserveSet).ToBuilder();
@@ -627,7 +627,7 @@ namespace Network
 		#region 获取预约暂停
         void SendGetReservePausePlus(Channel chl)
         {
-            PacketPlus packet = new PacketPlus((ushort)CmdPacket.CmdPlus.cmdReserveGet,
+            PacketPlus packet = new PacketPlus((ushort)DevType.enCmdIDPlus.GET_RESERVE_PAUSE,
                 TPacketReserveGet.DefaultInstance);
 
             var builder = (packet.Proto as TPacketReserveGet).ToBuilder();
@@ -673,7 +673,7 @@ namespace Network
         /// </summary>
         void SendSetDevIDPlus(DevType.type devType, ushort sDevID, ushort sNewDevID)
         {
-            PacketPlus packet = new PacketPlus((ushort)CmdPacket.CmdPlus.cmdSetDevID,
+            PacketPlus packet = new PacketPlus((ushort)DevType.enCmdIDPlus.SEND_SET_DEVID,
                 TPacketSetDevID.DefaultInstance);
             var builder = (packet.Proto as TPacketSetDevID).ToBuilder();
             packet.DevType = (byte)devType;
@@ -713,7 +713,7 @@ namespace Network
         /// </summary>
         void SendRestartGarvimexPlus(DevType.type devType, ushort sDevID)
         {
-            PacketPlus packet = new PacketPlus((ushort)CmdPacket.CmdPlus.cmdRestart,
+            PacketPlus packet = new PacketPlus((ushort)DevType.enCmdIDPlus.RESTART_GARVIMEX,
                 TPacketRestart.DefaultInstance);
             var builder = (packet.Proto as TPacketRestart).ToBuilder();
             packet.DevType = (byte)devType;

@@ -16,8 +16,8 @@ namespace Network
 
         void SendLightPlus(List<Channel> listChl, bool bLight)
         {
-            var pktEx = new PacketPlus(PDU_ID.CMD_DO_LIGHTEN, TPacketLighten.DefaultInstance);
-            var builder = pktEx.Proto.ToBuilder() as TPacketLighten.Builder;
+            var pktEx = new PacketPlus((ushort)DevType.enCmdIDPlus.LIGHT, TPacketLighten.DefaultInstance);
+            var builder = ((TPacketLighten)pktEx.Proto).ToBuilder();
             // The packet header takes the device of the first channel, so every channel in the
             // list must be on that device. An empty list throws when indexing it.
             pktEx.DevType = (byte)listChl[0].DevType;
@@ -44,7 +44,7 @@ namespace Network
 
         void OnRespLightPlus(List<byte> data)
         {
-            PacketPlusResp resp = new PacketPlusResp();
+            PacketPlusResp resp = new PacketPlusResp(0, null);
             resp.ParseProto = TRespLighten.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {
@@ -93,7 +93,7 @@ namespace Network
         void SendTempMapPlus(byte btDevType, ushort sDevID, List<TempBoxMapItem> listMap, TempBoxMap.Action action, OtherDev.type otherDevType)
         {
             var pktEx = new PacketPlus(538, TPacketThermostat.DefaultInstance);
-            var builder = pktEx.Proto.ToBuilder() as TPacketThermostat.Builder;
+            var builder = ((TPacketThermostat)pktEx.Proto).ToBuilder();
             pktEx.DevType = btDevType;
             pktEx.DevID = sDevID;
             // The auxiliary type is written into the body, and the reply is routed by it.
@@ -181,7 +181,7 @@ namespace Network
 
         void OnRespSendTempMapPlus(List<byte> data)
         {
-            var resp = new PacketPlusResp();
+            var resp = new PacketPlusResp(0, null);
             resp.ParseProto = TRespThermostat.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {
@@ -310,7 +310,7 @@ namespace Network
 
         void OnRespAlnormalDevStatus(List<byte> data)
         {
-            var resp = new PacketPlusResp();
+            var resp = new PacketPlusResp(0, null);
             resp.ParseProto += TRespAbnormalDevStatus.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {
@@ -327,7 +327,7 @@ namespace Network
 
         void OnRespUpdateDevStatusPlus(List<byte> data)
         {
-            var resp = new PacketPlusResp();
+            var resp = new PacketPlusResp(0, null);
             resp.ParseProto += TRespUpdateDevStatus.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {
@@ -346,8 +346,8 @@ namespace Network
 
         void SendDelOfflineDevPlus(DevType.type devType, ushort sDevID)
         {
-            var pktEx = new PacketPlus(PDU_ID.CMD_DELETE_OFFLINEDEV, TPacketDeleteOfflineDev.DefaultInstance);
-            var builder = pktEx.Proto.ToBuilder() as TPacketDeleteOfflineDev.Builder;
+            var pktEx = new PacketPlus((ushort)DevType.enCmdIDPlus.SEND_DEL_OFFLINE_DEV, TPacketDeleteOfflineDev.DefaultInstance);
+            var builder = ((TPacketDeleteOfflineDev)pktEx.Proto).ToBuilder();
             pktEx.DevType = (byte)devType;
             pktEx.DevID = sDevID;
             pktEx.Proto = builder.Build();
@@ -356,7 +356,7 @@ namespace Network
 
         void OnRespDelOfflineDevPlus(List<byte> data)
         {
-            PacketPlusResp resp = new PacketPlusResp();
+            PacketPlusResp resp = new PacketPlusResp(0, null);
             resp.ParseProto = TRespDeleteOfflineDev.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {
@@ -374,8 +374,8 @@ namespace Network
 
         void SendSelectDevPlus(DevType.type devType, ushort sDevID)
         {
-            var pktEx = new PacketPlus(PDU_ID.CMD_SELECT_DEV, TPacketSelectDev.DefaultInstance);
-            var builder = pktEx.Proto.ToBuilder() as TPacketSelectDev.Builder;
+            var pktEx = new PacketPlus((ushort)DevType.enCmdIDPlus.SELECT, TPacketSelectDev.DefaultInstance);
+            var builder = ((TPacketSelectDev)pktEx.Proto).ToBuilder();
             pktEx.DevType = (byte)devType;
             pktEx.DevID = sDevID;
             pktEx.Proto = builder.Build();
@@ -384,7 +384,7 @@ namespace Network
 
         void OnRespSelectDevPlus(List<byte> data)
         {
-            PacketPlusResp resp = new PacketPlusResp();
+            PacketPlusResp resp = new PacketPlusResp(0, null);
             resp.ParseProto = TRespSelectDev.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {
@@ -409,8 +409,8 @@ namespace Network
                 LogHit("允许声光报警复位的通道数量为0");
                 return;
             }
-            var pktEx = new PacketPlus(PDU_ID.CMD_VOICE_LIGHT_WARM_RESET, TPacketVoiceWarmReset.DefaultInstance);
-            var builder = pktEx.Proto.ToBuilder() as TPacketVoiceWarmReset.Builder;
+            var pktEx = new PacketPlus((ushort)DevType.enCmdIDPlus.ALARM_RESET, TPacketVoiceWarmReset.DefaultInstance);
+            var builder = ((TPacketVoiceWarmReset)pktEx.Proto).ToBuilder();
             // After filtering, the header uses the first remaining channel's device; all channels
             // should belong to it.
             pktEx.DevType = (byte)listChl[0].DevType;
@@ -429,7 +429,7 @@ namespace Network
 
         void OnRespSetAlarmPlus(List<byte> data)
         {
-            PacketPlusResp resp = new PacketPlusResp();
+            PacketPlusResp resp = new PacketPlusResp(0, null);
             resp.ParseProto = TRespVoiceWarmReset.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {
@@ -442,8 +442,8 @@ namespace Network
 
         void SendSetRtcPlus(DevType.type devType, ushort sDevID)
         {
-            var pktEx = new PacketPlus(PDU_ID.CMD_RTC, TPacketRtc.DefaultInstance);
-            var builder = pktEx.Proto.ToBuilder() as TPacketRtc.Builder;
+            var pktEx = new PacketPlus((ushort)DevType.enCmdIDPlus.CMD_SET_RTC, TPacketRtc.DefaultInstance);
+            var builder = ((TPacketRtc)pktEx.Proto).ToBuilder();
             pktEx.DevType = (byte)devType;
             pktEx.DevID = sDevID;
             // ProcessType 2 asks the device to set its clock automatically from the timestamp
@@ -461,7 +461,7 @@ namespace Network
 
         void OnRespSendSetRtcPlus(List<byte> data)
         {
-            PacketPlusResp resp = new PacketPlusResp();
+            PacketPlusResp resp = new PacketPlusResp(0, null);
             resp.ParseProto = TRespRtc.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {
@@ -508,7 +508,7 @@ namespace Network
 
         void OnPlusRespSendGARRAVEX(List<byte> data)
         {
-            PacketPlusResp resp = new PacketPlusResp();
+            PacketPlusResp resp = new PacketPlusResp(0, null);
             resp.ParseProto = TRespSetGarravex.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {

@@ -109,6 +109,7 @@ namespace Common
             /// </summary>
             PLC = 0x7FFFFFFE,
             Dev = 0x7FFFFFFF,
+            Null = undefine,
         }
 
         /// <summary>

@@ -87,6 +87,9 @@ namespace Common
             AdapterParamSet = 59,       //接口板通道的参数配置
             
             PlcCondition=100,           //PLC信号判断
+            // 调用处 (DownloadStepGuidFileManager) 的写法 (别名, 对应关系为推测); CndStepExitOrStay 无对应, 取下一个值
+            EXP = conditionFile, CndMeet = expression, CndChk = @set, GARRAVEXStatus = GARRAVEX, Smbus = SMBUS, Smbus1 = SmbusFloat,
+            BmsTriggerSignal = BmsSendWriteSignal, CndStepExitOrStay = 101,
         }
 
         public enum CndType
@@ -167,7 +170,8 @@ namespace Common
         public enum SetType
         {
             Global = 1,
-            Expression = 2
+            Expression = 2,
+            Formula = Expression
         }
         public enum FuncType
         {

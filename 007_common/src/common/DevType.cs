@@ -7,7 +7,7 @@ namespace Common
     /// Machine-type codes and helpers that map them to display names and to the 4S, Plus and 9S
     /// families.
     /// </summary>
-    public class DevType
+    public partial class DevType
     {
         /// <summary>
         /// 机种类型
@@ -67,7 +67,8 @@ namespace Common
         /// </summary>
         public enum SpecialTypes
         {
-            MISC = 26
+            MISC = 26,
+            EX_DOWNLOAD, EX_DOWNLOAD_V2, // 下载客户端 (编号无出处, 取下一个值)
         }
 
         /// <summary>

@@ -91,7 +91,8 @@ namespace Common
             plcPutCalibratResult = 252,
             plcPutErrorCode = 253,
             plcLyjg = 1000,
-            plcGZgyy = 1001
+            plcGZgyy = 1001,
+            PlcTypeLy3pt = plc3PT,
         }
         /// <summary>
         /// 只有大小工装结合时支持两个层板
@@ -2984,7 +2985,13 @@ namespace Common
                 ThreeHaveTray = 17,
                 FourHaveTray = 18,
                 GratingStatus = 19,
-                ManualFireReq = 20
+                ManualFireReq = 20,
+                // 80系列协议 (TProtoAirStatus) 的写法 (别名)
+                InTray1 = LeftTrayInPlace, InTray2 = RightTrayInPlace, IsTray1 = LeftHaveTray, IsTray2 = RightHaveTray,
+                CylinderForeIn = PressInPlace, CylinderRearIn = DrawBackInPlace, Flue = Smoke1, SmokeScope = Smoke2, Door = FireDoor,
+                CylinderPower = Solenoid, WzyPneumaticPressure = Slight, LowPneumaticPressure = LowVacuum, HighPneumaticPressure = HighVacuum,
+                TrayOnTop = TrayUpDown, AutoState = Auto, InTray3 = ThreeTrayInPlace, InTray4 = FourTrayInPlace, IsTray3 = ThreeHaveTray,
+                IsTray4 = FourHaveTray, LightSwitch = GratingStatus, SprayRequest = ManualFireReq
             }
 
             public void Clone(PlcLY3PTItem source)
@@ -3075,7 +3082,8 @@ namespace Common
                 BedErr = 1,  //通用  运输小车容错
                 CoolDoor = 2,  //风机门禁状态
                 PlcHeartBeat = 3,           //PLC心跳
-                PlcAuto = 4              //PLC自动
+                PlcAuto = 4,              //PLC自动
+                NearFireAlarm = AdjacentFire, FixAbnormal = BedErr, WholeDoorStatus = CoolDoor, WholeHeart = PlcHeartBeat, WholeAutoState = PlcAuto
             }
             public enum WholeStatusType
             {
@@ -3083,7 +3091,8 @@ namespace Common
                 SystemStartOrStop = 1,     //系统启停 
                 Mode = 2,                       //模式
                 AlarmReset = 3,                 //报警复位 
-                ConnectTest = 4
+                ConnectTest = 4,
+                WholeProtect = WholePrt, SystemRun = SystemStartOrStop, SystemMode = Mode, OnlineDetection = ConnectTest
             }
             private Device _parent;
             public void Clone(PlcLY3PT source)

@@ -253,7 +253,8 @@ namespace Common
             /// 解锁通道
             /// </summary>
             UnLockChl = 147,
-
+            USER_ON = UserLogin,
+            AutoRefreshView = 148, // 编号无出处 (取下一个值)
         }
 
         /// <summary>

@@ -8,7 +8,8 @@ namespace Common
         public enum Action
         {
             Set = 0x01,
-            Cancel = 0x02
+            Cancel = 0x02,
+            SetReserve = Set
         }
 
         public class ReservePauseStepOrCycle

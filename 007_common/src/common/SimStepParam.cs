@@ -29,6 +29,7 @@ namespace Common
         {
             LetIntoStep,
             LinkWhenLoad,
+            Local = LinkWhenLoad, File = LetIntoStep, // 调用处的写法 (别名)
         }
 
         /// <summary>

@@ -395,8 +395,10 @@ namespace BTSCS
             HisContinue = 5,
             UpgradeContinue = 6,
             HisContinueResume = 7,
-            HisContinueStop = 8
-
+            HisContinueStop = 8,
+            // 调用处的写法 (别名, 对应关系为推测)
+            ekContinueCarryOn = HisContinueResume, ekContinueStop = HisContinueStop, BackContinue = ResetContinue, DevMain = ResetUnContinue,
+            BackCyc = MoveContinue, DevCyc = MoveUnContinue, BackUpgrade = UpgradeContinue
         }
 
         byte _continueType;

@@ -19,6 +19,7 @@ namespace BTSCS
         {
             data = 1, // 数据包
             end = 2,  // 结束包，可以是数据结束包，也可以只是个结束包
+            cmdEnd = end
         }
         private byte _endFlag;
         public endFlag EndFlag

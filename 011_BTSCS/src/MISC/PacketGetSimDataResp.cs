@@ -69,6 +69,8 @@ namespace MISC
 		/// </summary>
 		public enum ResultType        
 		{
-			Data = 0,			End = 1,			PackageBgn = 2,			PackageEnd = 3, 		} 
+			Data = 0,			End = 1,			PackageBgn = 2,			PackageEnd = 3,
+			SUCCESS_PACKAGE = Data, SUCCESS_END = End, SUCCESS_PACKAGE_INFO = PackageBgn, SUCCESS_END_PACKAGE = PackageEnd, // 调用处的写法 (别名)
+		} 
 	}
 }

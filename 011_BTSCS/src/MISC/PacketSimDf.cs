@@ -336,6 +336,7 @@ namespace MISC
             NoFile,		// 文件不存在
             OpenFailed,		// 文件打开失败
             ReadFailed,		// 文件读取失败
+            SUCCESS = NoErr,
         };
 
         private UInt32 _dataLen;
@@ -435,6 +436,8 @@ namespace MISC
             Data,           // 数据
             PackageEnd,     // 包结束（消息包内数据长度为0）
             End,            // 结束（消息包内数据长度为0）
+            // 调用处 (DownloadGuidFileClient) 的写法 (别名)
+            SUCCESS_PACKAGE_INFO = PackageBgn, SUCCESS_PACKAGE = Data, SUCCESS_END_PACKAGE = PackageEnd, SUCCESS_END = End,
         };
 
         private Byte _dataType;

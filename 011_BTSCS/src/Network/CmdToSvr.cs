@@ -40,7 +40,15 @@ namespace Network
             GetLastDfTime,
             SetGARRAVEX,
             SearchBmsId,
-            AllPlcConfigJson
+            AllPlcConfigJson,
+            // 调用处的其他写法 (别名): 启动的各阶段回应都释放启动命令, 迁移/续接同理
+            CmdMove = Move, MoveChl = Move, move_channels = Move, cmdTFile = Move, FAST_EXECUTE = Move,
+            CmdUpgradeMove = UpgradeMove, cmdUpgradeMove = UpgradeMove, UpgradeAndMove = UpgradeMove, move_up = UpgradeMove, reqMoveUpgrade = UpgradeMove,
+            CmdHisContinue = HisContinue, cmdHisContinue = HisContinue, his_continue = HisContinue, cmd_his_continue_resp = HisContinue,
+            static_start = start, reqStart = start, onLineSpecialCmd_start = start, load_channels = start, Recvcheck = start, FetchAux = start, GlobalPrt = start, sendBarcode = start, sendMap = start, sendExcParaA = start,
+            CmdResetStep = ResetStep, CmdGetPopedom = GetPopedom, CmdSetPopedom = SetPopedom, CmdGetVersionInfo = GetVersionInfo, reqDevInfo = GetVersionInfo,
+            CmdGetGarvimexSnEx = GetGarvimexSnEx, CmdGetZaldemexSn = GetZaldemexSn, CmdGetIP = GetGarvimexIP, send_update_zaldemex = UpdateZaldemex, eQAndSBmsID = SearchBmsId,
+            recvSetTempMap = AllPlcConfigJson + 1, recvgetTempMap, setBmsData
         }
 
         protected CmdType _currCmdType; 

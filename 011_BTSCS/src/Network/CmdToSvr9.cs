@@ -18,6 +18,8 @@ namespace Network
             Start = 1,
             ResetStep = 2,
             ChlMove = 3,
+            // 调用处的其他写法 (别名); Stop 无命令使用, 取下一个值
+            Connect = Login, SetStep = Start, ChlMove9 = ChlMove, Stop = 4,
         }
 
         private CmdType _currCmdType;

@@ -25,6 +25,8 @@ namespace SELNEVEX
         {
             data = 1,   //中间数据 
             end = 2,   //最后一次数据
+            // 调用处的其他写法 (别名)
+            STATUS_CONTINUE = data, STATUS_END = end, EachPack = end, success = end, FromServer = end,
         };
 
         /// <summary>

@@ -63,6 +63,14 @@ namespace TALVABEX
             SetStepResp = Resp + SetStep,
             ChlUploadDFResp = Resp + ChlUploadDF,
             RTData = RT,
+            // 调用处 (Client9) 的写法 (别名)
+            CmdResp = Resp, CmdGETRT = RT, CmdConnect = Connect, CmdStop = Stop, CmdContinue = Continue, CmdHeartBeat = HeartBeat,
+            CmdGetDevList = GetDevList, CmdSelectGARVIMEX = SelectGarvimex, CmdGetExportList = GetExportList, CmdSetStep = SetStep,
+            CmdStart = Start, CmdJumpToStep = Jump, CmdClearAlarm = ClearAlarm, CmdModifyBarcode = ModifyBarCode, CmdSetAuxChlMap = SetAuxChlMap,
+            CmdSetTestInfoSrc = SetChlTestInfoSrc, CmdSendChlImage = SendChlImage, CmdSetChlStatus = SetChlStatus, CmdCheckChlUploadDF = ChlUploadDF,
+            CmdSetChlDisable = SetChlDisable, CmdRespHeartBeat = Resp + HeartBeat, CmdRespLogin = Resp + Login, CmdRespStop = Resp + Stop,
+            CmdRespContinue = Resp + Continue, CmdRespJump = Resp + Jump, CmdRespClearAlarm = Resp + ClearAlarm, CmdRespStart = Resp + Start,
+            CmdRespModifyBarcode = Resp + ModifyBarCode, CmdRespSetAuxChlMap = Resp + SetAuxChlMap, CmdRespSetSetTestInfoSrc = Resp + SetChlTestInfoSrc,
         }
     }
 }

@@ -90,7 +90,9 @@ namespace SELNEVEX
         /// <summary>
         /// Only the first member is set explicitly; trtUpgradeContinue is 6.
         /// </summary>
-        trtNormalContinue = 0, trtMoveContinue, trtResetContinue, trtMoveNotContinue, trtResetNotContinue, trtHistoryContinue, trtUpgradeContinue
+        trtNormalContinue = 0, trtMoveContinue, trtResetContinue, trtMoveNotContinue, trtResetNotContinue, trtHistoryContinue, trtUpgradeContinue,
+        // 调用处使用的值, 无出处 (推测): 接续后恢复原状态 / 停止 (同 PacketSpecialContinue 的 7、8), 接续后不设状态
+        STATUS_STILL, STATUS_STOP, RESUM_END_NOSTATE
     }
 
     public enum TFollowMsgUnit
@@ -207,7 +209,8 @@ namespace SELNEVEX
         ExternalFLOW = 1015,           // 流量
         ExternalVOC = 1016,            //VOC
         ExternalBAR = 1017,             //压力  压力单位Bar
-        ExternalNewton = 1018          //压力牛顿
+        ExternalNewton = 1018,          //压力牛顿
+        Chl = MAIN, // 通道 (别名)
     };
 
     public enum TThermostatMapType
