@@ -171,7 +171,7 @@ namespace Network
             {
                 // Heartbeats are stored only from server versions at or above Ver_AbnormalPlus,
                 // and only when SvrData is on or after the fixed cutoff date.
-                if (SvrVersion < Common.Device.Version.Ver_AbnormalPlus)
+                if (SvrVersion < Common.Version.ServerVersion.Ver_AbnormalPlus)
                     return false;
 
                 try

@@ -6,7 +6,6 @@ using System.Linq;
 using Common;
 using BTSCS;
 using System.Data;
-using Packet = TALVABEX.Packet;
 using BTS = TALVABEX.BTS;
 using PacketGetDevList = TALVABEX.PacketGetDevList;
 using PacketGetDevListResp = TALVABEX.PacketGetDevListResp;
@@ -16,6 +15,8 @@ using PacketResetChlStatus = TALVABEX.PacketResetChlStatus;
 
 namespace Network
 {
+    using Packet = TALVABEX.Packet;
+    using PacketConnectResp = TALVABEX.PacketConnectResp;
     public class Client9 : OnLine9, IClient, OnLineInterface9
     {
         #region 声明
@@ -1077,7 +1078,7 @@ namespace Network
             int nCount = 0;
             //需要先更新通道和工步信息,再上报界面，否则刷新界面的时候，读取不到通道所对应的工步信息
             List<Channel> listChl = new List<Channel>();
-            dev.Version = (int)resp.DevVer;
+            dev.Version = (ushort)resp.DevVer;
             dev.ListGarvimex.Clear();
             // This empties the aux-channel map for every device, not only the one in this
             // response. Other devices' aux lists stay empty until their own select response
@@ -1653,7 +1654,7 @@ namespace Network
                 if(garvimex != null && listGroupChl.Count > 0)
                 {
                     PacketResetChlStatus btp = new PacketResetChlStatus();
-                    btp.EChlStat_Free = (uint)(EChlStat.eChlStatus_Free);
+                    btp.EChlStat_Free = (uint)(BTS.EnumChlState.eChlStat_Free);
                     string str = btp.SetChl(listGroupChl);
                     btp.NUID = nGarvimexNuid;
                     LogHit("发送通道复位命令:" + str);

@@ -3429,6 +3429,7 @@ namespace TALVABEX
             eChlType_Main = 1,
             eChlType_Aux_TemptureVolt = 2,
             eChlType_Aux_Pressure = 3,
+            AIR_CHL = eChlType_Main, AUX_CHL = eChlType_Aux_TemptureVolt, // 调用处 (Client9) 的写法 (别名, 推测)
         }
 
         public enum EnumCndStep_Operator : uint
@@ -3759,6 +3760,7 @@ namespace TALVABEX
             eDevTypeMonitor = 168,
             eMIDDLETYPE_Client = 174,
             eMIDDLETYPE_BIS = 175,
+            clOnlineClient_ips200 = eMIDDLETYPE_Client, // 调用处 (Client9) 的写法 (别名)
         }
 
         public enum VIRReg : uint
