@@ -8,14 +8,6 @@ namespace Common
     public partial class Channel
     {
         /// <summary>
-        /// 需要重新查询通道信息 (测试ID变化或辅助通道信息新建时置位)
-        /// </summary>
-        public bool bRequery { get; set; }
-        /// <summary>
-        /// 测试ID有变化 (新测试开始)
-        /// </summary>
-        public bool bTestIDChange { get; set; }
-        /// <summary>
         /// 上传的原始充电/放电能量
         /// </summary>
         public double nCEng { get; set; }

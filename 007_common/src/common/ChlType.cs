@@ -110,6 +110,7 @@ namespace Common
             PLC = 0x7FFFFFFE,
             Dev = 0x7FFFFFFF,
             Null = undefine,
+            Device = Dev, EM_CHL_TYPE_AUX = aux, EM_CHL_TYPE_MILAVIA = auxMilaviaTool, // older spellings (guess: the device's channel-view codes are these types)
         }
 
         /// <summary>

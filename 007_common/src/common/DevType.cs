@@ -69,6 +69,7 @@ namespace Common
         {
             MISC = 26,
             EX_DOWNLOAD, EX_DOWNLOAD_V2, // 下载客户端 (编号无出处, 取下一个值)
+            unknow = -1 // guess: as type.unknown
         }
 
         /// <summary>

@@ -48,7 +48,9 @@ namespace Network
             static_start = start, reqStart = start, onLineSpecialCmd_start = start, load_channels = start, Recvcheck = start, FetchAux = start, GlobalPrt = start, sendBarcode = start, sendMap = start, sendExcParaA = start,
             CmdResetStep = ResetStep, CmdGetPopedom = GetPopedom, CmdSetPopedom = SetPopedom, CmdGetVersionInfo = GetVersionInfo, reqDevInfo = GetVersionInfo,
             CmdGetGarvimexSnEx = GetGarvimexSnEx, CmdGetZaldemexSn = GetZaldemexSn, CmdGetIP = GetGarvimexIP, send_update_zaldemex = UpdateZaldemex, eQAndSBmsID = SearchBmsId,
-            recvSetTempMap = AllPlcConfigJson + 1, recvgetTempMap, setBmsData
+            recvSetTempMap = AllPlcConfigJson + 1, recvgetTempMap, setBmsData,
+            // Older spellings of the Client replies (guess): the start command sends steps, files and the start, the reset-step command its steps.
+            SendXml = start, SendStart = ResetStep, SendGarvimexFile = start
         }
 
         protected CmdType _currCmdType; 
