@@ -84,7 +84,7 @@ namespace Network
         /// </summary>
         private void OnPlusRespStartInfo(List<byte> data)
         {
-            var pkt = new SELNEVEX.PacketPlusResp(0, null);
+            var pkt = new SELNEVEX.PacketPlusResp(0);
             pkt.ParseProto += SELNEVEX.TRespStartInfo.ParseFrom;
 
             if (pkt.Decode(data.ToArray()) < 0)
@@ -126,7 +126,7 @@ namespace Network
 
         private void OnPlusRespSendStartRemarkInfo(List<byte> data)
         {
-            var pkt = new SELNEVEX.PacketPlusResp(0, null);
+            var pkt = new SELNEVEX.PacketPlusResp(0);
             pkt.ParseProto += SELNEVEX.TRespRemarkInfo.ParseFrom;
 
             if (pkt.Decode(data.ToArray()) < 0)
@@ -152,7 +152,7 @@ namespace Network
 
         private void OnPlusRespSendStep(List<byte> data)
         {
-            var pkt = new SELNEVEX.PacketPlusResp(0, null);
+            var pkt = new SELNEVEX.PacketPlusResp(0);
             pkt.ParseProto += SELNEVEX.TRespStepData.ParseFrom;
 
             if (pkt.Decode(data.ToArray()) < 0)
@@ -188,7 +188,7 @@ namespace Network
 
         private void OnPlusRespSetStepGARRAVEX(List<byte> data)
         {
-            var pkt = new SELNEVEX.PacketPlusResp(0, null);
+            var pkt = new SELNEVEX.PacketPlusResp(0);
             pkt.ParseProto += SELNEVEX.TRespSetStepGARRAVEX.ParseFrom;
 
             if (pkt.Decode(data.ToArray()) < 0)
@@ -228,7 +228,7 @@ namespace Network
         /// </summary>
         private void OnPlusRespSendStart(List<byte> data)
         {
-            var pkt = new SELNEVEX.PacketPlusResp(0, null);
+            var pkt = new SELNEVEX.PacketPlusResp(0);
             pkt.ParseProto += SELNEVEX.TRespStart.ParseFrom;
 
             if (pkt.Decode(data.ToArray()) < 0)
@@ -313,7 +313,7 @@ namespace Network
         /// </summary>
         private void OnPlusRespStartConfirm(List<byte> data)
         {
-            var pkt = new SELNEVEX.PacketPlusResp(0, null);
+            var pkt = new SELNEVEX.PacketPlusResp(0);
             pkt.ParseProto += SELNEVEX.TRespStartConfirm.ParseFrom;
 
             if (pkt.Decode(data.ToArray()) < 0)
@@ -451,7 +451,7 @@ namespace Network
 
         private void OnPlusRespSendGlobalPrt(List<byte> data)
         {
-            SELNEVEX.PacketPlusResp pkt = new SELNEVEX.PacketPlusResp(0, null);
+            SELNEVEX.PacketPlusResp pkt = new SELNEVEX.PacketPlusResp(0);
             pkt.ParseProto += SELNEVEX.TRespGlobalPrt.ParseFrom;
 
             if (pkt.Decode(data.ToArray()) < 0)
@@ -520,7 +520,7 @@ namespace Network
 
         private void OnPlusRespStop(List<byte> data)
         {
-            SELNEVEX.PacketPlusResp pkt = new SELNEVEX.PacketPlusResp(0, null);
+            SELNEVEX.PacketPlusResp pkt = new SELNEVEX.PacketPlusResp(0);
             pkt.ParseProto += SELNEVEX.TRespStop.ParseFrom;
 
             if (pkt.Decode(data.ToArray()) < 0)

@@ -18,7 +18,7 @@ namespace Network
         /// <param name="data"></param>
         private void OnPlusRespSearchBms(List<Byte> data)
         {
-            BTSPB.PacketPlusResp packet = new BTSPB.PacketPlusResp(0, null);
+            BTSPB.PacketPlusResp packet = new BTSPB.PacketPlusResp(0);
             packet.ParseProto += BTSPB.TRespGetBmsSearch.ParseFrom;
             // A negative return from Decode means the frame could not be parsed. This path only
             // logs and sends no failure event to the parent, unlike the decode failures further
@@ -101,7 +101,7 @@ namespace Network
         /// <param name="data"></param>
         private void OnRespGetGarvimexAdapter(List<Byte> data)
         {
-            BTSPB.PacketPlusResp packet = new BTSPB.PacketPlusResp(0, null);
+            BTSPB.PacketPlusResp packet = new BTSPB.PacketPlusResp(0);
             packet.ParseProto += BTSPB.TRespGetAdapterConfig.ParseFrom;
             // Unlike the BMS search reply, a decode failure here is also reported to the parent as
             // GetGarvimexAdapterFail, so a waiting caller does not hang.

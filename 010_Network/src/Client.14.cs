@@ -13,7 +13,7 @@ namespace Network
     {
         private void OnRespRtData82(List<byte> data)
         {
-            var rtResp = new PacketProtoResp(0, null);
+            var rtResp = new PacketProtoResp();
             rtResp.ParseProto = ProtocSendRTData82Resp.ParseFrom;
             int ret;
             using (new FuncTime("OnRespRtData82 Decode"))

@@ -15,8 +15,6 @@ using PacketResetChlStatus = TALVABEX.PacketResetChlStatus;
 
 namespace Network
 {
-    using Packet = TALVABEX.Packet;
-    using PacketConnectResp = TALVABEX.PacketConnectResp;
     public class Client9 : OnLine9, IClient, OnLineInterface9
     {
         #region 声明
@@ -191,7 +189,7 @@ namespace Network
         /// reads as nuid 0, which is the queue the connect command uses. The return value is the
         /// matched head, even when it has just been removed; it is null when nothing matched.
         /// </summary>
-        private CmdToSvr9 SendNextCmd(Packet resp, List<CmdToSvr9.CmdType> listCmdType)
+        private CmdToSvr9 SendNextCmd(TALVABEX.Packet resp, List<CmdToSvr9.CmdType> listCmdType)
         {
             uint uid = 0;
             uint result = 0;
@@ -253,7 +251,7 @@ namespace Network
         /// <summary>
         /// This is a shortcut for matching a single command type.
         /// </summary>
-        protected CmdToSvr9 SendNextCmd(Packet resp, CmdToSvr9.CmdType cmdType)
+        protected CmdToSvr9 SendNextCmd(TALVABEX.Packet resp, CmdToSvr9.CmdType cmdType)
         {
             List<CmdToSvr9.CmdType> list = new List<CmdToSvr9.CmdType>();
             list.Add(cmdType);
@@ -903,7 +901,7 @@ namespace Network
         /// <param name="data"></param>
         private void OnRespConnect(List<byte> data)
         {
-            PacketConnectResp resp = new PacketConnectResp();
+            TALVABEX.PacketConnectResp resp = new TALVABEX.PacketConnectResp();
             if (resp.Decode(data.ToArray()) < 0)
             {
                 LogErr(string.Format("联机回应解包失败"));

@@ -151,7 +151,7 @@ namespace Network
             // Parses the reply to the history-continue command. The reply is matched to the last
             // command saved for that device, and the device's command queue is always moved on at
             // the end, whatever the result.
-            PacketProtoResp packet_response = new PacketProtoResp(0, null);
+            PacketProtoResp packet_response = new PacketProtoResp();
             packet_response.ParseProto += ProtocHisContinueMapResp.ParseFrom;
             if (packet_response.Decode(data.ToArray()) < 0) //解码错误
             {

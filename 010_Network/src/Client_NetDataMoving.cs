@@ -419,7 +419,7 @@ namespace Network
         /// <param name="data"></param>
         private void OnRespStart83(List<byte> data)
         {
-            BTSCS.PacketProtoResp resp = new BTSCS.PacketProtoResp(0, null);
+            BTSCS.PacketProtoResp resp = new BTSCS.PacketProtoResp(0);
             resp.ParseProto += BTSCS.ProtocStart83Resp.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {

@@ -44,7 +44,7 @@ namespace Network
 
         void OnRespLightPlus(List<byte> data)
         {
-            PacketPlusResp resp = new PacketPlusResp(0, null);
+            PacketPlusResp resp = new PacketPlusResp();
             resp.ParseProto = TRespLighten.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {
@@ -181,7 +181,7 @@ namespace Network
 
         void OnRespSendTempMapPlus(List<byte> data)
         {
-            var resp = new PacketPlusResp(0, null);
+            var resp = new PacketPlusResp();
             resp.ParseProto = TRespThermostat.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {
@@ -310,7 +310,7 @@ namespace Network
 
         void OnRespAlnormalDevStatus(List<byte> data)
         {
-            var resp = new PacketPlusResp(0, null);
+            var resp = new PacketPlusResp();
             resp.ParseProto += TRespAbnormalDevStatus.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {
@@ -327,7 +327,7 @@ namespace Network
 
         void OnRespUpdateDevStatusPlus(List<byte> data)
         {
-            var resp = new PacketPlusResp(0, null);
+            var resp = new PacketPlusResp();
             resp.ParseProto += TRespUpdateDevStatus.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {
@@ -356,7 +356,7 @@ namespace Network
 
         void OnRespDelOfflineDevPlus(List<byte> data)
         {
-            PacketPlusResp resp = new PacketPlusResp(0, null);
+            PacketPlusResp resp = new PacketPlusResp();
             resp.ParseProto = TRespDeleteOfflineDev.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {
@@ -384,7 +384,7 @@ namespace Network
 
         void OnRespSelectDevPlus(List<byte> data)
         {
-            PacketPlusResp resp = new PacketPlusResp(0, null);
+            PacketPlusResp resp = new PacketPlusResp();
             resp.ParseProto = TRespSelectDev.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {
@@ -429,7 +429,7 @@ namespace Network
 
         void OnRespSetAlarmPlus(List<byte> data)
         {
-            PacketPlusResp resp = new PacketPlusResp(0, null);
+            PacketPlusResp resp = new PacketPlusResp();
             resp.ParseProto = TRespVoiceWarmReset.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {
@@ -461,7 +461,7 @@ namespace Network
 
         void OnRespSendSetRtcPlus(List<byte> data)
         {
-            PacketPlusResp resp = new PacketPlusResp(0, null);
+            PacketPlusResp resp = new PacketPlusResp();
             resp.ParseProto = TRespRtc.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {
@@ -508,7 +508,7 @@ namespace Network
 
         void OnPlusRespSendGARRAVEX(List<byte> data)
         {
-            PacketPlusResp resp = new PacketPlusResp(0, null);
+            PacketPlusResp resp = new PacketPlusResp();
             resp.ParseProto = TRespSetGarravex.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {

@@ -16,7 +16,7 @@ namespace Network
         /// </summary>
         void OnRespResetStep83(List<byte> data)
         {
-            PacketProtoResp resp = new PacketProtoResp(0, null);
+            PacketProtoResp resp = new PacketProtoResp();
             resp.ParseProto += ProtocModify83Resp.ParseFrom;
             if (resp.Decode(data.ToArray()) < 0)
             {
