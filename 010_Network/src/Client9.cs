@@ -6,6 +6,12 @@ using System.Linq;
 using Common;
 using BTSCS;
 using System.Data;
+using BTS = TALVABEX.BTS;
+using PacketGetDevList = TALVABEX.PacketGetDevList;
+using PacketGetDevListResp = TALVABEX.PacketGetDevListResp;
+using PacketContinue = TALVABEX.PacketContinue;
+using PacketJump = TALVABEX.PacketJump;
+using PacketResetChlStatus = TALVABEX.PacketResetChlStatus;
 
 namespace Network
 {
@@ -183,7 +189,7 @@ namespace Network
         /// reads as nuid 0, which is the queue the connect command uses. The return value is the
         /// matched head, even when it has just been removed; it is null when nothing matched.
         /// </summary>
-        private CmdToSvr9 SendNextCmd(Packet resp, List<CmdToSvr9.CmdType> listCmdType)
+        private CmdToSvr9 SendNextCmd(TALVABEX.Packet resp, List<CmdToSvr9.CmdType> listCmdType)
         {
             uint uid = 0;
             uint result = 0;
@@ -245,7 +251,7 @@ namespace Network
         /// <summary>
         /// This is a shortcut for matching a single command type.
         /// </summary>
-        protected CmdToSvr9 SendNextCmd(Packet resp, CmdToSvr9.CmdType cmdType)
+        protected CmdToSvr9 SendNextCmd(TALVABEX.Packet resp, CmdToSvr9.CmdType cmdType)
         {
             List<CmdToSvr9.CmdType> list = new List<CmdToSvr9.CmdType>();
             list.Add(cmdType);
@@ -895,7 +901,7 @@ namespace Network
         /// <param name="data"></param>
         private void OnRespConnect(List<byte> data)
         {
-            PacketConnectResp resp = new PacketConnectResp();
+            TALVABEX.PacketConnectResp resp = new TALVABEX.PacketConnectResp();
             if (resp.Decode(data.ToArray()) < 0)
             {
                 LogErr(string.Format("联机回应解包失败"));
@@ -1070,7 +1076,7 @@ namespace Network
             int nCount = 0;
             //需要先更新通道和工步信息,再上报界面，否则刷新界面的时候，读取不到通道所对应的工步信息
             List<Channel> listChl = new List<Channel>();
-            dev.Version = (int)resp.DevVer;
+            dev.Version = (ushort)resp.DevVer;
             dev.ListGarvimex.Clear();
             // This empties the aux-channel map for every device, not only the one in this
             // response. Other devices' aux lists stay empty until their own select response
@@ -1190,7 +1196,7 @@ namespace Network
                         {
                             continue;
                         }
-                        AuxChl auxChl = new AuxChl();
+                        Channel auxChl = new Channel();
                         auxChl.Dev = dev;
                         auxChl.SvrIP = SvrIP;
                         auxChl.Garvimex = item;
@@ -1646,7 +1652,7 @@ namespace Network
                 if(garvimex != null && listGroupChl.Count > 0)
                 {
                     PacketResetChlStatus btp = new PacketResetChlStatus();
-                    btp.EChlStat_Free = (uint)(EChlStat.eChlStatus_Free);
+                    btp.EChlStat_Free = (uint)(BTS.EnumChlState.eChlStat_Free);
                     string str = btp.SetChl(listGroupChl);
                     btp.NUID = nGarvimexNuid;
                     LogHit("发送通道复位命令:" + str);

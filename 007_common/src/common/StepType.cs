@@ -119,6 +119,7 @@ namespace Common
             Rest = rest,
             // Guess: types the Proto files test for that no value above holds (next free values).
             StandByUntiAhChange = 263, cycletimes_start, V_Nofix, RDC_V,
+            tSubFlow = SubStep, tSim = sim, // 调用处的写法 (别名)
         }
         /// <summary>
         /// crcv_chg appears in none of these lists, although Text, GetStepType and the classifiers
