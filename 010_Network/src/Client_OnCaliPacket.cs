@@ -91,7 +91,7 @@ namespace Network
         /// </summary>
         MilaviaMessage GetMilaviaMessage(PacketProtoResp respMain)
         {
-            CmdSendMilaviaMsg cmd = (GetLastCmd((DevType)respMain.DevType, respMain.DevID) as CmdSendMilaviaMsg);
+            CmdSendMilaviaMsg cmd = (GetLastCmd((DevType.type)respMain.DevType, respMain.DevID) as CmdSendMilaviaMsg);
             if (cmd != null)
             {
                 return cmd.milaviaMessage;
@@ -102,7 +102,7 @@ namespace Network
         //小箱通知的应答 获取cail信息
         MilaviaMessage GetMilaviaMessage(CaliResult respMain)
         {
-            CmdSendMilaviaMsg cmd = (GetLastCmd((DevType)respMain.DevType, respMain.DevID) as CmdSendMilaviaMsg);
+            CmdSendMilaviaMsg cmd = (GetLastCmd((DevType.type)respMain.DevType, respMain.DevID) as CmdSendMilaviaMsg);
             if (cmd != null)
             {
                 return cmd.milaviaMessage;
@@ -112,7 +112,7 @@ namespace Network
 
         MilaviaMessage GetMilaviaMessage(PacketPlusResp respMain)
         {
-            CmdSendMilaviaMsg cmd = (GetLastCmd((DevType)respMain.DevType, respMain.DevID) as CmdSendMilaviaMsg);
+            CmdSendMilaviaMsg cmd = (GetLastCmd((DevType.type)respMain.DevType, respMain.DevID) as CmdSendMilaviaMsg);
             if (cmd != null)
             {
                 return cmd.milaviaMessage;

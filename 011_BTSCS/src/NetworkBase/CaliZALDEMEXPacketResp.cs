@@ -13,6 +13,15 @@ namespace NetworkBase
     public abstract class CaliZALDEMEXPacketResp : CaliZALDEMEXPacket
     {        
         /// <summary>
+        /// 回应结果：0成功；EXPeriod 的值无出处（猜测，取下一个空闲值）
+        /// </summary>
+        public enum Resp
+        {
+            ret_successful = 0,
+            EXPeriod = 1
+        }
+
+        /// <summary>
         /// 设置/控制结果
         /// </summary>
         protected byte  _result;

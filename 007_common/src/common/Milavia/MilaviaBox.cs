@@ -194,6 +194,18 @@ namespace Common.Milavia
 
         public Dictionary<int, ChlZeroPoint> dicChlZeroPoint { get; set; } = new Dictionary<int, ChlZeroPoint>();
 
+        //辅助板各通道（1起）回读的采样K、B值：温度、压力、预留、基础辅助、烟雾
+        public Dictionary<int, int> Get_K_Sample_TemperatureChl { get; set; } = new Dictionary<int, int>();
+        public Dictionary<int, int> Get_B_Sample_TemperatureChl { get; set; } = new Dictionary<int, int>();
+        public Dictionary<int, int> Get_K_Sample_PressureChl { get; set; } = new Dictionary<int, int>();
+        public Dictionary<int, int> Get_B_Sample_PressureChl { get; set; } = new Dictionary<int, int>();
+        public Dictionary<int, int> Get_K_Sample_ReservedChl { get; set; } = new Dictionary<int, int>();
+        public Dictionary<int, int> Get_B_Sample_ReservedChl { get; set; } = new Dictionary<int, int>();
+        public Dictionary<int, int> Get_K_Sample_BaseAuxChl { get; set; } = new Dictionary<int, int>();
+        public Dictionary<int, int> Get_B_Sample_BaseAuxChl { get; set; } = new Dictionary<int, int>();
+        public Dictionary<int, int> Get_K_Sample_SmogChl { get; set; } = new Dictionary<int, int>();
+        public Dictionary<int, int> Get_B_Sample_SmogChl { get; set; } = new Dictionary<int, int>();
+
         public int VoltPeriodNumber
         {
             get;
