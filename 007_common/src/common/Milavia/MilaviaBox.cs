@@ -556,6 +556,12 @@ namespace Common.Milavia
         /// 是否指定了逻辑通道起始索引值
         /// </summary>
         public int LogicStartIndex { get; set; }
+
+        /// <summary>
+        /// KB工装：当前通道号（KB通道信息表的键），是否带电子负载工装
+        /// </summary>
+        public int byChlNo { get; set; }
+        public bool HaveKBEleLoadToolRBX { get; set; }
 #endregion
 
 
