@@ -34,7 +34,8 @@ namespace Curve
         public enum enumClickMode
         {
             ShowVMark,
-            None
+            None,
+            Line
         }
 
         private enumClickMode _clickMode = enumClickMode.ShowVMark;
@@ -70,7 +71,8 @@ namespace Curve
         {
             ShowNull,
             ShowValue,
-            ShowLable
+            ShowLable,
+            Text = ShowLable
         }
         private enumTipMode _tipMode = enumTipMode.ShowValue;
         public enumTipMode TipMode
@@ -696,7 +698,7 @@ namespace Curve
             }
 
             bool bPointSet = false;
-            if( _curverItem.LineTypee == LineType.type.PointSet)
+            if( _curverItem.LineTypee == Common.LineType.type.PointSet)
             {
                 bPointSet = true;
             }
@@ -749,7 +751,7 @@ namespace Curve
             }
 
             bool bPointSet = false;
-            if (_curverItem.LineTypee == LineType.type.PointSet)
+            if (_curverItem.LineTypee == Common.LineType.type.PointSet)
             {
                 bPointSet = true;
             }
@@ -807,8 +809,8 @@ namespace Curve
                 }
 
                 myCurve.Label.IsVisible = _isShowLabelTitle;
-                myCurve.Line.IsDrawPoint = _curverItem.LineTypee == LineType.type.Point;
-                myCurve.Line.IsPointSet = _curverItem.LineTypee == LineType.type.PointSet;
+                myCurve.Line.IsDrawPoint = _curverItem.LineTypee == Common.LineType.type.Point;
+                myCurve.Line.IsPointSet = _curverItem.LineTypee == Common.LineType.type.PointSet;
             }
         }
 

@@ -307,6 +307,7 @@ namespace Common
             LineDot,    //点线
             Dot,        //点阵
             Count,      //显示个数
+            Point = LineDot, PointSet = Dot,
         } //曲线类型
 
         /// <summary> 类型-》中文
