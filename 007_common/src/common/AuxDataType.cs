@@ -7,7 +7,7 @@ namespace Common
     /// <summary>
     /// 附属通道数据类型: 各辅助数据项、其数据类别、单位以及按DataFlag分组
     /// </summary>
-    public class AuxDataType
+    public partial class AuxDataType
     {
         /// <summary>
         /// 辅助数据项. 1..999 老版本按DataFlag解析的数据项; Plus/External 为 ChlType + 1000 (GetAuxType(key) + 1000);
