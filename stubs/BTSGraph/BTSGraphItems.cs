@@ -94,7 +94,11 @@ namespace BTSGraph
                     {
                         return null;
                     }
-                    return (val / mag / Math.Pow(10, a.Scale.Mag)).ToString(a.Scale.Format);
+                    // As many decimals as the label step, divided like the values, needs.
+                    double scaleMult = Math.Pow(10, a.Scale.Mag);
+                    double step = Math.Abs(a.Scale.MajorStep / mag / scaleMult);
+                    int decimals = step > 0 ? Math.Min(10, Math.Max(0, (int)Math.Ceiling(-Math.Log10(step) - 1e-9))) : 0;
+                    return (val / mag / scaleMult).ToString("f" + decimals);
                 };
             }
         }
