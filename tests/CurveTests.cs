@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Common;
@@ -26,6 +28,34 @@ public class CurveTests
             Assert.Equal(DialogResult.OK, wnd.DialogResult);
             Assert.Equal(1000, double.Parse(axis.DicScaleParams["Y1"].MinValue), 6);  // base unit 0.1 mV
             Assert.Equal(42000, double.Parse(axis.DicScaleParams["Y1"].MaxValue), 6);
+        }
+    }
+
+    [Fact]
+    public void MultiYDemo_TipShowsBothLinesValuesAtTheMouse()
+    {
+        CurverItem item = new CurverItem { UnitIndex = Unit.UnitIndex.NONE };
+        item.YName.Add(new CurverLineItem { YAxisType = "Y1", UnitIndex = Unit.UnitIndex.Voltage, ForeColor = Color.Red });
+        item.YName.Add(new CurverLineItem { YAxisType = "Y3", UnitIndex = Unit.UnitIndex.Current, ForeColor = Color.Blue });
+        MultiYDemo demo = new MultiYDemo(item, "X");
+        List<double> x = new List<double> { 0, 1, 2, 3, 4 };
+        demo.AddLineItem(item.YName[0], x, new List<double> { 3.0, 3.1, 3.2, 3.3, 3.4 }, Color.White, 1);
+        demo.AddLineItem(item.YName[1], x, new List<double> { 1, 2, 3, 4, 5 }, Color.White, 1);
+        demo.ResetScale();
+        using (Form form = new Form { Size = new Size(640, 480) })
+        {
+            BTSGraph.BTSGraphControl chart = demo.BTSGraphControl;
+            chart.Dock = DockStyle.Fill;
+            form.Controls.Add(chart);
+            form.Show();
+            chart.AxisChange();
+            chart.Refresh();
+            int px = (int)demo.GraphPane.XAxis.Scale.Transform(2.1);
+            typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.None, 0, px, 100, 0) });
+
+            Assert.Contains("Y1=3.2", chart.ToolTip);  // the values of both lines at the X nearest the mouse (2)
+            Assert.Contains("Y3=3.0", chart.ToolTip);
         }
     }
 }
