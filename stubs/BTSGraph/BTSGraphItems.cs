@@ -264,26 +264,23 @@ namespace BTSGraph
                 return line;
             }
 
-            /// <summary>Adds one line made of several runs, drawn apart (a gap between runs).</summary>
+            /// <summary>Adds one line made of several runs, drawn apart. Its Points stay empty: the runs sit in
+            /// AllSubPointX/Y and, one after another, in AllPointX/Y.</summary>
             public LineItem AddCurve(string strYName, string label, List<List<double>> xList, List<List<double>> yList, Color color, bool bPointSet, bool bXOrderly)
             {
-                PointPairList points = new PointPairList();
                 List<double> allX = new List<double>();
                 List<double> allY = new List<double>();
                 for (int j = 0; j < Math.Min(xList.Count, yList.Count); j++)
                 {
-                    if (j > 0)
-                    {
-                        points.Add(PointPair.Missing, PointPair.Missing);
-                    }
                     for (int i = 0; i < Math.Min(xList[j].Count, yList[j].Count); i++)
                     {
-                        points.Add(xList[j][i], yList[j][i]);
                         allX.Add(xList[j][i]);
                         allY.Add(yList[j][i]);
                     }
                 }
-                LineItem line = pane.NewLine(strYName, label, points, color, bPointSet);
+                RunsLineItem line = new RunsLineItem(label, color);
+                pane.CurveList.Add(line);
+                pane.StyleLine(line, strYName, color, bPointSet);
                 line.AllPointX = allX;
                 line.AllPointY = allY;
                 line.AllSubPointX = xList;
@@ -295,6 +292,13 @@ namespace BTSGraph
             private LineItem NewLine(string strYName, string label, PointPairList points, Color color, bool bPointSet)
             {
                 LineItem line = pane.AddCurve(label, points, color, SymbolType.Circle);
+                pane.StyleLine(line, strYName, color, bPointSet);
+                return line;
+            }
+
+            private void StyleLine(LineItem line, string strYName, Color color, bool bPointSet)
+            {
+                line.Symbol.Type = SymbolType.Circle;
                 line.Symbol.Size = 3;
                 line.Symbol.Fill = new Fill(color);
                 line.Symbol.IsVisible = bPointSet;
@@ -302,7 +306,6 @@ namespace BTSGraph
                 line.Line.IsPointSet = bPointSet;
                 line.IsY2Axis = strYName == "Y2" || strYName == "Y4";
                 line.YAxisIndex = (strYName == "Y3" || strYName == "Y4") ? 1 : 0;
-                return line;
             }
 
             /// <summary>The visible line and the index of its value nearest to the mouse in X (into Points where
@@ -338,6 +341,70 @@ namespace BTSGraph
                     }
                 }
                 return nearestCurve != null;
+            }
+        }
+    }
+
+    /// <summary>A line of several runs (AllSubPointX/Y), each drawn and ranged as a line of its own.</summary>
+    internal class RunsLineItem : LineItem
+    {
+        public RunsLineItem(string label, Color color)
+            : base(label, new PointPairList(), color, SymbolType.Circle)
+        {
+        }
+
+        private IEnumerable<PointPairList> Runs()
+        {
+            List<List<double>> xList = this.AllSubPointX;
+            List<List<double>> yList = this.AllSubPointY;
+            for (int j = 0; xList != null && yList != null && j < Math.Min(xList.Count, yList.Count); j++)
+            {
+                PointPairList run = new PointPairList();
+                for (int i = 0; i < Math.Min(xList[j].Count, yList[j].Count); i++)
+                {
+                    run.Add(xList[j][i], yList[j][i]);
+                }
+                yield return run;
+            }
+        }
+
+        public override void Draw(Graphics g, GraphPane pane, int pos, float scaleFactor)
+        {
+            IPointList points = Points;
+            try
+            {
+                foreach (PointPairList run in Runs())
+                {
+                    Points = run;
+                    base.Draw(g, pane, pos, scaleFactor);
+                }
+            }
+            finally
+            {
+                Points = points;
+            }
+        }
+
+        public override void GetRange(out double xMin, out double xMax, out double yMin, out double yMax, bool ignoreInitial, bool isBoundedRanges, GraphPane pane)
+        {
+            base.GetRange(out xMin, out xMax, out yMin, out yMax, ignoreInitial, isBoundedRanges, pane);
+            IPointList points = Points;
+            try
+            {
+                foreach (PointPairList run in Runs())
+                {
+                    double x0, x1, y0, y1;
+                    Points = run;
+                    base.GetRange(out x0, out x1, out y0, out y1, ignoreInitial, isBoundedRanges, pane);
+                    xMin = Math.Min(xMin, x0);
+                    xMax = Math.Max(xMax, x1);
+                    yMin = Math.Min(yMin, y0);
+                    yMax = Math.Max(yMax, y1);
+                }
+            }
+            finally
+            {
+                Points = points;
             }
         }
     }
