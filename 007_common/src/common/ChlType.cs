@@ -111,7 +111,6 @@ namespace Common
             Dev = 0x7FFFFFFF,
             Device = Dev, EM_CHL_TYPE_NULL = undefine, EM_CHL_TYPE_AUX = aux, EM_CHL_TYPE_MILAVIA = auxMilaviaTool, // older spellings (guess: the device's channel-view codes are these types)
             Null = undefine,
-            Device = Dev, EM_CHL_TYPE_AUX = aux, EM_CHL_TYPE_MILAVIA = auxMilaviaTool, // older spellings (guess: the device's channel-view codes are these types)
         }
 
         /// <summary>
