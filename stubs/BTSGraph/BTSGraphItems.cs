@@ -258,7 +258,8 @@ namespace BTSGraph
                 {
                     points.Add(xList[i], yList[i]);
                 }
-                LineItem line = pane.NewLine(strYName, label, points, color, bPointSet);
+                LineItem line = pane.AddCurve(label, points, color, SymbolType.Circle);
+                pane.StyleLine(line, strYName, color, bPointSet);
                 line.AllPointX = xList;
                 line.AllPointY = yList;
                 return line;
@@ -286,13 +287,6 @@ namespace BTSGraph
                 line.AllSubPointX = xList;
                 line.AllSubPointY = yList;
                 line.IsDrawAllPoints = false;
-                return line;
-            }
-
-            private LineItem NewLine(string strYName, string label, PointPairList points, Color color, bool bPointSet)
-            {
-                LineItem line = pane.AddCurve(label, points, color, SymbolType.Circle);
-                pane.StyleLine(line, strYName, color, bPointSet);
                 return line;
             }
 
