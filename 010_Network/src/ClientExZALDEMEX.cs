@@ -7,7 +7,6 @@ using NetworkBase;
 using Common.Milavia;
 using static Common.Milavia.MilaviaEnum;
 using System.Data;
-using System.Security.Cryptography;
 
 namespace Network
 {
