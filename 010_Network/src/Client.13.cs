@@ -78,7 +78,7 @@ namespace Network
                 return ;
             }
 
-            BTSPB.PacketPlus sendPacket = new BTSPB.PacketPlus((ushort)Common.Command.type.eGetAdapterConfig,
+            BTSPB.PacketPlus sendPacket = new BTSPB.PacketPlus((ushort)Common.DevType.enCmdIDPlus.MASTER_STATUS,
                 BTSPB.TPacketGetAdapterConfig.DefaultInstance);
 
             //组合proto结构

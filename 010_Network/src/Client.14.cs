@@ -52,7 +52,7 @@ namespace Network
                         // This check must run before chl.PrtCode and chl.WorkType are overwritten
                         // below, because it compares the incoming values against the channel's
                         // previous state.
-                        if (CheckChlPrtected(chl, rtData.WorkType, rtData.PrtCode))
+                        if (CheckChlPrtected(chl, (uint)rtData.WorkType, rtData.PrtCode))
                         {
                             prtChlList.Add(chl);
                         }
@@ -73,7 +73,7 @@ namespace Network
                         chl.Cycle = rtData.Cycle;
                         chl.StepID = (ushort) rtData.StepID;
                         chl.StepType = (StepType.type) rtData.StepType;
-                        chl.WorkType = rtData.WorkType;
+                        chl.WorkType = (uint)rtData.WorkType;
                         chl.TestTime = rtData.TestTime;
                         chl.Volt = rtData.Volt;
                         chl.Curr = rtData.Curr;
@@ -130,16 +130,16 @@ namespace Network
                         auxChl.CycleID = rtData.Cycle;
                         auxChl.StepID = (byte) rtData.StepID;
                         auxChl.StepType = (byte) rtData.StepType;
-                        auxChl.WorkType = rtData.WorkType;
+                        auxChl.WorkType = (uint)rtData.WorkType;
                         auxChl.TestTime = rtData.TestTime;
-                        auxChl.Volt = rtData.Volt;
-                        auxChl.Curr = rtData.Curr;
+                        auxChl.Volt = (int)rtData.Volt;
+                        auxChl.Curr = (int)rtData.Curr;
                         auxChl.Temp = (short) rtData.Temp;
                         auxChl.IR = (short) rtData.IR;
-                        auxChl.CCap = rtData.CCap;
-                        auxChl.DCap = rtData.DCCap;
-                        auxChl.CEng = rtData.CEng;
-                        auxChl.DEng = rtData.DCEng;
+                        auxChl.CCap = (ulong)rtData.CCap;
+                        auxChl.DCap = (ulong)rtData.DCCap;
+                        auxChl.CEng = (ulong)rtData.CEng;
+                        auxChl.DEng = (ulong)rtData.DCEng;
                         auxChl.CurrStepRange = (int) rtData.CurStepRange;
                         auxChl.PrtCode = rtData.PrtCode;
                         auxChl.TotalTime = rtData.TotalTime;
@@ -160,7 +160,7 @@ namespace Network
 
                         // Must run before the channel fields are overwritten below, since
                         // CheckChlPrtected compares against the previous WorkTypee and PrtCode.
-                        if (CheckChlPrtected(chl, rtData.WorkType, rtData.PrtCode))
+                        if (CheckChlPrtected(chl, (uint)rtData.WorkType, rtData.PrtCode))
                         {
                             prtChlList.Add(chl);
                         }
@@ -178,7 +178,7 @@ namespace Network
                         chl.Cycle = rtData.Cycle;
                         chl.StepID = (ushort) rtData.StepID;
                         chl.StepType = (StepType.type) rtData.StepType;
-                        chl.WorkType = rtData.WorkType;
+                        chl.WorkType = (uint)rtData.WorkType;
                         chl.TestTime = rtData.TestTime;
                         chl.Volt = rtData.Volt;
                         chl.Curr = rtData.Curr;
@@ -258,7 +258,7 @@ namespace Network
                             auxChl.CycleID = rtData.Cycle;
                             auxChl.StepID = (byte) rtData.StepID;
                             auxChl.StepType = (byte) rtData.StepType;
-                            auxChl.WorkType = rtData.WorkType;
+                            auxChl.WorkType = (uint)rtData.WorkType;
                             auxChl.TestTime = rtData.TestTime;
                             // RTData83 auxiliary data goes to the float-typed fields, while the
                             // RTData82 path above writes the integer fields.

@@ -22,7 +22,7 @@ namespace Network
             {
                 if (step.HaveAdapterConfig())
                 {
-                    List<AdapterMapItem> listAdapter = MySql.GetListAdapterMapItem(SvrIP, listChl);
+                    List<AdapterMapItem> listAdapter = Common.MySql.GetListAdapterMapItem(SvrIP, listChl);
                     int count = listAdapter.Count;
 
                     List<string> listErr = new List<string>();
@@ -57,7 +57,7 @@ namespace Network
                 List<AuxCanIndexMap> listAuxCanIndexMap = null;
                 if (bHasAuxChlGarravex)
                 {
-                    listAuxCanIndexMap = MySql.GetAllListAuxCANBusIndexMap(SvrIP, listChl);
+                    listAuxCanIndexMap = Common.MySql.GetAllListAuxCANBusIndexMap(SvrIP, listChl);
                     // A step that reads auxiliary channel GARRAVEX data needs at least one auxiliary
                     // CAN sampling map among the channels. At this point the check does not
                     // require one for every channel.
@@ -89,7 +89,7 @@ namespace Network
                                 // DBCs against 2 sampling points is reported.
                                 if (listGarravex.Count > item.ListCanSamplingIndex.Count)
                                 {
-                                    string strErr = string.Format(Common.Resource.ResourceN.StepCanSampling, nGarravexCount, item.devUidUnitChl_ID_ToString(), item.ListCanSamplingIndex.Count);
+                                    string strErr = string.Format(Common.Resource.ResourceN.StepCanSampling, nGarravexCount, item.DevUid_Unit_ChlID_ToString(), item.ListCanSamplingIndex.Count);
                                     LogFile.LogErr(strErr);
 
                                     if (!string.IsNullOrWhiteSpace(strMsg))
@@ -131,7 +131,7 @@ namespace Network
                 }
 
                 //从数据库中查询已创建的通道总线序号映射
-                List<BusIndexMap> listBusIndexMap = MySql.GetListBusIndexMap(SvrIP, listChl);
+                List<BusIndexMap> listBusIndexMap = Common.MySql.GetListBusIndexMap(SvrIP, listChl);
                 if (nStepCanBusIndex > 0)
                 {
                     // A channel is reported when it has mapped fewer CAN bus indexes than the step
@@ -271,7 +271,7 @@ namespace Network
                 }
                 else
                 {
-                    List<AuxCanIndexMap> listAuxCanIndexMap = MySql.GetAllListAuxCANBusIndexMap(SvrIP, listChl);
+                    List<AuxCanIndexMap> listAuxCanIndexMap = Common.MySql.GetAllListAuxCANBusIndexMap(SvrIP, listChl);
                     if (listAuxCanIndexMap.Count <= 0)
                     {
                         string strErr = "未进行辅助通道CAN通讯采样点映射!";
@@ -367,7 +367,7 @@ namespace Network
 
                 LogFile.LogHit("启用总线序号映射");
 
-                List<BusIndexMap> listBusIndexMap = MySql.GetListBusIndexMap(SvrIP, listChl);
+                List<BusIndexMap> listBusIndexMap = Common.MySql.GetListBusIndexMap(SvrIP, listChl);
                 // Only channels that have a row in the bus index map table get started here. A
                 // selected channel with no row is skipped with no log entry, unlike the channels
                 // rejected by the count checks below.
@@ -437,7 +437,7 @@ namespace Network
                 // group, because the step's auxiliary usage does not change in this method.
                 uint adapterEndAuxID = step.GetUseEndAuxID();
                 //将通道以辅助通道方式分组，分组后的辅助通道分配方式相同
-                Dictionary<int, List<AdapterMapItem>> chlGroup = MySql.GetChlSameAdapterMap(SvrIP, listChl);
+                Dictionary<int, List<AdapterMapItem>> chlGroup = Common.MySql.GetChlSameAdapterMap(SvrIP, listChl);
                 foreach (var chlMapItem in chlGroup)
                 {
                     List<Channel> listChlTmp = new List<Channel>();
@@ -472,7 +472,7 @@ namespace Network
 
                     // Step.StepGlobalPrt is overwritten for every group. Like the step in the bus
                     // index stage, the step must be sent before the next group is handled.
-                    if (chlMapItem.Value[0].HaveValue())
+                    if (chlMapItem.Value[0].HasValue())
                     {
                         if (null == step.StepGlobalPrt)
                         {

@@ -148,7 +148,7 @@ namespace Network
             // SendNextCmd returns the queued command that matches this reply. The caller is
             // notified only when that command is a CmdGetReservePause, so its Parent can be passed
             // back.
-            var cmd = SendNextCmd((Common.DevType.type)pkt.DevType, pkt.DevID, NetworkBase.CmdToSvr.CmdType.getReservePause, pkt.Result);
+            var cmd = SendNextCmd((Common.DevType.type)pkt.DevType, pkt.DevID, CmdToSvr.CmdType.GetReservePause, pkt.Result);
             if (cmd is CmdGetReservePause)
             {
                 SendMsgToParent(cmd, pkt, NetEvent.type.getReservePause, pkt.Result, (cmd as CmdGetReservePause).Parent, pkt.Proto);
@@ -462,7 +462,7 @@ namespace Network
                     protocObj.AddChlMaps(new StartChlInfo.Builder
                     {
                         UnitID = map.UnitID,
-                        ChlID = map.ChlID
+                        ChlID = (ulong)map.ChlID
                     }.Build());
 
                     strLog += string.Format("{0}-{1} ",map.UnitID,map.ChlID);

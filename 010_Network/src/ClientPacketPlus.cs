@@ -440,7 +440,7 @@ namespace Network
 						dev.DicOtherDevMap[(OtherDev.type)map.DevType] = new List<TempBoxMapItem>();
 					}
 
-					foreach (var devID in map.DevIDsList) //一个控温仪映射多个设备
+					foreach (var otherDevID in map.DevIDsList) //一个控温仪映射多个设备
 					{
 						// The reverse of the case above: each device ID becomes one item bound to
 						// the first channel only. An empty channel list yields an empty list.
@@ -454,7 +454,7 @@ namespace Network
 						item.DevType = (DevType.type)resp.DevType;
 						item.DevID = resp.DevID;
 						item.ChlID = (int)map.ChsList[0];
-						item.FloorID = (int)devID;
+						item.FloorID = (int)otherDevID;
 						item.OtherDevType = (OtherDev.type)map.DevType;
 
 						dev.DicOtherDevMap[(OtherDev.type)map.DevType].Add(item);
@@ -473,30 +473,30 @@ namespace Network
 				//1-水冷箱, 2-压力计, 3-厚度计, 4-温度传感器,
 				if (external.DevType == 1)
 				{
-					foreach (var devID in external.DevIDsList)
+					foreach (var otherDevID in external.DevIDsList)
 					{
-						dev.ListWater.Add((int)devID);
+						dev.ListWater.Add((int)otherDevID);
 					}
 				}
 				else if (external.DevType == 2)
 				{
-					foreach (var devID in external.DevIDsList)
+					foreach (var otherDevID in external.DevIDsList)
 					{
-						dev.ListPressure.Add((int)devID);
+						dev.ListPressure.Add((int)otherDevID);
 					}
 				}
 				else if (external.DevType == 3)
 				{
-					foreach (var devID in external.DevIDsList)
+					foreach (var otherDevID in external.DevIDsList)
 					{
-						dev.ListHeightGuage.Add((int)devID);
+						dev.ListHeightGuage.Add((int)otherDevID);
 					}
 				}
 				else if (external.DevType == 4)
 				{
-					foreach (var devID in external.DevIDsList)
+					foreach (var otherDevID in external.DevIDsList)
 					{
-						dev.ListTempMode.Add((int)devID);
+						dev.ListTempMode.Add((int)otherDevID);
 					}
 				}
 			}
@@ -600,7 +600,7 @@ namespace Network
 
 					chl.SubStepID = subChl.StepNoList.ToArray();
 					
-					chl.StepType = subChl.StepType;
+					chl.StepType = (Common.StepType.type)subChl.StepType;
 					chl.WorkType = (uint)subChl.ChStatus;
 					chl.TestTime = subChl.StepRunTime;
 					chl.Volt = SystemUnit.ToBaseValue(subChl.Voltage, Common.Unit.UnitIndex.V);
@@ -617,11 +617,11 @@ namespace Network
 					//非标信息
 					chl.ReservePauseStep = subChl.ReserveStepNo;
 					chl.ReservePauseCycle = subChl.ReserveCycle;
-					// The device's invalid marker is translated into the channel's own Invalid
-					// value; any other value is passed through unchanged.
-					if (subChl.ReserveType == (uint)ChlPlus.ReserveType.TypeInvalid)
+					// The device sends 255 to mean no reserved pause; it is stored as 0 (as the
+					// 82 live data does); any other value is passed through unchanged.
+					if (subChl.ReserveType == 255)
 					{
-						chl.ReservePauseType = (uint)Channel.ReservePauseType.Invalid;
+						chl.ReservePauseType = 0;
 					}
 					else
 					{

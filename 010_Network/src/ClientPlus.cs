@@ -204,7 +204,7 @@ namespace Network
             CmdMovePlus cmd = new CmdMovePlus(this, chlMoveFrom, chlMoveTo,
                 (byte)chlMoveTo.DevType, chlMoveTo.DevID);
 
-            cmd.XmlInfo = MySql.GetXmlInfoFromSql(chlMoveFrom.SvrIP, (byte)chlMoveFrom.DevType, chlMoveFrom.DevID,
+            cmd.XmlInfo = Common.MySql.GetXmlInfoFromSql(chlMoveFrom.SvrIP, (byte)chlMoveFrom.DevType, chlMoveFrom.DevID,
                 chlMoveFrom.UnitID, chlMoveFrom.ChlID, 0, 0);
             cmd.IsMoveAux = bMoveAux;
             var guid = Guid.NewGuid();

@@ -160,11 +160,11 @@ namespace Network
             }
 
             ProtocHisContinueMapResp hisContinueResp = (ProtocHisContinueMapResp)packet_response.Proto;
-            LogHit(string.Format("发送历史数据接续指令回应，{0}-{1} TestID:{2}，result:{3}", (DevType)packet_response.DevType, packet_response.DevID, hisContinueResp.TestID, packet_response.Result));
+            LogHit(string.Format("发送历史数据接续指令回应，{0}-{1} TestID:{2}，result:{3}", (DevType.type)packet_response.DevType, packet_response.DevID, hisContinueResp.TestID, packet_response.Result));
 
             // Only a CmdHisContinue83 is acted on. If the last command was something else, only
             // the queue advance runs.
-            CmdToSvr cmd_to_svr = GetLastCmd((DevType)packet_response.DevType, packet_response.DevID);
+            CmdToSvr cmd_to_svr = GetLastCmd((DevType.type)packet_response.DevType, packet_response.DevID);
             if (ResultSuccess(packet_response.Result))
             {
                 if (cmd_to_svr is CmdHisContinue83)
@@ -197,7 +197,7 @@ namespace Network
                     {
                         // Every channel of the device is written, not just this one, so the saved
                         // file reflects the whole device after the clear.
-                        List<Common.Channel> lisChl = LookForChls((DevType)packet_response.DevType, packet_response.DevID);
+                        List<Common.Channel> lisChl = LookForChls((DevType.type)packet_response.DevType, packet_response.DevID);
                         List<Common.BarcodeDefine> listBarcode = new List<BarcodeDefine>();
                         for (int i = 0; i < lisChl.Count; i++)
                         {
@@ -224,7 +224,7 @@ namespace Network
                 }
             }
 
-            SendNextCmd((DevType)packet_response.DevType, packet_response.DevID, CmdToSvr.CmdType.cmd_his_continue_resp, packet_response.Result);
+            SendNextCmd((DevType.type)packet_response.DevType, packet_response.DevID, CmdToSvr.CmdType.cmd_his_continue_resp, packet_response.Result);
         }
         #endregion
     }

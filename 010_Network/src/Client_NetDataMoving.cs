@@ -60,8 +60,8 @@ namespace Network
                 // The top bit of Function selects the unit's language: clear means Chinese, set
                 // means English. ZaldemexNo is used as a 1-based index, so ZaldemexNo 0 or one past the
                 // array length would throw here.
-                if ((tZaldemexInfo.Function & 0x80000000) == 0) dev.ZaldemexLanguage[tZaldemexInfo.ZaldemexNo - 1] = Common.SysConfigParam.Language_Tpye.Chinese;
-                else dev.ZaldemexLanguage[tZaldemexInfo.ZaldemexNo - 1] = Common.SysConfigParam.Language_Tpye.Englese;
+                if ((tZaldemexInfo.Function & 0x80000000) == 0) dev.ZaldemexLanguage[(int)tZaldemexInfo.ZaldemexNo - 1] = Common.SysConfigParam.Language_Tpye.Chinese;
+                else dev.ZaldemexLanguage[(int)tZaldemexInfo.ZaldemexNo - 1] = Common.SysConfigParam.Language_Tpye.Englese;
 
                 Common.Device.ZaldemexInfo zaldemex = dev.AddZaldemexInfo((int)tZaldemexInfo.ZaldemexNo);
                 zaldemex.Guid = Common.StrChg.BufToStr16(tZaldemexInfo.GuidNo.ToByteArray(), false);
@@ -91,7 +91,7 @@ namespace Network
 
             SendMsgToParent(null, resp, NetEvent.type.UpdateDevMilaviaToolStatus);
 
-            Dictionary<uint, Tuple<string, string, string>> barcodeDic = Common.BarcodeFile.LoadTempBarcode(SvrIP,
+            Dictionary<uint, Tuple<string, string, string, string>> barcodeDic = Common.BarcodeFile.LoadTempBarcode(SvrIP,
                 (byte)dev.DevType, dev.DevID);
             Dictionary<uint, Common.ChlLock> lockInfoDic = Common.ChlLock.LoadLockedDic(SvrIP,
                 (byte)dev.DevType, dev.DevID);
@@ -321,7 +321,7 @@ namespace Network
                 }
             }
 
-            var dicTempBoxPara = proto.DeviceInfo83.TempBoxList.GroupBy(control => control.DevType).Select(
+            var dicTempBoxPara = proto.DeviceInfo83.TempBoxList.GroupBy(control => control.ThermostatType).Select(
                          group => group);
             foreach (var tempboxs in dicTempBoxPara)
             {
@@ -368,7 +368,7 @@ namespace Network
             SendMsgToParent(cmdMaybeMove, resp, NetEvent.type.updateChlMap);
             if (null != cmdMaybeMove && cmdMaybeMove is CmdMove)
             {
-                if (this.ResultSuccess(resp.ResultEx))
+                if (ResultSuccess(resp.ResultEx))
                 {
                     CmdMove cmdMove = (CmdMove)cmdMaybeMove;
                     Common.Channel refreshedFromChl = LookForChl(cmdMove.MoveToChl.DevType, cmdMove.MoveToChl.DevID,
@@ -660,7 +660,7 @@ namespace Network
 
             cmd.SetBarcodeCmd();
 
-            base.InitListChlVirtualAux(listChl);
+            InitListChlVirtualAux(listChl);
 
             cmd.SetSmbusAndGARRAVEX(step);
 

@@ -339,7 +339,7 @@ namespace Network
             {
                 // The status is stored on the device before the parent is told, so handlers read
                 // the new value.
-                UpdateDevice(resp.DevType, resp.DevID, 0, (byte)recv.Status);
+                UpdateDevice(resp.DevType, resp.DevID, 0, (byte)recv.Status, false);
                 base.SendMsgToParent(null, resp, NetEvent.type.OnUpDevStatus, (byte)recv.Status, 0, 0);
             }
         }
@@ -454,7 +454,7 @@ namespace Network
             // cast drops the fraction, e.g. 12.9 s becomes 12.
             builder.TimeStamp = (uint)(DateTime.Now - new DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalSeconds;
             builder.RtcType = (0);  //0-RTC  1-ZigbeeRTC 2-MACRTC
-            builder.TimeZone = (int)ValueValidate.GetCurrTimeZone();
+            builder.TimeZone = (uint)ValueValidate.GetCurrTimeZone();
             pktEx.Proto = builder.Build();
             SendCmd(pktEx);
         }

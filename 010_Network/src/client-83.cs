@@ -200,7 +200,7 @@ namespace Network
             CmdMove CmdMove = new CmdMove(this, chlMoveFrom, chlMoveTo);
             // The source channel's step XML is read from the database before the command is
             // queued, so it reflects the state at request time.
-            CmdMove.XmlInfo = MySql.GetXmlInfoFromSql(chlMoveFrom.SvrIP, (byte)chlMoveFrom.DevType,
+            CmdMove.XmlInfo = Common.MySql.GetXmlInfoFromSql(chlMoveFrom.SvrIP, (byte)chlMoveFrom.DevType,
                 chlMoveFrom.DevID, chlMoveFrom.UnitID, chlMoveFrom.ChlID, 0, 0);
             CmdMove.IsMoveAux = bMoveAux;
             // A fresh GUID per move lets replies be matched to this request in the logs.
