@@ -11832,8 +11832,8 @@ namespace SELNEVEX {
   public sealed partial class TRespGetDeviceInfo : pb::GeneratedMessage<TRespGetDeviceInfo, TRespGetDeviceInfo.Builder>, global::SELNEVEX.ProtoInterface {
     private TRespGetDeviceInfo() { }
     private static readonly TRespGetDeviceInfo defaultInstance = new TRespGetDeviceInfo().MakeReadOnly();
-    private static readonly string[] _tRespGetDeviceInfoFieldNames = new string[] { "DeviceInfo", "DeviceInfo83", "IP", "Version" };
-    private static readonly uint[] _tRespGetDeviceInfoFieldTags = new uint[] { 26, 34, 18, 8 };
+    private static readonly string[] _tRespGetDeviceInfoFieldNames = new string[] { "DeviceInfo", "DeviceInfo83", "IP", "Remark", "Version" };
+    private static readonly uint[] _tRespGetDeviceInfoFieldTags = new uint[] { 26, 34, 18, 42, 8 };
     public static TRespGetDeviceInfo DefaultInstance {
       get { return defaultInstance; }
     }
@@ -11895,6 +11895,16 @@ namespace SELNEVEX {
       get { return deviceInfo83_ ?? global::SELNEVEX.DevInfo83.DefaultInstance; }
     }
     
+    public const int RemarkFieldNumber = 5;
+    private bool hasRemark;
+    private string remark_ = "";
+    public bool HasRemark {
+      get { return hasRemark; }
+    }
+    public string Remark {
+      get { return remark_; }
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -11905,7 +11915,7 @@ namespace SELNEVEX {
       CalcSerializedSize();
       string[] field_names = _tRespGetDeviceInfoFieldNames;
       if (hasVersion) {
-        output.WriteUInt32(1, field_names[3], Version);
+        output.WriteUInt32(1, field_names[4], Version);
       }
       if (hasIP) {
         output.WriteBytes(2, field_names[2], IP);
@@ -11915,6 +11925,9 @@ namespace SELNEVEX {
       }
       if (hasDeviceInfo83) {
         output.WriteMessage(4, field_names[1], DeviceInfo83);
+      }
+      if (hasRemark) {
+        output.WriteString(5, field_names[3], Remark);
       }
       UnknownFields.WriteTo(output);
     }
@@ -11944,6 +11957,9 @@ namespace SELNEVEX {
       }
       if (hasDeviceInfo83) {
         size += pb::CodedOutputStream.ComputeMessageSize(4, DeviceInfo83);
+      }
+      if (hasRemark) {
+        size += pb::CodedOutputStream.ComputeStringSize(5, Remark);
       }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
@@ -12079,6 +12095,9 @@ namespace SELNEVEX {
         if (other.HasDeviceInfo83) {
           MergeDeviceInfo83(other.DeviceInfo83);
         }
+        if (other.HasRemark) {
+          Remark = other.Remark;
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -12146,6 +12165,10 @@ namespace SELNEVEX {
             }
             input.ReadMessage(subBuilder, extensionRegistry);
             DeviceInfo83 = subBuilder.BuildPartial();
+            break;
+          }
+          case 42: {
+            result.hasRemark = input.ReadString(ref result.remark_);
             break;
           }
           }
@@ -12277,6 +12300,27 @@ namespace SELNEVEX {
         PrepareBuilder();
         result.hasDeviceInfo83 = false;
         result.deviceInfo83_ = null;
+        return this;
+      }
+      
+      public bool HasRemark {
+        get { return result.hasRemark; }
+      }
+      public string Remark {
+        get { return result.Remark; }
+        set { SetRemark(value); }
+      }
+      public Builder SetRemark(string value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasRemark = true;
+        result.remark_ = value;
+        return this;
+      }
+      public Builder ClearRemark() {
+        PrepareBuilder();
+        result.hasRemark = false;
+        result.remark_ = "";
         return this;
       }
       

@@ -24,36 +24,40 @@ namespace SELNEVEX {
     static PlcStatusInfo() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
-            "ChNQbGNTdGF0dXNJbmZvLnByb3RvEgdCVFNQTFVTIrIBChBUUGFja2V0UGxj",
-            "U3RhdHVzEhgKB1BsY1R5cGUYASABKA1SB1BsY1R5cGUSOQoITjJTdGF0dXMY",
-            "AiABKAsyGy5CVFNQTFVTLlRQcm90b1BsY1N0YXR1c19OMkgAUghOMlN0YXR1",
-            "cxI+CgpOMTI4U3RhdHVzGAMgASgLMhwuQlRTUExVUy5UUHJvdG9QbGNTdGF0",
-            "dXNfMTI4SABSCk4xMjhTdGF0dXNCCQoHVFN0YXR1cyL3AgoSVFByb3RvUGxj",
-            "U3RhdHVzX04yEhYKBlRyYXlJbhgBIAEoDVIGVHJheUluEh4KCkN5bGluZGVy",
-            "SW4YAiABKA1SCkN5bGluZGVySW4SIAoLQ3lsaW5kZXJPdXQYAyABKA1SC0N5",
-            "bGluZGVyT3V0EhwKCVNtb2tlV2FybRgEIAEoDVIJU21va2VXYXJtEhAKA1da",
-            "WRgFIAEoDVIDV1pZEhgKB0hpZ2hBaXIYBiABKA1SB0hpZ2hBaXISFgoGTG93",
-            "QWlyGAcgASgNUgZMb3dBaXISHgoKUHJlc3NTdGF0ZRgIIAEoDVIKUHJlc3NT",
-            "dGF0ZRIcCglEb29yU3RhdGUYCSABKA1SCURvb3JTdGF0ZRIYCgdIYXNUcmF5",
-            "GAogASgNUgdIYXNUcmF5EhwKCUNvbVN0YXR1cxgLIAEoDVIJQ29tU3RhdHVz",
-            "Ei8KBXZhbHVlGAwgAygLMhkuQlRTUExVUy5UUHJvdG9QbGNOMlZhbHVlUgV2",
-            "YWx1ZSJ8ChBUUHJvdG9QbGNOMlZhbHVlEiIKDGxhc3RDdHJsVHlwZRgBIAEo",
-            "DVIMbGFzdEN0cmxUeXBlEiAKC05lZ1ByZXNzVmFsGAIgASgNUgtOZWdQcmVz",
-            "c1ZhbBIiCgxGaXJlV2FybVRlbXAYAyABKA1SDEZpcmVXYXJtVGVtcCLjBAoT",
-            "VFByb3RvUGxjU3RhdHVzXzEyOBIeCgpDbGFtcFN0YXRlGAEgASgNUgpDbGFt",
-            "cFN0YXRlEhgKB0NsYW1wSW4YAiABKA1SB0NsYW1wSW4SGgoIQ29sZDJIb3QY",
-            "AyABKA1SCENvbGQySG90EhoKCEhvdDJDb2xkGAQgASgNUghIb3QyQ29sZBIe",
-            "CgpSZXFQcm9jZXNzGAUgASgNUgpSZXFQcm9jZXNzEhYKBkZvcm1hdBgGIAEo",
-            "DVIGRm9ybWF0EhwKCUNvbVN0YXR1cxgHIAEoDVIJQ29tU3RhdHVzEh4KCkF1",
-            "dG9TdGF0dXMYCCABKA1SCkF1dG9TdGF0dXMSFAoFU3JjTm8YCSABKA1SBVNy",
-            "Y05vEhgKB1NjYW5CYXIYCiABKAxSB1NjYW5CYXISFgoGU2hpZWxkGAsgASgN",
-            "UgZTaGllbGQSGgoIVGVtcFdhcm0YDCABKA1SCFRlbXBXYXJtEiAKC1ByZXNz",
-            "Q2hhbmdlGA0gASgNUgtQcmVzc0NoYW5nZRIeCgpXb3JrRmluaXNoGA4gASgN",
-            "UgpXb3JrRmluaXNoEhYKBkhhc0JhdBgPIAEoDVIGSGFzQmF0EhYKBm1vdmUx",
-            "MhgQIAEoDVIGbW92ZTEyEiAKC0Zvcm1hdE9yQ2FwGBEgASgNUgtGb3JtYXRP",
-            "ckNhcBIWCgZtb3ZlMjIYEiABKA1SBm1vdmUyMhIUCgVBbGxORxgTIAEoDVIF",
-            "QWxsTkcSGgoIQmFyTGVnYWwYFCABKA1SCEJhckxlZ2FsEiIKDFByZUNvbXBs",
-            "ZXRlZBgVIAEoDVIMUHJlQ29tcGxldGVkYgZwcm90bzM="));
+            "ChNQbGNTdGF0dXNJbmZvLnByb3RvEgdCVFNQTFVTGhJDb21tYW5kUHJvdG8u",
+            "cHJvdG8i3wIKEFRQYWNrZXRQbGNTdGF0dXMSGAoHUGxjVHlwZRgBIAEoDVIH",
+            "UGxjVHlwZRI5CghOMlN0YXR1cxgCIAEoCzIbLkJUU1BMVVMuVFByb3RvUGxj",
+            "U3RhdHVzX04ySABSCE4yU3RhdHVzEj4KCk4xMjhTdGF0dXMYAyABKAsyHC5C",
+            "VFNQTFVTLlRQcm90b1BsY1N0YXR1c18xMjhIAFIKTjEyOFN0YXR1cxIeCgpD",
+            "b21tU3RhdHVzGAQgASgNUgpDb21tU3RhdHVzEi4KA01UVxgFIAEoCzIcLkJU",
+            "U1BMVVMuVFByb3RvUGxjU3RhdHVzX01UV1IDTVRXEisKAkFVGAYgASgLMhsu",
+            "QlRTUExVUy5UUHJvdG9QbGNTdGF0dXNfQVVSAkFVEi4KA0FpchgHIAEoCzIc",
+            "LkJUU1BMVVMuVFByb3RvUGxjU3RhdHVzX0FpclIDQWlyQgkKB1RTdGF0dXMi",
+            "9wIKElRQcm90b1BsY1N0YXR1c19OMhIWCgZUcmF5SW4YASABKA1SBlRyYXlJ",
+            "bhIeCgpDeWxpbmRlckluGAIgASgNUgpDeWxpbmRlckluEiAKC0N5bGluZGVy",
+            "T3V0GAMgASgNUgtDeWxpbmRlck91dBIcCglTbW9rZVdhcm0YBCABKA1SCVNt",
+            "b2tlV2FybRIQCgNXWlkYBSABKA1SA1daWRIYCgdIaWdoQWlyGAYgASgNUgdI",
+            "aWdoQWlyEhYKBkxvd0FpchgHIAEoDVIGTG93QWlyEh4KClByZXNzU3RhdGUY",
+            "CCABKA1SClByZXNzU3RhdGUSHAoJRG9vclN0YXRlGAkgASgNUglEb29yU3Rh",
+            "dGUSGAoHSGFzVHJheRgKIAEoDVIHSGFzVHJheRIcCglDb21TdGF0dXMYCyAB",
+            "KA1SCUNvbVN0YXR1cxIvCgV2YWx1ZRgMIAMoCzIZLkJUU1BMVVMuVFByb3Rv",
+            "UGxjTjJWYWx1ZVIFdmFsdWUifAoQVFByb3RvUGxjTjJWYWx1ZRIiCgxsYXN0",
+            "Q3RybFR5cGUYASABKA1SDGxhc3RDdHJsVHlwZRIgCgtOZWdQcmVzc1ZhbBgC",
+            "IAEoDVILTmVnUHJlc3NWYWwSIgoMRmlyZVdhcm1UZW1wGAMgASgNUgxGaXJl",
+            "V2FybVRlbXAi4wQKE1RQcm90b1BsY1N0YXR1c18xMjgSHgoKQ2xhbXBTdGF0",
+            "ZRgBIAEoDVIKQ2xhbXBTdGF0ZRIYCgdDbGFtcEluGAIgASgNUgdDbGFtcElu",
+            "EhoKCENvbGQySG90GAMgASgNUghDb2xkMkhvdBIaCghIb3QyQ29sZBgEIAEo",
+            "DVIISG90MkNvbGQSHgoKUmVxUHJvY2VzcxgFIAEoDVIKUmVxUHJvY2VzcxIW",
+            "CgZGb3JtYXQYBiABKA1SBkZvcm1hdBIcCglDb21TdGF0dXMYByABKA1SCUNv",
+            "bVN0YXR1cxIeCgpBdXRvU3RhdHVzGAggASgNUgpBdXRvU3RhdHVzEhQKBVNy",
+            "Y05vGAkgASgNUgVTcmNObxIYCgdTY2FuQmFyGAogASgMUgdTY2FuQmFyEhYK",
+            "BlNoaWVsZBgLIAEoDVIGU2hpZWxkEhoKCFRlbXBXYXJtGAwgASgNUghUZW1w",
+            "V2FybRIgCgtQcmVzc0NoYW5nZRgNIAEoDVILUHJlc3NDaGFuZ2USHgoKV29y",
+            "a0ZpbmlzaBgOIAEoDVIKV29ya0ZpbmlzaBIWCgZIYXNCYXQYDyABKA1SBkhh",
+            "c0JhdBIWCgZtb3ZlMTIYECABKA1SBm1vdmUxMhIgCgtGb3JtYXRPckNhcBgR",
+            "IAEoDVILRm9ybWF0T3JDYXASFgoGbW92ZTIyGBIgASgNUgZtb3ZlMjISFAoF",
+            "QWxsTkcYEyABKA1SBUFsbE5HEhoKCEJhckxlZ2FsGBQgASgNUghCYXJMZWdh",
+            "bBIiCgxQcmVDb21wbGV0ZWQYFSABKA1SDFByZUNvbXBsZXRlZGIGcHJvdG8z"));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         // This assignment must come first, because the lines below read the public Descriptor
         // property, which returns this field.
@@ -64,7 +68,7 @@ namespace SELNEVEX {
         internal__static_SELNEVEX_TPacketPlcStatus__Descriptor = Descriptor.MessageTypes[0];
         internal__static_SELNEVEX_TPacketPlcStatus__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketPlcStatus, global::SELNEVEX.TPacketPlcStatus.Builder>(internal__static_SELNEVEX_TPacketPlcStatus__Descriptor,
-                new string[] { "PlcType", "N2Status", "N128Status", });
+                new string[] { "PlcType", "N2Status", "N128Status", "CommStatus", "MTW", "AU", "Air", });
         internal__static_SELNEVEX_TProtoPlcStatus_N2__Descriptor = Descriptor.MessageTypes[1];
         internal__static_SELNEVEX_TProtoPlcStatus_N2__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoPlcStatus_N2, global::SELNEVEX.TProtoPlcStatus_N2.Builder>(internal__static_SELNEVEX_TProtoPlcStatus_N2__Descriptor,
@@ -83,10 +87,11 @@ namespace SELNEVEX {
         RegisterAllExtensions(registry);
         return registry;
       };
-      // The empty dependency array means the embedded messages refer only to one another and to
-      // scalar types. The static fields above stay null until the assigner callback has run.
+      // The MTW, AU and Air containers stand in CommandProto. The static fields above stay null
+      // until the assigner callback has run.
       pbd::FileDescriptor.InternalBuildGeneratedFileFrom(descriptorData,
           new pbd::FileDescriptor[] {
+          global::SELNEVEX.CommandProto.Descriptor, 
           }, assigner);
     }
     #endregion

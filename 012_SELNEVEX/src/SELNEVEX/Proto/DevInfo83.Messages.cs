@@ -3020,8 +3020,8 @@ namespace SELNEVEX {
   public sealed partial class TProtoParal83 : pb::GeneratedMessage<TProtoParal83, TProtoParal83.Builder>, global::SELNEVEX.ProtoInterface {
     private TProtoParal83() { }
     private static readonly TProtoParal83 defaultInstance = new TProtoParal83().MakeReadOnly();
-    private static readonly string[] _tProtoParal83FieldNames = new string[] { "ChlID", "InsertTime", "UnitID" };
-    private static readonly uint[] _tProtoParal83FieldTags = new uint[] { 16, 24, 8 };
+    private static readonly string[] _tProtoParal83FieldNames = new string[] { "ChlID", "GroupID", "InsertTime", "UnitID" };
+    private static readonly uint[] _tProtoParal83FieldTags = new uint[] { 16, 32, 24, 8 };
     public static TProtoParal83 DefaultInstance {
       get { return defaultInstance; }
     }
@@ -3075,6 +3075,17 @@ namespace SELNEVEX {
       get { return insertTime_; }
     }
     
+    public const int GroupIDFieldNumber = 4;
+    private bool hasGroupID;
+    private uint groupID_;
+    public bool HasGroupID {
+      get { return hasGroupID; }
+    }
+    [global::System.CLSCompliant(false)]
+    public uint GroupID {
+      get { return groupID_; }
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -3085,13 +3096,16 @@ namespace SELNEVEX {
       CalcSerializedSize();
       string[] field_names = _tProtoParal83FieldNames;
       if (hasUnitID) {
-        output.WriteUInt32(1, field_names[2], UnitID);
+        output.WriteUInt32(1, field_names[3], UnitID);
       }
       if (hasChlID) {
         output.WriteUInt32(2, field_names[0], ChlID);
       }
       if (hasInsertTime) {
-        output.WriteUInt64(3, field_names[1], InsertTime);
+        output.WriteUInt64(3, field_names[2], InsertTime);
+      }
+      if (hasGroupID) {
+        output.WriteUInt32(4, field_names[1], GroupID);
       }
       UnknownFields.WriteTo(output);
     }
@@ -3118,6 +3132,9 @@ namespace SELNEVEX {
       }
       if (hasInsertTime) {
         size += pb::CodedOutputStream.ComputeUInt64Size(3, InsertTime);
+      }
+      if (hasGroupID) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(4, GroupID);
       }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
@@ -3250,6 +3267,9 @@ namespace SELNEVEX {
         if (other.HasInsertTime) {
           InsertTime = other.InsertTime;
         }
+        if (other.HasGroupID) {
+          GroupID = other.GroupID;
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -3303,6 +3323,10 @@ namespace SELNEVEX {
           }
           case 24: {
             result.hasInsertTime = input.ReadUInt64(ref result.insertTime_);
+            break;
+          }
+          case 32: {
+            result.hasGroupID = input.ReadUInt32(ref result.groupID_);
             break;
           }
           }
@@ -3377,6 +3401,28 @@ namespace SELNEVEX {
         PrepareBuilder();
         result.hasInsertTime = false;
         result.insertTime_ = 0UL;
+        return this;
+      }
+      
+      public bool HasGroupID {
+        get { return result.hasGroupID; }
+      }
+      [global::System.CLSCompliant(false)]
+      public uint GroupID {
+        get { return result.GroupID; }
+        set { SetGroupID(value); }
+      }
+      [global::System.CLSCompliant(false)]
+      public Builder SetGroupID(uint value) {
+        PrepareBuilder();
+        result.hasGroupID = true;
+        result.groupID_ = value;
+        return this;
+      }
+      public Builder ClearGroupID() {
+        PrepareBuilder();
+        result.hasGroupID = false;
+        result.groupID_ = 0;
         return this;
       }
       

@@ -91,13 +91,14 @@ namespace SELNEVEX.Proto {
             "bnASGAoHQ25wVGltZRgZIAEoDFIHQ25wVGltZSKMAQoOVFByb3RvQ2hsTWFw",
             "ODMSFgoGVW5pdElEGAEgASgNUgZVbml0SUQSFAoFQ2hsSUQYAiABKA1SBUNo",
             "bElEEhQKBUF1eElEGAMgASgNUgVBdXhJRBIcCglSZWFsQ2hsSUQYBCABKA1S",
-            "CVJlYWxDaGxJRBIYCgdDaGxUeXBlGAUgASgNUgdDaGxUeXBlIl0KDVRQcm90",
+            "CVJlYWxDaGxJRBIYCgdDaGxUeXBlGAUgASgNUgdDaGxUeXBlIncKDVRQcm90",
             "b1BhcmFsODMSFgoGVW5pdElEGAEgASgNUgZVbml0SUQSFAoFQ2hsSUQYAiAB",
-            "KA1SBUNobElEEh4KCkluc2VydFRpbWUYAyABKARSCkluc2VydFRpbWUinwEK",
-            "D1RQcm90b1RlbXBCb3g4MxIWCgZVbml0SUQYASABKA1SBlVuaXRJRBIUCgVD",
-            "aGxJRBgCIAEoDVIFQ2hsSUQSHAoJVGVtcEJveElEGAMgASgNUglUZW1wQm94",
-            "SUQSGAoHRmxvb3JJRBgEIAEoDVIHRmxvb3JJRBImCg5UaGVybW9zdGF0VHlw",
-            "ZRgFIAEoDVIOVGhlcm1vc3RhdFR5cGViBnByb3RvMw=="));
+            "KA1SBUNobElEEh4KCkluc2VydFRpbWUYAyABKARSCkluc2VydFRpbWUSGAoH",
+            "R3JvdXBJRBgEIAEoDVIHR3JvdXBJRCKfAQoPVFByb3RvVGVtcEJveDgzEhYK",
+            "BlVuaXRJRBgBIAEoDVIGVW5pdElEEhQKBUNobElEGAIgASgNUgVDaGxJRBIc",
+            "CglUZW1wQm94SUQYAyABKA1SCVRlbXBCb3hJRBIYCgdGbG9vcklEGAQgASgN",
+            "UgdGbG9vcklEEiYKDlRoZXJtb3N0YXRUeXBlGAUgASgNUg5UaGVybW9zdGF0",
+            "VHlwZWIGcHJvdG8z"));
       // The library runs this callback with the built root descriptor. Every message index and
       // field list below has to match the embedded schema exactly.
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
@@ -126,7 +127,7 @@ namespace SELNEVEX.Proto {
         internal__static_SELNEVEX_TProtoParal83__Descriptor = Descriptor.MessageTypes[3];
         internal__static_SELNEVEX_TProtoParal83__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoParal83, global::SELNEVEX.TProtoParal83.Builder>(internal__static_SELNEVEX_TProtoParal83__Descriptor,
-                new string[] { "UnitID", "ChlID", "InsertTime", });
+                new string[] { "UnitID", "ChlID", "InsertTime", "GroupID", });
         // The fifth and last message, used by the repeated TempBox field. A sixth message would
         // need index 5.
         internal__static_SELNEVEX_TProtoTempBox83__Descriptor = Descriptor.MessageTypes[4];
