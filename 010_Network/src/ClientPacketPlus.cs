@@ -140,7 +140,7 @@ namespace Network
 					listZaldemexInfo.Add(string.Format("{0}-{1}", zaldemex.ZaldemexNo, auxData.DataType));
 				}
 
-				if (zaldemex.DataTypeCount > 0 && zaldemex.DataTypeList[0].DataType == SELNEVEX.TDataType.Chl)  //通道辅助
+				if (zaldemex.DataTypeCount > 0 && zaldemex.DataTypeList[0].DataType == SELNEVEX.TDataType.MAIN)  //通道辅助
 				{
 					// Each unit owns a fixed block of 8 channel IDs: unit 3 with 5 channels gets
 					// real IDs 16..20 and ChlID 17..21. A unit reporting more than 8 channels is

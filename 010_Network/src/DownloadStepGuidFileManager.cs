@@ -172,7 +172,7 @@ namespace Network
             List<ConditionStep> listErrGuid = new List<ConditionStep>();
             foreach (StepItem stepItem in step.ListStep)
             {
-                if (stepItem.StepTypee == StepType.type.tSubFlow)
+                if (stepItem.StepTypee == StepType.type.SubStep)
                 {
                     //子流程，迭代下载
                     SetDownLoadCmd(stepItem.SubStep, ref bHasGuidFile);
@@ -235,7 +235,7 @@ namespace Network
                             stepItem, listType[i], listGuid[i]);
                     }
                 }
-                if (stepItem.StepTypee == StepType.type.tSim)
+                if (stepItem.StepTypee == StepType.type.sim)
                 {
                     if (stepItem.Limit.simStep != null)
                     {

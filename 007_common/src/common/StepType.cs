@@ -104,7 +104,6 @@ namespace Common
             ENDED_ENGY,         //结束能量
             DCIR_Charge,        //充电直流内阻
             DCIR_Discharge,     //放电直流内阻
-            tSubFlow = SubStep, tSim = sim, // 调用处的写法 (别名)
         }
         /// <summary>
         /// crcv_chg appears in none of these lists, although Text, GetStepType and the classifiers

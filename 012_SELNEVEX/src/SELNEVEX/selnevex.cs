@@ -209,8 +209,7 @@ namespace SELNEVEX
         ExternalFLOW = 1015,           // 流量
         ExternalVOC = 1016,            //VOC
         ExternalBAR = 1017,             //压力  压力单位Bar
-        ExternalNewton = 1018,          //压力牛顿
-        Chl = MAIN, // 通道 (别名)
+        ExternalNewton = 1018          //压力牛顿
     };
 
     public enum TThermostatMapType
