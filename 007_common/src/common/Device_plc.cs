@@ -91,7 +91,9 @@ namespace Common
             plcPutCalibratResult = 252,
             plcPutErrorCode = 253,
             plcLyjg = 1000,
-            plcGZgyy = 1001
+            plcGZgyy = 1001,
+            // The plus (80) status replies name them so (guess: the PLC whose status object they fill)
+            MTW80 = plcMTW_5, AU80 = plcM2AU, PlcTypeLy3pt = plc3PT
         }
         /// <summary>
         /// 只有大小工装结合时支持两个层板
@@ -2364,7 +2366,13 @@ namespace Common
                 ManualFireReq = 27,
                 AgOrIc = 28,
                 FanState = 29,
-                Count = 30
+                Count = 30,
+                // The names of the plus status item's fields (TProtoAUStatusItem), in the same order
+                RunStatus = Work, Request = ReqStart, WorkFinish = Finish, Move2 = AllowMove, SmokeAlarm1 = Smoke,
+                Material = HaveMaterial, FixTempRange = TempAlarm, PressChange = PressChg, AutoStatus = Auto, PowerCali = Cali,
+                TestingAddr = Location, BarCodeBind = Barcode, FixShield = Shield, SmokeAlarmOpp = Smog, FixTempRangeOpp = FixTemp,
+                Heart = PlcHeartBeat, Form5Verr = FormErr, FixDoorClose = BedpressClose, WholeError = AllColNG, SmokeAlarm2 = Smoke2,
+                MESFireAlarm = MesFireAlarm, FixReqSpray = ManualFireReq, TurnCap = AgOrIc, FanStatus = FanState
             }
             private Device _parent;
             public Device Parent
@@ -2984,7 +2992,13 @@ namespace Common
                 ThreeHaveTray = 17,
                 FourHaveTray = 18,
                 GratingStatus = 19,
-                ManualFireReq = 20
+                ManualFireReq = 20,
+                // The names of the plus air status fields (TProtoAirStatus) the Client reads
+                InTray1 = LeftTrayInPlace, InTray2 = RightTrayInPlace, IsTray1 = LeftHaveTray, IsTray2 = RightHaveTray,
+                CylinderForeIn = PressInPlace, CylinderRearIn = DrawBackInPlace, Flue = Smoke1, SmokeScope = Smoke2, Door = FireDoor,
+                CylinderPower = Solenoid, WzyPneumaticPressure = Slight, LowPneumaticPressure = LowVacuum, HighPneumaticPressure = HighVacuum,
+                TrayOnTop = TrayUpDown, AutoState = Auto, InTray3 = ThreeTrayInPlace, InTray4 = FourTrayInPlace, IsTray3 = ThreeHaveTray,
+                IsTray4 = FourHaveTray, LightSwitch = GratingStatus, SprayRequest = ManualFireReq
             }
 
             public void Clone(PlcLY3PTItem source)
@@ -3075,7 +3089,8 @@ namespace Common
                 BedErr = 1,  //通用  运输小车容错
                 CoolDoor = 2,  //风机门禁状态
                 PlcHeartBeat = 3,           //PLC心跳
-                PlcAuto = 4              //PLC自动
+                PlcAuto = 4,              //PLC自动
+                NearFireAlarm = AdjacentFire, FixAbnormal = BedErr, WholeDoorStatus = CoolDoor, WholeHeart = PlcHeartBeat, WholeAutoState = PlcAuto
             }
             public enum WholeStatusType
             {
@@ -3083,7 +3098,8 @@ namespace Common
                 SystemStartOrStop = 1,     //系统启停 
                 Mode = 2,                       //模式
                 AlarmReset = 3,                 //报警复位 
-                ConnectTest = 4
+                ConnectTest = 4,
+                WholeProtect = WholePrt, SystemRun = SystemStartOrStop, SystemMode = Mode, OnlineDetection = ConnectTest
             }
             private Device _parent;
             public void Clone(PlcLY3PT source)
