@@ -25,6 +25,8 @@ namespace TestServer
         public byte DevID;
         public ushort Version;
         public byte Status;
+        /// <summary>The device type it is listed under (the Client asks for each type in turn).</summary>
+        public Common.DevType.type DevType = Common.DevType.type.BTSServer;
         public Dictionary<ulong, bool> Running = new Dictionary<ulong, bool>();
         /// <summary>The NDC files of each test (test ID -> file paths), the main file first.</summary>
         public Dictionary<uint, List<string>> NdcFiles = new Dictionary<uint, List<string>>();
@@ -37,6 +39,9 @@ namespace TestServer
 
         /// <summary>The device table, as the clients see it.</summary>
         public List<Dev> Devs { get; } = new List<Dev>();
+
+        /// <summary>The version this server tells each client after its login (0x800: 8.0).</summary>
+        public ushort Version = 0x800;
 
         public int Port { get { return ((IPEndPoint)_listener.LocalEndpoint).Port; } }
 
@@ -145,6 +150,16 @@ namespace TestServer
                 PacketConnectResp loginResp = new PacketConnectResp();
                 loginResp.Result = login.Decode(data) < 0 ? PacketDefine.RESULT_FAILED : PacketDefine.RESULT_NO_ERR;
                 loginResp.Encode(resp);
+                // A client is told the server's version after its login; the Client lists the
+                // devices only then.
+                if (loginResp.Result == PacketDefine.RESULT_NO_ERR)
+                {
+                    PacketGetSvrVer ver = new PacketGetSvrVer();
+                    ver.Version = Version;
+                    ver.SvrVer = System.Text.Encoding.ASCII.GetBytes("TestServer");
+                    ver.Result = PacketDefine.RESULT_NO_ERR;
+                    ver.Encode(resp);
+                }
                 return resp;
             }
             if (cmd == new UPGRADE_GARVIMEX.PacketHeartBeat().Cmd)
@@ -188,6 +203,28 @@ namespace TestServer
                             foreach (Dev dev in Devs)
                             {
                                 PacketGetDevListResp.DevInfo info = new PacketGetDevListResp.DevInfo();
+                                info.DevID = dev.DevID;
+                                info.Version = dev.Version;
+                                info.Status = dev.Status;
+                                devList.ListDevInfo.Add(info);
+                            }
+                        }
+                        devList.Result = PacketDefine.RESULT_NO_ERR;
+                        devList.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_GET_DEV_LIST612:
+                    {
+                        // the devices of the asked type
+                        PacketGetDevList612 req = new PacketGetDevList612();
+                        req.Decode(data);
+                        PacketGetDevList612Resp devList = new PacketGetDevList612Resp();
+                        devList.DevType = req.DevType;
+                        lock (Devs)
+                        {
+                            foreach (Dev dev in Devs.Where(d => (byte)d.DevType == req.DevType))
+                            {
+                                PacketGetDevList612Resp.DevInfo info = new PacketGetDevList612Resp.DevInfo();
                                 info.DevID = dev.DevID;
                                 info.Version = dev.Version;
                                 info.Status = dev.Status;
