@@ -162,7 +162,7 @@ namespace Network
                 // For multi-range DC charge tools the value is scaled by 10^5 before conversion
                 // with the DVMulti unit. For example, a ResisValue of 0.002 becomes 200 before
                 // conversion.
-                value =SystemUnit.ToBaseValue((float)(respZaldemex.ResisValue *(double)(pow(10, 5))), (UnitIndex)UnitIndex.DVMulti);
+                value =SystemUnit.ToBaseValue((float)(respZaldemex.ResisValue *(double)(Math.Pow(10, 5))), (UnitIndex)UnitIndex.DVMulti);
                 if (t_MilaviaMessage == null)
                                     return;
                                 if (t_MilaviaMessage.nRangeIndex < 0 || t_MilaviaMessage.nRangeIndex > 5)
@@ -193,7 +193,7 @@ namespace Network
                     // The reply carries a float in integer bits, and the stored resistance is 10^8
                     // divided by it. For example, a float of 50 gives 2,000,000. A zero float
                     // gives infinity, because floating-point division does not throw.
-                    val.cchanstdgprocResis = pow(10, 8) / (BitConverter.ToSingle(BitConverter.GetBytes(respZaldemex.ResisValue), 0));
+                    val.cchanstdgprocResis = Math.Pow(10, 8) / (BitConverter.ToSingle(BitConverter.GetBytes(respZaldemex.ResisValue), 0));
 
                     // Boxes with an electronic load tool, the ZAC mode or the LIM variant use 10^5
                     // as the numerator instead of 10^8, so this assignment replaces the value
@@ -201,7 +201,7 @@ namespace Network
                     if (t_MilaviaBox.HaveKBEleLoadToolRBX || KBCaliInfo.IsKBPNZAC
                         || (BoxCalc.IsKBPNLIM(t_MilaviaBox))
                         )
-                        val.cchanstdgprocResis = pow(10, 5) / (BitConverter.ToSingle(BitConverter.GetBytes(respZaldemex.ResisValue), 0));
+                        val.cchanstdgprocResis = Math.Pow(10, 5) / (BitConverter.ToSingle(BitConverter.GetBytes(respZaldemex.ResisValue), 0));
                     // SplitFlow on the box mirrors the per-channel value so that box-level readers
                     // see the same number.
                     t_MilaviaBox.SplitFlow = val.cchanstdgprocResis;
@@ -215,7 +215,7 @@ namespace Network
                 {
                     // Same 10^8 divided by float rule as the KBPN branch. For example, 25 gives
                     // 4,000,000.
-                    kb_dc .cchanstdgprocResis = pow(10, 8) / ((BitConverter.ToSingle(BitConverter.GetBytes(respZaldemex.ResisValue), 0)));
+                    kb_dc .cchanstdgprocResis = Math.Pow(10, 8) / ((BitConverter.ToSingle(BitConverter.GetBytes(respZaldemex.ResisValue), 0)));
 
                     t_MilaviaBox.SplitFlow = kb_dc.cchanstdgprocResis;
 
@@ -390,12 +390,12 @@ namespace Network
             {
                 if (t_MilaviaBox.boxType == MilaviaEnum.BoxType.BOX_MULTIMETER)
                 {
-                    t_MilaviaBox.MeterVoltRange = (MilaviaEnum.eMeterRange)respZaldemex.MultimeterVoltRange;
-                    t_MilaviaBox.MeterVoltPrecision = (MilaviaEnum.eMeterPrecision)respZaldemex.MultimeterVoltPrecision;
-                    t_MilaviaBox.MeterCurrRange = (MilaviaEnum.eMeterRange)respZaldemex.MultimeterCurrRange;
-                    t_MilaviaBox.MeterCurrPrecision = (MilaviaEnum.eMeterPrecision)respZaldemex.MultimeterCurrPrecision;
+                    t_MilaviaBox.MeterVoltRange = (byte)(MilaviaEnum.eMeterRange)respZaldemex.MultimeterVoltRange;
+                    t_MilaviaBox.MeterVoltPrecision = (byte)(MilaviaEnum.eMeterPrecision)respZaldemex.MultimeterVoltPrecision;
+                    t_MilaviaBox.MeterCurrRange = (byte)(MilaviaEnum.eMeterRange)respZaldemex.MultimeterCurrRange;
+                    t_MilaviaBox.MeterCurrPrecision = (byte)(MilaviaEnum.eMeterPrecision)respZaldemex.MultimeterCurrPrecision;
                     t_MilaviaBox.SplitFlow = SystemUnit.ToBaseValue(respZaldemex.ResistanceValue, (UnitIndex)UnitIndex.SplitFlow);
-                    t_MilaviaBox.MeterSampleType = (MilaviaEnum.eZALDEMEXSampleType)respZaldemex.ZALDEMEXSampleType;
+                    t_MilaviaBox.MeterSampleType = (byte)(MilaviaEnum.eZALDEMEXSampleType)respZaldemex.ZALDEMEXSampleType;
                 }
             }
             // Logic settings are applied for both read and set replies, because this check sits
@@ -703,8 +703,8 @@ namespace Network
             {
                 // The segment is stored only when the channel is registered and its info is a
                 // KB_LCR_LIM; otherwise the reply is ignored.
-                if (KBCaliInfo.Dic_KBchlMilaviaInfos.ContainsKey(respMain.DevMsg.byChlNo)
-                    && KBCaliInfo.Dic_KBchlMilaviaInfos[(int)(respMain.DevMsg.byChlNo)] is KB_LCR_LIM kb_LCR_LIM)
+                if (KBCaliInfo.Dic_KBchlMilaviaInfos.ContainsKey(t_MilaviaBox.byChlNo)
+                    && KBCaliInfo.Dic_KBchlMilaviaInfos[t_MilaviaBox.byChlNo] is KB_LCR_LIM kb_LCR_LIM)
                 {
                     switch (stepADType)
                     {

@@ -2,6 +2,7 @@ using BTSCS;
 using SELNEVEX;
 using Common;
 using Common.Milavia;
+using Calculate = Common.Milavia.Calculate;
 using static Common.Milavia.MilaviaEnum;
 using static Common.DevType;
 using static Common.Unit;
@@ -392,7 +393,7 @@ namespace Network
                     {
                         bool bIsOccupy = ((pair.Value & (1 << i)) != 0);
                         int channelID = pair.Key * 8 + i;
-                        MilaviaChannel milaviaChannel = GetMilaviaChannel((Common.DevType.type)respMain.DevType, respMain.DevID, channelID);
+                        CaliChannel milaviaChannel = GetMilaviaChannel((Common.DevType.type)respMain.DevType, respMain.DevID, channelID);
                         milaviaChannel.IsOccupy = bIsOccupy;
                     }
                 }

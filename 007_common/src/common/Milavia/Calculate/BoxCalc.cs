@@ -7,7 +7,7 @@ namespace Common.Milavia.Calculate
     /// Stateless helpers that read range tables and type fields from a MilaviaBox. Range lookups throw
     /// on an unknown index instead of returning a default value.
     /// </summary>
-    public static class BoxCalc
+    public static partial class BoxCalc
     {
         /// <summary>
         /// 判断校准工具是不是具有多量程的校准工具
