@@ -251,7 +251,9 @@ namespace Network
 
             SendMsgToParent(null, resp, NetEvent.type.svrOnline);
 
-            SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.Login, 0);
+            // The login command waits in the queue under BDM/0, where SendLogin saved it; the reply's
+            // header does not name that key, so the login is settled under it.
+            SendNextCmd(DevType.type.BDM, 0, CmdToSvr.CmdType.Login, 0);
         }
         /// <summary>
         /// 获取服务器版本
