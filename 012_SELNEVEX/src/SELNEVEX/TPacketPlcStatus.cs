@@ -16,16 +16,16 @@ namespace SELNEVEX {
     private static readonly TPacketPlcStatus defaultInstance = new TPacketPlcStatus().MakeReadOnly();
     /// <summary>
     /// Kept in ordinal sort order because the parser looks names up with Array.BinarySearch.
-    /// Ordinally "N128Status" comes before "N2Status" since '1' sorts before '2', and "AU" before
-    /// "Air" since 'U' sorts before 'i'. Adding a name out of order breaks that lookup.
+    /// Ordinally "N128Status" comes before "N2Status" since '1' sorts before '2'. Adding a name out
+    /// of order breaks that lookup.
     /// </summary>
-    private static readonly string[] _tPacketPlcStatusFieldNames = new string[] { "AU", "Air", "CommStatus", "MTW", "N128Status", "N2Status", "PlcType" };
+    private static readonly string[] _tPacketPlcStatusFieldNames = new string[] { "N128Status", "N2Status", "PlcType" };
     /// <summary>
     /// Parallel to the names array: each entry is the wire tag for the name at the same index. The
     /// tag is (field number &lt;&lt; 3) | wire type, so PlcType is 1&lt;&lt;3|0 = 8, N2Status is
     /// 2&lt;&lt;3|2 = 18 and N128Status is 3&lt;&lt;3|2 = 26.
     /// </summary>
-    private static readonly uint[] _tPacketPlcStatusFieldTags = new uint[] { 50, 58, 32, 42, 26, 18, 8 };
+    private static readonly uint[] _tPacketPlcStatusFieldTags = new uint[] { 26, 18, 8 };
 
     private TPacketPlcStatus() { }
 
@@ -84,47 +84,6 @@ namespace SELNEVEX {
       get { return n128Status_ ?? global::SELNEVEX.TProtoPlcStatus_128.DefaultInstance; }
     }
 
-    public const int CommStatusFieldNumber = 4;
-    private bool hasCommStatus;
-    private uint commStatus_;
-    public bool HasCommStatus {
-      get { return hasCommStatus; }
-    }
-    [global::System.CLSCompliant(false)]
-    public uint CommStatus {
-      get { return commStatus_; }
-    }
-
-    public const int MTWFieldNumber = 5;
-    private bool hasMTW;
-    private global::SELNEVEX.TProtoPlcStatusMTW mTW_;
-    public bool HasMTW {
-      get { return hasMTW; }
-    }
-    public global::SELNEVEX.TProtoPlcStatusMTW MTW {
-      get { return mTW_ ?? global::SELNEVEX.TProtoPlcStatusMTW.DefaultInstance; }
-    }
-
-    public const int AUFieldNumber = 6;
-    private bool hasAU;
-    private global::SELNEVEX.TProtoPlcStatusAU aU_;
-    public bool HasAU {
-      get { return hasAU; }
-    }
-    public global::SELNEVEX.TProtoPlcStatusAU AU {
-      get { return aU_ ?? global::SELNEVEX.TProtoPlcStatusAU.DefaultInstance; }
-    }
-
-    public const int AirFieldNumber = 7;
-    private bool hasAir;
-    private global::SELNEVEX.TProtoPlcStatusAir air_;
-    public bool HasAir {
-      get { return hasAir; }
-    }
-    public global::SELNEVEX.TProtoPlcStatusAir Air {
-      get { return air_ ?? global::SELNEVEX.TProtoPlcStatusAir.DefaultInstance; }
-    }
-
     public override bool IsInitialized {
       get {
         // This message has no required fields, so any combination of set and unset fields is
@@ -137,28 +96,16 @@ namespace SELNEVEX {
       // Reading SerializedSize here stores the total in memoizedSerializedSize before any field is
       // written.
       int size = SerializedSize;
-      // Indexes below follow the sorted names array, not field numbers, so PlcType uses index 6.
+      // Indexes below follow the sorted names array, not field numbers, so PlcType uses index 2.
       string[] field_names = _tPacketPlcStatusFieldNames;
       if (hasPlcType) {
-        output.WriteUInt32(1, field_names[6], PlcType);
+        output.WriteUInt32(1, field_names[2], PlcType);
       }
       if (hasN2Status) {
-        output.WriteMessage(2, field_names[5], N2Status);
+        output.WriteMessage(2, field_names[1], N2Status);
       }
       if (hasN128Status) {
-        output.WriteMessage(3, field_names[4], N128Status);
-      }
-      if (hasCommStatus) {
-        output.WriteUInt32(4, field_names[2], CommStatus);
-      }
-      if (hasMTW) {
-        output.WriteMessage(5, field_names[3], MTW);
-      }
-      if (hasAU) {
-        output.WriteMessage(6, field_names[0], AU);
-      }
-      if (hasAir) {
-        output.WriteMessage(7, field_names[1], Air);
+        output.WriteMessage(3, field_names[0], N128Status);
       }
       UnknownFields.WriteTo(output);
     }
@@ -189,18 +136,6 @@ namespace SELNEVEX {
       }
       if (hasN128Status) {
         size += pb::CodedOutputStream.ComputeMessageSize(3, N128Status);
-      }
-      if (hasCommStatus) {
-        size += pb::CodedOutputStream.ComputeUInt32Size(4, CommStatus);
-      }
-      if (hasMTW) {
-        size += pb::CodedOutputStream.ComputeMessageSize(5, MTW);
-      }
-      if (hasAU) {
-        size += pb::CodedOutputStream.ComputeMessageSize(6, AU);
-      }
-      if (hasAir) {
-        size += pb::CodedOutputStream.ComputeMessageSize(7, Air);
       }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
@@ -349,18 +284,6 @@ namespace SELNEVEX {
         if (other.HasN128Status) {
           MergeN128Status(other.N128Status);
         }
-        if (other.HasCommStatus) {
-          CommStatus = other.CommStatus;
-        }
-        if (other.HasMTW) {
-          MergeMTW(other.MTW);
-        }
-        if (other.HasAU) {
-          MergeAU(other.AU);
-        }
-        if (other.HasAir) {
-          MergeAir(other.Air);
-        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -436,37 +359,6 @@ namespace SELNEVEX {
               }
               input.ReadMessage(subBuilder, extensionRegistry);
               N128Status = subBuilder.BuildPartial();
-              break;
-            }
-            case 32: {
-              result.hasCommStatus = input.ReadUInt32(ref result.commStatus_);
-              break;
-            }
-            case 42: {
-              global::SELNEVEX.TProtoPlcStatusMTW.Builder subBuilder = global::SELNEVEX.TProtoPlcStatusMTW.CreateBuilder();
-              if (result.hasMTW) {
-                subBuilder.MergeFrom(MTW);
-              }
-              input.ReadMessage(subBuilder, extensionRegistry);
-              MTW = subBuilder.BuildPartial();
-              break;
-            }
-            case 50: {
-              global::SELNEVEX.TProtoPlcStatusAU.Builder subBuilder = global::SELNEVEX.TProtoPlcStatusAU.CreateBuilder();
-              if (result.hasAU) {
-                subBuilder.MergeFrom(AU);
-              }
-              input.ReadMessage(subBuilder, extensionRegistry);
-              AU = subBuilder.BuildPartial();
-              break;
-            }
-            case 58: {
-              global::SELNEVEX.TProtoPlcStatusAir.Builder subBuilder = global::SELNEVEX.TProtoPlcStatusAir.CreateBuilder();
-              if (result.hasAir) {
-                subBuilder.MergeFrom(Air);
-              }
-              input.ReadMessage(subBuilder, extensionRegistry);
-              Air = subBuilder.BuildPartial();
               break;
             }
           }
@@ -583,148 +475,6 @@ namespace SELNEVEX {
         PrepareBuilder();
         result.hasN128Status = false;
         result.n128Status_ = null;
-        return this;
-      }
-      
-      public bool HasCommStatus {
-        get { return result.hasCommStatus; }
-      }
-      [global::System.CLSCompliant(false)]
-      public uint CommStatus {
-        get { return result.CommStatus; }
-        set { SetCommStatus(value); }
-      }
-      [global::System.CLSCompliant(false)]
-      public Builder SetCommStatus(uint value) {
-        PrepareBuilder();
-        result.hasCommStatus = true;
-        result.commStatus_ = value;
-        return this;
-      }
-      public Builder ClearCommStatus() {
-        PrepareBuilder();
-        result.hasCommStatus = false;
-        result.commStatus_ = 0;
-        return this;
-      }
-      
-      public bool HasMTW {
-        get { return result.hasMTW; }
-      }
-      public global::SELNEVEX.TProtoPlcStatusMTW MTW {
-        get { return result.MTW; }
-        set { SetMTW(value); }
-      }
-      public Builder SetMTW(global::SELNEVEX.TProtoPlcStatusMTW value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.hasMTW = true;
-        result.mTW_ = value;
-        return this;
-      }
-      public Builder SetMTW(global::SELNEVEX.TProtoPlcStatusMTW.Builder builderForValue) {
-        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
-        PrepareBuilder();
-        result.hasMTW = true;
-        result.mTW_ = builderForValue.Build();
-        return this;
-      }
-      public Builder MergeMTW(global::SELNEVEX.TProtoPlcStatusMTW value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        if (result.hasMTW &&
-            result.mTW_ != global::SELNEVEX.TProtoPlcStatusMTW.DefaultInstance) {
-            result.mTW_ = global::SELNEVEX.TProtoPlcStatusMTW.CreateBuilder(result.mTW_).MergeFrom(value).BuildPartial();
-        } else {
-          result.mTW_ = value;
-        }
-        result.hasMTW = true;
-        return this;
-      }
-      public Builder ClearMTW() {
-        PrepareBuilder();
-        result.hasMTW = false;
-        result.mTW_ = null;
-        return this;
-      }
-      
-      public bool HasAU {
-        get { return result.hasAU; }
-      }
-      public global::SELNEVEX.TProtoPlcStatusAU AU {
-        get { return result.AU; }
-        set { SetAU(value); }
-      }
-      public Builder SetAU(global::SELNEVEX.TProtoPlcStatusAU value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.hasAU = true;
-        result.aU_ = value;
-        return this;
-      }
-      public Builder SetAU(global::SELNEVEX.TProtoPlcStatusAU.Builder builderForValue) {
-        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
-        PrepareBuilder();
-        result.hasAU = true;
-        result.aU_ = builderForValue.Build();
-        return this;
-      }
-      public Builder MergeAU(global::SELNEVEX.TProtoPlcStatusAU value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        if (result.hasAU &&
-            result.aU_ != global::SELNEVEX.TProtoPlcStatusAU.DefaultInstance) {
-            result.aU_ = global::SELNEVEX.TProtoPlcStatusAU.CreateBuilder(result.aU_).MergeFrom(value).BuildPartial();
-        } else {
-          result.aU_ = value;
-        }
-        result.hasAU = true;
-        return this;
-      }
-      public Builder ClearAU() {
-        PrepareBuilder();
-        result.hasAU = false;
-        result.aU_ = null;
-        return this;
-      }
-      
-      public bool HasAir {
-        get { return result.hasAir; }
-      }
-      public global::SELNEVEX.TProtoPlcStatusAir Air {
-        get { return result.Air; }
-        set { SetAir(value); }
-      }
-      public Builder SetAir(global::SELNEVEX.TProtoPlcStatusAir value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.hasAir = true;
-        result.air_ = value;
-        return this;
-      }
-      public Builder SetAir(global::SELNEVEX.TProtoPlcStatusAir.Builder builderForValue) {
-        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
-        PrepareBuilder();
-        result.hasAir = true;
-        result.air_ = builderForValue.Build();
-        return this;
-      }
-      public Builder MergeAir(global::SELNEVEX.TProtoPlcStatusAir value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        if (result.hasAir &&
-            result.air_ != global::SELNEVEX.TProtoPlcStatusAir.DefaultInstance) {
-            result.air_ = global::SELNEVEX.TProtoPlcStatusAir.CreateBuilder(result.air_).MergeFrom(value).BuildPartial();
-        } else {
-          result.air_ = value;
-        }
-        result.hasAir = true;
-        return this;
-      }
-      public Builder ClearAir() {
-        PrepareBuilder();
-        result.hasAir = false;
-        result.air_ = null;
         return this;
       }
     }
