@@ -92,7 +92,8 @@ namespace Common
             plcPutErrorCode = 253,
             plcLyjg = 1000,
             plcGZgyy = 1001,
-            PlcTypeLy3pt = plc3PT,
+            // The plus (80) status replies name them so (guess: the PLC whose status object they fill)
+            MTW80 = plcMTW_5, AU80 = plcM2AU, PlcTypeLy3pt = plc3PT
         }
         /// <summary>
         /// 只有大小工装结合时支持两个层板
@@ -2365,7 +2366,13 @@ namespace Common
                 ManualFireReq = 27,
                 AgOrIc = 28,
                 FanState = 29,
-                Count = 30
+                Count = 30,
+                // The names of the plus status item's fields (TProtoAUStatusItem), in the same order
+                RunStatus = Work, Request = ReqStart, WorkFinish = Finish, Move2 = AllowMove, SmokeAlarm1 = Smoke,
+                Material = HaveMaterial, FixTempRange = TempAlarm, PressChange = PressChg, AutoStatus = Auto, PowerCali = Cali,
+                TestingAddr = Location, BarCodeBind = Barcode, FixShield = Shield, SmokeAlarmOpp = Smog, FixTempRangeOpp = FixTemp,
+                Heart = PlcHeartBeat, Form5Verr = FormErr, FixDoorClose = BedpressClose, WholeError = AllColNG, SmokeAlarm2 = Smoke2,
+                MESFireAlarm = MesFireAlarm, FixReqSpray = ManualFireReq, TurnCap = AgOrIc, FanStatus = FanState
             }
             private Device _parent;
             public Device Parent
@@ -2986,7 +2993,7 @@ namespace Common
                 FourHaveTray = 18,
                 GratingStatus = 19,
                 ManualFireReq = 20,
-                // 80系列协议 (TProtoAirStatus) 的写法 (别名)
+                // The names of the plus air status fields (TProtoAirStatus) the Client reads
                 InTray1 = LeftTrayInPlace, InTray2 = RightTrayInPlace, IsTray1 = LeftHaveTray, IsTray2 = RightHaveTray,
                 CylinderForeIn = PressInPlace, CylinderRearIn = DrawBackInPlace, Flue = Smoke1, SmokeScope = Smoke2, Door = FireDoor,
                 CylinderPower = Solenoid, WzyPneumaticPressure = Slight, LowPneumaticPressure = LowVacuum, HighPneumaticPressure = HighVacuum,
