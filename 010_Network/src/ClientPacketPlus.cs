@@ -12,7 +12,7 @@ namespace Network
     {
         private void OnPlusRespGetDevInfo(List<byte> data)
 		{
-			PacketPlusResp resp = new PacketPlusResp((ushort)DevType.enCmdIDPlus.GET_INFO, null);
+			PacketPlusResp resp = new PacketPlusResp((ushort)DevType.enCmdIDPlus.GET_INFO);
 
 			resp.ParseProto += TRespGetDeviceInfo.ParseFrom;
 
@@ -547,7 +547,7 @@ namespace Network
 		}
 		private void OnPlusCmdRt(List<byte> data)
 		{
-			PacketPlus resp = new PacketPlus((ushort)DevType.enCmdIDPlus.CMD_RT, null);
+			PacketPlus resp = new PacketPlus((ushort)DevType.enCmdIDPlus.CMD_RT);
 
 			resp.ParseProto += TPacketRtData.ParseFrom;
 
