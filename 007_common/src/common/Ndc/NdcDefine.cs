@@ -351,7 +351,7 @@ namespace Common.Ndc
                     {
                         nRet = (uint)Marshal.SizeOf(typeof(LogDFDATA_V6));
                     }
-                    else if (datatype == NDC_DATA_TYPE.Log)
+                    else if (datatype == NDC_DATA_TYPE.RunInfo)
                     {
                         nRet = (uint)Marshal.SizeOf(typeof(DFDATARunInfo_V8));
                     }
