@@ -110,6 +110,7 @@ namespace Common
             FutureStepFlag = MAX, rangeSet = MAX, AdapterEnd = MAX, DBCwrite = MAX, zero = MAX, otherStep = MAX,
             cc_chg_back = MAX, customDelayEn = MAX, device_power_on = MAX, valueSettingBegin = MAX,
             slope = Slope, DC_Ir_test = ir, custom = ctrl,
+            can_send = CanDataFrame,
         }
         /// <summary>
         /// crcv_chg appears in none of these lists, although Text, GetStepType and the classifiers
