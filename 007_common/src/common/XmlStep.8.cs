@@ -310,7 +310,9 @@ namespace Common
             if (ctrl.ControlType == ControlStep.CtrlType.BmsDataFrame || ctrl.ControlType == ControlStep.CtrlType.CanDataFrame)
             {
                 SetAttribute(xmlDoc, nodeCtrl, XML_CTRL_JUMP, ((int)ctrl.CtrlJump).ToString());
-                if (ctrl.ListBinGarravex != null && ctrl.ListBinGarravex.Count > 0)
+                // Only a BMS data frame carries its list; LoadCtrlStep turns a CAN frame with a
+                // binary frame into a BMS data frame.
+                if (ctrl.ControlType == ControlStep.CtrlType.BmsDataFrame && ctrl.ListBinGarravex != null && ctrl.ListBinGarravex.Count > 0)
                 {
                     XmlGARRAVEX xmlGarravex = new XmlGARRAVEX(false);
                     xmlGarravex.SaveListGarravex(xmlDoc, nodeCtrl, ctrl.ListBinGarravex);
