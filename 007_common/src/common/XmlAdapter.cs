@@ -345,11 +345,11 @@ namespace Common
         #region 整个扩展仪器配置 (external_adapter_config.config_info)
         /// <summary>
         /// The whole configuration as XML: the adapter's object graph (every field, as Clone copies
-        /// it) through DataContractSerializer.
+        /// it) through DataContractSerializer, shared slots kept as references.
         /// </summary>
         public static string GetAdapterInfoXmlStr(AdapterInfo adapter)
         {
-            DataContractSerializer serializer = new DataContractSerializer(typeof(AdapterInfo));
+            DataContractSerializer serializer = NewAdapterSerializer();
             using (MemoryStream ms = new MemoryStream())
             {
                 serializer.WriteObject(ms, adapter);
@@ -359,11 +359,16 @@ namespace Common
 
         public static AdapterInfo GetAdapterInfoFromXmlStr(string strXml)
         {
-            DataContractSerializer serializer = new DataContractSerializer(typeof(AdapterInfo));
+            DataContractSerializer serializer = NewAdapterSerializer();
             using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(strXml)))
             {
                 return (AdapterInfo)serializer.ReadObject(ms);
             }
+        }
+
+        private static DataContractSerializer NewAdapterSerializer()
+        {
+            return new DataContractSerializer(typeof(AdapterInfo), null, int.MaxValue, false, true, null);
         }
         #endregion
     }
