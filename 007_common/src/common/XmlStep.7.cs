@@ -143,6 +143,12 @@ namespace Common
                 step.CusVarGroup = new Grouping();
                 LoadCustomVarGroups(nodeConfig, step.CusVarGroup);
             }
+            else if (FirstChlNode(nodeConfig, XML_CAN_DATA) != null || FirstChlNode(nodeConfig, XML_RS485_DATA) != null)
+            {
+                // Older files keep the groups with each CAN/RS485 description.
+                step.CusVarGroup = new Grouping();
+                LoadOldVerAllGrouping(nodeConfig, step.CusVarGroup);
+            }
             List<GARRAVEX> listGarravex = new List<GARRAVEX>();
             XmlGARRAVEX xmlGarravex = new XmlGARRAVEX(true);
             xmlGarravex.LoadListGarravex(nodeConfig, listGarravex, false);
