@@ -118,7 +118,7 @@ namespace Common
             CCCV_CHARGE = cccv_chg, CCCV = cccv_chg, CCCV_Chg = cccv_chg, CCCVChg = cccv_chg, CCVCharg = cccv_chg, CC_CV = cccv_chg,
             Rest = rest,
             // Guess: types the Proto files test for that no value above holds (next free values).
-            StandByUntiAhChange = 263, cycletimes_start, V_Nofix, RDC_V,
+            StandByUntiAhChange = preCycle + 1, cycletimes_start, V_Nofix, RDC_V,
             tSubFlow = SubStep, tSim = sim, // 调用处的写法 (别名)
         }
         /// <summary>
