@@ -297,6 +297,27 @@ namespace Common.Milavia
         }
 
         /// <summary>
+        /// 万用表档位（SetDevConfig.MultimeterVoltRange/MultimeterCurrRange）
+        /// </summary>
+        public enum eMeterRange
+        {
+        }
+
+        /// <summary>
+        /// 万用表精度（SetDevConfig.MultimeterVoltPrecision/MultimeterCurrPrecision）
+        /// </summary>
+        public enum eMeterPrecision
+        {
+        }
+
+        /// <summary>
+        /// 工作模式采样类型（SetDevConfig.ZALDEMEXSampleType：0正常，1空闲）
+        /// </summary>
+        public enum eZALDEMEXSampleType
+        {
+        }
+
+        /// <summary>
         /// 采样值类型
         /// </summary>
         public enum StepADType
