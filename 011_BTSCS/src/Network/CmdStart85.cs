@@ -559,7 +559,7 @@ namespace Network
                     TStepInfo.Builder builderStepInfo = TStepInfo.CreateBuilder();
                     builderStepInfo.StepID = (UInt32)(i + 1);
                     builderStepInfo.StepIndex = stepIndex;
-                    builderStepInfo.StepType = stepItem.StepTypee;
+                    builderStepInfo.StepType = (TStepType)stepItem.StepTypee;
                     builderStepInfo.SubStepRemark = stepItem.SubStep.Remark;
 
                     // The sub-step's own steps are encoded recursively into a nested
@@ -581,7 +581,7 @@ namespace Network
                     TStepInfo.Builder stepInfo = ProtoStep.StepItemToProto(stepItem, step.StandardCap);
                     stepInfo.StepID = (UInt32)(i + 1);
                     stepInfo.StepIndex = stepIndex;
-                    stepInfo.StepType = stepItem.StepTypee;
+                    stepInfo.StepType = (TStepType)stepItem.StepTypee;
                     build.StepInfoList.Add(stepInfo.Build());
                 }
 

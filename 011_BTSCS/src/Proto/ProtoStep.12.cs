@@ -379,7 +379,7 @@ namespace Proto
                 cndStep.Expression = np.ExpCode;
                 cndStep.ArrayType = (ushort)np.ArrayType;
                 cndStep.ArrayCount = (byte)np.ArrayNum;
-                cndStep.CompareType = np.OperatorCondition;
+                cndStep.CompareType = (CompareBase.compareType)np.OperatorCondition;
                 cndStep.JumpLine = (ConditionStep.jumpType)np.JumpStepNo;
                 cndStep.GlobleType = (ConditionStep.SetType)np.GlobalType;
                 cndStep.GlobleVarUserID = (Expression.ValueType)np.GlobalUserID;
@@ -488,7 +488,7 @@ namespace Proto
                 garravexCndStep.ConditionType = (ConditionStep.type)np.CmpType;
                 if (garravexCndStep.ConditionType == ConditionStep.type.GARRAVEX)
                 {
-                    garravexCndStep.CompareType = np.OperatorCondition;
+                    garravexCndStep.CompareType = (CompareBase.compareType)np.OperatorCondition;
                     garravexCndStep.JumpLine = (ConditionStep.jumpType)np.JumpStepNo;
                     garravexCndStep.GlobleType = (ConditionStep.SetType)np.GlobalType;
                     garravexCndStep.GlobleVarUserID = (Expression.ValueType)np.GlobalUserID;
@@ -514,7 +514,7 @@ namespace Proto
                 cndStep.ConditionType = (ConditionStep.type)np.CmpType;
                 if (cndStep.ConditionType == ConditionStep.type.SMBUS)
                 {
-                    cndStep.CompareType = np.OperatorCondition;
+                    cndStep.CompareType = (CompareBase.compareType)np.OperatorCondition;
                     cndStep.JumpLine = (ConditionStep.jumpType)np.JumpStepNo;
                     cndStep.GlobleType = (ConditionStep.SetType)np.GlobalType;
                     cndStep.GlobleVarUserID = (Expression.ValueType)np.GlobalUserID;

@@ -236,9 +236,9 @@ namespace Proto
                     // as 0.
                     uint result = 0;
                     uint.TryParse(commTime.Rs485RereadNum, out result);
-                    // Buses ordered before Can0 always send a re-read count of 1, whatever was
-                    // parsed; only Can0 and later buses keep the parsed value.
-                    if (commTime.BusIndex < BusIndex.Can0)
+                    // Buses ordered before Rs485_1 (the CAN buses) always send a re-read count of 1,
+                    // whatever was parsed; only the RS485 buses keep the parsed value.
+                    if (commTime.BusIndex < BusCommTime.BusType.Rs485_1)
                     {
                         result = 1;
                     }

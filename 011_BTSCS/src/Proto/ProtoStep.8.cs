@@ -40,7 +40,7 @@ namespace Proto
                 proCnd.Func = (uint)item.Function;
                 proCnd.ArrayType = (uint)item.ArrayType;
                 proCnd.ArrayNum = (uint)item.ArrayCount;
-                proCnd.OperatorCondition = (uint)item.CompareType;
+                proCnd.OperatorCondition = (SELNEVEX.TCndOperator)item.CompareType;
                 proCnd.JumpStepNo = (uint)item.JumpLine;
                 proCnd.GlobalType = (uint)item.GlobleType;
                 proCnd.GlobalUserID = (uint)item.GlobleVarUserID;
@@ -171,7 +171,7 @@ namespace Proto
                 proCnd.Func = (uint)item.Function;
                 proCnd.ArrayType = (uint)item.ArrayType;
                 proCnd.ArrayNum = (uint)item.ArrayCount;
-                proCnd.OperatorCondition = (uint)item.CompareType;
+                proCnd.OperatorCondition = (SELNEVEX.TCndOperator)item.CompareType;
                 proCnd.JumpStepNo = (uint)item.JumpLine;
                 proCnd.GlobalType = (uint)item.GlobleType;
                 proCnd.GlobalUserID = (uint)item.GlobleVarUserID;
@@ -231,7 +231,7 @@ namespace Proto
                     // is changed as a side effect of encoding. Any type other than
                     // TriggerCanSendSignal is forced to DBCsignal before CmpType is written below.
                     item.ConditionType = ConditionStep.type.GARRAVEX;
-                    proCnd.OperatorCondition = (uint)item.CompareType;
+                    proCnd.OperatorCondition = (SELNEVEX.TCndOperator)item.CompareType;
                     proCnd.CmpDataF = item.Value;
                     proCnd.JumpStepNo = (uint)item.JumpLine;
                     proCnd.GlobalType = (uint)item.GlobleType;
@@ -259,7 +259,7 @@ namespace Proto
                     // This has the same side effect as the GARRAVEX loop. The caller's SmbusCnd is
                     // relabelled Smbus, and that value is what CmpType below carries.
                     item.ConditionType = ConditionStep.type.SMBUS;
-                    proCnd.OperatorCondition = (uint)item.CompareType;
+                    proCnd.OperatorCondition = (SELNEVEX.TCndOperator)item.CompareType;
                     proCnd.CmpDataF = item.Value;
                     proCnd.JumpStepNo = (uint)item.JumpLine;
                     proCnd.GlobalType = (uint)item.GlobleType;

@@ -97,7 +97,7 @@ namespace Proto
                 StepItem item = new StepItem();
 
                 item.StepID = (int)protoItem.StepID;
-                item.StepTypee = protoItem.StepType;
+                item.StepTypee = (StepType.type)protoItem.StepType;
                 // A cycle step carries only its nested steps. Its own limit, cutoff, record and
                 // protect fields are never read from the message.
                 if (item.StepTypee == StepType.type.cycle)
