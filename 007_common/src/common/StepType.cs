@@ -104,6 +104,7 @@ namespace Common
             ENDED_ENGY,         //结束能量
             DCIR_Charge,        //充电直流内阻
             DCIR_Discharge,     //放电直流内阻
+            tSubFlow = SubStep, tSim = sim, // 调用处的写法 (别名)
             // Spellings the Proto files use for the values above.
             CC_CHARGE = cc_chg, CC = cc_chg, CC_Chg = cc_chg, CCChg = cc_chg, CCCharg = cc_chg,
             CC_DISCHAGE = cc_dchg, CD = cc_dchg, CC_Dchg = cc_dchg, CCDChg = cc_dchg, CCDischarg = cc_dchg,

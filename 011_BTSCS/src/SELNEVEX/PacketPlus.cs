@@ -25,6 +25,8 @@ namespace SELNEVEX
         {
             data = 1,   //中间数据 
             end = 2,   //最后一次数据
+            // 调用处的其他写法 (别名)
+            STATUS_CONTINUE = data, STATUS_END = end, EachPack = end, success = end, FromServer = end,
         };
 
         /// <summary>
@@ -62,7 +64,7 @@ namespace SELNEVEX
         /// </summary>
         public DelegateParse ParseProto;
 
-        public PacketPlus(UInt16 cmd, ProtoInterface proto)
+        public PacketPlus(UInt16 cmd, ProtoInterface proto = null)
         {
             CmdEx = cmd;
             _proto = proto;
@@ -189,7 +191,7 @@ namespace SELNEVEX
 
         public DelegateParse ParseProto;
 
-        public PacketPlusResp(UInt16 cmd, ProtoInterface proto)
+        public PacketPlusResp(UInt16 cmd = 0, ProtoInterface proto = null)
         {
             CmdEx = cmd;
             _proto = proto;
