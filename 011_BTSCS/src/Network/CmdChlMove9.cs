@@ -101,9 +101,9 @@ namespace Network
             _currProgress++;
         }
 
-        private List<Packet> _listStepPacket;
+        private List<TALVABEX.Packet> _listStepPacket;
         private int _stepPacketIndex;
-        private List<Packet> _listImagePacket;
+        private List<TALVABEX.Packet> _listImagePacket;
         private int _imagePacketIndex;
         /// <summary>
         /// Returns false after Continue has been sent. The Step and ChlImage stages each stay
@@ -199,7 +199,7 @@ namespace Network
         /// </summary>
         private void ResetStep()
         {
-            _listStepPacket = new List<Packet>();
+            _listStepPacket = new List<TALVABEX.Packet>();
             NjobFile njob = _step.ChangeToNjob();
 
             //-------------分包-----------------------
@@ -274,7 +274,7 @@ namespace Network
         /// </summary>
         private void ResetImage()
         {
-            _listImagePacket = new List<Packet>();
+            _listImagePacket = new List<TALVABEX.Packet>();
             string strErr = string.Empty;
 
             List<Channel> LisChlSelect = new List<Channel>();

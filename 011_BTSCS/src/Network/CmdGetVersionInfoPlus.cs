@@ -55,7 +55,7 @@ namespace Network
         /// </summary>
         protected override void SendCurrCmd()
         {
-            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.GetVersionInfo, _cmd);
+            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Common.DevType.enCmdIDPlus.GET_VERSION, _cmd);
             packet.DevType = (byte)_devType;
             packet.DevID =_devID;
             SendNetWork.SendCmd(packet);

@@ -234,7 +234,7 @@ namespace Network
                     // totallen.
                     if ((currlen + startIndex) >= totallen)
                         currlen = totallen - startIndex;
-                    packetPlus = new SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.CmdSendESData, null);
+                    packetPlus = new SELNEVEX.PacketPlus((ushort)Common.DevType.enCmdIDPlus.CONGINUE_HIS, null);
                     packetPlus.DevType = DevType;
                     packetPlus.DevID = DevID;
                     packetPlus.ProtoBuf = new byte[currlen];
@@ -256,7 +256,7 @@ namespace Network
             else
             {
                 // A message that fits is sent whole with no split flags.
-                SELNEVEX.PacketPlus packetPlus = new SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.CmdSendESData, tmpInfo);
+                SELNEVEX.PacketPlus packetPlus = new SELNEVEX.PacketPlus((ushort)Common.DevType.enCmdIDPlus.CONGINUE_HIS, tmpInfo);
                 packetPlus.DevType = DevType;
                 packetPlus.DevID = DevID;
                 _listHisInfoCmd.Add(packetPlus);
@@ -291,7 +291,7 @@ namespace Network
             // Casts the configured enum, so any TResumType value reaches the device unchanged.
             RecoverInfo.Type =(uint)_continueType;
             LogFile.LogHit(String.Format("发送特殊接续指令,GUID:{0},接续类型:{1}", StrChg.BufToStr16(_guid, false), (SELNEVEX.TResumType)RecoverInfo.Type));
-            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.CmdResume, RecoverInfo.Build());
+            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Common.DevType.enCmdIDPlus.SEND_CONTINUE, RecoverInfo.Build());
             packet.DevType = DevType;
             packet.DevID = DevID;
             SendNetWork.SendCmd(packet);

@@ -349,8 +349,8 @@ namespace Network
             pack.DevID = this.DevID;
             pack.UnitID = this.UnitID;
             pack.Guid = _guid;
-            pack.FileTypee = Network.BTSCS.PacketSendGarvimexFile.FileType.EsFile;
-            pack.CmdTypee = Network.BTSCS.PacketSendGarvimexFile.CmdType.Data;
+            pack.FileTypee = BTSCS.PacketSendGarvimexFile.FileType.EsFile;
+            pack.CmdTypee = BTSCS.PacketSendGarvimexFile.CmdType.Data;
             pack.Index = 1;
             List<byte> listTmp = new List<byte>();
             SetGuidFileHead(listTmp, pack.FileTypee);
@@ -367,8 +367,8 @@ namespace Network
                 pack.DevID = this.DevID;
                 pack.UnitID = this.UnitID;
                 pack.Guid = _guid;
-                pack.FileTypee = Network.BTSCS.PacketSendGarvimexFile.FileType.EsFile;
-                pack.CmdTypee = Network.BTSCS.PacketSendGarvimexFile.CmdType.Data;
+                pack.FileTypee = BTSCS.PacketSendGarvimexFile.FileType.EsFile;
+                pack.CmdTypee = BTSCS.PacketSendGarvimexFile.CmdType.Data;
                 // Data packets take indexes 2 to i+1, each holding 3500 bytes except the last,
                 // which holds the remainder. For 35001 bytes that is indexes 2 to 12, and packet
                 // 12 holds 1 byte.
@@ -389,8 +389,8 @@ namespace Network
             pack.DevID = this.DevID;
             pack.UnitID = this.UnitID;
             pack.Guid = _guid;
-            pack.FileTypee = Network.BTSCS.PacketSendGarvimexFile.FileType.EsFile;
-            pack.CmdTypee = Network.BTSCS.PacketSendGarvimexFile.CmdType.End;
+            pack.FileTypee = BTSCS.PacketSendGarvimexFile.FileType.EsFile;
+            pack.CmdTypee = BTSCS.PacketSendGarvimexFile.CmdType.End;
             // Index i+1 is the same number as the last data packet, not i+2. For 35001 bytes both
             // the last data packet and the End packet carry Index 12.
             pack.Index = (uint) (i + 1);

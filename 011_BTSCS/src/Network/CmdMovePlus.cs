@@ -174,7 +174,7 @@ namespace Network
             }
             info.AuxMapSetList.Add(singlemap.Build());
             info.Guid = Google.ProtocolBuffers.ByteString.CopyFrom(_guid);
-            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.CmdSetAuxMode, info.Build());
+            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Common.DevType.enCmdIDPlus.SEND_MAP, info.Build());
             packet.DevType = (byte)_moveToChl.DevType;
             packet.DevID = _moveToChl.DevID;
             SendNetWork.SendCmd(packet);
@@ -195,7 +195,7 @@ namespace Network
             move.SrcDevID = (uint)_moveFromChl.DevID;
             move.SrcUnitID = (uint)_moveFromChl.UnitID;
             move.SrcMapChlID = (uint)_moveFromChl.ChlID;
-            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.Move, move.Build());
+            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Common.DevType.enCmdIDPlus.SEND_MOVE, move.Build());
             packet.DevType = (byte)_moveToChl.DevType;
             packet.DevID = (ushort)_moveToChl.DevID;
             SendNetWork.SendCmd(packet);
@@ -215,7 +215,7 @@ namespace Network
             else
                 RecoverInfo.Type = 1;          //正续传，需要进程状态	0x00	表示不需要进程状态，只发送数据
             LogFile.LogHit(String.Format("发送特殊接续指令,GUID:{0},通道:{1},接续类型:{2}", StrChg.BufToStr16(_guid, false), _moveToChl.ToString(), (SELNEVEX.TResumType)RecoverInfo.Type));
-            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.CmdResume, RecoverInfo.Build());
+            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Common.DevType.enCmdIDPlus.SEND_CONTINUE, RecoverInfo.Build());
             packet.DevType = (byte)_moveToChl.DevType;
             packet.DevID = (ushort)_moveToChl.DevID;
             SendNetWork.SendCmd(packet);

@@ -197,8 +197,8 @@ namespace Network
         {
             LogFile.LogHit(string.Format("设备:{0}-{1} 发送重置指令,GUID:{2}", DevType, DevID, StrChg.BufToStr16(_guid, false)));
 
-            PacketProto packet = new PacketProto((uint)CmdToSvr.CmdType.Modify83, ProtocModify83.DefaultInstance);
-            ProtocModify83.Builder modify = (ProtocModify83.Builder)packet.Proto.ToBuilder();
+            PacketProto packet = new PacketProto((ushort)ProtocModify83.Types.ClsCmd.CLS_CMD, ProtocModify83.DefaultInstance);
+            ProtocModify83.Builder modify = ((ProtocModify83)packet.Proto).ToBuilder();
             modify.DevType = (int)DevType;
             modify.DevID = (int)DevID;
             modify.UnitID = (int)UnitID;

@@ -138,7 +138,7 @@ namespace Network
             SELNEVEX.TPacketStepReset.Builder info = SELNEVEX.TPacketStepReset.CreateBuilder();
             info.ChNo = _chlID;
             info.Guid = Google.ProtocolBuffers.ByteString.CopyFrom(_guid);
-            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.StepReset, info.Build());
+            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Common.DevType.enCmdIDPlus.SEND_RESET, info.Build());
             packet.DevType = DevType;
             packet.DevID = DevID;
             SendNetWork.SendCmd(packet);
@@ -158,7 +158,7 @@ namespace Network
             else
                 RecoverInfo.Type = 2;   //未完成接续
             LogFile.LogHit(String.Format("发送特殊接续指令,GUID:{0},接续类型:{1}", StrChg.BufToStr16(_guid, false), (SELNEVEX.TResumType)RecoverInfo.Type));
-            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.CmdResume, RecoverInfo.Build());
+            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Common.DevType.enCmdIDPlus.SEND_CONTINUE, RecoverInfo.Build());
             packet.DevType = DevType;
             packet.DevID = DevID;
             SendNetWork.SendCmd(packet);

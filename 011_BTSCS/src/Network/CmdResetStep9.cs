@@ -12,7 +12,7 @@ namespace Network
     public class CmdResetStep9 : CmdToSvr9
     {
         private Step9 _step;
-        private List<Packet> _listStepPacket;
+        private List<TALVABEX.Packet> _listStepPacket;
         private int _stepPacketIndex;
 
         private List<Channel> _listChl = new List<Channel>();
@@ -144,7 +144,7 @@ namespace Network
         /// </summary>
         private void ResetStep()
         {
-            _listStepPacket = new List<Packet>();
+            _listStepPacket = new List<TALVABEX.Packet>();
             NjobFile njob = _step.ChangeToNjob();
 
             //-------------分包-----------------------

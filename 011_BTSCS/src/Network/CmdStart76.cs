@@ -704,7 +704,7 @@ namespace Network
         {
             this._step = step;
             List<List<byte>> dataPack = new List<List<byte>>();
-            step.EncodeBts70(dataPack, CurrRange, dev);
+            step.EncodeBts70(dataPack, CurrRange, dev, sysConfig.sysSet);
 
             BTSCS.PacketSendStep76 cmd = new BTSCS.PacketSendStep76();
             cmd.DevType = this.DevType;

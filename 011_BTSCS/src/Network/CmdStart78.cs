@@ -23,7 +23,7 @@ namespace Network
         {
             this._step = step;
             List<List<byte>> dataPack = new List<List<byte>>();
-            step.EncodeBts70(dataPack, CurrRange, dev);
+            step.EncodeBts70(dataPack, CurrRange, dev, sysConfig.sysSet);
 
             BTSCS.PacketSendStep78 cmd = new BTSCS.PacketSendStep78();
             cmd.DevType = this.DevType;
@@ -82,7 +82,7 @@ namespace Network
         {
             this._step = step;
             List<List<byte>> dataPack = new List<List<byte>>();
-            step.EncodeBts70(dataPack, CurrRange, dev);
+            step.EncodeBts70(dataPack, CurrRange, dev, sysConfig.sysSet);
 
             BTSCS.PacketSendStep79 cmd = new BTSCS.PacketSendStep79();
             cmd.DevType = this.DevType;

@@ -164,7 +164,7 @@ namespace Network
             Common.ExpressionStepFile.st_Expression_HeadInfo info = default(Common.ExpressionStepFile.st_Expression_HeadInfo);
             byte[] expInfoOp = null;
             byte[] expInfoXY = null;
-            Common.ExpressionStepFile.Encode(cnd, ref info, ref expInfoOp, ref expInfoXY);
+            Common.ExpressionStepFile.Encode(cnd, out info, out expInfoOp, out expInfoXY);
             List<byte> listBuf = new List<byte>();
             listBuf.AddRange(Common.StructChange.StructToBytes(info));
             listBuf.AddRange(expInfoOp);
@@ -526,14 +526,14 @@ namespace Network
                     {
                         builder4.Remark = Google.ProtocolBuffers.ByteString.CopyFrom(Encoding.Default.GetBytes(step.Remark));
                     }
-                    StartChlInfo info = new StartChlInfo.Builder { UnitID = currChl.UnitID, ChlID = currChl.ChlID }.Build();
+                    StartChlInfo info = new StartChlInfo.Builder { UnitID = currChl.UnitID, ChlID = (ulong)currChl.ChlID }.Build();
                     builder4.SetChlInfo(info);
                     builder.AddStartRemarkChls(builder4);
                 }
 
                 foreach (PacketSendStep80.StartChl item in _listStartChl)
                 {
-                    StartChlInfo startChl = new StartChlInfo.Builder { UnitID = item.btUnitID, ChlID = (int)item.nChlID }.Build();
+                    StartChlInfo startChl = new StartChlInfo.Builder { UnitID = item.btUnitID, ChlID = item.nChlID }.Build();
                     builder.AddStartChlInfo(startChl);
                 }
                 pro.Proto = builder.Build();
@@ -584,7 +584,7 @@ namespace Network
         {
             _step = step;
             List<List<byte>> step_list = new List<List<byte>>();
-            step.EncodeBts80(step_list, CurrRange, dev);
+            step.EncodeBts80(step_list, CurrRange, dev, sysConfig.sysSet);
             PacketSendStep80 ps = new PacketSendStep80();
             ps.DevType = DevType;
             ps.DevID = DevID;

@@ -25,7 +25,7 @@ namespace Network
             List<List<byte>> step_list = new List<List<byte>>();
             // This version uses the same step encoding as v80 but wraps each chunk in a protobuf
             // message with command 0xc4 instead of a binary packet.
-            step.EncodeBts80(step_list, CurrRange, dev);
+            step.EncodeBts80(step_list, CurrRange, dev, sysConfig.sysSet);
             List<ProtocSetStep81.Builder> listBuild = new List<ProtocSetStep81.Builder>();
             ProtocSetStep81.Builder ps = new ProtocSetStep81.Builder();
             listBuild.Add(ps);
@@ -33,7 +33,7 @@ namespace Network
             ps.DevID = (int)DevID;
             ps.UnitID = UnitID;
             ps.Guid = Google.ProtocolBuffers.ByteString.CopyFrom(Guid);
-            StartChlInfo chl = new StartChlInfo.Builder { UnitID = UnitID, ChlID = (int)ChannelID }.Build();
+            StartChlInfo chl = new StartChlInfo.Builder { UnitID = UnitID, ChlID = ChannelID }.Build();
             ps.AddStartChlInfo(chl);
             ps.StepCount = _step.ListStep.Count;//工步总数
             List<byte> listStepBuf = new List<byte>();

@@ -32,7 +32,7 @@ namespace Network
             _startDev = dev;
             _step = step;
             List<List<byte>> listBuf = new List<List<byte>>();
-            step.EncodeBts80(listBuf, CurrRange, dev);
+            step.EncodeBts80(listBuf, CurrRange, dev, sysConfig.sysSet);
             List<ProtocSetStep82.Builder> listStep = new List<ProtocSetStep82.Builder>();
             ProtocSetStep82.Builder proto = new ProtocSetStep82.Builder();
             listStep.Add(proto);
@@ -126,7 +126,7 @@ namespace Network
             proto.EndFlag = 2;
             for (int i = 0; i < listStep.Count; ++i)
             {
-                PacketProto tempProto = new PacketProto((int)NetWork.netWorkCmdType.proto_STEP, ProtocSetStep82.DefaultInstance);
+                PacketProto tempProto = new PacketProto(BTSCS.PacketCS.CMD_SEND_STEP82, ProtocSetStep82.DefaultInstance);
                 // Packet numbering starts at 1. StepFileLen is the total across all packets, not
                 // the size of this one. In the example above it is 1200 in both packets.
                 listStep[i].PackIndex = i + 1;
@@ -159,7 +159,7 @@ namespace Network
             // returns true.
             if (step.StepGlobalPrt != null && step.StepGlobalPrt.Count() > 0)
             {
-                PacketProto prtPro = new PacketProto((int)NetWork.netWorkCmdType.proto_STEP_GLOBAL_PRT, ProtocSetStepGlobal.DefaultInstance);
+                PacketProto prtPro = new PacketProto(BTSCS.PacketCS.CMD_SET_STEP_GLOBAL, ProtocSetStepGlobal.DefaultInstance);
                 ProtocSetStepGlobal.Builder build = ProtocSetStepGlobal.CreateBuilder();
                 build.DevType = DevType;
                 build.DevID = DevID;
@@ -177,7 +177,7 @@ namespace Network
                     build.AddStartChlInfo(chlInfo.Build());
                 }
                 List<byte> listBufGlobalPrt = new List<byte>();
-                step.StepGlobalPrt.Encode(listBufGlobalPrt);
+                step.StepGlobalPrt.Encode(listBufGlobalPrt, _startDev);
                 build.StepBuf = Google.ProtocolBuffers.ByteString.CopyFrom(listBufGlobalPrt.ToArray());
                 prtPro.Proto = build.Build();
                 _cmdStepGlobal = prtPro;
@@ -546,7 +546,7 @@ namespace Network
                 ListGARRAVEXCmd.Clear();
                 for (int i = 0; i < listBuild.Count; ++i)
                 {
-                    PacketProto proto = new PacketProto((int)NetWork.netWorkCmdType.proto_SETDBC, ProtocSetGARRAVEX.DefaultInstance);
+                    PacketProto proto = new PacketProto(BTSCS.PacketCS.CMD_SET_GARRAVEX_PACK, ProtocSetGARRAVEX.DefaultInstance);
                     //包序号从1开始
                     listBuild[i].PackIndex = (uint)(i + 1);
                     proto.Proto = listBuild[i].Build();
@@ -573,7 +573,7 @@ namespace Network
                 ListSmbusCmd.Clear();
                 for (int i = 0; i < listBuild.Count; ++i)
                 {
-                    PacketProto proto = new PacketProto((int)NetWork.netWorkCmdType.proto_SETDBC, ProtocSetGARRAVEX.DefaultInstance);
+                    PacketProto proto = new PacketProto(BTSCS.PacketCS.CMD_SET_GARRAVEX_PACK, ProtocSetGARRAVEX.DefaultInstance);
                     //包序号从1开始
                     listBuild[i].PackIndex = (uint)(i + 1);
                     proto.Proto = listBuild[i].Build();
@@ -599,7 +599,7 @@ namespace Network
             _startDev = dev;
             _step = step;
             List<List<byte>> listBuf = new List<List<byte>>();
-            step.EncodeBts80(listBuf, CurrRange, dev);
+            step.EncodeBts80(listBuf, CurrRange, dev, sysConfig.sysSet);
             List<ProtocSetStep82.Builder> listStep = new List<ProtocSetStep82.Builder>();
             int packetDataLen = 0;
             if (DevType >= 24)
@@ -613,7 +613,7 @@ namespace Network
                 StartChlInfo chlInfo = new StartChlInfo.Builder()
                 {
                     UnitID = startChl.UnitID,
-                    ChlID = 1 << (startChl.ChlID - 1)
+                    ChlID = 1UL << (startChl.ChlID - 1)
                 }.Build();
                 proto.AddStartChlInfo(chlInfo);
                 proto.StepCount = (int)(_step.ListStep.Count);
@@ -633,7 +633,7 @@ namespace Network
                         chlInfo = new StartChlInfo.Builder()
                         {
                             UnitID = startChl.UnitID,
-                            ChlID = 1 << (startChl.ChlID - 1)
+                            ChlID = 1UL << (startChl.ChlID - 1)
                         }.Build();
                         proto.AddStartChlInfo(chlInfo);
                         proto.StepCount = (int)(_step.ListStep.Count);
@@ -646,7 +646,7 @@ namespace Network
                 proto.EndFlag = 2;
                 for (int i = 0; i < listStep.Count; ++i)
                 {
-                    PacketProto tempProto = new PacketProto((int)NetWork.netWorkCmdType.proto_STEP, ProtocSetStep82.DefaultInstance);
+                    PacketProto tempProto = new PacketProto(BTSCS.PacketCS.CMD_SEND_STEP82, ProtocSetStep82.DefaultInstance);
                     listStep[i].PackIndex = i + 1;
                     listStep[i].StepFileLen = packetDataLen;
                     tempProto.Proto = listStep[i].Build();
@@ -743,7 +743,7 @@ namespace Network
                 SendCmd();
                 return;
             }
-            PacketProto prtPro = new PacketProto((int)NetWork.netWorkCmdType.proto_SETPRT, 
+            PacketProto prtPro = new PacketProto(BTSCS.PacketCS.CMD_SEND_GLOBAL_PRT, 
                 ProtocSetGrobalProtect82.DefaultInstance);
             ProtocSetGrobalProtect82.Builder build = ((ProtocSetGrobalProtect82)prtPro.Proto).ToBuilder();
             build.DevType = DevType;

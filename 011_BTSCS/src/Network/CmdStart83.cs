@@ -47,8 +47,8 @@ namespace Network
         /// </summary>
         protected override void SendStart()
         {
-            PacketProto packet = new PacketProto((uint)CmdToSvr.CmdType.Start83, ProtocStart83.DefaultInstance);
-            ProtocStart83.Builder modify = (ProtocStart83.Builder)packet.Proto.ToBuilder();
+            PacketProto packet = new PacketProto((ushort)ProtocStart83.Types.ClsCmd.CLS_CMD, ProtocStart83.DefaultInstance);
+            ProtocStart83.Builder modify = ((ProtocStart83)packet.Proto).ToBuilder();
             modify.DevType = (int)DevType;
             modify.DevID = (int)DevID;
             modify.UnitID = (int)UnitID;
@@ -110,8 +110,8 @@ namespace Network
         {
             // The confirmation repeats the identity fields of the start (device, unit, GUID). The
             // per-channel data comes from ListConfirmTest instead of ListStartChl.
-            PacketProto packet = new PacketProto((uint)CmdToSvr.CmdType.StartConfirm, ProtocStartConfirm.DefaultInstance);
-            ProtocStartConfirm.Builder modify = (ProtocStartConfirm.Builder)packet.Proto.ToBuilder();
+            PacketProto packet = new PacketProto((ushort)ProtocStartConfirm.Types.ClsCmd.CLS_CMD, ProtocStartConfirm.DefaultInstance);
+            ProtocStartConfirm.Builder modify = ((ProtocStartConfirm)packet.Proto).ToBuilder();
             modify.DevType = (int)DevType;
             modify.DevID = (int)DevID;
             modify.UnitID = (int)UnitID;

@@ -372,13 +372,13 @@ namespace Network
             _startInfo = builderSendStartInfo.Build();
             // SetSubCmd fills the given list with the frames for one payload. The matching Send
             // method walks that list by index.
-            SetSubCmd(_startInfo, (UInt16)SELNEVEX.PacketPlus.PacketDef.startInfo, _listStartChlCmd);
+            SetSubCmd(_startInfo, (UInt16)Common.DevType.enCmdIDPlus.GET_START_INFO, _listStartChlCmd);
             //步骤备注消息编码
             TPacketRemarkInfo remarkInfo = GetRemarkProto();
-            SetSubCmd(remarkInfo, (UInt16)SELNEVEX.PacketPlus.PacketDef.cmdremarkInfo, _listRemarkCmd);
+            SetSubCmd(remarkInfo, (UInt16)Common.DevType.enCmdIDPlus.SEND_START_REMARKS, _listRemarkCmd);
             //步骤数据编码
             TPacketStepData packetData = GetStepToProto(_step);
-            SetSubCmd(packetData, (UInt16)PacketPlus.PacketDef.stepdata, _listStepCmd);
+            SetSubCmd(packetData, (UInt16)Common.DevType.enCmdIDPlus.SEND_STEP, _listStepCmd);
             //SIM
             SetSimFile();
             //DBC及Smbus
@@ -432,7 +432,7 @@ namespace Network
                 // the GARRAVEX stage is skipped at send time.
                 if (packetSetStepGARRAVEX.GARRAVEXDataList.Count > 0 || packetSetStepGARRAVEX.GARRAVEX485DataList.Count > 0 || packetSetStepGARRAVEX.SmbusDataList.Count > 0 || packetSetStepGARRAVEX.CustomVarGroupList.Count > 0)
                 {
-                    SetSubCmd(packetSetStepGARRAVEX.Build(), (UInt16)SELNEVEX.PacketPlus.PacketDef.cmdSetStepGARRAVEX, _listGarravexCmd);
+                    SetSubCmd(packetSetStepGARRAVEX.Build(), (UInt16)Common.DevType.enCmdIDPlus.SET_STEP_GARRAVEX, _listGarravexCmd);
                 }
             }
             catch (Exception ex)
@@ -730,7 +730,7 @@ namespace Network
                     builderData.Value = (float)listSimData[pointIndex].ValueData;
                     builderFile.SimDataList.Add(builderData.Build());
                 }
-                PacketPlus sendPacket = new PacketPlus((UInt16)SELNEVEX.PacketPlus.PacketDef.cmdPutFile, builderFile.Build());
+                PacketPlus sendPacket = new PacketPlus((UInt16)Common.DevType.enCmdIDPlus.SEND_FILE, builderFile.Build());
                 sendPacket.DevType = DevType;
                 sendPacket.DevID = DevID;
                 _listSimCmd.Add(sendPacket);
@@ -908,7 +908,7 @@ namespace Network
         {
             // Start and StartConfirm are single packets, so they are built here on each send and a
             // resend rebuilds the same content.
-            SELNEVEX.PacketPlus sendPacket = new SELNEVEX.PacketPlus((UInt16)SELNEVEX.PacketPlus.PacketDef.cmdStart, SELNEVEX.TPacketStart.DefaultInstance);
+            SELNEVEX.PacketPlus sendPacket = new SELNEVEX.PacketPlus((UInt16)Common.DevType.enCmdIDPlus.SEND_START, SELNEVEX.TPacketStart.DefaultInstance);
             sendPacket.DevType = DevType;
             sendPacket.DevID = DevID;
             SELNEVEX.TPacketStart.Builder builder = ((SELNEVEX.TPacketStart)sendPacket.Proto).ToBuilder();
@@ -931,7 +931,7 @@ namespace Network
                 SendCmd();
                 return;
             }
-            SELNEVEX.PacketPlus sendPacket = new SELNEVEX.PacketPlus((UInt16)SELNEVEX.PacketPlus.PacketDef.cmdSetGlobalPrt, SELNEVEX.TPacketGlobalPrt.DefaultInstance);
+            SELNEVEX.PacketPlus sendPacket = new SELNEVEX.PacketPlus((UInt16)Common.DevType.enCmdIDPlus.CMD_SET_PRINT, SELNEVEX.TPacketGlobalPrt.DefaultInstance);
             SELNEVEX.TPacketGlobalPrt.Builder builder = ((SELNEVEX.TPacketGlobalPrt)sendPacket.Proto).ToBuilder();
             sendPacket.DevType = DevType;
             sendPacket.DevID = DevID;
@@ -1005,7 +1005,7 @@ namespace Network
         /// </summary>
         private void SendStartConfirm()
         {
-            SELNEVEX.PacketPlus sendPacket = new SELNEVEX.PacketPlus((UInt16)SELNEVEX.PacketPlus.PacketDef.cmdStartConfirm, SELNEVEX.TPacketStartConfirm.DefaultInstance);
+            SELNEVEX.PacketPlus sendPacket = new SELNEVEX.PacketPlus((UInt16)Common.DevType.enCmdIDPlus.SEND_START_CONFIRM, SELNEVEX.TPacketStartConfirm.DefaultInstance);
             sendPacket.DevType = DevType;
             sendPacket.DevID = DevID;
             SELNEVEX.TPacketStartConfirm.Builder builder = ((SELNEVEX.TPacketStartConfirm)sendPacket.Proto).ToBuilder();

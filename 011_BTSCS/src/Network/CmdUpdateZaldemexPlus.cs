@@ -64,13 +64,15 @@ namespace Network
             for (int i = 0; i < packetCount; i++)
 			{
                 TPacketPutFile.Builder builder = TPacketPutFile.CreateBuilder();
-                if ((uint)chlType == ChlType.ZALDEMEX || chlType == ChlType.XWJNOA2L)
+                // Guess: no file names these codes; the main channel (the lower machine) takes the
+                // plain upgrade file type, any other channel type the SMBus one.
+                if (chlType == ChlType.type.main || chlType == ChlType.type.PlusMAIN)
                 {
-                    builder.FileType = (uint)ProtoDevUpgrade.FileTypeConstItemType.FILETYPE_ZIP_ZALDEMEX;
+                    builder.FileType = (uint)TFileType.tftZaldemexUpgrade;
                 }
                 else
                 {
-                    builder.FileType = (uint)ProtoDevUpgrade.FileTypeConstItemType.FILETYPE_DEV_ZALDEMEX;
+                    builder.FileType = (uint)TFileType.tftSMBusZaldemexUpgrade;
                 }
                 builder.BlockCount = (uint)packetCount;
                 builder.BlockIndex = (uint)(i + 1);

@@ -128,7 +128,7 @@ namespace Network
             move.SrcUnitID = (uint)_moveFromChl.UnitID;
             move.SrcMapChlID = (uint)_moveFromChl.ChlID;
             move.MoveType = 1;//Type	UINT32	迁移类型	0x00 8.X->8.X迁移，0x01 2.X->8.X迁移
-            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.Move, move.Build());
+            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Common.DevType.enCmdIDPlus.SEND_MOVE, move.Build());
             packet.DevType = (byte)_moveToChl.DevType;
             packet.DevID = (ushort)_moveToChl.DevID;
             SendNetWork.SendCmd(packet);
@@ -144,7 +144,7 @@ namespace Network
             // Type 6 is fixed here and does not depend on system config.
             RecoverInfo.Type = 6;//UINT32	续传类型	6 元件库迁移 其它：特殊续传
             LogFile.LogHit(String.Format("发送特殊接续指令,GUID:{0},通道:{1}, 接续类型:{2}", StrChg.BufToStr16(_guid, false), _moveToChl.ToString(), (SELNEVEX.TResumType)RecoverInfo.Type));
-            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Network.CmdToSvr.CmdType.CmdResume, RecoverInfo.Build());
+            SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Common.DevType.enCmdIDPlus.SEND_CONTINUE, RecoverInfo.Build());
             packet.DevType = (byte)_moveToChl.DevType;
             packet.DevID = (ushort)_moveToChl.DevID;
             SendNetWork.SendCmd(packet);

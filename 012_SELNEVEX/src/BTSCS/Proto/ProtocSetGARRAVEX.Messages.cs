@@ -380,8 +380,8 @@ namespace BTSCS {
   public sealed partial class ProtocSetGARRAVEX : pb::GeneratedMessage<ProtocSetGARRAVEX, ProtocSetGARRAVEX.Builder>, global::BTSCS.ProtoInterface {
     private ProtocSetGARRAVEX() { }
     private static readonly ProtocSetGARRAVEX defaultInstance = new ProtocSetGARRAVEX().MakeReadOnly();
-    private static readonly string[] _protocSetGARRAVEXFieldNames = new string[] { "CanGarravexCount", "CanID", "CustomVarGroup", "DevID", "DevType", "EndFlag", "GARRAVEX485Data", "GARRAVEXData", "Guid", "Rs485GarravexCount", "SignalCount", "SmbusData", "SmbusPath", "StartChlInfo", "UnitID" };
-    private static readonly uint[] _protocSetGARRAVEXFieldTags = new uint[] { 72, 56, 122, 16, 8, 48, 106, 98, 42, 80, 64, 114, 90, 34, 24 };
+    private static readonly string[] _protocSetGARRAVEXFieldNames = new string[] { "CanGarravexCount", "CanID", "CustomVarGroup", "DevID", "DevType", "EndFlag", "GARRAVEX485Data", "GARRAVEXData", "Guid", "PackIndex", "Rs485GarravexCount", "SignalCount", "SmbusData", "SmbusPath", "StartChlInfo", "UnitID" };
+    private static readonly uint[] _protocSetGARRAVEXFieldTags = new uint[] { 72, 56, 122, 16, 8, 48, 106, 98, 42, 128, 80, 64, 114, 90, 34, 24 };
     public static ProtocSetGARRAVEX DefaultInstance {
       get { return defaultInstance; }
     }
@@ -600,10 +600,10 @@ namespace BTSCS {
         output.WriteInt32(2, field_names[3], DevID);
       }
       if (hasUnitID) {
-        output.WriteInt32(3, field_names[14], UnitID);
+        output.WriteInt32(3, field_names[15], UnitID);
       }
       if (startChlInfo_.Count > 0) {
-        output.WriteMessageArray(4, field_names[13], startChlInfo_);
+        output.WriteMessageArray(4, field_names[14], startChlInfo_);
       }
       if (hasGuid) {
         output.WriteBytes(5, field_names[8], Guid);
@@ -615,16 +615,16 @@ namespace BTSCS {
         output.WriteUInt32(7, field_names[1], CanID);
       }
       if (hasSignalCount) {
-        output.WriteUInt32(8, field_names[10], SignalCount);
+        output.WriteUInt32(8, field_names[11], SignalCount);
       }
       if (hasCanGarravexCount) {
         output.WriteUInt32(9, field_names[0], CanGarravexCount);
       }
       if (hasRs485GarravexCount) {
-        output.WriteUInt32(10, field_names[9], Rs485GarravexCount);
+        output.WriteUInt32(10, field_names[10], Rs485GarravexCount);
       }
       if (hasSmbusPath) {
-        output.WriteString(11, field_names[12], SmbusPath);
+        output.WriteString(11, field_names[13], SmbusPath);
       }
       if (gARRAVEXData_.Count > 0) {
         output.WriteMessageArray(12, field_names[7], gARRAVEXData_);
@@ -633,10 +633,13 @@ namespace BTSCS {
         output.WriteMessageArray(13, field_names[6], gARRAVEX485Data_);
       }
       if (smbusData_.Count > 0) {
-        output.WriteMessageArray(14, field_names[11], smbusData_);
+        output.WriteMessageArray(14, field_names[12], smbusData_);
       }
       if (customVarGroup_.Count > 0) {
         output.WriteMessageArray(15, field_names[2], customVarGroup_);
+      }
+      if (hasPackIndex) {
+        output.WriteUInt32(16, field_names[9], PackIndex);
       }
       UnknownFields.WriteTo(output);
     }
@@ -699,6 +702,9 @@ namespace BTSCS {
       }
       foreach (global::BTSCS.GARRAVEXItem element in CustomVarGroupList) {
         size += pb::CodedOutputStream.ComputeMessageSize(15, element);
+      }
+      if (hasPackIndex) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(16, PackIndex);
       }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
@@ -872,6 +878,9 @@ namespace BTSCS {
         if (other.customVarGroup_.Count != 0) {
           result.customVarGroup_.Add(other.customVarGroup_);
         }
+        if (other.HasPackIndex) {
+          PackIndex = other.PackIndex;
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -901,6 +910,10 @@ namespace BTSCS {
           switch (tag) {
             case 0: {
               throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            case 128: {
+              result.hasPackIndex = input.ReadUInt32(ref result.packIndex_);
+              break;
             }
             default: {
               if (pb::WireFormat.IsEndGroupTag(tag)) {

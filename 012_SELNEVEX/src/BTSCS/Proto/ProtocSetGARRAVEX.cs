@@ -33,7 +33,7 @@ namespace BTSCS.Proto {
           string.Concat(
             "ChJQcm90b2NTZXREYmMucHJvdG8SBUJUU0NTGg5TdGFydENobC5wcm90bxoT",
             "UHJvdG9jRGJjQmFzZS5wcm90byJBCghKb2luSXRlbRIQCghKb2luVHlwZRgB",
-            "IAEoDRIQCghKb2luQ2hhchgCIAEoCRIRCglTaWduYWxHbG8YAyABKA0ijgMK",
+            "IAEoDRIQCghKb2luQ2hhchgCIAEoCRIRCglTaWduYWxHbG8YAyABKA0ioQMK",
             "DFByb3RvY1NldERiYxIPCgdEZXZUeXBlGAEgAigFEg0KBURldklEGAIgAigF",
             "EhEKBlVuaXRJRBgDIAEoBToBMBIjCgxTdGFydENobEluZm8YBCADKAsyDS5T",
             "dGFydENobEluZm8SDAoER3VpZBgFIAIoDBIPCgdFbmRGbGFnGAYgASgFEg0K",
@@ -42,9 +42,10 @@ namespace BTSCS.Proto {
             "CVNtYnVzUGF0aBgLIAEoCRIkCgxHQVJSQVZFWERhdGEYDCADKAsyDi5CVFND",
             "Uy5EQkNJdGVtEicKD0dBUlJBVkVYNDg1RGF0YRgNIAMoCzIOLkJUU0NTLkRC",
             "Q0l0ZW0SIwoJU21idXNEYXRhGA4gAygLMhAuQlRTQ1MuU21idXNJdGVtEiYK",
-            "DkN1c3RvbVZhckdyb3VwGA8gAygLMg4uQlRTQ1MuREJDSXRlbSJVChBQcm90",
-            "b2NTZXREYmNSZXNwEg8KB0RldlR5cGUYASACKAUSDQoFRGV2SUQYAiACKAUS",
-            "EQoGVW5pdElEGAMgASgFOgEwEg4KBlJlc3VsdBgEIAIoBQ=="));
+            "DkN1c3RvbVZhckdyb3VwGA8gAygLMg4uQlRTQ1MuREJDSXRlbRIRCglQYWNr",
+            "SW5kZXgYECABKA0iVQoQUHJvdG9jU2V0RGJjUmVzcBIPCgdEZXZUeXBlGAEg",
+            "AigFEg0KBURldklEGAIgAigFEhEKBlVuaXRJRBgDIAEoBToBMBIOCgZSZXN1",
+            "bHQYBCACKAU="));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         internal__static_BTSCS_JoinItem__Descriptor = Descriptor.MessageTypes[0];
@@ -54,7 +55,7 @@ namespace BTSCS.Proto {
         internal__static_BTSCS_ProtocSetDbc__Descriptor = Descriptor.MessageTypes[1];
         internal__static_BTSCS_ProtocSetDbc__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetGARRAVEX, global::BTSCS.ProtocSetGARRAVEX.Builder>(internal__static_BTSCS_ProtocSetDbc__Descriptor,
-                new string[] { "DevType", "DevID", "UnitID", "StartChlInfo", "Guid", "EndFlag", "CanID", "SignalCount", "CanGarravexCount", "Rs485GarravexCount", "SmbusPath", "GARRAVEXData", "GARRAVEX485Data", "SmbusData", "CustomVarGroup", });
+                new string[] { "DevType", "DevID", "UnitID", "StartChlInfo", "Guid", "EndFlag", "CanID", "SignalCount", "CanGarravexCount", "Rs485GarravexCount", "SmbusPath", "GARRAVEXData", "GARRAVEX485Data", "SmbusData", "CustomVarGroup", "PackIndex", });
         internal__static_BTSCS_ProtocSetDbcResp__Descriptor = Descriptor.MessageTypes[2];
         internal__static_BTSCS_ProtocSetDbcResp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetGARRAVEXResp, global::BTSCS.ProtocSetGARRAVEXResp.Builder>(internal__static_BTSCS_ProtocSetDbcResp__Descriptor,
