@@ -104,6 +104,13 @@ namespace Common
             ENDED_ENGY,         //结束能量
             DCIR_Charge,        //充电直流内阻
             DCIR_Discharge,     //放电直流内阻
+            tagDefine,
+            preCycle,
+            // Spellings of the process/control boundary (MAX) and of existing types used by callers.
+            FutureStepFlag = MAX, rangeSet = MAX, AdapterEnd = MAX, DBCwrite = MAX, zero = MAX, otherStep = MAX,
+            cc_chg_back = MAX, customDelayEn = MAX, device_power_on = MAX, valueSettingBegin = MAX,
+            slope = Slope, DC_Ir_test = ir, custom = ctrl,
+            can_send = CanDataFrame,
             tSubFlow = SubStep, tSim = sim, // 调用处的写法 (别名)
             // Spellings the Proto files use for the values above.
             CC_CHARGE = cc_chg, CC = cc_chg, CC_Chg = cc_chg, CCChg = cc_chg, CCCharg = cc_chg,
@@ -112,7 +119,7 @@ namespace Common
             CCCV_CHARGE = cccv_chg, CCCV = cccv_chg, CCCV_Chg = cccv_chg, CCCVChg = cccv_chg, CCVCharg = cccv_chg, CC_CV = cccv_chg,
             Rest = rest,
             // Guess: types the Proto files test for that no value above holds (next free values).
-            StandByUntiAhChange = 263, cycletimes_start, V_Nofix, RDC_V,
+            StandByUntiAhChange = 265, cycletimes_start, V_Nofix, RDC_V,
         }
         /// <summary>
         /// crcv_chg appears in none of these lists, although Text, GetStepType and the classifiers
