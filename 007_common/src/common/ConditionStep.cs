@@ -87,12 +87,12 @@ namespace Common
             AdapterParamSet = 59,       //接口板通道的参数配置
             
             PlcCondition=100,           //PLC信号判断
-            // Guess: condition types the Proto files test for that no value above holds (next free values).
-            Neg_RecordStart, NegRecordPeriod, RecLearnStage, DOSetMode, DOSetModeLoad, WaterProtConfigEn, DigitIo, Jalvelio_ResultCode, Jalvelio_ResultColor,
-            Jalvelio_ResultScan, Jalvelio_ResultScoket, Jalvelio_ResultStatus, TimeS, DigitIoMs, ProcTime, Initimpedance, Jalvelio_BarWeight,
             // 调用处 (DownloadStepGuidFileManager) 的写法 (别名, 对应关系为推测); CndStepExitOrStay 无对应, 取下一个值
             EXP = conditionFile, CndMeet = expression, CndChk = @set, GARRAVEXStatus = GARRAVEX, Smbus = SMBUS, Smbus1 = SmbusFloat,
             BmsTriggerSignal = BmsSendWriteSignal, CndStepExitOrStay = 101,
+            // Guess: condition types the Proto files test for that no value above holds (next free values).
+            Neg_RecordStart = 102, NegRecordPeriod, RecLearnStage, DOSetMode, DOSetModeLoad, WaterProtConfigEn, DigitIo, Jalvelio_ResultCode, Jalvelio_ResultColor,
+            Jalvelio_ResultScan, Jalvelio_ResultScoket, Jalvelio_ResultStatus, TimeS, DigitIoMs, ProcTime, Initimpedance, Jalvelio_BarWeight,
         }
 
         public enum CndType
