@@ -100,4 +100,25 @@ public class ProtoMessagesTests
         var wrapped = google.protobuf.StringValue.ParseFrom(google.protobuf.StringValue.CreateBuilder().SetValue("ü").Build().ToByteArray());
         Assert.Equal("ü", wrapped.Value);
     }
+
+    [Fact]
+    public void StepItemGoesToItsProtoFormAndBack()
+    {
+        var item = new Common.StepItem { StepID = 1, StepTypee = Common.StepType.type.cc_chg };
+        item.Limit.limitCurr = "2";
+        item.Telletia.CCChg.SetVoltTime = "30000";
+        item.Telletia.CCChg.SetVoltVoltL = "4.2";
+        var info = Proto.ProtoStep.StepItemToProto(item, 0).SetStepID(1).SetStepType(SELNEVEX.TStepType.stCCC);
+        var bytes = SELNEVEX.TPacketStepData.CreateBuilder().AddStepInfo(info).Build().ToByteArray();
+        var row = new Common.SqlStep { StepData = string.Concat(bytes.Select(b => b.ToString("X2"))) };
+
+        var step = new Common.Step();
+        Proto.ProtoStep.StepFromProto(new System.Collections.Generic.List<Common.SqlStep> { row }, 0, Common.DevType.type.BTS85, step, false);
+
+        var got = Assert.Single(step.ListStep);
+        Assert.Equal(Common.StepType.type.cc_chg, got.StepTypee);
+        Assert.Equal(2.0, double.Parse(got.Limit.limitCurr), 6);
+        Assert.Equal(4.2, double.Parse(got.Telletia.CCChg.SetVoltVoltL), 4);
+        Assert.Equal(30000.0, double.Parse(got.Telletia.CCChg.SetVoltTime), 6);
+    }
 }

@@ -98,13 +98,13 @@ namespace Proto
 
                 item.StepID = (int)protoItem.StepID;
                 item.StepTypee = (StepType.type)protoItem.StepType;
-                // A cycle step carries only its nested steps. Its own limit, cutoff, record and
+                // A sub-step carries only its nested steps. Its own limit, cutoff, record and
                 // protect fields are never read from the message.
-                if (item.StepTypee == StepType.type.cycle)
+                if (item.StepTypee == StepType.type.SubStep)
                 {
                     Common.Step subSteps = new Common.Step();
                     // This recurses on the nested packet with the same nStandardCap. As a result,
-                    // nested cycles to any depth are decoded into their own Step objects.
+                    // nested sub-steps to any depth are decoded into their own Step objects.
                     StepItemValeFromProto(protoItem.SubStep, subSteps, nStandardCap);
                     subSteps.Remark = protoItem.SubStepRemark;
                     // StartStepID is read after the recursive call, so the sub-step's own decode
