@@ -317,8 +317,8 @@ namespace SELNEVEX {
   public sealed partial class TProtoPlcStatus_AU : pb::GeneratedMessage<TProtoPlcStatus_AU, TProtoPlcStatus_AU.Builder>, global::SELNEVEX.ProtoInterface {
     private TProtoPlcStatus_AU() { }
     private static readonly TProtoPlcStatus_AU defaultInstance = new TProtoPlcStatus_AU().MakeReadOnly();
-    private static readonly string[] _tProtoPlcStatus_AUFieldNames = new string[] { "Fix" };
-    private static readonly uint[] _tProtoPlcStatus_AUFieldTags = new uint[] { 10 };
+    private static readonly string[] _tProtoPlcStatus_AUFieldNames = new string[] { "ColdFix", "Fix" };
+    private static readonly uint[] _tProtoPlcStatus_AUFieldTags = new uint[] { 18, 10 };
     public static TProtoPlcStatus_AU DefaultInstance {
       get { return defaultInstance; }
     }
@@ -351,6 +351,18 @@ namespace SELNEVEX {
       return fix_[index];
     }
     
+    public const int ColdFixFieldNumber = 2;
+    private pbc::PopsicleList<global::SELNEVEX.TProtoAUStatus> coldFix_ = new pbc::PopsicleList<global::SELNEVEX.TProtoAUStatus>();
+    public scg::IList<global::SELNEVEX.TProtoAUStatus> ColdFixList {
+      get { return coldFix_; }
+    }
+    public int ColdFixCount {
+      get { return coldFix_.Count; }
+    }
+    public global::SELNEVEX.TProtoAUStatus GetColdFix(int index) {
+      return coldFix_[index];
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -361,7 +373,10 @@ namespace SELNEVEX {
       CalcSerializedSize();
       string[] field_names = _tProtoPlcStatus_AUFieldNames;
       if (fix_.Count > 0) {
-        output.WriteMessageArray(1, field_names[0], fix_);
+        output.WriteMessageArray(1, field_names[1], fix_);
+      }
+      if (coldFix_.Count > 0) {
+        output.WriteMessageArray(2, field_names[0], coldFix_);
       }
       UnknownFields.WriteTo(output);
     }
@@ -382,6 +397,9 @@ namespace SELNEVEX {
       size = 0;
       foreach (global::SELNEVEX.TProtoAUStatus element in FixList) {
         size += pb::CodedOutputStream.ComputeMessageSize(1, element);
+      }
+      foreach (global::SELNEVEX.TProtoAUStatus element in ColdFixList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(2, element);
       }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
@@ -419,6 +437,7 @@ namespace SELNEVEX {
     }
     private TProtoPlcStatus_AU MakeReadOnly() {
       fix_.MakeReadOnly();
+      coldFix_.MakeReadOnly();
       return this;
     }
     
@@ -509,6 +528,9 @@ namespace SELNEVEX {
         if (other.fix_.Count != 0) {
           result.fix_.Add(other.fix_);
         }
+        if (other.coldFix_.Count != 0) {
+          result.coldFix_.Add(other.coldFix_);
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -556,6 +578,10 @@ namespace SELNEVEX {
             input.ReadMessageArray(tag, field_name, result.fix_, global::SELNEVEX.TProtoAUStatus.DefaultInstance, extensionRegistry);
             break;
           }
+          case 18: {
+              input.ReadMessageArray(tag, field_name, result.coldFix_, global::SELNEVEX.TProtoAUStatus.DefaultInstance, extensionRegistry);
+              break;
+            }
           }
         }
       
@@ -606,6 +632,50 @@ namespace SELNEVEX {
       public Builder ClearFix() {
         PrepareBuilder();
         result.fix_.Clear();
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::SELNEVEX.TProtoAUStatus> ColdFixList {
+        get { return PrepareBuilder().coldFix_; }
+      }
+      public int ColdFixCount {
+        get { return result.ColdFixCount; }
+      }
+      public global::SELNEVEX.TProtoAUStatus GetColdFix(int index) {
+        return result.GetColdFix(index);
+      }
+      public Builder SetColdFix(int index, global::SELNEVEX.TProtoAUStatus value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.coldFix_[index] = value;
+        return this;
+      }
+      public Builder SetColdFix(int index, global::SELNEVEX.TProtoAUStatus.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.coldFix_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddColdFix(global::SELNEVEX.TProtoAUStatus value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.coldFix_.Add(value);
+        return this;
+      }
+      public Builder AddColdFix(global::SELNEVEX.TProtoAUStatus.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.coldFix_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeColdFix(scg::IEnumerable<global::SELNEVEX.TProtoAUStatus> values) {
+        PrepareBuilder();
+        result.coldFix_.Add(values);
+        return this;
+      }
+      public Builder ClearColdFix() {
+        PrepareBuilder();
+        result.coldFix_.Clear();
         return this;
       }
       

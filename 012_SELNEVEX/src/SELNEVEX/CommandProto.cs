@@ -418,26 +418,27 @@ namespace SELNEVEX {
             "ZENhcBgCIAEoAhIRCglSaXNlVmFsdWUYAyABKAIiTQoWVFByb3RvQXV0b1Bs",
             "Y0NvbmRpdGlvbhISCgpTdGF0dXNUeXBlGAEgASgNEhAKCEFuZE9yTm90GAIg",
             "ASgNEg0KBUluZGV4GAMgAygNIkEKE1RQcm90b1BsY1N0YXR1c19NVFcSKgoD",
-            "Rml4GAEgAygLMhguQlRTUExVUy5UUHJvdG9NVFdTdGF0dXNSA0ZpeCI/ChJU",
+            "Rml4GAEgAygLMhguQlRTUExVUy5UUHJvdG9NVFdTdGF0dXNSA0ZpeCJyChJU",
             "UHJvdG9QbGNTdGF0dXNfQVUSKQoDRml4GAEgAygLMhcuQlRTUExVUy5UUHJv",
-            "dG9BVVN0YXR1c1IDRml4InAKE1RQcm90b1BsY1N0YXR1c19BaXISLQoFV2hv",
-            "bGUYASABKAsyFy5CVFNQTFVTLlRQcm90b0Fpcldob2xlUgVXaG9sZRIqCgNG",
-            "aXgYAiADKAsyGC5CVFNQTFVTLlRQcm90b0FpclN0YXR1c1IDRml4IpYFCg5U",
-            "UHJvdG9BaXJXaG9sZRJCCg1OZWFyRmlyZUFsYXJtGAEgASgLMhwuZ29vZ2xl",
-            "LnByb3RvYnVmLlVJbnQzMlZhbHVlUg1OZWFyRmlyZUFsYXJtEj4KC0ZpeEFi",
-            "bm9ybWFsGAIgASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlUgtG",
-            "aXhBYm5vcm1hbBJGCg9XaG9sZURvb3JTdGF0dXMYAyABKAsyHC5nb29nbGUu",
-            "cHJvdG9idWYuVUludDMyVmFsdWVSD1dob2xlRG9vclN0YXR1cxI8CgpXaG9s",
-            "ZUhlYXJ0GAQgASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlUgpX",
-            "aG9sZUhlYXJ0EkQKDldob2xlQXV0b1N0YXRlGAUgASgLMhwuZ29vZ2xlLnBy",
-            "b3RvYnVmLlVJbnQzMlZhbHVlUg5XaG9sZUF1dG9TdGF0ZRJACgxXaG9sZVBy",
-            "b3RlY3QYBiABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWVSDFdo",
-            "b2xlUHJvdGVjdBI6CglTeXN0ZW1SdW4YByABKAsyHC5nb29nbGUucHJvdG9i",
-            "dWYuVUludDMyVmFsdWVSCVN5c3RlbVJ1bhIwCgRNb2RlGAggASgLMhwuZ29v",
-            "Z2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlUgRNb2RlEjwKCkFsYXJtUmVzZXQY",
-            "CSABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWVSCkFsYXJtUmVz",
-            "ZXQSRgoPT25saW5lRGV0ZWN0aW9uGAogASgLMhwuZ29vZ2xlLnByb3RvYnVm",
-            "LlVJbnQzMlZhbHVlUg9PbmxpbmVEZXRlY3Rpb25iBnByb3RvMw=="));
+            "dG9BVVN0YXR1c1IDRml4EjEKB0NvbGRGaXgYAiADKAsyFy5CVFNQTFVTLlRQ",
+            "cm90b0FVU3RhdHVzUgdDb2xkRml4InAKE1RQcm90b1BsY1N0YXR1c19BaXIS",
+            "LQoFV2hvbGUYASABKAsyFy5CVFNQTFVTLlRQcm90b0Fpcldob2xlUgVXaG9s",
+            "ZRIqCgNGaXgYAiADKAsyGC5CVFNQTFVTLlRQcm90b0FpclN0YXR1c1IDRml4",
+            "IpYFCg5UUHJvdG9BaXJXaG9sZRJCCg1OZWFyRmlyZUFsYXJtGAEgASgLMhwu",
+            "Z29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlUg1OZWFyRmlyZUFsYXJtEj4K",
+            "C0ZpeEFibm9ybWFsGAIgASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZh",
+            "bHVlUgtGaXhBYm5vcm1hbBJGCg9XaG9sZURvb3JTdGF0dXMYAyABKAsyHC5n",
+            "b29nbGUucHJvdG9idWYuVUludDMyVmFsdWVSD1dob2xlRG9vclN0YXR1cxI8",
+            "CgpXaG9sZUhlYXJ0GAQgASgLMhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZh",
+            "bHVlUgpXaG9sZUhlYXJ0EkQKDldob2xlQXV0b1N0YXRlGAUgASgLMhwuZ29v",
+            "Z2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlUg5XaG9sZUF1dG9TdGF0ZRJACgxX",
+            "aG9sZVByb3RlY3QYBiABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFs",
+            "dWVSDFdob2xlUHJvdGVjdBI6CglTeXN0ZW1SdW4YByABKAsyHC5nb29nbGUu",
+            "cHJvdG9idWYuVUludDMyVmFsdWVSCVN5c3RlbVJ1bhIwCgRNb2RlGAggASgL",
+            "MhwuZ29vZ2xlLnByb3RvYnVmLlVJbnQzMlZhbHVlUgRNb2RlEjwKCkFsYXJt",
+            "UmVzZXQYCSABKAsyHC5nb29nbGUucHJvdG9idWYuVUludDMyVmFsdWVSCkFs",
+            "YXJtUmVzZXQSRgoPT25saW5lRGV0ZWN0aW9uGAogASgLMhwuZ29vZ2xlLnBy",
+            "b3RvYnVmLlVJbnQzMlZhbHVlUg9PbmxpbmVEZXRlY3Rpb25iBnByb3RvMw=="));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         internal__static_SELNEVEX_TPacketStart__Descriptor = Descriptor.MessageTypes[0];
@@ -755,7 +756,7 @@ namespace SELNEVEX {
         internal__static_SELNEVEX_TProtoPlcStatus_AU__Descriptor = Descriptor.MessageTypes[78];
         internal__static_SELNEVEX_TProtoPlcStatus_AU__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoPlcStatus_AU, global::SELNEVEX.TProtoPlcStatus_AU.Builder>(internal__static_SELNEVEX_TProtoPlcStatus_AU__Descriptor,
-                new string[] { "Fix", });
+                new string[] { "Fix", "ColdFix", });
         internal__static_SELNEVEX_TProtoPlcStatus_Air__Descriptor = Descriptor.MessageTypes[79];
         internal__static_SELNEVEX_TProtoPlcStatus_Air__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TProtoPlcStatus_Air, global::SELNEVEX.TProtoPlcStatus_Air.Builder>(internal__static_SELNEVEX_TProtoPlcStatus_Air__Descriptor,
