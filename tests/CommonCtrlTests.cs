@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Common;
 using CommonCtrl;
 using Xunit;
 
@@ -126,6 +128,34 @@ public class CommonCtrlTests
             popup.EnableHide = true;
             popup.Close();
             Assert.False(popup.Visible);
+        }
+    }
+
+    [Fact]
+    public void LblText_SetThenGetReturnsTheValue()
+    {
+        SystemUnit unit = new SystemUnit();
+        StepValue value = new StepValue() { StepType = StepType.type.cv_chg };
+        value.SetValue(new StepValueItem(StepValueItem.Type.Volt) { Value = "3650", SysUnit = unit });
+        lblText txt = new lblText();
+        txt.Set(value, unit);
+        Assert.Equal("3650", txt.Get(StepType.type.cv_chg, unit).GetValue(StepValueItem.Type.Volt).Value);
+    }
+
+    [Fact]
+    public void LblText_BadAuxNameGivesItsErrorFromOnApply()
+    {
+        lblText txt = new lblText();
+        LimitTextBox box = txt.Controls.OfType<LimitTextBox>().Single();
+        foreach (var aux in new[] { VarBuildIn.Type.AuxVolt, VarBuildIn.Type.AuxTemp })
+        {
+            VarItem var = new VarItem(VarItem.Types.BuildIn);
+            var.SetVarBuildInType(aux);
+            txt.SetTextBox(new ParamValueBase(new VarParam() { Var = var, AuxID = 3 }));
+            Assert.Null(txt.OnApply());
+            box.Text = aux + "_x";
+            string err = aux == VarBuildIn.Type.AuxVolt ? Common.Resource.Resource1.auxVoltVarNameErrTopFormat : Common.Resource.Resource1.auxTempVarNameErrTopFormat;
+            Assert.Equal(string.Format(err, box.Text), txt.OnApply());
         }
     }
 }

@@ -213,4 +213,38 @@ public class GarravexTests
             MySqlHelper.ExecuteNonQuery(ip, "DROP TABLE IF EXISTS " + table);
         }
     }
+
+    [Fact]
+    public void ChannelSignalDefinitionsLoadFromTheDatabase()
+    {
+        MySqlHelper.DbName = "bts63"; MySqlHelper.UserName = "BtsClient"; MySqlHelper.Pwd = "<db-password>"; MySqlHelper.Port = "3306";
+        const string ip = "127.0.0.1";
+        byte devType = (byte)DevType.type.BTS8;
+        uint devUid = ValueValidate.MakeDevUid(devType, 4315);
+        var g = Dbc(Common.GARRAVEX.Type.CAN);
+        var packs = new Dictionary<int, List<BTSCS.GARRAVEXItem>>();
+        uint n = 0;
+        GARRAVEXEncode.Encode(g, packs, 1, ref n);
+        var set = new BTSCS.ProtocSetGARRAVEX.Builder { DevType = devType, DevID = 4315, Guid = Google.ProtocolBuffers.ByteString.CopyFrom(new byte[16]), CanGarravexCount = 1 };
+        set.AddRangeGARRAVEXData(packs.Values.SelectMany(p => p));
+        string hex = BitConverter.ToString(set.Build().ToByteArray()).Replace("-", "");
+        string del = "DELETE FROM {0} WHERE dev_uid = @uid AND unit_id = 2 AND chl_id = 5";
+        Func<MySql.Data.MySqlClient.MySqlParameter> uid = () => new MySql.Data.MySqlClient.MySqlParameter("@uid", devUid);
+        try
+        {
+            MySqlHelper.GetDataSet(ip, "INSERT INTO test (dev_uid, unit_id, chl_id, test_id, table_name) VALUES (@uid, 2, 5, 77, '_temp')", true, uid());
+            MySqlHelper.GetDataSet(ip, "INSERT INTO garravex_temp (dev_uid, unit_id, chl_id, test_id, garravex_data) VALUES (@uid, 2, 5, 77, @data)", true,
+                uid(), new MySql.Data.MySqlClient.MySqlParameter("@data", Encoding.ASCII.GetBytes(hex)));
+            var list = new List<Common.GARRAVEX>();
+            Assert.True(GARRAVEXDecode.GetChlDBCdata(ip, devType, 4315, 2, 5, list, new SMBUS(), new Grouping()));
+            var msg = Assert.Single(Assert.Single(list).messages);
+            Assert.Equal(new object[] { 0x18FF50E5u, "BMS1" }, new object[] { msg.nMessage_Id, msg.Name });
+            Assert.Equal(g.messages[0].vSignals.Select(Sig), msg.vSignals.Select(Sig));
+        }
+        finally
+        {
+            MySqlHelper.GetDataSet(ip, string.Format(del, "test"), true, uid());
+            MySqlHelper.GetDataSet(ip, string.Format(del, "garravex_temp"), true, uid());
+        }
+    }
 }
