@@ -1,8 +1,16 @@
+using System;
+using System.Linq;
+using System.Resources;
+using System.Windows.Forms;
 using Common.Resource;
 using Xunit;
+using Xunit.Abstractions;
 
 public class ResourceTests
 {
+    readonly ITestOutputHelper _out;
+    public ResourceTests(ITestOutputHelper output) { _out = output; }
+
     [Fact]
     public void EachResourceClassReadsItsText()
     {
@@ -18,5 +26,37 @@ public class ResourceTests
     public void WindowReadsItsComponentResources()
     {
         Assert.NotNull(new CommonCtrl.ToLeftRightPanel().BackgroundImage);
+    }
+
+    [Fact]
+    public void EveryWindowOpensWithoutAMissingResource()
+    {
+        var missing = new System.Collections.Generic.List<string>();
+        foreach (Type t in typeof(Resource).Assembly.GetTypes().Concat(typeof(ModifyDevID.ModifyDevID).Assembly.GetTypes()).OrderBy(t => t.FullName))
+        {
+            try
+            {
+                if (t.IsAbstract || t.ContainsGenericParameters || !(typeof(Form).IsAssignableFrom(t) || typeof(UserControl).IsAssignableFrom(t))
+                    || t.GetConstructor(Type.EmptyTypes) == null) continue;
+            }
+            catch (TypeLoadException ex)
+            {
+                _out.WriteLine(t.FullName + " does not load: " + ex.Message);
+                continue;
+            }
+            _out.WriteLine(t.FullName);
+            try
+            {
+                ((IDisposable)Activator.CreateInstance(t)).Dispose();
+            }
+            catch (Exception ex)
+            {
+                Exception e = ex;
+                while (e.InnerException != null && !(e is MissingManifestResourceException)) e = e.InnerException;
+                if (e is MissingManifestResourceException) missing.Add(t.FullName);
+                _out.WriteLine("  " + e.GetType().Name + ": " + e.Message.Split('\n')[0]);
+            }
+        }
+        Assert.True(missing.Count == 0, string.Join(", ", missing));
     }
 }
