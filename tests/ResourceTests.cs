@@ -34,16 +34,11 @@ public class ResourceTests
         var missing = new System.Collections.Generic.List<string>();
         foreach (Type t in typeof(Resource).Assembly.GetTypes().Concat(typeof(ModifyDevID.ModifyDevID).Assembly.GetTypes()).OrderBy(t => t.FullName))
         {
-            try
-            {
-                if (t.IsAbstract || t.ContainsGenericParameters || !(typeof(Form).IsAssignableFrom(t) || typeof(UserControl).IsAssignableFrom(t))
-                    || t.GetConstructor(Type.EmptyTypes) == null) continue;
-            }
-            catch (TypeLoadException ex)
-            {
-                _out.WriteLine(t.FullName + " does not load: " + ex.Message);
-                continue;
-            }
+            // Walks the base types, as IsAssignableFrom would load each type's fields (a type that
+            // cannot load then breaks later GetTypes calls of other tests under Mono).
+            Type b = t.BaseType;
+            while (b != null && b != typeof(Form) && b != typeof(UserControl)) b = b.BaseType;
+            if (b == null || t.IsAbstract || t.ContainsGenericParameters || t.GetConstructor(Type.EmptyTypes) == null) continue;
             _out.WriteLine(t.FullName);
             try
             {
