@@ -102,3 +102,43 @@ public class TalvabexTests
         Assert.True(errors.FindAll(e => e.ErrorType == TempBoxEnum.TempBoxConfigErrorType.Msg).Count >= 2);
     }
 }
+
+public class NjobFileTests
+{
+    [Fact]
+    public void Step9_SavedAsNjob_LoadsBackTheSameSteps()
+    {
+        Common.Step9 step = new Common.Step9() { Creator = "tester" };
+        Common.StepItem9 chg = new Common.StepItem9(Common.StepType.type.cc_chg) { StepID = 1 };
+        chg.StepValuee.SetValue(new Common.StepValueItem(Common.StepValueItem.Type.Curr) { Value = "500" });
+        chg.Cutoff.ListCutoff.Add(new Common.CutoffValueItem() { T = Common.CutoffValueItem.Type.Volt, Value = "4.2",
+            Operator = Common.CompareBase.compareType.greaterOrEqual, Actionn = (Common.CutoffValueItem.Action)2 });
+        step.ListStep.Add(chg);
+        step.ListStep.Add(new Common.StepItem9(Common.StepType.type.end) { StepID = 2 });
+        string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".njob");
+        try
+        {
+            Assert.True(step.ChangeToNjob().saveStepFile(path));
+            NjobFile njob = new NjobFile();
+            Assert.True(njob.LoadStep(path));
+            StepInfoT cc = njob.StepInfoo.m_vcStep[0];
+            Assert.Equal(BTS.EnumStepType.stChgCurr, cc.btStepType);
+            Assert.Equal(500, cc.dCtlParamValue);
+
+            Common.Step9 back = new Common.Step9();
+            back.ChangeFromNjob(njob, false);
+            Assert.Equal("tester", back.Creator);
+            Assert.Equal(new[] { Common.StepType.type.cc_chg, Common.StepType.type.end }, back.ListStep.ConvertAll(s => s.StepValuee.StepType).ToArray());
+            Assert.Equal(2, back.ListStep[1].StepID);
+            Common.CutoffValueItem cut = back.ListStep[0].Cutoff.ListCutoff[0];
+            Assert.Equal(Common.CutoffValueItem.Type.Volt, cut.T);
+            Assert.Equal(4.2, double.Parse(cut.Value.ToString()));
+            Assert.Equal(Common.CompareBase.compareType.greaterOrEqual, cut.Operator);
+            Assert.Equal((Common.CutoffValueItem.Action)2, cut.Actionn);
+        }
+        finally
+        {
+            System.IO.File.Delete(path);
+        }
+    }
+}

@@ -99,7 +99,7 @@ namespace TALVABEX
                     // The counter advances in 4-byte slots. 32-bit and smaller types and float
                     // take 1 slot, 8-byte types take 2, and the string types take 16/4, 32/4 and
                     // 64/4 slots.
-                    if (constomVar.m_btValueType <= TagValueType.eValue_s32)
+                    if (constomVar.m_btValueType <= TagValueType.eValue_u32)
                     {
                         dwGlIDIn += 1;
                     }
@@ -277,7 +277,7 @@ namespace TALVABEX
                     }
 
                     // Keep these increments identical to the ones in SetVarID.
-                    if (constomVar.m_btValueType <= TagValueType.eValue_s32)
+                    if (constomVar.m_btValueType <= TagValueType.eValue_u32)
                     {
                         dwGlIDIn += 1;
                     }
