@@ -61,17 +61,25 @@ public class MySqlTests
     {
         var item = new AdapterMapItem { DevTypee = DevType.type.BTS8, DevID = 9, UnitID = 1, ChlID = 2, GUID = "g'1" };
         item.ListSignalItem.Add(new AdapterReadElement { Name = "Temp1", Unit = "mV", GloIndex = 3, PlcIndex = 4, LevelIndex = "1-2" });
-        Common.MySql.UpdateExternalAdapterMap(IP, new List<AdapterMapItem> { item });
+        try
+        {
+            Common.MySql.UpdateExternalAdapterMap(IP, new List<AdapterMapItem> { item });
 
-        var chl = new Channel { DevUid = item.DevUid, UnitID = 1, ChlID = 2 };
-        AdapterMapItem back = Common.MySql.GetAdapterMap(IP, chl);
-        Assert.Equal("g'1", back.GUID);
-        Assert.Equal(new[] { "Temp1", "mV", "1-2" }, new[] { back.ListSignalItem[0].Name, back.ListSignalItem[0].Unit, back.ListSignalItem[0].LevelIndex });
-        Assert.Equal(3, back.ListSignalItem[0].GloIndex);
-        var other = new Channel { DevUid = item.DevUid, UnitID = 1, ChlID = 3 };
-        List<AdapterMapItem> list = Common.MySql.GetListAdapterMapItem(IP, new List<Channel> { other, chl });
-        Assert.Empty(list[0].ListSignalItem);
-        Assert.Equal(4, list[1].ListSignalItem[0].PlcIndex);
+            var chl = new Channel { DevUid = item.DevUid, UnitID = 1, ChlID = 2 };
+            AdapterMapItem back = Common.MySql.GetAdapterMap(IP, chl);
+            Assert.Equal("g'1", back.GUID);
+            Assert.Equal(new[] { "Temp1", "mV", "1-2" }, new[] { back.ListSignalItem[0].Name, back.ListSignalItem[0].Unit, back.ListSignalItem[0].LevelIndex });
+            Assert.Equal(3, back.ListSignalItem[0].GloIndex);
+            var other = new Channel { DevUid = item.DevUid, UnitID = 1, ChlID = 3 };
+            List<AdapterMapItem> list = Common.MySql.GetListAdapterMapItem(IP, new List<Channel> { other, chl });
+            Assert.Empty(list[0].ListSignalItem);
+            Assert.Equal(4, list[1].ListSignalItem[0].PlcIndex);
+        }
+        finally
+        {
+            // the program makes this table on first use; ModifyDevIDTests expects only schema.sql's tables
+            MySqlHelper.ExecuteNonQuery(IP, "DROP TABLE IF EXISTS external_adapter_map");
+        }
     }
 
     // OracleHelper/Oracle through stubs/Oracle.ManagedDataAccess: service orcl on the MariaDB here

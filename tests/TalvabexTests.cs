@@ -105,8 +105,8 @@ public class TalvabexTests
 
 public class NjobFileTests
 {
-    [Fact]
-    public void Step9_SavedAsNjob_LoadsBackTheSameSteps()
+    // a CC charge of 500 mA that jumps to step 2 at 4.2 V, then the end step
+    static Common.Step9 MakeStep()
     {
         Common.Step9 step = new Common.Step9() { Creator = "tester" };
         Common.StepItem9 chg = new Common.StepItem9(Common.StepType.type.cc_chg) { StepID = 1 };
@@ -115,30 +115,60 @@ public class NjobFileTests
             Operator = Common.CompareBase.compareType.greaterOrEqual, Actionn = (Common.CutoffValueItem.Action)2 });
         step.ListStep.Add(chg);
         step.ListStep.Add(new Common.StepItem9(Common.StepType.type.end) { StepID = 2 });
+        return step;
+    }
+
+    static void AssertSameStep(NjobFile njob, bool bFromSql)
+    {
+        StepInfoT cc = njob.StepInfoo.m_vcStep[0];
+        Assert.Equal(BTS.EnumStepType.stChgCurr, cc.btStepType);
+        Assert.Equal(500, cc.dCtlParamValue);
+
+        Common.Step9 back = new Common.Step9();
+        back.ChangeFromNjob(njob, bFromSql);
+        Assert.Equal(new[] { Common.StepType.type.cc_chg, Common.StepType.type.end }, back.ListStep.ConvertAll(s => s.StepValuee.StepType).ToArray());
+        Assert.Equal(2, back.ListStep[1].StepID);
+        Common.CutoffValueItem cut = back.ListStep[0].Cutoff.ListCutoff[0];
+        Assert.Equal(Common.CutoffValueItem.Type.Volt, cut.T);
+        Assert.Equal(4.2, double.Parse(cut.Value.ToString()));
+        Assert.Equal(Common.CompareBase.compareType.greaterOrEqual, cut.Operator);
+        Assert.Equal((Common.CutoffValueItem.Action)2, cut.Actionn);
+    }
+
+    [Fact]
+    public void Step9_SavedAsNjob_LoadsBackTheSameSteps()
+    {
         string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".njob");
         try
         {
-            Assert.True(step.ChangeToNjob().saveStepFile(path));
+            Assert.True(MakeStep().ChangeToNjob().saveStepFile(path));
             NjobFile njob = new NjobFile();
             Assert.True(njob.LoadStep(path));
-            StepInfoT cc = njob.StepInfoo.m_vcStep[0];
-            Assert.Equal(BTS.EnumStepType.stChgCurr, cc.btStepType);
-            Assert.Equal(500, cc.dCtlParamValue);
-
-            Common.Step9 back = new Common.Step9();
-            back.ChangeFromNjob(njob, false);
-            Assert.Equal("tester", back.Creator);
-            Assert.Equal(new[] { Common.StepType.type.cc_chg, Common.StepType.type.end }, back.ListStep.ConvertAll(s => s.StepValuee.StepType).ToArray());
-            Assert.Equal(2, back.ListStep[1].StepID);
-            Common.CutoffValueItem cut = back.ListStep[0].Cutoff.ListCutoff[0];
-            Assert.Equal(Common.CutoffValueItem.Type.Volt, cut.T);
-            Assert.Equal(4.2, double.Parse(cut.Value.ToString()));
-            Assert.Equal(Common.CompareBase.compareType.greaterOrEqual, cut.Operator);
-            Assert.Equal((Common.CutoffValueItem.Action)2, cut.Actionn);
+            Assert.Equal("tester", njob.TestInfoo.Creator);
+            AssertSameStep(njob, false);
         }
         finally
         {
             System.IO.File.Delete(path);
         }
+    }
+
+    // CmdToSvr9 sends WriteMidCodeData's bytes; the server keeps them behind their length (step_excutedata)
+    [Fact]
+    public void Step9_CompiledForTheServer_DecodesBackFromItsRecord()
+    {
+        NjobFile njob = MakeStep().ChangeToNjob();
+        StepInfoTS stepInfoTs = njob.StepInfoo;
+        string err = "";
+        Assert.True(njob.PreSpecialCodeData(ref stepInfoTs, njob.TestInfoo, ref err), err);
+        byte[] buf = new byte[8 * 1024 * 1024];
+        int size = njob.WriteMidCodeData(ref buf, ref stepInfoTs, njob.TestInfoo, ref err);
+        Assert.True(size > 0, err);
+
+        List<byte> record = new List<byte>(BitConverter.GetBytes((uint)size));
+        record.AddRange(new ArraySegment<byte>(buf, 0, size));
+        NjobFile back = new NjobFile();
+        Assert.True(back.DecodeStep(record.ToArray()));
+        AssertSameStep(back, true);
     }
 }
