@@ -146,6 +146,12 @@ public class NjobFileTests
             Assert.True(njob.LoadStep(path));
             Assert.Equal("tester", njob.TestInfoo.Creator);
             AssertSameStep(njob, false);
+
+            // a changed byte in the step code fails its CRC
+            byte[] file = System.IO.File.ReadAllBytes(path);
+            file[file.Length - 20] ^= 0xFF;
+            System.IO.File.WriteAllBytes(path, file);
+            Assert.False(new NjobFile().LoadStep(path));
         }
         finally
         {
