@@ -289,6 +289,13 @@ namespace Common.Ndc
 
             return 0;
         }
+
+        public override uint LogCode(IPool iPool)
+        {
+            if (IsLogType())
+                return _log.Value.dwLogCode;
+            return 0;
+        }
         
         /// <summary>
         /// The axis argument t is ignored, and the value read is always AxisType.pow.
