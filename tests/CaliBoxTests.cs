@@ -1,5 +1,3 @@
-// Pending: rename to CaliBoxTests.cs once the library builds as a whole (Device, SystemSet, and Crc8 for the ZALDEMEX
-// frames); the box and auto-line tests passed against a throwaway Device/SystemSet probe; the packet-factory test is new.
 using Common;
 using Common.Milavia;
 using Common.Milavia.Calculate;
