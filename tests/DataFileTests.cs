@@ -60,4 +60,35 @@ public class DataFileTests
             Assert.Equal(SystemUnit.ToBaseValue(3.7f, Unit.UnitIndex.V), ndc.VoltF(), 3);
         }
     }
+
+    [Fact]
+    public void Weltaren9022_ReadHeadTakesTheCustomColumns()
+    {
+        var head = new WeltarenFile.WeltarenHeadInfo9022 { wWeltarenVersion = 9022 };
+        int nHead = System.Runtime.InteropServices.Marshal.SizeOf(typeof(WeltarenFile.WeltarenHeadInfo9022));
+        var custom = new WeltarenFile.CustomDf { nCustomLen = 4, CustomItems = new WeltarenFile.CustomAxisItem[WeltarenFile.MaxCustomCount] };
+        custom.CustomItems[0] = new WeltarenFile.CustomAxisItem { nAxisType = (int)Common.Weltaren.Curve.AxisType.pow, btValueType = (byte)Common.ValueType.Type.Float, nPos = 36 };
+        head.piCustomSet = new WeltarenFile.WeltarenPosInfo64 { nBegin = (ulong)nHead, nLen = (ulong)StructChange.StructToBytes(custom).Length };
+        string strPath = TempPath("t.weltaren");
+        List<byte> buf = new List<byte>(StructChange.StructToBytes(head));
+        buf.AddRange(StructChange.StructToBytes(custom));
+        buf.AddRange(new byte[2048]);  // the data area
+        File.WriteAllBytes(strPath, buf.ToArray());
+
+        using (WeltarenFile file = new WeltarenFile { FilePath = strPath })
+        {
+            Assert.True(file.OpenFile(true));
+            Assert.True(file.ReadHead());
+            Assert.True(file.Is9sWeltaren());
+            Assert.True(file.DetailExistsType(Common.Weltaren.Curve.AxisType.pow));
+            Assert.False(file.DetailExistsType(Common.Weltaren.Curve.AxisType.volt));
+        }
+        buf[14] = 50;  // no such version
+        File.WriteAllBytes(strPath, buf.ToArray());
+        using (WeltarenFile file = new WeltarenFile { FilePath = strPath })
+        {
+            Assert.True(file.OpenFile(true));
+            Assert.False(file.ReadHead());
+        }
+    }
 }
