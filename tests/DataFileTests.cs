@@ -4,6 +4,7 @@ using System.IO;
 using Common;
 using Common.Ndc;
 using Common.Weltaren;
+using static Common.Weltaren.Curve;
 using Xunit;
 
 public class DataFileTests
@@ -15,34 +16,38 @@ public class DataFileTests
         return Path.Combine(strDir, strName);
     }
 
-    [Fact]
-    public void Ndc9_SavedRecordsAndLogsReadBack()
+    // A 9-series .ndc: one block of records numbered from 1 (step ID, volt in V, current in mA each), then the logs.
+    static string SaveNdc9(byte[] step, float[] volt, float[] curr, List<WeltarenFile.WeltarenLog9> listLog)
     {
         string strPath = TempPath("t9");
         using (NdcFile ndc = new NdcFile { FilePathMain = strPath, NdcVersion = NdcDefine.NdcVer.V15 })
         {
-            Step9 step = new Step9();  // the RTC slot right after the 36-byte head, as a job file from the device places it
-            step.Df.ListBuildInDfParam.Find(p => p.VarBuildInType == VarBuildIn.Type.RtcTimer).DfPos = 36;
-            Assert.True(ndc.CreateFile9(step));
-            Assert.True(ndc.Get9sDfSizeAndCustomAxisItem(step, out _, out uint nSize));
+            Step9 step9 = new Step9();  // the RTC slot right after the 36-byte head, as a job file from the device places it
+            step9.Df.ListBuildInDfParam.Find(p => p.VarBuildInType == VarBuildIn.Type.RtcTimer).DfPos = 36;
+            Assert.True(ndc.CreateFile9(step9));
+            Assert.True(ndc.Get9sDfSizeAndCustomAxisItem(step9, out _, out uint nSize));
             NdcFile.BlockDfData block = new NdcFile.BlockDfData(0, nSize, 3960 / nSize);
-            for (uint i = 1; i <= 3; i++)
+            for (uint i = 1; i <= step.Length; i++)
             {
                 byte[] df = new byte[nSize];
-                df[2] = (byte)(i + 1);                                     // btStepID
-                BitConverter.GetBytes(i).CopyTo(df, 8);                    // dwTestDataSN
-                BitConverter.GetBytes(100f * i).CopyTo(df, 20);            // fCurr, mA
-                BitConverter.GetBytes(3.5f + i / 10f).CopyTo(df, 24);      // fVolt, V
+                df[2] = step[i - 1];                                   // btStepID
+                BitConverter.GetBytes(i).CopyTo(df, 8);                // dwTestDataSN
+                BitConverter.GetBytes(curr[i - 1]).CopyTo(df, 20);     // fCurr
+                BitConverter.GetBytes(volt[i - 1]).CopyTo(df, 24);     // fVolt
                 block.AddData(i, df);
             }
             Assert.False(ndc.SaveDfData9(new List<NdcFile.BlockDfData> { block }, nSize + 4, true));  // not the header's record size
             Assert.True(ndc.SaveDfData9(new List<NdcFile.BlockDfData> { block }, nSize, true));
-            Assert.True(ndc.SaveLogData9(new List<WeltarenFile.WeltarenLog9>
-            {
-                new WeltarenFile.WeltarenLog9 { dwLogCode = 7, fVolt = 3.6f },
-                new WeltarenFile.WeltarenLog9 { dwLogCode = 9, fVolt = 3.7f },
-            }));
+            Assert.True(ndc.SaveLogData9(listLog));
         }
+        return strPath;
+    }
+
+    [Fact]
+    public void Ndc9_SavedRecordsAndLogsReadBack()
+    {
+        string strPath = SaveNdc9(new byte[] { 2, 3, 4 }, new[] { 3.6f, 3.7f, 3.8f }, new[] { 100f, 200f, 300f },
+            new List<WeltarenFile.WeltarenLog9> { new WeltarenFile.WeltarenLog9 { dwLogCode = 7, fVolt = 3.6f }, new WeltarenFile.WeltarenLog9 { dwLogCode = 9, fVolt = 3.7f } });
 
         using (NdcFile ndc = new NdcFile { FilePathMain = strPath })
         {
@@ -62,12 +67,32 @@ public class DataFileTests
     }
 
     [Fact]
+    public void Dcir_RestEndAgainstPulseStart()
+    {
+        string strPath = SaveNdc9(new byte[] { 1, 1, 2, 2 }, new[] { 3.60f, 3.60f, 3.55f, 3.50f }, new[] { 0f, 0f, -1000f, -1000f },
+            new List<WeltarenFile.WeltarenLog9> { new WeltarenFile.WeltarenLog9() });
+        using (NdcFile ndc = new NdcFile { FilePathMain = strPath })
+        {
+            Assert.True(ndc.OpenFile(false, false));
+            var rest = new StepParam(new NdcDefine.StepInfo { nStepID = 1, nStartSeqID = 1, nEndSeqID = 2, btStepType = (byte)StepType.type.rest }, 1);
+            var pulse = new StepParam(new NdcDefine.StepInfo { nStepID = 2, nStartSeqID = 3, nEndSeqID = 4, btStepType = (byte)StepType.type.cc_dchg }, 2);
+            DcirParam p = DcirCalculation.MackSingleDcir(ndc, rest, pulse,
+                new Common.SysSet.DcrCndParam { T = Common.SysSet.DcrCndParam.type.LastRecord },
+                new Common.SysSet.DcrCndParam { T = Common.SysSet.DcrCndParam.type.FirstRecord }, null);
+
+            Assert.Equal(2u, p.SeqID1);
+            Assert.Equal(3u, p.SeqID2);
+            Assert.Equal(SystemUnit.ToBaseValue(0.05, Unit.UnitIndex.Ohm), p.DCIR, 3);  // 0.05 V over 1 A
+        }
+    }
+
+    [Fact]
     public void Weltaren9022_ReadHeadTakesTheCustomColumns()
     {
         var head = new WeltarenFile.WeltarenHeadInfo9022 { wWeltarenVersion = 9022 };
         int nHead = System.Runtime.InteropServices.Marshal.SizeOf(typeof(WeltarenFile.WeltarenHeadInfo9022));
         var custom = new WeltarenFile.CustomDf { nCustomLen = 4, CustomItems = new WeltarenFile.CustomAxisItem[WeltarenFile.MaxCustomCount] };
-        custom.CustomItems[0] = new WeltarenFile.CustomAxisItem { nAxisType = (int)Common.Weltaren.Curve.AxisType.pow, btValueType = (byte)Common.ValueType.Type.Float, nPos = 36 };
+        custom.CustomItems[0] = new WeltarenFile.CustomAxisItem { nAxisType = (int)AxisType.pow, btValueType = (byte)Common.ValueType.Type.Float, nPos = 36 };
         head.piCustomSet = new WeltarenFile.WeltarenPosInfo64 { nBegin = (ulong)nHead, nLen = (ulong)StructChange.StructToBytes(custom).Length };
         string strPath = TempPath("t.weltaren");
         List<byte> buf = new List<byte>(StructChange.StructToBytes(head));
@@ -80,8 +105,8 @@ public class DataFileTests
             Assert.True(file.OpenFile(true));
             Assert.True(file.ReadHead());
             Assert.True(file.Is9sWeltaren());
-            Assert.True(file.DetailExistsType(Common.Weltaren.Curve.AxisType.pow));
-            Assert.False(file.DetailExistsType(Common.Weltaren.Curve.AxisType.volt));
+            Assert.True(file.DetailExistsType(AxisType.pow));
+            Assert.False(file.DetailExistsType(AxisType.volt));
         }
         buf[14] = 50;  // no such version
         File.WriteAllBytes(strPath, buf.ToArray());
