@@ -87,6 +87,42 @@ public class DataFileTests
     }
 
     [Fact]
+    public void Ndc12_SavedRecordsReadBackThroughTheStepAndRunLayers()
+    {
+        string strPath = TempPath("t12");
+        using (NdcFile ndc = new NdcFile { FilePathMain = strPath, NdcVersion = NdcDefine.NdcVer.V12 })
+        {
+            Assert.True(ndc.CreateFile(new List<AuxChl>(), "v1", ""));
+            var data = new NdcDefine.NdcData { btDataMap = new byte[128], df = new NdcDefine.DFDATA[495], wDataCount = 3 };
+            for (int i = 0; i < 3; i++)
+            {
+                NdcDefine.SetMap(data.btDataMap, i, true);
+                data.df[i] = new NdcDefine.DFDATA { fVoltage = 3.6f + i / 10f, fCurrent = 1.5f * (i + 1) };
+            }
+            var step = new NdcDefine.NdcStep { btDataMap = new byte[128], df = new NdcDefine.StepDFDATA[107], btData = new byte[1], wDataCount = 1 };
+            NdcDefine.SetMap(step.btDataMap, 0, true);
+            step.df[0] = new NdcDefine.StepDFDATA { nCycleID = 1, StepIDs = new uint[] { 4, 0, 0, 0, 0 }, nFirstSeqID = 1 };
+            var run = new NdcDefine.NdcRunInfo { btDataMap = new byte[128], df = new NdcDefine.DFDATARunInfo[84], btData = new byte[12], wDataCount = 1 };
+            NdcDefine.SetMap(run.btDataMap, 0, true);
+            run.df[0] = new NdcDefine.DFDATARunInfo { nStepIndex = 1, nFirstSeqID = 1 };
+            ndc.SaveMainNdc(4096, 1, new[] { data });
+            ndc.SaveStepInofNdc(4096, 1, new[] { step });
+            ndc.SaveRunInfoNdc(4096, 1, new[] { run });
+        }
+
+        using (NdcFile ndc = new NdcFile { FilePathMain = strPath })
+        {
+            Assert.True(ndc.OpenFile(false, false));
+            Assert.Equal(3u, ndc.DataCount());
+            ndc.Seek(0, 2);
+            Assert.Equal(2u, ndc.SeqID());
+            Assert.Equal(4u, ndc.StepID());
+            Assert.Equal(3.7, ndc.Volt(Unit.UnitIndex.V), 3);
+            Assert.Equal(3.0, ndc.Curr(Unit.UnitIndex.A), 3);
+        }
+    }
+
+    [Fact]
     public void Weltaren9022_ReadHeadTakesTheCustomColumns()
     {
         var head = new WeltarenFile.WeltarenHeadInfo9022 { wWeltarenVersion = 9022 };
