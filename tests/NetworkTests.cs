@@ -54,6 +54,9 @@ namespace Tests
                     PacketConnectResp loginResp = new PacketConnectResp();
                     Assert.True(loginResp.Decode(Exchange(stream, login)) > 0);
                     Assert.Equal(PacketDefine.RESULT_NO_ERR, loginResp.Result);
+                    PacketGetSvrVer svrVer = new PacketGetSvrVer();
+                    Assert.True(svrVer.Decode(Exchange(stream, null)) > 0);
+                    Assert.Equal(server.Version, svrVer.Version);
 
                     PacketGetDevListResp devList = new PacketGetDevListResp();
                     Assert.True(devList.Decode(Exchange(stream, new PacketGetDevList())) > 0);
