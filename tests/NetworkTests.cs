@@ -71,6 +71,46 @@ namespace Tests
             }
         }
     
+        /// <summary>The program's Client, pointed at the stand-in's port before it starts.</summary>
+        private class PortClient : Client
+        {
+            public PortClient(int port) : base("127.0.0.1", null, bStart: false)
+            {
+                _port = port.ToString();
+            }
+        }
+
+        [Fact]
+        public void TheClientLogsInAndListsTheDevices()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                server.Devs.Add(new TestServer.Dev { DevID = 5, Version = 0x0100, Status = 1 });
+                server.Start();
+                PortClient client = new PortClient(server.Port);
+                try
+                {
+                    List<ushort> online = null;
+                    System.Threading.ManualResetEvent got = new System.Threading.ManualResetEvent(false);
+                    client.OnLineMsg += e =>
+                    {
+                        if (e.MsgType == NetEvent.type.OnGetDevList && e.DevType == (byte)Common.DevType.type.BTSServer)
+                        {
+                            online = e.Msg2 as List<ushort>;
+                            got.Set();
+                        }
+                    };
+                    client.Start();
+                    Assert.True(got.WaitOne(15000), "no device list");
+                    Assert.Equal(new ushort[] { 5 }, online);
+                }
+                finally
+                {
+                    client.Dispose();
+                }
+            }
+        }
+
         [Fact]
         public void NdcInfoAndDataOfATestArriveWhole()
         {
