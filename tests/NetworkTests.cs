@@ -111,8 +111,16 @@ namespace Tests
             }
         }
 
+        private class PortDownloadClientNdc : DownloadClientNdc
+        {
+            public PortDownloadClientNdc(int port) : base("127.0.0.1", null)
+            {
+                _port = port.ToString(); // set before the link thread's first connect (100 ms later)
+            }
+        }
+
         [Fact]
-        public void NdcInfoAndDataOfATestArriveWhole()
+        public void DownloadClientNdcFetchesTheNdcFileOfATest()
         {
             string file = Path.Combine(Path.GetTempPath(), "NetworkTests_" + Guid.NewGuid().ToString("N") + ".ndc");
             byte[] content = Enumerable.Range(0, TestServer.Server.NDC_CHUNK * 2 + 5).Select(i => (byte)i).ToArray();
@@ -125,38 +133,39 @@ namespace Tests
                     dev.NdcFiles[42] = new List<string> { file };
                     server.Devs.Add(dev);
                     server.Start();
-                    using (TcpClient client = new TcpClient("127.0.0.1", server.Port))
+                    PortDownloadClientNdc client = new PortDownloadClientNdc(server.Port);
+                    try
                     {
-                        NetworkStream stream = client.GetStream();
-                        stream.ReadTimeout = 5000;
-
-                        PacketProto ask = new PacketProto(ProtocGetNdcInfo.Cmd,
-                            ProtocGetNdcInfo.CreateBuilder().SetDevType(1).SetDevID(3).SetUnitID(0).SetChlID(1).SetTestID(42).Build());
-                        PacketProtoResp infoResp = new PacketProtoResp(0, null);
-                        infoResp.ParseProto += ProtocGetNdcInfoResp.ParseFrom;
-                        infoResp.Decode(Exchange(stream, ask));
-                        ProtocGetNdcInfoResp info = (ProtocGetNdcInfoResp)infoResp.Proto;
-                        Assert.Equal(0, info.Result);
-                        Assert.Equal(Path.GetFileName(file), info.MainNdcFileName);
-                        Assert.Equal((ulong)content.Length, info.NdcFileSizeList[0]);
-
-                        PacketProto askData = new PacketProto(ProtocGetNdcData.Cmd,
-                            ProtocGetNdcData.CreateBuilder().SetDevType(1).SetDevID(3).SetNdcFileName(info.MainNdcFileName).SetStartPos(0).Build());
+                        System.Threading.ManualResetEvent online = new System.Threading.ManualResetEvent(false);
+                        System.Threading.ManualResetEvent done = new System.Threading.ManualResetEvent(false);
+                        ProtocGetNdcInfoResp info = null;
                         List<byte> got = new List<byte>();
-                        ProtocGetNdcDataResp part;
-                        Packet next = askData;
-                        do
+                        client.OnLineMsg += e =>
                         {
-                            PacketProtoResp dataResp = new PacketProtoResp(0, null);
-                            dataResp.ParseProto += ProtocGetNdcDataResp.ParseFrom;
-                            dataResp.Decode(Exchange(stream, next));
-                            next = null;
-                            part = (ProtocGetNdcDataResp)dataResp.Proto;
-                            Assert.Equal((ulong)got.Count, part.LocalPos);
-                            got.AddRange(part.DataBuf.ToByteArray());
-                        }
-                        while (part.EndFlag == 0);
+                            if (e.MsgType == NetEvent.type.CONNECT)
+                                online.Set();
+                            else if (e.MsgType == NetEvent.type.GET_NDC_INFO_SUCCESS)
+                            {
+                                info = (ProtocGetNdcInfoResp)e.Msg2;
+                                client.SendGetNdcData(e.DevType, e.DevID, info.NdcFilesList[0], 0);
+                            }
+                            else if (e.MsgType == NetEvent.type.GET_NDC_DATA_SUCCESS)
+                            {
+                                ProtocGetNdcDataResp part = (ProtocGetNdcDataResp)e.Msg2;
+                                got.AddRange(part.DataBuf.ToByteArray());
+                                if (part.EndFlag != 0)
+                                    done.Set();
+                            }
+                        };
+                        Assert.True(online.WaitOne(15000), "no login");
+                        client.SendGetNdcInfo(1, 3, 0, 1, 42, 0);
+                        Assert.True(done.WaitOne(15000), "the file did not arrive whole");
+                        Assert.Equal(Path.GetFileName(file), info.MainNdcFileName);
                         Assert.Equal(content, got.ToArray());
+                    }
+                    finally
+                    {
+                        client.Dispose();
                     }
                 }
             }
