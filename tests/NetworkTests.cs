@@ -63,9 +63,9 @@ namespace Tests
                     Assert.Equal(new byte[] { 7 }, devList.ListDevInfo.ConvertAll(d => d.DevID).ToArray());
 
                     PacketStopResp stopResp = new PacketStopResp();
-                    stopResp.Decode(Exchange(stream, new PacketStop { ChannelID = 0x70001 }));
+                    stopResp.Decode(Exchange(stream, new PacketStop { DevID = 7, ChannelID = 0x1 }));
                     Assert.Equal(PacketDefine.RESULT_NO_ERR, stopResp.Result);
-                    Assert.Equal((ulong)0x70001, stopResp.ChannelID);
+                    Assert.Equal((ulong)0x1, stopResp.ChannelID);
                     Assert.False(dev.Running[0x70001]);
                 }
             }
@@ -80,33 +80,60 @@ namespace Tests
             }
         }
 
+        /// <summary>Starts a Client on the stand-in and waits for its list of online devices (of the stand-in's type).</summary>
+        private static PortClient LoginClient(TestServer.Server server, out List<ushort> online)
+        {
+            server.Start();
+            PortClient client = new PortClient(server.Port);
+            List<ushort> got = null;
+            System.Threading.ManualResetEvent listed = new System.Threading.ManualResetEvent(false);
+            client.OnLineMsg += e =>
+            {
+                if (e.MsgType == NetEvent.type.OnGetDevList && e.DevType == (byte)Common.DevType.type.BTSServer)
+                {
+                    got = e.Msg2 as List<ushort>;
+                    listed.Set();
+                }
+            };
+            client.Start();
+            bool bListed = listed.WaitOne(15000);
+            online = got;
+            if (!bListed)
+                client.Dispose();
+            Assert.True(bListed, "no device list");
+            return client;
+        }
+
         [Fact]
         public void TheClientLogsInAndListsTheDevices()
         {
             using (TestServer.Server server = new TestServer.Server(0))
             {
                 server.Devs.Add(new TestServer.Dev { DevID = 5, Version = 0x0100, Status = 1 });
-                server.Start();
-                PortClient client = new PortClient(server.Port);
-                try
-                {
-                    List<ushort> online = null;
-                    System.Threading.ManualResetEvent got = new System.Threading.ManualResetEvent(false);
-                    client.OnLineMsg += e =>
-                    {
-                        if (e.MsgType == NetEvent.type.OnGetDevList && e.DevType == (byte)Common.DevType.type.BTSServer)
-                        {
-                            online = e.Msg2 as List<ushort>;
-                            got.Set();
-                        }
-                    };
-                    client.Start();
-                    Assert.True(got.WaitOne(15000), "no device list");
+                List<ushort> online;
+                using (LoginClient(server, out online))
                     Assert.Equal(new ushort[] { 5 }, online);
-                }
-                finally
+            }
+        }
+
+        [Fact]
+        public void TheClientStopsTheChosenChannelOnly()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                TestServer.Dev dev = new TestServer.Dev { DevID = 7, Version = 0x0100, Status = 1 };
+                dev.Running[0x70001] = true;
+                dev.Running[0x70002] = true;
+                server.Devs.Add(dev);
+                List<ushort> online;
+                using (Client client = LoginClient(server, out online))
                 {
-                    client.Dispose();
+                    Common.Channel chl = new Common.Channel { DevType = Common.DevType.type.BTS76, DevID = 7, UnitID = 0, ChlID = 2, IsOnline = true };
+                    client.SendStop(new List<Common.Channel> { chl }, false);
+                    for (int i = 0; i < 50 && dev.Running[0x70002]; i++)
+                        System.Threading.Thread.Sleep(100);
+                    Assert.False(dev.Running[0x70002]);
+                    Assert.True(dev.Running[0x70001]);
                 }
             }
         }

@@ -17,8 +17,8 @@ using Network;
 namespace TestServer
 {
     /// <summary>
-    /// One device of the table: its ID, version, status and the channels it holds (channel ID ->
-    /// running or not).
+    /// One device of the table: its ID, version, status and the channels it holds
+    /// ((devID << 16) | channel number -> running or not).
     /// </summary>
     public class Dev
     {
@@ -243,16 +243,22 @@ namespace TestServer
                         stop.Decode(data);
                         PacketStopResp stopResp = new PacketStopResp();
                         stopResp.DevType = stop.DevType;
+                        stopResp.DevID = stop.DevID;
+                        stopResp.UnitID = stop.UnitID;
                         stopResp.ChannelID = stop.ChannelID;
                         stopResp.Result = PacketDefine.RESULT_FAILED;
                         lock (Devs)
                         {
-                            foreach (Dev dev in Devs)
+                            // ChannelID: one bit per channel of the unit (channel 1 = bit 0); 0 stops the whole device
+                            foreach (Dev dev in Devs.Where(d => d.DevID == stop.DevID))
                             {
-                                if (dev.Running.ContainsKey(stop.ChannelID))
+                                foreach (ulong chl in dev.Running.Keys.ToList())
                                 {
-                                    dev.Running[stop.ChannelID] = false;
-                                    stopResp.Result = PacketDefine.RESULT_NO_ERR;
+                                    if (stop.ChannelID == 0 || ((stop.ChannelID >> (int)((chl & 0xFFFF) - 1)) & 1) != 0)
+                                    {
+                                        dev.Running[chl] = false;
+                                        stopResp.Result = PacketDefine.RESULT_NO_ERR;
+                                    }
                                 }
                             }
                         }
