@@ -54,22 +54,100 @@ namespace Tests
                     PacketConnectResp loginResp = new PacketConnectResp();
                     Assert.True(loginResp.Decode(Exchange(stream, login)) > 0);
                     Assert.Equal(PacketDefine.RESULT_NO_ERR, loginResp.Result);
+                    PacketGetSvrVer svrVer = new PacketGetSvrVer();
+                    Assert.True(svrVer.Decode(Exchange(stream, null)) > 0);
+                    Assert.Equal(server.Version, svrVer.Version);
 
                     PacketGetDevListResp devList = new PacketGetDevListResp();
                     Assert.True(devList.Decode(Exchange(stream, new PacketGetDevList())) > 0);
                     Assert.Equal(new byte[] { 7 }, devList.ListDevInfo.ConvertAll(d => d.DevID).ToArray());
 
                     PacketStopResp stopResp = new PacketStopResp();
-                    stopResp.Decode(Exchange(stream, new PacketStop { ChannelID = 0x70001 }));
+                    stopResp.Decode(Exchange(stream, new PacketStop { DevID = 7, ChannelID = 0x1 }));
                     Assert.Equal(PacketDefine.RESULT_NO_ERR, stopResp.Result);
-                    Assert.Equal((ulong)0x70001, stopResp.ChannelID);
+                    Assert.Equal((ulong)0x1, stopResp.ChannelID);
                     Assert.False(dev.Running[0x70001]);
                 }
             }
         }
     
+        /// <summary>The program's Client, pointed at the stand-in's port before it starts.</summary>
+        private class PortClient : Client
+        {
+            public PortClient(int port) : base("127.0.0.1", null, bStart: false)
+            {
+                _port = port.ToString();
+            }
+        }
+
+        /// <summary>Starts a Client on the stand-in and waits for its list of online devices (of the stand-in's type).</summary>
+        private static PortClient LoginClient(TestServer.Server server, out List<ushort> online)
+        {
+            server.Start();
+            PortClient client = new PortClient(server.Port);
+            List<ushort> got = null;
+            System.Threading.ManualResetEvent listed = new System.Threading.ManualResetEvent(false);
+            client.OnLineMsg += e =>
+            {
+                if (e.MsgType == NetEvent.type.OnGetDevList && e.DevType == (byte)Common.DevType.type.BTSServer)
+                {
+                    got = e.Msg2 as List<ushort>;
+                    listed.Set();
+                }
+            };
+            client.Start();
+            bool bListed = listed.WaitOne(15000);
+            online = got;
+            if (!bListed)
+                client.Dispose();
+            Assert.True(bListed, "no device list");
+            return client;
+        }
+
         [Fact]
-        public void NdcInfoAndDataOfATestArriveWhole()
+        public void TheClientLogsInAndListsTheDevices()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                server.Devs.Add(new TestServer.Dev { DevID = 5, Version = 0x0100, Status = 1 });
+                List<ushort> online;
+                using (LoginClient(server, out online))
+                    Assert.Equal(new ushort[] { 5 }, online);
+            }
+        }
+
+        [Fact]
+        public void TheClientStopsTheChosenChannelOnly()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                TestServer.Dev dev = new TestServer.Dev { DevID = 7, Version = 0x0100, Status = 1 };
+                dev.Running[0x70001] = true;
+                dev.Running[0x70002] = true;
+                server.Devs.Add(dev);
+                List<ushort> online;
+                using (Client client = LoginClient(server, out online))
+                {
+                    Common.Channel chl = new Common.Channel { DevType = Common.DevType.type.BTS76, DevID = 7, UnitID = 0, ChlID = 2, IsOnline = true };
+                    client.SendStop(new List<Common.Channel> { chl }, false);
+                    for (int i = 0; i < 50 && dev.Running[0x70002]; i++)
+                        System.Threading.Thread.Sleep(100);
+                    Assert.False(dev.Running[0x70002]);
+                    Assert.True(dev.Running[0x70001]);
+                }
+            }
+        }
+
+        private class PortDownloadClientNdc : DownloadClientNdc
+        {
+            public PortDownloadClientNdc(int port) : base("127.0.0.1", null)
+            {
+                _port = port.ToString(); // set before the link thread's first connect (100 ms later)
+            }
+        }
+
+        [Fact]
+        public void DownloadClientNdcFetchesTheNdcFileOfATest()
         {
             string file = Path.Combine(Path.GetTempPath(), "NetworkTests_" + Guid.NewGuid().ToString("N") + ".ndc");
             byte[] content = Enumerable.Range(0, TestServer.Server.NDC_CHUNK * 2 + 5).Select(i => (byte)i).ToArray();
@@ -82,38 +160,39 @@ namespace Tests
                     dev.NdcFiles[42] = new List<string> { file };
                     server.Devs.Add(dev);
                     server.Start();
-                    using (TcpClient client = new TcpClient("127.0.0.1", server.Port))
+                    PortDownloadClientNdc client = new PortDownloadClientNdc(server.Port);
+                    try
                     {
-                        NetworkStream stream = client.GetStream();
-                        stream.ReadTimeout = 5000;
-
-                        PacketProto ask = new PacketProto(ProtocGetNdcInfo.Cmd,
-                            ProtocGetNdcInfo.CreateBuilder().SetDevType(1).SetDevID(3).SetUnitID(0).SetChlID(1).SetTestID(42).Build());
-                        PacketProtoResp infoResp = new PacketProtoResp(0, null);
-                        infoResp.ParseProto += ProtocGetNdcInfoResp.ParseFrom;
-                        infoResp.Decode(Exchange(stream, ask));
-                        ProtocGetNdcInfoResp info = (ProtocGetNdcInfoResp)infoResp.Proto;
-                        Assert.Equal(0, info.Result);
-                        Assert.Equal(Path.GetFileName(file), info.MainNdcFileName);
-                        Assert.Equal((ulong)content.Length, info.NdcFileSizeList[0]);
-
-                        PacketProto askData = new PacketProto(ProtocGetNdcData.Cmd,
-                            ProtocGetNdcData.CreateBuilder().SetDevType(1).SetDevID(3).SetNdcFileName(info.MainNdcFileName).SetStartPos(0).Build());
+                        System.Threading.ManualResetEvent online = new System.Threading.ManualResetEvent(false);
+                        System.Threading.ManualResetEvent done = new System.Threading.ManualResetEvent(false);
+                        ProtocGetNdcInfoResp info = null;
                         List<byte> got = new List<byte>();
-                        ProtocGetNdcDataResp part;
-                        Packet next = askData;
-                        do
+                        client.OnLineMsg += e =>
                         {
-                            PacketProtoResp dataResp = new PacketProtoResp(0, null);
-                            dataResp.ParseProto += ProtocGetNdcDataResp.ParseFrom;
-                            dataResp.Decode(Exchange(stream, next));
-                            next = null;
-                            part = (ProtocGetNdcDataResp)dataResp.Proto;
-                            Assert.Equal((ulong)got.Count, part.LocalPos);
-                            got.AddRange(part.DataBuf.ToByteArray());
-                        }
-                        while (part.EndFlag == 0);
+                            if (e.MsgType == NetEvent.type.CONNECT)
+                                online.Set();
+                            else if (e.MsgType == NetEvent.type.GET_NDC_INFO_SUCCESS)
+                            {
+                                info = (ProtocGetNdcInfoResp)e.Msg2;
+                                client.SendGetNdcData(e.DevType, e.DevID, info.NdcFilesList[0], 0);
+                            }
+                            else if (e.MsgType == NetEvent.type.GET_NDC_DATA_SUCCESS)
+                            {
+                                ProtocGetNdcDataResp part = (ProtocGetNdcDataResp)e.Msg2;
+                                got.AddRange(part.DataBuf.ToByteArray());
+                                if (part.EndFlag != 0)
+                                    done.Set();
+                            }
+                        };
+                        Assert.True(online.WaitOne(15000), "no login");
+                        client.SendGetNdcInfo(1, 3, 0, 1, 42, 0);
+                        Assert.True(done.WaitOne(15000), "the file did not arrive whole");
+                        Assert.Equal(Path.GetFileName(file), info.MainNdcFileName);
                         Assert.Equal(content, got.ToArray());
+                    }
+                    finally
+                    {
+                        client.Dispose();
                     }
                 }
             }
