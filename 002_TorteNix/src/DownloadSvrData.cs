@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using BTSCS;
 using Common;
 using MISC;
 using Network;

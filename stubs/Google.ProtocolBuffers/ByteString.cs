@@ -59,6 +59,11 @@ namespace Google.ProtocolBuffers
             return new ByteString(Encoding.UTF8.GetBytes(text));
         }
 
+        public void CopyTo(byte[] array, int position)
+        {
+            Buffer.BlockCopy(bytes, 0, array, position, bytes.Length);
+        }
+
         public byte[] ToByteArray()
         {
             return (byte[])bytes.Clone();
