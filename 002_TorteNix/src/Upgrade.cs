@@ -198,8 +198,9 @@ namespace TorteNix
             TaskParam taskInfo = _demo.TaskInfo;
             using (SelectDevWnd wnd = new SelectDevWnd())
             {
-                wnd.ListOldDev = GetDevList(taskInfo.OldSvrIP, taskInfo.OldDbPort);
-                wnd.ListNewDev = GetDevList(taskInfo.NewSvrIP, taskInfo.NewDBPort);
+                wnd.ListOldDev = GetDevList(MySqlHelper.Execute(taskInfo.OldSvrIP, "bts63", "BtsServer", "<db-password>", taskInfo.OldDbPort, SQL_DEV, ""));
+                //新服务器的数据库与拷贝时相同(MySqlHelper的默认库)
+                wnd.ListNewDev = GetDevList(MySqlHelper.Execute(taskInfo.NewSvrIP, SQL_DEV));
                 wnd.ListSelDev = new List<uint>(wnd.ListOldDev.FindAll(uid => !wnd.ListNewDev.Contains(uid)));
                 if (wnd.ShowDialog(this) != DialogResult.OK)
                 {
@@ -213,10 +214,11 @@ namespace TorteNix
             return true;
         }
 
-        private List<uint> GetDevList(string strIP, string strPort)
+        const string SQL_DEV = "SELECT dev_uid FROM device ORDER BY dev_uid";
+
+        private List<uint> GetDevList(DataView dv)
         {
             List<uint> listDev = new List<uint>();
-            DataView dv = MySqlHelper.Execute(strIP, "bts63", "BtsServer", "<db-password>", strPort, "SELECT dev_uid FROM device ORDER BY dev_uid", "");
             for (int i = 0; dv != null && i < dv.Count; i++)
             {
                 listDev.Add(Sql.ParseUInt32(dv, i, "dev_uid"));
