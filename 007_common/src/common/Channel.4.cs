@@ -24,5 +24,10 @@ namespace Common
         /// 自定义变量组
         /// </summary>
         public Grouping CusVarGroup { get; set; } = new Grouping();
+        /// <summary>
+        /// 通道的辅助/虚拟辅助信息须重新询问; 实时数据带来了新的测试ID
+        /// </summary>
+        public bool bRequery { get; set; }
+        public bool bTestIDChange { get; set; }
     }
 }
