@@ -6,6 +6,7 @@ using System.Drawing;
 using CommonCtrl;
 using Common;
 using NdcFile = Common.Ndc.NdcFile;
+using Resource = Common.Resource;
 using System.Threading;
 
 namespace TestCSharp

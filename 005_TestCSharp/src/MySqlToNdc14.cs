@@ -405,7 +405,7 @@ namespace TestCSharp
         private void ParseAuxData(DataView dt, NdcInfoAux ndcInfo, AuxChl aux)
         {
             // This call's return value is not used.
-            AuxKey.GetKey(aux.AuxID, aux.ChlType, aux.TypeID, NdcDefine.NDC_DATA_TYPE.NDC_AUX_DATA);
+            AuxKey.GetKey(aux.AuxID, (int)aux.ChlType, (int)aux.TypeID, NdcDefine.NDC_DATA_TYPE.NDC_AUX_DATA);
             for (int i = 0; i < dt.Count; i++)
             {
                 int nSeqID = Sql.ParseInt32(dt, i, "aux_seq_id");

@@ -199,7 +199,7 @@ namespace TestCSharp
 
             dtPickerFrom.Value = DateTime.Now.AddYears(-1);
 
-            txtExportDir.Text = IniFile.ReadLocal("BTS.ini", "BTS", "NdcExportDir");
+            txtExportDir.Text = IniFile.ReadLocal("BTS.ini", "BTS", "NdcExportDir", "", 1024);
         }
         private void SetEnable(bool bEnable)
         {
@@ -907,7 +907,7 @@ namespace TestCSharp
         {
             FolderBrowserDialog openFile = new FolderBrowserDialog();
 
-            string strPath = IniFile.ReadLocal("BTS.ini", "BTS", "NdcExportDir");
+            string strPath = IniFile.ReadLocal("BTS.ini", "BTS", "NdcExportDir", "", 1024);
             if (!string.IsNullOrWhiteSpace(strPath) && Directory.Exists(strPath))
             {
                 openFile.SelectedPath = strPath;
@@ -1138,7 +1138,7 @@ namespace TestCSharp
 
                 test.ListAuxChl = Common.MySql.GetAuxChls(_svrIP, chl, test.TestID);
 
-                if (!ndcFile.CreateFile(test.ListAuxChl))
+                if (!ndcFile.CreateFile(test.ListAuxChl, string.Empty, string.Empty))
                 {
                     OutPut(Common.Log.Leaver.ERROR, string.Format(Resource1.createFileFailed, test.ToString()));
                 }

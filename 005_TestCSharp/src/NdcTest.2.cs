@@ -303,14 +303,14 @@ namespace TestCSharp
                         {
                             // Aux sizes come from NdcDefine.NdcDataSize, not from the file, so
                             // they are the defined size for this version and key.
-                            txtSize.Text = string.Format("{0}", NdcDefine.NdcDataSize(_ndc.NdcVersion, _ndc.GetAuxKey()));
+                            txtSize.Text = string.Format("{0}", NdcDefine.NdcDataSize(_ndc.NdcVersion, _ndc.CurrAuxKey()));
                             toolTip1.SetToolTip(lblSize, "Aux");
                         }
                         else
                         {
                             txtSize.Text = string.Format("{0}\\{1}\\{2}\\{3}",
                                _ndc.GetDataSize(AuxKey.GetKey(0, 0, 0, NdcDefine.NDC_DATA_TYPE.MAIN)),
-                               NdcDefine.NdcDataSize(_ndc.NdcVersion, _ndc.GetAuxKey()),
+                               NdcDefine.NdcDataSize(_ndc.NdcVersion, _ndc.CurrAuxKey()),
                                _ndc.GetDataSize(AuxKey.GetKey(0, 0, 0, NdcDefine.NDC_DATA_TYPE.STEPLAYER)),
                                _ndc.GetDataSize(AuxKey.GetKey(0, 0, 0, NdcDefine.NDC_DATA_TYPE.LOG)));
 
@@ -322,7 +322,7 @@ namespace TestCSharp
 
                         txtSize.Text = string.Format("{0}\\{1}",
                             _ndc.GetDataSize(AuxKey.GetKey(0, 0, 0, NdcDefine.NDC_DATA_TYPE.MAIN)),
-                            NdcDefine.NdcDataSize(_ndc.NdcVersion, _ndc.GetAuxKey()));
+                            NdcDefine.NdcDataSize(_ndc.NdcVersion, _ndc.CurrAuxKey()));
 
                         toolTip1.SetToolTip(lblSize, "Main,Aux");
                     }
@@ -347,7 +347,7 @@ namespace TestCSharp
                             // the tooltip in the same order.
                             if (_ndc.NdcVersion == NdcDefine.NdcVer.Ver8 || _ndc.NdcVersion == NdcDefine.NdcVer.Ver12)
                             {
-                                txtSize.Text = string.Format("{0}", NdcDefine.NdcDataSize(_ndc.NdcVersion, _ndc.GetAuxKey()));
+                                txtSize.Text = string.Format("{0}", NdcDefine.NdcDataSize(_ndc.NdcVersion, _ndc.CurrAuxKey()));
                                 toolTip1.SetToolTip(lblSize, "Aux");
                             }
                             else
@@ -381,7 +381,7 @@ namespace TestCSharp
                                 txtSize.Text = string.Format("{0}\\{1}\\{2}\\{3}\\{4}",
                                   _ndc.GetDataSize(AuxKey.GetKey(0, 0, 0, NdcDefine.NDC_DATA_TYPE.RUN_INFO)),
                                   _ndc.GetDataSize(AuxKey.GetKey(0, 0, 0, NdcDefine.NDC_DATA_TYPE.MAIN)),
-                                  _ndc.GetDataSize(_ndc.GetAuxKey()),
+                                  _ndc.GetDataSize(_ndc.CurrAuxKey()),
                                   _ndc.GetDataSize(AuxKey.GetKey(0, 0, 0, NdcDefine.NDC_DATA_TYPE.STEPLAYER)),
                                   _ndc.GetDataSize(AuxKey.GetKey(0, 0, 0, NdcDefine.NDC_DATA_TYPE.LOG)));
 

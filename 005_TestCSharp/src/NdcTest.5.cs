@@ -131,7 +131,7 @@ namespace TestCSharp
                     headStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
 
                     //设置单元格背景色
-                    headStyle.SetFillForegroundColor(new XSSFColor(Color.Pink));
+                    headStyle.SetFillForegroundColor(new XSSFColor(new byte[] { Color.Pink.R, Color.Pink.G, Color.Pink.B }));
 
                     //设置单元格填充模式:SolidForeground 使用前景色填充;NoFill 没填充;
                     headStyle.FillPattern = FillPattern.SolidForeground;
@@ -690,7 +690,7 @@ namespace TestCSharp
             XSSFChart chart = drawing.CreateChart(anchor) as XSSFChart;
 
             // Legend in the top right, since all four series share one plot.
-            ILegend legend = chart.GetOrCreateLegend();
+            IChartLegend legend = chart.GetOrCreateLegend();
             legend.Position = (LegendPosition.TopRight);
 
             var lineChartData = chart.ChartDataFactory.CreateLineChartData<double, double>();

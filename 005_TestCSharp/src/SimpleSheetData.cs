@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using ICSharpCode.SharpZipLib.Zip;
 using NPOI.SS.UserModel;
@@ -121,6 +122,21 @@ namespace TestCSharp
                 sheetData = _listPending.Find(s => s.Sheet == sheet && s._output != null);
             }
             sheetData.Flush(sw);
+        }
+    }
+
+    /// <summary>
+    /// NPOI 2.7.2 keeps the XML writers of its CT_ parts internal: the streamed rows hand on to them.
+    /// </summary>
+    public static class CtPartWriter
+    {
+        public static void Write(this NPOI.OpenXmlFormats.Spreadsheet.CT_ExtensionList part, StreamWriter sw, string nodeName) { WritePart(part, sw, nodeName); }
+        public static void Write(this NPOI.OpenXmlFormats.Spreadsheet.CT_CellFormula part, StreamWriter sw, string nodeName) { WritePart(part, sw, nodeName); }
+        public static void Write(this NPOI.OpenXmlFormats.Spreadsheet.CT_Rst part, StreamWriter sw, string nodeName) { WritePart(part, sw, nodeName); }
+
+        static void WritePart(object part, StreamWriter sw, string nodeName)
+        {
+            part.GetType().GetMethod("Write", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(StreamWriter), typeof(string) }, null).Invoke(part, new object[] { sw, nodeName });
         }
     }
 }

@@ -1060,7 +1060,7 @@ namespace TestCSharp
                     e.Value = stepId.TrimEnd('-');
                     break;
                 case Common.Ndc.NdcDefine.DfDataValueType.e9:
-                    e.Value = df.HasRunInfo ? runInfo.StepType.ToString() + "(" + Common.StepType.Text(runInfo.StepType) + ")" : null; break;
+                    e.Value = df.HasRunInfo ? runInfo.StepType.ToString() + "(" + Common.StepType.Text((Common.StepType.type)runInfo.StepType) + ")" : null; break;
                 case Common.Ndc.NdcDefine.DfDataValueType.e12:
                     e.Value = df.HasRunInfo ? runInfo.StepRunTime.ToString() : null; break;
                 case Common.Ndc.NdcDefine.DfDataValueType.e37:

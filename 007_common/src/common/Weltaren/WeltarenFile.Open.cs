@@ -203,7 +203,7 @@ namespace Common.Weltaren
         /// <summary>
         /// 读位置移到主数据区起点之后nPos字节
         /// </summary>
-        private void SeekMainRead(uint nPos)
+        public void SeekMainRead(uint nPos)
         {
             long nBegin = Is9sWeltaren() ? (long)_headInfo9.piMainData.nBegin : (long)_headInfo.piMainData.nBegin;
             _fileReader.Seek(nBegin + nPos, SeekOrigin.Begin);
@@ -212,7 +212,7 @@ namespace Common.Weltaren
         /// <summary>
         /// 文件里出现的辅助通道: NdcReader先返回个数, 再按个数填入通道号
         /// </summary>
-        private List<WeltarenAuxInfo> ReadAuxChlInfo()
+        public List<WeltarenAuxInfo> ReadAuxChlInfo()
         {
             var list = new List<WeltarenAuxInfo>();
             IntPtr pFilePath = Marshal.StringToHGlobalUni(FilePath);

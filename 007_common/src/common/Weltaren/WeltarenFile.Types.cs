@@ -177,6 +177,7 @@ namespace Common.Weltaren
         public struct WeltarenAuxInfo
         {
             public byte btAuxChannelID;
+            public byte btAuxChannelType;
         }
 
         /// <summary>
