@@ -39,6 +39,16 @@ public class NdcToolTests
             steps[0].df[i] = new NdcDefine.StepDFDATA { nCycleID = 1, StepIDs = new uint[5] { (uint)i + 1, 0, 0, 0, 0 }, btStepType = 1, nFirstSeqID = (uint)i + 1 };
         }
         ndc.SaveStepInofNdc(4096, 1, steps);
+        var runs = new NdcDefine.NdcRunInfo13[1];
+        runs[0].btDataMap = new byte[128];
+        runs[0].df = new NdcDefine.DFDATARunInfo13[72];
+        for (int i = 0; i < nCount; i++)
+        {
+            NdcDefine.SetMap(runs[0].btDataMap, i, true);
+            runs[0].wDataCount++;
+            runs[0].df[i] = new NdcDefine.DFDATARunInfo13 { dwTestTime = (uint)i, nATime = (uint)(new DateTime(2024, 5, 6, 7, 8, 9 + i) - new DateTime(1970, 1, 1)).TotalSeconds, nStepIndex = (uint)i + 1, nFirstSeqID = (uint)i + 1 };
+        }
+        ndc.SaveRunInfoNdc(4096, 1, runs);
         ndc.CloseFile();
         return path;
     }
@@ -56,6 +66,35 @@ public class NdcToolTests
                 Assert.Equal("NdcVer13", Field<Control>(wnd, "txtNdcVersion").Text);
                 var grid = Field<DataGridView>(wnd, "dataGridView1");
                 Assert.Equal(3, grid.RowCount);
+            }
+        }
+        finally
+        {
+            foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
+        }
+    }
+
+    [Fact]
+    public void NdcTest_Export2_StreamsTheRecordsIntoXlsx()
+    {
+        string path = WriteNdc(3);
+        string xlsx = Path.ChangeExtension(path, ".xlsx");
+        try
+        {
+            using (var wnd = new TestCSharp.NdcTest(new[] { path }))
+            {
+                wnd.Show();
+                Application.DoEvents();
+                // the worker of Export2 (MenuItemExportThread) with the file the save dialog gives
+                wnd.GetType().GetMethod("RunExportSimpleThread", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wnd, new object[] { xlsx });
+            }
+            using (var fs = File.OpenRead(xlsx))
+            {
+                var sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(fs).GetSheetAt(0);
+                Assert.Equal("序号", sheet.GetRow(0).GetCell(0).StringCellValue);
+                Assert.Equal(3, sheet.LastRowNum);
+                Assert.Equal(3, sheet.GetRow(3).GetCell(0).NumericCellValue);
+                Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 11), sheet.GetRow(3).GetCell(6).DateCellValue);
             }
         }
         finally

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Text;
 using ICSharpCode.SharpZipLib.Zip;
 using NPOI.SS.UserModel;
+using NPOI.XSSF.Model;
 using NPOI.XSSF.UserModel;
 
 namespace TestCSharp
@@ -66,12 +67,19 @@ namespace TestCSharp
         private void WriteRows(string strFilePath)
         {
             string partName = ((XSSFSheet)Sheet).GetPackagePart().PartName.Name.TrimStart('/');
+            // the rows' texts go into the shared strings while they stream: that part is written anew after them
+            SharedStringsTable sst = ((XSSFWorkbook)Sheet.Workbook).GetSharedStringSource();
+            string sstName = sst.GetPackagePart().PartName.Name.TrimStart('/');
             byte[] saved = File.ReadAllBytes(strFilePath);
             using (ZipFile zipIn = new ZipFile(new MemoryStream(saved)))
             using (ZipOutputStream zipOut = new ZipOutputStream(new FileStream(strFilePath, FileMode.Create)))
             {
                 foreach (ZipEntry entry in zipIn)
                 {
+                    if (entry.Name == sstName)
+                    {
+                        continue;
+                    }
                     zipOut.PutNextEntry(new ZipEntry(entry.Name));
                     if (entry.Name != partName)
                     {
@@ -94,6 +102,11 @@ namespace TestCSharp
                     }
                     WriteText(zipOut, "</sheetData>" + xml.Substring(end));
                 }
+                MemoryStream sstXml = new MemoryStream();
+                sst.WriteTo(sstXml);
+                zipOut.PutNextEntry(new ZipEntry(sstName));
+                byte[] sstBytes = sstXml.ToArray();
+                zipOut.Write(sstBytes, 0, sstBytes.Length);
             }
         }
 
