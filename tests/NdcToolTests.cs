@@ -102,4 +102,42 @@ public class NdcToolTests
             foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
         }
     }
+
+    // MoveRecoverWnd against MariaDB (stubs/mysql/setup.sh): a test moved with 1 record in h_bts_step_move
+    // whose .ndc holds 3 is listed and repaired. Its Load sets the password placeholder, which the database
+    // does not hold: the test gives the library the one the other programs pass and runs the handlers' work.
+    [Fact]
+    public void MoveRecoverWnd_ListsAndRepairsAMoveThatLostRecords()
+    {
+        const string IP = "127.0.0.1";
+        MySqlHelper.DbName = "bts63"; MySqlHelper.UserName = "BtsClient"; MySqlHelper.Pwd = "<db-password>";
+        string path = WriteNdc(3);
+        uint uid = ValueValidate.MakeDevUid(9, 5);
+        string[] cleanup = { "DELETE FROM test WHERE dev_uid = " + uid, "DELETE FROM h_test_nr WHERE dev_uid = " + uid, "DELETE FROM h_bts_step_move WHERE dev_uid = " + uid };
+        Action<string> exec = sql => Assert.True(MySqlHelper.ExecuteNonQuery(IP, sql) >= 0, MySqlHelper.ErrorCode);
+        try
+        {
+            exec("CREATE TABLE IF NOT EXISTS h_test_nr LIKE h_test");
+            foreach (string sql in cleanup) exec(sql);
+            exec("INSERT INTO test (test_id, dev_uid, unit_id, chl_id, table_name) VALUES (901, " + uid + ", 1, 2, '_nr')");
+            exec("INSERT INTO h_test_nr (test_id, dev_uid, unit_id, chl_id, ndc_path) VALUES (901, " + uid + ", 1, 2, '" + path + "')");
+            exec("INSERT INTO h_bts_step_move VALUES (" + uid + ", 1, 2, 901, " + uid + ", 1, 3, 902, 1, NOW())");
+            using (var wnd = new TestCSharp.MoveRecoverWnd())
+            {
+                Assert.NotEqual(IntPtr.Zero, wnd.Handle);
+                var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                wnd.GetType().GetMethod("RunThreadInit", flags).Invoke(wnd, null);
+                var tasks = (System.Collections.IList)wnd.GetType().GetField("_listTask", flags).GetValue(wnd);
+                Assert.Equal(1, tasks.Count);
+                Assert.Equal(3u, (uint)tasks[0].GetType().GetProperty("MoveFromDataCount").GetValue(tasks[0]));
+                wnd.GetType().GetMethod("RunThreadTask", flags).Invoke(wnd, null);
+            }
+            Assert.Equal("3", MySqlHelper.Execute(IP, "SELECT max_seq_id FROM h_bts_step_move WHERE dev_uid = " + uid)[0][0].ToString());
+        }
+        finally
+        {
+            foreach (string sql in cleanup) MySqlHelper.ExecuteNonQuery(IP, sql);
+            foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
+        }
+    }
 }
