@@ -140,4 +140,33 @@ public class NdcToolTests
             foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
         }
     }
+
+    // btnRefresh: the .ndc path of a device/unit/channel/test from h_test (MariaDB)
+    [Fact]
+    public void NdcTest_Find_TakesTheNdcPathOfTheTestFromHTest()
+    {
+        const string IP = "127.0.0.1";
+        MySqlHelper.DbName = "bts63"; MySqlHelper.UserName = "BtsClient"; MySqlHelper.Pwd = "<db-password>";
+        uint uid = ValueValidate.MakeDevUid((byte)DevType.type.BTS80, 7);
+        MySqlHelper.ExecuteNonQuery(IP, "DELETE FROM h_test WHERE dev_uid = " + uid);
+        try
+        {
+            Assert.True(MySqlHelper.ExecuteNonQuery(IP, "INSERT INTO h_test (test_id, dev_uid, unit_id, chl_id, ndc_path) VALUES (41, " + uid + ", 2, 3, 'a.ndc'), (42, " + uid + ", 2, 3, 'b.ndc')") == 2, MySqlHelper.ErrorCode);
+            using (var wnd = new TestCSharp.NdcTest(new string[0]))
+            {
+                wnd.Show();
+                Field<Control>(wnd, "comboBoxDevType").Text = DevType.Text(DevType.type.BTS80);
+                Field<Control>(wnd, "txtDevID").Text = "7";
+                Field<Control>(wnd, "txtUnitID").Text = "2";
+                Field<Control>(wnd, "txtChlID").Text = "3";
+                Field<Control>(wnd, "txtTestID").Text = "42";
+                Field<Button>(wnd, "btnRefresh").PerformClick();
+                Assert.Equal("b.ndc", Field<Control>(wnd, "txtMain").Text);
+            }
+        }
+        finally
+        {
+            MySqlHelper.ExecuteNonQuery(IP, "DELETE FROM h_test WHERE dev_uid = " + uid);
+        }
+    }
 }
