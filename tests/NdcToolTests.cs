@@ -169,4 +169,34 @@ public class NdcToolTests
             MySqlHelper.ExecuteNonQuery(IP, "DELETE FROM h_test WHERE dev_uid = " + uid);
         }
     }
+
+    // BinaryWnd: a loaded file's selected bytes are decoded in the chosen byte order
+    [Fact]
+    public void BinaryWnd_DecodesSelectedBytesInEitherByteOrder()
+    {
+        string path = Path.GetTempFileName();
+        File.WriteAllBytes(path, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20 });
+        try
+        {
+            using (var wnd = new TestCSharp.BinaryWnd())
+            {
+                wnd.Show();
+                wnd.LoadFile(path);
+                var grid = Field<DataGridView>(wnd, "dataGridView1");
+                Assert.Equal(2, grid.RowCount);
+                Assert.NotNull(grid.Rows[0].Cells[1].Value);
+                grid.ClearSelection();
+                grid.Rows[0].Cells[1].Selected = true;
+                grid.Rows[0].Cells[2].Selected = true;
+                Field<RadioButton>(wnd, "rbBigEnd").Checked = true;
+                Assert.Equal("258", Field<Control>(wnd, "txtUShort").Text);
+                Field<RadioButton>(wnd, "rbLittleEnd").Checked = true;
+                Assert.Equal("513", Field<Control>(wnd, "txtUShort").Text);
+            }
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
 }
