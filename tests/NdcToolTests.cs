@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Common;
 using Common.Ndc;
+using Common.Weltaren;
 using Xunit;
 
 // 005_TestCSharp: the data-file tool (NdcTest) on files the tests write with the library's NdcFile.
@@ -192,6 +194,44 @@ public class NdcToolTests
                 Assert.Equal("258", Field<Control>(wnd, "txtUShort").Text);
                 Field<RadioButton>(wnd, "rbLittleEnd").Checked = true;
                 Assert.Equal("513", Field<Control>(wnd, "txtUShort").Text);
+            }
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+
+    // a .weltaren file (version 29) opened through NdcTest's args shows its test, device and records
+    [Fact]
+    public void NdcTest_OpensWeltarenFile_ShowsTestDeviceAndRecords()
+    {
+        int nHead = Marshal.SizeOf(typeof(WeltarenFile.WeltarenHeadInfo29)), nTest = Marshal.SizeOf(typeof(WeltarenFile.WeltarenTestInfo29));
+        int nDev = Marshal.SizeOf(typeof(WeltarenFile.WeltarenDevInfo)), nData = Marshal.SizeOf(typeof(WeltarenFile.WeltarenData29));
+        var head = new WeltarenFile.WeltarenHeadInfo29 { _Version = 29 };
+        head.piTest = new WeltarenFile.WeltarenPosInfo { nBegin = (uint)nHead, nLen = (uint)nTest };
+        head.piDevInfo = new WeltarenFile.WeltarenPosInfo { nBegin = (uint)(nHead + nTest), nLen = (uint)nDev };
+        head.piMainData = new WeltarenFile.WeltarenPosInfo { nBegin = (uint)(nHead + nTest + nDev), nLen = (uint)(2 * nData) };
+        var buf = new List<byte>(StructChange.StructToBytes(head));
+        buf.AddRange(StructChange.StructToBytes(new WeltarenFile.WeltarenTestInfo29 { btDevID = 1, btSubDevID = 2, btChlID = 3, nTestID = 77 }));
+        buf.AddRange(StructChange.StructToBytes(new WeltarenFile.WeltarenDevInfo { btDevType = (byte)DevType.type.BTS80 }));
+        buf.AddRange(new byte[2 * nData]);
+        buf[nHead + nTest + nDev + nData + 1] = 4; // the second record is aux channel 4's
+        string path = Path.Combine(Path.GetTempPath(), "ndctool_" + Guid.NewGuid().ToString("N") + ".weltaren");
+        File.WriteAllBytes(path, buf.ToArray());
+        try
+        {
+            using (var wnd = new TestCSharp.NdcTest(new[] { path }))
+            {
+                wnd.Show();
+                Application.DoEvents();
+                var weltarenWnd = Field<Form>(wnd, "_weltarenWnd");
+                Assert.Equal("29", Field<Control>(weltarenWnd, "txtWeltarenVer").Text);
+                Assert.Equal("1-2-3", Field<Control>(weltarenWnd, "txtChl").Text);
+                Assert.Equal("77", Field<Control>(weltarenWnd, "txtTestID").Text);
+                Assert.Equal("4(0)", Field<Control>(weltarenWnd, "txtAuxType").Text);
+                Assert.Equal(DevType.Text(DevType.type.BTS80), Field<Control>(weltarenWnd, "txtDevType").Text);
+                Assert.Equal(2, Field<DataGridView>(weltarenWnd, "dataGridView1").RowCount);
             }
         }
         finally

@@ -9,6 +9,7 @@
  * nFirstSeqID). The file is a 4096-byte header and 4096-byte blocks: flag, count, a 128-byte map
  * (bit k set = slot k holds a record), 3960 bytes of records, CRC. Record layouts by version as
  * NdcDefine.NdcDataSize gives them (DFDATARunInfo_V8/_V9/DFDATARunInfo/13/16).
+ * GetWeltarenAuxCount: the aux channels that a .weltaren file's records name (see below).
  */
 #include <stdio.h>
 #include <stdlib.h>
@@ -107,4 +108,51 @@ int GetRunInfoSeq(const uint16_t *pNdcPath, RunInfoMap *pSeq, uint32_t *nCount)
     fclose(f);
     *nCount = n;
     return 1;
+}
+
+static uint32_t u32_at(const unsigned char *p)
+{
+    return p[0] | (p[1] << 8) | (p[2] << 16) | ((uint32_t)p[3] << 24);
+}
+
+/*
+ * GetWeltarenAuxCount(file path, aux IDs out or NULL, custom table): the aux channels that a
+ * .weltaren file's records name. Versions 25-29 (2048-byte head, version at 14, main data area at
+ * 64 and aux data area at 72 as begin/length pairs; records of 70 bytes for 25/27 and 86 for
+ * 26/28/29, the aux channel ID in each record's second byte): the distinct non-zero IDs of both
+ * areas in ascending order, written to pAuxChlID when it is given; the count is returned. Other
+ * versions (and the 9-series) are not read here: 0.
+ */
+int GetWeltarenAuxCount(const uint16_t *pWeltarenPath, uint8_t *pAuxChlID, void *pCustomDf)
+{
+    (void)pCustomDf;
+    if (!pWeltarenPath) return 0;
+    char *path = path_from_utf16(pWeltarenPath);
+    FILE *f = fopen(path, "rb");
+    free(path);
+    if (!f) return 0;
+    unsigned char head[80];
+    unsigned size = 0;
+    if (fread(head, 1, sizeof(head), f) == sizeof(head)) {
+        unsigned version = head[14] | (head[15] << 8);
+        if (version == 25 || version == 27) size = 70;
+        else if (version == 26 || version == 28 || version == 29) size = 86;
+    }
+    unsigned char seen[256] = {0};
+    unsigned char *rec = size ? malloc(size) : NULL;
+    for (int area = 0; rec && area < 2; area++) {
+        uint32_t begin = u32_at(head + 64 + area * 8), len = u32_at(head + 68 + area * 8);
+        if (fseek(f, begin, SEEK_SET) != 0) continue;
+        for (uint32_t n = len / size; n > 0 && fread(rec, 1, size, f) == size; n--)
+            seen[rec[1]] = 1;
+    }
+    free(rec);
+    fclose(f);
+    int count = 0;
+    for (int id = 1; id < 256; id++) {
+        if (!seen[id]) continue;
+        if (pAuxChlID) pAuxChlID[count] = (uint8_t)id;
+        count++;
+    }
+    return count;
 }
