@@ -14,8 +14,8 @@ public class NdcToolTests
 {
     static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
-    // a version-13 .ndc with nCount main records (voltage 3.0, 3.1, ...), each its own step
-    static string WriteNdc(int nCount)
+    // a version-13 .ndc with nCount main records (voltage 3.0, 3.1, ...; record nLost + 1 missing), each its own step
+    static string WriteNdc(int nCount, int nLost = -1)
     {
         string path = Path.Combine(Path.GetTempPath(), "ndctool_" + Guid.NewGuid().ToString("N") + ".ndc");
         var ndc = new NdcFile { FilePathMain = path, NdcVersion = NdcDefine.NdcVer.NdcVer13, RealNdcVersion = NdcDefine.NdcVer.NdcVer13 };
@@ -25,6 +25,7 @@ public class NdcToolTests
         buf[0].df = new NdcDefine.DFDATA[495];
         for (int i = 0; i < nCount; i++)
         {
+            if (i == nLost) continue;
             NdcDefine.SetMap(buf[0].btDataMap, i, true);
             buf[0].wDataCount++;
             buf[0].df[i] = new NdcDefine.DFDATA { fVoltage = 3.0f + i / 10f, fCurrent = 1.5f };
@@ -237,6 +238,29 @@ public class NdcToolTests
         finally
         {
             File.Delete(path);
+        }
+    }
+
+    // btnCheckCurrFile: the check of the open file reports where main records are lost and where they go on
+    [Fact]
+    public void NdcTest_CheckCurrentFile_ReportsALostRecord()
+    {
+        string path = WriteNdc(3, 1);
+        try
+        {
+            using (var wnd = new TestCSharp.NdcTest(new[] { path }))
+            {
+                wnd.Show();
+                wnd.GetType().GetMethod("RunCheckThread", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wnd, new object[] { false });
+                string text = Field<RichTextBox>(wnd, "richTextBox1").Text;
+                Assert.Contains(string.Format(Common.Resource.Resource1.mainDataLose, 2), text);
+                Assert.Contains(string.Format(Common.Resource.Resource1.mainDataContinue, 3), text);
+                Assert.Contains(Common.Resource.Resource.checkFinished, text);
+            }
+        }
+        finally
+        {
+            foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
         }
     }
 }
