@@ -140,6 +140,7 @@ public class NdcToolTests
         finally
         {
             foreach (string sql in cleanup) MySqlHelper.ExecuteNonQuery(IP, sql);
+            MySqlHelper.ExecuteNonQuery(IP, "DROP TABLE IF EXISTS h_test_nr");
             foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
         }
     }
