@@ -1,8 +1,16 @@
+using System;
+using System.Linq;
+using System.Resources;
+using System.Windows.Forms;
 using Common.Resource;
 using Xunit;
+using Xunit.Abstractions;
 
 public class ResourceTests
 {
+    readonly ITestOutputHelper _out;
+    public ResourceTests(ITestOutputHelper output) { _out = output; }
+
     [Fact]
     public void EachResourceClassReadsItsText()
     {
@@ -18,5 +26,32 @@ public class ResourceTests
     public void WindowReadsItsComponentResources()
     {
         Assert.NotNull(new CommonCtrl.ToLeftRightPanel().BackgroundImage);
+    }
+
+    [Fact]
+    public void EveryWindowOpensWithoutAMissingResource()
+    {
+        var missing = new System.Collections.Generic.List<string>();
+        foreach (Type t in typeof(Resource).Assembly.GetTypes().Concat(typeof(ModifyDevID.ModifyDevID).Assembly.GetTypes()).OrderBy(t => t.FullName))
+        {
+            // Walks the base types, as IsAssignableFrom would load each type's fields (a type that
+            // cannot load then breaks later GetTypes calls of other tests under Mono).
+            Type b = t.BaseType;
+            while (b != null && b != typeof(Form) && b != typeof(UserControl)) b = b.BaseType;
+            if (b == null || t.IsAbstract || t.ContainsGenericParameters || t.GetConstructor(Type.EmptyTypes) == null) continue;
+            _out.WriteLine(t.FullName);
+            try
+            {
+                ((IDisposable)Activator.CreateInstance(t)).Dispose();
+            }
+            catch (Exception ex)
+            {
+                Exception e = ex;
+                while (e.InnerException != null && !(e is MissingManifestResourceException)) e = e.InnerException;
+                if (e is MissingManifestResourceException) missing.Add(t.FullName);
+                _out.WriteLine("  " + e.GetType().Name + ": " + e.Message.Split('\n')[0]);
+            }
+        }
+        Assert.True(missing.Count == 0, string.Join(", ", missing));
     }
 }
