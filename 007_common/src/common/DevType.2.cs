@@ -3,6 +3,11 @@ namespace Common
     public partial class DevType
     {
         /// <summary>
+        /// 从此编号起为Pack机种(按通道、不分单元记录). guess: 无出处, 本程序的机种编号都在其下(编号为一字节)
+        /// </summary>
+        public const type PACK_TYPE_ID = (type)256;
+
+        /// <summary>
         /// PLUS (SELNEVEX) 协议的命令号; 回应为命令号 | 0x8000。
         /// 有出处的编号: SEND_STEP 516、SEND_START_REMARKS 519 (CmdHisContinue/CmdResetStep85)、SEND_STOP 0x0208、
         /// SEND_CONTINUE 0x0209、SEND_JUMP 522、SEND_CLEAR 523、SEND_MAP 525、SEND_FILE 526 (TPacketCMDType.ePktPutFile)、
