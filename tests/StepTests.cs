@@ -100,3 +100,82 @@ public class XmlStepTests
         Assert.Equal(string.Format(Common.Resource.Resource1.FileDoesNotExist, path), XmlStep.ErrCode);
     }
 }
+
+public class StepRuleTests
+{
+    static Common.Step MakeChgStep(string limitVolt)
+    {
+        Common.Step step = new Common.Step();
+        StepItem chg = new StepItem(StepType.type.cc_chg) { StepID = 1 };
+        chg.Limit.limitCurr = "500";
+        chg.Limit.limitVolt = limitVolt;
+        chg.Limit.cutoffVolt = "41500";
+        chg.Limit.limitTime = "3600000";
+        chg.Prt.prtVoltH = "43000";
+        chg.Prt.recordTime = "10000";
+        StepItem rest = new StepItem(StepType.type.rest) { StepID = 2 };
+        rest.Limit.limitTime = "60000";
+        rest.Prt.recordTime = "1000";
+        step.ListStep.Add(chg);
+        step.ListStep.Add(rest);
+        step.ListStep.Add(new StepItem(StepType.type.end) { StepID = 3 });
+        return step;
+    }
+
+    [Fact]
+    public void CheckStep_VoltLimitAboveWholePrt_GivesItsError()
+    {
+        Common.Step step = MakeChgStep("45000");
+        step.WholePrt = new StepPrtItem() { prtVoltH = "44000" };
+        SystemSet sysSet = new SystemSet();
+        StepCheckCnd cnd = new StepCheckCnd(new List<float>() { 5000 }, 5000, 5, false, 0, 0, sysSet, false, DevType.type.BTS80, new Device() { DevType = DevType.type.BTS80 });
+        step.CheckStep(cnd);
+        StepErr err = step.ListCheckErr.Find(e => e.Error == Common.Resource.Resource.voltLimitMustLessThanWholeVoltHPrt);
+        Assert.NotNull(err);
+        Assert.Equal(StepType.type.cc_chg, err.StepType);
+
+        step = MakeChgStep("42000");
+        step.WholePrt = new StepPrtItem() { prtVoltH = "44000" };
+        step.CheckStep(cnd);
+        Assert.Empty(step.ListCheckErr);
+    }
+
+    [Fact]
+    public void EncodeBts80_FramesDecodeBackToSameItems()
+    {
+        Common.Step step = MakeChgStep("42000");
+        List<List<byte>> frames = new List<List<byte>>();
+        step.EncodeBts80(frames, 5000, new Device() { DevType = DevType.type.BTS80 }, new SystemSet());
+        Assert.Equal(3, frames.Count);
+
+        List<SqlStep> rows = new List<SqlStep>();
+        foreach (List<byte> f in frames)
+        {
+            Assert.Equal(f.Count, BitConverter.ToUInt16(f.ToArray(), 0));
+            SqlStep row = new SqlStep() { StepID = f[4], StepType = f[5], BitMap = "", StepData = "" };
+            int pos = 6;
+            uint map;
+            do
+            {
+                map = BitConverter.ToUInt32(f.ToArray(), pos);
+                row.BitMap += map.ToString("X8");
+                pos += 4;
+            } while ((map & StepMap.NEXT_MAP) != 0);
+            row.StepData = BitConverter.ToString(f.GetRange(pos, f.Count - pos - 4).ToArray()).Replace("-", "");
+            rows.Add(row);
+        }
+
+        Common.Step back = new Common.Step();
+        back.Decode(rows, 5000, DevType.type.BTS80, false);
+        Assert.Equal(new[] { StepType.type.cc_chg, StepType.type.rest, StepType.type.end }, back.ListStep.ConvertAll(s => s.StepTypee).ToArray());
+        Assert.Equal(new[] { 1, 2, 3 }, back.ListStep.ConvertAll(s => s.StepID).ToArray());
+        StepItem chg = back.ListStep[0];
+        Assert.Equal(500, double.Parse(chg.Limit.limitCurr), 3);
+        Assert.Equal("42000", chg.Limit.limitVolt);
+        Assert.Equal("41500", chg.Limit.cutoffVolt);
+        Assert.Equal(3600000, double.Parse(chg.Limit.limitTime));
+        Assert.Equal("43000", chg.Prt.prtVoltH);
+        Assert.Equal(10000, double.Parse(chg.Prt.recordTime));
+        Assert.Equal(60000, double.Parse(back.ListStep[1].Limit.limitTime));
+    }
+}
