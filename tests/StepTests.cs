@@ -178,4 +178,40 @@ public class StepRuleTests
         Assert.Equal(10000, double.Parse(chg.Prt.recordTime));
         Assert.Equal(60000, double.Parse(back.ListStep[1].Limit.limitTime));
     }
+
+    [Fact]
+    public void MergeWholePrt_FillsBlanks_ResetOverwrites_SysSetRewritesGlobal()
+    {
+        Common.Step step = MakeChgStep("42000");
+        step.WholePrt = new StepPrtItem() { prtVoltH = "44000", prtVoltL = "25000" };
+        SystemSet sysSet = new SystemSet() { CapRetentionRateCycle = 0, IsCCCVCurr0NotProtect = true };
+        step.MergeWholePrt(sysSet);
+        Assert.Equal("43000", step.ListStep[0].Prt.prtVoltH);
+        Assert.Equal("25000", step.ListStep[0].Prt.prtVoltL);
+        Assert.Equal("25000", step.ListStep[1].Prt.prtVoltL);
+        step.MergeWholePrt(sysSet, true);
+        Assert.Equal("44000", step.ListStep[0].Prt.prtVoltH);
+
+        step.MergeSysSetStepGlobalPrt(sysSet);
+        Assert.Equal("1", step.StepGlobalPrt.CCCVCurr0NotProtect);
+        Assert.Equal(string.Empty, step.StepGlobalPrt.CapRetentionRateCycle);
+    }
+
+    [Fact]
+    public void StepPrtFindDifference_ListsChangedValue()
+    {
+        StepTelletiaPrt oldPrt = new StepTelletiaPrt();
+        StepTelletiaPrt newPrt = new StepTelletiaPrt();
+        oldPrt.Telletia.CCChg.prtTelletiaVoltH = "42000";
+        newPrt.Telletia.CCChg.prtTelletiaVoltH = "43000";
+        List<ChangeInfoPrt> changes = new List<ChangeInfoPrt>();
+        List<KafkaHelper.ToTOMData> toTom = new List<KafkaHelper.ToTOMData>();
+        oldPrt.FindDifference(newPrt, new SysConfigParam(), ref changes, ref toTom);
+        ChangeInfoPrt change = Assert.Single(changes);
+        Assert.Equal(StepChangeInfo.StepChangeType.cc_chg, change.stepType);
+        Assert.Equal(StepChangeInfo.PrtType.prtTelletiaVoltH, change.prtType);
+        Assert.Equal("4200mV", change.OriginalValue);
+        Assert.Equal("4300mV", change.ModifyValue);
+        Assert.Empty(toTom);
+    }
 }
