@@ -215,3 +215,80 @@ public class StepRuleTests
         Assert.Empty(toTom);
     }
 }
+
+public class StepFileTests
+{
+    [Fact]
+    public void XmlStep9_SavedAndLoadedBack()
+    {
+        Common.Step9 step = new Common.Step9() { Creator = "tester", TestName = "cycle 1" };
+        StepItem9 chg = new StepItem9(StepType.type.cc_chg);
+        chg.StepValuee.SetValue(new StepValueItem(StepValueItem.Type.Curr) { Value = "500" });
+        chg.Cutoff.ListCutoff.Add(new CutoffValueItem() { T = CutoffValueItem.Type.Volt, Value = "42000",
+            Operator = CompareBase.compareType.greaterOrEqual, Actionn = (CutoffValueItem.Action)2 });
+        chg.Prt.PrtVoltH = "43000";
+        step.ListStep.Add(chg);
+        step.ListStep.Add(new StepItem9(StepType.type.end));
+        step.GlobalPrt.RecordTime = "1000";
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+        try
+        {
+            Assert.True(new XmlStep9().SaveStep(path, step, "v9.1"));
+            Common.Step9 back = XmlStep9.LoadStepFile(path);
+            Assert.NotNull(back);
+            Assert.Equal("tester", back.Creator);
+            Assert.Equal("cycle 1", back.TestName);
+            Assert.Equal("1000", back.GlobalPrt.RecordTime);
+            Assert.Equal(new[] { StepType.type.cc_chg, StepType.type.end }, back.ListStep.ConvertAll(s => s.StepValuee.StepType).ToArray());
+            Assert.Equal(new[] { 1, 2 }, back.ListStep.ConvertAll(s => s.StepID).ToArray());
+            StepItem9 c = back.ListStep[0];
+            Assert.Equal("500", c.StepValuee.GetValue(StepValueItem.Type.Curr).Value.ToString());
+            CutoffValueItem cut = Assert.Single(c.Cutoff.ListCutoff);
+            Assert.Equal(CutoffValueItem.Type.Volt, cut.T);
+            Assert.Equal("42000", cut.Value.ToString());
+            Assert.Equal(CompareBase.compareType.greaterOrEqual, cut.Operator);
+            Assert.Equal((CutoffValueItem.Action)2, cut.Actionn);
+            Assert.Equal("43000", c.Prt.PrtVoltH);
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+
+    [Fact]
+    public void XmlSmbus_SavedAndLoadedBack()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+        SMBUS smbus = new SMBUS() { Path = path, Creator = "tester", Remark = "pack", AdjacentInterval = 20, GUID = Guid.NewGuid() };
+        Chip chip = new Chip() { ChipName = "BQ40Z50", ChipAddress = 0x16, CommFrequency = 100, AddressLength = 1 };
+        Register reg = new Register() { Name = "Voltage", Address = 0x09, AddressLength = 1, readWrite = SMBUS.RwType.Read, RData = new ReadData() { Len = 2 } };
+        reg.listBit.Add(new BitRegister() { StartBit = 0, Length = 16, dMax = 65535, Unit = "mV" });
+        chip.listReg.Add(reg);
+        smbus.listChip.Add(chip);
+        try
+        {
+            Assert.True(XmlSMBUS.SaveFile(smbus, "v3.1"));
+            SMBUS back = XmlSMBUS.LoadFile(path);
+            Assert.NotNull(back);
+            Assert.Equal(smbus.GUID, back.GUID);
+            Assert.Equal("tester", back.Creator);
+            Assert.Equal("pack", back.Remark);
+            Assert.Equal(20u, back.AdjacentInterval);
+            Chip c = Assert.Single(back.listChip);
+            Assert.Equal("BQ40Z50", c.ChipName);
+            Assert.Equal(0x16u, c.ChipAddress);
+            Register r = Assert.Single(c.listReg);
+            Assert.Equal("Voltage", r.Name);
+            Assert.Equal(SMBUS.RwType.Read, r.readWrite);
+            Assert.Equal(2u, r.RData.Len);
+            BitRegister bit = Assert.Single(r.listBit);
+            Assert.Equal(16u, bit.Length);
+            Assert.Equal("mV", bit.Unit);
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+}
