@@ -292,3 +292,70 @@ public class StepFileTests
         }
     }
 }
+
+public class SimFileTests
+{
+    static string Load(string path, SimStepParam sim)
+    {
+        sim.ResourceTypee = SimStepParam.ResourceType.LinkWhenLoad;
+        sim.SimPath = path;
+        return SimFile.LoadSimFile(sim);
+    }
+
+    [Fact]
+    public void TxtProfile_SegmentTimesSummed_BadRowGivesError()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+        try
+        {
+            File.WriteAllText(path, "time current\n2 5\n3\t7\n1 0\nx 1\n");
+            SimStepParam sim = new SimStepParam() { StartRow = 2, EndRow = 4, TimeTypee = SimStepParam.TimeType.SegmentTime };
+            Assert.Equal(string.Empty, Load(path, sim));
+            Assert.Equal(new[] { 2.0, 5, 6 }, sim.ListSimData.ConvertAll(d => d.TimeData).ToArray());
+            Assert.Equal(new[] { 5.0, 7, 0 }, sim.ListSimData.ConvertAll(d => d.ValueData).ToArray());
+
+            sim = new SimStepParam() { StartRow = 2, EndRow = 5 };
+            Assert.Equal(string.Format(Common.Resource.Resource1.invalidChar, 5), Load(path, sim));
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+
+    [Fact]
+    public void ExcelProfile_WithHeader_SetsModeAndReadsRows()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+        try
+        {
+            NPOI.XSSF.UserModel.XSSFWorkbook book = new NPOI.XSSF.UserModel.XSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("sim");
+            NPOI.SS.UserModel.IRow head = sheet.CreateRow(0);
+            head.CreateCell(0).SetCellValue("Time(s)");
+            head.CreateCell(1).SetCellValue("P(W)");
+            double[,] rows = { { 1, 10 }, { 2, 10 }, { 3, -4.5 } };
+            for (int i = 0; i < 3; i++)
+            {
+                NPOI.SS.UserModel.IRow row = sheet.CreateRow(i + 1);
+                row.CreateCell(0).SetCellValue(rows[i, 0]);
+                row.CreateCell(1).SetCellValue(rows[i, 1]);
+            }
+            using (FileStream fs = File.Create(path)) book.Write(fs);
+
+            SimStepParam sim = new SimStepParam() { StartRow = 5, EndRow = 9, TimeCol = 3, ValueCol = 4, TimeTypee = SimStepParam.TimeType.AddTime };
+            Assert.Equal(string.Empty, Load(path, sim));
+            Assert.Equal(SimStepParam.type.pow, sim.SimMode);
+            Assert.Equal(Unit.UnitIndex.W, sim.ValueUnit);
+            Assert.Equal(2, sim.StartRow);
+            Assert.Equal(4, sim.EndRow);
+            // equal values run together: the later row takes the place of the last point
+            Assert.Equal(new[] { 1.0, 3 }, sim.ListSimData.ConvertAll(d => d.TimeData).ToArray());
+            Assert.Equal(new[] { 10, -4.5 }, sim.ListSimData.ConvertAll(d => d.ValueData).ToArray());
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+}

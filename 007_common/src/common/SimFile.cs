@@ -693,7 +693,7 @@ namespace Common
                 if (strFileType == ".txt")
                 {
                     simStep.ListSimData = SimFile.LoadAndCheckTxtSimFile(simStep.SimPath, (int)simStep.StartRow, (int)simStep.EndRow, false);
-                    if (simStep.ListSimData == null)
+                    if (simStep.ListSimData == null || !string.IsNullOrWhiteSpace(SimFile.ErrCode))
                     {
                         return SimFile.ErrCode;
                     }
