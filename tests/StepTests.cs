@@ -34,6 +34,41 @@ public class StepTests
     }
 }
 
+public class SystemSetIniTests
+{
+    [Fact]
+    public void SystemSet_SavedInSysConfigParam_ReadsBack()
+    {
+        string strFile = SysConfigParam.FilePath();
+        byte[] old = File.Exists(strFile) ? File.ReadAllBytes(strFile) : null;
+        try
+        {
+            SysConfigParam config = new SysConfigParam();
+            SystemSet sysSet = config.sysSet;
+            sysSet.StartModee = SystemSet.StartMode.pief112;
+            sysSet.IsSplitCCCV = true;
+            sysSet.CapRetentionRateCycle = 12;
+            sysSet.CurrAbsDefault = "10";
+            sysSet.Mailinfo.ConsigneeAddress = "lab@example.com";
+            sysSet.DicLastPwd = new Dictionary<string, Tuple<string, string>>() { { "admin", Tuple.Create("a", "b") } };
+            config.Save();
+
+            SysConfigParam loaded = new SysConfigParam();
+            loaded.Load();
+            Assert.Equal(SystemSet.StartMode.pief112, loaded.sysSet.StartModee);
+            Assert.True(loaded.sysSet.IsSplitCCCV);
+            Assert.Equal(12u, loaded.sysSet.CapRetentionRateCycle);
+            Assert.Equal("10", loaded.sysSet.CurrAbsDefault);
+            Assert.Equal("lab@example.com", loaded.sysSet.Mailinfo.ConsigneeAddress);
+            Assert.Equal(Tuple.Create("a", "b"), loaded.sysSet.DicLastPwd["admin"]);
+        }
+        finally
+        {
+            if (old != null) File.WriteAllBytes(strFile, old); else File.Delete(strFile);
+        }
+    }
+}
+
 public class XmlStepTests
 {
     static Common.Step MakeStep()
