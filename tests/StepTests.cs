@@ -173,6 +173,15 @@ public class StepRuleTests
         step.WholePrt = new StepPrtItem() { prtVoltH = "44000" };
         step.CheckStep(cnd);
         Assert.Empty(step.ListCheckErr);
+
+        // a step with no condition needs a protection of its own: a current upper limit is one
+        step = MakeChgStep("42000");
+        step.ListStep[0].Prt.prtVoltH = null;
+        step.CheckStep(cnd);
+        Assert.Contains(step.ListCheckWarning, e => e.Error == Common.Resource.Resource.NotSetStepPrtOrIf);
+        step.ListStep[0].Prt.prtCurrH = "600";
+        step.CheckStep(cnd);
+        Assert.DoesNotContain(step.ListCheckWarning, e => e.Error == Common.Resource.Resource.NotSetStepPrtOrIf);
     }
 
     [Fact]

@@ -183,7 +183,7 @@ namespace Common
         public bool CheckAllPrt()
         {
             if (string.IsNullOrWhiteSpace(_prt.prtVoltL) && string.IsNullOrWhiteSpace(_prt.prtVoltH)
-                && string.IsNullOrWhiteSpace(_prt.prtCurrL) && string.IsNullOrWhiteSpace(_prt.prtCurrL)
+                && string.IsNullOrWhiteSpace(_prt.prtCurrL) && string.IsNullOrWhiteSpace(_prt.prtCurrH)
                 && string.IsNullOrWhiteSpace(_prt.prtCapH) && string.IsNullOrWhiteSpace(_prt.prtCapL)
                 && string.IsNullOrWhiteSpace(_prt.prtEndVoltL) && string.IsNullOrWhiteSpace(_prt.prtEndVoltH)
                 && string.IsNullOrWhiteSpace(_prt.auxPrtVoltL) && string.IsNullOrWhiteSpace(_prt.auxPrtVoltH)
