@@ -346,6 +346,63 @@ public class DeviceTests
         Assert.Equal("V1.2", param.Ver);
         Assert.Empty(device.GetChlModes(4));
     }
+
+    [Fact]
+    public void BarcodeFile_LoadsCsvTxtAndDbf()
+    {
+        string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        System.IO.Directory.CreateDirectory(dir);
+        Func<Common.SystemSet.BarcodeFileType, bool, string> load = (t, ssl) => string.Join(";",
+            Common.BarcodeFile.LoadBarcode(t, dir, "bar", 8, ssl).Select(b => b.Index + ":" + b.UnitID + "-" + b.ChlID + "=" + b.Barcode + (b.Retest ? "R" : "")));
+
+        System.IO.File.WriteAllText(dir + "/bar.csv", "No,Cell_Barcode,Retest\r\n1,C1,0\r\nx,Cx,1\r\n10,C10,yes\r\n1,Cdup,no\r\n");
+        Assert.Equal("1:1-1=C1;10:2-2=C10R", load(Common.SystemSet.BarcodeFileType.CSV, false));
+
+        System.IO.File.WriteAllText(dir + "/bar.txt", "T1\n\nT3\n");
+        Assert.Equal("1:1-1=T1;3:1-3=T3", load(Common.SystemSet.BarcodeFileType.TXT, false));
+        System.IO.File.WriteAllText(dir + "/bar.txt", "MACHINENO\tA\tB\tCELL\n1\t1\t1\tS1\n1\t1\t2\tS2\n");
+        Assert.Equal("1:1-1=S1;2:1-2=S2", load(Common.SystemSet.BarcodeFileType.TXT, true));
+
+        // dBASE III: 32-byte header, 32-byte field descriptors, 0x0D, then records of a deletion flag and the fields.
+        var dbf = new List<byte> { 3, 126, 12, 13 };
+        dbf.AddRange(BitConverter.GetBytes(4u));
+        dbf.AddRange(BitConverter.GetBytes((ushort)(32 + 2 * 32 + 1)));
+        dbf.AddRange(BitConverter.GetBytes((ushort)(1 + 4 + 8)));
+        dbf.AddRange(new byte[20]);
+        foreach (var field in new[] { Tuple.Create("CELLNO", 'N', 4), Tuple.Create("CELLNAME", 'C', 8) })
+        {
+            byte[] desc = new byte[32];
+            Encoding.ASCII.GetBytes(field.Item1).CopyTo(desc, 0);
+            desc[11] = (byte)field.Item2;
+            desc[16] = (byte)field.Item3;
+            dbf.AddRange(desc);
+        }
+        dbf.Add(0x0D);
+        foreach (string record in new[] { "    9D9      ", "*   2D2      ", "    3        ", "   12D12     " })
+            dbf.AddRange(Encoding.ASCII.GetBytes(record));
+        dbf.Add(0x1A);
+        System.IO.File.WriteAllBytes(dir + "/bar.DBF", dbf.ToArray());
+        Assert.Equal("9:2-1=D9;12:2-4=D12", load(Common.SystemSet.BarcodeFileType.DBF, false));
+        System.IO.Directory.Delete(dir, true);
+    }
+
+    [Fact]
+    public void FeatureGates_FollowTheSupportBitsAndVersion()
+    {
+        var dev = new Common.Device { DevType = Common.DevType.type.BTS8, ListGarvimexFunc = new List<byte> { 0x01, 0, 0x80 } };
+        Assert.Equal(new[] { true, false, true, false }, new[] { dev.EnableOcvAcr, dev.EnableSlope, dev.EnableHisContinueCustom, dev.EnableAdapter });
+        dev.ListGarvimexFunc = new List<byte> { 0x01 };
+        Assert.False(dev.EnableHisContinueCustom);
+        var plus = new Common.Device { DevType = Common.DevType.type.BTS85 };
+        Assert.Equal(new[] { true, true, false }, new[] { plus.EnableSlope, plus.EnableAdapter, plus.EnableHisContinueCustom });
+
+        dev.GarvimexVer = "BTS_2.11.0";
+        Assert.False(dev.EnableFreeTime);
+        dev.GarvimexVer = "BTS_2.11.1-02a";
+        Assert.Equal(new[] { true, false }, new[] { dev.EnableFreeTime, dev.EnableNegativeRange });
+        dev.GarvimexVer = "BTS_2.12.1-02";
+        Assert.True(dev.EnableNegativeRange);
+    }
 }
 
 internal static class DeviceTestBytes

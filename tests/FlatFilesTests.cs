@@ -225,4 +225,26 @@ public class FlatFilesTests
         File.WriteAllText(strFile, File.ReadAllText(strFile).Replace("Server Backup Info File", "Other File"));
         Assert.False(new XmlChlTestBackupInfo().LoadFile(strFile));
     }
+
+    [Fact]
+    public void BackupManager_TaskGetsItsTestIdAndSavedSetLoadsBack()
+    {
+        string strIp = "127.0.0.1#" + Guid.NewGuid().ToString("N");
+        string strFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".config");
+        Channel chl = new Channel { SvrIP = strIp, DevType = DevType.type.BTS8, DevID = 3, UnitID = 1, ChlID = 4 };
+        Assert.True(BackupManager.AddTask(new BackupParam(), chl));
+        Assert.True(BackupManager.AddTask(new BackupParam(), chl));
+        Assert.Null(BackupManager.GetParam(strIp, DevType.type.BTS8, 3, 1, 4));
+        Assert.True(BackupManager.SetTestID(strIp, DevType.type.BTS8, 3, 1, 4, 77));
+        BackupParam task = BackupManager.GetParam(strIp, DevType.type.BTS8, 3, 1, 4, 77);
+        Assert.NotNull(task);
+
+        BackupManager.SaveBackupSet(strFile);
+        BackupSetConfig back = BackupManager.LoadBackupSet(strFile);
+        BackupManager.DelTask(task);
+        File.Delete(strFile);
+        BackupParam got = Assert.Single(back.ListBackup.Where(t => t.SvrIP == strIp));
+        Assert.Equal(new object[] { DevType.type.BTS8, 3, 1, 4, 77u, BackupParam.TaskStatus.Wait }, new object[] { got.DeviceType, got.DevID, got.UnitID, got.ChlID, got.TestID, got.TaskStatuss });
+        Assert.Null(BackupManager.GetParam(strIp, DevType.type.BTS8, 3, 1, 4, 77));
+    }
 }

@@ -144,6 +144,7 @@ namespace Common
                     LogFile.LogErr(string.Format("LoadCsvBarcode 通道序号{0}已经存在", nChlNo));
                     continue;
                 }
+                listIndex.Add(nChlNo);
 
 
                 // Maps the 1-based global channel number to a unit and a channel within it. For

@@ -836,10 +836,10 @@ namespace Common
                 {
                     var subVers = vers[1].Split('.');
                     _subGarvimexVer = new int[subVers.Count()];
-                    // A part that does not parse as an integer is stored as 0. For "1-02a",
-                    // TryParse fails, so level 3 reads 0.
+                    // A part is read up to its '-': for "1-02a" level 3 reads 1. A part that
+                    // does not parse as an integer is stored as 0.
                     for (int i = 0; i < subVers.Count(); i++)
-                        Int32.TryParse(subVers[i], out _subGarvimexVer[i]);
+                        Int32.TryParse(subVers[i].Split('-')[0], out _subGarvimexVer[i]);
                 }
             }
         }
