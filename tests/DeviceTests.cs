@@ -141,6 +141,20 @@ public class DeviceTests
         }
     }
     [Fact]
+    public void OmronHostLink_AnswerGivesItsDataAndAnEndCodeFails()
+    {
+        // Mono's SerialPort cannot open a pseudo-terminal (no modem-control lines), so the answer parsing is tried alone.
+        var driver = new ObdeTec.Device.PLC.Omron.HostLink.PlcSerial("/dev/null", 9600, 7, System.IO.Ports.Parity.Even, System.IO.Ports.StopBits.Two);
+        byte[] data;
+        string err;
+        Assert.True(driver.checkResult(Encoding.ASCII.GetBytes("@00FA00C000000001010000123440*\r"), out data, out err));
+        Assert.Equal(new byte[] { 0x12, 0x34 }, data);
+        Assert.False(driver.checkResult(Encoding.ASCII.GetBytes("@00FA00C0000000010211034F*\r"), out data, out err));
+        Assert.Contains("1103", err);
+        Assert.False(driver.checkResult(Encoding.ASCII.GetBytes("@00FA00*\r"), out data, out err));
+    }
+
+    [Fact]
     public void ChlLock_SavedLocksLoadBackFromCsv()
     {
         ushort devID = (ushort)(1000 + DateTime.Now.Millisecond);
