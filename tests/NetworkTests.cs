@@ -81,7 +81,7 @@ namespace Tests
         }
 
         /// <summary>Starts a Client on the stand-in and waits for its list of online devices (of the stand-in's type).</summary>
-        private static PortClient LoginClient(TestServer.Server server, out List<ushort> online)
+        private static PortClient LoginClient(TestServer.Server server, out List<ushort> online, Common.DevType.type devType = Common.DevType.type.BTSServer)
         {
             server.Start();
             PortClient client = new PortClient(server.Port);
@@ -89,7 +89,7 @@ namespace Tests
             System.Threading.ManualResetEvent listed = new System.Threading.ManualResetEvent(false);
             client.OnLineMsg += e =>
             {
-                if (e.MsgType == NetEvent.type.OnGetDevList && e.DevType == (byte)Common.DevType.type.BTSServer)
+                if (e.MsgType == NetEvent.type.OnGetDevList && e.DevType == (byte)devType)
                 {
                     got = e.Msg2 as List<ushort>;
                     listed.Set();
@@ -135,6 +135,64 @@ namespace Tests
                     Assert.False(dev.Running[0x70002]);
                     Assert.True(dev.Running[0x70001]);
                 }
+            }
+        }
+
+        /// <summary>
+        /// A stand-in of version 0x801 (the Client then lists the devices of every type) holding BTS76 device 7
+        /// with channels 1 and 2, and a Client logged in to it that has built the device's channels.
+        /// </summary>
+        private static PortClient Bts76Client(TestServer.Server server, out TestServer.Dev dev)
+        {
+            server.Version = 0x801;
+            dev = new TestServer.Dev { DevID = 7, Version = 0x0100, Status = 1, DevType = Common.DevType.type.BTS76 };
+            dev.Running[0x70001] = false;
+            dev.Running[0x70002] = false;
+            server.Devs.Add(dev);
+            List<ushort> online;
+            PortClient client = LoginClient(server, out online, Common.DevType.type.BTS76);
+            for (int i = 0; i < 100 && client.LookForChls(Common.DevType.type.BTS76, 7).Count < 2; i++)
+                System.Threading.Thread.Sleep(100);
+            return client;
+        }
+
+        [Fact]
+        public void TheClientBuildsTheChannelsOfItsDevice()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = Bts76Client(server, out TestServer.Dev dev))
+            {
+                List<Common.Channel> chls = client.LookForChls(Common.DevType.type.BTS76, 7);
+                Assert.Equal(new[] { 1, 2 }, chls.Select(c => c.ChlID).ToArray());
+                Assert.Equal(new[] { 0, 1 }, chls.Select(c => c.RealChlID).ToArray());
+                Assert.True(chls[1].IsOnline);
+            }
+        }
+
+        [Fact]
+        public void TheClientStartsAStepFileOnAChannel()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = Bts76Client(server, out TestServer.Dev dev))
+            {
+                Common.Step step = new Common.Step();
+                Common.StepItem chg = new Common.StepItem(Common.StepType.type.cc_chg) { StepID = 1 };
+                chg.Limit.limitCurr = "500";
+                chg.Limit.cutoffVolt = "42000"; // in base units, whole numbers
+                step.ListStep.Add(chg);
+                step.ListStep.Add(new Common.StepItem(Common.StepType.type.end) { StepID = 2 });
+                Common.Channel chl = client.LookForChl(Common.DevType.type.BTS76, 7, 0, 2);
+                client.SendStartStep(new List<Common.Channel> { chl }, step);
+                for (int i = 0; i < 100 && !dev.Running[0x70002]; i++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.True(dev.Running[0x70002]);
+                Assert.False(dev.Running[0x70001]);
+
+                Common.Step got = new Common.Step();
+                got.Decode(dev.Steps[0x70002], chl.ChgParalRange, Common.DevType.type.BTS76, false);
+                Assert.Equal(new[] { Common.StepType.type.cc_chg, Common.StepType.type.end }, got.ListStep.Select(s => s.StepTypee).ToArray());
+                Assert.Equal(500, double.Parse(got.ListStep[0].Limit.limitCurr), 6);
+                Assert.Equal("42000", got.ListStep[0].Limit.cutoffVolt);
             }
         }
 

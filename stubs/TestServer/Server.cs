@@ -30,6 +30,14 @@ namespace TestServer
         public Dictionary<ulong, bool> Running = new Dictionary<ulong, bool>();
         /// <summary>The NDC files of each test (test ID -> file paths), the main file first.</summary>
         public Dictionary<uint, List<string>> NdcFiles = new Dictionary<uint, List<string>>();
+        /// <summary>The steps each channel got with its last start, one row per step as the server stores them.</summary>
+        public Dictionary<ulong, List<Common.SqlStep>> Steps = new Dictionary<ulong, List<Common.SqlStep>>();
+    }
+
+    /// <summary>One client's connection: the type it logged in as.</summary>
+    public class Link
+    {
+        public byte ClientType;
     }
 
     public class Server : IDisposable
@@ -75,6 +83,7 @@ namespace TestServer
             using (client)
             {
                 NetworkStream stream = client.GetStream();
+                Link link = new Link();
                 List<byte> buf = new List<byte>();
                 byte[] rec = new byte[PacketDefine.LEN_BUF];
                 while (!_stop)
@@ -90,7 +99,7 @@ namespace TestServer
                     while ((packet = NextPacket(buf)) != null)
                     {
                         List<byte> resp;
-                        try { resp = Answer(packet); }
+                        try { resp = Answer(packet, link); }
                         catch (Exception ex)
                         {
                             Console.Error.WriteLine("TestServer: " + ex);
@@ -140,7 +149,7 @@ namespace TestServer
         }
 
         /// <summary>Answers one packet; null where the packet asks for no answer.</summary>
-        private List<byte> Answer(byte[] data)
+        private List<byte> Answer(byte[] data, Link link)
         {
             List<byte> resp = new List<byte>();
             byte cmd = Packet.GetCmdFromData(data);
@@ -149,6 +158,7 @@ namespace TestServer
                 PacketConnect login = new PacketConnect();
                 PacketConnectResp loginResp = new PacketConnectResp();
                 loginResp.Result = login.Decode(data) < 0 ? PacketDefine.RESULT_FAILED : PacketDefine.RESULT_NO_ERR;
+                link.ClientType = login.ClientType;
                 loginResp.Encode(resp);
                 // A client is told the server's version after its login; the Client lists the
                 // devices only then.
@@ -175,25 +185,30 @@ namespace TestServer
                 return null;
 
             ushort cmdEx = BitConverter.ToUInt16(data, PacketDefine.LEN_CMD_HEAD);
+            if (link.ClientType == (byte)Common.DevType.SpecialTypes.EX_DOWNLOAD || link.ClientType == (byte)Common.DevType.SpecialTypes.EX_DOWNLOAD_V2)
+            {
+                // the download clients' commands (MISC), whose codes the main clients' commands use too
+                switch (cmdEx)
+                {
+                    case CmdDefine.CMD_HEART_BEAT:
+                        {
+                            PacketRespEmptyEx heartResp = new PacketRespEmptyEx();
+                            heartResp.CmdEx = CmdDefine.RESP_HEART_BEAT;
+                            heartResp.Result = PacketDefine.RESULT_NO_ERR;
+                            heartResp.Encode(resp);
+                            return resp;
+                        }
+                    case ProtocGetNdcInfo.Cmd:
+                        return AnswerNdcInfo(data);
+                    case ProtocGetNdcData.Cmd:
+                        return AnswerNdcData(data);
+                }
+            }
             switch (cmdEx)
             {
                 case PacketCS.CMD_HEART_BEAT:
-                    {
-                        PacketRespEmptyEx heartResp = new PacketRespEmptyEx();
-                        heartResp.CmdEx = PacketCS.RESP_HEART_BEAT;
-                        heartResp.Result = PacketDefine.RESULT_NO_ERR;
-                        heartResp.Encode(resp);
-                        return resp;
-                    }
-                case CmdDefine.CMD_HEART_BEAT:
-                    {
-                        // the download clients' heartbeat (MISC)
-                        PacketRespEmptyEx heartResp = new PacketRespEmptyEx();
-                        heartResp.CmdEx = CmdDefine.RESP_HEART_BEAT;
-                        heartResp.Result = PacketDefine.RESULT_NO_ERR;
-                        heartResp.Encode(resp);
-                        return resp;
-                    }
+                    Reply<BTSCS.PacketHeartBeat, PacketHeartBeatResp>(data, out BTSCS.PacketHeartBeat _).Encode(resp);
+                    return resp;
                 case PacketCS.CMD_GET_DEV_LIST:
                     {
                         PacketGetDevList req = new PacketGetDevList();
@@ -265,14 +280,193 @@ namespace TestServer
                         stopResp.Encode(resp);
                         return resp;
                     }
-                case ProtocGetNdcInfo.Cmd:
-                    return AnswerNdcInfo(data);
-                case ProtocGetNdcData.Cmd:
-                    return AnswerNdcData(data);
+                case BTSCS.PacketPlus.CMD_GET_DEV_LIST:
+                    {
+                        // every device of every type (the Client asks so from server version 0x801 on)
+                        SELNEVEX.TRespGetDeviceList.Builder list = SELNEVEX.TRespGetDeviceList.CreateBuilder();
+                        lock (Devs)
+                        {
+                            foreach (Dev dev in Devs)
+                                list.AddDevs(new SELNEVEX.TProtoDevStatus.Builder { DevType = (uint)dev.DevType, DevID = dev.DevID, Version = dev.Version, OnLineStatus = dev.Status });
+                        }
+                        SELNEVEX.PacketPlusResp devList = new SELNEVEX.PacketPlusResp(BTSCS.PacketPlus.RESP_GET_DEV_LIST, list.Build());
+                        devList.ResultEx = PacketDefine.RESULT_NO_ERR;
+                        devList.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_SELECT_DEV_ID:
+                    {
+                        PacketSelectDevIDResp selected = Reply<PacketSelectDevID, PacketSelectDevIDResp>(data, out PacketSelectDevID req);
+                        selected.DeviceID = req.DeviceID;
+                        selected.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_GET_CHL_MAP612:
+                    {
+                        // the device's channels, unit 0, real channel = channel - 1
+                        PacketGetMap612Resp map = Reply<PacketGetMap612, PacketGetMap612Resp>(data, out PacketGetMap612 req);
+                        foreach (ulong chl in Channels(req.DevID))
+                            map.ListChlMap.Add(new PacketGetMap612Resp.ChlMap { MainChlMap = (byte)chl, RealChlID = (byte)(chl - 1) });
+                        map.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_GET_CHLVIEW:
+                    {
+                        // the type of each real channel: main where the device has a channel
+                        PacketGetChlViewResp view = Reply<PacketGetChlView, PacketGetChlViewResp>(data, out PacketGetChlView req);
+                        byte[] types = new byte[512];
+                        foreach (ulong chl in Channels(req.DevID))
+                            types[chl - 1] = (byte)Common.ChlType.type.main;
+                        view.ChlView = types;
+                        view.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_GET_IP:
+                    {
+                        // a device on this machine
+                        PacketGetIPResp ip = Reply<PacketGetIP, PacketGetIPResp>(data, out PacketGetIP req);
+                        ip.ListIP.Add(new PacketGetIPResp.IP { Ip1 = BitConverter.ToUInt32(IPAddress.Loopback.GetAddressBytes(), 0) });
+                        ip.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_GET_ZALDEMEX_VER:
+                    {
+                        // each unit runs the device's version
+                        PacketGetZaldemexVerResp ver = Reply<PacketGetZaldemexVer, PacketGetZaldemexVerResp>(data, out PacketGetZaldemexVer req);
+                        lock (Devs)
+                        {
+                            Dev dev = Devs.FirstOrDefault(d => d.DevID == req.DevID);
+                            ver.Ver = System.Text.Encoding.ASCII.GetBytes(dev == null ? "" : string.Format("{0}.{1}", dev.Version >> 8, dev.Version & 0xFF));
+                        }
+                        ver.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_SEND_CHLMAP70:
+                    Reply<PacketSendChlMap70, PacketSendChlMap70Resp>(data, out PacketSendChlMap70 _).Encode(resp);
+                    return resp;
+                case PacketCS.CMD_SEND_BARCODE760:
+                    {
+                        PacketSendBarcode760 req = new PacketSendBarcode760();
+                        req.Decode(data);
+                        PacketSendBarcode760Resp barcode = new PacketSendBarcode760Resp();
+                        barcode.ProtoEndFlag = req.ProtoEndFlag;
+                        barcode.ProtoIndex = req.ProtoIndex;
+                        barcode.Proto = ProtocBarcodeResp.CreateBuilder().SetDevType(req.DevType).SetDevID(req.DevID).SetUnitID(req.UnitID)
+                            .SetResult(PacketDefine.RESULT_NO_ERR).Build();
+                        barcode.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_SEND_BGSAUX:
+                    {
+                        PacketSendBgsAuxResp aux = Reply<PacketSendBgsAux, PacketSendBgsAuxResp>(data, out PacketSendBgsAux req);
+                        aux.ChannelID = req.ChannelID;
+                        aux.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_SEND_STEP76:
+                    {
+                        // the step file comes in packets (Index from 1); kept under the start's GUID until the start
+                        PacketSendStep76Resp step = Reply<PacketSendStep76, PacketSendStep76Resp>(data, out PacketSendStep76 req);
+                        string guid = new Guid(req.Guid).ToString();
+                        lock (_stepFiles)
+                        {
+                            if (req.Index <= 1)
+                                _stepFiles[guid] = new List<byte>();
+                            _stepFiles[guid].AddRange(req.ListStepData);
+                        }
+                        step.ChannelID = req.ChannelID;
+                        step.EndFlag = req.EndFlag;
+                        step.Index = req.Index;
+                        step.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_SEND_START70:
+                    {
+                        // each channel of the mask (channel 1 = bit 0) runs the steps sent under the start's GUID
+                        PacketSendStart70Resp start = Reply<PacketSendStart70, PacketSendStart70Resp>(data, out PacketSendStart70 req);
+                        start.ChannelID = req.ChannelID;
+                        List<byte> file;
+                        lock (_stepFiles)
+                        {
+                            if (_stepFiles.TryGetValue(new Guid(req.Guid).ToString(), out file))
+                                _stepFiles.Remove(new Guid(req.Guid).ToString());
+                        }
+                        lock (Devs)
+                        {
+                            Dev dev = Devs.FirstOrDefault(d => d.DevID == req.DevID);
+                            List<ulong> chls = Channels(req.DevID).Where(c => ((req.ChannelID >> (int)(c - 1)) & 1) != 0).ToList();
+                            if (dev == null || file == null || chls.Count == 0)
+                                start.Result = PacketDefine.RESULT_FAILED;
+                            foreach (ulong chl in start.Result == PacketDefine.RESULT_NO_ERR ? chls : new List<ulong>())
+                            {
+                                ulong key = ((ulong)req.DevID << 16) | chl;
+                                dev.Running[key] = true;
+                                dev.Steps[key] = StepRows(file);
+                            }
+                        }
+                        start.Encode(resp);
+                        return resp;
+                    }
                 default:
                     Console.WriteLine("TestServer: no answer for command 0x{0:X4}", cmdEx);
                     return null;
             }
+        }
+
+        /// <summary>The step file of each start in progress (its GUID -> the step bytes sent so far).</summary>
+        private readonly Dictionary<string, List<byte>> _stepFiles = new Dictionary<string, List<byte>>();
+
+        /// <summary>
+        /// The reply to the request in data: the request's device type, device, unit and GUID, Result 0.
+        /// </summary>
+        private static R Reply<Q, R>(byte[] data, out Q req) where Q : Packet, new() where R : PacketResp, new()
+        {
+            req = new Q();
+            req.Decode(data);
+            R reply = new R();
+            reply.DevType = req.DevType;
+            reply.DevID = req.DevID;
+            reply.UnitID = req.UnitID;
+            reply.Guid = req.Guid;
+            reply.Result = PacketDefine.RESULT_NO_ERR;
+            return reply;
+        }
+
+        /// <summary>The channel numbers of a device (from 1), in order.</summary>
+        private List<ulong> Channels(ushort devID)
+        {
+            lock (Devs)
+            {
+                return Devs.Where(d => d.DevID == devID).SelectMany(d => d.Running.Keys).Select(k => k & 0xFFFF).OrderBy(c => c).ToList();
+            }
+        }
+
+        /// <summary>
+        /// Cuts a step file into its steps, one row each: length (2 bytes), step ID twice (2 + 2), step type (1),
+        /// the map words (4 each, all but the last with StepMap.NEXT_MAP set), the step's data, and a CRC (4).
+        /// </summary>
+        private static List<Common.SqlStep> StepRows(List<byte> file)
+        {
+            List<Common.SqlStep> rows = new List<Common.SqlStep>();
+            byte[] buf = file.ToArray();
+            for (int pos = 0; pos + 7 <= buf.Length; )
+            {
+                int len = BitConverter.ToUInt16(buf, pos);
+                Common.SqlStep row = new Common.SqlStep { StepID = BitConverter.ToUInt16(buf, pos + 2), StepType = buf[pos + 6] };
+                int i = pos + 7;
+                uint map;
+                do
+                {
+                    map = BitConverter.ToUInt32(buf, i);
+                    row.BitMap += map.ToString("X8");
+                    i += 4;
+                }
+                while ((map & Common.StepMap.NEXT_MAP) != 0);
+                row.StepData = BitConverter.ToString(buf, i, pos + len - 4 - i).Replace("-", "");
+                rows.Add(row);
+                pos += len;
+            }
+            return rows;
         }
 
         /// <summary>

@@ -125,6 +125,7 @@ namespace BTSCS
         public ProtocBarcodeResp Proto
         {
             get { return _proto; }
+            set { _proto = value; }
         }
 
         public PacketSendBarcode760Resp()
