@@ -170,7 +170,7 @@ namespace Tests
         }
 
         [Fact]
-        public void TheClientStartsAStepFileOnAChannel()
+        public void TheClientStartsAStepFileOnAChannelAndSeesItsLiveData()
         {
             using (TestServer.Server server = new TestServer.Server(0))
             using (Client client = Bts76Client(server, out TestServer.Dev dev))
@@ -182,6 +182,8 @@ namespace Tests
                 step.ListStep.Add(chg);
                 step.ListStep.Add(new Common.StepItem(Common.StepType.type.end) { StepID = 2 });
                 Common.Channel chl = client.LookForChl(Common.DevType.type.BTS76, 7, 0, 2);
+                dev.Volt = 36000;
+                dev.Curr = 500;
                 client.SendStartStep(new List<Common.Channel> { chl }, step);
                 for (int i = 0; i < 100 && !dev.Running[0x70002]; i++)
                     System.Threading.Thread.Sleep(100);
@@ -193,6 +195,13 @@ namespace Tests
                 Assert.Equal(new[] { Common.StepType.type.cc_chg, Common.StepType.type.end }, got.ListStep.Select(s => s.StepTypee).ToArray());
                 Assert.Equal(500, double.Parse(got.ListStep[0].Limit.limitCurr), 6);
                 Assert.Equal("42000", got.ListStep[0].Limit.cutoffVolt);
+
+                for (int i = 0; i < 50 && !chl.IsRunning; i++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.True(chl.IsRunning);
+                Assert.Equal(36000, chl.Volt);
+                Assert.Equal(500, chl.Curr);
+                Assert.Equal(Common.StepType.type.cc_chg, chl.StepType);
             }
         }
 

@@ -32,12 +32,33 @@ namespace TestServer
         public Dictionary<uint, List<string>> NdcFiles = new Dictionary<uint, List<string>>();
         /// <summary>The steps each channel got with its last start, one row per step as the server stores them.</summary>
         public Dictionary<ulong, List<Common.SqlStep>> Steps = new Dictionary<ulong, List<Common.SqlStep>>();
+        /// <summary>The voltage and current each running channel reports in its live data.</summary>
+        public int Volt, Curr;
     }
 
-    /// <summary>One client's connection: the type it logged in as.</summary>
+    /// <summary>One client's connection: the type it logged in as and the devices it selected (for their live data).</summary>
     public class Link
     {
         public byte ClientType;
+        public NetworkStream Stream;
+        public HashSet<ushort> Selected = new HashSet<ushort>();
+
+        public bool IsDownload
+        {
+            get { return ClientType == (byte)Common.DevType.SpecialTypes.EX_DOWNLOAD || ClientType == (byte)Common.DevType.SpecialTypes.EX_DOWNLOAD_V2; }
+        }
+
+        /// <summary>Writes whole packets (answers and live data come from two threads); false once the link is gone.</summary>
+        public bool Send(List<byte> data)
+        {
+            try
+            {
+                lock (this)
+                    Stream.Write(data.ToArray(), 0, data.Count);
+                return true;
+            }
+            catch (Exception) { return false; }
+        }
     }
 
     public class Server : IDisposable
@@ -58,10 +79,55 @@ namespace TestServer
             _listener = new TcpListener(IPAddress.Loopback, port);
         }
 
+        /// <summary>How often the running channels' live data go to the clients that selected their device (ms).</summary>
+        public int RtDataInterval = 500;
+
+        private readonly List<Link> _links = new List<Link>();
+
         public void Start()
         {
             _listener.Start();
             new Thread(AcceptLoop) { IsBackground = true }.Start();
+            new Thread(ReportLoop) { IsBackground = true }.Start();
+        }
+
+        /// <summary>
+        /// Sends each link, for each device it selected, one live-data packet (the BTS76 form) of the
+        /// device's running channels: running, at the first step they got, with the device's voltage and current.
+        /// </summary>
+        private void ReportLoop()
+        {
+            while (!_stop)
+            {
+                Thread.Sleep(RtDataInterval);
+                List<Link> links;
+                lock (_links)
+                    links = _links.ToList();
+                foreach (Link link in links)
+                {
+                    List<byte> data = new List<byte>();
+                    lock (Devs)
+                    {
+                        foreach (Dev dev in Devs.Where(d => link.Selected.Contains(d.DevID)))
+                        {
+                            PacketRtData76 rt = new PacketRtData76 { DevType = (byte)dev.DevType, DevID = dev.DevID, Result = PacketDefine.RESULT_NO_ERR };
+                            foreach (ulong key in dev.Running.Keys.Where(k => dev.Running[k]).OrderBy(k => k))
+                            {
+                                Common.SqlStep first = dev.Steps.ContainsKey(key) ? dev.Steps[key].FirstOrDefault() : null;
+                                rt.ListRtData.Add(new PacketRtData76.RtData
+                                {
+                                    ChlID = (byte)(key & 0xFFFF), Cycle = 1, StepID = first == null ? (ushort)0 : first.StepID,
+                                    StepType = first == null ? (byte)0 : first.StepType, WorkType = 0x10, Volt = dev.Volt, Curr = dev.Curr
+                                });
+                            }
+                            if (rt.ListRtData.Count > 0)
+                                rt.Encode(data);
+                        }
+                    }
+                    if (data.Count > 0)
+                        link.Send(data);
+                }
+            }
         }
 
         private void AcceptLoop()
@@ -80,37 +146,46 @@ namespace TestServer
 
         private void Serve(TcpClient client)
         {
-            using (client)
+            Link link = new Link { Stream = client.GetStream() };
+            lock (_links)
+                _links.Add(link);
+            try
             {
-                NetworkStream stream = client.GetStream();
-                Link link = new Link();
-                List<byte> buf = new List<byte>();
-                byte[] rec = new byte[PacketDefine.LEN_BUF];
-                while (!_stop)
+                Serve(link);
+            }
+            finally
+            {
+                lock (_links)
+                    _links.Remove(link);
+                client.Close();
+            }
+        }
+
+        private void Serve(Link link)
+        {
+            List<byte> buf = new List<byte>();
+            byte[] rec = new byte[PacketDefine.LEN_BUF];
+            while (!_stop)
+            {
+                int n;
+                try { n = link.Stream.Read(rec, 0, rec.Length); }
+                catch (Exception) { return; }
+                if (n <= 0)
+                    return;
+                for (int i = 0; i < n; i++)
+                    buf.Add(rec[i]);
+                byte[] packet;
+                while ((packet = NextPacket(buf)) != null)
                 {
-                    int n;
-                    try { n = stream.Read(rec, 0, rec.Length); }
-                    catch (Exception) { return; }
-                    if (n <= 0)
-                        return;
-                    for (int i = 0; i < n; i++)
-                        buf.Add(rec[i]);
-                    byte[] packet;
-                    while ((packet = NextPacket(buf)) != null)
+                    List<byte> resp;
+                    try { resp = Answer(packet, link); }
+                    catch (Exception ex)
                     {
-                        List<byte> resp;
-                        try { resp = Answer(packet, link); }
-                        catch (Exception ex)
-                        {
-                            Console.Error.WriteLine("TestServer: " + ex);
-                            continue;
-                        }
-                        if (resp == null)
-                            continue;
-                        byte[] outBuf = resp.ToArray();
-                        try { stream.Write(outBuf, 0, outBuf.Length); }
-                        catch (Exception) { return; }
+                        Console.Error.WriteLine("TestServer: " + ex);
+                        continue;
                     }
+                    if (resp != null && !link.Send(resp))
+                        return;
                 }
             }
         }
@@ -161,8 +236,8 @@ namespace TestServer
                 link.ClientType = login.ClientType;
                 loginResp.Encode(resp);
                 // A client is told the server's version after its login; the Client lists the
-                // devices only then.
-                if (loginResp.Result == PacketDefine.RESULT_NO_ERR)
+                // devices only then. The download clients do not read it.
+                if (loginResp.Result == PacketDefine.RESULT_NO_ERR && !link.IsDownload)
                 {
                     PacketGetSvrVer ver = new PacketGetSvrVer();
                     ver.Version = Version;
@@ -185,7 +260,7 @@ namespace TestServer
                 return null;
 
             ushort cmdEx = BitConverter.ToUInt16(data, PacketDefine.LEN_CMD_HEAD);
-            if (link.ClientType == (byte)Common.DevType.SpecialTypes.EX_DOWNLOAD || link.ClientType == (byte)Common.DevType.SpecialTypes.EX_DOWNLOAD_V2)
+            if (link.IsDownload)
             {
                 // the download clients' commands (MISC), whose codes the main clients' commands use too
                 switch (cmdEx)
@@ -298,6 +373,8 @@ namespace TestServer
                     {
                         PacketSelectDevIDResp selected = Reply<PacketSelectDevID, PacketSelectDevIDResp>(data, out PacketSelectDevID req);
                         selected.DeviceID = req.DeviceID;
+                        lock (Devs)
+                            link.Selected.Add(req.DevID);
                         selected.Encode(resp);
                         return resp;
                     }
@@ -339,6 +416,17 @@ namespace TestServer
                             ver.Ver = System.Text.Encoding.ASCII.GetBytes(dev == null ? "" : string.Format("{0}.{1}", dev.Version >> 8, dev.Version & 0xFF));
                         }
                         ver.Encode(resp);
+                        return resp;
+                    }
+                case (ushort)CmdNum.recvGET_DEV_INFO:
+                    {
+                        // the device's information: no remark, no outside devices
+                        PacketProto req = new PacketProto(0, null);
+                        req.ParseProto = ProtocGetDevInfo.ParseFrom;
+                        req.Decode(data);
+                        ProtocGetDevInfo ask = (ProtocGetDevInfo)req.Proto;
+                        ProtocGetDevInfoResp info = new ProtocGetDevInfoResp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = PacketDefine.RESULT_NO_ERR, Remark = "" }.Build();
+                        new PacketProtoResp((ushort)(cmdEx | 0x8000), info).Encode(resp);
                         return resp;
                     }
                 case PacketCS.CMD_SEND_CHLMAP70:
