@@ -519,8 +519,8 @@ namespace Network
                         {
                             SendStart82(unitChls, step, listBarcode, null, parent, bIsBusIndexMap);
                         }
-                        else if (unitChls[0].DevType == DevType.type.BTS80 ||
-                                 unitChls[0].DevType == DevType.type.BTS80)
+                        else if (unitChls[0].DevType == DevType.type.BTS83 ||
+                                 unitChls[0].DevType == DevType.type.BTS84)
                         {
                             SendStart83(unitChls, step, listBarcode, null, parent, bIsBusIndexMap);
                         }
@@ -554,8 +554,8 @@ namespace Network
                     {
                         SendStart82(devChls, step, listBarcode, null, parent, bIsBusIndexMap);
                     }
-                    else if (devChls[0].DevType == DevType.type.BTS80 ||
-                             devChls[0].DevType == DevType.type.BTS80)
+                    else if (devChls[0].DevType == DevType.type.BTS83 ||
+                             devChls[0].DevType == DevType.type.BTS84)
                     {
                         SendStart83(devChls, step, listBarcode, null, parent, bIsBusIndexMap);
                     }
@@ -725,8 +725,8 @@ namespace Network
                         // above, together with the optional per-channel step list.
                         SendStart82(chlList, step, listBarcode, stepList, parent, bIsBusIndexMap);
                     }
-                    else if (devType == DevType.type.BTS80 ||
-                             devType == DevType.type.BTS80)
+                    else if (devType == DevType.type.BTS83 ||
+                             devType == DevType.type.BTS84)
                     {
                         SendStart83(chlList, step, listBarcode, stepList, parent, bIsBusIndexMap);
                     }

@@ -1,4 +1,5 @@
-// Stands in for the test server (see Server.cs): starts it on 127.0.0.1 with a small device table.
+// Stands in for the test server (see Server.cs): starts it on 127.0.0.1 with a small device table
+// (two BTS76 devices of 8 channels; a started channel reports 36000/500 in its live data).
 // Usage: TestServer.exe [port] [ndcDir]   (default 8001; the 9-series clients use 8002). The files
 // in ndcDir are the NDC files of test 1 on device 1, served to the NDC download clients.
 using System;
@@ -15,9 +16,10 @@ namespace TestServer
             int port = args.Length > 0 ? int.Parse(args[0]) : 8001;
             using (Server server = new Server(port))
             {
+                server.Version = 0x801; // the clients list the devices of every type
                 for (byte devID = 1; devID <= 2; devID++)
                 {
-                    Dev dev = new Dev { DevID = devID, Version = 0x0100, Status = 1 };
+                    Dev dev = new Dev { DevID = devID, Version = 0x0100, Status = 1, DevType = Common.DevType.type.BTS76, Volt = 36000, Curr = 500 };
                     for (ulong chl = 1; chl <= 8; chl++)
                         dev.Running[((ulong)devID << 16) | chl] = false;
                     server.Devs.Add(dev);
