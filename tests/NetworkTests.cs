@@ -140,18 +140,18 @@ namespace Tests
 
         /// <summary>
         /// A stand-in of version 0x801 (the Client then lists the devices of every type) holding BTS76 device 7
-        /// with channels 1 and 2, and a Client logged in to it that has built the device's channels.
+        /// with channels 1 and 2 (current range 500), and a Client logged in to it that has built the device's channels.
         /// </summary>
         private static PortClient Bts76Client(TestServer.Server server, out TestServer.Dev dev)
         {
             server.Version = 0x801;
-            dev = new TestServer.Dev { DevID = 7, Version = 0x0100, Status = 1, DevType = Common.DevType.type.BTS76 };
+            dev = new TestServer.Dev { DevID = 7, Version = 0x0100, Status = 1, DevType = Common.DevType.type.BTS76, CurrRange = 500 };
             dev.Running[0x70001] = false;
             dev.Running[0x70002] = false;
             server.Devs.Add(dev);
             List<ushort> online;
             PortClient client = LoginClient(server, out online, Common.DevType.type.BTS76);
-            for (int i = 0; i < 100 && client.LookForChls(Common.DevType.type.BTS76, 7).Count < 2; i++)
+            for (int i = 0; i < 100 && client.LookForChls(Common.DevType.type.BTS76, 7).Count(c => c.ChgCurrRange != 0) < 2; i++)
                 System.Threading.Thread.Sleep(100);
             return client;
         }
@@ -166,6 +166,7 @@ namespace Tests
                 Assert.Equal(new[] { 1, 2 }, chls.Select(c => c.ChlID).ToArray());
                 Assert.Equal(new[] { 0, 1 }, chls.Select(c => c.RealChlID).ToArray());
                 Assert.True(chls[1].IsOnline);
+                Assert.Equal(500, chls[1].ChgCurrRange);
             }
         }
 

@@ -19,7 +19,7 @@ namespace TestServer
                 server.Version = 0x801; // the clients list the devices of every type
                 for (byte devID = 1; devID <= 2; devID++)
                 {
-                    Dev dev = new Dev { DevID = devID, Version = 0x0100, Status = 1, DevType = Common.DevType.type.BTS76, Volt = 36000, Curr = 500 };
+                    Dev dev = new Dev { DevID = devID, Version = 0x0100, Status = 1, DevType = Common.DevType.type.BTS76, CurrRange = 500, Volt = 36000, Curr = 500 };
                     for (ulong chl = 1; chl <= 8; chl++)
                         dev.Running[((ulong)devID << 16) | chl] = false;
                     server.Devs.Add(dev);

@@ -34,6 +34,8 @@ namespace TestServer
         public Dictionary<ulong, List<Common.SqlStep>> Steps = new Dictionary<ulong, List<Common.SqlStep>>();
         /// <summary>The voltage and current each running channel reports in its live data.</summary>
         public int Volt, Curr;
+        /// <summary>The charge and discharge current range of each channel (0: none told).</summary>
+        public int CurrRange;
     }
 
     /// <summary>One client's connection: the type it logged in as and the devices it selected (for their live data).</summary>
@@ -378,6 +380,36 @@ namespace TestServer
                         selected.Encode(resp);
                         return resp;
                     }
+                case PacketCS.CMD_GET_SUB_DEV_LIST:
+                    {
+                        // one unit, 0, holds the channels
+                        PacketGetSubDevListResp units = Reply<PacketGetSubDevList, PacketGetSubDevListResp>(data, out PacketGetSubDevList req);
+                        units.DeviceID = req.DeviceID;
+                        units.ListSubDevs.Add(0);
+                        units.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_GET_CHL_INFO70:
+                    {
+                        // the unit's channels with the device's current range
+                        PacketGetChlInfo70Resp info = Reply<PacketGetChlInfo70, PacketGetChlInfo70Resp>(data, out PacketGetChlInfo70 req);
+                        info.DeviceID = req.DeviceID;
+                        int range;
+                        lock (Devs)
+                            range = Devs.Where(d => d.DevID == req.DevID).Select(d => d.CurrRange).FirstOrDefault();
+                        foreach (ulong chl in Channels(req.DevID))
+                            info.ListChlInfo.Add(new PacketGetChlInfo70Resp.ChlInfo { DevID = (byte)req.DevID, SubDevID = req.SubDevID, ChlID = (byte)chl, DevType = req.DevType, ChgRange = range, DChgRange = range });
+                        info.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_GET_ALL_COMB_DEV:
+                    // no combined (virtual) devices
+                    Reply<PacketGetAllCombDev, PacketGetAllCombDevResp>(data, out PacketGetAllCombDev _).Encode(resp);
+                    return resp;
+                case PacketCS.CMD_GET_PARAL:
+                    // no channels in parallel
+                    Reply<PacketGetParal, PacketGetParalResp>(data, out PacketGetParal _).Encode(resp);
+                    return resp;
                 case PacketCS.CMD_GET_CHL_MAP612:
                     {
                         // the device's channels, unit 0, real channel = channel - 1
@@ -410,12 +442,35 @@ namespace TestServer
                     {
                         // each unit runs the device's version
                         PacketGetZaldemexVerResp ver = Reply<PacketGetZaldemexVer, PacketGetZaldemexVerResp>(data, out PacketGetZaldemexVer req);
-                        lock (Devs)
-                        {
-                            Dev dev = Devs.FirstOrDefault(d => d.DevID == req.DevID);
-                            ver.Ver = System.Text.Encoding.ASCII.GetBytes(dev == null ? "" : string.Format("{0}.{1}", dev.Version >> 8, dev.Version & 0xFF));
-                        }
+                        ver.Ver = VersionText(req.DevID);
                         ver.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_GET_VERSION_INFO:
+                    {
+                        // the device's version for the unit and its middle unit; no serial numbers
+                        PacketGetVersionInfoResp info = Reply<PacketGetVersionInfo, PacketGetVersionInfoResp>(data, out PacketGetVersionInfo req);
+                        info.ChlID = req.ChlID;
+                        info.TestID = req.TestID;
+                        info.GarvimexVer = VersionText(req.DevID);
+                        info.MainZaldemexVer = VersionText(req.DevID);
+                        info.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_GET_GARVIMEX_SN_EX:
+                    {
+                        PacketGetGarvimexSnExResp sn = Reply<PacketGetGarvimexSnEx, PacketGetGarvimexSnExResp>(data, out PacketGetGarvimexSnEx req);
+                        sn.ChlID = req.ChlID;
+                        sn.TestID = req.TestID;
+                        sn.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_GET_ZALDEMEX_SN:
+                    {
+                        PacketGetZaldemexSnResp sn = Reply<PacketGetZaldemexSn, PacketGetZaldemexSnResp>(data, out PacketGetZaldemexSn req);
+                        sn.ChlID = req.ChlID;
+                        sn.TestID = req.TestID;
+                        sn.Encode(resp);
                         return resp;
                     }
                 case (ushort)CmdNum.recvGET_DEV_INFO:
@@ -518,6 +573,16 @@ namespace TestServer
             reply.Guid = req.Guid;
             reply.Result = PacketDefine.RESULT_NO_ERR;
             return reply;
+        }
+
+        /// <summary>A device's version as text ("1.0" for 0x0100).</summary>
+        private byte[] VersionText(ushort devID)
+        {
+            lock (Devs)
+            {
+                Dev dev = Devs.FirstOrDefault(d => d.DevID == devID);
+                return System.Text.Encoding.ASCII.GetBytes(dev == null ? "" : string.Format("{0}.{1}", dev.Version >> 8, dev.Version & 0xFF));
+            }
         }
 
         /// <summary>The channel numbers of a device (from 1), in order.</summary>
