@@ -32,7 +32,7 @@ public class ResourceTests
     public void EveryWindowOpensWithoutAMissingResource()
     {
         var missing = new System.Collections.Generic.List<string>();
-        foreach (Type t in typeof(Resource).Assembly.GetTypes().Concat(typeof(ModifyDevID.ModifyDevID).Assembly.GetTypes()).OrderBy(t => t.FullName))
+        foreach (Type t in new[] { "Common", "ModifyDevID", "TorteNix", "TestCSharp", "MoveRecover" }.SelectMany(a => System.Reflection.Assembly.Load(a).GetTypes()).OrderBy(t => t.FullName))
         {
             // Walks the base types, as IsAssignableFrom would load each type's fields (a type that
             // cannot load then breaks later GetTypes calls of other tests under Mono).
