@@ -1,7 +1,8 @@
 // Stands in for the test server that the clients of 010_Network connect to (TCP 8001, 8002 for the
 // 9-series): it is not rebuilt. It listens on 127.0.0.1, cuts the byte stream into the packets of
 // 011_BTSCS (8 x 0xFF, devID, unitID, length, cmd ... checksum, 0x5A), decodes them with the
-// project's own packet classes and answers from the device table it keeps.
+// project's own packet classes and answers from the device table it keeps; the running channels'
+// live data go to the clients that selected their device.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -25,7 +26,10 @@ namespace TestServer
         public byte DevID;
         public ushort Version;
         public byte Status;
-        /// <summary>The device type it is listed under (the Client asks for each type in turn).</summary>
+        /// <summary>
+        /// The device type it is listed under (below server version 0x801 the Client asks for the four
+        /// server types in turn; from 0x801 on for every type at once, so a BTS76 device is listed as such).
+        /// </summary>
         public Common.DevType.type DevType = Common.DevType.type.BTSServer;
         public Dictionary<ulong, bool> Running = new Dictionary<ulong, bool>();
         /// <summary>The NDC files of each test (test ID -> file paths), the main file first.</summary>
