@@ -80,13 +80,14 @@ namespace Network
             set { startsign = value; }
         }
         public KbClient(string strIP, object parent)
-            : base(strIP, parent)
+            : base(strIP, parent, false)
         {
-            // Fixture command port; it is set after the base constructor has run.
+            // Fixture command port; it is set before the link starts.
             _port = "8100";
             startsign = Scommand.nostatus;
             InfCount = 0;
             TestCount = 0;
+            Start();
         }
         protected override void ResendCmd()
         {
@@ -103,9 +104,8 @@ namespace Network
         {
 
             string TcpInfo = string.Empty;
-            // The reply is decoded as UTF-8 across the whole buffer, not just the first nLen
-            // bytes, while SendCmdkb encodes with the system default code page.
-            TcpInfo = Encoding.UTF8.GetString(data, 0, data.Length);
+            // The reply is decoded as UTF-8, while SendCmdkb encodes with the system default code page.
+            TcpInfo = Encoding.UTF8.GetString(data, 0, nLen);
             // Link-test replies are dropped before being stored, so they never replace the last
             // message or set BTcpinfo.
             if (TcpInfo.IndexOf("TestConnect") != -1)

@@ -17,6 +17,7 @@ namespace Network
         private List<byte> _PassBufList = new List<byte>();
 
         public ServerSocket(string port)
+            : base(port)
         {
             _port = port;
         }
@@ -117,7 +118,7 @@ namespace Network
                 {
                     return -1;
                 }
-                if (dataBuffer[12] - 1 == dataBuffer[13])
+                if (dataBuffer[12] == dataBuffer[13])
                 {
                     return 2;
                 }

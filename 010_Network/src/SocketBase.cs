@@ -47,8 +47,9 @@ namespace Network
         private Dictionary<Socket, List<PacketFC>> _dicSocketListPakcet = new Dictionary<Socket, List<PacketFC>>();
         private Dictionary<Socket, object> _dicSocketObject = new Dictionary<Socket, object>();
 
-        public SocketBase()
+        public SocketBase(string port)
         {
+            _port = port;
             ConnectSocket();
         }
 
@@ -412,7 +413,9 @@ namespace Network
             {
                 _Client = new UdpClient();
                 _RemtePoint = new IPEndPoint(IPAddress.Parse(_IP), int.Parse(_port));
-                var t = RecThread;
+                _threadRecv = new Thread(RecvDataThread);
+                _threadRecv.IsBackground = true;
+                _threadRecv.Start();
             }
             catch (Exception)
             {

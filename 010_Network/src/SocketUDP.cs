@@ -120,7 +120,7 @@ namespace Network
                 {
                     return -1;
                 }
-                if (dataBuffer[12] - 1 == dataBuffer[13])
+                if (dataBuffer[12] == dataBuffer[13])
                 {
                     return 2;
                 }
