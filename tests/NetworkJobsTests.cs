@@ -164,5 +164,62 @@ namespace Tests
                 listener.Stop();
             }
         }
+
+        /// <summary>Reads one whole packet (its length stands at offset 10).</summary>
+        private static byte[] ReadPacket(NetworkStream stream)
+        {
+            List<byte> rec = new List<byte>();
+            byte[] buf = new byte[1];
+            while (rec.Count < PacketDefine.LEN_CMD_HEAD || rec.Count < Packet.GetMsgLenFromData(rec))
+            {
+                Assert.Equal(1, stream.Read(buf, 0, 1));
+                rec.Add(buf[0]);
+            }
+            return rec.ToArray();
+        }
+
+        private static void Write(NetworkStream stream, Packet packet)
+        {
+            List<byte> data = new List<byte>();
+            packet.Encode(data);
+            stream.Write(data.ToArray(), 0, data.Count);
+        }
+
+        [Fact]
+        public void UpgradeGarvimexClientLogsInAndGetsTheSn()
+        {
+            TcpListener svr = new TcpListener(IPAddress.Loopback, 8001);
+            svr.Start();
+            List<NetEvent> events = new List<NetEvent>();
+            UpgradeGarvimexClient client = new UpgradeGarvimexClient("127.0.0.1", null, 258);
+            client.OnLineMsg += e => { lock (events) events.Add(e); };
+            try
+            {
+                using (TcpClient link = svr.AcceptTcpClient())
+                {
+                    NetworkStream stream = link.GetStream();
+                    stream.ReadTimeout = 5000;
+                    PacketConnect login = new PacketConnect();
+                    Assert.True(login.Decode(ReadPacket(stream)) > 0);
+                    Assert.Equal((byte)Common.DevType.type.UPGRADE_GARVIMEX, login.ClientType);
+                    Write(stream, new PacketConnectResp { Result = PacketDefine.RESULT_NO_ERR });
+                    WaitFor(() => { lock (events) return events.Any(e => e.MsgType == NetEvent.type.svrOnline); });
+
+                    client.SendCmd(new UPGRADE_GARVIMEX.PacketGetGarvimexSn(9));
+                    byte[] ask = ReadPacket(stream);
+                    Assert.Equal(UPGRADE_GARVIMEX.CmdDefine.CMD_GET_GARVIMEX_SN, Packet.GetCmdFromData(ask));
+                    Write(stream, new UPGRADE_GARVIMEX.PacketGetGarvimexSnResp { SN = Encoding.ASCII.GetBytes("SN42") });
+                    WaitFor(() => { lock (events) return events.Any(e => e.MsgType == NetEvent.type.msg1); });
+                    UPGRADE_GARVIMEX.PacketGetGarvimexSnResp sn;
+                    lock (events) sn = (UPGRADE_GARVIMEX.PacketGetGarvimexSnResp)events.First(e => e.MsgType == NetEvent.type.msg1).Msg1;
+                    Assert.Equal("SN42", Encoding.ASCII.GetString(sn.SN).TrimEnd('\0'));
+                }
+            }
+            finally
+            {
+                client.Dispose();
+                svr.Stop();
+            }
+        }
     }
 }
