@@ -185,13 +185,22 @@ namespace Tests
             stream.Write(data.ToArray(), 0, data.Count);
         }
 
+        /// <summary>The client, pointed at the in-test server's port (its link waits 100 ms before it connects).</summary>
+        private class UpgradeOn : UpgradeGarvimexClient
+        {
+            public UpgradeOn(int port) : base("127.0.0.1", null, 258)
+            {
+                _port = port.ToString();
+            }
+        }
+
         [Fact]
         public void UpgradeGarvimexClientLogsInAndGetsTheSn()
         {
-            TcpListener svr = new TcpListener(IPAddress.Loopback, 8001);
+            TcpListener svr = new TcpListener(IPAddress.Loopback, 0);
             svr.Start();
             List<NetEvent> events = new List<NetEvent>();
-            UpgradeGarvimexClient client = new UpgradeGarvimexClient("127.0.0.1", null, 258);
+            UpgradeGarvimexClient client = new UpgradeOn(((IPEndPoint)svr.LocalEndpoint).Port);
             client.OnLineMsg += e => { lock (events) events.Add(e); };
             try
             {
