@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -15,9 +16,9 @@ public class NdcToolTests
     static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
     // a version-13 .ndc with nCount main records (voltage 3.0, 3.1, ...; record nLost + 1 missing), each its own step
-    static string WriteNdc(int nCount, int nLost = -1)
+    static string WriteNdc(int nCount, int nLost = -1, string name = null)
     {
-        string path = Path.Combine(Path.GetTempPath(), "ndctool_" + Guid.NewGuid().ToString("N") + ".ndc");
+        string path = Path.Combine(Path.GetTempPath(), (name ?? "ndctool_" + Guid.NewGuid().ToString("N")) + ".ndc");
         var ndc = new NdcFile { FilePathMain = path, NdcVersion = NdcDefine.NdcVer.NdcVer13, RealNdcVersion = NdcDefine.NdcVer.NdcVer13 };
         Assert.True(ndc.CreateFile(new List<AuxChl>(), "", ""), ndc.ErrCode);
         var buf = new NdcDefine.NdcData[1];
@@ -54,6 +55,48 @@ public class NdcToolTests
         ndc.SaveRunInfoNdc(4096, 1, runs);
         ndc.CloseFile();
         return path;
+    }
+
+    // a .weltaren file (version 29) of test 1-2-3 #77 on a BTS80 holding the given main records
+    static string WriteWeltaren(params WeltarenFile.WeltarenData29[] data)
+    {
+        int nHead = Marshal.SizeOf(typeof(WeltarenFile.WeltarenHeadInfo29)), nTest = Marshal.SizeOf(typeof(WeltarenFile.WeltarenTestInfo29));
+        int nDev = Marshal.SizeOf(typeof(WeltarenFile.WeltarenDevInfo)), nData = Marshal.SizeOf(typeof(WeltarenFile.WeltarenData29));
+        var head = new WeltarenFile.WeltarenHeadInfo29 { _Version = 29 };
+        head.piTest = new WeltarenFile.WeltarenPosInfo { nBegin = (uint)nHead, nLen = (uint)nTest };
+        head.piDevInfo = new WeltarenFile.WeltarenPosInfo { nBegin = (uint)(nHead + nTest), nLen = (uint)nDev };
+        head.piMainData = new WeltarenFile.WeltarenPosInfo { nBegin = (uint)(nHead + nTest + nDev), nLen = (uint)(data.Length * nData) };
+        var buf = new List<byte>(StructChange.StructToBytes(head));
+        buf.AddRange(StructChange.StructToBytes(new WeltarenFile.WeltarenTestInfo29 { btDevID = 1, btSubDevID = 2, btChlID = 3, nTestID = 77 }));
+        buf.AddRange(StructChange.StructToBytes(new WeltarenFile.WeltarenDevInfo { btDevType = (byte)DevType.type.BTS80 }));
+        foreach (var d in data) buf.AddRange(StructChange.StructToBytes(d));
+        string path = Path.Combine(Path.GetTempPath(), "ndctool_" + Guid.NewGuid().ToString("N") + ".weltaren");
+        File.WriteAllBytes(path, buf.ToArray());
+        return path;
+    }
+
+    // answers the next modal window a handler opens under Mono (a message box: its text is kept; a file dialog: fileName is chosen)
+    static Func<string> AnswerModal(string fileName = null)
+    {
+        string said = null;
+        var timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms)
+            {
+                if (!f.Modal) continue;
+                timer.Stop();
+                var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                var text = f.GetType().GetField("msgbox_text", flags);
+                if (text != null) { said = (string)text.GetValue(f); f.Close(); return; }
+                object dlg = f.GetType().GetField("owner", flags).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dlg)).Text = fileName;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dlg)).PerformClick();
+                return;
+            }
+        };
+        timer.Start();
+        return () => said;
     }
 
     [Fact]
@@ -208,19 +251,7 @@ public class NdcToolTests
     [Fact]
     public void NdcTest_OpensWeltarenFile_ShowsTestDeviceAndRecords()
     {
-        int nHead = Marshal.SizeOf(typeof(WeltarenFile.WeltarenHeadInfo29)), nTest = Marshal.SizeOf(typeof(WeltarenFile.WeltarenTestInfo29));
-        int nDev = Marshal.SizeOf(typeof(WeltarenFile.WeltarenDevInfo)), nData = Marshal.SizeOf(typeof(WeltarenFile.WeltarenData29));
-        var head = new WeltarenFile.WeltarenHeadInfo29 { _Version = 29 };
-        head.piTest = new WeltarenFile.WeltarenPosInfo { nBegin = (uint)nHead, nLen = (uint)nTest };
-        head.piDevInfo = new WeltarenFile.WeltarenPosInfo { nBegin = (uint)(nHead + nTest), nLen = (uint)nDev };
-        head.piMainData = new WeltarenFile.WeltarenPosInfo { nBegin = (uint)(nHead + nTest + nDev), nLen = (uint)(2 * nData) };
-        var buf = new List<byte>(StructChange.StructToBytes(head));
-        buf.AddRange(StructChange.StructToBytes(new WeltarenFile.WeltarenTestInfo29 { btDevID = 1, btSubDevID = 2, btChlID = 3, nTestID = 77 }));
-        buf.AddRange(StructChange.StructToBytes(new WeltarenFile.WeltarenDevInfo { btDevType = (byte)DevType.type.BTS80 }));
-        buf.AddRange(new byte[2 * nData]);
-        buf[nHead + nTest + nDev + nData + 1] = 4; // the second record is aux channel 4's
-        string path = Path.Combine(Path.GetTempPath(), "ndctool_" + Guid.NewGuid().ToString("N") + ".weltaren");
-        File.WriteAllBytes(path, buf.ToArray());
+        string path = WriteWeltaren(new WeltarenFile.WeltarenData29(), new WeltarenFile.WeltarenData29 { btAuxChlID = 4 });
         try
         {
             using (var wnd = new TestCSharp.NdcTest(new[] { path }))
@@ -261,6 +292,129 @@ public class NdcToolTests
         }
         finally
         {
+            foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
+        }
+    }
+
+    // WeltarenFileWnd's check (btnCheck): a main record whose sequence number skips one is reported
+    [Fact]
+    public void WeltarenFileWnd_Check_ReportsASkippedSequenceNumber()
+    {
+        string path = WriteWeltaren(new WeltarenFile.WeltarenData29 { nSeq = 1 }, new WeltarenFile.WeltarenData29 { nSeq = 3 });
+        try
+        {
+            using (var wnd = new TestCSharp.WeltarenFileWnd(SysConfigParam.Language_Tpye.chinese))
+            {
+                wnd.Show();
+                wnd.FilePath = path;
+                var said = AnswerModal();
+                Field<Button>(wnd, "btnCheck").PerformClick();
+                for (int i = 0; i < 200 && said() == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                Assert.Equal("主通道序号3前一条数据序号为1\n", said());
+            }
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+
+    // SvrTmpFile: a version-5 .raw temp file (DFTEMPFILE head, RawFileDefine.DFDATA83 records) opened and its records shown
+    [Fact]
+    public void SvrTmpFile_OpensAVersion5RawFile_ShowsItsRecords()
+    {
+        var recs = new List<byte>();
+        for (int i = 0; i < 2; i++)
+            recs.AddRange(StructChange.StructToBytes(new RawFileDefine.DFDATA83 { GUID = new byte[16], btChannelID = 3, dwTestID = 77, fVolt = 3.5f + i, aTime = new NdcDefine.ATime_t() }));
+        var head = new byte[100];
+        System.Text.Encoding.ASCII.GetBytes("DFTEMPFILE").CopyTo(head, 0);
+        head[11] = 5; // btVersion
+        BitConverter.GetBytes(recs.Count).CopyTo(head, 23); // dwDataLen
+        string path = Path.Combine(Path.GetTempPath(), "ndctool_" + Guid.NewGuid().ToString("N") + ".raw");
+        File.WriteAllBytes(path, head.Concat(recs).ToArray());
+        try
+        {
+            using (var wnd = new TestCSharp.SvrTmpFile())
+            {
+                wnd.Show();
+                wnd.OpenRaw(new[] { path });
+                Assert.Equal("5", Field<Control>(wnd, "txtVer").Text);
+                var grid = Field<DataGridView>(wnd, "dataGridView1");
+                Assert.Equal(2, grid.RowCount);
+                Assert.Equal(4.5f, grid.Rows[1].Cells[NdcDefine.Text(NdcDefine.DfDataValueType.e13)].Value);
+                Assert.Equal(77u, grid.Rows[1].Cells[NdcDefine.Text(NdcDefine.DfDataValueType.e5)].Value);
+            }
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+
+    // MysqlToNdc: a BTS test's rows in its main table exported through the writer the window picks (version 13), read back with NdcFile
+    [Fact]
+    public void MysqlToNdc_ExportsATestsRowsToAnNdc()
+    {
+        const string IP = "127.0.0.1";
+        MySqlHelper.DbName = "bts63"; MySqlHelper.UserName = "BtsClient"; MySqlHelper.Pwd = "<db-password>";
+        string path = Path.Combine(Path.GetTempPath(), "ndctool_" + Guid.NewGuid().ToString("N") + ".ndc");
+        Action<string> exec = sql => Assert.True(MySqlHelper.ExecuteNonQuery(IP, sql) >= 0, MySqlHelper.ErrorCode);
+        try
+        {
+            exec("CREATE TABLE ndctool_main (unit_id INT, chl_id INT, test_id INT, seq_id INT, step_index INT, run_index INT, step_id INT, test_vol DOUBLE, test_cur DOUBLE)");
+            exec("CREATE TABLE h_log_mid84_ndctool (dev_uid INT, unit_id INT, chl_id INT, test_id INT, log_seq_id INT)");
+            exec("INSERT INTO ndctool_main VALUES (1, 2, 5, 1, 1, 1, 1, 35000, 15000), (1, 2, 5, 2, 1, 1, 1, 36000, 15000), (1, 2, 5, 3, 2, 2, 2, 37000, -15000)");
+            var test = new TestCSharp.MysqlToNdc.TestParam { DevTypee = DevType.type.BTS, DevID = 3, UnitID = 1, ChlID = 2, TestID = 5, NdcPath = path, FirstTableName = "ndctool_main", TestTableName = "_ndctool" };
+            using (var wnd = new TestCSharp.MysqlToNdc(SysConfigParam.Language_Tpye.chinese))
+                wnd.GetType().GetMethod("ExportSingleTest", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wnd, new object[] { test, Common.Version.ServerVersion.Ver_2048 });
+            using (var ndc = new NdcFile { FilePathMain = path })
+            {
+                Assert.True(ndc.OpenFile(false, false), ndc.ErrCode);
+                Assert.Equal(NdcDefine.NdcVer.NdcVer13, ndc.NdcVersion);
+                Assert.Equal(3u, ndc.DataCount());
+                ndc.Seek(0, 3);
+                Assert.Equal(2u, ndc.StepID());
+                Assert.Equal(3.7, ndc.Volt(Unit.UnitIndex.V), 3);
+            }
+        }
+        finally
+        {
+            MySqlHelper.ExecuteNonQuery(IP, "DROP TABLE IF EXISTS ndctool_main");
+            MySqlHelper.ExecuteNonQuery(IP, "DROP TABLE IF EXISTS h_log_mid84_ndctool");
+            foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
+        }
+    }
+
+    // NdcToMysqlWnd: an .ndc named by its channel and test imported into the main table that the test's h_test row names (BTS80: the 82 layout)
+    [Fact]
+    public void NdcToMysqlWnd_ImportsAnNdcIntoTheTestsMainTable()
+    {
+        const string IP = "127.0.0.1";
+        MySqlHelper.DbName = "bts63"; MySqlHelper.UserName = "BtsClient"; MySqlHelper.Pwd = "<db-password>";
+        uint uid = ValueValidate.MakeDevUid((byte)DevType.type.BTS80, 6);
+        string path = WriteNdc(3, -1, "ndctool_x_" + uid + "_1_2_903");
+        Action<string> exec = sql => Assert.True(MySqlHelper.ExecuteNonQuery(IP, sql) >= 0, MySqlHelper.ErrorCode);
+        try
+        {
+            exec("CREATE TABLE IF NOT EXISTS h_test_ndctool LIKE h_test");
+            exec("DELETE FROM test WHERE dev_uid = " + uid);
+            exec("INSERT INTO test (test_id, dev_uid, unit_id, chl_id, table_name) VALUES (903, " + uid + ", 1, 2, '_ndctool')");
+            exec("INSERT INTO h_test_ndctool (test_id, dev_uid, unit_id, chl_id, main_first_table) VALUES (903, " + uid + ", 1, 2, 'ndctool_data')");
+            using (var wnd = new TestCSharp.NdcToMysqlWnd(SysConfigParam.Language_Tpye.chinese))
+            {
+                Field<List<string>>(wnd, "_listAllFile").Add(path);
+                wnd.GetType().GetMethod("RunImport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wnd, null);
+            }
+            var rows = MySqlHelper.Execute(IP, "SELECT seq_id, step_id FROM ndctool_data WHERE unit_id = 1 AND chl_id = 2 AND test_id = 903 ORDER BY seq_id");
+            Assert.Equal(3, rows.Count);
+            Assert.Equal("3", rows[2][0].ToString());
+            Assert.Equal("3", rows[2][1].ToString());
+        }
+        finally
+        {
+            MySqlHelper.ExecuteNonQuery(IP, "DELETE FROM test WHERE dev_uid = " + uid);
+            MySqlHelper.ExecuteNonQuery(IP, "DROP TABLE IF EXISTS h_test_ndctool");
+            MySqlHelper.ExecuteNonQuery(IP, "DROP TABLE IF EXISTS ndctool_data");
             foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
         }
     }
