@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Common;
 using Common.Ndc;
 using Common.Weltaren;
@@ -119,6 +120,50 @@ public class DataFileTests
             Assert.Equal(4u, ndc.StepID());
             Assert.Equal(3.7, ndc.Volt(Unit.UnitIndex.V), 3);
             Assert.Equal(3.0, ndc.Curr(Unit.UnitIndex.A), 3);
+        }
+    }
+
+    // A V5 .ndc (the records carry cycle, step and capacity): charge, rest, discharge in cycle 1, a charge opening cycle 2.
+    [Fact]
+    public void Ndc5_StepAndCycleStatistics()
+    {
+        string strPath = TempPath("t5");
+        using (NdcFile ndc = new NdcFile { FilePathMain = strPath, NdcVersion = NdcDefine.NdcVer.V5 })
+        {
+            Assert.True(ndc.CreateFile(new List<AuxChl>(), "v1", ""));
+            var data = new NdcDefine.NdcDataV5 { btDataMap = new byte[128], df = new NdcDefine.DFDATA_V5[45], btData = new byte[45], wDataCount = 7 };
+            var rec = new (uint cycle, byte step, StepType.type type, int volt, int curr, long cap)[] {
+                (1, 1, StepType.type.cc_chg, 36000, 1000, 3600), (1, 1, StepType.type.cc_chg, 37000, 1000, 7200), (1, 1, StepType.type.cc_chg, 38000, 1000, 10800),
+                (1, 2, StepType.type.rest, 37500, 0, 0), (1, 3, StepType.type.cc_dchg, 37000, -1000, 3600), (1, 3, StepType.type.cc_dchg, 36000, -1000, 7200),
+                (2, 1, StepType.type.cc_chg, 36500, 1000, 3600) };
+            for (int i = 0; i < rec.Length; i++)
+            {
+                NdcDefine.SetMap(data.btDataMap, i, true);
+                bool bChg = rec[i].type == StepType.type.cc_chg;
+                data.df[i] = new NdcDefine.DFDATA_V5 { dwCycle = rec[i].cycle, btStepID = rec[i].step, btStepType = (byte)rec[i].type, dwVolt = rec[i].volt, dwCurr = rec[i].curr,
+                    nCCap = bChg ? rec[i].cap : 0, nDCCap = bChg ? 0 : rec[i].cap, nTestTime = (ulong)(rec[i].cap / 3.6), aTime = new NdcDefine.ATime_t { nYear = 2026, btMonth = 1, btDay = 1 } };
+            }
+            ndc.SaveMainNdc(4096, 1, new[] { data });
+        }
+
+        using (NdcFile ndc = new NdcFile { FilePathMain = strPath })
+        {
+            Assert.True(ndc.OpenFile(false, false));
+            var cnd = new NdcFile.CycleStatisticsCnd();
+            cnd.CycleMode.CycleMode = CycleMode.CC_DC;
+            List<StepParam> steps = ndc.StepStatisticsEx(cnd);
+            Assert.Equal(4, steps.Count);
+            Assert.Equal(new uint[] { 1, 3, 4, 4, 5, 6, 7, 7 }, steps.SelectMany(s => new[] { s.StartSeqID, s.EndSeqID }));
+            Assert.Equal(38000, steps[0].EndVolt);
+            Assert.Equal(10800, steps[0].CCap);
+            Assert.Equal(7200, steps[2].DCap);
+            Assert.Equal(3000 + 0 + 2000, steps[3].LastStepTotalTime);
+
+            List<CycleParam> cycles = ndc.CycleStatisticsEx(cnd);
+            Assert.Equal(2, cycles.Count);
+            Assert.Equal(10800, cycles[0].CCap);
+            Assert.Equal(7200, cycles[0].DCap);
+            Assert.Equal(37000, cycles[0].GetMidVoltChg(ndc));  // 1.5 mAh of 3 reached at the second record
         }
     }
 

@@ -566,10 +566,15 @@ namespace Common.Ndc
         {
             GetFileWriter(0).Seek(nFilePos, SeekOrigin.Begin);
             List<byte> listByte = new List<byte>();
+            Crc32 crc32Ex = new Crc32();
             for (int i = 0; i < nBlockCount; i++)
             {
                 ndcBuf[i].wFlag = (ushort)NdcDefine.Flag.DataLayer;
-                listByte.AddRange(StructChange.StructToBytes(ndcBuf[i]));
+                byte[] buffer = StructChange.StructToBytes(ndcBuf[i]);
+                crc32Ex.Reset();
+                crc32Ex.CalcCrc32(buffer, buffer.Length - 4);
+                BitConverter.GetBytes(crc32Ex.Get()).CopyTo(buffer, buffer.Length - 4);
+                listByte.AddRange(buffer);
             }
             GetFileWriter(0).Write(listByte.ToArray());
         }
