@@ -67,6 +67,41 @@ public class DataFileTests
         }
     }
 
+    // A packed test: the main and log files stand only in <server>\..\NdcFile\<folder>\<name>.7z; opening unpacks them.
+    [Fact]
+    public void Ndc_PackedFileIsUnpackedOnOpen()
+    {
+        string strSaved = SaveNdc9(new byte[] { 2, 3, 4 }, new[] { 3.6f, 3.7f, 3.8f }, new[] { 100f, 200f, 300f },
+            new List<WeltarenFile.WeltarenLog9> { new WeltarenFile.WeltarenLog9 { dwLogCode = 7 } });
+        string strRoot = Path.GetDirectoryName(TempPath("x"));
+        Directory.CreateDirectory(Path.Combine(strRoot, "NdcFile", "1-1"));
+        Directory.CreateDirectory(Path.Combine(strRoot, "server"));
+        var pack = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("7z",
+            $"a \"{Path.Combine(strRoot, "NdcFile", "1-1", "t9.7z")}\" \"{strSaved}.ndc\" \"{strSaved}_log.ndc\"") { UseShellExecute = false, RedirectStandardOutput = true });
+        pack.StandardOutput.ReadToEnd();
+        pack.WaitForExit();
+        const string strKey = @"SYSTEM\CurrentControlSet\Services\BtsServer";
+        using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(strKey))
+        {
+            key.SetValue("ImagePath", Path.Combine(strRoot, "server", "BtsServer.exe"));
+        }
+        try
+        {
+            using (NdcFile ndc = new NdcFile { FilePathMain = Path.Combine(strRoot, "1-1", "t9") })
+            {
+                Assert.True(ndc.OpenFile());
+                Assert.Equal(3u, ndc.DataCount());
+                ndc.Seek(0, 3);
+                Assert.Equal(4u, ndc.StepID());
+                Assert.Equal(1u, ndc.DataCount(AuxKey.GetLogKey()));
+            }
+        }
+        finally
+        {
+            Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(strKey);
+        }
+    }
+
     [Fact]
     public void Dcir_RestEndAgainstPulseStart()
     {
