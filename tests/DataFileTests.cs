@@ -202,6 +202,58 @@ public class DataFileTests
         }
     }
 
+    static DF.DF_DATA.Types.MapDfEntry.Builder NdfColumn(string strKey, Action<DF.DF_DATA.Types.VecV.Builder> fill)
+    {
+        var v = DF.DF_DATA.Types.VecV.CreateBuilder();
+        fill(v);
+        return DF.DF_DATA.Types.MapDfEntry.CreateBuilder().SetKey(strKey).SetValue(v);
+    }
+
+    // A .ndf: SQLite table df_data, each row a record count and a gzipped DF_DATA block of keyed columns.
+    [Fact]
+    public void Ndf_RecordsReadAcrossBlocks()
+    {
+        string strPath = TempPath("t.ndf");
+        using (var conn = new System.Data.SQLite.SQLiteConnection("Data Source=" + strPath))
+        {
+            conn.Open();
+            using (var cmd = new System.Data.SQLite.SQLiteCommand(conn) { CommandText = "CREATE TABLE df_data (count INTEGER, df_data BLOB)" })
+                cmd.ExecuteNonQuery();
+            foreach (var block in new[] { (new uint[] { 1, 2 }, new[] { 3.6f, 3.7f }), (new uint[] { 3 }, new[] { 3.8f }) })
+            {
+                DF.DF_DATA df = DF.DF_DATA.CreateBuilder()
+                    .AddMapDf(NdfColumn("seq_id", v => v.AddRangeVUint32(block.Item1)))
+                    .AddMapDf(NdfColumn("step_id", v => v.AddRangeVUint32(block.Item1.Select(i => i + 10))))
+                    .AddMapDf(NdfColumn("vol", v => v.AddRangeVFloat(block.Item2)))
+                    .AddMapDf(NdfColumn("cap", v => v.AddRangeVDouble(block.Item1.Select(i => i * 0.5))))
+                    .AddMapDf(NdfColumn("aux_temperature_1", v => v.AddRangeVFloat(block.Item2.Select(f => f * 10)))).Build();
+                var ms = new MemoryStream();
+                using (var gz = new System.IO.Compression.GZipStream(ms, System.IO.Compression.CompressionMode.Compress, true))
+                    df.WriteTo(gz);
+                using (var cmd = new System.Data.SQLite.SQLiteCommand(conn) { CommandText = "INSERT INTO df_data (count, df_data) VALUES (@count, @data)" })
+                {
+                    cmd.Parameters.AddWithValue("@count", block.Item1.Length);
+                    cmd.Parameters.AddWithValue("@data", ms.ToArray());
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        using (var ndf = new Common.Ndf.NdfFile())
+        {
+            Assert.True(ndf.OpenFile(strPath));
+            Assert.Equal(3u, ndf.DataCount());
+            ndf.Seek(0, 3);
+            Assert.Equal(3u, ndf.SeqID());
+            Assert.Equal(13u, ndf.StepID());
+            Assert.Equal(3.8f, ndf.VoltF());
+            Assert.Equal(1.5, ndf.Cap(Unit.UnitIndex.mAh));
+            ndf.Seek(0, 2);
+            Assert.Equal(37f, ndf.AuxValue("aux_temperature_1"));
+            Assert.Equal(Unit.UnitIndex.oC, ndf.AuxUnitIndex("aux_temperature_1"));
+        }
+    }
+
     [Fact]
     public void Weltaren9022_ReadHeadTakesTheCustomColumns()
     {
