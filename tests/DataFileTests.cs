@@ -254,6 +254,45 @@ public class DataFileTests
         }
     }
 
+    // A version-25 .weltaren: head, then the main data area of 70-byte records (one capacity and energy, current range 0: scale 10).
+    [Fact]
+    public void Weltaren25_RecordsStatisticsAndDQDV()
+    {
+        int nHead = System.Runtime.InteropServices.Marshal.SizeOf(typeof(WeltarenFile.WeltarenHeadInfo25));
+        var rec = new (byte step, StepType.type type, int volt, int curr, long cap)[] {
+            (1, StepType.type.cc_chg, 36000, 10000, 36000), (1, StepType.type.cc_chg, 37000, 10000, 72000), (1, StepType.type.cc_chg, 38000, 10000, 108000),
+            (2, StepType.type.cc_dchg, 37000, -10000, 36000) };
+        var head = new WeltarenFile.WeltarenHeadInfo25 { usVersion = 25, piCamp = new WeltarenFile.WeltarenPosInfo { nBegin = (uint)nHead, nLen = (uint)(rec.Length * 70) } };
+        var buf = new List<byte>(StructChange.StructToBytes(head));
+        for (int i = 0; i < rec.Length; i++)
+        {
+            buf.AddRange(StructChange.StructToBytes(new WeltarenFile.WeltarenData25 { btFlag = 0x55, nSeq = (uint)i + 1, nCycleID = 1, btStepID = rec[i].step, btStepType = (byte)rec[i].type,
+                dwTime = (ulong)rec[i].cap / 36, iVol = rec[i].volt, iCur = rec[i].curr, nCap = rec[i].cap, nEng = rec[i].cap * 37 / 10, nLocalTime = 1767225600 }));
+        }
+        string strPath = TempPath("t.weltaren");
+        File.WriteAllBytes(strPath, buf.ToArray());
+
+        using (WeltarenFile file = new WeltarenFile { FilePath = strPath })
+        {
+            Assert.True(file.OpenFile(true));
+            Assert.True(file.ReadHead());
+            var cnd = new NdcFile.CycleStatisticsCnd();
+            cnd.CycleMode.CycleMode = CycleMode.CC_DC;
+            CycleParam cycle = Assert.Single(file.CycleStatisticsEx(cnd));
+            Assert.Equal(new uint[] { 1, 3, 4, 4 }, cycle.ListStep.SelectMany(s => new[] { s.StartSeqID, s.EndSeqID }));
+            Assert.Equal(10800, cycle.CCap);
+            Assert.Equal(3600, cycle.DCap);
+            Assert.Equal(39960, cycle.CEng);
+            Assert.Equal(4u, file.DataCount());
+
+            file.Seek(0, 3);
+            Assert.Equal(3.8, file.Volt(Unit.UnitIndex.V), 3);
+            Assert.Equal(3.0, file.Cap(Unit.UnitIndex.mAh), 3);
+            Assert.Equal(10.0, GetDQDV(file, null, null, null), 3);  // 1 mAh over 0.1 V
+            Assert.Equal(3u, file.SeqID());
+        }
+    }
+
     [Fact]
     public void Weltaren9022_ReadHeadTakesTheCustomColumns()
     {

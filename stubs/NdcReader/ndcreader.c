@@ -15,6 +15,7 @@
 #include <stdlib.h>
 #include <string.h>
 #include <stdint.h>
+#include <time.h>
 
 #define HEAD_SIZE 4096
 #define BLOCK_SIZE 4096
@@ -202,10 +203,10 @@ static uint64_t u64_at(const unsigned char *p) { return u32_at(p) | ((uint64_t)u
 static BTSTime bts_time(uint64_t t) { BTSTime r = { (uint8_t)(t >> 32), (uint32_t)t }; return r; }
 static uint64_t bts_u64(BTSTime t) { return ((uint64_t)t.btHigh << 32) + t.nLow; }
 
-/* Unit.GetCurrScale(range, BTS); 1 where NdcData5.Seek keeps the stored value (range 0) */
+/* Unit.GetCurrScale(range, BTS) */
 static double curr_scale(int32_t range)
 {
-    if (range == 0) return 1;
+    if (range == 0) return 10;
     if (range < 0) {
         int32_t t = range == INT32_MIN ? INT32_MAX : -range;
         if (t < 10) return 100000;
@@ -226,6 +227,68 @@ static int is_charge(int t) { return t == 1 || t == 3 || t == 7 || t == 9 || t =
 static int is_discharge(int t) { return t == 2 || t == 8 || t == 10 || t == 19 || t == 20 || t == 26 || t == 28; }
 static int is_like_sim(int t) { return t == 17 || t == 25 || t == 16 || t == 24 || t == 30; }
 
+/* One record of a step-building walk, in base values. */
+typedef struct {
+    uint32_t seq, cycle; uint16_t step; uint8_t type, chg;
+    uint64_t time; float volt; int32_t range; double curr, ccap, dcap, ceng, deng;
+    int16_t year; uint8_t month, day, hour, min, sec;
+} Rec;
+
+/* The steps built so far: n steps, the last one in s (written to out[n-1] when it closes). */
+typedef struct { StepInfo *out; uint32_t capacity; int n; StepInfo s; uint64_t lastTime, totalBefore; } Steps;
+
+static void steps_close(Steps *st)
+{
+    if (st->n > 0 && st->out && (uint32_t)st->n <= st->capacity) st->out[st->n - 1] = st->s;
+}
+
+static void steps_add(Steps *st, const Rec *r)
+{
+    StepInfo *s = &st->s;
+    if (st->n == 0 || s->nCycleID != r->cycle || s->nStepID != r->step || s->btStepType != r->type || (is_like_sim(r->type) && s->nStepChgCount != r->chg)) {
+        if (st->n > 0) {
+            steps_close(st);
+            st->totalBefore += bts_u64(s->TestTime);
+        }
+        memset(s, 0, sizeof(*s));
+        s->nStepID = r->step; s->nCycleID = r->cycle; s->btStepType = r->type; s->nStepChgCount = r->chg;
+        s->nStartSeqID = r->seq; s->FirstTime = bts_time(r->time);
+        s->dStartVolt = s->dMaxVolt = s->dMinVolt = r->volt;
+        s->nStartCurrRange = r->range; s->dStartCurr = r->curr;
+        s->LastStepTotalTime = bts_time(st->totalBefore);
+        s->wStartYear = r->year; s->btStartMonth = r->month; s->btStartDay = r->day;
+        s->btStartHour = r->hour; s->btStartMin = r->min; s->btStartSec = r->sec;
+        st->lastTime = 0;
+        st->n++;
+    }
+    s->nEndSeqID = r->seq; s->TestTime = bts_time(r->time);
+    s->dEndVolt = r->volt; s->nEndCurrRange = r->range; s->dEndCurr = r->curr;
+    s->dCCap = r->ccap; s->dDCap = r->dcap; s->dCEng = r->ceng; s->dDEng = r->deng;
+    s->bHaveCap |= r->ccap != 0 || r->dcap != 0;
+    s->dTotalVolt += r->volt; s->nDataCount++;
+    s->wYear = r->year; s->btMonth = r->month; s->btDay = r->day;
+    s->btHour = r->hour; s->btMin = r->min; s->btSec = r->sec;
+    if (r->volt > s->dMaxVolt) s->dMaxVolt = r->volt;
+    if (r->volt < s->dMinVolt) s->dMinVolt = r->volt;
+    /* charge time: the whole step of a charge type; by the current's sign for the rest */
+    uint64_t dt = r->time > st->lastTime ? r->time - st->lastTime : 0;
+    st->lastTime = r->time;
+    if (is_charge(r->type) || (!is_discharge(r->type) && r->curr > 0)) s->nChgTime = bts_time(bts_u64(s->nChgTime) + dt);
+    else if (is_discharge(r->type) || r->curr < 0) s->nDChgTime = bts_time(bts_u64(s->nDChgTime) + dt);
+    double curr = r->curr, pow = curr * r->volt / 10000.0;  /* mW: base volt is 0.1 mV, base current mA */
+    if (curr > 0) {
+        if (s->dMaxChgCurr == 0 || curr > s->dMaxChgCurr) s->dMaxChgCurr = curr;
+        if (s->dMinChgCurr == 0 || curr < s->dMinChgCurr) s->dMinChgCurr = curr;
+        if (s->dMaxChgPow == 0 || pow > s->dMaxChgPow) s->dMaxChgPow = pow;
+        if (s->dMinChgPow == 0 || pow < s->dMinChgPow) s->dMinChgPow = pow;
+    } else if (curr < 0) {
+        if (s->dMaxDChgCurr == 0 || curr < s->dMaxDChgCurr) s->dMaxDChgCurr = curr;
+        if (s->dMinDChgCurr == 0 || curr > s->dMinDChgCurr) s->dMinDChgCurr = curr;
+        if (s->dMaxDChgPow == 0 || pow < s->dMaxDChgPow) s->dMaxDChgPow = pow;
+        if (s->dMinDChgPow == 0 || pow > s->dMinDChgPow) s->dMinDChgPow = pow;
+    }
+}
+
 /* Walks the main file's records from dwFirstSeqID (to dwLastSeqID when not 0); fills pStep up to
  * capacity when given; returns the step count, -1 when the file cannot be read this way. */
 static int scan_steps(const uint16_t *pNdcPath, uint32_t dwFirstSeqID, uint32_t dwLastSeqID, StepInfo *pStep, uint32_t capacity)
@@ -241,70 +304,25 @@ static int scan_steps(const uint16_t *pNdcPath, uint32_t dwFirstSeqID, uint32_t 
     if ((version != 5 && version != 7) || fseek(f, HEAD_SIZE, SEEK_SET) != 0) { fclose(f); return -1; }
 
     unsigned char block[BLOCK_SIZE];
-    int n = 0;
-    StepInfo s;
-    uint64_t lastTime = 0, totalBefore = 0;
+    Steps st = { pStep, capacity, 0 };
     for (uint32_t b = 0; fread(block, 1, BLOCK_SIZE, f) == BLOCK_SIZE; b++) {
         for (unsigned k = 0; k < V5_PER_BLOCK; k++) {
             uint32_t seq = b * V5_PER_BLOCK + k + 1;
             if (!(block[MAP_OFFSET + k / 8] & (1 << (k % 8))) || seq < dwFirstSeqID || (dwLastSeqID && seq > dwLastSeqID))
                 continue;
-            const unsigned char *r = block + DATA_OFFSET + k * V5_SIZE;
-            uint32_t cycle = u32_at(r + 5);
-            uint8_t step = r[9], type = r[10], chg = r[11];
-            uint64_t time = u64_at(r + 16);
-            float volt = (float)(int32_t)u32_at(r + 24);
-            int32_t range = (int32_t)u32_at(r + 75);
-            double scale = curr_scale(range);
-            double curr = (int32_t)u32_at(r + 28) / scale;
-            if (n == 0 || s.nCycleID != cycle || s.nStepID != step || s.btStepType != type || (is_like_sim(type) && s.nStepChgCount != chg)) {
-                if (n > 0) {
-                    if (pStep && (uint32_t)n <= capacity) pStep[n - 1] = s;
-                    totalBefore += bts_u64(s.TestTime);
-                }
-                memset(&s, 0, sizeof(s));
-                s.nStepID = step; s.nCycleID = cycle; s.btStepType = type; s.nStepChgCount = chg;
-                s.nStartSeqID = seq; s.FirstTime = bts_time(time);
-                s.dStartVolt = s.dMaxVolt = s.dMinVolt = volt;
-                s.nStartCurrRange = range; s.dStartCurr = curr;
-                s.LastStepTotalTime = bts_time(totalBefore);
-                s.wStartYear = r[68] | (r[69] << 8); s.btStartMonth = r[70]; s.btStartDay = r[71];
-                s.btStartHour = r[72]; s.btStartMin = r[73]; s.btStartSec = r[74];
-                lastTime = 0;
-                n++;
-            }
-            s.nEndSeqID = seq; s.TestTime = bts_time(time);
-            s.dEndVolt = volt; s.nEndCurrRange = range; s.dEndCurr = curr;
-            s.dCCap = (int64_t)u64_at(r + 36) / scale; s.dDCap = (int64_t)u64_at(r + 44) / scale;
-            s.dCEng = (int64_t)u64_at(r + 52) / scale; s.dDEng = (int64_t)u64_at(r + 60) / scale;
-            s.bHaveCap |= s.dCCap != 0 || s.dDCap != 0;
-            s.dTotalVolt += volt; s.nDataCount++;
-            s.wYear = r[68] | (r[69] << 8); s.btMonth = r[70]; s.btDay = r[71];
-            s.btHour = r[72]; s.btMin = r[73]; s.btSec = r[74];
-            if (volt > s.dMaxVolt) s.dMaxVolt = volt;
-            if (volt < s.dMinVolt) s.dMinVolt = volt;
-            /* charge time: the whole step of a charge type; by the current's sign for the rest */
-            uint64_t dt = time > lastTime ? time - lastTime : 0;
-            lastTime = time;
-            if (is_charge(type) || (!is_discharge(type) && curr > 0)) s.nChgTime = bts_time(bts_u64(s.nChgTime) + dt);
-            else if (is_discharge(type) || curr < 0) s.nDChgTime = bts_time(bts_u64(s.nDChgTime) + dt);
-            double pow = curr * volt / 10000.0;
-            if (curr > 0) {
-                if (s.dMaxChgCurr == 0 || curr > s.dMaxChgCurr) s.dMaxChgCurr = curr;
-                if (s.dMinChgCurr == 0 || curr < s.dMinChgCurr) s.dMinChgCurr = curr;
-                if (s.dMaxChgPow == 0 || pow > s.dMaxChgPow) s.dMaxChgPow = pow;
-                if (s.dMinChgPow == 0 || pow < s.dMinChgPow) s.dMinChgPow = pow;
-            } else if (curr < 0) {
-                if (s.dMaxDChgCurr == 0 || curr < s.dMaxDChgCurr) s.dMaxDChgCurr = curr;
-                if (s.dMinDChgCurr == 0 || curr > s.dMinDChgCurr) s.dMinDChgCurr = curr;
-                if (s.dMaxDChgPow == 0 || pow < s.dMaxDChgPow) s.dMaxDChgPow = pow;
-                if (s.dMinDChgPow == 0 || pow > s.dMinDChgPow) s.dMinDChgPow = pow;
-            }
+            const unsigned char *p = block + DATA_OFFSET + k * V5_SIZE;
+            Rec r = { seq, u32_at(p + 5), p[9], p[10], p[11], u64_at(p + 16), (float)(int32_t)u32_at(p + 24), (int32_t)u32_at(p + 75) };
+            double scale = r.range ? curr_scale(r.range) : 1;  /* NdcData5 keeps a range-0 record as stored */
+            r.curr = (int32_t)u32_at(p + 28) / scale;
+            r.ccap = (int64_t)u64_at(p + 36) / scale; r.dcap = (int64_t)u64_at(p + 44) / scale;
+            r.ceng = (int64_t)u64_at(p + 52) / scale; r.deng = (int64_t)u64_at(p + 60) / scale;
+            r.year = p[68] | (p[69] << 8); r.month = p[70]; r.day = p[71]; r.hour = p[72]; r.min = p[73]; r.sec = p[74];
+            steps_add(&st, &r);
         }
     }
-    if (n > 0 && pStep && (uint32_t)n <= capacity) pStep[n - 1] = s;
+    steps_close(&st);
     fclose(f);
-    return n;
+    return st.n;
 }
 
 int GetStepCount(const uint16_t *pNdcPath, uint32_t dwFirstSeqID)
@@ -320,5 +338,111 @@ int GetStepList(const uint16_t *pNdcPath, uint8_t btIsCumulate, StepInfo *pStepB
     int n = scan_steps(pNdcPath, dwFirstSeqID, dwLastSeqID, pStepBuf, capacity);
     if (n < 0) { *nStepCount = 0; return 1; }
     *nStepCount = (uint32_t)n < capacity ? (uint32_t)n : capacity;
+    return 0;
+}
+
+/*
+ * GetWeltarenStepCount(file path, custom table) / GetWeltarenDataInfo(file path, StepInfo[] out,
+ * step count in/out, main positions out, aux positions out, data count, aux count, log positions
+ * out, log count in/out, custom table): what WeltarenFile.CycleStatisticsEx needs of a .weltaren
+ * file of versions 25-29 (head and records as GetWeltarenAuxCount reads them). Valid records
+ * (flag 0x55, SeqID, step and type set) of the main data area (aux channel 0) make the steps as
+ * GetStepList does; each main record's file offset goes to main[SeqID - 1], each aux record's to
+ * aux[k * data count + SeqID - 1], k the channel's place among the IDs GetWeltarenAuxCount gives.
+ * Records of 25/27 keep one capacity and energy, counted as charge or discharge by step type, else
+ * by the current's sign (as WeltarenFile reads them); 26/28/29 keep both. Current, capacity and
+ * energy are divided by the range's scale, as WeltarenFile.Seek sets it. Log positions are not
+ * given (count 0). The 9-series and older versions have no steps here. 0 on success.
+ */
+typedef struct { unsigned size, chg, time, volt, curr, ccap, dcap, ceng, deng, atime, range; int epoch; } WeltarenLayout;
+
+static int weltaren_layout(unsigned version, WeltarenLayout *l)
+{
+    static const WeltarenLayout v25 = { 70, 65, 13, 21, 25, 37, 0, 45, 0, 53, 61, 1 };
+    static const WeltarenLayout v29 = { 86, 13, 14, 22, 26, 38, 46, 54, 62, 70, 78, 0 };
+    if (version == 25 || version == 27) { *l = v25; return 1; }
+    if (version == 26 || version == 28 || version == 29) { *l = v29; return 1; }
+    return 0;
+}
+
+static int scan_weltaren(const uint16_t *pPath, Steps *st, uint32_t *pMainPos, uint32_t *pAuxPos, uint32_t dwDataCount)
+{
+    if (!pPath) return -1;
+    char *path = path_from_utf16(pPath);
+    FILE *f = fopen(path, "rb");
+    free(path);
+    if (!f) return -1;
+    unsigned char head[80];
+    WeltarenLayout l;
+    if (fread(head, 1, sizeof(head), f) != sizeof(head) || !weltaren_layout(head[14] | (head[15] << 8), &l)) { fclose(f); return -1; }
+    unsigned char *p = malloc(l.size);
+    int auxIndex[256], nAux = 0;
+    unsigned char seen[256] = {0};
+    for (int area = 0; area < 2; area++) {  /* the aux channels first, in GetWeltarenAuxCount's order */
+        uint32_t begin = u32_at(head + 64 + area * 8), len = u32_at(head + 68 + area * 8);
+        if (fseek(f, begin, SEEK_SET) != 0) continue;
+        for (uint32_t n = len / l.size; n > 0 && fread(p, 1, l.size, f) == l.size; n--) seen[p[1]] = 1;
+    }
+    for (int id = 1; id < 256; id++) auxIndex[id] = seen[id] ? nAux++ : -1;
+    for (int area = 0; area < 2; area++) {
+        uint32_t begin = u32_at(head + 64 + area * 8), len = u32_at(head + 68 + area * 8);
+        if (fseek(f, begin, SEEK_SET) != 0) continue;
+        for (uint32_t n = 0; n < len / l.size && fread(p, 1, l.size, f) == l.size; n++) {
+            uint32_t seq = u32_at(p + 2);
+            uint16_t step = p[10] | (p[11] << 8);
+            if (p[0] != 0x55 || seq == 0 || p[12] == 0 || step == 0) continue;
+            uint32_t pos = begin + n * l.size;
+            if (p[1] != 0) {
+                if (pAuxPos && seq <= dwDataCount) pAuxPos[auxIndex[p[1]] * dwDataCount + seq - 1] = pos;
+                continue;
+            }
+            if (pMainPos && seq <= dwDataCount) pMainPos[seq - 1] = pos;
+            Rec r = { seq, u32_at(p + 6), step, p[12], p[l.chg], u64_at(p + l.time), (float)(int32_t)u32_at(p + l.volt), (int32_t)u32_at(p + l.range) };
+            double scale = curr_scale(r.range);
+            r.curr = (int32_t)u32_at(p + l.curr) / scale;
+            double cap = (int64_t)u64_at(p + l.ccap) / scale, eng = (int64_t)u64_at(p + l.ceng) / scale;
+            if (l.dcap) {
+                r.ccap = cap; r.ceng = eng;
+                r.dcap = (int64_t)u64_at(p + l.dcap) / scale; r.deng = (int64_t)u64_at(p + l.deng) / scale;
+            } else if (is_charge(r.type) || (!is_discharge(r.type) && r.curr >= 0)) {
+                r.ccap = cap; r.ceng = eng;
+            } else {
+                r.dcap = cap; r.deng = eng;
+            }
+            if (l.epoch) {
+                time_t t = (time_t)u64_at(p + l.atime);
+                struct tm tm;
+                localtime_r(&t, &tm);
+                r.year = tm.tm_year + 1900; r.month = tm.tm_mon + 1; r.day = tm.tm_mday; r.hour = tm.tm_hour; r.min = tm.tm_min; r.sec = tm.tm_sec;
+            } else {
+                const unsigned char *a = p + l.atime;
+                r.year = a[0] | (a[1] << 8); r.month = a[2]; r.day = a[3]; r.hour = a[4]; r.min = a[5]; r.sec = a[6];
+            }
+            steps_add(st, &r);
+        }
+    }
+    steps_close(st);
+    free(p);
+    fclose(f);
+    return st->n;
+}
+
+int GetWeltarenStepCount(const uint16_t *pWeltarenPath, void *pCustomDf)
+{
+    (void)pCustomDf;
+    Steps st = { NULL, 0, 0 };
+    int n = scan_weltaren(pWeltarenPath, &st, NULL, NULL, 0);
+    return n < 0 ? 0 : n;
+}
+
+int GetWeltarenDataInfo(const uint16_t *pWeltarenPath, StepInfo *pStepBuf, uint32_t *nStepCount, uint32_t *pMainPosBuf, uint32_t *pAuxPosBuf,
+    uint32_t dwDataCount, uint32_t dwAuxCount, uint32_t *pLogSeq, uint32_t *dwLogCount, void *pCustomDf)
+{
+    (void)pLogSeq; (void)pCustomDf;
+    Steps st = { pStepBuf, *nStepCount, 0 };
+    *dwLogCount = 0;
+    int n = scan_weltaren(pWeltarenPath, &st, pMainPosBuf, dwAuxCount ? pAuxPosBuf : NULL, dwDataCount);
+    if (n < 0) { *nStepCount = 0; return 1; }
+    if ((uint32_t)n < *nStepCount) *nStepCount = n;
     return 0;
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using Common.Ndc;
 
@@ -100,7 +101,7 @@ namespace Common.Weltaren
             try
             {
                 _fileReader.Seek(0, SeekOrigin.Begin);
-                byte[] buf = _fileReader.ReadBytes(Math.Max(Marshal.SizeOf(typeof(WeltarenHeadInfo29)), Marshal.SizeOf(typeof(WeltarenHeadInfo9022))));
+                byte[] buf = _fileReader.ReadBytes(new[] { typeof(WeltarenHeadInfo11), typeof(WeltarenHeadInfo25), typeof(WeltarenHeadInfo27), typeof(WeltarenHeadInfo29), typeof(WeltarenHeadInfo9022) }.Max(t => Marshal.SizeOf(t)));
                 if (buf.Length < Marshal.SizeOf(typeof(WeltarenHeadInfo1)))
                 {
                     ErrCode = "file head too short";
