@@ -262,13 +262,15 @@ public class DataFileTests
         var rec = new (byte step, StepType.type type, int volt, int curr, long cap)[] {
             (1, StepType.type.cc_chg, 36000, 10000, 36000), (1, StepType.type.cc_chg, 37000, 10000, 72000), (1, StepType.type.cc_chg, 38000, 10000, 108000),
             (2, StepType.type.cc_dchg, 37000, -10000, 36000) };
-        var head = new WeltarenFile.WeltarenHeadInfo25 { usVersion = 25, piCamp = new WeltarenFile.WeltarenPosInfo { nBegin = (uint)nHead, nLen = (uint)(rec.Length * 70) } };
+        var head = new WeltarenFile.WeltarenHeadInfo25 { usVersion = 25, piCamp = new WeltarenFile.WeltarenPosInfo { nBegin = (uint)nHead, nLen = (uint)(rec.Length * 70) },
+            piAxuCamp = new WeltarenFile.WeltarenPosInfo { nBegin = (uint)(nHead + rec.Length * 70), nLen = 70 } };
         var buf = new List<byte>(StructChange.StructToBytes(head));
         for (int i = 0; i < rec.Length; i++)
         {
             buf.AddRange(StructChange.StructToBytes(new WeltarenFile.WeltarenData25 { btFlag = 0x55, nSeq = (uint)i + 1, nCycleID = 1, btStepID = rec[i].step, btStepType = (byte)rec[i].type,
                 dwTime = (ulong)rec[i].cap / 36, iVol = rec[i].volt, iCur = rec[i].curr, nCap = rec[i].cap, nEng = rec[i].cap * 37 / 10, nLocalTime = 1767225600 }));
         }
+        buf.AddRange(StructChange.StructToBytes(new WeltarenFile.WeltarenData25 { btFlag = 0x55, btAuxChlID = 3, nSeq = 2, btStepID = 1, btStepType = 1, iVol = 12345, nLocalTime = 1767225600 }));
         string strPath = TempPath("t.weltaren");
         File.WriteAllBytes(strPath, buf.ToArray());
 
@@ -290,6 +292,8 @@ public class DataFileTests
             Assert.Equal(3.0, file.Cap(Unit.UnitIndex.mAh), 3);
             Assert.Equal(10.0, GetDQDV(file, null, null, null), 3);  // 1 mAh over 0.1 V
             Assert.Equal(3u, file.SeqID());
+            file.Seek(3, 2);  // aux channel 3
+            Assert.Equal(12345, file.Volt());
         }
     }
 

@@ -10,6 +10,8 @@
  * (bit k set = slot k holds a record), 3960 bytes of records, CRC. Record layouts by version as
  * NdcDefine.NdcDataSize gives them (DFDATARunInfo_V8/_V9/DFDATARunInfo/13/16).
  * GetWeltarenAuxCount: the aux channels that a .weltaren file's records name (see below).
+ * GetStepCount/GetStepList: the step layer of an .ndc whose records carry the steps (V5/V7).
+ * GetWeltarenStepCount/GetWeltarenDataInfo: steps and record offsets of a .weltaren (25-29).
  */
 #include <stdio.h>
 #include <stdlib.h>

@@ -159,12 +159,12 @@ namespace Common.Weltaren
                 uint nStepCount = 0;
 
                 IntPtr pCustomDf = IntPtr.Zero;
+                GCHandle gcCustomDf = default(GCHandle), gcAuxPos = default(GCHandle);
                 WeltarenFile.CustomDf? customDf = GetCustomDf();
                 if (customDf.HasValue)
                 {
-                    var gcCustomDf = GCHandle.Alloc(StructChange.StructToBytes(customDf), GCHandleType.Pinned);
+                    gcCustomDf = GCHandle.Alloc(StructChange.StructToBytes(customDf), GCHandleType.Pinned);
                     pCustomDf = gcCustomDf.AddrOfPinnedObject();
-                    gcCustomDf.Free();
                 }
                 using (new FuncTime("工步数量" + FilePath, 1000d, true))
                 {
@@ -186,9 +186,8 @@ namespace Common.Weltaren
                     if (listAuxID.Count > 0)
                     {
                         arrayAuxPos = new uint[nLastSeq * listAuxID.Count];
-                        var gcAuxPos = GCHandle.Alloc(arrayAuxPos, GCHandleType.Pinned);
+                        gcAuxPos = GCHandle.Alloc(arrayAuxPos, GCHandleType.Pinned);
                         pAuxPosBuf = gcAuxPos.AddrOfPinnedObject();
-                        gcAuxPos.Free();
                     }
                     uint nLogCount = 0;
                     if (Is9sWeltaren())
@@ -206,6 +205,8 @@ namespace Common.Weltaren
                     IntPtr pLogPosBuf = gcLogPos.AddrOfPinnedObject();
 
                     int ret = GetWeltarenDataInfo(pFilePath, pStepBuf, ref nStepCount, pMainPosBuf, pAuxPosBuf, (uint)nLastSeq, (uint)listAuxID.Count, pLogPosBuf, ref nLogCount, pCustomDf);
+                    if (gcAuxPos.IsAllocated) gcAuxPos.Free();
+                    if (gcCustomDf.IsAllocated) gcCustomDf.Free();
                     if (ret == 0)
                     {
                         listStep = StructChange.BytesToStruct<NdcDefine.StepInfo>(arrayStep, (int)nStepCount);
@@ -571,11 +572,11 @@ namespace Common.Weltaren
             WeltarenFile.CustomDf? customDf = GetCustomDf(listPair);
             //listCurveData需要自定义参数，通过NDA文件里的自定义参数结构体挑选一部分数据返回
             IntPtr pCustomDf = IntPtr.Zero;
+            GCHandle gcCustomDf = default(GCHandle);
             if (customDf.HasValue)
             {
-                var gcCustomDf = GCHandle.Alloc(StructChange.StructToBytes(customDf), GCHandleType.Pinned);
+                gcCustomDf = GCHandle.Alloc(StructChange.StructToBytes(customDf), GCHandleType.Pinned);
                 pCustomDf = gcCustomDf.AddrOfPinnedObject();
-                gcCustomDf.Free();
             }
 
             IntPtr pFilePath = Marshal.StringToHGlobalUni(FilePath);
@@ -617,6 +618,7 @@ namespace Common.Weltaren
             }
             gcBufDType.Free();
             gcBufData.Free();
+            if (gcCustomDf.IsAllocated) gcCustomDf.Free();
         }
 
         //有些数据被界面拖来了，但是里面并只有这个数据，用辅助数据的类型+NDCID和类型组合。所以读曲线数据之前，要根据主数据类型和通道ID去修正数据类型
