@@ -1261,7 +1261,7 @@ namespace DataMonitor
             bool isNeedWait = false;
             foreach (var item in listClient)
             {
-                if (item.SvrVersion >= Common.Version.ClientVersion.NeDn_DataFlashJump)
+                if ((int)item.SvrVersion >= (int)Common.Version.ClientVersion.NeDn_DataFlashJump)
                 {
                     isNeedWait = true;
                     break;
@@ -1439,7 +1439,7 @@ namespace DataMonitor
                             // Servers at or above NeDn_AddHeartMsg2 are judged from the
                             // heartbeat's no-upload lists. Older servers fall back to the database
                             // queries in CheckOnDev.
-                            if (this._dicClient[item.Dev.SvrIP].SvrVersion >= Common.Version.ClientVersion.NeDn_AddHeartMsg2)
+                            if ((int)this._dicClient[item.Dev.SvrIP].SvrVersion >= (int)Common.Version.ClientVersion.NeDn_AddHeartMsg2)
                             {
                                 // A heartbeat-capable server that doesn't allow upload, or sent no
                                 // heartbeat this round, gives SvrUpdate. SendResult doesn't count
