@@ -158,7 +158,9 @@ namespace TestServer
                     ver.Version = Version;
                     ver.SvrVer = System.Text.Encoding.ASCII.GetBytes("TestServer");
                     ver.Result = PacketDefine.RESULT_NO_ERR;
-                    ver.Encode(resp);
+                    List<byte> one = new List<byte>(); // a packet encodes into a list of its own
+                    ver.Encode(one);
+                    resp.AddRange(one);
                 }
                 return resp;
             }

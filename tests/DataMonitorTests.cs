@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Common;
+using Xunit;
+
+// 001_DataMonitor, started as its Program starts it, against the test server's stand-in on
+// 127.0.0.1:8001 (the port the Client uses); dialogs are answered by a timer.
+public class DataMonitorTests : IDisposable
+{
+    readonly string _cfg = Path.Combine(BTS.ExePath(), "MonitorConfig.cfg");
+    readonly string _dir = Path.Combine(Path.GetTempPath(), "DataMonitorTests_" + Guid.NewGuid().ToString("N"));
+    readonly System.Globalization.CultureInfo _culture = Thread.CurrentThread.CurrentUICulture;
+    readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 100 };
+    DataMonitor.DataMonitor _form;
+    TestServer.Server _server;
+
+    /// <summary>Writes MonitorConfig.cfg (read at load) and opens the window.</summary>
+    void Open(params string[] svrIPs)
+    {
+        Directory.CreateDirectory(_dir);
+        DataMonitor.ConfigParam config = new DataMonitor.ConfigParam { ExportDir = _dir, DtLast = DateTime.Now };
+        config.ListSvrIP.AddRange(svrIPs);
+        foreach (string ip in svrIPs)
+            config.DicRemark[ip] = "stand-in " + ip;
+        Assert.True(Serializer.SerializeBinary(config, _cfg, System.Text.Encoding.UTF8));
+        _form = new DataMonitor.DataMonitor();
+        _timer.Start();
+        _form.Show();
+        Pump(() => _form.IsHandleCreated);
+    }
+
+    public void Dispose()
+    {
+        _timer.Dispose();
+        _form?.Dispose();
+        _server?.Dispose();
+        File.Delete(_cfg);
+        if (Directory.Exists(_dir))
+            Directory.Delete(_dir, true);
+        Thread.CurrentThread.CurrentUICulture = _culture;
+    }
+
+    T Get<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+    // posted, not called: Mono's timer does not tick again while a tick (and a dialog it opens) runs
+    void Click(Form form, string button) => form.BeginInvoke((Action)Get<Button>(form, button).PerformClick);
+
+    static void Pump(Func<bool> done, int seconds = 20)
+    {
+        DateTime end = DateTime.Now.AddSeconds(seconds);
+        while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
+        Assert.True(done());
+    }
+
+    static IEnumerable<Form> Dialogs(string typeName) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == typeName).ToList();
+
+    [Fact]
+    public void AWrongClosePasswordKeepsTheWindowOpen()
+    {
+        bool typed = false, refused = false;
+        _timer.Tick += (s, e) =>
+        {
+            foreach (Form box in Dialogs("MessageBoxForm")) { refused = true; box.Close(); }
+            foreach (DataMonitor.CheckPwd pwd in Dialogs("CheckPwd"))
+            {
+                if (!typed)
+                {
+                    typed = true;
+                    Get<TextBox>(pwd, "txtUserName").Text = "admin";
+                    Get<TextBox>(pwd, "txtPwd").Text = "wrong-" + Guid.NewGuid().ToString("N");
+                    Click(pwd, "btnOK");
+                }
+                else if (refused)
+                    Click(pwd, "btnCancel");
+            }
+        };
+        Open();
+        _form.Close();
+        Assert.True(typed && refused);
+        Assert.False(_form.IsDisposed);
+        Assert.True(_form.Visible);
+    }
+
+    [Fact]
+    public void ExportingServerVersionsWritesTheStandInServer()
+    {
+        _server = new TestServer.Server(8001);
+        _server.Devs.Add(new TestServer.Dev { DevID = 1, Version = 0x0100, Status = 1 });
+        _server.Start();
+        string csv = Path.Combine(_dir, "svr.csv");
+        _timer.Tick += (s, e) =>
+        {
+            // Mono's SaveFileDialog: type the path in its file-name box and press its Save button
+            foreach (Form dlg in Dialogs("DialogForm"))
+            {
+                dlg.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = csv;
+                dlg.BeginInvoke((Action)((Button)dlg.AcceptButton).PerformClick);
+            }
+        };
+        Open("127.0.0.1");
+        DataGridView grid = Get<DataGridView>(_form, "dgvSvrList");
+        Pump(() => "TestServer".Equals(grid.Rows[0].Cells[Get<DataGridViewColumn>(_form, "colSvrListVer").Index].Value));
+        Get<ToolStripMenuItem>(_form, "MenuItemExportSvrVer").PerformClick();
+        Pump(() => File.Exists(csv));
+        string[] lines = File.ReadAllLines(csv);
+        Assert.Equal(2, lines.Length);
+        Assert.StartsWith("127.0.0.1,TestServer,", lines[1]);
+        Assert.EndsWith(",stand-in 127.0.0.1", lines[1]);
+    }
+}
