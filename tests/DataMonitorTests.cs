@@ -18,12 +18,16 @@ public class DataMonitorTests : IDisposable
     readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 100 };
     DataMonitor.DataMonitor _form;
     TestServer.Server _server;
+    bool _rows;
 
     /// <summary>Writes MonitorConfig.cfg (read at load) and opens the window.</summary>
-    void Open(params string[] svrIPs)
+    void Open(params string[] svrIPs) => Open(DateTime.Now, svrIPs);
+
+    /// <summary>dtLast: the last check; MinValue starts a whole check round at once.</summary>
+    void Open(DateTime dtLast, params string[] svrIPs)
     {
         Directory.CreateDirectory(_dir);
-        DataMonitor.ConfigParam config = new DataMonitor.ConfigParam { ExportDir = _dir, DtLast = DateTime.Now };
+        DataMonitor.ConfigParam config = new DataMonitor.ConfigParam { ExportDir = _dir, DtLast = dtLast };
         config.ListSvrIP.AddRange(svrIPs);
         foreach (string ip in svrIPs)
             config.DicRemark[ip] = "stand-in " + ip;
@@ -36,6 +40,9 @@ public class DataMonitorTests : IDisposable
 
     public void Dispose()
     {
+        if (_rows)
+            foreach (string table in new[] { "test", "log_mid" })
+                MySqlHelper.ExecuteNonQuery("127.0.0.1", "DELETE FROM " + table + " WHERE test_id IN (970007, 970008)");
         _timer.Dispose();
         _form?.Dispose();
         _server?.Dispose();
@@ -111,5 +118,46 @@ public class DataMonitorTests : IDisposable
         Assert.Equal(2, lines.Length);
         Assert.StartsWith("127.0.0.1,TestServer,", lines[1]);
         Assert.EndsWith(",stand-in 127.0.0.1", lines[1]);
+    }
+
+    [Fact]
+    public void TheCheckRoundFindsTheRunningDeviceWithoutUploads()
+    {
+        // two BTS76 devices of the stand-in each run channel 2; the database holds their tests,
+        // device 7's last record 2 h old (ErrTime 30 min), device 8's just written
+        _server = new TestServer.Server(8001) { Version = 0x801 };
+        foreach (byte devID in new byte[] { 7, 8 })
+        {
+            TestServer.Dev dev = new TestServer.Dev { DevID = devID, Version = 0x0100, Status = 1, DevType = DevType.type.BTS76 };
+            dev.Running[((ulong)devID << 16) | 2] = true;
+            _server.Devs.Add(dev);
+        }
+        _server.Start();
+        MySqlHelper.DbName = "bts63"; MySqlHelper.UserName = "BtsClient"; MySqlHelper.Pwd = "<db-password>";
+        _rows = true;
+        foreach (int devID in new[] { 7, 8 })
+        {
+            uint testID = (uint)(970000 + devID);
+            Assert.True(MySqlHelper.ExecuteNonQuery("127.0.0.1", "INSERT INTO test (test_id,dev_uid,unit_id,chl_id,main_first_table) VALUES ("
+                + testID + "," + ValueValidate.MakeDevUid((byte)DevType.type.BTS76, devID) + ",0,2,'log_mid')") == 1, MySqlHelper.ErrorCode);
+            Assert.True(MySqlHelper.ExecuteNonQuery("127.0.0.1", "INSERT INTO log_mid (dev_uid,unit_id,chl_id,test_id,seq_id,dataupdate) VALUES ("
+                + ValueValidate.MakeDevUid((byte)DevType.type.BTS76, devID) + ",0,2," + testID + ",1,NOW() - INTERVAL " + (devID == 7 ? 120 : 0) + " MINUTE)") == 1, MySqlHelper.ErrorCode);
+        }
+        Open(DateTime.MinValue, "127.0.0.1");
+        DataGridView grid = Get<DataGridView>(_form, "dgvDevList");
+        int col = Get<DataGridViewColumn>(_form, "colDataStatus").Index, idCol = Get<DataGridViewColumn>(_form, "colDevID").Index;
+        Func<string, object> status = id => grid.Rows.Cast<DataGridViewRow>().Where(r => id.Equals(r.Cells[idCol].Value?.ToString()))
+            .Select(r => r.Cells[col].Value).FirstOrDefault();
+        Pump(() => !string.IsNullOrEmpty(status("7") as string) && !string.IsNullOrEmpty(status("8") as string), 150);
+        Assert.Equal(Common.Resource.Resource.dataNotUpdate, status("7"));
+        Assert.Equal(Common.Resource.Resource.Normal, status("8"));
+        // the round's export (the file the mail attaches) holds both, and the alarm rings until stopped
+        Pump(() => Get<RichTextBox>(_form, "richTextBoxResult").Text.Contains(Common.Resource.Resource.finishCheckDataStatus));
+        string[] rows = File.ReadAllLines(Directory.GetFiles(_dir, "Status_*.csv").Single());
+        Assert.Contains(rows, r => r.StartsWith("127.0.0.1,") && r.Contains(",7,") && r.Contains(Common.Resource.Resource.dataNotUpdate));
+        Assert.Contains(rows, r => r.StartsWith("127.0.0.1,") && r.Contains(",8,") && r.Contains(Common.Resource.Resource.Normal));
+        Assert.True(Get<bool>(_form, "_isRing"));
+        Get<Button>(_form, "btnStopAlarm").PerformClick();
+        Assert.False(Get<bool>(_form, "_isRing"));
     }
 }
