@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using ICSharpCode.SharpZipLib.Zip;
 using NPOI.SS.UserModel;
+using NPOI.XSSF.Model;
 using NPOI.XSSF.UserModel;
 
 namespace TestCSharp
@@ -65,12 +67,19 @@ namespace TestCSharp
         private void WriteRows(string strFilePath)
         {
             string partName = ((XSSFSheet)Sheet).GetPackagePart().PartName.Name.TrimStart('/');
+            // the rows' texts go into the shared strings while they stream: that part is written anew after them
+            SharedStringsTable sst = ((XSSFWorkbook)Sheet.Workbook).GetSharedStringSource();
+            string sstName = sst.GetPackagePart().PartName.Name.TrimStart('/');
             byte[] saved = File.ReadAllBytes(strFilePath);
             using (ZipFile zipIn = new ZipFile(new MemoryStream(saved)))
             using (ZipOutputStream zipOut = new ZipOutputStream(new FileStream(strFilePath, FileMode.Create)))
             {
                 foreach (ZipEntry entry in zipIn)
                 {
+                    if (entry.Name == sstName)
+                    {
+                        continue;
+                    }
                     zipOut.PutNextEntry(new ZipEntry(entry.Name));
                     if (entry.Name != partName)
                     {
@@ -93,6 +102,11 @@ namespace TestCSharp
                     }
                     WriteText(zipOut, "</sheetData>" + xml.Substring(end));
                 }
+                MemoryStream sstXml = new MemoryStream();
+                sst.WriteTo(sstXml);
+                zipOut.PutNextEntry(new ZipEntry(sstName));
+                byte[] sstBytes = sstXml.ToArray();
+                zipOut.Write(sstBytes, 0, sstBytes.Length);
             }
         }
 
@@ -121,6 +135,21 @@ namespace TestCSharp
                 sheetData = _listPending.Find(s => s.Sheet == sheet && s._output != null);
             }
             sheetData.Flush(sw);
+        }
+    }
+
+    /// <summary>
+    /// NPOI 2.7.2 keeps the XML writers of its CT_ parts internal: the streamed rows hand on to them.
+    /// </summary>
+    public static class CtPartWriter
+    {
+        public static void Write(this NPOI.OpenXmlFormats.Spreadsheet.CT_ExtensionList part, StreamWriter sw, string nodeName) { WritePart(part, sw, nodeName); }
+        public static void Write(this NPOI.OpenXmlFormats.Spreadsheet.CT_CellFormula part, StreamWriter sw, string nodeName) { WritePart(part, sw, nodeName); }
+        public static void Write(this NPOI.OpenXmlFormats.Spreadsheet.CT_Rst part, StreamWriter sw, string nodeName) { WritePart(part, sw, nodeName); }
+
+        static void WritePart(object part, StreamWriter sw, string nodeName)
+        {
+            part.GetType().GetMethod("Write", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(StreamWriter), typeof(string) }, null).Invoke(part, new object[] { sw, nodeName });
         }
     }
 }
