@@ -157,6 +157,7 @@ public class DataMonitorTests : IDisposable
         Assert.Contains(rows, r => r.StartsWith("127.0.0.1,") && r.Contains(",7,") && r.Contains(Common.Resource.Resource.dataNotUpdate));
         Assert.Contains(rows, r => r.StartsWith("127.0.0.1,") && r.Contains(",8,") && r.Contains(Common.Resource.Resource.Normal));
         Assert.True(Get<bool>(_form, "_isRing"));
+        Pump(() => Get<Button>(_form, "btnStopAlarm").Visible);
         Get<Button>(_form, "btnStopAlarm").PerformClick();
         Assert.False(Get<bool>(_form, "_isRing"));
     }
