@@ -44,6 +44,9 @@ public class DataMonitorTests : IDisposable
             foreach (string table in new[] { "test", "log_mid" })
                 MySqlHelper.ExecuteNonQuery("127.0.0.1", "DELETE FROM " + table + " WHERE test_id IN (970007, 970008)");
         _timer.Dispose();
+        if (_form != null)
+            foreach (Network.Client client in Get<Dictionary<string, Network.Client>>(_form, "_dicClient").Values)
+                client.Dispose(); // as the window's close does
         _form?.Dispose();
         _server?.Dispose();
         File.Delete(_cfg);
