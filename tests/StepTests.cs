@@ -34,6 +34,41 @@ public class StepTests
     }
 }
 
+public class SystemSetIniTests
+{
+    [Fact]
+    public void SystemSet_SavedInSysConfigParam_ReadsBack()
+    {
+        string strFile = SysConfigParam.FilePath();
+        byte[] old = File.Exists(strFile) ? File.ReadAllBytes(strFile) : null;
+        try
+        {
+            SysConfigParam config = new SysConfigParam();
+            SystemSet sysSet = config.sysSet;
+            sysSet.StartModee = SystemSet.StartMode.pief112;
+            sysSet.IsSplitCCCV = true;
+            sysSet.CapRetentionRateCycle = 12;
+            sysSet.CurrAbsDefault = "10";
+            sysSet.Mailinfo.ConsigneeAddress = "lab@example.com";
+            sysSet.DicLastPwd = new Dictionary<string, Tuple<string, string>>() { { "admin", Tuple.Create("a", "b") } };
+            config.Save();
+
+            SysConfigParam loaded = new SysConfigParam();
+            loaded.Load();
+            Assert.Equal(SystemSet.StartMode.pief112, loaded.sysSet.StartModee);
+            Assert.True(loaded.sysSet.IsSplitCCCV);
+            Assert.Equal(12u, loaded.sysSet.CapRetentionRateCycle);
+            Assert.Equal("10", loaded.sysSet.CurrAbsDefault);
+            Assert.Equal("lab@example.com", loaded.sysSet.Mailinfo.ConsigneeAddress);
+            Assert.Equal(Tuple.Create("a", "b"), loaded.sysSet.DicLastPwd["admin"]);
+        }
+        finally
+        {
+            if (old != null) File.WriteAllBytes(strFile, old); else File.Delete(strFile);
+        }
+    }
+}
+
 public class XmlStepTests
 {
     static Common.Step MakeStep()
@@ -98,5 +133,273 @@ public class XmlStepTests
         }
         Assert.Null(XmlStep.LoadStepFile(path));
         Assert.Equal(string.Format(Common.Resource.Resource1.FileDoesNotExist, path), XmlStep.ErrCode);
+    }
+}
+
+public class StepRuleTests
+{
+    static Common.Step MakeChgStep(string limitVolt)
+    {
+        Common.Step step = new Common.Step();
+        StepItem chg = new StepItem(StepType.type.cc_chg) { StepID = 1 };
+        chg.Limit.limitCurr = "500";
+        chg.Limit.limitVolt = limitVolt;
+        chg.Limit.cutoffVolt = "41500";
+        chg.Limit.limitTime = "3600000";
+        chg.Prt.prtVoltH = "43000";
+        chg.Prt.recordTime = "10000";
+        StepItem rest = new StepItem(StepType.type.rest) { StepID = 2 };
+        rest.Limit.limitTime = "60000";
+        rest.Prt.recordTime = "1000";
+        step.ListStep.Add(chg);
+        step.ListStep.Add(rest);
+        step.ListStep.Add(new StepItem(StepType.type.end) { StepID = 3 });
+        return step;
+    }
+
+    [Fact]
+    public void CheckStep_VoltLimitAboveWholePrt_GivesItsError()
+    {
+        Common.Step step = MakeChgStep("45000");
+        step.WholePrt = new StepPrtItem() { prtVoltH = "44000" };
+        SystemSet sysSet = new SystemSet();
+        StepCheckCnd cnd = new StepCheckCnd(new List<float>() { 5000 }, 5000, 5, false, 0, 0, sysSet, false, DevType.type.BTS80, new Device() { DevType = DevType.type.BTS80 });
+        step.CheckStep(cnd);
+        StepErr err = step.ListCheckErr.Find(e => e.Error == Common.Resource.Resource.voltLimitMustLessThanWholeVoltHPrt);
+        Assert.NotNull(err);
+        Assert.Equal(StepType.type.cc_chg, err.StepType);
+
+        step = MakeChgStep("42000");
+        step.WholePrt = new StepPrtItem() { prtVoltH = "44000" };
+        step.CheckStep(cnd);
+        Assert.Empty(step.ListCheckErr);
+
+        // a step with no condition needs a protection of its own: a current upper limit is one
+        step = MakeChgStep("42000");
+        step.ListStep[0].Prt.prtVoltH = null;
+        step.CheckStep(cnd);
+        Assert.Contains(step.ListCheckWarning, e => e.Error == Common.Resource.Resource.NotSetStepPrtOrIf);
+        step.ListStep[0].Prt.prtCurrH = "600";
+        step.CheckStep(cnd);
+        Assert.DoesNotContain(step.ListCheckWarning, e => e.Error == Common.Resource.Resource.NotSetStepPrtOrIf);
+    }
+
+    [Fact]
+    public void EncodeBts80_FramesDecodeBackToSameItems()
+    {
+        Common.Step step = MakeChgStep("42000");
+        List<List<byte>> frames = new List<List<byte>>();
+        step.EncodeBts80(frames, 5000, new Device() { DevType = DevType.type.BTS80 }, new SystemSet());
+        Assert.Equal(3, frames.Count);
+
+        List<SqlStep> rows = new List<SqlStep>();
+        foreach (List<byte> f in frames)
+        {
+            Assert.Equal(f.Count, BitConverter.ToUInt16(f.ToArray(), 0));
+            SqlStep row = new SqlStep() { StepID = f[4], StepType = f[5], BitMap = "", StepData = "" };
+            int pos = 6;
+            uint map;
+            do
+            {
+                map = BitConverter.ToUInt32(f.ToArray(), pos);
+                row.BitMap += map.ToString("X8");
+                pos += 4;
+            } while ((map & StepMap.NEXT_MAP) != 0);
+            row.StepData = BitConverter.ToString(f.GetRange(pos, f.Count - pos - 4).ToArray()).Replace("-", "");
+            rows.Add(row);
+        }
+
+        Common.Step back = new Common.Step();
+        back.Decode(rows, 5000, DevType.type.BTS80, false);
+        Assert.Equal(new[] { StepType.type.cc_chg, StepType.type.rest, StepType.type.end }, back.ListStep.ConvertAll(s => s.StepTypee).ToArray());
+        Assert.Equal(new[] { 1, 2, 3 }, back.ListStep.ConvertAll(s => s.StepID).ToArray());
+        StepItem chg = back.ListStep[0];
+        Assert.Equal(500, double.Parse(chg.Limit.limitCurr), 3);
+        Assert.Equal("42000", chg.Limit.limitVolt);
+        Assert.Equal("41500", chg.Limit.cutoffVolt);
+        Assert.Equal(3600000, double.Parse(chg.Limit.limitTime));
+        Assert.Equal("43000", chg.Prt.prtVoltH);
+        Assert.Equal(10000, double.Parse(chg.Prt.recordTime));
+        Assert.Equal(60000, double.Parse(back.ListStep[1].Limit.limitTime));
+    }
+
+    [Fact]
+    public void MergeWholePrt_FillsBlanks_ResetOverwrites_SysSetRewritesGlobal()
+    {
+        Common.Step step = MakeChgStep("42000");
+        step.WholePrt = new StepPrtItem() { prtVoltH = "44000", prtVoltL = "25000" };
+        SystemSet sysSet = new SystemSet() { CapRetentionRateCycle = 0, IsCCCVCurr0NotProtect = true };
+        step.MergeWholePrt(sysSet);
+        Assert.Equal("43000", step.ListStep[0].Prt.prtVoltH);
+        Assert.Equal("25000", step.ListStep[0].Prt.prtVoltL);
+        Assert.Equal("25000", step.ListStep[1].Prt.prtVoltL);
+        step.MergeWholePrt(sysSet, true);
+        Assert.Equal("44000", step.ListStep[0].Prt.prtVoltH);
+
+        step.MergeSysSetStepGlobalPrt(sysSet);
+        Assert.Equal("1", step.StepGlobalPrt.CCCVCurr0NotProtect);
+        Assert.Equal(string.Empty, step.StepGlobalPrt.CapRetentionRateCycle);
+    }
+
+    [Fact]
+    public void StepPrtFindDifference_ListsChangedValue()
+    {
+        StepTelletiaPrt oldPrt = new StepTelletiaPrt();
+        StepTelletiaPrt newPrt = new StepTelletiaPrt();
+        oldPrt.Telletia.CCChg.prtTelletiaVoltH = "42000";
+        newPrt.Telletia.CCChg.prtTelletiaVoltH = "43000";
+        List<ChangeInfoPrt> changes = new List<ChangeInfoPrt>();
+        List<KafkaHelper.ToTOMData> toTom = new List<KafkaHelper.ToTOMData>();
+        oldPrt.FindDifference(newPrt, new SysConfigParam(), ref changes, ref toTom);
+        ChangeInfoPrt change = Assert.Single(changes);
+        Assert.Equal(StepChangeInfo.StepChangeType.cc_chg, change.stepType);
+        Assert.Equal(StepChangeInfo.PrtType.prtTelletiaVoltH, change.prtType);
+        Assert.Equal("4200mV", change.OriginalValue);
+        Assert.Equal("4300mV", change.ModifyValue);
+        Assert.Empty(toTom);
+    }
+}
+
+public class StepFileTests
+{
+    [Fact]
+    public void XmlStep9_SavedAndLoadedBack()
+    {
+        Common.Step9 step = new Common.Step9() { Creator = "tester", TestName = "cycle 1" };
+        StepItem9 chg = new StepItem9(StepType.type.cc_chg);
+        chg.StepValuee.SetValue(new StepValueItem(StepValueItem.Type.Curr) { Value = "500" });
+        chg.Cutoff.ListCutoff.Add(new CutoffValueItem() { T = CutoffValueItem.Type.Volt, Value = "42000",
+            Operator = CompareBase.compareType.greaterOrEqual, Actionn = (CutoffValueItem.Action)2 });
+        chg.Prt.PrtVoltH = "43000";
+        step.ListStep.Add(chg);
+        step.ListStep.Add(new StepItem9(StepType.type.end));
+        step.GlobalPrt.RecordTime = "1000";
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+        try
+        {
+            Assert.True(new XmlStep9().SaveStep(path, step, "v9.1"));
+            Common.Step9 back = XmlStep9.LoadStepFile(path);
+            Assert.NotNull(back);
+            Assert.Equal("tester", back.Creator);
+            Assert.Equal("cycle 1", back.TestName);
+            Assert.Equal("1000", back.GlobalPrt.RecordTime);
+            Assert.Equal(new[] { StepType.type.cc_chg, StepType.type.end }, back.ListStep.ConvertAll(s => s.StepValuee.StepType).ToArray());
+            Assert.Equal(new[] { 1, 2 }, back.ListStep.ConvertAll(s => s.StepID).ToArray());
+            StepItem9 c = back.ListStep[0];
+            Assert.Equal("500", c.StepValuee.GetValue(StepValueItem.Type.Curr).Value.ToString());
+            CutoffValueItem cut = Assert.Single(c.Cutoff.ListCutoff);
+            Assert.Equal(CutoffValueItem.Type.Volt, cut.T);
+            Assert.Equal("42000", cut.Value.ToString());
+            Assert.Equal(CompareBase.compareType.greaterOrEqual, cut.Operator);
+            Assert.Equal((CutoffValueItem.Action)2, cut.Actionn);
+            Assert.Equal("43000", c.Prt.PrtVoltH);
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+
+    [Fact]
+    public void XmlSmbus_SavedAndLoadedBack()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+        SMBUS smbus = new SMBUS() { Path = path, Creator = "tester", Remark = "pack", AdjacentInterval = 20, GUID = Guid.NewGuid() };
+        Chip chip = new Chip() { ChipName = "BQ40Z50", ChipAddress = 0x16, CommFrequency = 100, AddressLength = 1 };
+        Register reg = new Register() { Name = "Voltage", Address = 0x09, AddressLength = 1, readWrite = SMBUS.RwType.Read, RData = new ReadData() { Len = 2 } };
+        reg.listBit.Add(new BitRegister() { StartBit = 0, Length = 16, dMax = 65535, Unit = "mV" });
+        chip.listReg.Add(reg);
+        smbus.listChip.Add(chip);
+        try
+        {
+            Assert.True(XmlSMBUS.SaveFile(smbus, "v3.1"));
+            SMBUS back = XmlSMBUS.LoadFile(path);
+            Assert.NotNull(back);
+            Assert.Equal(smbus.GUID, back.GUID);
+            Assert.Equal("tester", back.Creator);
+            Assert.Equal("pack", back.Remark);
+            Assert.Equal(20u, back.AdjacentInterval);
+            Chip c = Assert.Single(back.listChip);
+            Assert.Equal("BQ40Z50", c.ChipName);
+            Assert.Equal(0x16u, c.ChipAddress);
+            Register r = Assert.Single(c.listReg);
+            Assert.Equal("Voltage", r.Name);
+            Assert.Equal(SMBUS.RwType.Read, r.readWrite);
+            Assert.Equal(2u, r.RData.Len);
+            BitRegister bit = Assert.Single(r.listBit);
+            Assert.Equal(16u, bit.Length);
+            Assert.Equal("mV", bit.Unit);
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+}
+
+public class SimFileTests
+{
+    static string Load(string path, SimStepParam sim)
+    {
+        sim.ResourceTypee = SimStepParam.ResourceType.LinkWhenLoad;
+        sim.SimPath = path;
+        return SimFile.LoadSimFile(sim);
+    }
+
+    [Fact]
+    public void TxtProfile_SegmentTimesSummed_BadRowGivesError()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+        try
+        {
+            File.WriteAllText(path, "time current\n2 5\n3\t7\n1 0\nx 1\n");
+            SimStepParam sim = new SimStepParam() { StartRow = 2, EndRow = 4, TimeTypee = SimStepParam.TimeType.SegmentTime };
+            Assert.Equal(string.Empty, Load(path, sim));
+            Assert.Equal(new[] { 2.0, 5, 6 }, sim.ListSimData.ConvertAll(d => d.TimeData).ToArray());
+            Assert.Equal(new[] { 5.0, 7, 0 }, sim.ListSimData.ConvertAll(d => d.ValueData).ToArray());
+
+            sim = new SimStepParam() { StartRow = 2, EndRow = 5 };
+            Assert.Equal(string.Format(Common.Resource.Resource1.invalidChar, 5), Load(path, sim));
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+
+    [Fact]
+    public void ExcelProfile_WithHeader_SetsModeAndReadsRows()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+        try
+        {
+            NPOI.XSSF.UserModel.XSSFWorkbook book = new NPOI.XSSF.UserModel.XSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("sim");
+            NPOI.SS.UserModel.IRow head = sheet.CreateRow(0);
+            head.CreateCell(0).SetCellValue("Time(s)");
+            head.CreateCell(1).SetCellValue("P(W)");
+            double[,] rows = { { 1, 10 }, { 2, 10 }, { 3, -4.5 } };
+            for (int i = 0; i < 3; i++)
+            {
+                NPOI.SS.UserModel.IRow row = sheet.CreateRow(i + 1);
+                row.CreateCell(0).SetCellValue(rows[i, 0]);
+                row.CreateCell(1).SetCellValue(rows[i, 1]);
+            }
+            using (FileStream fs = File.Create(path)) book.Write(fs);
+
+            SimStepParam sim = new SimStepParam() { StartRow = 5, EndRow = 9, TimeCol = 3, ValueCol = 4, TimeTypee = SimStepParam.TimeType.AddTime };
+            Assert.Equal(string.Empty, Load(path, sim));
+            Assert.Equal(SimStepParam.type.pow, sim.SimMode);
+            Assert.Equal(Unit.UnitIndex.W, sim.ValueUnit);
+            Assert.Equal(2, sim.StartRow);
+            Assert.Equal(4, sim.EndRow);
+            // equal values run together: the later row takes the place of the last point
+            Assert.Equal(new[] { 1.0, 3 }, sim.ListSimData.ConvertAll(d => d.TimeData).ToArray());
+            Assert.Equal(new[] { 10, -4.5 }, sim.ListSimData.ConvertAll(d => d.ValueData).ToArray());
+        }
+        finally
+        {
+            File.Delete(path);
+        }
     }
 }
