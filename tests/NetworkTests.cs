@@ -170,39 +170,76 @@ namespace Tests
             }
         }
 
+        /// <summary>Starts a step file (charge, rest, end) on channel 2 of device 7 through the Client; waits until the stand-in runs it.</summary>
+        private static Common.Channel StartSteps(Client client, TestServer.Dev dev)
+        {
+            Common.Step step = new Common.Step();
+            Common.StepItem chg = new Common.StepItem(Common.StepType.type.cc_chg) { StepID = 1 };
+            chg.Limit.limitCurr = "500";
+            chg.Limit.cutoffVolt = "42000"; // in base units, whole numbers
+            step.ListStep.Add(chg);
+            step.ListStep.Add(new Common.StepItem(Common.StepType.type.rest) { StepID = 2 });
+            step.ListStep.Add(new Common.StepItem(Common.StepType.type.end) { StepID = 3 });
+            Common.Channel chl = client.LookForChl(Common.DevType.type.BTS76, 7, 0, 2);
+            dev.Volt = 36000;
+            dev.Curr = 500;
+            client.SendStartStep(new List<Common.Channel> { chl }, step);
+            for (int i = 0; i < 100 && !dev.Running[0x70002]; i++)
+                System.Threading.Thread.Sleep(100);
+            return chl;
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 50 && !done(); i++)
+                System.Threading.Thread.Sleep(100);
+        }
+
         [Fact]
         public void TheClientStartsAStepFileOnAChannelAndSeesItsLiveData()
         {
             using (TestServer.Server server = new TestServer.Server(0))
             using (Client client = Bts76Client(server, out TestServer.Dev dev))
             {
-                Common.Step step = new Common.Step();
-                Common.StepItem chg = new Common.StepItem(Common.StepType.type.cc_chg) { StepID = 1 };
-                chg.Limit.limitCurr = "500";
-                chg.Limit.cutoffVolt = "42000"; // in base units, whole numbers
-                step.ListStep.Add(chg);
-                step.ListStep.Add(new Common.StepItem(Common.StepType.type.end) { StepID = 2 });
-                Common.Channel chl = client.LookForChl(Common.DevType.type.BTS76, 7, 0, 2);
-                dev.Volt = 36000;
-                dev.Curr = 500;
-                client.SendStartStep(new List<Common.Channel> { chl }, step);
-                for (int i = 0; i < 100 && !dev.Running[0x70002]; i++)
-                    System.Threading.Thread.Sleep(100);
+                Common.Channel chl = StartSteps(client, dev);
                 Assert.True(dev.Running[0x70002]);
                 Assert.False(dev.Running[0x70001]);
 
                 Common.Step got = new Common.Step();
                 got.Decode(dev.Steps[0x70002], chl.ChgParalRange, Common.DevType.type.BTS76, false);
-                Assert.Equal(new[] { Common.StepType.type.cc_chg, Common.StepType.type.end }, got.ListStep.Select(s => s.StepTypee).ToArray());
+                Assert.Equal(new[] { Common.StepType.type.cc_chg, Common.StepType.type.rest, Common.StepType.type.end }, got.ListStep.Select(s => s.StepTypee).ToArray());
                 Assert.Equal(500, double.Parse(got.ListStep[0].Limit.limitCurr), 6);
                 Assert.Equal("42000", got.ListStep[0].Limit.cutoffVolt);
 
-                for (int i = 0; i < 50 && !chl.IsRunning; i++)
-                    System.Threading.Thread.Sleep(100);
+                WaitFor(() => chl.IsRunning);
                 Assert.True(chl.IsRunning);
                 Assert.Equal(36000, chl.Volt);
                 Assert.Equal(500, chl.Curr);
                 Assert.Equal(Common.StepType.type.cc_chg, chl.StepType);
+            }
+        }
+
+        [Fact]
+        public void TheClientJumpsStopsAndContinuesARunningChannel()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = Bts76Client(server, out TestServer.Dev dev))
+            {
+                Common.Channel chl = StartSteps(client, dev);
+                WaitFor(() => chl.IsRunning);
+                client.SendJump(new List<Common.Channel> { chl }, new List<int> { 2 });
+                WaitFor(() => chl.StepID == 2u);
+                Assert.Equal(2, dev.StepID[0x70002]);
+                Assert.Equal(Common.StepType.type.rest, chl.StepType);
+
+                client.SendStop(new List<Common.Channel> { chl }, false);
+                WaitFor(() => chl.WorkTypee == Common.WorkType.type.stop);
+                Assert.False(dev.Running[0x70002]);
+                client.SendContinue(new List<Common.Channel> { chl });
+                WaitFor(() => chl.IsRunning);
+                Assert.True(dev.Running[0x70002]);
+                Assert.True(chl.IsRunning);
+                Assert.Equal(2u, chl.StepID);
             }
         }
 

@@ -36,6 +36,8 @@ namespace TestServer
         public Dictionary<uint, List<string>> NdcFiles = new Dictionary<uint, List<string>>();
         /// <summary>The steps each channel got with its last start, one row per step as the server stores them.</summary>
         public Dictionary<ulong, List<Common.SqlStep>> Steps = new Dictionary<ulong, List<Common.SqlStep>>();
+        /// <summary>The step each started channel is at (its first step at the start; a jump moves it).</summary>
+        public Dictionary<ulong, ushort> StepID = new Dictionary<ulong, ushort>();
         /// <summary>The voltage and current each running channel reports in its live data.</summary>
         public int Volt, Curr;
         /// <summary>The charge and discharge current range of each channel (0: none told).</summary>
@@ -99,7 +101,7 @@ namespace TestServer
 
         /// <summary>
         /// Sends each link, for each device it selected, one live-data packet (the BTS76 form) of the
-        /// device's running channels: running, at the first step they got, with the device's voltage and current.
+        /// device's started channels: running or stopped, at their step, with the device's voltage and current.
         /// </summary>
         private void ReportLoop()
         {
@@ -117,13 +119,13 @@ namespace TestServer
                         foreach (Dev dev in Devs.Where(d => link.Selected.Contains(d.DevID)))
                         {
                             PacketRtData76 rt = new PacketRtData76 { DevType = (byte)dev.DevType, DevID = dev.DevID, Result = PacketDefine.RESULT_NO_ERR };
-                            foreach (ulong key in dev.Running.Keys.Where(k => dev.Running[k]).OrderBy(k => k))
+                            foreach (ulong key in dev.Steps.Keys.OrderBy(k => k))
                             {
-                                Common.SqlStep first = dev.Steps.ContainsKey(key) ? dev.Steps[key].FirstOrDefault() : null;
+                                Common.SqlStep step = dev.Steps[key].FirstOrDefault(s => s.StepID == dev.StepID[key]);
                                 rt.ListRtData.Add(new PacketRtData76.RtData
                                 {
-                                    ChlID = (byte)(key & 0xFFFF), Cycle = 1, StepID = first == null ? (ushort)0 : first.StepID,
-                                    StepType = first == null ? (byte)0 : first.StepType, WorkType = 0x10, Volt = dev.Volt, Curr = dev.Curr
+                                    ChlID = (byte)(key & 0xFFFF), Cycle = 1, StepID = dev.StepID[key],
+                                    StepType = step == null ? (byte)0 : step.StepType, WorkType = (byte)(dev.Running[key] ? 0x10 : 0x20), Volt = dev.Volt, Curr = dev.Curr
                                 });
                             }
                             if (rt.ListRtData.Count > 0)
@@ -361,6 +363,34 @@ namespace TestServer
                         stopResp.Encode(resp);
                         return resp;
                     }
+                case PacketCS.CMD_JUMP:
+                    {
+                        // each started channel of the mask goes to the asked step
+                        PacketJumpResp jump = Reply<PacketJump, PacketJumpResp>(data, out PacketJump req);
+                        jump.ChannelID = req.ChannelID;
+                        lock (Devs)
+                        {
+                            foreach (Dev dev in Devs.Where(d => d.DevID == req.DevID))
+                                foreach (ulong key in dev.Steps.Keys.Where(k => ((req.ChannelID >> (int)((k & 0xFFFF) - 1)) & 1) != 0).ToList())
+                                    dev.StepID[key] = req.StepID;
+                        }
+                        jump.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_CONTINUE:
+                    {
+                        // each started channel of the mask runs again
+                        PacketContinueResp cont = Reply<PacketContinue, PacketContinueResp>(data, out PacketContinue req);
+                        cont.ChannelID = req.ChannelID;
+                        lock (Devs)
+                        {
+                            foreach (Dev dev in Devs.Where(d => d.DevID == req.DevID))
+                                foreach (ulong key in dev.Steps.Keys.Where(k => ((req.ChannelID >> (int)((k & 0xFFFF) - 1)) & 1) != 0).ToList())
+                                    dev.Running[key] = true;
+                        }
+                        cont.Encode(resp);
+                        return resp;
+                    }
                 case BTSCS.PacketPlus.CMD_GET_DEV_LIST:
                     {
                         // every device of every type (the Client asks so from server version 0x801 on)
@@ -549,6 +579,7 @@ namespace TestServer
                                 ulong key = ((ulong)req.DevID << 16) | chl;
                                 dev.Running[key] = true;
                                 dev.Steps[key] = StepRows(file);
+                                dev.StepID[key] = dev.Steps[key].Select(r => r.StepID).FirstOrDefault();
                             }
                         }
                         start.Encode(resp);
