@@ -243,6 +243,41 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void UpgradeContinueTestWndResumesAStoppedChannel()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (TorteNix.Upgrade wnd = new TorteNix.Upgrade())
+            {
+                server.Version = 0x801;
+                TestServer.Dev dev = new TestServer.Dev { DevID = 7, Version = 0x0100, Status = 1, DevType = Common.DevType.type.BTS76, CurrRange = 500 };
+                dev.Running[0x70002] = false; // stopped for the upgrade at step 1
+                dev.Steps[0x70002] = new List<Common.SqlStep>();
+                dev.StepID[0x70002] = 1;
+                server.Devs.Add(dev);
+                server.Start();
+                TorteNix.InstallDemo demo = new TorteNix.InstallDemo(wnd, new TorteNix.AllTestInfoWnd());
+                demo.TaskInfo.NewSvrIP = "127.0.0.1";
+                demo.TaskInfo.ListStopedChl.Add(new TorteNix.TaskChannel { DevType = Common.DevType.type.BTS76, DevID = 7, UnitID = 0, ChlID = 2 });
+                using (TorteNix.ContinueTestWnd continueWnd = new TorteNix.ContinueTestWnd(wnd, demo, new System.Drawing.Point(), default(Common.SysConfigParam.Language_Tpye)) { EnableDispose = true })
+                {
+                    var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                    var clientField = typeof(TorteNix.ContinueTestWnd).GetField("_client", flags);
+                    continueWnd.ResetDev();
+                    continueWnd.ContinueTest();
+                    Client client = null;
+                    for (int i = 0; i < 5000 && (client = (Client)clientField.GetValue(continueWnd)) == null; i++)
+                        System.Threading.Thread.Sleep(1);
+                    // the window's Client goes to 8001: point it at the stand-in's port before its first connect (100 ms on)
+                    typeof(OnLine).GetField("_port", flags).SetValue(client, server.Port.ToString());
+                    for (int i = 0; i < 300 && typeof(TorteNix.ContinueTestWnd).GetField("_thread", flags).GetValue(continueWnd) != null; i++)
+                        System.Threading.Thread.Sleep(100);
+                    Assert.True(dev.Running[0x70002]);
+                    Assert.Null(clientField.GetValue(continueWnd)); // the resume saw the channel running and ended
+                }
+            }
+        }
+
         private class PortDownloadClientNdc : DownloadClientNdc
         {
             public PortDownloadClientNdc(int port) : base("127.0.0.1", null)

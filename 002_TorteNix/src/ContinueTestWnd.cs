@@ -276,7 +276,7 @@ namespace TorteNix
                                     isChlFinish = false;
                                     break;
                                 }
-                                else if (oChl.WorkTypee != WorkType.type.Continue)
+                                else if (oChl.WorkTypee != WorkType.type.running)
                                 {
                                     //通道是否已在接续或已经完成
                                     isChlFinish = false;
@@ -285,7 +285,7 @@ namespace TorteNix
                             }
 
                             // A device counts as finished only when every one of its channels is
-                            // found and reports workForwardModel. One missing channel keeps the
+                            // found and reports running. One missing channel keeps the
                             // whole device unfinished and is logged again on each pass.
                             if (isChlFinish == true)
                             {
@@ -372,9 +372,9 @@ namespace TorteNix
                     foreach (TaskChannel chl in dev.ListChl)
                     {
                         Common.Channel oChl = _client.LookForChl(chl.DevType, chl.DevID, (int)chl.UnitID, chl.ChlID);
-                        // Only channels that exist and are not yet in workForwardModel are sent. A
+                        // Only channels that exist and are not yet running are sent. A
                         // device with none of these gets no command on this pass.
-                        if (oChl != null && oChl.WorkTypee != WorkType.type.Continue)
+                        if (oChl != null && oChl.WorkTypee != WorkType.type.running)
                         {
                             listChl.Add(oChl);
                         }
