@@ -244,6 +244,28 @@ namespace Tests
         }
 
         [Fact]
+        public void TheClientSetsTheRemarkOfADeviceAndReadsItBack()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = Bts76Client(server, out TestServer.Dev dev))
+            {
+                string got = null;
+                System.Threading.ManualResetEvent read = new System.Threading.ManualResetEvent(false);
+                client.OnLineMsg += e =>
+                {
+                    if (e.MsgType == NetEvent.type.getDevInfo && e.DevID == 7 && !string.IsNullOrEmpty(e.Msg2 as string)) // not the empty remark read at login
+                    {
+                        got = e.Msg2 as string;
+                        read.Set();
+                    }
+                };
+                client.SendSetDevInfo(Common.DevType.type.BTS76, 7, "柜 3 备注");
+                Assert.True(read.WaitOne(5000), "no device information after the remark was set");
+                Assert.Equal("柜 3 备注", got);
+            }
+        }
+
+        [Fact]
         public void UpgradeContinueTestWndResumesAStoppedChannel()
         {
             using (TestServer.Server server = new TestServer.Server(0))

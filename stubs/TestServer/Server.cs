@@ -42,6 +42,8 @@ namespace TestServer
         public int Volt, Curr;
         /// <summary>The charge and discharge current range of each channel (0: none told).</summary>
         public int CurrRange;
+        /// <summary>The device's remark, as a client set it (the wire text).</summary>
+        public string Remark = "";
     }
 
     /// <summary>One client's connection: the type it logged in as and the devices it selected (for their live data).</summary>
@@ -509,13 +511,36 @@ namespace TestServer
                     }
                 case (ushort)CmdNum.recvGET_DEV_INFO:
                     {
-                        // the device's information: no remark, no outside devices
+                        // the device's information: its remark, no outside devices
                         PacketProto req = new PacketProto(0, null);
                         req.ParseProto = ProtocGetDevInfo.ParseFrom;
                         req.Decode(data);
                         ProtocGetDevInfo ask = (ProtocGetDevInfo)req.Proto;
-                        ProtocGetDevInfoResp info = new ProtocGetDevInfoResp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = PacketDefine.RESULT_NO_ERR, Remark = "" }.Build();
+                        string remark;
+                        lock (Devs)
+                            remark = Devs.Where(d => d.DevID == ask.DevID).Select(d => d.Remark).FirstOrDefault() ?? "";
+                        ProtocGetDevInfoResp info = new ProtocGetDevInfoResp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = PacketDefine.RESULT_NO_ERR, Remark = remark }.Build();
                         new PacketProtoResp((ushort)(cmdEx | 0x8000), info).Encode(resp);
+                        return resp;
+                    }
+                case (ushort)CmdNum.recvSET_DEV_INFO:
+                    {
+                        // the device keeps the remark; an unknown device fails
+                        PacketProto req = new PacketProto(0, null);
+                        req.ParseProto = ProtocSetDevInfo.ParseFrom;
+                        req.Decode(data);
+                        ProtocSetDevInfo ask = (ProtocSetDevInfo)req.Proto;
+                        int result = PacketDefine.RESULT_FAILED;
+                        lock (Devs)
+                        {
+                            foreach (Dev dev in Devs.Where(d => d.DevID == ask.DevID))
+                            {
+                                dev.Remark = ask.Remark;
+                                result = PacketDefine.RESULT_NO_ERR;
+                            }
+                        }
+                        ProtocSetDevInfoResp set = new ProtocSetDevInfoResp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = result }.Build();
+                        new PacketProtoResp((ushort)(cmdEx | 0x8000), set).Encode(resp);
                         return resp;
                     }
                 case PacketCS.CMD_SEND_CHLMAP70:
