@@ -244,6 +244,37 @@ namespace Tests
         }
 
         [Fact]
+        public void TheClientResetsTheStepsOfAChannelToRunFromTheChosenStep()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                server.Version = 0x801;
+                TestServer.Dev dev = new TestServer.Dev { DevID = 7, Version = 0x0100, Status = 1, DevType = Common.DevType.type.BTS8, CurrRange = 500 };
+                dev.Running[0x70001] = true;
+                dev.Steps[0x70001] = new List<Common.SqlStep>();
+                dev.StepID[0x70001] = 1;
+                server.Devs.Add(dev);
+                using (Client client = LoginClient(server, out List<ushort> online, Common.DevType.type.BTS8))
+                {
+                    Common.Channel chl = null;
+                    WaitFor(() => (chl = client.LookForChl(Common.DevType.type.BTS8, 7, 0, 1)) != null && chl.IsRunning);
+                    NetEvent result = null;
+                    client.OnLineMsg += e => { if (e.MsgType == NetEvent.type.ResetStepResult) result = e; };
+                    Common.Step step = new Common.Step { StartStepID = 2 };
+                    step.ListStep.Add(new Common.StepItem(Common.StepType.type.rest) { StepID = 1 });
+                    step.ListStep.Add(new Common.StepItem(Common.StepType.type.rest) { StepID = 2 });
+                    step.ListStep.Add(new Common.StepItem(Common.StepType.type.end) { StepID = 3 });
+                    client.SendResetStep(chl, step);
+                    WaitFor(() => result != null && chl.StepID == 2u);
+                    Assert.Equal(2, dev.StepID[0x70001]);
+                    Assert.Equal((uint)PacketDefine.RESULT_NO_ERR, result?.Result);
+                    Assert.True(chl.IsRunning);
+                    Assert.Equal(2u, chl.StepID);
+                }
+            }
+        }
+
+        [Fact]
         public void TheClientSetsTheRemarkOfADeviceAndReadsItBack()
         {
             using (TestServer.Server server = new TestServer.Server(0))

@@ -610,11 +610,85 @@ namespace TestServer
                         start.Encode(resp);
                         return resp;
                     }
+                case (ushort)ProtocModify83.Types.ClsCmd.CLS_CMD:
+                    {
+                        // a reset step (83 form): the channel and start step are kept under the reset's GUID until its continue
+                        PacketProto req = new PacketProto(0, null);
+                        req.ParseProto = ProtocModify83.ParseFrom;
+                        req.Decode(data);
+                        ProtocModify83 ask = (ProtocModify83)req.Proto;
+                        lock (_resets)
+                            _resets[new Guid(ask.Guid.ToByteArray()).ToString()] = new Reset { DevID = (ushort)ask.DevID, Key = ((ulong)ask.DevID << 16) | (ulong)ask.ChlID, StepID = (ushort)ask.StepID };
+                        ProtocModify83Resp modify = new ProtocModify83Resp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, ChlID = ask.ChlID, Guid = ask.Guid, StepID = ask.StepID, SeqID = 0, Result = PacketDefine.RESULT_NO_ERR }.Build(); // no data sequence kept
+                        new PacketProtoResp((ushort)ProtocModify83Resp.Types.ClsCmd.CLS_CMD, modify).Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_SEND_STEP82:
+                    {
+                        // the reset's step file (82 form), in packets from PackIndex 1
+                        PacketProto req = new PacketProto(0, null);
+                        req.ParseProto = ProtocSetStep82.ParseFrom;
+                        req.Decode(data);
+                        ProtocSetStep82 ask = (ProtocSetStep82)req.Proto;
+                        string guid = new Guid(ask.Guid.ToByteArray()).ToString();
+                        lock (_stepFiles)
+                        {
+                            if (ask.PackIndex <= 1)
+                                _stepFiles[guid] = new List<byte>();
+                            _stepFiles[guid].AddRange(ask.StepBuf.ToByteArray());
+                        }
+                        ProtocSetStep82Resp step = new ProtocSetStep82Resp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = PacketDefine.RESULT_NO_ERR,
+                            PackIndex = ask.PackIndex, EndFlag = ask.EndFlag, Guid = ask.Guid }.AddRangeStartChlInfo(ask.StartChlInfoList).Build();
+                        new PacketProtoResp((ushort)ProtocSetStep82Resp.Types.ClsCmd.CLS_CMD, step).Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_SPECIAL_CONTINUE:
+                    {
+                        // the reset's channel runs again from its start step, once its step file came
+                        PacketSpecialContinueResp cont = Reply<PacketSpecialContinue, PacketSpecialContinueResp>(data, out PacketSpecialContinue req);
+                        cont.Channel = req.Channel;
+                        cont.ContinueType = req.ContinueType;
+                        string guid = new Guid(req.Guid).ToString();
+                        Reset reset;
+                        lock (_resets)
+                        {
+                            if (_resets.TryGetValue(guid, out reset))
+                                _resets.Remove(guid);
+                        }
+                        lock (Devs)
+                        {
+                            Dev dev = Devs.FirstOrDefault(d => reset != null && d.DevID == reset.DevID && d.Running.ContainsKey(reset.Key));
+                            if (dev == null || !_stepFiles.ContainsKey(guid))
+                                cont.Result = PacketDefine.RESULT_FAILED;
+                            else
+                            {
+                                dev.Running[reset.Key] = true;
+                                dev.StepID[reset.Key] = reset.StepID;
+                                if (!dev.Steps.ContainsKey(reset.Key))
+                                    dev.Steps[reset.Key] = new List<Common.SqlStep>();
+                            }
+                        }
+                        lock (_stepFiles)
+                            _stepFiles.Remove(guid);
+                        cont.Encode(resp);
+                        return resp;
+                    }
                 default:
                     Console.WriteLine("TestServer: no answer for command 0x{0:X4}", cmdEx);
                     return null;
             }
         }
+
+        /// <summary>A reset step in progress: the channel ((devID << 16) | channel number) and the step it starts from.</summary>
+        private class Reset
+        {
+            public ushort DevID;
+            public ulong Key;
+            public ushort StepID;
+        }
+
+        /// <summary>The reset steps in progress (their GUID -> the reset).</summary>
+        private readonly Dictionary<string, Reset> _resets = new Dictionary<string, Reset>();
 
         /// <summary>The step file of each start in progress (its GUID -> the step bytes sent so far).</summary>
         private readonly Dictionary<string, List<byte>> _stepFiles = new Dictionary<string, List<byte>>();
