@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Common;
 using Common.Ndc;
 using Common.Weltaren;
@@ -66,6 +67,41 @@ public class DataFileTests
         }
     }
 
+    // A packed test: the main and log files stand only in <server>\..\NdcFile\<folder>\<name>.7z; opening unpacks them.
+    [Fact]
+    public void Ndc_PackedFileIsUnpackedOnOpen()
+    {
+        string strSaved = SaveNdc9(new byte[] { 2, 3, 4 }, new[] { 3.6f, 3.7f, 3.8f }, new[] { 100f, 200f, 300f },
+            new List<WeltarenFile.WeltarenLog9> { new WeltarenFile.WeltarenLog9 { dwLogCode = 7 } });
+        string strRoot = Path.GetDirectoryName(TempPath("x"));
+        Directory.CreateDirectory(Path.Combine(strRoot, "NdcFile", "1-1"));
+        Directory.CreateDirectory(Path.Combine(strRoot, "server"));
+        var pack = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("7z",
+            $"a \"{Path.Combine(strRoot, "NdcFile", "1-1", "t9.7z")}\" \"{strSaved}.ndc\" \"{strSaved}_log.ndc\"") { UseShellExecute = false, RedirectStandardOutput = true });
+        pack.StandardOutput.ReadToEnd();
+        pack.WaitForExit();
+        const string strKey = @"SYSTEM\CurrentControlSet\Services\BtsServer";
+        using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(strKey))
+        {
+            key.SetValue("ImagePath", Path.Combine(strRoot, "server", "BtsServer.exe"));
+        }
+        try
+        {
+            using (NdcFile ndc = new NdcFile { FilePathMain = Path.Combine(strRoot, "1-1", "t9") })
+            {
+                Assert.True(ndc.OpenFile());
+                Assert.Equal(3u, ndc.DataCount());
+                ndc.Seek(0, 3);
+                Assert.Equal(4u, ndc.StepID());
+                Assert.Equal(1u, ndc.DataCount(AuxKey.GetLogKey()));
+            }
+        }
+        finally
+        {
+            Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(strKey);
+        }
+    }
+
     [Fact]
     public void Dcir_RestEndAgainstPulseStart()
     {
@@ -119,6 +155,145 @@ public class DataFileTests
             Assert.Equal(4u, ndc.StepID());
             Assert.Equal(3.7, ndc.Volt(Unit.UnitIndex.V), 3);
             Assert.Equal(3.0, ndc.Curr(Unit.UnitIndex.A), 3);
+        }
+    }
+
+    // A V5 .ndc (the records carry cycle, step and capacity): charge, rest, discharge in cycle 1, a charge opening cycle 2.
+    [Fact]
+    public void Ndc5_StepAndCycleStatistics()
+    {
+        string strPath = TempPath("t5");
+        using (NdcFile ndc = new NdcFile { FilePathMain = strPath, NdcVersion = NdcDefine.NdcVer.V5 })
+        {
+            Assert.True(ndc.CreateFile(new List<AuxChl>(), "v1", ""));
+            var data = new NdcDefine.NdcDataV5 { btDataMap = new byte[128], df = new NdcDefine.DFDATA_V5[45], btData = new byte[45], wDataCount = 7 };
+            var rec = new (uint cycle, byte step, StepType.type type, int volt, int curr, long cap)[] {
+                (1, 1, StepType.type.cc_chg, 36000, 1000, 3600), (1, 1, StepType.type.cc_chg, 37000, 1000, 7200), (1, 1, StepType.type.cc_chg, 38000, 1000, 10800),
+                (1, 2, StepType.type.rest, 37500, 0, 0), (1, 3, StepType.type.cc_dchg, 37000, -1000, 3600), (1, 3, StepType.type.cc_dchg, 36000, -1000, 7200),
+                (2, 1, StepType.type.cc_chg, 36500, 1000, 3600) };
+            for (int i = 0; i < rec.Length; i++)
+            {
+                NdcDefine.SetMap(data.btDataMap, i, true);
+                bool bChg = rec[i].type == StepType.type.cc_chg;
+                data.df[i] = new NdcDefine.DFDATA_V5 { dwCycle = rec[i].cycle, btStepID = rec[i].step, btStepType = (byte)rec[i].type, dwVolt = rec[i].volt, dwCurr = rec[i].curr,
+                    nCCap = bChg ? rec[i].cap : 0, nDCCap = bChg ? 0 : rec[i].cap, nTestTime = (ulong)(rec[i].cap / 3.6), aTime = new NdcDefine.ATime_t { nYear = 2026, btMonth = 1, btDay = 1 } };
+            }
+            ndc.SaveMainNdc(4096, 1, new[] { data });
+        }
+
+        using (NdcFile ndc = new NdcFile { FilePathMain = strPath })
+        {
+            Assert.True(ndc.OpenFile(false, false));
+            var cnd = new NdcFile.CycleStatisticsCnd();
+            cnd.CycleMode.CycleMode = CycleMode.CC_DC;
+            List<StepParam> steps = ndc.StepStatisticsEx(cnd);
+            Assert.Equal(4, steps.Count);
+            Assert.Equal(new uint[] { 1, 3, 4, 4, 5, 6, 7, 7 }, steps.SelectMany(s => new[] { s.StartSeqID, s.EndSeqID }));
+            Assert.Equal(38000, steps[0].EndVolt);
+            Assert.Equal(10800, steps[0].CCap);
+            Assert.Equal(7200, steps[2].DCap);
+            Assert.Equal(3000 + 0 + 2000, steps[3].LastStepTotalTime);
+
+            List<CycleParam> cycles = ndc.CycleStatisticsEx(cnd);
+            Assert.Equal(2, cycles.Count);
+            Assert.Equal(10800, cycles[0].CCap);
+            Assert.Equal(7200, cycles[0].DCap);
+            Assert.Equal(37000, cycles[0].GetMidVoltChg(ndc));  // 1.5 mAh of 3 reached at the second record
+        }
+    }
+
+    static DF.DF_DATA.Types.MapDfEntry.Builder NdfColumn(string strKey, Action<DF.DF_DATA.Types.VecV.Builder> fill)
+    {
+        var v = DF.DF_DATA.Types.VecV.CreateBuilder();
+        fill(v);
+        return DF.DF_DATA.Types.MapDfEntry.CreateBuilder().SetKey(strKey).SetValue(v);
+    }
+
+    // A .ndf: SQLite table df_data, each row a record count and a gzipped DF_DATA block of keyed columns.
+    [Fact]
+    public void Ndf_RecordsReadAcrossBlocks()
+    {
+        string strPath = TempPath("t.ndf");
+        using (var conn = new System.Data.SQLite.SQLiteConnection("Data Source=" + strPath))
+        {
+            conn.Open();
+            using (var cmd = new System.Data.SQLite.SQLiteCommand(conn) { CommandText = "CREATE TABLE df_data (count INTEGER, df_data BLOB)" })
+                cmd.ExecuteNonQuery();
+            foreach (var block in new[] { (new uint[] { 1, 2 }, new[] { 3.6f, 3.7f }), (new uint[] { 3 }, new[] { 3.8f }) })
+            {
+                DF.DF_DATA df = DF.DF_DATA.CreateBuilder()
+                    .AddMapDf(NdfColumn("seq_id", v => v.AddRangeVUint32(block.Item1)))
+                    .AddMapDf(NdfColumn("step_id", v => v.AddRangeVUint32(block.Item1.Select(i => i + 10))))
+                    .AddMapDf(NdfColumn("vol", v => v.AddRangeVFloat(block.Item2)))
+                    .AddMapDf(NdfColumn("cap", v => v.AddRangeVDouble(block.Item1.Select(i => i * 0.5))))
+                    .AddMapDf(NdfColumn("aux_temperature_1", v => v.AddRangeVFloat(block.Item2.Select(f => f * 10)))).Build();
+                var ms = new MemoryStream();
+                using (var gz = new System.IO.Compression.GZipStream(ms, System.IO.Compression.CompressionMode.Compress, true))
+                    df.WriteTo(gz);
+                using (var cmd = new System.Data.SQLite.SQLiteCommand(conn) { CommandText = "INSERT INTO df_data (count, df_data) VALUES (@count, @data)" })
+                {
+                    cmd.Parameters.AddWithValue("@count", block.Item1.Length);
+                    cmd.Parameters.AddWithValue("@data", ms.ToArray());
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        using (var ndf = new Common.Ndf.NdfFile())
+        {
+            Assert.True(ndf.OpenFile(strPath));
+            Assert.Equal(3u, ndf.DataCount());
+            ndf.Seek(0, 3);
+            Assert.Equal(3u, ndf.SeqID());
+            Assert.Equal(13u, ndf.StepID());
+            Assert.Equal(3.8f, ndf.VoltF());
+            Assert.Equal(1.5, ndf.Cap(Unit.UnitIndex.mAh));
+            ndf.Seek(0, 2);
+            Assert.Equal(37f, ndf.AuxValue("aux_temperature_1"));
+            Assert.Equal(Unit.UnitIndex.oC, ndf.AuxUnitIndex("aux_temperature_1"));
+        }
+    }
+
+    // A version-25 .weltaren: head, then the main data area of 70-byte records (one capacity and energy, current range 0: scale 10).
+    [Fact]
+    public void Weltaren25_RecordsStatisticsAndDQDV()
+    {
+        int nHead = System.Runtime.InteropServices.Marshal.SizeOf(typeof(WeltarenFile.WeltarenHeadInfo25));
+        var rec = new (byte step, StepType.type type, int volt, int curr, long cap)[] {
+            (1, StepType.type.cc_chg, 36000, 10000, 36000), (1, StepType.type.cc_chg, 37000, 10000, 72000), (1, StepType.type.cc_chg, 38000, 10000, 108000),
+            (2, StepType.type.cc_dchg, 37000, -10000, 36000) };
+        var head = new WeltarenFile.WeltarenHeadInfo25 { usVersion = 25, piCamp = new WeltarenFile.WeltarenPosInfo { nBegin = (uint)nHead, nLen = (uint)(rec.Length * 70) },
+            piAxuCamp = new WeltarenFile.WeltarenPosInfo { nBegin = (uint)(nHead + rec.Length * 70), nLen = 70 } };
+        var buf = new List<byte>(StructChange.StructToBytes(head));
+        for (int i = 0; i < rec.Length; i++)
+        {
+            buf.AddRange(StructChange.StructToBytes(new WeltarenFile.WeltarenData25 { btFlag = 0x55, nSeq = (uint)i + 1, nCycleID = 1, btStepID = rec[i].step, btStepType = (byte)rec[i].type,
+                dwTime = (ulong)rec[i].cap / 36, iVol = rec[i].volt, iCur = rec[i].curr, nCap = rec[i].cap, nEng = rec[i].cap * 37 / 10, nLocalTime = 1767225600 }));
+        }
+        buf.AddRange(StructChange.StructToBytes(new WeltarenFile.WeltarenData25 { btFlag = 0x55, btAuxChlID = 3, nSeq = 2, btStepID = 1, btStepType = 1, iVol = 12345, nLocalTime = 1767225600 }));
+        string strPath = TempPath("t.weltaren");
+        File.WriteAllBytes(strPath, buf.ToArray());
+
+        using (WeltarenFile file = new WeltarenFile { FilePath = strPath })
+        {
+            Assert.True(file.OpenFile(true));
+            Assert.True(file.ReadHead());
+            var cnd = new NdcFile.CycleStatisticsCnd();
+            cnd.CycleMode.CycleMode = CycleMode.CC_DC;
+            CycleParam cycle = Assert.Single(file.CycleStatisticsEx(cnd));
+            Assert.Equal(new uint[] { 1, 3, 4, 4 }, cycle.ListStep.SelectMany(s => new[] { s.StartSeqID, s.EndSeqID }));
+            Assert.Equal(10800, cycle.CCap);
+            Assert.Equal(3600, cycle.DCap);
+            Assert.Equal(39960, cycle.CEng);
+            Assert.Equal(4u, file.DataCount());
+
+            file.Seek(0, 3);
+            Assert.Equal(3.8, file.Volt(Unit.UnitIndex.V), 3);
+            Assert.Equal(3.0, file.Cap(Unit.UnitIndex.mAh), 3);
+            Assert.Equal(10.0, GetDQDV(file, null, null, null), 3);  // 1 mAh over 0.1 V
+            Assert.Equal(3u, file.SeqID());
+            file.Seek(3, 2);  // aux channel 3
+            Assert.Equal(12345, file.Volt());
         }
     }
 
