@@ -170,39 +170,164 @@ namespace Tests
             }
         }
 
+        /// <summary>Starts a step file (charge, rest, end) on channel 2 of device 7 through the Client; waits until the stand-in runs it.</summary>
+        private static Common.Channel StartSteps(Client client, TestServer.Dev dev)
+        {
+            Common.Step step = new Common.Step();
+            Common.StepItem chg = new Common.StepItem(Common.StepType.type.cc_chg) { StepID = 1 };
+            chg.Limit.limitCurr = "500";
+            chg.Limit.cutoffVolt = "42000"; // in base units, whole numbers
+            step.ListStep.Add(chg);
+            step.ListStep.Add(new Common.StepItem(Common.StepType.type.rest) { StepID = 2 });
+            step.ListStep.Add(new Common.StepItem(Common.StepType.type.end) { StepID = 3 });
+            Common.Channel chl = client.LookForChl(Common.DevType.type.BTS76, 7, 0, 2);
+            dev.Volt = 36000;
+            dev.Curr = 500;
+            client.SendStartStep(new List<Common.Channel> { chl }, step);
+            for (int i = 0; i < 100 && !dev.Running[0x70002]; i++)
+                System.Threading.Thread.Sleep(100);
+            return chl;
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 50 && !done(); i++)
+                System.Threading.Thread.Sleep(100);
+        }
+
         [Fact]
         public void TheClientStartsAStepFileOnAChannelAndSeesItsLiveData()
         {
             using (TestServer.Server server = new TestServer.Server(0))
             using (Client client = Bts76Client(server, out TestServer.Dev dev))
             {
-                Common.Step step = new Common.Step();
-                Common.StepItem chg = new Common.StepItem(Common.StepType.type.cc_chg) { StepID = 1 };
-                chg.Limit.limitCurr = "500";
-                chg.Limit.cutoffVolt = "42000"; // in base units, whole numbers
-                step.ListStep.Add(chg);
-                step.ListStep.Add(new Common.StepItem(Common.StepType.type.end) { StepID = 2 });
-                Common.Channel chl = client.LookForChl(Common.DevType.type.BTS76, 7, 0, 2);
-                dev.Volt = 36000;
-                dev.Curr = 500;
-                client.SendStartStep(new List<Common.Channel> { chl }, step);
-                for (int i = 0; i < 100 && !dev.Running[0x70002]; i++)
-                    System.Threading.Thread.Sleep(100);
+                Common.Channel chl = StartSteps(client, dev);
                 Assert.True(dev.Running[0x70002]);
                 Assert.False(dev.Running[0x70001]);
 
                 Common.Step got = new Common.Step();
                 got.Decode(dev.Steps[0x70002], chl.ChgParalRange, Common.DevType.type.BTS76, false);
-                Assert.Equal(new[] { Common.StepType.type.cc_chg, Common.StepType.type.end }, got.ListStep.Select(s => s.StepTypee).ToArray());
+                Assert.Equal(new[] { Common.StepType.type.cc_chg, Common.StepType.type.rest, Common.StepType.type.end }, got.ListStep.Select(s => s.StepTypee).ToArray());
                 Assert.Equal(500, double.Parse(got.ListStep[0].Limit.limitCurr), 6);
                 Assert.Equal("42000", got.ListStep[0].Limit.cutoffVolt);
 
-                for (int i = 0; i < 50 && !chl.IsRunning; i++)
-                    System.Threading.Thread.Sleep(100);
+                WaitFor(() => chl.IsRunning);
                 Assert.True(chl.IsRunning);
                 Assert.Equal(36000, chl.Volt);
                 Assert.Equal(500, chl.Curr);
                 Assert.Equal(Common.StepType.type.cc_chg, chl.StepType);
+            }
+        }
+
+        [Fact]
+        public void TheClientJumpsStopsAndContinuesARunningChannel()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = Bts76Client(server, out TestServer.Dev dev))
+            {
+                Common.Channel chl = StartSteps(client, dev);
+                WaitFor(() => chl.IsRunning);
+                client.SendJump(new List<Common.Channel> { chl }, new List<int> { 2 });
+                WaitFor(() => chl.StepID == 2u);
+                Assert.Equal(2, dev.StepID[0x70002]);
+                Assert.Equal(Common.StepType.type.rest, chl.StepType);
+
+                client.SendStop(new List<Common.Channel> { chl }, false);
+                WaitFor(() => chl.WorkTypee == Common.WorkType.type.stop);
+                Assert.False(dev.Running[0x70002]);
+                client.SendContinue(new List<Common.Channel> { chl });
+                WaitFor(() => chl.IsRunning);
+                Assert.True(dev.Running[0x70002]);
+                Assert.True(chl.IsRunning);
+                Assert.Equal(2u, chl.StepID);
+            }
+        }
+
+        [Fact]
+        public void TheClientResetsTheStepsOfAChannelToRunFromTheChosenStep()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                server.Version = 0x801;
+                TestServer.Dev dev = new TestServer.Dev { DevID = 7, Version = 0x0100, Status = 1, DevType = Common.DevType.type.BTS8, CurrRange = 500 };
+                dev.Running[0x70001] = true;
+                dev.Steps[0x70001] = new List<Common.SqlStep>();
+                dev.StepID[0x70001] = 1;
+                server.Devs.Add(dev);
+                using (Client client = LoginClient(server, out List<ushort> online, Common.DevType.type.BTS8))
+                {
+                    Common.Channel chl = null;
+                    WaitFor(() => (chl = client.LookForChl(Common.DevType.type.BTS8, 7, 0, 1)) != null && chl.IsRunning);
+                    NetEvent result = null;
+                    client.OnLineMsg += e => { if (e.MsgType == NetEvent.type.ResetStepResult) result = e; };
+                    Common.Step step = new Common.Step { StartStepID = 2 };
+                    step.ListStep.Add(new Common.StepItem(Common.StepType.type.rest) { StepID = 1 });
+                    step.ListStep.Add(new Common.StepItem(Common.StepType.type.rest) { StepID = 2 });
+                    step.ListStep.Add(new Common.StepItem(Common.StepType.type.end) { StepID = 3 });
+                    client.SendResetStep(chl, step);
+                    WaitFor(() => result != null && chl.StepID == 2u);
+                    Assert.Equal(2, dev.StepID[0x70001]);
+                    Assert.Equal((uint)PacketDefine.RESULT_NO_ERR, result?.Result);
+                    Assert.True(chl.IsRunning);
+                    Assert.Equal(2u, chl.StepID);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheClientSetsTheRemarkOfADeviceAndReadsItBack()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = Bts76Client(server, out TestServer.Dev dev))
+            {
+                string got = null;
+                System.Threading.ManualResetEvent read = new System.Threading.ManualResetEvent(false);
+                client.OnLineMsg += e =>
+                {
+                    if (e.MsgType == NetEvent.type.getDevInfo && e.DevID == 7 && !string.IsNullOrEmpty(e.Msg2 as string)) // not the empty remark read at login
+                    {
+                        got = e.Msg2 as string;
+                        read.Set();
+                    }
+                };
+                client.SendSetDevInfo(Common.DevType.type.BTS76, 7, "柜 3 备注");
+                Assert.True(read.WaitOne(5000), "no device information after the remark was set");
+                Assert.Equal("柜 3 备注", got);
+            }
+        }
+
+        [Fact]
+        public void UpgradeContinueTestWndResumesAStoppedChannel()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (TorteNix.Upgrade wnd = new TorteNix.Upgrade())
+            {
+                server.Version = 0x801;
+                TestServer.Dev dev = new TestServer.Dev { DevID = 7, Version = 0x0100, Status = 1, DevType = Common.DevType.type.BTS76, CurrRange = 500 };
+                dev.Running[0x70002] = false; // stopped for the upgrade at step 1
+                dev.Steps[0x70002] = new List<Common.SqlStep>();
+                dev.StepID[0x70002] = 1;
+                server.Devs.Add(dev);
+                server.Start();
+                TorteNix.InstallDemo demo = new TorteNix.InstallDemo(wnd, new TorteNix.AllTestInfoWnd());
+                demo.TaskInfo.NewSvrIP = "127.0.0.1";
+                demo.TaskInfo.ListStopedChl.Add(new TorteNix.TaskChannel { DevType = Common.DevType.type.BTS76, DevID = 7, UnitID = 0, ChlID = 2 });
+                using (TorteNix.ContinueTestWnd continueWnd = new TorteNix.ContinueTestWnd(wnd, demo, new System.Drawing.Point(), default(Common.SysConfigParam.Language_Tpye)) { EnableDispose = true })
+                {
+                    var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                    var clientField = typeof(TorteNix.ContinueTestWnd).GetField("_client", flags);
+                    continueWnd.ResetDev();
+                    continueWnd.ContinueTest();
+                    Client client = null;
+                    for (int i = 0; i < 5000 && (client = (Client)clientField.GetValue(continueWnd)) == null; i++)
+                        System.Threading.Thread.Sleep(1);
+                    // the window's Client goes to 8001: point it at the stand-in's port before its first connect (100 ms on)
+                    typeof(OnLine).GetField("_port", flags).SetValue(client, server.Port.ToString());
+                    for (int i = 0; i < 300 && typeof(TorteNix.ContinueTestWnd).GetField("_thread", flags).GetValue(continueWnd) != null; i++)
+                        System.Threading.Thread.Sleep(100);
+                    Assert.True(dev.Running[0x70002]);
+                    Assert.Null(clientField.GetValue(continueWnd)); // the resume saw the channel running and ended
+                }
             }
         }
 

@@ -36,10 +36,14 @@ namespace TestServer
         public Dictionary<uint, List<string>> NdcFiles = new Dictionary<uint, List<string>>();
         /// <summary>The steps each channel got with its last start, one row per step as the server stores them.</summary>
         public Dictionary<ulong, List<Common.SqlStep>> Steps = new Dictionary<ulong, List<Common.SqlStep>>();
+        /// <summary>The step each started channel is at (its first step at the start; a jump moves it).</summary>
+        public Dictionary<ulong, ushort> StepID = new Dictionary<ulong, ushort>();
         /// <summary>The voltage and current each running channel reports in its live data.</summary>
         public int Volt, Curr;
         /// <summary>The charge and discharge current range of each channel (0: none told).</summary>
         public int CurrRange;
+        /// <summary>The device's remark, as a client set it (the wire text).</summary>
+        public string Remark = "";
     }
 
     /// <summary>One client's connection: the type it logged in as and the devices it selected (for their live data).</summary>
@@ -99,7 +103,7 @@ namespace TestServer
 
         /// <summary>
         /// Sends each link, for each device it selected, one live-data packet (the BTS76 form) of the
-        /// device's running channels: running, at the first step they got, with the device's voltage and current.
+        /// device's started channels: running or stopped, at their step, with the device's voltage and current.
         /// </summary>
         private void ReportLoop()
         {
@@ -117,13 +121,13 @@ namespace TestServer
                         foreach (Dev dev in Devs.Where(d => link.Selected.Contains(d.DevID)))
                         {
                             PacketRtData76 rt = new PacketRtData76 { DevType = (byte)dev.DevType, DevID = dev.DevID, Result = PacketDefine.RESULT_NO_ERR };
-                            foreach (ulong key in dev.Running.Keys.Where(k => dev.Running[k]).OrderBy(k => k))
+                            foreach (ulong key in dev.Steps.Keys.OrderBy(k => k))
                             {
-                                Common.SqlStep first = dev.Steps.ContainsKey(key) ? dev.Steps[key].FirstOrDefault() : null;
+                                Common.SqlStep step = dev.Steps[key].FirstOrDefault(s => s.StepID == dev.StepID[key]);
                                 rt.ListRtData.Add(new PacketRtData76.RtData
                                 {
-                                    ChlID = (byte)(key & 0xFFFF), Cycle = 1, StepID = first == null ? (ushort)0 : first.StepID,
-                                    StepType = first == null ? (byte)0 : first.StepType, WorkType = 0x10, Volt = dev.Volt, Curr = dev.Curr
+                                    ChlID = (byte)(key & 0xFFFF), Cycle = 1, StepID = dev.StepID[key],
+                                    StepType = step == null ? (byte)0 : step.StepType, WorkType = (byte)(dev.Running[key] ? 0x10 : 0x20), Volt = dev.Volt, Curr = dev.Curr
                                 });
                             }
                             if (rt.ListRtData.Count > 0)
@@ -361,6 +365,34 @@ namespace TestServer
                         stopResp.Encode(resp);
                         return resp;
                     }
+                case PacketCS.CMD_JUMP:
+                    {
+                        // each started channel of the mask goes to the asked step
+                        PacketJumpResp jump = Reply<PacketJump, PacketJumpResp>(data, out PacketJump req);
+                        jump.ChannelID = req.ChannelID;
+                        lock (Devs)
+                        {
+                            foreach (Dev dev in Devs.Where(d => d.DevID == req.DevID))
+                                foreach (ulong key in dev.Steps.Keys.Where(k => ((req.ChannelID >> (int)((k & 0xFFFF) - 1)) & 1) != 0).ToList())
+                                    dev.StepID[key] = req.StepID;
+                        }
+                        jump.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_CONTINUE:
+                    {
+                        // each started channel of the mask runs again
+                        PacketContinueResp cont = Reply<PacketContinue, PacketContinueResp>(data, out PacketContinue req);
+                        cont.ChannelID = req.ChannelID;
+                        lock (Devs)
+                        {
+                            foreach (Dev dev in Devs.Where(d => d.DevID == req.DevID))
+                                foreach (ulong key in dev.Steps.Keys.Where(k => ((req.ChannelID >> (int)((k & 0xFFFF) - 1)) & 1) != 0).ToList())
+                                    dev.Running[key] = true;
+                        }
+                        cont.Encode(resp);
+                        return resp;
+                    }
                 case BTSCS.PacketPlus.CMD_GET_DEV_LIST:
                     {
                         // every device of every type (the Client asks so from server version 0x801 on)
@@ -479,13 +511,36 @@ namespace TestServer
                     }
                 case (ushort)CmdNum.recvGET_DEV_INFO:
                     {
-                        // the device's information: no remark, no outside devices
+                        // the device's information: its remark, no outside devices
                         PacketProto req = new PacketProto(0, null);
                         req.ParseProto = ProtocGetDevInfo.ParseFrom;
                         req.Decode(data);
                         ProtocGetDevInfo ask = (ProtocGetDevInfo)req.Proto;
-                        ProtocGetDevInfoResp info = new ProtocGetDevInfoResp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = PacketDefine.RESULT_NO_ERR, Remark = "" }.Build();
+                        string remark;
+                        lock (Devs)
+                            remark = Devs.Where(d => d.DevID == ask.DevID).Select(d => d.Remark).FirstOrDefault() ?? "";
+                        ProtocGetDevInfoResp info = new ProtocGetDevInfoResp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = PacketDefine.RESULT_NO_ERR, Remark = remark }.Build();
                         new PacketProtoResp((ushort)(cmdEx | 0x8000), info).Encode(resp);
+                        return resp;
+                    }
+                case (ushort)CmdNum.recvSET_DEV_INFO:
+                    {
+                        // the device keeps the remark; an unknown device fails
+                        PacketProto req = new PacketProto(0, null);
+                        req.ParseProto = ProtocSetDevInfo.ParseFrom;
+                        req.Decode(data);
+                        ProtocSetDevInfo ask = (ProtocSetDevInfo)req.Proto;
+                        int result = PacketDefine.RESULT_FAILED;
+                        lock (Devs)
+                        {
+                            foreach (Dev dev in Devs.Where(d => d.DevID == ask.DevID))
+                            {
+                                dev.Remark = ask.Remark;
+                                result = PacketDefine.RESULT_NO_ERR;
+                            }
+                        }
+                        ProtocSetDevInfoResp set = new ProtocSetDevInfoResp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = result }.Build();
+                        new PacketProtoResp((ushort)(cmdEx | 0x8000), set).Encode(resp);
                         return resp;
                     }
                 case PacketCS.CMD_SEND_CHLMAP70:
@@ -549,9 +604,73 @@ namespace TestServer
                                 ulong key = ((ulong)req.DevID << 16) | chl;
                                 dev.Running[key] = true;
                                 dev.Steps[key] = StepRows(file);
+                                dev.StepID[key] = dev.Steps[key].Select(r => r.StepID).FirstOrDefault();
                             }
                         }
                         start.Encode(resp);
+                        return resp;
+                    }
+                case (ushort)ProtocModify83.Types.ClsCmd.CLS_CMD:
+                    {
+                        // a reset step (83 form): the channel and start step are kept under the reset's GUID until its continue
+                        PacketProto req = new PacketProto(0, null);
+                        req.ParseProto = ProtocModify83.ParseFrom;
+                        req.Decode(data);
+                        ProtocModify83 ask = (ProtocModify83)req.Proto;
+                        lock (_resets)
+                            _resets[new Guid(ask.Guid.ToByteArray()).ToString()] = new Reset { DevID = (ushort)ask.DevID, Key = ((ulong)ask.DevID << 16) | (ulong)ask.ChlID, StepID = (ushort)ask.StepID };
+                        ProtocModify83Resp modify = new ProtocModify83Resp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, ChlID = ask.ChlID, Guid = ask.Guid, StepID = ask.StepID, SeqID = 0, Result = PacketDefine.RESULT_NO_ERR }.Build(); // no data sequence kept
+                        new PacketProtoResp((ushort)ProtocModify83Resp.Types.ClsCmd.CLS_CMD, modify).Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_SEND_STEP82:
+                    {
+                        // the reset's step file (82 form), in packets from PackIndex 1
+                        PacketProto req = new PacketProto(0, null);
+                        req.ParseProto = ProtocSetStep82.ParseFrom;
+                        req.Decode(data);
+                        ProtocSetStep82 ask = (ProtocSetStep82)req.Proto;
+                        string guid = new Guid(ask.Guid.ToByteArray()).ToString();
+                        lock (_stepFiles)
+                        {
+                            if (ask.PackIndex <= 1)
+                                _stepFiles[guid] = new List<byte>();
+                            _stepFiles[guid].AddRange(ask.StepBuf.ToByteArray());
+                        }
+                        ProtocSetStep82Resp step = new ProtocSetStep82Resp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = PacketDefine.RESULT_NO_ERR,
+                            PackIndex = ask.PackIndex, EndFlag = ask.EndFlag, Guid = ask.Guid }.AddRangeStartChlInfo(ask.StartChlInfoList).Build();
+                        new PacketProtoResp((ushort)ProtocSetStep82Resp.Types.ClsCmd.CLS_CMD, step).Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_SPECIAL_CONTINUE:
+                    {
+                        // the reset's channel runs again from its start step, once its step file came
+                        PacketSpecialContinueResp cont = Reply<PacketSpecialContinue, PacketSpecialContinueResp>(data, out PacketSpecialContinue req);
+                        cont.Channel = req.Channel;
+                        cont.ContinueType = req.ContinueType;
+                        string guid = new Guid(req.Guid).ToString();
+                        Reset reset;
+                        lock (_resets)
+                        {
+                            if (_resets.TryGetValue(guid, out reset))
+                                _resets.Remove(guid);
+                        }
+                        lock (Devs)
+                        {
+                            Dev dev = Devs.FirstOrDefault(d => reset != null && d.DevID == reset.DevID && d.Running.ContainsKey(reset.Key));
+                            if (dev == null || !_stepFiles.ContainsKey(guid))
+                                cont.Result = PacketDefine.RESULT_FAILED;
+                            else
+                            {
+                                dev.Running[reset.Key] = true;
+                                dev.StepID[reset.Key] = reset.StepID;
+                                if (!dev.Steps.ContainsKey(reset.Key))
+                                    dev.Steps[reset.Key] = new List<Common.SqlStep>();
+                            }
+                        }
+                        lock (_stepFiles)
+                            _stepFiles.Remove(guid);
+                        cont.Encode(resp);
                         return resp;
                     }
                 default:
@@ -559,6 +678,17 @@ namespace TestServer
                     return null;
             }
         }
+
+        /// <summary>A reset step in progress: the channel ((devID << 16) | channel number) and the step it starts from.</summary>
+        private class Reset
+        {
+            public ushort DevID;
+            public ulong Key;
+            public ushort StepID;
+        }
+
+        /// <summary>The reset steps in progress (their GUID -> the reset).</summary>
+        private readonly Dictionary<string, Reset> _resets = new Dictionary<string, Reset>();
 
         /// <summary>The step file of each start in progress (its GUID -> the step bytes sent so far).</summary>
         private readonly Dictionary<string, List<byte>> _stepFiles = new Dictionary<string, List<byte>>();
