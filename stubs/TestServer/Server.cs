@@ -103,7 +103,7 @@ namespace TestServer
 
         /// <summary>
         /// Sends each link, for each device it selected, one live-data packet (the BTS76 form) of the
-        /// device's started channels: running or stopped, at their step, with the device's voltage and current.
+        /// device's running and started channels: running or stopped, at their step, with the device's voltage and current.
         /// </summary>
         private void ReportLoop()
         {
@@ -121,12 +121,13 @@ namespace TestServer
                         foreach (Dev dev in Devs.Where(d => link.Selected.Contains(d.DevID)))
                         {
                             PacketRtData76 rt = new PacketRtData76 { DevType = (byte)dev.DevType, DevID = dev.DevID, Result = PacketDefine.RESULT_NO_ERR };
-                            foreach (ulong key in dev.Steps.Keys.OrderBy(k => k))
+                            foreach (ulong key in dev.Running.Keys.Where(k => dev.Running[k] || dev.Steps.ContainsKey(k)).OrderBy(k => k))
                             {
-                                Common.SqlStep step = dev.Steps[key].FirstOrDefault(s => s.StepID == dev.StepID[key]);
+                                ushort stepID = dev.StepID.ContainsKey(key) ? dev.StepID[key] : (ushort)0;
+                                Common.SqlStep step = dev.Steps.ContainsKey(key) ? dev.Steps[key].FirstOrDefault(s => s.StepID == stepID) : null;
                                 rt.ListRtData.Add(new PacketRtData76.RtData
                                 {
-                                    ChlID = (byte)(key & 0xFFFF), Cycle = 1, StepID = dev.StepID[key],
+                                    ChlID = (byte)(key & 0xFFFF), Cycle = 1, StepID = stepID,
                                     StepType = step == null ? (byte)0 : step.StepType, WorkType = (byte)(dev.Running[key] ? 0x10 : 0x20), Volt = dev.Volt, Curr = dev.Curr
                                 });
                             }
