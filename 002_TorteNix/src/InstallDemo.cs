@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using Common;
 using Common.Resource;
 
@@ -14,6 +15,7 @@ namespace TorteNix
         private Upgrade _parent;
         private CopyBaseInfoDemo _copyBaseInfo = new CopyBaseInfoDemo();
         private CopyTestDataDemo _copyTestData = new CopyTestDataDemo();
+        private Network.Client _client;     //停止测试时连接老服务器的客户端
 
         private TaskParam _taskInfo = new TaskParam();
         public TaskParam TaskInfo
@@ -29,12 +31,12 @@ namespace TorteNix
         }
 
         /// <summary>
-        /// 新建升级任务：选择安装路径和设备之后，拷贝基础信息、拷贝测试数据
+        /// 新建升级任务：选择安装路径和设备之后，停止测试、拷贝基础信息、拷贝测试数据
         /// </summary>
         public void NewTask()
         {
             _taskInfo.ListProgress = new List<UpgradeProgress.type> { UpgradeProgress.type.CheckVersion, UpgradeProgress.type.SelDev,
-                UpgradeProgress.type.CopyBaseInfo, UpgradeProgress.type.CopyData, UpgradeProgress.type.Finish };
+                UpgradeProgress.type.StopTest, UpgradeProgress.type.CopyBaseInfo, UpgradeProgress.type.CopyData, UpgradeProgress.type.Finish };
             _taskInfo.ListProgressStatus = new List<ProgressStatus>();
             foreach (var t in _taskInfo.ListProgress)
             {
@@ -87,6 +89,8 @@ namespace TorteNix
         {
             switch (t)
             {
+                case UpgradeProgress.type.StopTest:
+                    return StopTest();
                 case UpgradeProgress.type.CopyBaseInfo:
                     return _copyBaseInfo.Run(_taskInfo, _parent, _taskInfo.OldDbPort);
                 case UpgradeProgress.type.CopyData:
@@ -97,6 +101,75 @@ namespace TorteNix
                 default:
                     //选择安装路径和设备在Upgrade窗口中完成
                     return true;
+            }
+        }
+
+        /// <summary>
+        /// 停止老服务器上所选设备正在运行的测试，被停止的通道记入ListStopedChl，升级后在新服务器上接续
+        /// </summary>
+        private bool StopTest()
+        {
+            try
+            {
+                _client = new Network.Client(_taskInfo.OldSvrIP, _parent, Common.Version.ClientVersion.China, true, (SysConfigParam.Language_Tpye)Config.GetLanguage());
+                //连接后等5秒收设备列表和实时数据，之后每秒检查，每10秒发送一次停止
+                int connectedCount = 0;
+                for (int msCount = 0; msCount < 120; msCount++)
+                {
+                    Thread.Sleep(1000);
+                    connectedCount = _client.Connected ? connectedCount + 1 : 0;
+                    if (connectedCount < 5)
+                    {
+                        continue;
+                    }
+
+                    List<Common.Channel> listRunning = new List<Common.Channel>();
+                    foreach (uint devUid in _taskInfo.ListDevUid)
+                    {
+                        DevType.type devType = (DevType.type)ValueValidate.GetDevTypeFromDevUid(devUid);
+                        ushort devID = (ushort)ValueValidate.GetDevIDFromDevUid(devUid);
+                        Common.Device oDev = _client.LookForDev(devType, devID);
+                        if (oDev == null || oDev.IsOnline == false)
+                        {
+                            continue;
+                        }
+                        foreach (Common.Channel oChl in _client.LookForChls(devType, devID))
+                        {
+                            if (!oChl.IsRunning)
+                            {
+                                continue;
+                            }
+                            listRunning.Add(oChl);
+                            if (!_taskInfo.ListStopedChl.Exists(c => c.DevUid == devUid && c.UnitID == oChl.UnitID && c.ChlID == oChl.ChlID))
+                            {
+                                _taskInfo.ListStopedChl.Add(new TaskChannel { SvrIP = _taskInfo.OldSvrIP, DevIP = oDev.IP, DevUid = devUid, UnitID = oChl.UnitID, ChlID = oChl.ChlID });
+                            }
+                        }
+                    }
+
+                    if (listRunning.Count == 0)
+                    {
+                        return true;
+                    }
+                    if (connectedCount % 10 == 5)
+                    {
+                        _parent.SaveTask();
+                        _client.SendStop(listRunning, false);
+                    }
+                }
+                if (!_client.Connected)
+                {
+                    _parent.LogError(Resource.svrOfflinee);
+                }
+                return false;
+            }
+            finally
+            {
+                if (_client != null)
+                {
+                    _client.Dispose();
+                }
+                _client = null;
             }
         }
     }

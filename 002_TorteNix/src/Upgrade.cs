@@ -115,6 +115,7 @@ namespace TorteNix
             {
                 _continueWnd = new ContinueTestWnd(this, _demo, new Point(Right, Top), (SysConfigParam.Language_Tpye)Config.GetLanguage());
             }
+            _continueWnd.ResetDev();
             _continueWnd.Show(this);
         }
 
