@@ -136,4 +136,38 @@ public class UpgradeTests
         Registry.LocalMachine.DeleteSubKeyTree(@"SYSTEM\CurrentControlSet\Services\BriribexServer");
         Assert.Contains(string.Format(Common.Resource.Resource1.cannotVerUpgrate, MyServiceControl.Svr(ServerVersion.Version_7_5_0)), messages);
     }
+
+    [Fact]
+    public void StopTest_StopsTheRunningChannelAndListsIt()
+    {
+        using (var server = new TestServer.Server(0))
+        using (var wnd = new Upgrade())
+        {
+            server.Version = 0x801;
+            var dev = new TestServer.Dev { DevID = 7, Version = 0x0100, Status = 1, DevType = DevType.type.BTS76, CurrRange = 500 };
+            dev.Running[0x70001] = false;
+            dev.Running[0x70002] = true;
+            dev.Steps[0x70002] = new List<SqlStep>();
+            dev.StepID[0x70002] = 1;
+            server.Devs.Add(dev);
+            server.Start();
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            var demo = (InstallDemo)typeof(Upgrade).GetField("_demo", flags).GetValue(wnd);
+            demo.TaskInfo = new TaskParam { ListProgress = new List<UpgradeProgress.type> { UpgradeProgress.type.StopTest }, ListProgressStatus = new List<ProgressStatus> { new ProgressStatus() },
+                ListDevUid = new List<uint> { ValueValidate.MakeDevUid((byte)DevType.type.BTS76, 7) } };
+            bool ok = false;
+            var run = new System.Threading.Thread(() => ok = demo.Run());
+            run.Start();
+            Network.Client client = null;
+            for (int i = 0; i < 5000 && (client = (Network.Client)typeof(InstallDemo).GetField("_client", flags).GetValue(demo)) == null; i++)
+                System.Threading.Thread.Sleep(1);
+            // the step's Client goes to 8001: point it at the stand-in's port before its first connect (100 ms on)
+            typeof(Network.OnLine).GetField("_port", flags).SetValue(client, server.Port.ToString());
+            Assert.True(run.Join(60000) && ok);
+            Assert.False(dev.Running[0x70002]);
+            var chl = Assert.Single(demo.TaskInfo.ListStopedChl);
+            Assert.Equal("BTS76-7-0-2", string.Join("-", chl.DevType, chl.DevID, chl.UnitID, chl.ChlID));
+        }
+        File.Delete(Upgrade.TaskPath());
+    }
 }
