@@ -18,7 +18,7 @@ public class DataMonitorTests : IDisposable
     readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 100 };
     DataMonitor.DataMonitor _form;
     TestServer.Server _server;
-    bool _rows;
+    bool _rows, _warnOffline;
 
     /// <summary>Writes MonitorConfig.cfg (read at load) and opens the window.</summary>
     void Open(params string[] svrIPs) => Open(DateTime.Now, svrIPs);
@@ -27,7 +27,7 @@ public class DataMonitorTests : IDisposable
     void Open(DateTime dtLast, params string[] svrIPs)
     {
         Directory.CreateDirectory(_dir);
-        DataMonitor.ConfigParam config = new DataMonitor.ConfigParam { ExportDir = _dir, DtLast = dtLast };
+        DataMonitor.ConfigParam config = new DataMonitor.ConfigParam { ExportDir = _dir, DtLast = dtLast, WarningOfflineDev = _warnOffline };
         config.ListSvrIP.AddRange(svrIPs);
         foreach (string ip in svrIPs)
             config.DicRemark[ip] = "stand-in " + ip;
@@ -48,6 +48,8 @@ public class DataMonitorTests : IDisposable
             foreach (Network.Client client in Get<Dictionary<string, Network.Client>>(_form, "_dicClient").Values)
                 client.Dispose(); // as the window's close does
         _form?.Dispose();
+        if (_form != null)
+            Get<Thread>(_form, "_thread").Abort(); // the checker would save MonitorConfig.cfg after its round
         _server?.Dispose();
         File.Delete(_cfg);
         if (Directory.Exists(_dir))
@@ -66,6 +68,16 @@ public class DataMonitorTests : IDisposable
         while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
         Assert.True(done());
     }
+
+    // Mono's SaveFileDialog: type the path in its file-name box and press its Save button
+    void SaveAs(string path) => _timer.Tick += (s, e) =>
+    {
+        foreach (Form dlg in Dialogs("DialogForm"))
+        {
+            dlg.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            dlg.BeginInvoke((Action)((Button)dlg.AcceptButton).PerformClick);
+        }
+    };
 
     static IEnumerable<Form> Dialogs(string typeName) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == typeName).ToList();
 
@@ -103,15 +115,7 @@ public class DataMonitorTests : IDisposable
         _server.Devs.Add(new TestServer.Dev { DevID = 1, Version = 0x0100, Status = 1 });
         _server.Start();
         string csv = Path.Combine(_dir, "svr.csv");
-        _timer.Tick += (s, e) =>
-        {
-            // Mono's SaveFileDialog: type the path in its file-name box and press its Save button
-            foreach (Form dlg in Dialogs("DialogForm"))
-            {
-                dlg.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = csv;
-                dlg.BeginInvoke((Action)((Button)dlg.AcceptButton).PerformClick);
-            }
-        };
+        SaveAs(csv);
         Open("127.0.0.1");
         DataGridView grid = Get<DataGridView>(_form, "dgvSvrList");
         Pump(() => "TestServer".Equals(grid.Rows[0].Cells[Get<DataGridViewColumn>(_form, "colSvrListVer").Index].Value));
@@ -163,5 +167,116 @@ public class DataMonitorTests : IDisposable
         Pump(() => Get<Button>(_form, "btnStopAlarm").Visible);
         Get<Button>(_form, "btnStopAlarm").PerformClick();
         Assert.False(Get<bool>(_form, "_isRing"));
+    }
+
+    [Fact]
+    public void EditingTheConfigurationSavesItForTheNextStart()
+    {
+        bool edited = false;
+        _timer.Tick += (s, e) =>
+        {
+            foreach (Form wnd in Dialogs("ConfigWnd").Where(w => !edited))
+            {
+                edited = true;
+                Get<DataGridView>(wnd, "dgvSvr").Rows[0].Cells[1].Value = "edited";
+                Get<NumericUpDown>(wnd, "numErrTime").Value = 45;
+                Get<CheckBox>(wnd, "chkWarningOffline").Checked = true;
+                Click(wnd, "btnOK");
+            }
+        };
+        Open("127.0.0.1");
+        Get<ToolStripMenuItem>(_form, "MenuItemConfig").PerformClick();
+        Assert.True(edited);
+        Assert.True(Get<DataGridViewColumn>(_form, "colOfflineWarning").Visible);
+        // the next start reads the edits back
+        foreach (Network.Client client in Get<Dictionary<string, Network.Client>>(_form, "_dicClient").Values)
+            client.Dispose();
+        _form.Dispose();
+        Get<Thread>(_form, "_thread").Abort();
+        _form = new DataMonitor.DataMonitor();
+        _form.Show();
+        DataMonitor.ConfigParam config = Get<DataMonitor.ConfigParam>(_form, "_config");
+        Assert.Equal(new[] { "127.0.0.1" }, config.ListSvrIP);
+        Assert.Equal("edited", Get<DataGridView>(_form, "dgvSvrList").Rows[0].Cells[Get<DataGridViewColumn>(_form, "colSvrListRemark").Index].Value);
+        Assert.Equal(45, config.ErrTime);
+        Assert.True(config.WarningOfflineDev);
+    }
+
+    [Fact]
+    public void ExportingDeviceVersionsWritesTheDeviceAndItsUnits()
+    {
+        // a BTS76 device (listed as such from server version 0x801) with one channel, so unit 1 is asked its version
+        _server = new TestServer.Server(8001) { Version = 0x801 };
+        TestServer.Dev dev = new TestServer.Dev { DevID = 1, Version = 0x0203, Status = 1, DevType = DevType.type.BTS76 };
+        dev.Running[(1 << 16) | 1] = false;
+        _server.Devs.Add(dev);
+        _server.Start();
+        string csv = Path.Combine(_dir, "dev.csv");
+        SaveAs(csv);
+        Open("127.0.0.1");
+        Pump(() => Get<List<Device>>(_form, "_listDev").Any(d => d.GarvimexVer == "2.3" && d.DicZaldemexInfo.Count > 0));
+        Get<ToolStripMenuItem>(_form, "MenuItemExportVer").PerformClick();
+        Pump(() => File.Exists(csv));
+        // the device (its GUID as the stand-in tells it: zeros) and its unit 1, each with the server's remark
+        string[] lines = File.ReadAllLines(csv);
+        Assert.Equal("127.0.0.1,127.0.0.1,1,2.3,, " + new string('0', 32) + ",stand-in 127.0.0.1", lines[1]);
+        Assert.Equal("127.0.0.1,127.0.0.1, 1-1 ,2.3,, ,stand-in 127.0.0.1", lines[2]);
+    }
+
+    [Fact]
+    public void MutingOfflineWarningsIsSavedPerDeviceAndServer()
+    {
+        string ini = Path.Combine(BTS.ConfigDir(), "DataMonitor.ini");
+        string before = File.Exists(ini) ? File.ReadAllText(ini) : null;
+        try
+        {
+            _server = new TestServer.Server(8001);
+            _server.Devs.Add(new TestServer.Dev { DevID = 1, Version = 0x0100, Status = 1 });
+            _server.Start();
+            _warnOffline = true;
+            Open("127.0.0.1");
+            DataGridView devs = Get<DataGridView>(_form, "dgvDevList"), svrs = Get<DataGridView>(_form, "dgvSvrList");
+            Pump(() => devs.RowCount > 0);
+            devs.CurrentCell = devs.Rows[0].Cells[0];
+            svrs.CurrentCell = svrs.Rows[0].Cells[0];
+            foreach (string flag in new[] { "0", "1" })
+            {
+                string mute = flag == "0" ? "Cancel" : "Recover", shown = flag == "0" ? Common.Resource.Resource.no : Common.Resource.Resource.yes;
+                Get<ToolStripMenuItem>(_form, "MenuItem" + mute + "WarningOffline").PerformClick();
+                Get<ToolStripMenuItem>(_form, "MenuItem" + mute + "SvrWarningOffline").PerformClick();
+                Assert.Equal(shown, devs.Rows[0].Cells[Get<DataGridViewColumn>(_form, "colOfflineWarning").Index].Value);
+                Assert.Equal(shown, svrs.Rows[0].Cells[Get<DataGridViewColumn>(_form, "colSvrOfflineWarning").Index].Value);
+                string[] saved = IniFile.Read(ini, "BTS", "OfflineWarning", "").Split('#');
+                Assert.Equal(new[] { "127.0.0.1>" + flag, "127.0.0.1-BTSServer-" + Get<List<Device>>(_form, "_listDev")[0] + ">" + flag }, saved.OrderBy(x => x.Length));
+            }
+        }
+        finally
+        {
+            if (before == null)
+                File.Delete(ini);
+            else
+                File.WriteAllText(ini, before);
+        }
+    }
+
+    [Fact]
+    public void TheClientTestFormOpensAndClosesConnections()
+    {
+        _server = new TestServer.Server(8001);
+        _server.Start();
+        using (DataMonitor.ClientTest form = new DataMonitor.ClientTest())
+        {
+            form.Show();
+            List<Network.Client> clients = Get<List<Network.Client>>(form, "_listClient");
+            Get<TextBox>(form, "txtIP").Text = "127.0.0.1";
+            Get<TextBox>(form, "txtCount").Text = "3";
+            Get<Button>(form, "btnAdd").PerformClick();
+            Pump(() => clients.Count == 3 && clients.All(c => c.Connected));
+            Network.Client kept = clients[2];
+            Get<TextBox>(form, "txtCount").Text = "2";
+            Get<Button>(form, "btnDel").PerformClick();
+            Assert.Equal(new[] { kept }, clients);
+            kept.Dispose();
+        }
     }
 }
