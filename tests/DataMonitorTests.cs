@@ -45,16 +45,21 @@ public class DataMonitorTests : IDisposable
                 MySqlHelper.ExecuteNonQuery("127.0.0.1", "DELETE FROM " + table + " WHERE test_id IN (970007, 970008)");
         _timer.Dispose();
         if (_form != null)
-            foreach (Network.Client client in Get<Dictionary<string, Network.Client>>(_form, "_dicClient").Values)
-                client.Dispose(); // as the window's close does
-        _form?.Dispose();
-        if (_form != null)
-            Get<Thread>(_form, "_thread").Abort(); // the checker would save MonitorConfig.cfg after its round
+            Drop();
         _server?.Dispose();
         File.Delete(_cfg);
         if (Directory.Exists(_dir))
             Directory.Delete(_dir, true);
         Thread.CurrentThread.CurrentUICulture = _culture;
+    }
+
+    /// <summary>Disposes the window's clients, as its close does, the window, and its checker (which would save MonitorConfig.cfg after its round).</summary>
+    void Drop()
+    {
+        foreach (Network.Client client in Get<Dictionary<string, Network.Client>>(_form, "_dicClient").Values)
+            client.Dispose();
+        _form.Dispose();
+        Get<Thread>(_form, "_thread").Abort();
     }
 
     T Get<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
@@ -189,10 +194,7 @@ public class DataMonitorTests : IDisposable
         Assert.True(edited);
         Assert.True(Get<DataGridViewColumn>(_form, "colOfflineWarning").Visible);
         // the next start reads the edits back
-        foreach (Network.Client client in Get<Dictionary<string, Network.Client>>(_form, "_dicClient").Values)
-            client.Dispose();
-        _form.Dispose();
-        Get<Thread>(_form, "_thread").Abort();
+        Drop();
         _form = new DataMonitor.DataMonitor();
         _form.Show();
         DataMonitor.ConfigParam config = Get<DataMonitor.ConfigParam>(_form, "_config");
