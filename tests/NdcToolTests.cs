@@ -319,6 +319,40 @@ public class NdcToolTests
         }
     }
 
+    // WeltarenFileWnd's capacity/energy export (MenuItemExportCapEng) of a version-25 file: one CSV row per record after the headers
+    [Fact]
+    public void WeltarenFileWnd_ExportCapEng_WritesOneRowPerRecord()
+    {
+        int nHead = Marshal.SizeOf(typeof(WeltarenFile.WeltarenHeadInfo25));
+        var head = new WeltarenFile.WeltarenHeadInfo25 { usVersion = 25, piCamp = new WeltarenFile.WeltarenPosInfo { nBegin = (uint)nHead, nLen = 3 * 70 } };
+        var buf = new List<byte>(StructChange.StructToBytes(head));
+        for (int i = 0; i < 3; i++)
+            buf.AddRange(StructChange.StructToBytes(new WeltarenFile.WeltarenData25 { btFlag = 0x55, nSeq = (uint)i + 1, nCycleID = 1, btStepID = (byte)(i / 2 + 1),
+                btStepType = (byte)(i < 2 ? StepType.type.cc_chg : StepType.type.cc_dchg), dwTime = 1000 * (ulong)i, iVol = 36000 + 1000 * i, iCur = i < 2 ? 10000 : -10000, nCap = 3600 * i, nLocalTime = 1767225600 }));
+        string path = Path.Combine(Path.GetTempPath(), "ndctool_" + Guid.NewGuid().ToString("N") + ".weltaren");
+        File.WriteAllBytes(path, buf.ToArray());
+        string csv = Path.ChangeExtension(path, ".csv");
+        try
+        {
+            using (var wnd = new TestCSharp.WeltarenFileWnd(SysConfigParam.Language_Tpye.chinese))
+            {
+                wnd.Show();
+                wnd.FilePath = path;
+                AnswerModal(csv);
+                wnd.GetType().GetMethod("MenuItemExportCapEng_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wnd, new object[] { null, EventArgs.Empty });
+            }
+            string[] lines = File.ReadAllLines(csv, System.Text.Encoding.Default);
+            Assert.Equal(4, lines.Length);
+            // record 3 starts step 2: its summed discharge capacity is |I| × its whole test time
+            Assert.Equal("3,2," + StepType.Text(StepType.type.cc_dchg) + ",-10000,38000,0,0,0,0,7200,20000000,0,760000000000", lines[3]);
+        }
+        finally
+        {
+            File.Delete(path);
+            File.Delete(csv);
+        }
+    }
+
     // SvrTmpFile: a version-5 .raw temp file (DFTEMPFILE head, RawFileDefine.DFDATA83 records) opened and its records shown
     [Fact]
     public void SvrTmpFile_OpensAVersion5RawFile_ShowsItsRecords()

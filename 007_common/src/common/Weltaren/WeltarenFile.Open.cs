@@ -94,7 +94,8 @@ namespace Common.Weltaren
 
         /// <summary>
         /// 读文件头: 版本在第14字节起(第1版无版本号), 各版本的文件头转换为WeltarenHeadInfo29;
-        /// 9系列(9021/9022)读WeltarenHeadInfo9022, 自定义参数表(CustomDf)决定记录长度和DF参数
+        /// 9系列(9021/9022)读WeltarenHeadInfo9022, 自定义参数表(CustomDf)决定记录长度和DF参数;
+        /// 再统计循环和记录位置, DataCount和Seek由此可用
         /// </summary>
         public bool ReadHead()
         {
@@ -114,7 +115,8 @@ namespace Common.Weltaren
                     case FileVer.Ver9021:
                     case FileVer.Ver9022:
                         _headInfo9 = (WeltarenHeadInfo9022)StructChange.BytesToStruct(buf, typeof(WeltarenHeadInfo9022));
-                        return ReadCustomSet9();
+                        ReadCustomSet9();
+                        break;
                     case FileVer.Ver1:
                         _headInfo = ChangeWeltarenHead((WeltarenHeadInfo1)StructChange.BytesToStruct(buf, typeof(WeltarenHeadInfo1)));
                         break;
@@ -154,6 +156,7 @@ namespace Common.Weltaren
                         LogFile.LogErr(ErrCode);
                         return false;
                 }
+                CycleStatisticsEx(new NdcFile.CycleStatisticsCnd());
                 return true;
             }
             catch (Exception ex)
