@@ -291,4 +291,30 @@ public class CaliTests
             Assert.Equal("2", dgv.Rows[1].Cells[0].Value);
         }
     }
+
+    [Fact]
+    public void MergeCtrlStep_VacuumStep_GetsWaitBeforeAndBandConditions()
+    {
+        Common.Step step = new Common.Step();
+        StepItem chg = new StepItem(StepType.type.cc_chg);
+        chg.Limit.ListCondition.Add(new ConditionStep() { ConditionType = ConditionStep.type.volt, JumpLine = (ConditionStep.jumpType)4 });
+        StepItem vac = new StepItem(StepType.type.ctrl);
+        vac.Limit.ctrlValue = new ControlStep() { ControlType = ControlStep.CtrlType.vacuum, VacuumTypee = ControlStep.VacuumType.LowVacuum, VacuumValueF = 50 };
+        step.ListStep.Add(chg);
+        step.ListStep.Add(new StepItem(StepType.type.rest));
+        step.ListStep.Add(vac);
+        step.ListStep.Add(new StepItem(StepType.type.cc_dchg));
+        Common.Merge.MergeCtrl.MergeCtrlStep(step, new MergeCtrlParameter() { dPressDLow = 3, dTimeOut = 1000, nCtrlWaitTime = 500 });
+
+        Assert.Equal(new[] { 1, 2, 3, 4, 5 }, step.ListStep.ConvertAll(s => s.StepID).ToArray());
+        Assert.Equal(ControlStep.CtrlType.wait, step.ListStep[2].Limit.ctrlValue.ControlType);
+        Assert.Equal(500u, step.ListStep[2].Limit.ctrlValue.WaitTime);
+        Assert.Same(vac, step.ListStep[3]);
+        // the jump to the discharge step follows it to its new number
+        Assert.Equal((ConditionStep.jumpType)5, chg.Limit.ListCondition[0].JumpLine);
+        ConditionStep.jumpType and = ConditionStep.jumpType.and, prt = ConditionStep.jumpType.protect;
+        Assert.Equal(new[] { and, ConditionStep.jumpType.nextStep, and, prt, and, prt }, vac.Limit.ListCondition.ConvertAll(c => c.JumpLine).ToArray());
+        Assert.Equal(new[] { 47000d, 53000d, 1000d, 47000d, 1000d, 53000d }, vac.Limit.ListCondition.ConvertAll(c => c.Value).ToArray());
+        Assert.Equal(4, step.ListStep[4].Limit.ListCondition.Count);
+    }
 }

@@ -44,7 +44,7 @@ namespace Common.Merge
                                     // Jump targets at or above 60672 are left alone, so only
                                     // ordinary step numbers below that value are shifted by one to
                                     // follow the inserted wait step.
-                                    if ((int)currCondition.JumpLine < 60672 && (int)currCondition.JumpLine > i + i)
+                                    if ((int)currCondition.JumpLine < 60672 && (int)currCondition.JumpLine > i + iStempCount)
                                     {
                                         currCondition.JumpLine++;
                                     }
