@@ -32,7 +32,7 @@ public class NdcToolTests
             buf[0].df[i] = new NdcDefine.DFDATA { fVoltage = 3.0f + i / 10f, fCurrent = 1.5f };
         }
         ndc.SaveMainNdc(4096, 1, buf);
-        // one step per record: the main file's grid shows the step layer
+        // one step per record (the step layer)
         var steps = new NdcDefine.NdcStep[1];
         steps[0].btDataMap = new byte[128];
         steps[0].df = new NdcDefine.StepDFDATA[107];
@@ -97,6 +97,73 @@ public class NdcToolTests
         };
         timer.Start();
         return () => said;
+    }
+
+    // BTS.ini beside the program ([BTS] Developer=1): the mode that keeps the Curve tab and the exports; TestSimuIni's cache is cleared around it
+    static void DeveloperMode(bool on)
+    {
+        string ini = Path.Combine(Application.StartupPath, "BTS.ini");
+        if (on) File.WriteAllText(ini, "[BTS]\nDeveloper=1\n"); else File.Delete(ini);
+        typeof(TestSimuIni).GetField("_IsDeveloperMode", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, string.Empty);
+    }
+
+    // the Curve tab plots the opened file: its MultiYDemo chart holds a voltage curve (Y2) with the file's points (3.2 in base units shown in V)
+    [Fact]
+    public void NdcTest_DeveloperMode_CurveTabPlotsTheFile()
+    {
+        string path = WriteNdc(3);
+        DeveloperMode(true);
+        try
+        {
+            using (var wnd = new TestCSharp.NdcTest(new[] { path }))
+            {
+                wnd.Show();
+                Assert.Contains(Field<TabPage>(wnd, "tabPageCurve"), Field<TabControl>(wnd, "tabControlNdc").TabPages.Cast<TabPage>());
+                var curve = Field<Curve.MultiYDemo>(wnd, "_curve");
+                for (int i = 0; i < 200 && curve.LookForCurver("Y2").Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                var points = curve.LookForCurver("Y2").Single().Points;
+                Assert.Equal(3, points.Count);
+                Assert.Equal(SystemUnit.ToDisplayValue(3.2, Unit.UnitIndex.V), points[2].Y, 9);
+            }
+        }
+        finally
+        {
+            DeveloperMode(false);
+            foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
+        }
+    }
+
+    // Export1 (MenuItemExport, shown in developer mode): the records in the first sheet and a line chart of four series in the "chart" sheet
+    [Fact]
+    public void NdcTest_Export1_WritesRecordsAndAChart()
+    {
+        string path = WriteNdc(3);
+        string xlsx = Path.ChangeExtension(path, ".xlsx");
+        DeveloperMode(true);
+        try
+        {
+            using (var wnd = new TestCSharp.NdcTest(new[] { path }))
+            {
+                wnd.Show();
+                AnswerModal(xlsx);
+                Field<ToolStripMenuItem>(wnd, "MenuItemExport").PerformClick();
+            }
+            using (var fs = File.OpenRead(xlsx))
+            {
+                var wb = new NPOI.XSSF.UserModel.XSSFWorkbook(fs);
+                var sheet = wb.GetSheetAt(0);
+                Assert.Equal(3, sheet.LastRowNum);
+                Assert.Equal(3, sheet.GetRow(3).GetCell(0).NumericCellValue);
+                Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 11), sheet.GetRow(3).GetCell(7).DateCellValue);
+                var charts = ((NPOI.XSSF.UserModel.XSSFSheet)wb.GetSheet("chart")).GetDrawingPatriarch().GetCharts();
+                Assert.Equal(4, charts.Single().GetCTChart().plotArea.lineChart[0].ser.Count);
+            }
+        }
+        finally
+        {
+            DeveloperMode(false);
+            foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
+        }
     }
 
     [Fact]

@@ -86,7 +86,7 @@ namespace Common.Ndc
             AUX_DATA = AUX_HEAD, ES = ES_HEAD, RUN_INFO = MAIN_DF_RUN_HEAD,
             FLAG_Def = 0, FLAG_MAIN = MAIN_HEAD, FLAG_AUX_INDEX = AUX_INDEX_HEAD, FLAG_AUX = AUX_HEAD, FLAG_STEP_LAYER = CAP_STEP_HEAD, FLAG_Step_Lay = CAP_STEP_HEAD,
             FLAG_LOG = LOG_HEAD, FLAG_RUN_INFO = MAIN_DF_RUN_HEAD, FLAG_Run_Info = MAIN_DF_RUN_HEAD, FLAG_EIS_DATA = ES_HEAD,
-            pttTest = MAIN_HEAD, pttData = MAIN_DF, pttAux = AUX_HEAD, pttLog = LOG_HEAD, pttRunInfo = MAIN_DF_RUN_HEAD,
+            pttTest = CAP_STEP_HEAD, pttData = MAIN_HEAD, pttAux = AUX_HEAD, pttLog = LOG_HEAD, pttRunInfo = MAIN_DF_RUN_HEAD,
         }
         /// <summary>
         /// 写入的数据块标记 (wFlag)
