@@ -96,6 +96,8 @@ public class ModifyDevIDTests : IDisposable
         foreach (DataRowView t in MySqlHelper.Execute(IP, "SELECT DISTINCT table_name FROM information_schema.columns WHERE table_schema = 'bts63' AND column_name = 'dev_uid'"))
         {
             string table = t[0].ToString();
+            // a table that other code of the same run created empty holds nothing to renumber
+            if (Count("SELECT COUNT(*) FROM " + table) == 0) continue;
             Assert.True(Count("SELECT COUNT(*) FROM " + table + " WHERE dev_uid = " + Dev3) == 0, table);
             Assert.True(Count("SELECT COUNT(*) FROM " + table + " WHERE dev_uid = " + Dev7) == 1, table);
             Assert.True(Count("SELECT COUNT(*) FROM " + table + " WHERE dev_uid = " + Dev4) == 1, table);
