@@ -13,6 +13,8 @@ public class ModifyDevIDTests : IDisposable
     const string IP = "127.0.0.1";
     // BTS612 (type 8): device 3 is renumbered, device 4 must stay as it is
     const uint Dev3 = 80003, Dev4 = 80004, Dev7 = 80007;
+    // the tables with dev_uid; external_adapter_map, which Common.MySql creates on demand, is not in ModifyDevID's list
+    const string TablesSql = "SELECT DISTINCT table_name FROM information_schema.columns WHERE table_schema = 'bts63' AND column_name = 'dev_uid' AND table_name <> 'external_adapter_map'";
     readonly ModifyDevID.ModifyDevID _form;
     readonly Timer _timer = new Timer { Interval = 100 };
     DialogResult _answer = DialogResult.No;
@@ -20,7 +22,7 @@ public class ModifyDevIDTests : IDisposable
     public ModifyDevIDTests()
     {
         MySqlHelper.DbName = "bts63"; MySqlHelper.UserName = "BtsClient"; MySqlHelper.Pwd = "<db-password>";
-        foreach (DataRowView t in MySqlHelper.Execute(IP, "SELECT DISTINCT table_name FROM information_schema.columns WHERE table_schema = 'bts63' AND column_name = 'dev_uid'"))
+        foreach (DataRowView t in MySqlHelper.Execute(IP, TablesSql))
         {
             string table = t[0].ToString();
             var cols = MySqlHelper.Execute(IP, "SELECT column_name FROM information_schema.columns WHERE table_schema = 'bts63' AND table_name = '" + table + "'")
@@ -93,11 +95,9 @@ public class ModifyDevIDTests : IDisposable
         Get<Button>("btnStart").PerformClick();
         Pump(() => Get<Button>("btnStart").Enabled && !Get<Button>("btnStop").Enabled);
 
-        foreach (DataRowView t in MySqlHelper.Execute(IP, "SELECT DISTINCT table_name FROM information_schema.columns WHERE table_schema = 'bts63' AND column_name = 'dev_uid'"))
+        foreach (DataRowView t in MySqlHelper.Execute(IP, TablesSql))
         {
             string table = t[0].ToString();
-            // a table that other code of the same run created empty holds nothing to renumber
-            if (Count("SELECT COUNT(*) FROM " + table) == 0) continue;
             Assert.True(Count("SELECT COUNT(*) FROM " + table + " WHERE dev_uid = " + Dev3) == 0, table);
             Assert.True(Count("SELECT COUNT(*) FROM " + table + " WHERE dev_uid = " + Dev7) == 1, table);
             Assert.True(Count("SELECT COUNT(*) FROM " + table + " WHERE dev_uid = " + Dev4) == 1, table);
