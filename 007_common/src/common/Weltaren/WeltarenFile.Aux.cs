@@ -12,16 +12,8 @@ namespace Common.Weltaren
         #region 辅助通道电压/电流/温度统计
         public double MaxAuxVolt(uint nSeqID)
         {
-            double dMax = double.MinValue;
-            double dMin = double.MaxValue;
-            bool bEnable = false;
-            MaxMinAuxValue(nSeqID, Unit.type.volt, ref dMax, ref dMin, ref bEnable);
-            GetCustomMaxMin(nSeqID, Unit.type.volt, ref dMax, ref dMin, ref bEnable);
-            if (!bEnable)
-            {
-                return 0;
-            }
-            return dMax;
+            double dMax, dMin;
+            return AuxMaxMin(nSeqID, Unit.type.volt, out dMax, out dMin) ? dMax : 0;
         }
         public string MaxAuxVolt(SystemUnit u, uint nSeqID)
         {
@@ -29,16 +21,8 @@ namespace Common.Weltaren
         }
         public double MinAuxVolt(uint nSeqID)
         {
-            double dMax = double.MinValue;
-            double dMin = double.MaxValue;
-            bool bEnable = false;
-            MaxMinAuxValue(nSeqID, Unit.type.volt, ref dMax, ref dMin, ref bEnable);
-            GetCustomMaxMin(nSeqID, Unit.type.volt, ref dMax, ref dMin, ref bEnable);
-            if (!bEnable)
-            {
-                return 0;
-            }
-            return dMin;
+            double dMax, dMin;
+            return AuxMaxMin(nSeqID, Unit.type.volt, out dMax, out dMin) ? dMin : 0;
         }
         public string MinAuxVolt(SystemUnit u, uint nSeqID)
         {
@@ -46,16 +30,8 @@ namespace Common.Weltaren
         }
         public double DiffAuxVolt(uint nSeqID)
         {
-            double dMax = double.MinValue;
-            double dMin = double.MaxValue;
-            bool bEnable = false;
-            MaxMinAuxValue(nSeqID, Unit.type.volt, ref dMax, ref dMin, ref bEnable);
-            GetCustomMaxMin(nSeqID, Unit.type.volt, ref dMax, ref dMin, ref bEnable);
-            if (!bEnable)
-            {
-                return 0;
-            }
-            return Math.Abs(dMax - dMin);
+            double dMax, dMin;
+            return AuxMaxMin(nSeqID, Unit.type.volt, out dMax, out dMin) ? Math.Abs(dMax - dMin) : 0;
         }
         public string DiffAuxVolt(SystemUnit u, uint nSeqID)
         {
@@ -63,16 +39,7 @@ namespace Common.Weltaren
         }
         public double AvgAuxVolt(uint nSeqID)
         {
-            double dTotal = 0;
-            int nCount = 0;
-            bool bEnable = false;
-            TotalAuxValue(nSeqID, Unit.type.volt, ref dTotal, ref nCount, ref bEnable);
-            GetCustomTotal(nSeqID, Unit.type.volt, ref dTotal, ref nCount, ref bEnable);
-            if (!bEnable)
-            {
-                return 0;
-            }
-            return dTotal / nCount;
+            return AuxAvg(nSeqID, Unit.type.volt);
         }
         public string AvgAuxVolt(SystemUnit u, uint nSeqID)
         {
@@ -80,16 +47,8 @@ namespace Common.Weltaren
         }
         public double MaxAuxCurr(uint nSeqID)
         {
-            double dMax = double.MinValue;
-            double dMin = double.MaxValue;
-            bool bEnable = false;
-            MaxMinAuxValue(nSeqID, Unit.type.curr, ref dMax, ref dMin, ref bEnable);
-            GetCustomMaxMin(nSeqID, Unit.type.curr, ref dMax, ref dMin, ref bEnable);
-            if (!bEnable)
-            {
-                return 0;
-            }
-            return dMax;
+            double dMax, dMin;
+            return AuxMaxMin(nSeqID, Unit.type.curr, out dMax, out dMin) ? dMax : 0;
         }
         public string MaxAuxCurr(SystemUnit u, uint nSeqID)
         {
@@ -97,16 +56,8 @@ namespace Common.Weltaren
         }
         public double MinAuxCurr(uint nSeqID)
         {
-            double dMax = double.MinValue;
-            double dMin = double.MaxValue;
-            bool bEnable = false;
-            MaxMinAuxValue(nSeqID, Unit.type.curr, ref dMax, ref dMin, ref bEnable);
-            GetCustomMaxMin(nSeqID, Unit.type.curr, ref dMax, ref dMin, ref bEnable);
-            if (!bEnable)
-            {
-                return 0;
-            }
-            return dMin;
+            double dMax, dMin;
+            return AuxMaxMin(nSeqID, Unit.type.curr, out dMax, out dMin) ? dMin : 0;
         }
         public string MinAuxCurr(SystemUnit u, uint nSeqID)
         {
@@ -114,16 +65,8 @@ namespace Common.Weltaren
         }
         public double DiffAuxCurr(uint nSeqID)
         {
-            double dMax = double.MinValue;
-            double dMin = double.MaxValue;
-            bool bEnable = false;
-            MaxMinAuxValue(nSeqID, Unit.type.curr, ref dMax, ref dMin, ref bEnable);
-            GetCustomMaxMin(nSeqID, Unit.type.curr, ref dMax, ref dMin, ref bEnable);
-            if (!bEnable)
-            {
-                return 0;
-            }
-            return Math.Abs(dMax - dMin);
+            double dMax, dMin;
+            return AuxMaxMin(nSeqID, Unit.type.curr, out dMax, out dMin) ? Math.Abs(dMax - dMin) : 0;
         }
         public string DiffAuxCurr(SystemUnit u, uint nSeqID)
         {
@@ -131,16 +74,7 @@ namespace Common.Weltaren
         }
         public double AvgAuxCurr(uint nSeqID)
         {
-            double dTotal = 0;
-            int nCount = 0;
-            bool bEnable = false;
-            TotalAuxValue(nSeqID, Unit.type.curr, ref dTotal, ref nCount, ref bEnable);
-            GetCustomTotal(nSeqID, Unit.type.curr, ref dTotal, ref nCount, ref bEnable);
-            if (!bEnable)
-            {
-                return 0;
-            }
-            return dTotal / nCount;
+            return AuxAvg(nSeqID, Unit.type.curr);
         }
         public string AvgAuxCurr(SystemUnit u, uint nSeqID)
         {
@@ -148,16 +82,8 @@ namespace Common.Weltaren
         }
         public double MaxAuxTemp(uint nSeqID)
         {
-            double dMax = double.MinValue;
-            double dMin = double.MaxValue;
-            bool bEnable = false;
-            MaxMinAuxValue(nSeqID, Unit.type.temp, ref dMax, ref dMin, ref bEnable);
-            GetCustomMaxMin(nSeqID, Unit.type.temp, ref dMax, ref dMin, ref bEnable);
-            if (!bEnable)
-            {
-                return 0;
-            }
-            return dMax;
+            double dMax, dMin;
+            return AuxMaxMin(nSeqID, Unit.type.temp, out dMax, out dMin) ? dMax : 0;
         }
         public string MaxAuxTemp(SystemUnit u, uint nSeqID)
         {
@@ -165,16 +91,8 @@ namespace Common.Weltaren
         }
         public double MinAuxTemp(uint nSeqID)
         {
-            double dMax = double.MinValue;
-            double dMin = double.MaxValue;
-            bool bEnable = false;
-            MaxMinAuxValue(nSeqID, Unit.type.temp, ref dMax, ref dMin, ref bEnable);
-            GetCustomMaxMin(nSeqID, Unit.type.temp, ref dMax, ref dMin, ref bEnable);
-            if (!bEnable)
-            {
-                return 0;
-            }
-            return dMin;
+            double dMax, dMin;
+            return AuxMaxMin(nSeqID, Unit.type.temp, out dMax, out dMin) ? dMin : 0;
         }
         public string MinAuxTemp(SystemUnit u, uint nSeqID)
         {
@@ -182,20 +100,38 @@ namespace Common.Weltaren
         }
         public double DiffAuxTemp(uint nSeqID)
         {
-            double dMax = double.MinValue;
-            double dMin = double.MaxValue;
-            bool bEnable = false;
-            MaxMinAuxValue(nSeqID, Unit.type.temp, ref dMax, ref dMin, ref bEnable);
-            GetCustomMaxMin(nSeqID, Unit.type.temp, ref dMax, ref dMin, ref bEnable);
-            if (!bEnable)
-            {
-                return 0;
-            }
-            return Math.Abs(dMax - dMin);
+            double dMax, dMin;
+            return AuxMaxMin(nSeqID, Unit.type.temp, out dMax, out dMin) ? Math.Abs(dMax - dMin) : 0;
         }
         public string DiffAuxTemp(SystemUnit u, uint nSeqID)
         {
             return u.ToDisplayTempStr(DiffAuxTemp(nSeqID).ToString(), false);
+        }
+
+        /// <summary>
+        /// 辅助通道与自定义通道中单位类型为ut的在记录nSeqID的最大最小值; 没有这类通道时返回false
+        /// </summary>
+        private bool AuxMaxMin(uint nSeqID, Unit.type ut, out double dMax, out double dMin)
+        {
+            dMax = double.MinValue;
+            dMin = double.MaxValue;
+            bool bEnable = false;
+            MaxMinAuxValue(nSeqID, ut, ref dMax, ref dMin, ref bEnable);
+            GetCustomMaxMin(nSeqID, ut, ref dMax, ref dMin, ref bEnable);
+            return bEnable;
+        }
+
+        /// <summary>
+        /// 辅助通道与自定义通道中单位类型为ut的在记录nSeqID的平均值; 没有这类通道时为0
+        /// </summary>
+        private double AuxAvg(uint nSeqID, Unit.type ut)
+        {
+            double dTotal = 0;
+            int nCount = 0;
+            bool bEnable = false;
+            TotalAuxValue(nSeqID, ut, ref dTotal, ref nCount, ref bEnable);
+            GetCustomTotal(nSeqID, ut, ref dTotal, ref nCount, ref bEnable);
+            return bEnable ? dTotal / nCount : 0;
         }
 
         /// <summary>
