@@ -72,7 +72,7 @@ namespace Tests
         }
     
         /// <summary>The program's Client, pointed at the stand-in's port before it starts.</summary>
-        private class PortClient : Client
+        internal class PortClient : Client
         {
             public PortClient(int port) : base("127.0.0.1", null, bStart: false)
             {
@@ -81,7 +81,7 @@ namespace Tests
         }
 
         /// <summary>Starts a Client on the stand-in and waits for its list of online devices (of the stand-in's type).</summary>
-        private static PortClient LoginClient(TestServer.Server server, out List<ushort> online, Common.DevType.type devType = Common.DevType.type.BTSServer)
+        internal static PortClient LoginClient(TestServer.Server server, out List<ushort> online, Common.DevType.type devType = Common.DevType.type.BTSServer)
         {
             server.Start();
             PortClient client = new PortClient(server.Port);

@@ -21,7 +21,7 @@ namespace TestServer
     /// One device of the table: its ID, version, status and the channels it holds
     /// ((devID << 16) | channel number -> running or not).
     /// </summary>
-    public class Dev
+    public partial class Dev
     {
         public byte DevID;
         public ushort Version;
@@ -47,7 +47,7 @@ namespace TestServer
     }
 
     /// <summary>One client's connection: the type it logged in as and the devices it selected (for their live data).</summary>
-    public class Link
+    public partial class Link
     {
         public byte ClientType;
         public NetworkStream Stream;
@@ -71,7 +71,7 @@ namespace TestServer
         }
     }
 
-    public class Server : IDisposable
+    public partial class Server : IDisposable
     {
         private readonly TcpListener _listener;
         private volatile bool _stop;
@@ -268,7 +268,7 @@ namespace TestServer
                 return resp;
             }
             if (cmd != PacketDefine.CMD_EX || data.Length < PacketDefine.LEN_CMD_EX_HEAD)
-                return null;
+                return AnswerMore(cmd, 0, data, link);
 
             ushort cmdEx = BitConverter.ToUInt16(data, PacketDefine.LEN_CMD_HEAD);
             if (link.IsDownload)
@@ -675,9 +675,27 @@ namespace TestServer
                         return resp;
                     }
                 default:
-                    Console.WriteLine("TestServer: no answer for command 0x{0:X4}", cmdEx);
-                    return null;
+                    return AnswerMore(cmd, cmdEx, data, link);
             }
+        }
+
+        /// <summary>
+        /// The answers that the other parts of this class (Server.*.cs) give, each in a method named Answer*
+        /// taking (byte cmd, ushort cmdEx, byte[] data, Link link) and returning null for a packet it does not answer.
+        /// </summary>
+        private List<byte> AnswerMore(byte cmd, ushort cmdEx, byte[] data, Link link)
+        {
+            foreach (System.Reflection.MethodInfo answer in typeof(Server).GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Where(m => m.Name.StartsWith("Answer") && m.GetParameters().Length == 4).OrderBy(m => m.Name))
+            {
+                if (answer.Name == nameof(AnswerMore))
+                    continue;
+                List<byte> resp = (List<byte>)answer.Invoke(this, new object[] { cmd, cmdEx, data, link });
+                if (resp != null)
+                    return resp;
+            }
+            Console.WriteLine("TestServer: no answer for command 0x{0:X2}/0x{1:X4}", cmd, cmdEx);
+            return null;
         }
 
         /// <summary>A reset step in progress: the channel ((devID << 16) | channel number) and the step it starts from.</summary>
