@@ -84,6 +84,30 @@ namespace Tests
         }
 
         [Fact]
+        public void TheClientUpgradeMovesTheTestOfAChannelOntoTheDevicesNewType()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = TestOnChannel1(server, false, out TestServer.Dev dev))
+            {
+                // device 7 ran as a BTS70 when channel 1's test was started; it is a BTS76 now
+                Common.Channel from = new Common.Channel { DevType = Common.DevType.type.BTS70, DevID = 7, UnitID = 0, ChlID = 1, ChgCurrRange = 500 };
+                Common.Channel to = client.LookForChl(Common.DevType.type.BTS76, 7, 0, 1);
+                Common.Step step = new Common.Step { StartStepID = 2 };
+                step.ListStep.Add(new Common.StepItem(Common.StepType.type.rest) { StepID = 1 });
+                step.ListStep.Add(new Common.StepItem(Common.StepType.type.rest) { StepID = 2 });
+                step.ListStep.Add(new Common.StepItem(Common.StepType.type.end) { StepID = 3 });
+                NetEvent moved = Await(client, NetEvent.type.MoveSuccess, () => client.SendUpgradeMove(from, to, step, 1, Guid.NewGuid().ToByteArray()));
+                Assert.NotNull(moved);
+                Assert.Equal(Common.DevType.type.BTS70, ((NetEventMove)moved).MoveFromDevTypee);
+                Assert.True(dev.Running[0x70001]);
+                Assert.Equal(2, dev.StepID[0x70001]);
+                WaitFor(() => to.IsRunning);
+                Assert.True(to.IsRunning);
+                Assert.Equal(2u, to.StepID);
+            }
+        }
+
+        [Fact]
         public void TheClientContinuesATestFromHistoryOnAnotherChannel()
         {
             using (TestServer.Server server = new TestServer.Server(0))

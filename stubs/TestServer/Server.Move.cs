@@ -33,9 +33,10 @@ namespace TestServer
         /// <summary>
         /// Moves the test of one channel to another channel of the same device (the packet names only
         /// the two channels; an upgrade move, MoveType 1, names the device it goes to, with the old
-        /// device type in MoveFromDevType): its steps and step go over, the old channel is left
-        /// stopped without a test, and the new one waits stopped for the continue of the move's GUID.
-        /// Fails when the old channel holds no test or the new one is missing or running.
+        /// device type in MoveFromDevType, and may keep the test on the same channel): its steps and
+        /// step go over, the old channel is left stopped without a test, and the new one waits stopped
+        /// for the continue of the move's GUID. Fails when the old channel holds no test or the new
+        /// one is missing or running.
         /// </summary>
         private List<byte> AnswerMoveMap(byte[] data)
         {
@@ -51,12 +52,15 @@ namespace TestServer
             lock (Devs)
             {
                 Dev dev = Devs.FirstOrDefault(d => d.DevID == req.DevID);
-                if (dev != null && from != to && dev.Steps.ContainsKey(from) && dev.Running.ContainsKey(to) && !dev.Running[to])
+                if (dev != null && (from != to || req.MoveType == 1) && dev.Steps.ContainsKey(from) && dev.Running.ContainsKey(to) && !dev.Running[to])
                 {
                     Carry(dev, from, dev, to, req.Guid);
-                    dev.Running[from] = false;
-                    dev.Steps.Remove(from);
-                    dev.StepID.Remove(from);
+                    if (from != to)
+                    {
+                        dev.Running[from] = false;
+                        dev.Steps.Remove(from);
+                        dev.StepID.Remove(from);
+                    }
                     move.Result = PacketDefine.RESULT_NO_ERR;
                 }
             }

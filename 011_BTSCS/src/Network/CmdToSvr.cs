@@ -45,12 +45,12 @@ namespace Network
             CmdMove = Move, MoveChl = Move, move_channels = Move, cmdTFile = Move, FAST_EXECUTE = Move,
             CmdUpgradeMove = UpgradeMove, cmdUpgradeMove = UpgradeMove, UpgradeAndMove = UpgradeMove, move_up = UpgradeMove, reqMoveUpgrade = UpgradeMove,
             CmdHisContinue = HisContinue, cmdHisContinue = HisContinue, his_continue = HisContinue, cmd_his_continue_resp = HisContinue,
-            static_start = start, reqStart = start, onLineSpecialCmd_start = start, load_channels = start, Recvcheck = start, FetchAux = start, GlobalPrt = start, sendBarcode = start, sendMap = Move, sendExcParaA = start,
+            static_start = start, reqStart = start, onLineSpecialCmd_start = start, load_channels = start, Recvcheck = start, FetchAux = start, GlobalPrt = start, sendBarcode = start, sendMap = Move, sendExcParaA = UpgradeMove,
             CmdResetStep = ResetStep, CmdGetPopedom = GetPopedom, CmdSetPopedom = SetPopedom, CmdGetVersionInfo = GetVersionInfo, reqDevInfo = GetVersionInfo,
             CmdGetGarvimexSnEx = GetGarvimexSnEx, CmdGetZaldemexSn = GetZaldemexSn, CmdGetIP = GetGarvimexIP, send_update_zaldemex = UpdateZaldemex, eQAndSBmsID = SearchBmsId,
             recvSetTempMap = AllPlcConfigJson + 1, recvgetTempMap, setBmsData,
             // Older spellings of the Client replies (guess): the start command sends steps, files and the start, the reset-step command its steps,
-            // the history continue (83) its steps and files; the channel-map reply ends the start's and the move's map steps.
+            // the history continue (83) its steps and files; the channel-map reply ends the start's and the move's map steps, the barcode (760) reply the start's and the upgrade move's barcodes.
             SendXml = start, SendStart = ResetStep, SendGarvimexFile = HisContinue
         }
 
