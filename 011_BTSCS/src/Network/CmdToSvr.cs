@@ -46,7 +46,7 @@ namespace Network
             CmdUpgradeMove = UpgradeMove, cmdUpgradeMove = UpgradeMove, UpgradeAndMove = UpgradeMove, move_up = UpgradeMove, reqMoveUpgrade = UpgradeMove,
             CmdHisContinue = HisContinue, cmdHisContinue = HisContinue, his_continue = HisContinue, cmd_his_continue_resp = HisContinue,
             static_start = start, reqStart = start, onLineSpecialCmd_start = start, load_channels = start, Recvcheck = start, FetchAux = start, GlobalPrt = start, sendBarcode = start, sendMap = Move, sendExcParaA = UpgradeMove,
-            CmdResetStep = ResetStep, CmdGetPopedom = GetPopedom, CmdSetPopedom = SetPopedom, CmdGetVersionInfo = GetVersionInfo, reqDevInfo = GetVersionInfo,
+            CmdResetStep = ResetStep, CmdGetPopedom = GetPopedom, CmdSetPopedom = SetPopedom, CmdGetVersionInfo = GetVersionInfo, reqDevInfo = Move,
             CmdGetGarvimexSnEx = GetGarvimexSnEx, CmdGetZaldemexSn = GetZaldemexSn, CmdGetIP = GetGarvimexIP, send_update_zaldemex = UpdateZaldemex, eQAndSBmsID = SearchBmsId,
             recvSetTempMap = AllPlcConfigJson + 1, recvgetTempMap, setBmsData,
             // Older spellings of the Client replies (guess): the start command sends steps, files and the start, the reset-step command its steps,
