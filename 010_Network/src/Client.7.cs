@@ -674,18 +674,15 @@ namespace Network
                     dev.PlcM2AUStatus_Plus.ListCoolStatus[i].Press = proto.PLCStatusM2AU.CoolStatusList[i].Press;
                     dev.PlcM2AUStatus_Plus.ListCoolStatus[i].PressSet = proto.PLCStatusM2AU.CoolStatusList[i].PressSet;
                     dev.PlcM2AUStatus_Plus.ListCoolStatus[i].ComeFrom = proto.PLCStatusM2AU.CoolStatusList[i].ComeFrom;
-                    // These temperatures go into the non-Plus PlcM2AUStatus cool list, which
-                    // SetPlcStatusM2AU already grew to CoolStatusCount, so index i exists there
-                    // when that method runs first.
                     for (int j = 0; j < proto.PLCStatusM2AU.CoolStatusList[i].TempCount; j++)
                     {
-                        if (j >= dev.PlcM2AUStatus.ListCoolStatus[i].ListTemp.Count)
+                        if (j >= dev.PlcM2AUStatus_Plus.ListCoolStatus[i].ListTemp.Count)
                         {
-                            dev.PlcM2AUStatus.ListCoolStatus[i].ListTemp.Add(proto.PLCStatusM2AU.CoolStatusList[i].TempList[j]);
+                            dev.PlcM2AUStatus_Plus.ListCoolStatus[i].ListTemp.Add(proto.PLCStatusM2AU.CoolStatusList[i].TempList[j]);
                         }
                         else
                         {
-                            dev.PlcM2AUStatus.ListCoolStatus[i].ListTemp[j] = proto.PLCStatusM2AU.CoolStatusList[i].TempList[j];
+                            dev.PlcM2AUStatus_Plus.ListCoolStatus[i].ListTemp[j] = proto.PLCStatusM2AU.CoolStatusList[i].TempList[j];
                         }
                     }
                     if (proto.PLCStatusM2AU.CoolBarcodeIndexList.Count > i)
