@@ -169,16 +169,27 @@ namespace Tests
         }
 
         [Fact]
-        public void TheClientLightsAChannel()
+        public void TheClientLightsChannelsOfA76AndAn82Device()
         {
             using (TestServer.Server server = new TestServer.Server(0))
-            using (Client client = PlcClient(server, Common.DevType.type.BTS76, out TestServer.Dev dev))
             {
-                Common.Channel chl = client.LookForChl(Common.DevType.type.BTS76, 7, 0, 2);
-                client.SendLight(new List<Common.Channel> { chl }, true);
-                WaitFor(() => dev.Lit.Contains(0x70002));
-                Assert.Equal(new ulong[] { 0x70002 }, dev.Lit.ToArray());
-                Assert.True(chl.IsLighted);
+                TestServer.Dev dev82 = new TestServer.Dev { DevID = 8, Version = 0x0100, Status = 1, DevType = Common.DevType.type.BTS82 };
+                server.Devs.Add(dev82);
+                using (Client client = PlcClient(server, Common.DevType.type.BTS76, out TestServer.Dev dev))
+                {
+                    Common.Channel chl = client.LookForChl(Common.DevType.type.BTS76, 7, 0, 2);
+                    client.SendLight(new List<Common.Channel> { chl }, true);
+                    WaitFor(() => dev.Lit.Contains(0x70002));
+                    Assert.Equal(new ulong[] { 0x70002 }, dev.Lit.ToArray());
+                    Assert.True(chl.IsLighted);
+
+                    Common.Channel chl82 = new Common.Channel { DevType = Common.DevType.type.BTS82, DevID = 8, UnitID = 0, ChlID = 3, IsOnline = true };
+                    client.SendLight(new List<Common.Channel> { chl82 }, true);
+                    WaitFor(() => dev82.Lit.Contains(0x80003));
+                    client.SendLight(new List<Common.Channel> { chl82 }, false);
+                    WaitFor(() => dev82.Lit.Count == 0);
+                    Assert.Empty(dev82.Lit);
+                }
             }
         }
 
@@ -270,7 +281,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ThePlcStatusReportFillsTheCoolingTemperaturesOfTheM2AUPlusView()
+        public void ThePlcStatusReportFillsTheDevicesPlcViews()
         {
             using (TestServer.Server server = new TestServer.Server(0))
             using (Client client = PlcClient(server, Common.DevType.type.BTS76, out TestServer.Dev dev))
@@ -278,13 +289,17 @@ namespace Tests
                 List<NetEvent> plcData = Events(client, NetEvent.type.RecPlcData);
                 dev.Plc = new ProtocPLCStatus.Builder { DevType = 0, DevID = 0, Result = 0, PLCDeviceType = (int)Common.Device.PlcType.plc112Ch, CommuniStatus = 1, InputPLCResult = 0, OutputPLCResult = 0, ConnectStatus = 1 }
                     .SetPLCStatusM2AU(new PLCStatusM2AUInfo.Builder { ConnectStatus = 1 }.AddHotStatus(1)
-                        .AddCoolStatus(new PLCStatusM2AUCoolInfo.Builder { Status = 1, Press = 90, PressSet = 100, ComeFrom = 2 }.AddTemp(251).AddTemp(262).Build()).Build()).Build();
+                        .AddCoolStatus(new PLCStatusM2AUCoolInfo.Builder { Status = 1, Press = 90, PressSet = 100, ComeFrom = 2 }.AddTemp(251).AddTemp(262).Build()).Build())
+                    .SetPlcStatusJN(new PLCStatusJNInfo.Builder().AddStatus(1).AddStatus(2).AddLocation(5).AddTrayStatus(1).AddTrayStatus(0).AddTrayStatus(3).Build()).Build();
                 server.ReportPlc(dev);
                 WaitFor(() => Count(plcData) > 0);
                 Common.Device device = client.LookForDev(Common.DevType.type.BTS76, 7);
                 Assert.Equal(new[] { 251, 262 }, device.PlcM2AUStatus.ListCoolStatus.Single().ListTemp.ToArray());
                 Assert.Equal(new[] { 251, 262 }, device.PlcM2AUStatus_Plus.ListCoolStatus.Single().ListTemp.ToArray());
                 Assert.Equal(90, device.PlcM2AUStatus_Plus.ListCoolStatus.Single().Press);
+                Assert.Equal(new[] { 1, 0, 3 }, device.PlcJN.ListStatus.Select(j => (int)j.nTrayStatuType).ToArray());
+                Assert.Equal(2, (int)device.PlcJN.ListStatus[1].Status);
+                Assert.Equal(5, (int)device.PlcJN.ListStatus[0].CurrTestChlPosition);
             }
         }
     }

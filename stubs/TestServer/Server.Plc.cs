@@ -285,7 +285,8 @@ namespace TestServer
                         }
                         return ProtoResp((ushort)ProtocLighten81Resp.Types.ClsCmd.CLS_CMD, new ProtocLighten81Resp.Builder
                         {
-                            DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = known ? PacketDefine.RESULT_NO_ERR : PacketDefine.RESULT_FAILED
+                            DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = known ? PacketDefine.RESULT_NO_ERR : PacketDefine.RESULT_FAILED,
+                            ErrorUnitCount = 0 // no unit failed
                         }.Build());
                     }
                 case (ushort)ProtocSetTempMap.Types.ClsCmd.CLS_CMD:
@@ -363,7 +364,8 @@ namespace TestServer
                         return ProtoResp((ushort)ProtocReserveStop82Resp.Types.ClsCmd.CLS_CMD, new ProtocReserveStop82Resp.Builder
                         {
                             DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Guid = ask.Guid, ReserveStopOpType = ask.ReserveStopOpType,
-                            Result = known ? PacketDefine.RESULT_NO_ERR : PacketDefine.RESULT_FAILED
+                            Result = known ? PacketDefine.RESULT_NO_ERR : PacketDefine.RESULT_FAILED, UnitChlResultCount = 0, // no unit failed
+                            ReserveStopBufLen = ask.ReserveStopBufLen, ReserveStopBuf = ask.ReserveStopBuf
                         }.Build());
                     }
                 case PacketCS.CMD_GET_RESERVE_PAUSE:
