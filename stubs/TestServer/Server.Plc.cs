@@ -469,7 +469,11 @@ namespace TestServer
             return null;
         }
 
-        /// <summary>Opens (bit set) or closes one floor's valve of a (floor &lt;&lt; 4) | open control; 0 leaves all as they are.</summary>
+        /// <summary>
+        /// Opens (bit set) or closes one floor's valve of a (floor &lt;&lt; 4) | open control; 0 leaves all as they are.
+        /// Guess: floors count from 1, as the status bits' names do (HighVacuumSoleniod1 … 4); no file says how the
+        /// server numbers them.
+        /// </summary>
         private static void SetValve(Dev dev, int ctrl, Common.Device.PlcStatus24Ch.StatusType floor1)
         {
             int floor = ctrl >> 4;
