@@ -78,5 +78,107 @@ namespace Tests
                 }
             }
         }
+
+        [Fact]
+        public void TheClientWritesACalibrationIntoABoxAndReadsItBack()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                TestServer.Dev dev = CaliDev();
+                server.Devs.Add(dev);
+                using (Client client = NetworkTests.LoginClient(server, out List<ushort> online))
+                {
+                    Common.Milavia.Calculate.KBValue kb = new Common.Milavia.Calculate.KBValue { lAD_K = 100500, lAD_B = -42, lADHighPoint = 5000, lADLowPoint = 100 };
+                    byte[] caliTime = { 24, 6, 1, 8, 0, 0 };
+                    Assert.True(Relay(client, m => client.SendCaliZALDEMEXConnect(Type, 7, 1, m),
+                        m => client.SendSendCaliZALDEMEXSetCaliData(Type, 7, 1, 2, kb, true, 1, (byte)MilaviaEnum.StepADType.CaliCvSelf, false, 1, m, false),
+                        m => client.SendCaliZALDEMEXSetCaliBaseInfo(Type, 7, 1, caliTime, 3, 4, "Li", m)), "no CaliOk for the writes");
+                    Assert.True(Relay(client, m => client.SendCaliZALDEMEXGetCaliData(Type, 7, 1, 2, MilaviaEnum.StepADType.CaliCvSelf, 1, 1, m),
+                        m => client.SendCaliZALDEMEXGetCaliBaseInfo(Type, 7, 1, m)), "no CaliOk for the reads");
+
+                    MilaviaBox box = client.GetMilaviaBox(Type, 7, 0);
+                    Common.Milavia.Calculate.KBValue got = Common.Milavia.Calculate.BoxKBCalc.GetChlCVKBVal(box, 2, 1, 1);
+                    Assert.Equal(100500, got.lAD_K_Save);
+                    Assert.Equal(-42, got.lAD_B_Save);
+                    Assert.Equal(caliTime, box.CaliTime);
+                    Assert.Equal(3u, box.CaliSoftVer);
+                    Assert.Equal(4u, box.ToolSoftVer);
+                    Assert.Equal("Li", box.CaliPerson);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheClientSetsTheLimitsOfARangeAndReadsThemIntoTheMilaviaBox()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                TestServer.Dev dev = CaliDev();
+                dev.CaliBoxes[0].Limits[Tuple.Create((byte)0x05, (byte)1)] = new uint[] { 0, 0, 2 }; // the precision of voltage range 1
+                server.Devs.Add(dev);
+                using (Client client = NetworkTests.LoginClient(server, out List<ushort> online))
+                {
+                    byte both = NetworkBase.CaliZALDEMEXSetVoltMaxMinLimit.MaxAndMin;
+                    Assert.True(Relay(client, m => client.SendCaliZALDEMEXSetVoltMaxMinLimit(Type, 7, 1, 50000, 5000, both, 1, m),
+                        m => client.SendCaliZALDEMEXSetChgCurrMaxMinLimit(Type, 7, 1, 2000, 100, both, 1, m)), "no CaliOk for the sets");
+                    Assert.True(Relay(client, m => client.SendCaliZALDEMEXGetVoltBaseInfo(Type, 7, 1, 1, m),
+                        m => client.SendCaliZALDEMEXGetChgCurrBaseInfo(Type, 7, 1, 1, m)), "no CaliOk for the gets");
+                    MilaviaBox box = client.GetMilaviaBox(Type, 7, 0);
+                    Assert.Equal(50000, box.CVRangeHigh[1], 6); // 5 V and 0.5 V in the base unit (0.1 mV), sent in mV
+                    Assert.Equal(5000, box.CVRangeLow[1], 6);
+                    Assert.Equal(2, box.CVPrecision[1]);
+                    Assert.Equal(2000, box.CCRangeHigh[1], 6); // mA
+                    Assert.Equal(100, box.CCRangeLow[1], 6);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheClientOccupiesAndFreesBoxChannelsAndSeesWhichBoxesWork()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                TestServer.Dev dev = CaliDev();
+                dev.CaliBoxes[0].Work = 1;
+                dev.CaliBoxes[1] = new TestServer.CaliBox();
+                server.Devs.Add(dev);
+                using (Client client = NetworkTests.LoginClient(server, out List<ushort> online))
+                {
+                    Assert.True(Relay(client, m => client.MilaviaGARVIMEXOccupy(Type, 7, NetworkBase.CaliPacketGARVIMEXOccupy.DefOccupy, new Dictionary<int, byte> { { 0, 0x05 } }, m),
+                        m => client.MilaviaGARVIMEXCheckOccupy(Type, 7, m), m => client.MilaviaGARVIMEXCheckWork(Type, 7, m)), "no CaliOk for occupy and the checks");
+                    Assert.Equal(0x05, dev.CaliBoxes[0].Occupied);
+                    Assert.Equal(new[] { true, false, true, false }, Enumerable.Range(0, 4).Select(i => client.GetMilaviaChannel(Type, 7, i).IsOccupy).ToArray());
+                    Assert.True(client.GetMilaviaBox(Type, 7, 0).haveDevWork);
+                    Assert.False(client.GetMilaviaBox(Type, 7, 1).haveDevWork);
+
+                    Assert.True(Relay(client, m => client.MilaviaGARVIMEXOccupy(Type, 7, NetworkBase.CaliPacketGARVIMEXOccupy.DefFree, new Dictionary<int, byte> { { 0, 0x01 } }, m),
+                        m => client.MilaviaGARVIMEXCheckOccupy(Type, 7, m)), "no CaliOk for the free");
+                    Assert.False(client.GetMilaviaChannel(Type, 7, 0).IsOccupy);
+                    Assert.True(client.GetMilaviaChannel(Type, 7, 2).IsOccupy);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheClientReadsTheToolsRealTimeStateIntoItsMessage()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                TestServer.Dev dev = CaliDev();
+                dev.CaliBoxes[0].GreenStatus = 1;
+                dev.CaliBoxes[0].RedStatus = 0;
+                dev.CaliBoxes[0].PwrStatus = 0x05;
+                server.Devs.Add(dev);
+                using (Client client = NetworkTests.LoginClient(server, out List<ushort> online))
+                {
+                    MilaviaMessage got = null;
+                    Assert.True(Relay(client, m => { got = m; client.SendToolGetRTInfo(Type, 7, 1, 1, m); }), "no CaliOk for the real-time state");
+                    Assert.Equal(0, got.Result);
+                    Assert.Equal(1, got.GreenStatus);
+                    Assert.Equal(0, got.RedStatus);
+                    Assert.Equal(0x05, got.pwrStatus);
+                }
+            }
+        }
     }
 }

@@ -344,6 +344,7 @@ namespace Network
             if (milaviaInfo != null)
             {
                 milaviaInfo.rangeIndex = iRangeIndex;
+                milaviaMessage.nRangeIndex = iRangeIndex;
                 SendCaliGARVIMEXPacket(devType, sDevID, MilaviaEnum.CaliPacketGARVIMEXType.Milavia_ZALDEMEXPacket, milaviaInfo, milaviaMessage);
             }
         }

@@ -24,6 +24,11 @@ namespace TestServer
         public byte[] SoftWareVer = new byte[4];
         public byte[] BoardGUID = new byte[6];
         public byte VoltRangeNum, CurrRangeNum;
+        /// <summary>
+        /// The limits of each range: (the get command of its kind: 0x05 voltage, 0x07 charge, 0x09 discharge current; range)
+        /// -> maximum, minimum, precision. The set command of a kind (0x06, 0x08, 0x0A) changes them.
+        /// </summary>
+        public Dictionary<Tuple<byte, byte>, uint[]> Limits = new Dictionary<Tuple<byte, byte>, uint[]>();
         /// <summary>The carton number a client set (from 0).</summary>
         public byte CartonNo;
         // the calibration base information
@@ -148,6 +153,41 @@ namespace TestServer
                     resp = new CaliZALDEMEXGetBaseInfoResp { BoardType = box.BoardType, BoardNo = box.BoardNo, LogicChannelNum = box.LogicChannelNum,
                         SoftWareVer = box.SoftWareVer, BoardGUID = box.BoardGUID, VoltRangeNum = box.VoltRangeNum, CurrRangeNum = box.CurrRangeNum };
                     break;
+                case 0x05:
+                case 0x07:
+                case 0x09:
+                    {
+                        CaliZALDEMEXGetVoltBaseInfo get = new CaliZALDEMEXGetVoltBaseInfo();
+                        get.Decode(frame);
+                        uint[] row;
+                        box.Limits.TryGetValue(Tuple.Create(get.ZaldemexCmdID, get.rangeIndex), out row);
+                        row = row ?? new uint[3];
+                        CaliZALDEMEXGetVoltBaseInfoResp limits = get.ZaldemexCmdID == 0x05 ? new CaliZALDEMEXGetVoltBaseInfoResp()
+                            : get.ZaldemexCmdID == 0x07 ? new CaliZALDEMEXGetChgCurrBaseInfoResp() : new CaliZALDEMEXGetDisChgCurrBaseInfoResp();
+                        limits.maxLimit = row[0];
+                        limits.minLimit = row[1];
+                        limits.precision = row[2];
+                        resp = limits;
+                        break;
+                    }
+                case 0x06:
+                case 0x08:
+                case 0x0A:
+                    {
+                        // set the maximum (DefOnlyMax), the minimum (DefOnlyMin) or both
+                        CaliZALDEMEXSetVoltMaxMinLimit set = new CaliZALDEMEXSetVoltMaxMinLimit();
+                        set.Decode(frame);
+                        Tuple<byte, byte> key = Tuple.Create((byte)(set.ZaldemexCmdID - 1), set.rangeIndex);
+                        if (!box.Limits.ContainsKey(key))
+                            box.Limits[key] = new uint[3];
+                        if (set.setOrNot != CaliZALDEMEXSetVoltMaxMinLimit.DefOnlyMin)
+                            box.Limits[key][0] = (uint)set.maxLimit;
+                        if (set.setOrNot != CaliZALDEMEXSetVoltMaxMinLimit.DefOnlyMax)
+                            box.Limits[key][1] = (uint)set.minLimit;
+                        resp = set.ZaldemexCmdID == 0x06 ? new CaliZALDEMEXSetVoltMaxMinLimitResp()
+                            : set.ZaldemexCmdID == 0x08 ? new CaliZALDEMEXSetChgCurrMaxMinLimitResp() : new CaliZALDEMEXSetDisChgCurrMaxMinLimitResp();
+                        break;
+                    }
                 case 0x10:
                     {
                         CaliZALDEMEXGetCaliData get = new CaliZALDEMEXGetCaliData();

@@ -265,12 +265,9 @@ namespace NetworkBase
     /// </summary>
     public class CaliSetCartonNoResp : CaliZALDEMEXCommonSetValueResp
     {
-        /// <summary>
-        /// This reply uses the same ID, 0x02, as its request rather than the bit-7 reply ID.
-        /// </summary>
         public CaliSetCartonNoResp()
         {
-            _zaldemexCmdID = 0x02;
+            _zaldemexCmdID = 0x82;
         }
     }
 
