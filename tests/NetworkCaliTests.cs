@@ -134,6 +134,25 @@ namespace Tests
         }
 
         [Fact]
+        public void TheClientReadsTheSegmentsOfARangeIntoEachChannelOfTheBox()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                TestServer.Dev dev = CaliDev();
+                dev.CaliBoxes[0].Segments[Tuple.Create((byte)MilaviaEnum.StepADType.STP_DCV, (byte)1)] = 4;
+                server.Devs.Add(dev);
+                using (Client client = NetworkTests.LoginClient(server, out List<ushort> online))
+                {
+                    Assert.True(Relay(client, m => client.SendCaliZALDEMEXConnect(Type, 7, 1, m), m => client.SendCaliZALDEMEXGetBaseInfo(Type, 7, 1, m),
+                        m => client.SendCaliZALDEMEXGetCaliSegment(Type, 7, 1, 1, MilaviaEnum.StepADType.STP_DCV, 1, m)), "no CaliOk for the segments");
+                    MilaviaBox box = client.GetMilaviaBox(Type, 7, 0);
+                    Assert.Equal(new[] { 4, 4, 4, 4 }, Enumerable.Range(1, 4).Select(c => Common.Milavia.Calculate.BoxKBCalc.GetChlVoltSeg(box, c, 1)).ToArray());
+                    Assert.Equal(4, box.VoltPeriodNumber);
+                }
+            }
+        }
+
+        [Fact]
         public void TheClientOccupiesAndFreesBoxChannelsAndSeesWhichBoxesWork()
         {
             using (TestServer.Server server = new TestServer.Server(0))

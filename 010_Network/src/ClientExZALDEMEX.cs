@@ -26,9 +26,10 @@ namespace Network
             {
                 zaldemexSend.rangeIndex = iRangeIndex;
                 zaldemexSend.CaliType = (byte)type;
-                // The AD type is stored on the message before sending, so the reply handler can
-                // tell which calibration type the returned segments belong to.
+                // The AD type and range are stored on the message before sending, so the reply handler can
+                // tell which calibration type and range the returned segments belong to.
                 milaviaMessage.stepADType = type;
+                milaviaMessage.nRangeIndex = iRangeIndex;
                 SendCaliGARVIMEXPacket(devType, sDevID, CaliPacketGARVIMEXType.INet, zaldemexSend, milaviaMessage);
             }
         }

@@ -29,6 +29,8 @@ namespace TestServer
         /// -> maximum, minimum, precision. The set command of a kind (0x06, 0x08, 0x0A) changes them.
         /// </summary>
         public Dictionary<Tuple<byte, byte>, uint[]> Limits = new Dictionary<Tuple<byte, byte>, uint[]>();
+        /// <summary>The calibration segments of each (calibration type, range), as the box is built.</summary>
+        public Dictionary<Tuple<byte, byte>, byte> Segments = new Dictionary<Tuple<byte, byte>, byte>();
         /// <summary>The carton number a client set (from 0).</summary>
         public byte CartonNo;
         // the calibration base information
@@ -186,6 +188,15 @@ namespace TestServer
                             box.Limits[key][1] = (uint)set.minLimit;
                         resp = set.ZaldemexCmdID == 0x06 ? new CaliZALDEMEXSetVoltMaxMinLimitResp()
                             : set.ZaldemexCmdID == 0x08 ? new CaliZALDEMEXSetChgCurrMaxMinLimitResp() : new CaliZALDEMEXSetDisChgCurrMaxMinLimitResp();
+                        break;
+                    }
+                case 0x0F:
+                    {
+                        CaliZALDEMEXGetCaliSegment get = new CaliZALDEMEXGetCaliSegment();
+                        get.Decode(frame);
+                        byte segments;
+                        box.Segments.TryGetValue(Tuple.Create(get.CaliType, get.rangeIndex), out segments);
+                        resp = new CaliZALDEMEXGetCaliSegmentResp { CaliSegment = segments };
                         break;
                     }
                 case 0x10:
