@@ -153,6 +153,44 @@ namespace Tests
         }
 
         [Fact]
+        public void ARelayNoBoxAnswersIsGivenUpAndToldAndTheNextGoesOn()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                server.Devs.Add(CaliDev());
+                using (Client client = NetworkTests.LoginClient(server, out List<ushort> online))
+                {
+                    MilaviaMessage lost = new MilaviaMessage();
+                    NetEvent removed = null;
+                    client.OnLineMsg += e => { if (e.MsgType == NetEvent.type.CaliInfoRemove) removed = e; };
+                    client.SendCaliZALDEMEXConnect(Type, 7, 3, lost); // no box 3 on the device
+                    Assert.True(Relay(client, m => client.SendCaliZALDEMEXConnect(Type, 7, 1, m)), "the relay after the lost one did not go");
+                    Assert.Same(lost, removed?.Msg1);
+                    Assert.Equal(7, removed.DevID);
+                }
+            }
+        }
+
+        [Fact]
+        public void ThePlusFormRelaysABoxsBaseInformationIntoTheMilaviaBox()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                server.Version = 0x801; // the Client then lists the devices of every type
+                TestServer.Dev dev = CaliDev();
+                dev.DevType = DevType.type.BTS85;
+                server.Devs.Add(dev);
+                using (Client client = NetworkTests.LoginClient(server, out List<ushort> online, DevType.type.BTS85))
+                {
+                    Assert.True(Relay(client, m => client.SendCaliZALDEMEXGetBaseInfo(DevType.type.BTS85, 7, 1, m)), "no CaliOk for the base information");
+                    MilaviaBox box = client.GetMilaviaBox(DevType.type.BTS85, 7, 0);
+                    Assert.Equal(4, box.LogicChannelNum);
+                    Assert.Equal(0x0201u, box.SoftVer);
+                }
+            }
+        }
+
+        [Fact]
         public void TheClientOccupiesAndFreesBoxChannelsAndSeesWhichBoxesWork()
         {
             using (TestServer.Server server = new TestServer.Server(0))

@@ -58,31 +58,67 @@ namespace TestServer
     public partial class Server
     {
         /// <summary>
-        /// A calibration packet (non-Plus devices): the answer of the middle machine or of the addressed box,
-        /// in a ProtocCaliResp. No answer where the device or box is missing or a checksum is wrong.
+        /// A calibration packet: in a ProtocCali (CMD_FORWARD_CALI, answered in a ProtocCaliResp) or, for the Plus
+        /// devices, in a TPacketCali (PacketPlus CMD_CALI, answered in a TRespCali). No answer where the device or
+        /// box is missing or a checksum is wrong.
         /// </summary>
         private List<byte> AnswerCali(byte cmd, ushort cmdEx, byte[] data, Link link)
         {
-            if (cmd != PacketDefine.CMD_EX || cmdEx != PacketCS.CMD_FORWARD_CALI)
+            if (cmd != PacketDefine.CMD_EX)
                 return null;
-            PacketProto req = new PacketProto(0, null);
-            req.ParseProto = ProtocCali.ParseFrom;
-            req.Decode(data);
-            ProtocCali ask = (ProtocCali)req.Proto;
-            byte[] buf = ask.CaliValue.ToByteArray();
+            List<byte> packet = new List<byte>();
+            if (cmdEx == PacketCS.CMD_FORWARD_CALI)
+            {
+                PacketProto req = new PacketProto(0, null);
+                req.ParseProto = ProtocCali.ParseFrom;
+                req.Decode(data);
+                ProtocCali ask = (ProtocCali)req.Proto;
+                List<byte> body = Relay((ushort)ask.DevID, ask.CaliValue.ToByteArray(), false);
+                if (body == null)
+                    return null;
+                ProtocCaliResp resp = new ProtocCaliResp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = PacketDefine.RESULT_NO_ERR,
+                    CaliValue = ByteString.CopyFrom(body.ToArray()) }.Build();
+                new PacketProtoResp((ushort)ProtocCaliResp.Types.ClsCmd.CLS_CMD, resp).Encode(packet);
+                return packet;
+            }
+            if (cmdEx == BTSCS.PacketPlus.CMD_CALI)
+            {
+                SELNEVEX.PacketPlus req = new SELNEVEX.PacketPlus(0);
+                req.ParseProto = SELNEVEX.TPacketCali.ParseFrom;
+                req.Decode(data);
+                List<byte> body = Relay(req.DevID, ((SELNEVEX.TPacketCali)req.Proto).Buf.ToByteArray(), true);
+                if (body == null)
+                    return null;
+                SELNEVEX.PacketPlusResp resp = new SELNEVEX.PacketPlusResp((ushort)(BTSCS.PacketPlus.CMD_CALI | 0x8000),
+                    new SELNEVEX.TRespCali.Builder { Buf = ByteString.CopyFrom(body.ToArray()) }.Build());
+                resp.DevType = req.DevType;
+                resp.DevID = req.DevID;
+                resp.ResultEx = PacketDefine.RESULT_NO_ERR;
+                resp.Encode(packet);
+                return packet;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The middle machine's answer to one calibration packet of device devID (null: none): the head (a result
+        /// byte first in protocol version 0, none in version 1, the Plus form), the body and the CRC32.
+        /// </summary>
+        private List<byte> Relay(ushort devID, byte[] buf, bool v1)
+        {
             if (buf.Length < 10 || buf[0] != CaliDefine.CMD_ID_EX_1 || !CaliGARVIMEXPacket.CheckCRC32(buf))
                 return null;
             byte ex2 = buf[1];
             uint session = BitConverter.ToUInt32(buf, 2);
             List<byte> body = new List<byte>();
-            // the answer's head (protocol version 0): result, cmdEx1, cmdEx2 and the request's session
-            body.Add(PacketDefine.RESULT_NO_ERR);
+            if (!v1)
+                body.Add(PacketDefine.RESULT_NO_ERR);
             body.Add(CaliDefine.RESP_CMD_ID_EX_1);
             body.Add((byte)(ex2 | 0x80));
             Packet.EncodeValue(body, session);
             lock (Devs)
             {
-                Dev dev = Devs.FirstOrDefault(d => d.DevID == ask.DevID);
+                Dev dev = Devs.FirstOrDefault(d => d.DevID == devID);
                 if (dev == null)
                     return null;
                 switch (ex2)
@@ -126,11 +162,7 @@ namespace TestServer
                         return null;
                 }
             }
-            ProtocCaliResp resp = new ProtocCaliResp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = PacketDefine.RESULT_NO_ERR,
-                CaliValue = ByteString.CopyFrom(body.ToArray()) }.Build();
-            List<byte> packet = new List<byte>();
-            new PacketProtoResp((ushort)ProtocCaliResp.Types.ClsCmd.CLS_CMD, resp).Encode(packet);
-            return packet;
+            return body;
         }
 
         /// <summary>The box's answer to one ZALDEMEX frame; a command it does not keep gets the unsupported-command reply.</summary>
