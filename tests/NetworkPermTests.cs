@@ -112,12 +112,32 @@ namespace Tests
                 {
                     second.Devs.Add(new TestServer.Dev { DevID = 5, Version = 0x0100, Status = 1 });
                     second.Devs.Add(new TestServer.Dev { DevID = 6, Version = 0x0100, Status = 1 });
-                    // the old server goes away; its link ends at the Client's next heartbeat (every 10 s)
-                    NetEvent listed = Await(client, NetEvent.type.OnGetDevList, () => { first.Dispose(); second.Start(); },
+                    // the old server goes away; its link ends at the Client's next packet (the heartbeat, every 10 s, at the latest);
+                    // the new one comes up after the Client has tried to connect a few times (once a second)
+                    first.Dispose();
+                    Assert.True(offline.WaitOne(15000), "no DISCONNECT");
+                    Thread.Sleep(3000);
+                    NetEvent listed = Await(client, NetEvent.type.OnGetDevList, () => second.Start(),
                         e => e.DevType == (byte)Common.DevType.type.BTSServer);
-                    Assert.True(offline.WaitOne(0), "no DISCONNECT before the new login");
                     Assert.Equal(new ushort[] { 5, 6 }, (List<ushort>)listed.Msg2);
                     Assert.True(client.Connected);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheClientKeepsThePlusHeartbeatWithAServerThatTellsItsDate()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                server.Devs.Add(new TestServer.Dev { DevID = 5, Version = 0x0100, Status = 1 });
+                using (Client client = NetworkTests.LoginClient(server, out List<ushort> online))
+                {
+                    // a server's version text carries its date (the stand-in's plain "TestServer" none): from 2019.9.6 on, the heartbeat is the plus form
+                    client.SvrVerStr = "TestServer(2021.1.20)";
+                    NetEvent heart = Await(client, NetEvent.type.notifyClientHeart, () => { });
+                    Assert.IsType<SELNEVEX.TRespClientHeart>(heart.Msg1);
+                    Assert.True(client.SvrEnable);
                 }
             }
         }
@@ -151,6 +171,7 @@ namespace Tests
                 Assert.Equal((int)Common.DevType.type.BTS76, Convert.ToInt32(read.Msg1));
                 Assert.Equal(new byte[] { 2, 1 }, client.LookForCombMap(100).Select(m => m.RealChlID).ToArray());
                 Assert.Equal(new[] { 100 }, client.LookForCombDevIDByRealDevID((byte)Common.DevType.type.BTS76, 7).ToArray());
+                Assert.Same(client.LookForChl(Common.DevType.type.BTS76, 7, 0, 2), client.LookForChl(Common.DevType.type.unknown_2, 100, 0, 1));
 
                 Await(client, NetEvent.type.DelCombMap, () => client.SendDelCombMap(100));
                 Assert.Empty(client.LookForCombMap(100));
@@ -184,7 +205,7 @@ namespace Tests
             using (TestServer.Server server = new TestServer.Server(0))
             using (Client client = Bts76Client(server, out TestServer.Dev dev))
             {
-                dev.ChlMapDb.Add(new PacketSetChlMapDb.ChlMap { UnitIDMap = 0, ChlIDMap = 1, RealChlID = 0 });
+                dev.ChlMapDb.Add(new PacketGetMap612Resp.ChlMap { SubDevID = 0, MainChlMap = 1, RealChlID = 0 });
                 List<PacketDelChlMap.ChlMap> old = new List<PacketDelChlMap.ChlMap> { new PacketDelChlMap.ChlMap { UnitIDMap = 0, ChlIDMap = 1, RealChlID = 0 } };
                 List<PacketSetChlMapDb.ChlMap> map = new List<PacketSetChlMapDb.ChlMap>
                 {
@@ -193,7 +214,26 @@ namespace Tests
                 };
                 NetEvent done = Await(client, NetEvent.type.successSetMapDb, () => client.SendSetChlMapDb(Common.DevType.type.BTS76, 7, old, map));
                 Assert.Equal(0u, done.Result);
-                Assert.Equal(new byte[] { 1, 0 }, dev.ChlMapDb.OrderBy(m => m.ChlIDMap).Select(m => m.RealChlID).ToArray());
+                Assert.Equal(new byte[] { 1, 0 }, dev.ChlMapDb.OrderBy(m => m.MainChlMap).Select(m => m.RealChlID).ToArray());
+            }
+        }
+
+        [Fact]
+        public void TheClientSetsAnAuxChannelIntoTheDatabaseMapWithItsType()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = Bts76Client(server, out TestServer.Dev dev))
+            {
+                var aux = new ProtocSetMapToDBEx.Types.ChlMap.Builder { UnitID = 0, ChlID = 2, AuxChlID = 1, RealChlID = 8, ChlType = (int)Common.ChlType.type.auxT }.Build();
+                NetEvent failed = null;
+                client.OnLineMsg += e => { if (e.MsgType == NetEvent.type.failedSetMapDb) failed = e; };
+                client.SendSetMapDbEx(Common.DevType.type.BTS76, 7, new List<ProtocSetMapToDBEx.Types.ChlMap> { aux });
+                for (int i = 0; i < 50 && dev.ChlMapDb.Count == 0; i++)
+                    Thread.Sleep(100);
+                Thread.Sleep(500); // the answer is read
+                Assert.Null(failed);
+                PacketGetMap612Resp.ChlMap set = Assert.Single(dev.ChlMapDb);
+                Assert.Equal(new byte[] { 2, 1, 8, (byte)Common.ChlType.type.auxT }, new[] { set.MainChlMap, set.AuxChlMap, set.RealChlID, set.ChlType });
             }
         }
 

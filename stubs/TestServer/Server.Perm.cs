@@ -13,8 +13,11 @@ namespace TestServer
     {
         /// <summary>The channel groups in parallel (each group its main channel first).</summary>
         public List<List<UnitChl>> Paral = new List<List<UnitChl>>();
-        /// <summary>The channel map a client set into the database (unit, channel, aux channel -> real channel).</summary>
-        public List<PacketSetChlMapDb.ChlMap> ChlMapDb = new List<PacketSetChlMapDb.ChlMap>();
+        /// <summary>
+        /// The channel map a client set into the database, as the map list gives it (unit, channel, aux channel -> real channel;
+        /// the channel type only where the client told it).
+        /// </summary>
+        public List<PacketGetMap612Resp.ChlMap> ChlMapDb = new List<PacketGetMap612Resp.ChlMap>();
     }
 
     public partial class Server
@@ -41,6 +44,17 @@ namespace TestServer
             List<byte> resp = new List<byte>();
             switch (cmdEx)
             {
+                case (ushort)Common.DevType.enCmdIDPlus.SEND_HEART:
+                    {
+                        // the plus heartbeat: its counter back, disk, memory, threads and database sound (status 0)
+                        SELNEVEX.PacketPlus req = new SELNEVEX.PacketPlus(0) { ParseProto = SELNEVEX.TPacketClientHeart.ParseFrom };
+                        req.Decode(data);
+                        SELNEVEX.TRespClientHeart heart = SELNEVEX.TRespClientHeart.CreateBuilder().SetCounter(((SELNEVEX.TPacketClientHeart)req.Proto).Counter).Build();
+                        SELNEVEX.PacketPlusResp heartResp = new SELNEVEX.PacketPlusResp((ushort)(cmdEx | 0x8000), heart) { DevType = req.DevType, DevID = req.DevID };
+                        heartResp.ResultEx = PacketDefine.RESULT_NO_ERR;
+                        heartResp.Encode(resp);
+                        return resp;
+                    }
                 case PacketCS.CMD_SET_POPEDOM:
                     {
                         PacketSetPopedomResp set = Reply<PacketSetPopedom, PacketSetPopedomResp>(data, out PacketSetPopedom req);
@@ -127,7 +141,7 @@ namespace TestServer
                         lock (Devs)
                         {
                             foreach (Dev dev in Devs.Where(d => d.DevID == req.DevID && (byte)d.DevType == req.DevType))
-                                dev.ChlMapDb.RemoveAll(m => req.ListChlMap.Any(o => o.UnitIDMap == m.UnitIDMap && o.ChlIDMap == m.ChlIDMap && o.AuxChlIDMap == m.AuxChlIDMap));
+                                dev.ChlMapDb.RemoveAll(m => req.ListChlMap.Any(o => o.UnitIDMap == m.SubDevID && o.ChlIDMap == m.MainChlMap && o.AuxChlIDMap == m.AuxChlMap));
                         }
                         del.Encode(resp);
                         return resp;
@@ -141,16 +155,42 @@ namespace TestServer
                             if (dev == null)
                                 set.Result = PacketDefine.RESULT_FAILED;
                             else
-                            {
-                                dev.ChlMapDb.RemoveAll(m => req.ListChlMap.Any(n => n.UnitIDMap == m.UnitIDMap && n.ChlIDMap == m.ChlIDMap && n.AuxChlIDMap == m.AuxChlIDMap));
-                                dev.ChlMapDb.AddRange(req.ListChlMap);
-                            }
+                                SetChlMapDb(dev, req.ListChlMap.Select(n => new PacketGetMap612Resp.ChlMap { SubDevID = n.UnitIDMap, MainChlMap = n.ChlIDMap, AuxChlMap = n.AuxChlIDMap, RealChlID = n.RealChlID }));
                         }
                         set.Encode(resp);
                         return resp;
                     }
+                case 221: // ProtocSetMapToDBEx: the map with the channels' types, in one packet
+                    {
+                        PacketProto req = new PacketProto(0, null);
+                        req.ParseProto = ProtocSetMapToDBEx.ParseFrom;
+                        req.Decode(data);
+                        ProtocSetMapToDBEx ask = (ProtocSetMapToDBEx)req.Proto;
+                        int result = PacketDefine.RESULT_FAILED;
+                        lock (Devs)
+                        {
+                            foreach (Dev dev in Devs.Where(d => d.DevID == ask.DevID && (int)d.DevType == ask.DevType))
+                            {
+                                SetChlMapDb(dev, ask.ChlMapInfoList.Select(n => new PacketGetMap612Resp.ChlMap { SubDevID = (byte)n.UnitID, MainChlMap = (byte)n.ChlID, AuxChlMap = (byte)n.AuxChlID, RealChlID = (byte)n.RealChlID, ChlType = (byte)n.ChlType }));
+                                result = PacketDefine.RESULT_NO_ERR;
+                            }
+                        }
+                        ProtocSetMapToDBExResp set = new ProtocSetMapToDBExResp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = result }.Build();
+                        new PacketProtoResp((ushort)(cmdEx | 0x8000), set).Encode(resp);
+                        return resp;
+                    }
             }
             return null;
+        }
+
+        /// <summary>Each entry replaces the device's entry of the same unit, channel and aux channel.</summary>
+        private static void SetChlMapDb(Dev dev, IEnumerable<PacketGetMap612Resp.ChlMap> map)
+        {
+            foreach (PacketGetMap612Resp.ChlMap n in map)
+            {
+                dev.ChlMapDb.RemoveAll(m => m.SubDevID == n.SubDevID && m.MainChlMap == n.MainChlMap && m.AuxChlMap == n.AuxChlMap);
+                dev.ChlMapDb.Add(n);
+            }
         }
 
         /// <summary>Takes the channels out of every parallel group of the device; a group left with one channel is gone.</summary>
