@@ -39,7 +39,7 @@ namespace TestServer
 
         private List<byte> AnswerPerm(byte cmd, ushort cmdEx, byte[] data, Link link)
         {
-            if (cmd != PacketDefine.CMD_EX)
+            if (cmd != PacketDefine.CMD_EX || link.IsDownload)
                 return null;
             List<byte> resp = new List<byte>();
             switch (cmdEx)
@@ -160,7 +160,7 @@ namespace TestServer
                         set.Encode(resp);
                         return resp;
                     }
-                case 221: // ProtocSetMapToDBEx: the map with the channels' types, in one packet
+                case (ushort)ProtocSetMapToDBEx.Types.ClsCmd.CLS_CMD: // the map with the channels' types, in one packet
                     {
                         PacketProto req = new PacketProto(0, null);
                         req.ParseProto = ProtocSetMapToDBEx.ParseFrom;
@@ -176,7 +176,7 @@ namespace TestServer
                             }
                         }
                         ProtocSetMapToDBExResp set = new ProtocSetMapToDBExResp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = result }.Build();
-                        new PacketProtoResp((ushort)(cmdEx | 0x8000), set).Encode(resp);
+                        new PacketProtoResp((ushort)ProtocSetMapToDBExResp.Types.ClsCmd.CLS_CMD, set).Encode(resp);
                         return resp;
                     }
             }
