@@ -238,6 +238,25 @@ namespace Tests
         }
 
         [Fact]
+        public void TheClientSetsTheAuxMapOfAPlusDevice()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                TestServer.Dev dev = new TestServer.Dev { DevID = 9, Version = 0x0100, Status = 1, DevType = Common.DevType.type.BTS85 };
+                server.Devs.Add(dev);
+                using (Client client = NetworkTests.LoginClient(server, out List<ushort> online))
+                {
+                    SELNEVEX.TAuxChl temp = SELNEVEX.TAuxChl.CreateBuilder().SetAuxChlID(1).SetDataType(SELNEVEX.TDataType.AUXTEMP).Build();
+                    SELNEVEX.TPacketSetAuxMap map = SELNEVEX.TPacketSetAuxMap.CreateBuilder().SetIsTotalMap(1)
+                        .AddAuxMapSet(SELNEVEX.TAuxChlMap.CreateBuilder().SetMainChlID(2).AddAuxChl(temp)).Build();
+                    NetEvent set = Await(client, NetEvent.type.successSendMap, () => client.SendSetMapPlus(Common.DevType.type.BTS85, 9, map));
+                    Assert.Equal(9, set.DevID);
+                    Assert.Equal(1u, Assert.Single(dev.AuxMapPlus[2].AuxChlList).AuxChlID);
+                }
+            }
+        }
+
+        [Fact]
         public void TheClientReadsTheChannelViewOfADevice()
         {
             using (TestServer.Server server = new TestServer.Server(0))

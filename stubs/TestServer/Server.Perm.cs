@@ -18,6 +18,8 @@ namespace TestServer
         /// the channel type only where the client told it).
         /// </summary>
         public List<PacketGetMap612Resp.ChlMap> ChlMapDb = new List<PacketGetMap612Resp.ChlMap>();
+        /// <summary>A plus device's aux channels under each main channel (main channel ID -> its map).</summary>
+        public Dictionary<uint, SELNEVEX.TAuxChlMap> AuxMapPlus = new Dictionary<uint, SELNEVEX.TAuxChlMap>();
     }
 
     public partial class Server
@@ -53,6 +55,29 @@ namespace TestServer
                         SELNEVEX.PacketPlusResp heartResp = new SELNEVEX.PacketPlusResp((ushort)(cmdEx | 0x8000), heart) { DevType = req.DevType, DevID = req.DevID };
                         heartResp.ResultEx = PacketDefine.RESULT_NO_ERR;
                         heartResp.Encode(resp);
+                        return resp;
+                    }
+                case (ushort)Common.DevType.enCmdIDPlus.SEND_MAP:
+                    {
+                        // a plus device's aux map: the whole map (IsTotalMap) or the part of the main channels sent
+                        SELNEVEX.PacketPlus req = new SELNEVEX.PacketPlus(0) { ParseProto = SELNEVEX.TPacketSetAuxMap.ParseFrom };
+                        req.Decode(data);
+                        SELNEVEX.TPacketSetAuxMap ask = (SELNEVEX.TPacketSetAuxMap)req.Proto;
+                        uint result = PacketDefine.RESULT_FAILED;
+                        lock (Devs)
+                        {
+                            foreach (Dev dev in Devs.Where(d => d.DevID == req.DevID && (byte)d.DevType == req.DevType))
+                            {
+                                if (ask.IsTotalMap != 0)
+                                    dev.AuxMapPlus.Clear();
+                                foreach (SELNEVEX.TAuxChlMap map in ask.AuxMapSetList)
+                                    dev.AuxMapPlus[map.MainChlID] = map;
+                                result = PacketDefine.RESULT_NO_ERR;
+                            }
+                        }
+                        SELNEVEX.PacketPlusResp mapResp = new SELNEVEX.PacketPlusResp((ushort)(cmdEx | 0x8000), SELNEVEX.TRespSetAuxMap.DefaultInstance) { DevType = req.DevType, DevID = req.DevID };
+                        mapResp.ResultEx = result;
+                        mapResp.Encode(resp);
                         return resp;
                     }
                 case PacketCS.CMD_SET_POPEDOM:
