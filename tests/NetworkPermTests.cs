@@ -101,26 +101,28 @@ namespace Tests
         [Fact]
         public void TheClientNoticesTheServerGoneAndLogsInAgainWhenItIsBack()
         {
-            TestServer.Server first = new TestServer.Server(0);
-            first.Devs.Add(new TestServer.Dev { DevID = 5, Version = 0x0100, Status = 1 });
-            using (Client client = NetworkTests.LoginClient(first, out List<ushort> online))
+            using (TestServer.Server first = new TestServer.Server(0))
             {
-                int port = first.Port;
-                ManualResetEvent offline = new ManualResetEvent(false);
-                client.OnLineMsg += e => { if (e.MsgType == NetEvent.type.DISCONNECT) offline.Set(); };
-                using (TestServer.Server second = new TestServer.Server(port))
+                first.Devs.Add(new TestServer.Dev { DevID = 5, Version = 0x0100, Status = 1 });
+                using (Client client = NetworkTests.LoginClient(first, out List<ushort> online))
                 {
-                    second.Devs.Add(new TestServer.Dev { DevID = 5, Version = 0x0100, Status = 1 });
-                    second.Devs.Add(new TestServer.Dev { DevID = 6, Version = 0x0100, Status = 1 });
-                    // the old server goes away; its link ends at the Client's next packet (the heartbeat, every 10 s, at the latest);
-                    // the new one comes up after the Client has tried to connect a few times (once a second)
-                    first.Dispose();
-                    Assert.True(offline.WaitOne(15000), "no DISCONNECT");
-                    Thread.Sleep(3000);
-                    NetEvent listed = Await(client, NetEvent.type.OnGetDevList, () => second.Start(),
-                        e => e.DevType == (byte)Common.DevType.type.BTSServer);
-                    Assert.Equal(new ushort[] { 5, 6 }, (List<ushort>)listed.Msg2);
-                    Assert.True(client.Connected);
+                    int port = first.Port;
+                    ManualResetEvent offline = new ManualResetEvent(false);
+                    client.OnLineMsg += e => { if (e.MsgType == NetEvent.type.DISCONNECT) offline.Set(); };
+                    using (TestServer.Server second = new TestServer.Server(port))
+                    {
+                        second.Devs.Add(new TestServer.Dev { DevID = 5, Version = 0x0100, Status = 1 });
+                        second.Devs.Add(new TestServer.Dev { DevID = 6, Version = 0x0100, Status = 1 });
+                        // the old server goes away; its link ends at the Client's next packet (the heartbeat, every 10 s, at the latest);
+                        // the new one comes up after the Client has tried to connect a few times (once a second)
+                        first.Dispose();
+                        Assert.True(offline.WaitOne(15000), "no DISCONNECT");
+                        Thread.Sleep(3000);
+                        NetEvent listed = Await(client, NetEvent.type.OnGetDevList, () => second.Start(),
+                            e => e.DevType == (byte)Common.DevType.type.BTSServer);
+                        Assert.Equal(new ushort[] { 5, 6 }, (List<ushort>)listed.Msg2);
+                        Assert.True(client.Connected);
+                    }
                 }
             }
         }
