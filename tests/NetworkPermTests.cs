@@ -133,10 +133,10 @@ namespace Tests
             using (TestServer.Server server = new TestServer.Server(0))
             {
                 server.Devs.Add(new TestServer.Dev { DevID = 5, Version = 0x0100, Status = 1 });
+                // a server's version text carries its date: from 2019.9.6 on, the heartbeat is the plus form
+                server.VersionName = "TestServer(2021.1.20)";
                 using (Client client = NetworkTests.LoginClient(server, out List<ushort> online))
                 {
-                    // a server's version text carries its date (the stand-in's plain "TestServer" none): from 2019.9.6 on, the heartbeat is the plus form
-                    client.SvrVerStr = "TestServer(2021.1.20)";
                     NetEvent heart = Await(client, NetEvent.type.notifyClientHeart, () => { });
                     Assert.IsType<SELNEVEX.TRespClientHeart>(heart.Msg1);
                     Assert.True(client.SvrEnable);

@@ -82,6 +82,9 @@ namespace TestServer
         /// <summary>The version this server tells each client after its login (0x800: 8.0).</summary>
         public ushort Version = 0x800;
 
+        /// <summary>The version text told with it (a client reads the build date in brackets from it, if any).</summary>
+        public string VersionName = "TestServer";
+
         public int Port { get { return ((IPEndPoint)_listener.LocalEndpoint).Port; } }
 
         public Server(int port)
@@ -252,7 +255,7 @@ namespace TestServer
                 {
                     PacketGetSvrVer ver = new PacketGetSvrVer();
                     ver.Version = Version;
-                    ver.SvrVer = System.Text.Encoding.ASCII.GetBytes("TestServer");
+                    ver.SvrVer = System.Text.Encoding.ASCII.GetBytes(VersionName);
                     ver.Result = PacketDefine.RESULT_NO_ERR;
                     List<byte> one = new List<byte>(); // a packet encodes into a list of its own
                     ver.Encode(one);
@@ -440,19 +443,39 @@ namespace TestServer
                         return resp;
                     }
                 case PacketCS.CMD_GET_ALL_COMB_DEV:
-                    // no combined (virtual) devices
-                    Reply<PacketGetAllCombDev, PacketGetAllCombDevResp>(data, out PacketGetAllCombDev _).Encode(resp);
-                    return resp;
+                    {
+                        // the combined devices made of channels of the asked type (their maps: Server.Perm.cs)
+                        PacketGetAllCombDevResp comb = Reply<PacketGetAllCombDev, PacketGetAllCombDevResp>(data, out PacketGetAllCombDev req);
+                        lock (CombMaps)
+                            comb.ListDevID = CombMaps.Where(c => c.Value.Any(m => m.DevType == req.DevType)).Select(c => (byte)c.Key).ToList();
+                        comb.Encode(resp);
+                        return resp;
+                    }
                 case PacketCS.CMD_GET_PARAL:
-                    // no channels in parallel
-                    Reply<PacketGetParal, PacketGetParalResp>(data, out PacketGetParal _).Encode(resp);
-                    return resp;
+                    {
+                        // the device's parallel groups (Server.Perm.cs), the channels of a group under one time, its main channel first
+                        PacketGetParalResp paral = Reply<PacketGetParal, PacketGetParalResp>(data, out PacketGetParal req);
+                        lock (Devs)
+                        {
+                            foreach (Dev dev in Devs.Where(d => d.DevID == req.DevID))
+                                for (int i = 0; i < dev.Paral.Count; i++)
+                                    paral.ListParalChl.AddRange(dev.Paral[i].Select(c => new PacketGetParalResp.ParalUnitChl { UnitID = c.UnitID, ChlID = c.ChlID, InsetTime = (ulong)i + 1 }));
+                        }
+                        paral.Encode(resp);
+                        return resp;
+                    }
                 case PacketCS.CMD_GET_CHL_MAP612:
                     {
-                        // the device's channels, unit 0, real channel = channel - 1
+                        // the map a client set into the database (Server.Perm.cs), each channel before its aux channels;
+                        // without one the device's channels, unit 0, real channel = channel - 1
                         PacketGetMap612Resp map = Reply<PacketGetMap612, PacketGetMap612Resp>(data, out PacketGetMap612 req);
-                        foreach (ulong chl in Channels(req.DevID))
-                            map.ListChlMap.Add(new PacketGetMap612Resp.ChlMap { MainChlMap = (byte)chl, RealChlID = (byte)(chl - 1) });
+                        lock (Devs)
+                            map.ListChlMap.AddRange(Devs.Where(d => d.DevID == req.DevID).SelectMany(d => d.ChlMapDb).OrderBy(m => m.SubDevID).ThenBy(m => m.MainChlMap).ThenBy(m => m.AuxChlMap));
+                        if (map.ListChlMap.Count == 0)
+                        {
+                            foreach (ulong chl in Channels(req.DevID))
+                                map.ListChlMap.Add(new PacketGetMap612Resp.ChlMap { MainChlMap = (byte)chl, RealChlID = (byte)(chl - 1) });
+                        }
                         map.Encode(resp);
                         return resp;
                     }
