@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Common;
+using Network;
+using Xunit;
+using GuidFile = Common.Weltaren.WeltarenFile.GuidFile;
+
+namespace Tests
+{
+    /// <summary>The download jobs of 010_Network against the stand-in server.</summary>
+    public class NetworkDownTests
+    {
+        private class PortDownloadClient80 : DownloadClient80
+        {
+            public PortDownloadClient80(int port) : base("127.0.0.1", null)
+            {
+                _port = port.ToString(); // set before the link thread's first connect (100 ms later)
+            }
+        }
+
+        [Fact]
+        public void DownloadClient80FetchesTheDfDataOfATest()
+        {
+            byte[] content = Enumerable.Range(0, TestServer.Server.NDC_CHUNK * 2 + 5).Select(i => (byte)(i * 7)).ToArray();
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                TestServer.Dev dev = new TestServer.Dev { DevID = 3 };
+                dev.DfData[42] = content;
+                server.Devs.Add(dev);
+                server.Start();
+                PortDownloadClient80 client = new PortDownloadClient80(server.Port);
+                try
+                {
+                    ManualResetEvent online = new ManualResetEvent(false), done = new ManualResetEvent(false);
+                    uint dfLen = 0;
+                    ushort packages = 0;
+                    List<byte> got = new List<byte>();
+                    client.OnLineMsg += e =>
+                    {
+                        if (e.MsgType == NetEvent.type.CONNECT)
+                            online.Set();
+                        else if (e.MsgType == NetEvent.type.msg2) // the DF data info
+                        {
+                            dfLen = (uint)e.Msg2;
+                            packages = (ushort)e.Msg3;
+                            client.SendGetData(1, 3, 0, 1, 0, 42, 0);
+                        }
+                        else if (e.MsgType == NetEvent.type.msg4) // a part of the DF data
+                        {
+                            got.AddRange((List<byte>)e.Msg2);
+                            if ((byte)e.Msg1 == (byte)MISC.PacketGetDfDataResp.ResultType.End)
+                                done.Set();
+                            else
+                                client.SendGetData(1, 3, 0, 1, 0, 42, (uint)got.Count);
+                        }
+                    };
+                    Assert.True(online.WaitOne(15000), "no login");
+                    client.SendGetDataInfo(1, 3, 0, 1, 42, 0);
+                    Assert.True(done.WaitOne(15000), "the DF data did not arrive whole");
+                    Assert.Equal((uint)content.Length, dfLen);
+                    Assert.Equal(3, packages);
+                    Assert.Equal(content, got.ToArray());
+                }
+                finally
+                {
+                    client.Dispose();
+                }
+            }
+        }
+
+        /// <summary>The parent of a list-mode download: told of each step of the download and of its end.</summary>
+        private class GuidParent : IStepDownloadGuidFile
+        {
+            public ManualResetEvent Finished = new ManualResetEvent(false);
+            public void DownloadGuidFinish() { Finished.Set(); }
+            public void DownloadHeartBeat() { }
+        }
+
+        /// <summary>The file of the download cache under the program folder (ByteCode) that holds a GUID file.</summary>
+        private static string CachePath(Guid guid, string ext)
+        {
+            Directory.CreateDirectory(BTS.ExePath() + @"\ByteCode");
+            return BTS.ExePath() + @"\ByteCode\" + StrChg.BufToStr16(guid.ToByteArray(), false) + ext;
+        }
+
+        /// <summary>Starts a list-mode download of a channel on the stand-in (its link is pointed at the stand-in's port).</summary>
+        private static DownloadStepGuidFileManager Download(TestServer.Server server, List<GuidFile> files, GuidParent parent, Channel chl, uint testID)
+        {
+            DownloadStepGuidFileManager manager = new DownloadStepGuidFileManager(files, parent, chl, testID);
+            object client = typeof(DownloadStepGuidFileManager).GetField("_client", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(manager);
+            if (client != null)
+                typeof(OnLine).GetField("_port", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(client, server.Port.ToString());
+            return manager;
+        }
+
+        [Fact]
+        public void DownloadStepGuidFileManagerTakesCachedFilesAndWritesTheSimFileTheServerHolds()
+        {
+            Guid cnd = Guid.NewGuid(), step = Guid.NewGuid(), sim = Guid.NewGuid();
+            byte[] cached = new byte[33]; // one condition record (type 0), as a former download left it
+            File.WriteAllBytes(CachePath(cnd, ".cnd"), cached);
+            string simPath = CachePath(sim, ".txt");
+            File.Delete(simPath);
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                TestServer.Dev dev = new TestServer.Dev { DevID = 3 };
+                dev.SimFiles[(42, 2)] = new TestServer.SimFile { IndexLen = 4, TimeLen = 4, TimeUnit = 1, ValueLen = 4, ValueUnit = 2, TimeType = 1, Path = @"D:\sim\pulse.txt" };
+                server.Devs.Add(dev);
+                server.Start();
+                Channel chl = new Channel { SvrIP = "127.0.0.1", DevType = DevType.type.BTS76, DevID = 3, UnitID = 0, ChlID = 1 };
+                List<GuidFile> files = new List<GuidFile>
+                {
+                    new GuidFile(cnd, GuidFile.Type.CND),
+                    new GuidFile(step, GuidFile.Type.STEP), // the server holds no such file
+                    new GuidFile(sim, GuidFile.Type.SIM) { StepID = 2 },
+                };
+                GuidParent parent = new GuidParent();
+                using (DownloadStepGuidFileManager manager = Download(server, files, parent, chl, 42))
+                {
+                    Assert.True(parent.Finished.WaitOne(15000), "the download did not end");
+                    Assert.Equal(cached, files[0].Data.ToArray());
+                    Assert.Null(files[1].Data);
+                    Assert.Equal(simPath, files[2].SimFilePath);
+                    Assert.Equal(new[] { "1", "2", "4", "4", "4", @"D:\sim\pulse.txt", "1" }, File.ReadAllLines(simPath).Take(7).ToArray());
+                    Assert.Equal(@"D:\sim\pulse.txt", files[2].SimParam.OldSimPath);
+                }
+            }
+            File.Delete(CachePath(cnd, ".cnd"));
+            File.Delete(simPath);
+        }
+    }
+}
