@@ -87,10 +87,9 @@ namespace Tests
             return BTS.ExePath() + @"\ByteCode\" + StrChg.BufToStr16(guid.ToByteArray(), false) + ext;
         }
 
-        /// <summary>Starts a list-mode download of a channel on the stand-in (its link is pointed at the stand-in's port).</summary>
-        private static DownloadStepGuidFileManager Download(TestServer.Server server, List<GuidFile> files, GuidParent parent, Channel chl, uint testID)
+        /// <summary>Points the link a download manager started at the stand-in's port (before its first connect, 100 ms on).</summary>
+        private static DownloadStepGuidFileManager OnServer(DownloadStepGuidFileManager manager, TestServer.Server server)
         {
-            DownloadStepGuidFileManager manager = new DownloadStepGuidFileManager(files, parent, chl, testID);
             object client = typeof(DownloadStepGuidFileManager).GetField("_client", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(manager);
             if (client != null)
                 typeof(OnLine).GetField("_port", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(client, server.Port.ToString());
@@ -119,7 +118,7 @@ namespace Tests
                     new GuidFile(sim, GuidFile.Type.SIM) { StepID = 2 },
                 };
                 GuidParent parent = new GuidParent();
-                using (DownloadStepGuidFileManager manager = Download(server, files, parent, chl, 42))
+                using (DownloadStepGuidFileManager manager = OnServer(new DownloadStepGuidFileManager(files, parent, chl, 42), server))
                 {
                     Assert.True(parent.Finished.WaitOne(15000), "the download did not end");
                     Assert.Equal(cached, files[0].Data.ToArray());
@@ -127,6 +126,54 @@ namespace Tests
                     Assert.Equal(simPath, files[2].SimFilePath);
                     Assert.Equal(new[] { "1", "2", "4", "4", "4", @"D:\sim\pulse.txt", "1" }, File.ReadAllLines(simPath).Take(7).ToArray());
                     Assert.Equal(@"D:\sim\pulse.txt", files[2].SimParam.OldSimPath);
+                }
+            }
+            File.Delete(CachePath(cnd, ".cnd"));
+            File.Delete(simPath);
+        }
+    
+        /// <summary>The parent of a step-mode download: told to show the step after each round.</summary>
+        private class StepParent : IStepDownloadStepGuidFile
+        {
+            public ManualResetEvent Refreshed = new ManualResetEvent(false);
+            public void RefreshDisplayStep(object step) { Refreshed.Set(); }
+        }
+
+        [Fact]
+        public void DownloadStepGuidFileManagerDecodesTheStepsConditionFileAndGetsItsSimFile()
+        {
+            Guid cnd = Guid.NewGuid(), sim = Guid.NewGuid();
+            Channel chl = new Channel { SvrIP = "127.0.0.1", DevType = DevType.type.BTS76, DevID = 3, UnitID = 0, ChlID = 1 };
+            List<byte> record = new List<byte>();
+            new ConditionStep { ConditionType = ConditionStep.type.volt, CompareType = CompareBase.compareType.greater, JumpLine = (ConditionStep.jumpType)3, Value = 4100 } // a voltage goes as a whole number
+                .Encode(record, 1, Unit.GetCurrScale(chl.ChgParalRange, chl.DevType));
+            File.WriteAllBytes(CachePath(cnd, ".cnd"), record.ToArray());
+            string simPath = CachePath(sim, ".txt");
+            File.Delete(simPath);
+            Common.Step step = new Common.Step();
+            StepItem chg = new StepItem(StepType.type.cc_chg) { StepID = 1 };
+            chg.Limit.ListCondition.Add(new ConditionStep { ConditionType = ConditionStep.type.EXP, GUID = cnd });
+            StepItem simItem = new StepItem(StepType.type.sim) { StepID = 2 };
+            simItem.Limit.simStep = new SimStepParam { GUID = sim };
+            step.ListStep.Add(chg);
+            step.ListStep.Add(simItem);
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                TestServer.Dev dev = new TestServer.Dev { DevID = 3 };
+                dev.SimFiles[(42, 2)] = new TestServer.SimFile { IndexLen = 2, TimeLen = 4, TimeUnit = 0, ValueLen = 4, ValueUnit = 1, Path = @"D:\sim\wave.txt" };
+                server.Devs.Add(dev);
+                server.Start();
+                StepParent parent = new StepParent();
+                using (DownloadStepGuidFileManager manager = OnServer(new DownloadStepGuidFileManager(step, chl, parent, 42), server))
+                {
+                    Assert.True(parent.Refreshed.WaitOne(15000), "the download did not end");
+                    Assert.True(manager.IsDownloadFinish);
+                    ConditionStep volt = Assert.Single(chg.Limit.ListCondition); // the condition file's condition in place of the file's
+                    Assert.Equal(ConditionStep.type.volt, volt.ConditionType);
+                    Assert.Equal(4100, volt.Value);
+                    Assert.Equal(2, simItem.Limit.simStep.IndexLenth);
+                    Assert.Equal(@"D:\sim\wave.txt", simItem.Limit.simStep.OldSimPath);
+                    Assert.True(File.Exists(simPath));
                 }
             }
             File.Delete(CachePath(cnd, ".cnd"));
