@@ -179,5 +179,53 @@ namespace Tests
             File.Delete(CachePath(cnd, ".cnd"));
             File.Delete(simPath);
         }
+    
+        private class PortDownloadSvrData : TorteNix.DownloadSvrData
+        {
+            public PortDownloadSvrData(int port, MISC.TSvrFileType type, byte devType, ushort devID) : base("127.0.0.1", null, type, devType, devID)
+            {
+                _port = port.ToString(); // set before the link thread's first connect (100 ms later)
+            }
+        }
+
+        [Fact]
+        public void DownloadSvrDataFetchesTheServersFilesOfAType()
+        {
+            byte[] big = Enumerable.Range(0, TestServer.Server.NDC_CHUNK + 9).Select(i => (byte)(i * 3)).ToArray(), small = { 1, 2, 3 };
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                server.SvrFiles[((int)MISC.TSvrFileType.BTS_SYS_FILE_TMP, 3)] = new Dictionary<string, byte[]> { { @"TmpFile\a.raw", big }, { @"TmpFile\b.raw", small } };
+                server.Start();
+                PortDownloadSvrData client = new PortDownloadSvrData(server.Port, MISC.TSvrFileType.BTS_SYS_FILE_TMP, 1, 3);
+                try
+                {
+                    ManualResetEvent done = new ManualResetEvent(false);
+                    Dictionary<string, List<byte>> got = new Dictionary<string, List<byte>>();
+                    client.OnLineMsg += e =>
+                    {
+                        if (e.MsgType == NetEvent.type.CONNECTED)
+                            client.SendGetFileInfo();
+                        else if (e.MsgType == NetEvent.type.BTS_MSG_GET_FILE_DATA_RESP)
+                        {
+                            MISC.ProtocGetSvrDataResp part = (MISC.ProtocGetSvrDataResp)e.Msg1;
+                            if (!got.ContainsKey(part.FileName))
+                                got[part.FileName] = new List<byte>();
+                            Assert.Equal((ulong)got[part.FileName].Count, part.StartPos);
+                            got[part.FileName].AddRange(part.DataBuf.ToByteArray());
+                        }
+                        else if (e.MsgType == NetEvent.type.BTS_MSG_GET_FILE_DATA_FINISH)
+                            done.Set();
+                    };
+                    Assert.True(done.WaitOne(15000), "the files did not arrive");
+                    Assert.True(client.Finished);
+                    Assert.Equal(big, got[@"TmpFile\a.raw"].ToArray());
+                    Assert.Equal(small, got[@"TmpFile\b.raw"].ToArray());
+                }
+                finally
+                {
+                    client.Dispose();
+                }
+            }
+        }
     }
 }

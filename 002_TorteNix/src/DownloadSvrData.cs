@@ -93,6 +93,7 @@ namespace TorteNix
             proto.DevType = _devType;
             proto.DevID = _devID;
             proto.UnitID = (int)_fileType;
+            proto.FileName = string.Empty; // the message's one required field: all files of the type are asked for
             packetP.Proto = proto.Build();
 
             LogHit(string.Format("获取服务器文件:{0},{1}", _fileType, ValueValidate.MakeDevUid(_devType, _devID)));
