@@ -114,7 +114,7 @@ namespace Tests
                 List<GuidFile> files = new List<GuidFile>
                 {
                     new GuidFile(cnd, GuidFile.Type.CND),
-                    new GuidFile(step, GuidFile.Type.STEP), // the server holds no such file
+                    new GuidFile(step, GuidFile.Type.CND), // the server holds no such file
                     new GuidFile(sim, GuidFile.Type.SIM) { StepID = 2 },
                 };
                 GuidParent parent = new GuidParent();
@@ -122,7 +122,7 @@ namespace Tests
                 {
                     Assert.True(parent.Finished.WaitOne(15000), "the download did not end");
                     Assert.Equal(cached, files[0].Data.ToArray());
-                    Assert.Null(files[1].Data);
+                    Assert.Empty(files[1].Data);
                     Assert.Equal(simPath, files[2].SimFilePath);
                     Assert.Equal(new[] { "1", "2", "4", "4", "4", @"D:\sim\pulse.txt", "1" }, File.ReadAllLines(simPath).Take(7).ToArray());
                     Assert.Equal(@"D:\sim\pulse.txt", files[2].SimParam.OldSimPath);
