@@ -88,11 +88,11 @@ namespace Tests
         }
 
         /// <summary>Points the link a download manager started at the stand-in's port (before its first connect, 100 ms on).</summary>
-        private static DownloadStepGuidFileManager OnServer(DownloadStepGuidFileManager manager, TestServer.Server server)
+        private static DownloadStepGuidFileManager OnServer(DownloadStepGuidFileManager manager, int port)
         {
             object client = typeof(DownloadStepGuidFileManager).GetField("_client", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(manager);
             if (client != null)
-                typeof(OnLine).GetField("_port", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(client, server.Port.ToString());
+                typeof(OnLine).GetField("_port", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(client, port.ToString());
             return manager;
         }
 
@@ -118,7 +118,7 @@ namespace Tests
                     new GuidFile(sim, GuidFile.Type.SIM) { StepID = 2 },
                 };
                 GuidParent parent = new GuidParent();
-                using (DownloadStepGuidFileManager manager = OnServer(new DownloadStepGuidFileManager(files, parent, chl, 42), server))
+                using (DownloadStepGuidFileManager manager = OnServer(new DownloadStepGuidFileManager(files, parent, chl, 42), server.Port))
                 {
                     Assert.True(parent.Finished.WaitOne(15000), "the download did not end");
                     Assert.Equal(cached, files[0].Data.ToArray());
@@ -164,7 +164,7 @@ namespace Tests
                 server.Devs.Add(dev);
                 server.Start();
                 StepParent parent = new StepParent();
-                using (DownloadStepGuidFileManager manager = OnServer(new DownloadStepGuidFileManager(step, chl, parent, 42), server))
+                using (DownloadStepGuidFileManager manager = OnServer(new DownloadStepGuidFileManager(step, chl, parent, 42), server.Port))
                 {
                     Assert.True(parent.Refreshed.WaitOne(15000), "the download did not end");
                     Assert.True(manager.IsDownloadFinish);
@@ -225,6 +225,26 @@ namespace Tests
                 {
                     client.Dispose();
                 }
+            }
+        }
+    
+        [Fact]
+        public void DownloadStepGuidFileManagerGivesUpWhenTheServerIsDown()
+        {
+            int port;
+            using (TestServer.Server gone = new TestServer.Server(0))
+            {
+                gone.Start();
+                port = gone.Port;
+            } // the port now refuses
+            Channel chl = new Channel { SvrIP = "127.0.0.1", DevType = DevType.type.BTS76, DevID = 3, UnitID = 0, ChlID = 1 };
+            List<GuidFile> files = new List<GuidFile> { new GuidFile(Guid.NewGuid(), GuidFile.Type.STEP) };
+            GuidParent parent = new GuidParent();
+            using (DownloadStepGuidFileManager manager = OnServer(new DownloadStepGuidFileManager(files, parent, chl, 42), port))
+            {
+                Assert.True(parent.Finished.WaitOne(15000), "the download did not end");
+                Assert.True(manager.IsDownloadFinish);
+                Assert.Empty(files[0].Data);
             }
         }
     }

@@ -38,6 +38,7 @@ namespace Network
         protected override void OnDisconnet()
         {
             LogHit(string.Format("断开连接"));
+            SendMsgToParent(NetEvent.type.svrOffline);
         }
 
         protected override void OnResp(byte btCmd, List<byte> listRecBuf)
