@@ -99,7 +99,7 @@ namespace Tests
         [Fact]
         public void DownloadStepGuidFileManagerTakesCachedFilesAndWritesTheSimFileTheServerHolds()
         {
-            Guid cnd = Guid.NewGuid(), step = Guid.NewGuid(), sim = Guid.NewGuid();
+            Guid cnd = Guid.NewGuid(), step = Guid.NewGuid(), sim = Guid.NewGuid(), expr = Guid.NewGuid();
             byte[] cached = new byte[33]; // one condition record (type 0), as a former download left it
             File.WriteAllBytes(CachePath(cnd, ".cnd"), cached);
             string simPath = CachePath(sim, ".txt");
@@ -109,6 +109,7 @@ namespace Tests
                 TestServer.Dev dev = new TestServer.Dev { DevID = 3 };
                 dev.SimFiles[(42, 2)] = new TestServer.SimFile { IndexLen = 4, TimeLen = 4, TimeUnit = 1, ValueLen = 4, ValueUnit = 2, TimeType = 1, Path = @"D:\sim\pulse.txt" };
                 server.Devs.Add(dev);
+                server.GuidFiles[expr] = new List<TestServer.StoredPackage>(); // held, with no package to unpack
                 server.Start();
                 Channel chl = new Channel { SvrIP = "127.0.0.1", DevType = DevType.type.BTS76, DevID = 3, UnitID = 0, ChlID = 1 };
                 List<GuidFile> files = new List<GuidFile>
@@ -116,6 +117,7 @@ namespace Tests
                     new GuidFile(cnd, GuidFile.Type.CND),
                     new GuidFile(step, GuidFile.Type.CND), // the server holds no such file
                     new GuidFile(sim, GuidFile.Type.SIM) { StepID = 2 },
+                    new GuidFile(expr, GuidFile.Type.STEP),
                 };
                 GuidParent parent = new GuidParent();
                 using (DownloadStepGuidFileManager manager = OnServer(new DownloadStepGuidFileManager(files, parent, chl, 42), server.Port))
@@ -126,6 +128,7 @@ namespace Tests
                     Assert.Equal(simPath, files[2].SimFilePath);
                     Assert.Equal(new[] { "1", "2", "4", "4", "4", @"D:\sim\pulse.txt", "1" }, File.ReadAllLines(simPath).Take(7).ToArray());
                     Assert.Equal(@"D:\sim\pulse.txt", files[2].SimParam.OldSimPath);
+                    Assert.Empty(files[3].Data);
                 }
             }
             File.Delete(CachePath(cnd, ".cnd"));
