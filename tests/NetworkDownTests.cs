@@ -99,7 +99,7 @@ namespace Tests
         [Fact]
         public void DownloadStepGuidFileManagerTakesCachedFilesAndWritesTheSimFileTheServerHolds()
         {
-            Guid cnd = Guid.NewGuid(), step = Guid.NewGuid(), sim = Guid.NewGuid(), expr = Guid.NewGuid();
+            Guid cnd = Guid.NewGuid(), missing = Guid.NewGuid(), sim = Guid.NewGuid(), expr = Guid.NewGuid();
             byte[] cached = new byte[33]; // one condition record (type 0), as a former download left it
             File.WriteAllBytes(CachePath(cnd, ".cnd"), cached);
             string simPath = CachePath(sim, ".txt");
@@ -115,7 +115,7 @@ namespace Tests
                 List<GuidFile> files = new List<GuidFile>
                 {
                     new GuidFile(cnd, GuidFile.Type.CND),
-                    new GuidFile(step, GuidFile.Type.CND), // the server holds no such file
+                    new GuidFile(missing, GuidFile.Type.CND), // the server holds no such file
                     new GuidFile(sim, GuidFile.Type.SIM) { StepID = 2 },
                     new GuidFile(expr, GuidFile.Type.STEP),
                 };
