@@ -177,9 +177,9 @@ namespace Network
                     return -1;
                 }
 
-                // The frame length is a 16-bit value at byte offset 8, read in machine byte order.
-                // Example: bytes 0x3A 0x00 at offsets 8 and 9 give 58 on a little-endian host.
-                Int16 len = BitConverter.ToInt16(listBuf.ToArray(), 8);
+                // The frame length is the 32-bit value at byte offset 8 that SetPacketSize writes
+                // (frames run up to 128K, see OnReceive), read in machine byte order.
+                Int32 len = BitConverter.ToInt32(listBuf.ToArray(), 8);
                 if (listBuf.Count < len)
                 {
                     //数据包没有接收完

@@ -83,11 +83,11 @@ namespace Common
         /// </summary>
         public uint WorkType { get; set; }
         /// <summary>
-        /// 工作状态 (Plus机种与其他机种的编码不同)
+        /// 工作状态 (Plus机种与其他机种的编码不同; 9系列通道的状态字在 WorkStatus 中, Client9 的实时数据写入)
         /// </summary>
         public WorkType.type WorkTypee
         {
-            get { return Common.DevType.IsPlus(DevType) ? Common.WorkType.ToPlusType(WorkType) : Common.WorkType.ToType(WorkType); }
+            get { return WorkStatus != null ? WorkStatus.WorkType : Common.DevType.IsPlus(DevType) ? Common.WorkType.ToPlusType(WorkType) : Common.WorkType.ToType(WorkType); }
         }
         public bool IsRunning
         {

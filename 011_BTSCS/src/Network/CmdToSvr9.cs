@@ -18,8 +18,9 @@ namespace Network
             Start = 1,
             ResetStep = 2,
             ChlMove = 3,
-            // 调用处的其他写法 (别名); Stop 无命令使用, 取下一个值
-            Connect = Login, SetStep = Start, ChlMove9 = ChlMove, Stop = 4,
+            // 调用处的其他写法 (别名); Stop: the reset step (CmdResetStep9), whose first packet is the stop and
+            // whose stop, step and continue answers Client9 matches under this name
+            Connect = Login, SetStep = Start, ChlMove9 = ChlMove, Stop = ResetStep,
         }
 
         private CmdType _currCmdType;

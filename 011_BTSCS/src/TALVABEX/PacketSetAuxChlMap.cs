@@ -90,6 +90,8 @@ namespace TALVABEX
                 nOffset += EncodeDecodeBase.DecodeValue(data, nOffset, ref _btDevType_Main);
                 nOffset += EncodeDecodeBase.DecodeValue(data, nOffset, ref _btChlType_Main);
 
+                if (_listAuxChlMaps.Count <= i)
+                    _listAuxChlMaps.Add(new AuxChlMap());
                 _listAuxChlMaps[i].MidNuid_Aux = _midNuid_Aux;
                 _listAuxChlMaps[i].UnitID_Aux = _unitID_Aux;
                 _listAuxChlMaps[i].BtPhyChlID_Aux = _btPhyChlID_Aux;
