@@ -90,6 +90,56 @@ namespace Tests
             return step;
         }
 
+        /// <summary>
+        /// Runs body with MySqlHelper9 (the 9-series server's database, 127.0.0.1:3307 in the code) pointed at a
+        /// database of its own on the MariaDB here, holding the test-info table the 9-series server keeps for
+        /// one channel, with one start row of test testID and the step file and image of that start.
+        /// The table is made per channel by the server; its column types are taken from how MySqlHelper9
+        /// reads them (a guess: no file holds that schema).
+        /// </summary>
+        private static void WithTestInfo(uint nuid, int chl, uint testID, Step9 step, Action body)
+        {
+            const string Db = "bts9_c9tests";
+            string port = MySqlHelper9.Port, pwd = MySqlHelper9.Pwd, db = MySqlHelper9.DbName;
+            MySqlHelper9.Port = "3306";
+            MySqlHelper9.Pwd = "<db-password>";
+            try
+            {
+                MySqlHelper9.DbName = "bts63";
+                MySqlHelper9.ExecuteNonQuery("127.0.0.1", "CREATE DATABASE IF NOT EXISTS " + Db);
+                MySqlHelper9.DbName = Db;
+                string table = string.Format("talvabex02_testinfo_h_{0:x8}_{1}", TALVABEX.BTS.ChangeNuid(nuid), chl);
+                MySqlHelper9.ExecuteNonQuery("127.0.0.1", "DROP TABLE IF EXISTS " + table + "; CREATE TABLE " + table + " (test_id INT UNSIGNED, chl_phyid INT, data_type INT," +
+                    " startfirstStepID INT, creator VARCHAR(64), batch VARCHAR(64), battery_model VARCHAR(64), description VARCHAR(128), filename VARCHAR(128)," +
+                    " stepname VARCHAR(128), bgn_time BIGINT UNSIGNED, end_time BIGINT UNSIGNED, test_datasn INT, mid_dev_id INT, chl_idrow INT, chl_idcol INT," +
+                    " mid_type INT, uploadserver INT, reset_step INT, test_result INT, ng_code INT, reserved1_data BLOB, step_excutedata MEDIUMBLOB, image_data MEDIUMBLOB)");
+
+                // the step file as the device got it at the start, behind its length
+                TALVABEX.NjobFile njob = step.ChangeToNjob();
+                TALVABEX.StepInfoTS info = njob.StepInfoo;
+                string err = "";
+                Assert.True(njob.PreSpecialCodeData(ref info, njob.TestInfoo, ref err), err);
+                byte[] buf = new byte[8 * 1024 * 1024];
+                int size = njob.WriteMidCodeData(ref buf, ref info, njob.TestInfoo, ref err);
+                List<byte> file = new List<byte>(BitConverter.GetBytes((uint)size));
+                file.AddRange(buf.Take(size));
+                Assert.NotNull(MySqlHelper9.GetDataSet("127.0.0.1", "INSERT INTO " + table + " (test_id, chl_phyid, data_type, startfirstStepID, creator, bgn_time, end_time," +
+                    " chl_idrow, chl_idcol, reserved1_data, step_excutedata, image_data) VALUES (@test, @chl, 0, 1, 'tester', @bgn, 0, 1, @chl, '', @step, @image)",
+                    new MySql.Data.MySqlClient.MySqlParameter("@test", testID), new MySql.Data.MySqlClient.MySqlParameter("@chl", chl),
+                    new MySql.Data.MySqlClient.MySqlParameter("@bgn", (ulong)(DateTime.UtcNow - new DateTime(1970, 1, 1)).Ticks / 10),
+                    new MySql.Data.MySqlClient.MySqlParameter("@step", file.ToArray()), new MySql.Data.MySqlClient.MySqlParameter("@image", new byte[2048])));
+                body();
+            }
+            finally
+            {
+                MySqlHelper9.DbName = "bts63";
+                MySqlHelper9.ExecuteNonQuery("127.0.0.1", "DROP DATABASE IF EXISTS " + Db);
+                MySqlHelper9.Port = port;
+                MySqlHelper9.Pwd = pwd;
+                MySqlHelper9.DbName = db;
+            }
+        }
+
         [Fact]
         public void Client9ConnectsLogsInAndListsTheDevices()
         {
@@ -284,6 +334,52 @@ namespace Tests
                     Assert.Equal(1, dev.StepID);
                     Assert.Equal(TALVABEX.BTS.EnumStepType.stChgCurr, dev.Steps[0].btStepType);
                 }
+            }
+        }
+
+        // the barcode of a running test is replaced (the test's start row is read from the 9-series database)
+        [Fact]
+        public void Client9ResetsTheBarcodeOfARunningTest()
+        {
+            using (Server9 server = NewServer())
+            {
+                server.Devs[0].Chls[1].State = TALVABEX.BTS.EnumChlState.eChlStat_Inprocess;
+                server.Devs[0].Chls[1].TestID = 7;
+                WithTestInfo(0x0101, 1, 7, ChargeStep(), () =>
+                {
+                    using (PortClient9 client = Connect(server))
+                    {
+                        Channel chl = Select(client, 1)[0];
+                        BarcodeDefine barcode = new BarcodeDefine { DevType = (byte)DevType.type.BTS9Vir, DevID = 1, UnitID = 1, ChlID = 1, Barcode = "AB123" };
+                        client.StartRestBarcode(new List<Channel> { chl }, new List<BarcodeDefine> { barcode });
+                        client.WaitFor(NetEvent.type.RestBarcode9);
+                        Assert.Equal("AB123", server.Devs[0].Chls[1].Barcode);
+                    }
+                });
+            }
+        }
+
+        // a move sends the source test (from the 9-series database) to the target channel, which carries it on
+        [Fact]
+        public void Client9MovesATestToAnotherChannel()
+        {
+            using (Server9 server = NewServer())
+            {
+                server.Devs[0].Chls[1].State = TALVABEX.BTS.EnumChlState.eChlStat_UserStop;
+                server.Devs[0].Chls[1].TestID = 7;
+                WithTestInfo(0x0101, 1, 7, ChargeStep(), () =>
+                {
+                    using (PortClient9 client = Connect(server))
+                    {
+                        List<Channel> chls = Select(client, 1);
+                        client.SendMoveChl(chls[0], chls[4]);
+                        Assert.NotNull(client.WaitFor(NetEvent.type.ChlMove9).Msg2);
+                        Chl9 target = server.Devs[0].Chls[5];
+                        Assert.Equal(TALVABEX.BTS.EnumChlState.eChlStat_Inprocess, target.State);
+                        Assert.Equal((uint)7, target.TestID);
+                        Assert.Equal(TALVABEX.BTS.EnumStepType.stChgCurr, target.Steps[0].btStepType);
+                    }
+                });
             }
         }
     }

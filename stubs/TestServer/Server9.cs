@@ -446,6 +446,35 @@ namespace TestServer
                         }
                         return Reply(req, new PacketEmpty(cmd));
                     }
+                case Cmds.SetChlTestInfoSrc:
+                    {
+                        // a move's first stage: the target channel takes the source test's barcode
+                        PacketSetTestInfoSrc req = Decode(data, new PacketSetTestInfoSrc());
+                        lock (Devs)
+                            Chls(req.ListChl).ForEach(c => c.Barcode = req.BarcodeFlag == 1 ? req.Barcode.Barcode : "");
+                        return Reply(req, new PacketEmpty(cmd));
+                    }
+                case Cmds.SendChlImage:
+                    {
+                        // a part of the source channel's image (kept by the real device; not needed here)
+                        PacketSendChlImage req = Decode(data, new PacketSendChlImage());
+                        return Reply(req, new PacketSendChlImageResp { PacketCount = req.PacketCount, SubPacketIndex = (ushort)req.PacketIndex, TestID = req.TestID });
+                    }
+                case Cmds.SetChlStatus:
+                    {
+                        // a move's status stage: the target channel carries on the source channel's test
+                        PacketSetChlStatus req = Decode(data, new PacketSetChlStatus());
+                        lock (Devs)
+                        {
+                            foreach (PackHeadChl head in req.ListChl)
+                            {
+                                PackTestID src = req.MapSrcChl.Values.SelectMany(m => m.Values).FirstOrDefault();
+                                if (src != null)
+                                    Chls(new[] { head }).ForEach(c => c.TestID = src.TestID);
+                            }
+                        }
+                        return Reply(req, new PacketSetChlStatusResp());
+                    }
             }
             Console.WriteLine("TestServer9: no answer for command 0x{0:X4}", (uint)cmd);
             return null;
