@@ -315,6 +315,23 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void Client9FreesADisabledChannel()
+        {
+            using (Server9 server = NewServer())
+            {
+                server.Devs[0].Chls[4].State = TALVABEX.BTS.EnumChlState.eChlStat_Forbit;
+                using (PortClient9 client = Connect(server))
+                {
+                    Channel chl = Select(client, 1)[3];
+                    Assert.True(Until(() => chl.WorkTypee == WorkType.type.Forbit));
+                    client.SendResetChlStatus(new List<Channel> { chl });
+                    Assert.True(Until(() => server.Devs[0].Chls[4].State == TALVABEX.BTS.EnumChlState.eChlStat_Free));
+                    Assert.True(Until(() => chl.WorkTypee == WorkType.type.finish));
+                }
+            }
+        }
+
         // a reset step stops the channel, sends it the new step file and continues it from the file's start step
         [Fact]
         public void Client9ResetsTheStepsOfARunningChannel()

@@ -15,13 +15,17 @@ namespace Network
         //当前接收缓存
         private List<byte> _recBufList = new List<byte>();
         /// <summary>
-        /// The base constructor runs first. With bStart true it starts the worker thread before
-        /// _port is set to 8002, so the first connect may use the base default of 8001.
+        /// The base constructor is told not to start, so _port is 8002 before the worker thread
+        /// makes its first connect.
         /// </summary>
         public OnLine9(string strIP, object parent, bool bStart = true, Common.SysConfigParam.Language_Tpye language = default(Common.SysConfigParam.Language_Tpye))
-            : base(strIP, parent, bStart, language)
+            : base(strIP, parent, false, language)
         {
             _port = "8002";
+            if (bStart)
+            {
+                Start();
+            }
         }
 
         //解析
