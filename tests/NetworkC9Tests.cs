@@ -315,6 +315,7 @@ namespace Tests
             }
         }
 
+        // the device reads the reset command's body past what PacketResetChlStatus decodes (through DecodeTail's CRC retry)
         [Fact]
         public void Client9FreesADisabledChannel()
         {

@@ -382,7 +382,7 @@ namespace TALVABEX
                 // The retry range is MsgLen - 12 bytes, ending just before the CRC. For example,
                 // MsgLen 100 gives a CRC over bytes 4..91, with the CRC read at offset 92.
                 crc32.CalcCrc32(data, 4, (int)MsgLen - 8 - 4);
-                int tmpCrc32 = 0;
+                uint tmpCrc32 = 0;
                 DecodeValue(data, (int)MsgLen - 8, ref tmpCrc32, false);
                 if (tmpCrc32 == crc32.Get())
                 {
