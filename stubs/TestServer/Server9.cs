@@ -2,7 +2,7 @@
 // to: it is not rebuilt. The 9-series packets of 011_BTSCS (TALVABEX: 0x55555555, version, 32-bit
 // length at offset 8, ... cmd at offset 28 ..., CRC32, 0xAAAAAAAA) are framed otherwise than the ones
 // Server.cs cuts, so this is a server of its own. It listens on 127.0.0.1, decodes each packet with the
-// project's own classes and answers from its device table (one middle unit with one unit per device);
+// project's own classes and answers from its device table (middle units of one unit each, by device);
 // an answer carries the request's NUID and channels, with the response code (request + 0x8000) that
 // Client9 reads. The channels' live data go to the clients that selected their device.
 using System;
