@@ -15,13 +15,17 @@ namespace Network
         //当前接收缓存
         private List<byte> _recBufList = new List<byte>();
         /// <summary>
-        /// The base constructor runs first. With bStart true it starts the worker thread before
-        /// _port is set to 8002, so the first connect may use the base default of 8001.
+        /// The base constructor is told not to start, so _port is 8002 before the worker thread
+        /// makes its first connect.
         /// </summary>
         public OnLine9(string strIP, object parent, bool bStart = true, Common.SysConfigParam.Language_Tpye language = default(Common.SysConfigParam.Language_Tpye))
-            : base(strIP, parent, bStart, language)
+            : base(strIP, parent, false, language)
         {
             _port = "8002";
+            if (bStart)
+            {
+                Start();
+            }
         }
 
         //解析
@@ -177,9 +181,9 @@ namespace Network
                     return -1;
                 }
 
-                // The frame length is a 16-bit value at byte offset 8, read in machine byte order.
-                // Example: bytes 0x3A 0x00 at offsets 8 and 9 give 58 on a little-endian host.
-                Int16 len = BitConverter.ToInt16(listBuf.ToArray(), 8);
+                // The frame length is the 32-bit value at byte offset 8 that SetPacketSize writes
+                // (frames run up to 128K, see OnReceive), read in machine byte order.
+                Int32 len = BitConverter.ToInt32(listBuf.ToArray(), 8);
                 if (listBuf.Count < len)
                 {
                     //数据包没有接收完
