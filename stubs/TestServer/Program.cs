@@ -1,7 +1,8 @@
 // Stands in for the test server (see Server.cs): starts it on 127.0.0.1 with a small device table
 // (two BTS76 devices of 8 channels; a started channel reports 36000/500 in its live data).
-// Usage: TestServer.exe [port] [ndcDir]   (default 8001; the 9-series clients use 8002). The files
-// in ndcDir are the NDC files of test 1 on device 1, served to the NDC download clients.
+// Usage: TestServer.exe [port] [ndcDir]   (default 8001). The files in ndcDir are the NDC files of
+// test 1 on device 1, served to the NDC download clients. On port 8002, the 9-series clients' port,
+// the 9-series stand-in (Server9.cs) runs instead.
 using System;
 using System.IO;
 using System.Linq;
@@ -14,6 +15,14 @@ namespace TestServer
         public static void Main(string[] args)
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : 8001;
+            if (port == 8002)
+            {
+                using (Server9 server9 = Server9.Run(port))
+                {
+                    Console.WriteLine("TestServer (9-series) listening on 127.0.0.1:{0}", port);
+                    Thread.Sleep(Timeout.Infinite);
+                }
+            }
             using (Server server = new Server(port))
             {
                 server.Version = 0x801; // the clients list the devices of every type
