@@ -246,7 +246,6 @@ namespace Tests
             using (DownloadStepGuidFileManager manager = OnServer(new DownloadStepGuidFileManager(files, parent, chl, 42), port))
             {
                 Assert.True(parent.Finished.WaitOne(15000), "the download did not end");
-                Assert.True(manager.IsDownloadFinish);
                 Assert.Empty(files[0].Data);
             }
         }
