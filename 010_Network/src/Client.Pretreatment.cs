@@ -299,9 +299,9 @@ namespace Network
         /// </summary>
         private void SendStart82(List<Channel> listChl, Step step, List<BarcodeDefine> listBarcode, List<StepDefine> stepList = null, object parent = null, bool bIsBusIndexMap = false)
         {
-            // Version 82 goes through the common pretreatment path with device type RK, not
+            // Version 82 goes through the common pretreatment path with device type WBCS8000, not
             // straight to SendStart82Child.
-            PretreatmentStartChl(DevType.type.RK, listChl, step, listBarcode, stepList, parent, bIsBusIndexMap);
+            PretreatmentStartChl(DevType.type.WBCS8000, listChl, step, listBarcode, stepList, parent, bIsBusIndexMap);
         }
 
         /// <summary>

@@ -410,7 +410,7 @@ namespace Network
         /// <param name="parent"></param>
         private void SendStart83(List<Common.Channel> listChl, Common.Step step, List<Common.BarcodeDefine> listBarcode, List<Common.StepDefine> stepList = null, object parent = null, bool bIsBusIndexMap = false)
         {
-            this.PretreatmentStartChl(Common.DevType.type.P16S80V512ACIM, listChl, step, listBarcode, stepList, parent, bIsBusIndexMap);
+            this.PretreatmentStartChl(Common.DevType.type.TALVABEX, listChl, step, listBarcode, stepList, parent, bIsBusIndexMap);
         }
 
         /// <summary>

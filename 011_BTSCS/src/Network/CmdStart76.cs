@@ -925,6 +925,12 @@ namespace Network
                 SendNextCmd(); 
                 return; 
             }//检查批次不支持远程设备
+            if (!(_cmRemark is BTSCS.PacketSendRemark))
+            {
+                // the 80 form on: SetRemark built the whole remark packet (ProtocRemark, 0xc6)
+                this.SendNetWork.SendCmd(_cmRemark);
+                return;
+            }
             BTSCS.PacketSendRemark t = new BTSCS.PacketSendRemark();
             t.DevType = _devType;
             t.DevID = _devID;

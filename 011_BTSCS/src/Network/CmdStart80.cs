@@ -381,7 +381,7 @@ namespace Network
             List<PacketSendSimFile.StartChl> listStartChl = new List<PacketSendSimFile.StartChl>();
             // Newer device types list every channel in the split-start list. Older types only add
             // the current unit and channel, and that goes straight onto the start packet alone.
-            if (DevType >= (byte)Common.DevType.type.BTS80)
+            if (DevType >= (byte)Common.DevType.type.BTS82)
             {
                 foreach (PacketSendStep80.StartChl chl in _listStartChl)
                 {
@@ -647,7 +647,7 @@ namespace Network
             ps.DevID = DevID;
             ps.UnitID = UnitID;
             ps.Guid = _guid;
-            if (DevType >= (byte)Common.DevType.type.BTS80)
+            if (DevType >= (byte)Common.DevType.type.BTS82)
             {
                 ps.ListStartChl = _listStartChl;
             }

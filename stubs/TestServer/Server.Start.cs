@@ -1,0 +1,237 @@
+// The stand-in's answers to the start sequences the Client picks by device type (Client.14.cs SendStartStep):
+// the step files of the 78/79 (binary, 70 layout), 80 (binary, channel list), 81 (proto 0xc4) and 82 forms,
+// the remark (0xc6), the 80 start, the 83 start with its test IDs and its start confirmation.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BTSCS;
+using Network;
+
+namespace TestServer
+{
+    public partial class Dev
+    {
+        /// <summary>The test ID the device gave each channel at its last start (83 form), by channel key.</summary>
+        public Dictionary<ulong, uint> TestID = new Dictionary<ulong, uint>();
+    }
+
+    public partial class Server
+    {
+        /// <summary>The last test ID given to a started channel (83 form).</summary>
+        private uint _testID;
+
+        private List<byte> AnswerStart(byte cmd, ushort cmdEx, byte[] data, Link link)
+        {
+            if (cmd != PacketDefine.CMD_EX)
+                return null;
+            List<byte> resp = new List<byte>();
+            switch (cmdEx)
+            {
+                case BTSCS.PacketPlus.CMD_GET_DEV_INFO:
+                    {
+                        // the device information the Client asks of BTS80 and on (the 83 form below BTS85): version, IP and
+                        // the channels, unit 0, real channel = channel - 1, one channel group of 8 per unit number from 1
+                        SELNEVEX.PacketPlus req = new SELNEVEX.PacketPlus(cmdEx) { ParseProto = SELNEVEX.TPacketGetDeviceInfo.ParseFrom };
+                        req.Decode(data);
+                        Dev dev;
+                        lock (Devs)
+                            dev = Devs.FirstOrDefault(d => d.DevID == req.DevID && (byte)d.DevType == req.DevType);
+                        SELNEVEX.PacketPlusResp info = new SELNEVEX.PacketPlusResp(BTSCS.PacketPlus.RESP_GET_DEV_INFO) { DevType = req.DevType, DevID = req.DevID };
+                        if (dev == null || !Common.DevType.Is4SNormal(dev.DevType))
+                        {
+                            info.ResultEx = PacketDefine.RESULT_FAILED;
+                            info.ProtoBuf = new byte[0];
+                            info.Encode(resp);
+                            return resp;
+                        }
+                        SELNEVEX.DevInfo83.Builder dev83 = new SELNEVEX.DevInfo83.Builder { SoftVersion = Google.ProtocolBuffers.ByteString.CopyFrom(VersionText(dev.DevID)) };
+                        foreach (IGrouping<ulong, ulong> unit in Channels(dev.DevID).GroupBy(c => (c - 1) / 8))
+                        {
+                            dev83.AddZaldemexInfo(new SELNEVEX.TProtoZaldemexInfo83.Builder { ZaldemexNo = (uint)unit.Key + 1, ChlType = 1, ChgRange = dev.CurrRange, DChgRange = dev.CurrRange,
+                                ZaldemexChannel = unit.Aggregate(0u, (m, c) => m | (1u << (int)((c - 1) % 8))) }.AddCurrRange(dev.CurrRange).Build());
+                            foreach (ulong chl in unit)
+                                dev83.AddChlMap(new SELNEVEX.TProtoChlMap83.Builder { UnitID = 0, ChlID = (uint)chl, RealChlID = (uint)chl - 1 }.Build());
+                        }
+                        info.Proto = new SELNEVEX.TRespGetDeviceInfo.Builder { Version = dev.Version, IP = Google.ProtocolBuffers.ByteString.CopyFromUtf8("127.0.0.1"), DeviceInfo83 = dev83.Build() }.Build();
+                        info.ResultEx = PacketDefine.RESULT_NO_ERR;
+                        info.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_SEND_STEP78:
+                    return AnswerStep76<PacketSendStep78, PacketSendStep78Resp>(data);
+                case PacketCS.CMD_SEND_STEP79:
+                    return AnswerStep76<PacketSendStep79, PacketSendStep79Resp>(data);
+                case PacketCS.CMD_SEND_STEP80:
+                    {
+                        // the 80 step file, in packets from Index 1, kept under the start's GUID
+                        PacketSendStep80Resp step = Reply<PacketSendStep80, PacketSendStep80Resp>(data, out PacketSendStep80 req);
+                        KeepStepFile(req.Guid, req.Index, req.ListStepData);
+                        step.ListStartChl = req.ListStartChl;
+                        step.EndFlag = req.EndFlag;
+                        step.Index = req.Index;
+                        step.Encode(resp);
+                        return resp;
+                    }
+                case (ushort)ProtocSetStep81.Types.ClsCmd.CLS_CMD:
+                    {
+                        // the 81 step file (proto), in packets from PackIndex 1
+                        ProtocSetStep81 ask = (ProtocSetStep81)ReadProto(data, ProtocSetStep81.ParseFrom);
+                        KeepStepFile(ask.Guid.ToByteArray(), ask.PackIndex, ask.StepBuf.ToByteArray());
+                        ProtocSetStep81Resp step = new ProtocSetStep81Resp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = PacketDefine.RESULT_NO_ERR,
+                            PackIndex = ask.PackIndex, EndFlag = ask.EndFlag, Guid = ask.Guid }.AddRangeStartChlInfo(ask.StartChlInfoList).Build();
+                        new PacketProtoResp((ushort)ProtocSetStep81Resp.Types.ClsCmd.CLS_CMD, step).Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_REMARK_EX:
+                    {
+                        // the start's remark (80 form and on): taken, nothing kept; the Client reads the answer as ProtocSetStepGlobalResp
+                        ProtocRemark ask = (ProtocRemark)ReadProto(data, ProtocRemark.ParseFrom);
+                        ProtocSetStepGlobalResp remark = new ProtocSetStepGlobalResp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = PacketDefine.RESULT_NO_ERR, Guid = ask.Guid }
+                            .AddRangeStartChlInfo(ask.StartChlInfoList).Build();
+                        new PacketProtoResp((ushort)(cmdEx | 0x8000), remark).Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_SEND_START80:
+                    {
+                        // each channel of each unit's mask runs the steps sent under the start's GUID
+                        PacketSendStart80Resp start = Reply<PacketSendStart80, PacketSendStart80Resp>(data, out PacketSendStart80 req);
+                        if (StartChannels(req.DevID, req.Guid, req.ListStartChl.Select(c => (ulong)c.nChlID)) == 0)
+                            start.Result = PacketDefine.RESULT_FAILED;
+                        start.Encode(resp);
+                        return resp;
+                    }
+                case (ushort)ProtocStart83.Types.ClsCmd.CLS_CMD:
+                    {
+                        // as the 80 start; each started channel gets a new test ID, told in the answer
+                        ProtocStart83 ask = (ProtocStart83)ReadProto(data, ProtocStart83.ParseFrom);
+                        List<ulong> keys = new List<ulong>();
+                        int result = StartChannels((ushort)ask.DevID, ask.Guid.ToByteArray(), ask.StartChlInfoList.Select(c => (ulong)(uint)c.ChlID), keys) == 0
+                            ? PacketDefine.RESULT_FAILED : PacketDefine.RESULT_NO_ERR;
+                        ProtocStart83Resp.Builder start = new ProtocStart83Resp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = result, Guid = ask.Guid };
+                        lock (Devs)
+                        {
+                            Dev dev = Devs.FirstOrDefault(d => d.DevID == ask.DevID);
+                            foreach (ulong key in keys)
+                            {
+                                dev.TestID[key] = ++_testID;
+                                start.AddStartChlInfo(new UnitChlStartInfo.Builder { UnitID = 0, ChlID = (int)(key & 0xFFFF), TestID = _testID }.Build());
+                            }
+                        }
+                        new PacketProtoResp((ushort)ProtocStart83Resp.Types.ClsCmd.CLS_CMD, start.Build()).Encode(resp);
+                        return resp;
+                    }
+                case (ushort)ProtocStartConfirm.Types.ClsCmd.CLS_CMD:
+                    {
+                        // a channel is confirmed when it runs under the test ID its start gave it
+                        ProtocStartConfirm ask = (ProtocStartConfirm)ReadProto(data, ProtocStartConfirm.ParseFrom);
+                        ProtocStartConfirmResp.Builder confirm = new ProtocStartConfirmResp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = PacketDefine.RESULT_NO_ERR, Guid = ask.Guid };
+                        lock (Devs)
+                        {
+                            Dev dev = Devs.FirstOrDefault(d => d.DevID == ask.DevID);
+                            foreach (ConfirmTest test in ask.ChlsList)
+                            {
+                                ulong key = ((ulong)ask.DevID << 16) | (uint)test.ChlID;
+                                bool ok = dev != null && dev.TestID.TryGetValue(key, out uint id) && id == (uint)test.TestID && dev.Running[key];
+                                confirm.AddChls(new ConfirmChl.Builder { UnitID = test.UnitID, ChlID = test.ChlID, Result = ok ? PacketDefine.RESULT_NO_ERR : PacketDefine.RESULT_FAILED }.Build());
+                            }
+                        }
+                        new PacketProtoResp((ushort)ProtocStartConfirmResp.Types.ClsCmd.CLS_CMD, confirm.Build()).Encode(resp);
+                        return resp;
+                    }
+            }
+            return null;
+        }
+
+        /// <summary>A step file packet of the 76 layout (78, 79): kept under the start's GUID, echoed back.</summary>
+        private List<byte> AnswerStep76<Q, R>(byte[] data) where Q : PacketSendStep76, new() where R : PacketSendStep76Resp, new()
+        {
+            R step = Reply<Q, R>(data, out Q req);
+            KeepStepFile(req.Guid, req.Index, req.ListStepData);
+            step.ChannelID = req.ChannelID;
+            step.EndFlag = req.EndFlag;
+            step.Index = req.Index;
+            List<byte> resp = new List<byte>();
+            step.Encode(resp);
+            return resp;
+        }
+
+        private static object ReadProto(byte[] data, PacketProto.DelegateParse parse)
+        {
+            PacketProto req = new PacketProto(0, null);
+            req.ParseProto = parse;
+            req.Decode(data);
+            return req.Proto;
+        }
+
+        /// <summary>Adds a packet of a step file to the bytes kept under its GUID (the first packet, index 1, begins it).</summary>
+        private void KeepStepFile(byte[] guid, int index, IEnumerable<byte> part)
+        {
+            string key = new Guid(guid).ToString();
+            lock (_stepFiles)
+            {
+                if (index <= 1 || !_stepFiles.ContainsKey(key))
+                    _stepFiles[key] = new List<byte>();
+                _stepFiles[key].AddRange(part);
+            }
+        }
+
+        /// <summary>
+        /// Starts the channels of the masks (channel 1 = bit 0) on the steps kept under the GUID, at their first step;
+        /// returns how many started (0: no such device, no step file or no channel), their keys added to started.
+        /// </summary>
+        private int StartChannels(ushort devID, byte[] guid, IEnumerable<ulong> masks, List<ulong> started = null)
+        {
+            List<byte> file;
+            lock (_stepFiles)
+            {
+                if (_stepFiles.TryGetValue(new Guid(guid).ToString(), out file))
+                    _stepFiles.Remove(new Guid(guid).ToString());
+            }
+            ulong mask = masks.Aggregate(0UL, (a, m) => a | m);
+            lock (Devs)
+            {
+                Dev dev = Devs.FirstOrDefault(d => d.DevID == devID);
+                List<ulong> chls = Channels(devID).Where(c => ((mask >> (int)(c - 1)) & 1) != 0).ToList();
+                if (dev == null || file == null)
+                    return 0;
+                foreach (ulong chl in chls)
+                {
+                    ulong key = ((ulong)devID << 16) | chl;
+                    dev.Running[key] = true;
+                    dev.Steps[key] = dev.DevType < Common.DevType.type.BTS83 ? StepRows80(file) : StepRows(file);
+                    dev.StepID[key] = dev.Steps[key].Select(r => r.StepID).FirstOrDefault();
+                    started?.Add(key);
+                }
+                return chls.Count;
+            }
+        }
+
+        /// <summary>
+        /// Cuts a step file of the 80 form below BTS83 into its steps: length (2), display ID (2), step ID (1), step type (1),
+        /// the map words, the step's data and a CRC (4), as Step.EncodeBts80 writes them.
+        /// </summary>
+        private static List<Common.SqlStep> StepRows80(List<byte> file)
+        {
+            List<Common.SqlStep> rows = new List<Common.SqlStep>();
+            byte[] buf = file.ToArray();
+            for (int pos = 0; pos + 6 <= buf.Length; )
+            {
+                int len = BitConverter.ToUInt16(buf, pos);
+                Common.SqlStep row = new Common.SqlStep { StepID = buf[pos + 4], StepType = buf[pos + 5] };
+                int i = pos + 6;
+                uint map;
+                do
+                {
+                    map = BitConverter.ToUInt32(buf, i);
+                    row.BitMap += map.ToString("X8");
+                    i += 4;
+                }
+                while ((map & Common.StepMap.NEXT_MAP) != 0);
+                row.StepData = BitConverter.ToString(buf, i, pos + len - 4 - i).Replace("-", "");
+                rows.Add(row);
+                pos += len;
+            }
+            return rows;
+        }
+    }
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BTSCS;
+using Network;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The start sequences the Client picks by device type (Client.14.cs SendStartStep), against the stand-in.</summary>
+    public class NetworkStartTests
+    {
+        /// <summary>
+        /// A stand-in of version 0x801 holding device 7 of the given type with channels 1 and 2 (current range 500),
+        /// and a Client logged in to it that has built the device's channels.
+        /// </summary>
+        private static NetworkTests.PortClient TypeClient(TestServer.Server server, Common.DevType.type devType, out TestServer.Dev dev)
+        {
+            server.Version = 0x801;
+            dev = new TestServer.Dev { DevID = 7, Version = 0x0100, Status = 1, DevType = devType, CurrRange = 500, Volt = 36000, Curr = 500 };
+            dev.Running[0x70001] = false;
+            dev.Running[0x70002] = false;
+            server.Devs.Add(dev);
+            NetworkTests.PortClient client = NetworkTests.LoginClient(server, out List<ushort> online, devType);
+            for (int i = 0; i < 100 && client.LookForChls(devType, 7).Count(c => c.ChgCurrRange != 0) < 2; i++)
+                System.Threading.Thread.Sleep(100);
+            return client;
+        }
+
+        /// <summary>A step file of a charge, a rest and an end.</summary>
+        private static Common.Step Steps()
+        {
+            Common.Step step = new Common.Step();
+            Common.StepItem chg = new Common.StepItem(Common.StepType.type.cc_chg) { StepID = 1 };
+            chg.Limit.limitCurr = "500";
+            chg.Limit.cutoffVolt = "42000";
+            step.ListStep.Add(chg);
+            step.ListStep.Add(new Common.StepItem(Common.StepType.type.rest) { StepID = 2 });
+            step.ListStep.Add(new Common.StepItem(Common.StepType.type.end) { StepID = 3 });
+            return step;
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+                System.Threading.Thread.Sleep(100);
+        }
+
+        [Theory]
+        [InlineData(Common.DevType.type.BTS78)] // 78 step packets, 70 start
+        [InlineData(Common.DevType.type.BTS79)] // 79 step packets, 70 start
+        [InlineData(Common.DevType.type.BTS80)] // 80 step packets with the channel list, 80 start
+        [InlineData(Common.DevType.type.BTS81)] // 81 step packets (proto), remark, 80 start
+        [InlineData(Common.DevType.type.BTS82)] // 82 step packets, remark, 80 start
+        [InlineData(Common.DevType.type.BTS83)] // 82 step packets (F form), remark, 83 start with test IDs, confirmation
+        public void TheClientStartsAChannelOfTheDeviceTypeAndSeesItRunning(Common.DevType.type devType)
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = TypeClient(server, devType, out TestServer.Dev dev))
+            {
+                Common.Channel chl = client.LookForChl(devType, 7, 0, 2);
+                Assert.NotNull(chl);
+                client.SendStartStep(new List<Common.Channel> { chl }, Steps());
+                WaitFor(() => dev.Running[0x70002] && chl.IsRunning);
+                Assert.True(dev.Running[0x70002]);
+                Assert.False(dev.Running[0x70001]);
+                Assert.Equal(new byte[] { (byte)Common.StepType.type.cc_chg, (byte)Common.StepType.type.rest, (byte)Common.StepType.type.end },
+                    dev.Steps[0x70002].Select(s => s.StepType).ToArray());
+                Assert.True(chl.IsRunning);
+                Assert.Equal(36000, chl.Volt);
+                Assert.Equal(Common.StepType.type.cc_chg, chl.StepType);
+            }
+        }
+    }
+}
