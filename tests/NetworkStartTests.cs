@@ -71,5 +71,33 @@ namespace Tests
                 Assert.Equal(Common.StepType.type.cc_chg, chl.StepType);
             }
         }
+
+        [Fact]
+        public void TheClientStartsAChannelOfAPlusDeviceAndSeesItConfirmedAndRunning()
+        {
+            // plus (BTS85): channels, remark, steps (proto), start with a test ID, its confirmation; the plus live data
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = TypeClient(server, Common.DevType.type.BTS85, out TestServer.Dev dev))
+            {
+                Common.Channel chl = client.LookForChl(Common.DevType.type.BTS85, 7, 0, 2);
+                Assert.NotNull(chl);
+                NetEvent confirmed = null;
+                client.OnLineMsg += e => { if (e.MsgType == NetEvent.type.successSendStart) confirmed = e; };
+                client.SendStartStep(new List<Common.Channel> { chl }, Steps());
+                WaitFor(() => confirmed != null && chl.IsRunning);
+                Assert.True(dev.PlusRunning[0x70002]);
+                Assert.False(dev.PlusRunning.ContainsKey(0x70001));
+                Assert.Equal(new byte[] { (byte)Common.StepType.type.cc_chg, (byte)Common.StepType.type.rest, (byte)Common.StepType.type.end },
+                    dev.PlusSteps[0x70002].Select(s => s.StepType).ToArray());
+                Assert.NotNull(confirmed);
+                Assert.Equal(0u, confirmed.Result);
+                Assert.Equal(dev.TestID[0x70002], (uint)confirmed.Msg1);
+                Assert.Equal(new[] { 2 }, ((List<Common.Channel>)confirmed.Msg2).Select(c => c.ChlID).ToArray());
+                Assert.True(chl.IsRunning);
+                Assert.Equal(36000, chl.Volt);
+                Assert.Equal(500, chl.Curr);
+                Assert.Equal(Common.StepType.type.cc_chg, chl.StepType);
+            }
+        }
     }
 }

@@ -13,6 +13,12 @@ namespace TestServer
     {
         /// <summary>The test ID the device gave each channel at its last start (83 form), by channel key.</summary>
         public Dictionary<ulong, uint> TestID = new Dictionary<ulong, uint>();
+        /// <summary>
+        /// The started channels of a plus device (BTS85), kept apart from Running/Steps as it reports in its own
+        /// live-data form only: running or stopped, and the steps of each (its step in StepID).
+        /// </summary>
+        public Dictionary<ulong, bool> PlusRunning = new Dictionary<ulong, bool>();
+        public Dictionary<ulong, List<Common.SqlStep>> PlusSteps = new Dictionary<ulong, List<Common.SqlStep>>();
     }
 
     public partial class Server
@@ -37,6 +43,24 @@ namespace TestServer
                         lock (Devs)
                             dev = Devs.FirstOrDefault(d => d.DevID == req.DevID && (byte)d.DevType == req.DevType);
                         SELNEVEX.PacketPlusResp info = new SELNEVEX.PacketPlusResp(BTSCS.PacketPlus.RESP_GET_DEV_INFO) { DevType = req.DevType, DevID = req.DevID };
+                        if (dev != null && Common.DevType.IsPlus(dev.DevType))
+                        {
+                            // the plus form: one unit per 8 channels, numbered from 1, each with main channels only
+                            SELNEVEX.DevInfo.Builder plus = new SELNEVEX.DevInfo.Builder { SoftVersion = Google.ProtocolBuffers.ByteString.CopyFrom(VersionText(dev.DevID)) };
+                            foreach (IGrouping<ulong, ulong> unit in Channels(dev.DevID).GroupBy(c => (c - 1) / 8))
+                                plus.AddZaldemexInfo(new SELNEVEX.TProtoZaldemexInfo.Builder { ZaldemexNo = (uint)unit.Key + 1, ZaldemexChannel = (uint)unit.Count() }
+                                    .AddDataType(new SELNEVEX.TAuxData.Builder { DataType = SELNEVEX.TDataType.MAIN }.Build()).AddChgCurRange(dev.CurrRange).AddDchgCurRange(dev.CurrRange).Build());
+                            info.Proto = new SELNEVEX.TRespGetDeviceInfo.Builder { Version = dev.Version, IP = Google.ProtocolBuffers.ByteString.CopyFromUtf8("127.0.0.1"), DeviceInfo = plus.Build() }.Build();
+                            lock (_plusStarts)
+                            {
+                                if (!_plusReport)
+                                    new System.Threading.Thread(ReportLoopPlus) { IsBackground = true }.Start();
+                                _plusReport = true;
+                            }
+                            info.ResultEx = PacketDefine.RESULT_NO_ERR;
+                            info.Encode(resp);
+                            return resp;
+                        }
                         if (dev == null || !Common.DevType.Is4SNormal(dev.DevType))
                         {
                             info.ResultEx = PacketDefine.RESULT_FAILED;
@@ -140,6 +164,163 @@ namespace TestServer
                     }
             }
             return null;
+        }
+
+        /// <summary>A plus start in progress (its GUID): the channels and the steps sent for them.</summary>
+        private class PlusStart
+        {
+            public List<uint> Chls = new List<uint>();
+            public List<Common.SqlStep> Steps = new List<Common.SqlStep>();
+        }
+
+        private readonly Dictionary<string, PlusStart> _plusStarts = new Dictionary<string, PlusStart>();
+
+        /// <summary>Whether the plus live-data loop runs (started with the first plus answer).</summary>
+        private bool _plusReport;
+
+        /// <summary>
+        /// The start sequence of the plus devices (BTS85, CmdStart85): the channels with their step GUID, the remark,
+        /// the steps (proto), the start (a new test ID for the channels) and the start confirmation of that test ID.
+        /// </summary>
+        private List<byte> AnswerStartPlus(byte cmd, ushort cmdEx, byte[] data, Link link)
+        {
+            if (cmd != PacketDefine.CMD_EX)
+                return null;
+            SELNEVEX.PacketPlus req = new SELNEVEX.PacketPlus(cmdEx);
+            SELNEVEX.PacketPlusResp answer = new SELNEVEX.PacketPlusResp((ushort)(cmdEx | 0x8000)) { ResultEx = PacketDefine.RESULT_NO_ERR };
+            switch (cmdEx)
+            {
+                case (ushort)Common.DevType.enCmdIDPlus.GET_START_INFO:
+                    {
+                        req.ParseProto = SELNEVEX.TPacketStartInfo.ParseFrom;
+                        req.Decode(data);
+                        SELNEVEX.TPacketStartInfo ask = (SELNEVEX.TPacketStartInfo)req.Proto;
+                        PlusStart start = new PlusStart();
+                        start.Chls.AddRange(ask.ChAndStepList.SelectMany(g => g.ChsList).Select(c => c.ChNo));
+                        lock (_plusStarts)
+                            _plusStarts[new Guid(ask.Guid.ToByteArray()).ToString()] = start;
+                        SELNEVEX.TRespStartInfo.Builder info = new SELNEVEX.TRespStartInfo.Builder();
+                        foreach (SELNEVEX.TStartChlStep group in ask.ChAndStepList)
+                            info.AddChAndStep(group.ToBuilder().SetIsExist(0).Build()); // the device keeps no step files
+                        answer.Proto = info.Build();
+                        break;
+                    }
+                case (ushort)Common.DevType.enCmdIDPlus.SEND_START_REMARKS:
+                    {
+                        req.ParseProto = SELNEVEX.TPacketRemarkInfo.ParseFrom;
+                        req.Decode(data);
+                        answer.Proto = new SELNEVEX.TRespRemarkInfo.Builder { Guid = ((SELNEVEX.TPacketRemarkInfo)req.Proto).Guid }.Build();
+                        break;
+                    }
+                case (ushort)Common.DevType.enCmdIDPlus.SEND_STEP:
+                    {
+                        req.ParseProto = SELNEVEX.TPacketStepData.ParseFrom;
+                        req.Decode(data);
+                        SELNEVEX.TPacketStepData ask = (SELNEVEX.TPacketStepData)req.Proto;
+                        PlusStart start;
+                        lock (_plusStarts)
+                            _plusStarts.TryGetValue(new Guid(ask.Guid.ToByteArray()).ToString(), out start);
+                        if (start == null)
+                            answer.ResultEx = PacketDefine.RESULT_FAILED;
+                        else
+                            start.Steps = ask.StepInfoList.Select(i => new Common.SqlStep { StepID = (ushort)i.StepID, StepType = (byte)i.StepType }).ToList();
+                        answer.Proto = new SELNEVEX.TRespStepData.Builder { Guid = ask.Guid, StepGuid = ask.StepGuid }.Build();
+                        break;
+                    }
+                case (ushort)Common.DevType.enCmdIDPlus.SEND_START:
+                    {
+                        req.ParseProto = SELNEVEX.TPacketStart.ParseFrom;
+                        req.Decode(data);
+                        string guid = new Guid(((SELNEVEX.TPacketStart)req.Proto).Guid.ToByteArray()).ToString();
+                        PlusStart start;
+                        lock (_plusStarts)
+                        {
+                            if (_plusStarts.TryGetValue(guid, out start))
+                                _plusStarts.Remove(guid);
+                        }
+                        uint testID = 0;
+                        lock (Devs)
+                        {
+                            Dev dev = Devs.FirstOrDefault(d => d.DevID == req.DevID && (byte)d.DevType == req.DevType);
+                            List<ulong> keys = start == null || dev == null ? new List<ulong>()
+                                : start.Chls.Select(c => ((ulong)dev.DevID << 16) | c).Where(k => dev.Running.ContainsKey(k)).ToList();
+                            if (keys.Count > 0)
+                                testID = ++_testID;
+                            foreach (ulong key in keys)
+                            {
+                                dev.PlusRunning[key] = true;
+                                dev.PlusSteps[key] = start.Steps;
+                                dev.StepID[key] = (ushort)start.Steps.Select(r => r.StepID).FirstOrDefault();
+                                dev.TestID[key] = testID;
+                            }
+                        }
+                        if (testID == 0)
+                            answer.ResultEx = PacketDefine.RESULT_FAILED;
+                        answer.Proto = new SELNEVEX.TRespStart.Builder { TestId = testID }.Build();
+                        break;
+                    }
+                case (ushort)Common.DevType.enCmdIDPlus.SEND_START_CONFIRM:
+                    {
+                        // confirmed when a channel of the device runs under the test ID
+                        req.ParseProto = SELNEVEX.TPacketStartConfirm.ParseFrom;
+                        req.Decode(data);
+                        uint testID = ((SELNEVEX.TPacketStartConfirm)req.Proto).TestId;
+                        lock (Devs)
+                        {
+                            if (!Devs.Any(d => d.DevID == req.DevID && (byte)d.DevType == req.DevType && d.TestID.Any(t => t.Value == testID && d.PlusRunning.ContainsKey(t.Key) && d.PlusRunning[t.Key])))
+                                answer.ResultEx = PacketDefine.RESULT_FAILED;
+                        }
+                        answer.Proto = new SELNEVEX.TRespStartConfirm.Builder { TestId = testID }.Build();
+                        break;
+                    }
+                default:
+                    return null;
+            }
+            answer.DevType = req.DevType;
+            answer.DevID = req.DevID;
+            List<byte> resp = new List<byte>();
+            answer.Encode(resp);
+            return resp;
+        }
+
+        /// <summary>
+        /// Sends each link, for each plus device (BTS85) in the table, one plus live-data packet (CMD_RT) of its
+        /// started channels: testing or stopped, at their step, with the device's voltage and current (in V and A, as the Client reads them).
+        /// </summary>
+        private void ReportLoopPlus()
+        {
+            while (!_stop)
+            {
+                System.Threading.Thread.Sleep(RtDataInterval);
+                List<Link> links;
+                lock (_links)
+                    links = _links.Where(l => !l.IsDownload).ToList();
+                List<byte> data = new List<byte>();
+                lock (Devs)
+                {
+                    foreach (Dev dev in Devs.Where(d => Common.DevType.IsPlus(d.DevType)))
+                    {
+                        SELNEVEX.TPacketRtData.Builder rt = new SELNEVEX.TPacketRtData.Builder();
+                        foreach (ulong key in dev.PlusSteps.Keys.OrderBy(k => k))
+                        {
+                            ushort stepID = dev.StepID.ContainsKey(key) ? dev.StepID[key] : (ushort)0;
+                            Common.SqlStep step = dev.PlusSteps[key].FirstOrDefault(s => s.StepID == stepID);
+                            SELNEVEX.TProtoMainRt main = new SELNEVEX.TProtoMainRt.Builder { CycleNo = 1, StepType = (SELNEVEX.TStepType)(step == null ? 0 : step.StepType),
+                                ChStatus = dev.PlusRunning[key] ? SELNEVEX.TChStatus.esTesting : SELNEVEX.TChStatus.esStop, Voltage = (float)Common.SystemUnit.ToDisplayValue((double)dev.Volt, Common.Unit.UnitIndex.V), Current = (float)Common.SystemUnit.ToDisplayValue((double)dev.Curr, Common.Unit.UnitIndex.I),
+                                TestID = dev.TestID.ContainsKey(key) ? dev.TestID[key] : 0 }.AddStepNo(stepID).Build();
+                            rt.AddRtData(new SELNEVEX.TProtoOneRt.Builder { ChNo = (uint)(key & 0xFFFF), MainRt = main }.Build());
+                        }
+                        if (rt.RtDataCount == 0)
+                            continue;
+                        List<byte> one = new List<byte>(); // a packet encodes into a list of its own
+                        new SELNEVEX.PacketPlus((ushort)Common.DevType.enCmdIDPlus.CMD_RT, rt.Build()) { Cmd = PacketDefine.CMD_PLUS_EX, DevType = (byte)dev.DevType, DevID = dev.DevID }.Encode(one); // a pushed packet of the send layout
+                        data.AddRange(one);
+                    }
+                }
+                if (data.Count > 0)
+                    foreach (Link link in links)
+                        link.Send(data);
+            }
         }
 
         /// <summary>A step file packet of the 76 layout (78, 79): kept under the start's GUID, echoed back.</summary>

@@ -8,7 +8,9 @@ namespace Common
     /// </summary>
     public partial class Channel
     {
-        public Device Dev { get; set; }
+        /// <summary>The device the channel belongs to; a device's own entry in the channel lists is its own device.</summary>
+        public Device Dev { get { return _dev ?? this as Device; } set { _dev = value; } }
+        private Device _dev;
         public StepType.type StepType { get; set; }
         public List<GARRAVEX> ListGarravex { get; set; } = new List<GARRAVEX>();
         public SMBUS Smbus { get; set; }
