@@ -47,6 +47,24 @@ namespace Tests
         }
 
         [Theory]
+        [InlineData(Common.DevType.type.BTS80)] // the 83 form of the device information
+        [InlineData(Common.DevType.type.BTS85)] // the plus form
+        public void TheClientReadsTheDeviceInformationOfANewerDevice(Common.DevType.type devType)
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = TypeClient(server, devType, out TestServer.Dev dev))
+            {
+                Common.Device device = client.LookForDev(devType, 7);
+                Assert.Equal("1.0", device.GarvimexVer);
+                Assert.Equal("127.0.0.1", device.IP);
+                List<Common.Channel> chls = client.LookForChls(devType, 7);
+                Assert.Equal(new[] { 1, 2 }, chls.Select(c => c.ChlID).ToArray());
+                Assert.Equal(new[] { 0, 1 }, chls.Select(c => c.RealChlID).ToArray());
+                Assert.All(chls, c => Assert.Equal(500, c.ChgCurrRange));
+            }
+        }
+
+        [Theory]
         [InlineData(Common.DevType.type.BTS78)] // 78 step packets, 70 start
         [InlineData(Common.DevType.type.BTS79)] // 79 step packets, 70 start
         [InlineData(Common.DevType.type.BTS80)] // 80 step packets with the channel list, 80 start
