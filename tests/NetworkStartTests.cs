@@ -57,6 +57,7 @@ namespace Tests
                 Common.Device device = client.LookForDev(devType, 7);
                 Assert.Equal("1.0", device.GarvimexVer);
                 Assert.Equal("127.0.0.1", device.IP);
+                Assert.True(device.ZaldemexLanguage.ContainsKey(0)); // the language of unit 1
                 List<Common.Channel> chls = client.LookForChls(devType, 7);
                 Assert.Equal(new[] { 1, 2 }, chls.Select(c => c.ChlID).ToArray());
                 Assert.Equal(new[] { 0, 1 }, chls.Select(c => c.RealChlID).ToArray());

@@ -87,10 +87,10 @@ namespace Network
 
 			foreach (var zaldemexInfo in devInfo.ZaldemexInfoList)
 			{
-				// Unit numbers are 1-based. An out-of-range number is only logged for the language
-				// table; the unit is still added below.
+				// Unit numbers are 1-based; the language table is keyed by unit index. A unit number of 0 is
+				// only logged for the language table; the unit is still added below.
 				int zaldemexIndex = (int)zaldemexInfo.ZaldemexNo - 1;
-				if (zaldemexIndex >= 0 && zaldemexIndex < dev.ZaldemexLanguage.Count())
+				if (zaldemexIndex >= 0)
 				{
 					if (zaldemexInfo.Language == 0)
 					{
