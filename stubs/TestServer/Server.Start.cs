@@ -1,6 +1,8 @@
 // The stand-in's answers to the start sequences the Client picks by device type (Client.14.cs SendStartStep):
 // the step files of the 78/79 (binary, 70 layout), 80 (binary, channel list), 81 (proto 0xc4) and 82 forms,
-// the remark (0xc6), the 80 start, the 83 start with its test IDs and its start confirmation.
+// the remark (0xc6), the 80 start, the 83 start with its test IDs and its start confirmation; the plus (BTS85)
+// sequence with its own live data; and the device information the Client asks of BTS80 and on (plus GET_INFO,
+// 0x201) in the 83 form and the plus form, from which it builds their channels.
 using System;
 using System.Collections.Generic;
 using System.Linq;
