@@ -92,6 +92,25 @@ namespace Tests
         }
 
         [Fact]
+        public void TheServerConfirmsABts82StartAndTheNextStartOnTheDeviceGoesOut()
+        {
+            // from server version 1889 on the Client keeps a BTS82 start queued until the server confirms it
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = TypeClient(server, Common.DevType.type.BTS82, out TestServer.Dev dev))
+            {
+                NetEvent confirmed = null;
+                client.OnLineMsg += e => { if (e.MsgType == NetEvent.type.successSendStart) confirmed = e; };
+                client.SendStartStep(new List<Common.Channel> { client.LookForChl(Common.DevType.type.BTS82, 7, 0, 2) }, Steps());
+                WaitFor(() => confirmed != null);
+                Assert.NotNull(confirmed);
+                Assert.Equal(new[] { 2 }, ((List<Common.Channel>)confirmed.Msg2).Select(c => c.ChlID).ToArray());
+                client.SendStartStep(new List<Common.Channel> { client.LookForChl(Common.DevType.type.BTS82, 7, 0, 1) }, Steps());
+                WaitFor(() => dev.Running[0x70001]);
+                Assert.True(dev.Running[0x70001]);
+            }
+        }
+
+        [Fact]
         public void TheClientStartsAChannelOfAPlusDeviceAndSeesItConfirmedAndRunning()
         {
             // plus (BTS85): channels, remark, steps (proto), start with a test ID, its confirmation; the plus live data

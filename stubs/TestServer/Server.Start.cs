@@ -121,9 +121,22 @@ namespace TestServer
                     {
                         // each channel of each unit's mask runs the steps sent under the start's GUID
                         PacketSendStart80Resp start = Reply<PacketSendStart80, PacketSendStart80Resp>(data, out PacketSendStart80 req);
-                        if (StartChannels(req.DevID, req.Guid, req.ListStartChl.Select(c => (ulong)c.nChlID)) == 0)
+                        List<ulong> keys = new List<ulong>();
+                        if (StartChannels(req.DevID, req.Guid, req.ListStartChl.Select(c => (ulong)c.nChlID), keys) == 0)
                             start.Result = PacketDefine.RESULT_FAILED;
                         start.Encode(resp);
+                        if (start.Result == PacketDefine.RESULT_NO_ERR && req.DevType == (byte)Common.DevType.type.BTS82 && Version > 1888)
+                        {
+                            // a BTS82 start is confirmed by the server once its channels run (the Client waits for it from
+                            // version 1889 on: Client.AllowStartConfirm82, CmdStart76.SendNextCmd)
+                            ProtocStartConfirmResp.Builder confirm = new ProtocStartConfirmResp.Builder { DevType = req.DevType, DevID = req.DevID, UnitID = req.UnitID,
+                                Result = PacketDefine.RESULT_NO_ERR, Guid = Google.ProtocolBuffers.ByteString.CopyFrom(req.Guid) };
+                            foreach (ulong key in keys)
+                                confirm.AddChls(new ConfirmChl.Builder { UnitID = 0, ChlID = (int)(key & 0xFFFF), Result = PacketDefine.RESULT_NO_ERR }.Build());
+                            List<byte> one = new List<byte>(); // a packet encodes into a list of its own
+                            new PacketProtoResp((ushort)ProtocStartConfirmResp.Types.ClsCmd.CLS_CMD, confirm.Build()).Encode(one);
+                            resp.AddRange(one);
+                        }
                         return resp;
                     }
                 case (ushort)ProtocStart83.Types.ClsCmd.CLS_CMD:
