@@ -1,0 +1,362 @@
+// The stand-in's answers to the device administration commands (serial number, versions, device ID,
+// clock, restart, delete offline, alarms, TFTP, last DF time, firmware updates), kept in the device table.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using BTSCS;
+using Network;
+
+namespace TestServer
+{
+    public partial class Dev
+    {
+        /// <summary>The serial number the device reports (text).</summary>
+        public string Sn = "";
+        /// <summary>The version text of the device (the middle unit); null: the version number as text.</summary>
+        public string GarvimexVer;
+        /// <summary>The version text of its unit 0 in the extended version list; null: the version number as text.</summary>
+        public string ZaldemexVer;
+        /// <summary>When a client last had the server set the device's clock (the server's time then).</summary>
+        public DateTime Rtc;
+        /// <summary>The alarm of each channel ((devID << 16) | channel number; 0: none).</summary>
+        public Dictionary<ulong, byte> Alarms = new Dictionary<ulong, byte>();
+        /// <summary>The last TFTP order: the file type, the file name (the wire bytes) and the port.</summary>
+        public int TftpType, TftpPort;
+        public byte[] TftpFile;
+        /// <summary>The time the server last received DF data of the device (as the server tells it).</summary>
+        public int LastDfTime;
+        /// <summary>The firmware images the device took whole (middle unit, units), the CRC checked.</summary>
+        public List<byte> GarvimexFirmware, ZaldemexFirmware;
+        /// <summary>An update in progress: the length, the packet count and CRC its start told, the data so far.</summary>
+        internal uint UpdateLength, UpdateCrc;
+        internal ushort UpdateCount;
+        internal List<byte> UpdateData;
+        internal byte[] UpdateZaldemexIDs;
+    }
+
+    public partial class Server
+    {
+        /// <summary>How long a restarted device stays offline before it is listed again (ms).</summary>
+        public int RestartDelay = 300;
+
+        private List<byte> AnswerAdmin(byte cmd, ushort cmdEx, byte[] data, Link link)
+        {
+            List<byte> resp = new List<byte>();
+            switch (cmdEx)
+            {
+                case PacketCS.CMD_GET_GARVIMEX_SN:
+                    {
+                        PacketGetGarvimexSnResp sn = Reply<PacketGetGarvimexSn, PacketGetGarvimexSnResp>(data, out PacketGetGarvimexSn req);
+                        Dev dev = FindDev(req.DevID);
+                        if (dev == null)
+                            sn.Result = PacketDefine.RESULT_FAILED;
+                        else
+                            sn.SN = Encoding.ASCII.GetBytes(dev.Sn);
+                        sn.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_GET_GARVIMEX_VER:
+                    {
+                        PacketGetGarvimexVerResp ver = Reply<PacketGetGarvimexVer, PacketGetGarvimexVerResp>(data, out PacketGetGarvimexVer req);
+                        Dev dev = FindDev(req.DevID);
+                        ver.Ver = dev != null && dev.GarvimexVer != null ? Encoding.ASCII.GetBytes(dev.GarvimexVer) : VersionText(req.DevID);
+                        ver.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_SET_DEV_ID:
+                    {
+                        // the device goes under its new ID: offline under the old one, online under the new one
+                        PacketSetDevIDResp set = Reply<PacketSetDevID, PacketSetDevIDResp>(data, out PacketSetDevID req);
+                        Dev dev = FindDev(req.DevID);
+                        lock (Devs)
+                        {
+                            if (dev == null || req.NewDevID == 0 || Devs.Any(d => d.DevID == req.NewDevID))
+                                set.Result = PacketDefine.RESULT_FAILED;
+                            else
+                            {
+                                dev.DevID = req.NewDevID;
+                                dev.Running = Renumber(dev.Running, req.NewDevID);
+                                dev.Steps = Renumber(dev.Steps, req.NewDevID);
+                                dev.StepID = Renumber(dev.StepID, req.NewDevID);
+                                dev.Alarms = Renumber(dev.Alarms, req.NewDevID);
+                            }
+                        }
+                        set.Encode(resp);
+                        if (set.Result == PacketDefine.RESULT_NO_ERR)
+                        {
+                            resp.AddRange(DevStatus(dev, req.DevID, 0));
+                            resp.AddRange(DevStatus(dev, dev.DevID, dev.Status));
+                        }
+                        return resp;
+                    }
+                case PacketCS.CMD_DEL_OFFLINE_DEV:
+                    {
+                        // only an offline device leaves the table
+                        PacketDeleteOfflineDevResp del = Reply<PacketDeleteOfflineDev, PacketDeleteOfflineDevResp>(data, out PacketDeleteOfflineDev req);
+                        lock (Devs)
+                        {
+                            if (Devs.RemoveAll(d => d.DevID == req.DevID && d.Status == 0) == 0)
+                                del.Result = PacketDefine.RESULT_FAILED;
+                        }
+                        del.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_RESTART_GARVIMEX:
+                    {
+                        PacketRestartGarvimexResp restart = Reply<PacketRestartGarvimex, PacketRestartGarvimexResp>(data, out PacketRestartGarvimex req);
+                        Dev dev = FindDev(req.DevID);
+                        if (dev == null)
+                            restart.Result = PacketDefine.RESULT_FAILED;
+                        restart.Encode(resp);
+                        if (dev != null)
+                            Restart(dev);
+                        return resp;
+                    }
+                case PacketCS.CMD_SET_RTC:
+                    {
+                        // the device's clock takes the server's time
+                        PacketSetRtcResp rtc = Reply<PacketSetRtc, PacketSetRtcResp>(data, out PacketSetRtc req);
+                        Dev dev = FindDev(req.DevID);
+                        if (dev == null)
+                            rtc.Result = PacketDefine.RESULT_FAILED;
+                        else
+                            dev.Rtc = DateTime.Now;
+                        rtc.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_GET_ALARM:
+                    {
+                        // each channel of unit 0 with its alarm
+                        PacketGetAlarmResp alarm = Reply<PacketGetAlarm, PacketGetAlarmResp>(data, out PacketGetAlarm req);
+                        Dev dev = FindDev(req.DevID);
+                        foreach (ulong chl in Channels(req.DevID))
+                        {
+                            byte value = 0;
+                            lock (Devs)
+                                dev.Alarms.TryGetValue(((ulong)req.DevID << 16) | chl, out value);
+                            alarm.ListChl.Add(new AlarmChl { UnitID = 0, ChlID = (byte)chl, Alarm = value });
+                        }
+                        alarm.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_SET_ALARM:
+                    {
+                        PacketSetAlarmResp alarm = Reply<PacketSetAlarm, PacketSetAlarmResp>(data, out PacketSetAlarm req);
+                        Dev dev = FindDev(req.DevID);
+                        lock (Devs)
+                        {
+                            foreach (AlarmChl chl in req.ListChl)
+                                if (dev != null && dev.Running.ContainsKey(((ulong)req.DevID << 16) | chl.ChlID))
+                                    dev.Alarms[((ulong)req.DevID << 16) | chl.ChlID] = chl.Alarm;
+                        }
+                        alarm.ListChl = req.ListChl;
+                        alarm.Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_UPDATE_GARVIMEX:
+                    {
+                        PacketUpdateGarvimexResp update = Reply<PacketUpdateGarvimex, PacketUpdateGarvimexResp>(data, out PacketUpdateGarvimex req);
+                        update.UpdateCmdType = req.UpdateCmdType;
+                        Dev dev = FindDev(req.DevID);
+                        List<byte> image;
+                        update.Result = TakeUpdate(dev, (int)req.UpdateCmdType, req.FileLength, req.DataIndex, req.ListData, out image);
+                        update.Encode(resp);
+                        if (image != null)
+                        {
+                            // the device runs the new firmware: the version its image holds, after a restart
+                            lock (Devs)
+                            {
+                                dev.GarvimexFirmware = image;
+                                dev.GarvimexVer = ImageVersion(image);
+                            }
+                            Restart(dev);
+                        }
+                        return resp;
+                    }
+                case PacketCS.CMD_UPDATE_ZALDEMEX:
+                    {
+                        PacketUpdateZaldemexResp update = Reply<PacketUpdateZaldemex, PacketUpdateZaldemexResp>(data, out PacketUpdateZaldemex req);
+                        update.UpdateCmdType = req.UpdateCmdType;
+                        Dev dev = FindDev(req.DevID);
+                        List<byte> image;
+                        update.Result = TakeUpdate(dev, (int)req.UpdateCmdType, req.FileLength, req.DataIndex, req.ListData, out image);
+                        if (req.UpdateCmdType == PacketUpdateZaldemex.type.start && dev != null)
+                            dev.UpdateZaldemexIDs = req.ListData.Skip(32).ToArray(); // after the CRC and 28 reserved bytes
+                        update.Encode(resp);
+                        if (image != null)
+                        {
+                            lock (Devs)
+                            {
+                                dev.ZaldemexFirmware = image;
+                                dev.ZaldemexVer = ImageVersion(image);
+                            }
+                            // the device's one unit is done (GUESS: no file tells the unit index's base; 1 of 1 is taken)
+                            PacketUpdateZaldemexProgressResp progress = new PacketUpdateZaldemexProgressResp
+                            {
+                                DevType = req.DevType, DevID = req.DevID, Result = PacketDefine.RESULT_NO_ERR, ZaldemexCount = 1, CurrZaldemexIndex = 1, Progress = 100
+                            };
+                            List<byte> one = new List<byte>(); // a packet encodes into a list of its own
+                            progress.Encode(one);
+                            resp.AddRange(one);
+                        }
+                        return resp;
+                    }
+                case (ushort)CmdDef.EnumCmdDef.CMD_TFTP_FILE:
+                    {
+                        // the device keeps the order (the stand-in fetches no file)
+                        PacketProto req = new PacketProto(0, null);
+                        req.ParseProto = ProtocTFTPFile.ParseFrom;
+                        req.Decode(data);
+                        ProtocTFTPFile ask = (ProtocTFTPFile)req.Proto;
+                        Dev dev = FindDev((ushort)ask.DevID);
+                        if (dev != null)
+                        {
+                            lock (Devs)
+                            {
+                                dev.TftpType = ask.Type;
+                                dev.TftpFile = ask.FileName.ToByteArray();
+                                dev.TftpPort = ask.Port;
+                            }
+                        }
+                        ProtocTFTPFileResp tftp = new ProtocTFTPFileResp.Builder
+                        {
+                            DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Type = ask.Type,
+                            Result = dev == null ? PacketDefine.RESULT_FAILED : PacketDefine.RESULT_NO_ERR
+                        }.Build();
+                        new PacketProtoResp((ushort)CmdDef.EnumCmdDef.CMD_TFTP_FILE_RESP, tftp).Encode(resp);
+                        return resp;
+                    }
+                case (ushort)CmdDef.EnumCmdDef.CMD_LAST_REC_DF_TIME:
+                    {
+                        // each asked device that the table holds, with the time its DF data last came
+                        PacketProto req = new PacketProto(0, null);
+                        req.ParseProto = ProtocLastRecDf.ParseFrom;
+                        req.Decode(data);
+                        ProtocLastRecDf ask = (ProtocLastRecDf)req.Proto;
+                        ProtocLastRecDfResp.Builder last = new ProtocLastRecDfResp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = PacketDefine.RESULT_NO_ERR };
+                        foreach (TGarvimexLastDfTime one in ask.DevsList)
+                        {
+                            Dev dev = FindDev((ushort)one.DevID);
+                            if (dev != null)
+                                last.AddDevs(new TGarvimexLastDfTime.Builder { DevType = one.DevType, DevID = one.DevID, Time = dev.LastDfTime }.Build());
+                        }
+                        new PacketProtoResp((ushort)(cmdEx | 0x8000), last.Build()).Encode(resp);
+                        return resp;
+                    }
+                case 232: // the extended unit versions (the code SendGetZaldemexVerEx sends)
+                    {
+                        PacketProto req = new PacketProto(0, null);
+                        req.ParseProto = ProtocZaldemexVerEx.ParseFrom;
+                        req.Decode(data);
+                        ProtocZaldemexVerEx ask = (ProtocZaldemexVerEx)req.Proto;
+                        Dev dev = FindDev((ushort)ask.DevID);
+                        ProtocZaldemexVerExResp.Builder ver = new ProtocZaldemexVerExResp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = dev == null ? PacketDefine.RESULT_FAILED : PacketDefine.RESULT_NO_ERR };
+                        if (dev != null) // its one unit, a main unit
+                            ver.AddZaldemexVer(new ProZaldemexInfo.Builder { ZaldemexID = 0, ZaldemexType = (int)Common.NewCali.CaliEnum.ZaldemexTypes.MainZaldemex, Ver = dev.ZaldemexVer ?? Encoding.ASCII.GetString(VersionText(dev.DevID)) }.Build());
+                        new PacketProtoResp((ushort)(cmdEx | 0x8000), ver.Build()).Encode(resp);
+                        return resp;
+                    }
+            }
+            return null;
+        }
+
+        private Dev FindDev(ushort devID)
+        {
+            lock (Devs)
+                return Devs.FirstOrDefault(d => d.DevID == devID);
+        }
+
+        /// <summary>A channel table keyed (devID << 16) | channel, under a new device ID.</summary>
+        private static Dictionary<ulong, T> Renumber<T>(Dictionary<ulong, T> table, byte newDevID)
+        {
+            return table.ToDictionary(e => ((ulong)newDevID << 16) | (e.Key & 0xFFFF), e => e.Value);
+        }
+
+        /// <summary>The status notice of a device (under the given ID) that every main client is sent.</summary>
+        private static List<byte> DevStatus(Dev dev, ushort devID, byte status)
+        {
+            PacketUpdateDevStatusResp notice = new PacketUpdateDevStatusResp { DevType = (byte)dev.DevType, DevID = devID, Version = dev.Version, Status = status, Result = PacketDefine.RESULT_NO_ERR };
+            List<byte> one = new List<byte>();
+            notice.Encode(one);
+            return one;
+        }
+
+        /// <summary>Sends a packet to every main (not download) client.</summary>
+        private void SendAll(List<byte> data)
+        {
+            List<Link> links;
+            lock (_links)
+                links = _links.Where(l => !l.IsDownload).ToList();
+            foreach (Link link in links)
+                link.Send(data);
+        }
+
+        /// <summary>The device goes offline at once and comes online again RestartDelay ms later.</summary>
+        private void Restart(Dev dev)
+        {
+            byte status;
+            lock (Devs)
+            {
+                status = dev.Status;
+                dev.Status = 0;
+            }
+            new Thread(() =>
+            {
+                SendAll(DevStatus(dev, dev.DevID, 0));
+                Thread.Sleep(RestartDelay);
+                lock (Devs)
+                    dev.Status = status;
+                SendAll(DevStatus(dev, dev.DevID, status));
+            }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>
+        /// One packet of a firmware update (start 1: length, packet count and the CRC32 in its first 4 data bytes;
+        /// data 2: packet DataIndex from 1 on, in order; end 3). The result; image is the whole firmware once the end
+        /// finds it complete with its CRC, else null.
+        /// </summary>
+        private byte TakeUpdate(Dev dev, int type, uint length, ushort index, List<byte> data, out List<byte> image)
+        {
+            image = null;
+            if (dev == null)
+                return PacketDefine.RESULT_FAILED;
+            lock (Devs)
+            {
+                switch (type)
+                {
+                    case 1:
+                        dev.UpdateLength = length;
+                        dev.UpdateCount = index;
+                        dev.UpdateCrc = BitConverter.ToUInt32(data.ToArray(), 0);
+                        dev.UpdateData = new List<byte>();
+                        return PacketDefine.RESULT_NO_ERR;
+                    case 2:
+                        if (dev.UpdateData == null || index < 1 || index > dev.UpdateCount || dev.UpdateData.Count + data.Count > dev.UpdateLength)
+                            return PacketDefine.RESULT_FAILED;
+                        dev.UpdateData.AddRange(data);
+                        return PacketDefine.RESULT_NO_ERR;
+                    default:
+                        List<byte> got = dev.UpdateData;
+                        dev.UpdateData = null;
+                        if (got == null || got.Count != dev.UpdateLength)
+                            return PacketDefine.RESULT_FAILED;
+                        Common.Crc32 crc = new Common.Crc32();
+                        crc.CalcCrc32(got.ToArray(), 0);
+                        if (crc.Get() != dev.UpdateCrc)
+                            return PacketDefine.RESULT_FAILED;
+                        image = got;
+                        return PacketDefine.RESULT_NO_ERR;
+                }
+            }
+        }
+
+        /// <summary>The version a stand-in firmware image holds: its text up to the first zero byte.</summary>
+        private static string ImageVersion(List<byte> image)
+        {
+            int end = image.IndexOf(0);
+            return Encoding.ASCII.GetString(image.ToArray(), 0, end < 0 ? image.Count : end);
+        }
+    }
+}
