@@ -13,19 +13,20 @@ namespace Tests
     public class NetworkAdminTests
     {
         private const Common.DevType.type BTS76 = Common.DevType.type.BTS76;
+        private const Common.DevType.type BTS85 = Common.DevType.type.BTS85; // the Plus (SELNEVEX) form
 
         /// <summary>
         /// A stand-in of version 0x801 holding BTS76 device 7 (channels 1 and 2, serial number "SN-7"), a Client
         /// logged in to it, and every message the Client sends after its login.
         /// </summary>
-        private static Client Login(TestServer.Server server, out TestServer.Dev dev, out List<NetEvent> events)
+        private static Client Login(TestServer.Server server, out TestServer.Dev dev, out List<NetEvent> events, Common.DevType.type devType = BTS76)
         {
             server.Version = 0x801;
-            dev = new TestServer.Dev { DevID = 7, Version = 0x0100, Status = 1, DevType = BTS76, CurrRange = 500, Sn = "SN-7" };
+            dev = new TestServer.Dev { DevID = 7, Version = 0x0100, Status = 1, DevType = devType, CurrRange = 500, Sn = "SN-7" };
             dev.Running[0x70001] = false;
             dev.Running[0x70002] = false;
             server.Devs.Add(dev);
-            Client client = NetworkTests.LoginClient(server, out List<ushort> online, BTS76);
+            Client client = NetworkTests.LoginClient(server, out List<ushort> online, devType);
             List<NetEvent> got = new List<NetEvent>();
             client.OnLineMsg += e => { lock (got) got.Add(e); };
             events = got;
@@ -257,6 +258,100 @@ namespace Tests
                 ProtocLastRecDfResp last = (ProtocLastRecDfResp)WaitFor(events, NetEvent.type.GetLastDfTime).Msg1;
                 Assert.Equal(new[] { 1234567 }, last.DevsList.Select(d => d.Time).ToArray());
                 Assert.Equal(7, last.DevsList[0].DevID);
+            }
+        }
+
+        /// <summary>A Client logged in to BTS85 (Plus) device 7 of the stand-in, once it has built the device's channels from its information.</summary>
+        private static Client LoginPlus(TestServer.Server server, out TestServer.Dev dev, out List<NetEvent> events)
+        {
+            Client client = Login(server, out dev, out events, BTS85);
+            for (int i = 0; i < 150 && client.LookForChls(BTS85, 7).Count < 2; i++)
+                Thread.Sleep(100);
+            return client;
+        }
+
+        [Fact]
+        public void TheClientReadsTheInformationOfAPlusDevice()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = LoginPlus(server, out TestServer.Dev dev, out List<NetEvent> events))
+            {
+                dev.GarvimexVer = "8.5";
+                dev.Remark = "Plus";
+                client.SendGetPlusDevInfo(BTS85, 7);
+                Assert.Equal("Plus", WaitFor(events, NetEvent.type.getDevInfo, e => e.DevID == 7).Msg2);
+                WaitFor(events, NetEvent.type.DevInfoPlus, e => e.DevID == 7);
+                Common.Device device = client.LookForDev(BTS85, 7);
+                Assert.Equal("8.5", device.GarvimexVer);
+                Assert.Equal("127.0.0.1", device.IP);
+                Assert.Equal(new[] { 1, 2 }, client.LookForChls(BTS85, 7).Select(c => c.ChlID).ToArray());
+            }
+        }
+
+        [Fact]
+        public void TheClientReadsTheAdapterConfigurationOfAPlusDevice()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = LoginPlus(server, out TestServer.Dev dev, out List<NetEvent> events))
+            {
+                client.SendGetGarvimexAdapter(client.LookForChls(BTS85, 7));
+                Assert.Equal(dev.AdapterGuid.ToString(), WaitFor(events, NetEvent.type.GetGarvimexAdapterSuccess).Msg1);
+            }
+        }
+
+        [Fact]
+        public void TheClientOrdersAPlusDeviceToFetchAFileOverTftp()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = LoginPlus(server, out TestServer.Dev dev, out List<NetEvent> events))
+            {
+                client.SendSetTftp(BTS85, 7, Common.FtpUpgradeType.UpgradeType.Recovery, "恢复.bin", 6969);
+                Assert.Equal((uint)PacketDefine.RESULT_NO_ERR, WaitFor(events, NetEvent.type.SetTftp).Result);
+                Assert.Equal((int)Common.FtpUpgradeType.UpgradeType.Recovery, dev.TftpType);
+                Assert.Equal("恢复.bin", Encoding.UTF8.GetString(dev.TftpFile));
+                Assert.Equal(6969, dev.TftpPort);
+            }
+        }
+
+        [Fact]
+        public void TheClientSetsTheClockOfAPlusDevice()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = LoginPlus(server, out TestServer.Dev dev, out List<NetEvent> events))
+            {
+                client.SendSetRtc(BTS85, 7);
+                WaitFor(() => dev.Rtc != default(DateTime));
+                Assert.True(Math.Abs((dev.Rtc - DateTime.Now).TotalSeconds) < 10);
+            }
+        }
+
+        [Fact]
+        public void TheClientResetsTheAlarmOfAPlusChannel()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = LoginPlus(server, out TestServer.Dev dev, out List<NetEvent> events))
+            {
+                dev.Alarms[0x70001] = 1;
+                dev.Alarms[0x70002] = 1;
+                Common.Channel chl = client.LookForChl(BTS85, 7, 0, 2);
+                chl.VoiceLightState = 1;
+                client.SendSetAlarmPlus(new List<Common.Channel> { chl });
+                WaitFor(() => dev.Alarms[0x70002] == 0);
+                Assert.Equal(1, dev.Alarms[0x70001]);
+            }
+        }
+
+        [Fact]
+        public void TheClientRestartsAPlusDevice()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = LoginPlus(server, out TestServer.Dev dev, out List<NetEvent> events))
+            {
+                client.SendRestartGarvimex(BTS85, 7);
+                NetEvent down = WaitFor(events, NetEvent.type.OnUpDevStatus, e => e.DevID == 7 && (byte)e.Msg1 == 0);
+                NetEvent up = WaitFor(events, NetEvent.type.OnUpDevStatus, e => e.DevID == 7 && (byte)e.Msg1 == 1);
+                Assert.True(events.IndexOf(down) < events.IndexOf(up));
+                Assert.True(client.LookForDev(BTS85, 7).IsOnline);
             }
         }
     }

@@ -339,7 +339,7 @@ namespace Network
 				// ToList takes a snapshot so that items can be removed from _listChl while
 				// enumerating. Removal and add run under one lock so readers never see the device
 				// with no channels or with both sets.
-				foreach (var val in _listChl.ToList().Where(item => item.Dev.DevID == dev.DevID && item.Dev.DevType == dev.DevType))
+				foreach (var val in _listChl.ToList().Where(item => item.DevID == dev.DevID && item.DevType == dev.DevType))
 				{
 					_listChl.Remove(val);
 				}

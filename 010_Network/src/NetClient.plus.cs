@@ -409,7 +409,7 @@ namespace Network
                 LogHit("允许声光报警复位的通道数量为0");
                 return;
             }
-            var pktEx = new PacketPlus((ushort)DevType.enCmdIDPlus.ALARM_RESET, TPacketVoiceWarmReset.DefaultInstance);
+            var pktEx = new PacketPlus((ushort)DevType.enCmdIDPlus.SET_ALARM_STAUS, TPacketVoiceWarmReset.DefaultInstance);
             var builder = ((TPacketVoiceWarmReset)pktEx.Proto).ToBuilder();
             // After filtering, the header uses the first remaining channel's device; all channels
             // should belong to it.

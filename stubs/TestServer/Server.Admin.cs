@@ -34,6 +34,8 @@ namespace TestServer
         internal ushort UpdateCount;
         internal List<byte> UpdateData;
         internal byte[] UpdateZaldemexIDs;
+        /// <summary>The device's own GUID and the GUID of its adapter configuration (Plus devices).</summary>
+        public Guid Guid = Guid.NewGuid(), AdapterGuid = Guid.NewGuid();
     }
 
     public partial class Server
@@ -262,6 +264,105 @@ namespace TestServer
             return null;
         }
 
+        /// <summary>The answers to the administration commands of the Plus (SELNEVEX) form, for the Plus devices.</summary>
+        private List<byte> AnswerAdminPlus(byte cmd, ushort cmdEx, byte[] data, Link link)
+        {
+            if (cmd != PacketDefine.CMD_EX)
+                return null;
+            switch (cmdEx)
+            {
+                case BTSCS.PacketPlus.CMD_GET_DEV_INFO:
+                    {
+                        // version, IP, GUID, remark and one unit holding the channels (the 83 form below BTS85 is not answered here)
+                        SELNEVEX.PacketPlus req = PlusReq(cmdEx, data, SELNEVEX.TPacketGetDeviceInfo.ParseFrom);
+                        Dev dev = FindDev(req.DevID);
+                        if (dev == null || !Common.DevType.IsPlus(dev.DevType))
+                            return null;
+                        SELNEVEX.TProtoZaldemexInfo.Builder unit = new SELNEVEX.TProtoZaldemexInfo.Builder { ZaldemexNo = 1, ZaldemexChannel = (uint)Channels(dev.DevID).Count,
+                            SoftVersion = Google.ProtocolBuffers.ByteString.CopyFromUtf8(dev.ZaldemexVer ?? Encoding.ASCII.GetString(VersionText(dev.DevID))) };
+                        unit.AddDataType(new SELNEVEX.TAuxData.Builder { DataType = SELNEVEX.TDataType.MAIN, TypeCount = 1 }.Build()).AddChgCurRange(dev.CurrRange).AddDchgCurRange(dev.CurrRange);
+                        SELNEVEX.DevInfo.Builder info = new SELNEVEX.DevInfo.Builder { GuidNo = Google.ProtocolBuffers.ByteString.CopyFrom(dev.Guid.ToByteArray()),
+                            SoftVersion = Google.ProtocolBuffers.ByteString.CopyFrom(dev.GarvimexVer != null ? Encoding.ASCII.GetBytes(dev.GarvimexVer) : VersionText(dev.DevID)) };
+                        info.AddZaldemexInfo(unit.Build());
+                        return PlusResp(cmdEx, req.DevType, req.DevID, PacketDefine.RESULT_NO_ERR, new SELNEVEX.TRespGetDeviceInfo.Builder { Version = dev.Version,
+                            IP = Google.ProtocolBuffers.ByteString.CopyFromUtf8("127.0.0.1"), DeviceInfo = info.Build(), Remark = dev.Remark }.Build());
+                    }
+                case BTSCS.PacketPlus.CMD_TFTP:
+                    {
+                        SELNEVEX.PacketPlus req = PlusReq(cmdEx, data, SELNEVEX.TPacketTftpFile.ParseFrom);
+                        SELNEVEX.TPacketTftpFile ask = (SELNEVEX.TPacketTftpFile)req.Proto;
+                        Dev dev = FindDev(req.DevID);
+                        if (dev != null)
+                        {
+                            lock (Devs)
+                            {
+                                dev.TftpType = (int)ask.FileType;
+                                dev.TftpFile = ask.FileName.ToByteArray();
+                                dev.TftpPort = (int)ask.TftpPort;
+                            }
+                        }
+                        return PlusResp(cmdEx, req.DevType, req.DevID, dev == null ? PacketDefine.RESULT_FAILED : PacketDefine.RESULT_NO_ERR, new SELNEVEX.TRespTftpFile.Builder { FileType = ask.FileType }.Build());
+                    }
+                case BTSCS.PacketPlus.CMD_SET_RTC:
+                    {
+                        // the device's clock takes the time sent (seconds from 1970 of the client's local time)
+                        SELNEVEX.PacketPlus req = PlusReq(cmdEx, data, SELNEVEX.TPacketRtc.ParseFrom);
+                        SELNEVEX.TPacketRtc ask = (SELNEVEX.TPacketRtc)req.Proto;
+                        Dev dev = FindDev(req.DevID);
+                        if (dev != null)
+                            dev.Rtc = new DateTime(1970, 1, 1).AddSeconds(ask.TimeStamp);
+                        return PlusResp(cmdEx, req.DevType, req.DevID, dev == null ? PacketDefine.RESULT_FAILED : PacketDefine.RESULT_NO_ERR,
+                            new SELNEVEX.TRespRtc.Builder { ProcessType = ask.ProcessType, TimeStamp = ask.TimeStamp, RtcType = ask.RtcType, TimeZone = ask.TimeZone }.Build());
+                    }
+                case BTSCS.PacketPlus.CMD_SET_ALARM:
+                    {
+                        // each channel sent takes the alarm state sent
+                        SELNEVEX.PacketPlus req = PlusReq(cmdEx, data, SELNEVEX.TPacketVoiceWarmReset.ParseFrom);
+                        Dev dev = FindDev(req.DevID);
+                        lock (Devs)
+                        {
+                            foreach (SELNEVEX.TProtoVWResetOne one in ((SELNEVEX.TPacketVoiceWarmReset)req.Proto).VWSetList)
+                                if (dev != null && dev.Running.ContainsKey(((ulong)req.DevID << 16) | one.ChNo))
+                                    dev.Alarms[((ulong)req.DevID << 16) | one.ChNo] = (byte)one.State;
+                        }
+                        return PlusResp(cmdEx, req.DevType, req.DevID, dev == null ? PacketDefine.RESULT_FAILED : PacketDefine.RESULT_NO_ERR, SELNEVEX.TRespVoiceWarmReset.DefaultInstance);
+                    }
+                case BTSCS.PacketPlus.CMD_RESTART_GARVIMEX:
+                    {
+                        SELNEVEX.PacketPlus req = PlusReq(cmdEx, data, SELNEVEX.TPacketRestart.ParseFrom);
+                        Dev dev = FindDev(req.DevID);
+                        List<byte> resp = PlusResp(cmdEx, req.DevType, req.DevID, dev == null ? PacketDefine.RESULT_FAILED : PacketDefine.RESULT_NO_ERR, SELNEVEX.TRespRestart.DefaultInstance);
+                        if (dev != null)
+                            Restart(dev);
+                        return resp;
+                    }
+                case BTSCS.PacketPlus.CMD_GET_ADAPTER_CONFIG:
+                    {
+                        SELNEVEX.PacketPlus req = PlusReq(cmdEx, data, SELNEVEX.TPacketGetAdapterConfig.ParseFrom);
+                        Dev dev = FindDev(req.DevID);
+                        return PlusResp(cmdEx, req.DevType, req.DevID, dev == null ? PacketDefine.RESULT_FAILED : PacketDefine.RESULT_NO_ERR, new SELNEVEX.TRespGetAdapterConfig.Builder
+                            { Guid = Google.ProtocolBuffers.ByteString.CopyFrom((dev == null ? Guid.Empty : dev.AdapterGuid).ToByteArray()) }.Build());
+                    }
+            }
+            return null;
+        }
+
+        /// <summary>A Plus request (one packet) decoded with its message parser.</summary>
+        private static SELNEVEX.PacketPlus PlusReq(ushort cmdEx, byte[] data, SELNEVEX.PacketPlus.DelegateParse parse)
+        {
+            SELNEVEX.PacketPlus req = new SELNEVEX.PacketPlus(cmdEx) { ParseProto = parse };
+            req.Decode(data);
+            return req;
+        }
+
+        /// <summary>The Plus answer (command | 0x8000, one packet) of a device with the result and message.</summary>
+        private static List<byte> PlusResp(ushort cmdEx, byte devType, ushort devID, uint result, SELNEVEX.ProtoInterface proto)
+        {
+            List<byte> resp = new List<byte>();
+            new SELNEVEX.PacketPlusResp((ushort)(cmdEx | 0x8000), proto) { DevType = devType, DevID = devID, ResultEx = result }.Encode(resp);
+            return resp;
+        }
+
         private Dev FindDev(ushort devID)
         {
             lock (Devs)
@@ -274,9 +375,11 @@ namespace TestServer
             return table.ToDictionary(e => ((ulong)newDevID << 16) | (e.Key & 0xFFFF), e => e.Value);
         }
 
-        /// <summary>The status notice of a device (under the given ID) that every main client is sent.</summary>
+        /// <summary>The status notice of a device (under the given ID) that every main client is sent (a Plus device's in the Plus form).</summary>
         private static List<byte> DevStatus(Dev dev, ushort devID, byte status)
         {
+            if (Common.DevType.IsPlus(dev.DevType))
+                return PlusResp(BTSCS.PacketPlus.CMD_UPDATE_DEV_STATUS, (byte)dev.DevType, devID, PacketDefine.RESULT_NO_ERR, new SELNEVEX.TRespUpdateDevStatus.Builder { Status = status }.Build());
             PacketUpdateDevStatusResp notice = new PacketUpdateDevStatusResp { DevType = (byte)dev.DevType, DevID = devID, Version = dev.Version, Status = status, Result = PacketDefine.RESULT_NO_ERR };
             List<byte> one = new List<byte>();
             notice.Encode(one);

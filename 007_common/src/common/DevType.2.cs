@@ -9,10 +9,8 @@ namespace Common
 
         /// <summary>
         /// PLUS (SELNEVEX) 协议的命令号; 回应为命令号 | 0x8000。
-        /// 有出处的编号: SEND_STEP 516、SEND_START_REMARKS 519 (CmdHisContinue/CmdResetStep85)、SEND_STOP 0x0208、
-        /// SEND_CONTINUE 0x0209、SEND_JUMP 522、SEND_CLEAR 523、SEND_MAP 525、SEND_FILE 526 (TPacketCMDType.ePktPutFile)、
-        /// SEND_TEMP_MAP 538、CMD_SET_PRINT 0x0224、CMD_Set_Garravex 549 (ePktSetGarravex)、GET_BMS_LIST 555 (ePktGetBmsSearch)。
-        /// 其余按回应分派的顺序取空闲的编号 (推测)。
+        /// 编号同 011 的 BTSCS.PacketPlus 常数 (UPDATE_ZALDEMEX: CMD_UPDATE_ZALDEMEX_PROGRESS, SET_ALARM_STAUS: CMD_SET_ALARM,
+        /// PLC_STATUS_NOTIFY: CMD_PLC_STATUS, MASTER_STATUS: CMD_GET_ADAPTER_CONFIG) 与 TPacketCMDType。
         /// </summary>
         public enum enCmdIDPlus : ushort
         {
@@ -47,14 +45,14 @@ namespace Common
             SEND_UPDATE_DEV_STATUS = 541,
             SEND_DEL_OFFLINE_DEV = 542,
             SELECT = 543,
-            UPDATE_ZALDEMEX = 544,
-            SET_ALARM_STAUS = 545,
-            CMD_SET_RTC = 546,
-            PLC_STATUS_NOTIFY = 547,
+            UPDATE_ZALDEMEX = 545,
+            SET_ALARM_STAUS = 546,
+            CMD_SET_RTC = 547,
+            PLC_STATUS_NOTIFY = 552,
             CMD_SET_PRINT = 548,
             CMD_Set_Garravex = 549,
             SET_STEP_GARRAVEX = 550,
-            MASTER_STATUS = 551,
+            MASTER_STATUS = 554,
             GET_BMS_LIST = 555,
         }
     }
