@@ -342,6 +342,23 @@ namespace Tests
         }
 
         [Fact]
+        public void TheClientUpdatesTheFirmwareOfTheUnitsOfAPlusDevice()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = LoginPlus(server, out TestServer.Dev dev, out List<NetEvent> events))
+            {
+                byte[] image = Image("8.6").Concat(new byte[6000]).ToArray(); // three blocks of 3500
+                client.SendUpdateZaldemex((byte)BTS85, 7, new List<byte> { 0x03 }, image, Common.ChlType.type.main); // units 0 and 1
+                NetEvent done = WaitFor(events, NetEvent.type.SendUpdateZaldemex, e => (int)e.Msg2 == (int)e.Msg3);
+                Assert.Equal(3, (int)done.Msg3);
+                Assert.Equal(image, dev.ZaldemexFirmware.ToArray());
+                NetEvent progress = WaitFor(events, NetEvent.type.updateZaldemexProgress, e => (uint)e.Msg2 == 2u);
+                Assert.Equal(2u, (uint)progress.Msg1);
+                Assert.Equal(100u, (uint)progress.Msg3);
+            }
+        }
+
+        [Fact]
         public void TheClientRestartsAPlusDevice()
         {
             using (TestServer.Server server = new TestServer.Server(0))

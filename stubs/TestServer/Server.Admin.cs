@@ -336,6 +336,58 @@ namespace TestServer
                             Restart(dev);
                         return resp;
                     }
+                case BTSCS.PacketPlus.CMD_PUT_FILE:
+                    {
+                        // a unit firmware update only (the other files are not answered here): blocks from 1, the image checked
+                        // against its size and CRC with the last; then each unit told is done
+                        SELNEVEX.PacketPlus req = PlusReq(cmdEx, data, SELNEVEX.TPacketPutFile.ParseFrom);
+                        SELNEVEX.TPacketPutFile ask = (SELNEVEX.TPacketPutFile)req.Proto;
+                        if (ask.FileType != (uint)SELNEVEX.TFileType.tftZaldemexUpgrade && ask.FileType != (uint)SELNEVEX.TFileType.tftSMBusZaldemexUpgrade)
+                            return null;
+                        Dev dev = FindDev(req.DevID);
+                        SELNEVEX.TProtoZaldemexUpgradeInfo block = ask.ZaldemexUpgrade;
+                        List<byte> image = null;
+                        uint result = dev == null ? PacketDefine.RESULT_FAILED : PacketDefine.RESULT_NO_ERR;
+                        if (dev != null)
+                        {
+                            lock (Devs)
+                            {
+                                if (ask.BlockIndex <= 1)
+                                    dev.UpdateData = new List<byte>();
+                                if (dev.UpdateData == null)
+                                    result = PacketDefine.RESULT_FAILED;
+                                else
+                                    dev.UpdateData.AddRange(block.Buf.ToByteArray());
+                            }
+                            if (result == PacketDefine.RESULT_NO_ERR && ask.BlockIndex == ask.BlockCount)
+                            {
+                                if (Whole(dev.UpdateData, block.TotalSize, block.Crc32))
+                                    image = dev.UpdateData;
+                                else
+                                    result = PacketDefine.RESULT_FAILED;
+                                dev.UpdateData = null;
+                            }
+                        }
+                        List<byte> resp = PlusResp(cmdEx, req.DevType, req.DevID, result,
+                            new SELNEVEX.TRespPutFile.Builder { FileType = ask.FileType, BlockCount = ask.BlockCount, BlockIndex = ask.BlockIndex }.Build());
+                        if (image != null)
+                        {
+                            lock (Devs)
+                            {
+                                dev.ZaldemexFirmware = image;
+                                dev.ZaldemexVer = ImageVersion(image);
+                            }
+                            // GUESS: no file tells the unit index's base; the units told are counted from 1
+                            for (int i = 1; i <= block.ZaldemexIDCount; i++)
+                            {
+                                List<byte> one = new List<byte>();
+                                new SELNEVEX.PacketPlus(BTSCS.PacketPlus.CMD_UPDATE_ZALDEMEX_PROGRESS, new SELNEVEX.TPacketZaldemexUpdateState.Builder
+                                    { ProcessPercent = 100, ZaldemexCount = (uint)block.ZaldemexIDCount, CurrZaldemexIndex = (uint)i }.Build()) { Cmd = PacketDefine.CMD_PLUS_EX, DevType = req.DevType, DevID = req.DevID }.Encode(one); // a pushed packet of the send layout
+                                resp.AddRange(one);
+                            }
+                        }
+                        return resp;
+                    }
                 case BTSCS.PacketPlus.CMD_GET_ADAPTER_CONFIG:
                     {
                         SELNEVEX.PacketPlus req = PlusReq(cmdEx, data, SELNEVEX.TPacketGetAdapterConfig.ParseFrom);
@@ -443,16 +495,22 @@ namespace TestServer
                     default:
                         List<byte> got = dev.UpdateData;
                         dev.UpdateData = null;
-                        if (got == null || got.Count != dev.UpdateLength)
-                            return PacketDefine.RESULT_FAILED;
-                        Common.Crc32 crc = new Common.Crc32();
-                        crc.CalcCrc32(got.ToArray(), 0);
-                        if (crc.Get() != dev.UpdateCrc)
+                        if (!Whole(got, dev.UpdateLength, dev.UpdateCrc))
                             return PacketDefine.RESULT_FAILED;
                         image = got;
                         return PacketDefine.RESULT_NO_ERR;
                 }
             }
+        }
+
+        /// <summary>Whether a firmware image came whole: its length and CRC32 those told.</summary>
+        private static bool Whole(List<byte> got, uint length, uint crc32)
+        {
+            if (got == null || got.Count != length)
+                return false;
+            Common.Crc32 crc = new Common.Crc32();
+            crc.CalcCrc32(got.ToArray(), 0);
+            return crc.Get() == crc32;
         }
 
         /// <summary>The version a stand-in firmware image holds: its text up to the first zero byte.</summary>
