@@ -359,6 +359,20 @@ namespace Tests
         }
 
         [Fact]
+        public void TheClientGivesAPlusDeviceANewID()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = LoginPlus(server, out TestServer.Dev dev, out List<NetEvent> events))
+            {
+                client.SendSetDevID(BTS85, 7, 9);
+                WaitFor(events, NetEvent.type.OnUpDevStatus, e => e.DevID == 9 && (byte)e.Msg1 == 1);
+                Assert.Equal(9, dev.DevID);
+                Assert.True(client.LookForDev(BTS85, 9).IsOnline);
+                Assert.False(client.LookForDev(BTS85, 7).IsOnline);
+            }
+        }
+
+        [Fact]
         public void TheClientRestartsAPlusDevice()
         {
             using (TestServer.Server server = new TestServer.Server(0))

@@ -72,19 +72,8 @@ namespace TestServer
                         // the device goes under its new ID: offline under the old one, online under the new one
                         PacketSetDevIDResp set = Reply<PacketSetDevID, PacketSetDevIDResp>(data, out PacketSetDevID req);
                         Dev dev = FindDev(req.DevID);
-                        lock (Devs)
-                        {
-                            if (dev == null || req.NewDevID == 0 || Devs.Any(d => d.DevID == req.NewDevID))
-                                set.Result = PacketDefine.RESULT_FAILED;
-                            else
-                            {
-                                dev.DevID = req.NewDevID;
-                                dev.Running = Renumber(dev.Running, req.NewDevID);
-                                dev.Steps = Renumber(dev.Steps, req.NewDevID);
-                                dev.StepID = Renumber(dev.StepID, req.NewDevID);
-                                dev.Alarms = Renumber(dev.Alarms, req.NewDevID);
-                            }
-                        }
+                        if (!Renumber(dev, req.NewDevID))
+                            set.Result = PacketDefine.RESULT_FAILED;
                         set.Encode(resp);
                         if (set.Result == PacketDefine.RESULT_NO_ERR)
                         {
@@ -327,6 +316,20 @@ namespace TestServer
                         }
                         return PlusResp(cmdEx, req.DevType, req.DevID, dev == null ? PacketDefine.RESULT_FAILED : PacketDefine.RESULT_NO_ERR, SELNEVEX.TRespVoiceWarmReset.DefaultInstance);
                     }
+                case BTSCS.PacketPlus.CMD_SET_DEV_ID:
+                    {
+                        SELNEVEX.PacketPlus req = PlusReq(cmdEx, data, SELNEVEX.TPacketSetDevID.ParseFrom);
+                        uint newID = ((SELNEVEX.TPacketSetDevID)req.Proto).NewDevID;
+                        Dev dev = FindDev(req.DevID);
+                        bool set = Renumber(dev, newID);
+                        List<byte> resp = PlusResp(cmdEx, req.DevType, req.DevID, set ? PacketDefine.RESULT_NO_ERR : PacketDefine.RESULT_FAILED, SELNEVEX.TRespSetDevID.DefaultInstance);
+                        if (set)
+                        {
+                            resp.AddRange(DevStatus(dev, req.DevID, 0));
+                            resp.AddRange(DevStatus(dev, dev.DevID, dev.Status));
+                        }
+                        return resp;
+                    }
                 case BTSCS.PacketPlus.CMD_RESTART_GARVIMEX:
                     {
                         SELNEVEX.PacketPlus req = PlusReq(cmdEx, data, SELNEVEX.TPacketRestart.ParseFrom);
@@ -419,6 +422,22 @@ namespace TestServer
         {
             lock (Devs)
                 return Devs.FirstOrDefault(d => d.DevID == devID);
+        }
+
+        /// <summary>The device goes under a new ID (1-255, one no other device has), its channel tables with it; false where it cannot.</summary>
+        private bool Renumber(Dev dev, uint newDevID)
+        {
+            lock (Devs)
+            {
+                if (dev == null || newDevID == 0 || newDevID > byte.MaxValue || Devs.Any(d => d.DevID == newDevID))
+                    return false;
+                dev.DevID = (byte)newDevID;
+                dev.Running = Renumber(dev.Running, dev.DevID);
+                dev.Steps = Renumber(dev.Steps, dev.DevID);
+                dev.StepID = Renumber(dev.StepID, dev.DevID);
+                dev.Alarms = Renumber(dev.Alarms, dev.DevID);
+                return true;
+            }
         }
 
         /// <summary>A channel table keyed (devID << 16) | channel, under a new device ID.</summary>
