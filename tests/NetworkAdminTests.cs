@@ -289,6 +289,24 @@ namespace Tests
         }
 
         [Fact]
+        public void TheClientReadsTheVersionsAndSerialNumberOfAPlusDevice()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = LoginPlus(server, out TestServer.Dev dev, out List<NetEvent> events))
+            {
+                dev.GarvimexVer = "8.5";
+                dev.ZaldemexVer = "2.1";
+                object parent = new object();
+                client.SendGetVersionInfo(BTS85, 7, 0, 0, 0, parent);
+                Common.Weltaren.WeltarenDefine.WeltarenVersionInfo info = (Common.Weltaren.WeltarenDefine.WeltarenVersionInfo)WaitFor(events, NetEvent.type.GetVersionInfo, e => e.Msg2 == parent).Msg1;
+                Assert.Equal("8.5", Text(info.btGarvimexVer));
+                Assert.Equal("2.1", Text(info.btMainZaldemexVer));
+                Common.Weltaren.WeltarenDefine.WeltarenGarvimexSn sn = (Common.Weltaren.WeltarenDefine.WeltarenGarvimexSn)WaitFor(events, NetEvent.type.GetGarvimexSnEx, e => e.Msg2 == parent).Msg1;
+                Assert.Equal("SN-7", Text(sn.btSN));
+            }
+        }
+
+        [Fact]
         public void TheClientReadsTheAdapterConfigurationOfAPlusDevice()
         {
             using (TestServer.Server server = new TestServer.Server(0))

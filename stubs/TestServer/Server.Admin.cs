@@ -276,6 +276,21 @@ namespace TestServer
                         return PlusResp(cmdEx, req.DevType, req.DevID, PacketDefine.RESULT_NO_ERR, new SELNEVEX.TRespGetDeviceInfo.Builder { Version = dev.Version,
                             IP = Google.ProtocolBuffers.ByteString.CopyFromUtf8("127.0.0.1"), DeviceInfo = info.Build(), Remark = dev.Remark }.Build());
                     }
+                case BTSCS.PacketPlus.CMD_GET_VERSION_INFO:
+                    {
+                        // the versions, the serial number and GUID of the device and its one (main) unit
+                        SELNEVEX.PacketPlus req = PlusReq(cmdEx, data, SELNEVEX.TPacketGetVersionInfo.ParseFrom);
+                        SELNEVEX.TPacketGetVersionInfo ask = (SELNEVEX.TPacketGetVersionInfo)req.Proto;
+                        Dev dev = FindDev(req.DevID);
+                        if (dev == null)
+                            return PlusResp(cmdEx, req.DevType, req.DevID, PacketDefine.RESULT_FAILED, new SELNEVEX.TRespGetVersionInfo.Builder { ChlID = ask.ChlID, TestID = ask.TestID }.Build());
+                        SELNEVEX.TProtoZaldemexInfo unit = new SELNEVEX.TProtoZaldemexInfo.Builder { ZaldemexNo = 1,
+                            SoftVersion = Google.ProtocolBuffers.ByteString.CopyFromUtf8(dev.ZaldemexVer ?? Encoding.ASCII.GetString(VersionText(dev.DevID))) }.Build();
+                        return PlusResp(cmdEx, req.DevType, req.DevID, PacketDefine.RESULT_NO_ERR, new SELNEVEX.TRespGetVersionInfo.Builder { ChlID = ask.ChlID, TestID = ask.TestID,
+                            GarvimexVer = Google.ProtocolBuffers.ByteString.CopyFrom(dev.GarvimexVer != null ? Encoding.ASCII.GetBytes(dev.GarvimexVer) : VersionText(dev.DevID)),
+                            GarvimexSn = Google.ProtocolBuffers.ByteString.CopyFromUtf8(dev.Sn), GuidNo = Google.ProtocolBuffers.ByteString.CopyFrom(dev.Guid.ToByteArray()),
+                            MainZaldemexInfo = unit }.Build());
+                    }
                 case BTSCS.PacketPlus.CMD_TFTP:
                     {
                         SELNEVEX.PacketPlus req = PlusReq(cmdEx, data, SELNEVEX.TPacketTftpFile.ParseFrom);

@@ -45,8 +45,8 @@ namespace Network
             CmdMove = Move, MoveChl = Move, move_channels = Move, cmdTFile = Move, FAST_EXECUTE = Move,
             CmdUpgradeMove = UpgradeMove, cmdUpgradeMove = UpgradeMove, UpgradeAndMove = UpgradeMove, move_up = UpgradeMove, reqMoveUpgrade = UpgradeMove,
             CmdHisContinue = HisContinue, cmdHisContinue = HisContinue, his_continue = HisContinue, cmd_his_continue_resp = HisContinue,
-            static_start = start, reqStart = start, onLineSpecialCmd_start = start, load_channels = start, Recvcheck = start, FetchAux = start, GlobalPrt = start, sendBarcode = start, sendMap = start, sendExcParaA = start,
-            CmdResetStep = ResetStep, CmdGetPopedom = GetPopedom, CmdSetPopedom = SetPopedom, CmdGetVersionInfo = GetVersionInfo, reqDevInfo = GetVersionInfo,
+            static_start = start, reqStart = start, load_channels = start, Recvcheck = start, FetchAux = start, GlobalPrt = start, sendBarcode = start, sendMap = start, sendExcParaA = start,
+            CmdResetStep = ResetStep, CmdGetPopedom = GetPopedom, CmdSetPopedom = SetPopedom, CmdGetVersionInfo = GetVersionInfo, reqDevInfo = GetVersionInfo, onLineSpecialCmd_start = GetVersionInfo,
             CmdGetGarvimexSnEx = GetGarvimexSnEx, CmdGetZaldemexSn = GetZaldemexSn, CmdGetIP = GetGarvimexIP, send_update_zaldemex = UpdateZaldemex, eQAndSBmsID = SearchBmsId,
             recvSetTempMap = AllPlcConfigJson + 1, recvgetTempMap, setBmsData,
             // Older spellings of the Client replies (guess): the start command sends steps, files and the start, the reset-step command its steps.
