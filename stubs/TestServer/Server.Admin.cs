@@ -345,6 +345,15 @@ namespace TestServer
                         }
                         return resp;
                     }
+                case BTSCS.PacketPlus.CMD_DELETE_OFFLINE_DEV:
+                    {
+                        // only an offline device leaves the table (asked so of any device from server 8.0 of 2020-10-07 on)
+                        SELNEVEX.PacketPlus req = PlusReq(cmdEx, data, SELNEVEX.TPacketDeleteOfflineDev.ParseFrom);
+                        int removed;
+                        lock (Devs)
+                            removed = Devs.RemoveAll(d => d.DevID == req.DevID && (byte)d.DevType == req.DevType && d.Status == 0);
+                        return PlusResp(cmdEx, req.DevType, req.DevID, removed == 0 ? PacketDefine.RESULT_FAILED : PacketDefine.RESULT_NO_ERR, SELNEVEX.TRespDeleteOfflineDev.DefaultInstance);
+                    }
                 case BTSCS.PacketPlus.CMD_RESTART_GARVIMEX:
                     {
                         SELNEVEX.PacketPlus req = PlusReq(cmdEx, data, SELNEVEX.TPacketRestart.ParseFrom);
