@@ -33,7 +33,6 @@ namespace TestServer
         internal uint UpdateLength, UpdateCrc;
         internal ushort UpdateCount;
         internal List<byte> UpdateData;
-        internal byte[] UpdateZaldemexIDs;
         /// <summary>The device's own GUID and the GUID of its adapter configuration (Plus devices).</summary>
         public Guid Guid = Guid.NewGuid(), AdapterGuid = Guid.NewGuid();
     }
@@ -173,8 +172,6 @@ namespace TestServer
                         Dev dev = FindDev(req.DevID);
                         List<byte> image;
                         update.Result = TakeUpdate(dev, (int)req.UpdateCmdType, req.FileLength, req.DataIndex, req.ListData, out image);
-                        if (req.UpdateCmdType == PacketUpdateZaldemex.type.start && dev != null)
-                            dev.UpdateZaldemexIDs = req.ListData.Skip(32).ToArray(); // after the CRC and 28 reserved bytes
                         update.Encode(resp);
                         if (image != null)
                         {
