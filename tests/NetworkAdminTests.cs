@@ -176,10 +176,10 @@ namespace Tests
             using (TestServer.Server server = new TestServer.Server(0))
             {
                 server.Devs.Add(new TestServer.Dev { DevID = 8, Version = 0x0100, Status = 0, DevType = BTS76 });
+                server.VersionName = "TestServer(2020.10.7)"; // the Plus form needs a server built from 2020-10-07 on
                 using (Client client = Login(server, out TestServer.Dev dev, out List<NetEvent> events))
                 {
                     WaitFor(() => client.LookForDev(BTS76, 8) != null);
-                    client.SvrVerStr = "TestServer(2020.10.7)"; // the stand-in tells no build date; the Plus form needs one from 2020-10-07 on
                     client.SendDelOfflineDev(BTS76, 8);
                     Assert.Equal((uint)PacketDefine.RESULT_NO_ERR, WaitFor(events, NetEvent.type.DelOfflineDev, e => e.DevID == 8).Result);
                     Assert.Equal(new[] { 7 }, server.Devs.Select(d => (int)d.DevID).ToArray());
@@ -266,11 +266,10 @@ namespace Tests
         [Fact]
         public void TheClientAsksWhenTheServerLastGotTheDfDataOfEachDevice()
         {
-            using (TestServer.Server server = new TestServer.Server(0))
+            using (TestServer.Server server = new TestServer.Server(0) { VersionName = "TestServer(2021.1.26)" }) // the request needs a server built from 2021-01-26 on
             using (Client client = Login(server, out TestServer.Dev dev, out List<NetEvent> events))
             {
                 dev.LastDfTime = 1234567;
-                client.SvrVerStr = "TestServer(2021.1.26)"; // the stand-in tells no build date; the request needs one from 2021-01-26 on
                 WaitFor(() => client.LookForDev(BTS76, 7)?.IsOnline == true);
                 client.SendGetLastRecDfTime();
                 ProtocLastRecDfResp last = (ProtocLastRecDfResp)WaitFor(events, NetEvent.type.GetLastDfTime).Msg1;

@@ -2,7 +2,7 @@
 // the step files of the 78/79 (binary, 70 layout), 80 (binary, channel list), 81 (proto 0xc4) and 82 forms,
 // the remark (0xc6), the 80 start, the 83 start with its test IDs and its start confirmation; the plus (BTS85)
 // sequence with its own live data; and the device information the Client asks of BTS80 and on (plus GET_INFO,
-// 0x201) in the 83 form and the plus form, from which it builds their channels.
+// 0x201) in the 83 form, from which it builds their channels (the plus form: Server.Admin.cs).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -45,24 +45,6 @@ namespace TestServer
                         lock (Devs)
                             dev = Devs.FirstOrDefault(d => d.DevID == req.DevID && (byte)d.DevType == req.DevType);
                         SELNEVEX.PacketPlusResp info = new SELNEVEX.PacketPlusResp(BTSCS.PacketPlus.RESP_GET_DEV_INFO) { DevType = req.DevType, DevID = req.DevID };
-                        if (dev != null && Common.DevType.IsPlus(dev.DevType))
-                        {
-                            // the plus form: one unit per 8 channels, numbered from 1, each with main channels only
-                            SELNEVEX.DevInfo.Builder plus = new SELNEVEX.DevInfo.Builder { SoftVersion = Google.ProtocolBuffers.ByteString.CopyFrom(VersionText(dev.DevID)) };
-                            foreach (IGrouping<ulong, ulong> unit in Channels(dev.DevID).GroupBy(c => (c - 1) / 8))
-                                plus.AddZaldemexInfo(new SELNEVEX.TProtoZaldemexInfo.Builder { ZaldemexNo = (uint)unit.Key + 1, ZaldemexChannel = (uint)unit.Count() }
-                                    .AddDataType(new SELNEVEX.TAuxData.Builder { DataType = SELNEVEX.TDataType.MAIN }.Build()).AddChgCurRange(dev.CurrRange).AddDchgCurRange(dev.CurrRange).Build());
-                            info.Proto = new SELNEVEX.TRespGetDeviceInfo.Builder { Version = dev.Version, IP = Google.ProtocolBuffers.ByteString.CopyFromUtf8("127.0.0.1"), DeviceInfo = plus.Build() }.Build();
-                            lock (_plusStarts)
-                            {
-                                if (!_plusReport)
-                                    new System.Threading.Thread(ReportLoopPlus) { IsBackground = true }.Start();
-                                _plusReport = true;
-                            }
-                            info.ResultEx = PacketDefine.RESULT_NO_ERR;
-                            info.Encode(resp);
-                            return resp;
-                        }
                         if (dev == null || !Common.DevType.Is4SNormal(dev.DevType))
                         {
                             info.ResultEx = PacketDefine.RESULT_FAILED;
@@ -190,7 +172,7 @@ namespace TestServer
 
         private readonly Dictionary<string, PlusStart> _plusStarts = new Dictionary<string, PlusStart>();
 
-        /// <summary>Whether the plus live-data loop runs (started with the first plus answer).</summary>
+        /// <summary>Whether the plus live-data loop runs (started with the first plus start).</summary>
         private bool _plusReport;
 
         /// <summary>
@@ -213,7 +195,12 @@ namespace TestServer
                         PlusStart start = new PlusStart();
                         start.Chls.AddRange(ask.ChAndStepList.SelectMany(g => g.ChsList).Select(c => c.ChNo));
                         lock (_plusStarts)
+                        {
                             _plusStarts[new Guid(ask.Guid.ToByteArray()).ToString()] = start;
+                            if (!_plusReport)
+                                new System.Threading.Thread(ReportLoopPlus) { IsBackground = true }.Start();
+                            _plusReport = true;
+                        }
                         SELNEVEX.TRespStartInfo.Builder info = new SELNEVEX.TRespStartInfo.Builder();
                         foreach (SELNEVEX.TStartChlStep group in ask.ChAndStepList)
                             info.AddChAndStep(group.ToBuilder().SetIsExist(0).Build()); // the device keeps no step files

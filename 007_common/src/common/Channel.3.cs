@@ -8,9 +8,7 @@ namespace Common
     /// </summary>
     public partial class Channel
     {
-        /// <summary>The device the channel belongs to; a device's own entry in the channel lists is its own device.</summary>
-        public Device Dev { get { return _dev ?? this as Device; } set { _dev = value; } }
-        private Device _dev;
+        public Device Dev { get; set; }
         public StepType.type StepType { get; set; }
         public List<GARRAVEX> ListGarravex { get; set; } = new List<GARRAVEX>();
         public SMBUS Smbus { get; set; }
