@@ -10,7 +10,8 @@ namespace Tests
 {
     /// <summary>
     /// The program's Client against the stand-in: what it lists at its login into the channel objects
-    /// (aux channels, combined devices, parallel groups) from tables filled before it connects.
+    /// (aux channels, combined devices, parallel groups) from tables filled before it connects;
+    /// and the 9-series Client9's heartbeat with its reconnect.
     /// </summary>
     public class NetworkListsTests
     {
@@ -99,6 +100,46 @@ namespace Tests
                     Assert.Same(chl2, chl3?.ParallMainChl);
                     Assert.Equal(new[] { chl3 }, chl2.ParallChls.ToArray());
                     Assert.Null(client.LookForChl(Common.DevType.type.BTS76, 7, 0, 1).ParallMainChl);
+                }
+            }
+        }
+
+        private class PortClient9 : Client9
+        {
+            public PortClient9(int port) : base("127.0.0.1", null, "", bStart: false)
+            {
+                _port = port.ToString();
+            }
+        }
+
+        [Fact]
+        public void Client9NoticesTheServerGoneAndLogsInAgainWhenItIsBack()
+        {
+            using (TestServer.Server9 first = new TestServer.Server9(0))
+            {
+                first.Devs.Add(new TestServer.Dev9 { DevID = 1, Nuid = 0x0101 });
+                first.Start();
+                using (PortClient9 client = new PortClient9(first.Port))
+                {
+                    ManualResetEvent offline = new ManualResetEvent(false);
+                    client.OnLineMsg += e => { if (e.MsgType == NetEvent.type.svrOffline) offline.Set(); };
+                    client.Start();
+                    WaitFor(() => client.LookForAllDev().Count == 1);
+                    Assert.Single(client.LookForAllDev());
+                    using (TestServer.Server9 second = new TestServer.Server9(first.Port))
+                    {
+                        second.Devs.Add(new TestServer.Dev9 { DevID = 1, Nuid = 0x0101 });
+                        second.Devs.Add(new TestServer.Dev9 { DevID = 2, Nuid = 0x0201 });
+                        // the old server goes away; its link ends at the Client's next packet (the heartbeat, every 10 s, at the latest);
+                        // the new one comes up after the Client has tried to connect a few times
+                        first.Dispose();
+                        Assert.True(offline.WaitOne(15000), "no svrOffline");
+                        Thread.Sleep(3000);
+                        second.Start();
+                        WaitFor(() => client.LookForAllDev().Count == 2);
+                        Assert.Equal(new ushort[] { 1, 2 }, client.LookForAllDev().Select(d => d.DevID).ToArray());
+                        Assert.True(client.Connected);
+                    }
                 }
             }
         }
