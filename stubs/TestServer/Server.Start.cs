@@ -60,6 +60,12 @@ namespace TestServer
                             foreach (ulong chl in unit)
                                 dev83.AddChlMap(new SELNEVEX.TProtoChlMap83.Builder { UnitID = 0, ChlID = (uint)chl, RealChlID = (uint)chl - 1 }.Build());
                         }
+                        // the aux channels and parallel groups a client set (Server.Perm.cs)
+                        foreach (PacketGetMap612Resp.ChlMap m in dev.ChlMapDb.Where(m => m.AuxChlMap != 0))
+                            dev83.AddChlMap(new SELNEVEX.TProtoChlMap83.Builder { UnitID = m.SubDevID, ChlID = m.MainChlMap, AuxID = m.AuxChlMap, RealChlID = m.RealChlID, ChlType = m.ChlType }.Build());
+                        for (int g = 0; g < dev.Paral.Count; g++)
+                            foreach (UnitChl c in dev.Paral[g])
+                                dev83.AddParalInfo(new SELNEVEX.TProtoParal83.Builder { GroupID = (uint)g + 1, UnitID = c.UnitID, ChlID = c.ChlID }.Build());
                         info.Proto = new SELNEVEX.TRespGetDeviceInfo.Builder { Version = dev.Version, IP = Google.ProtocolBuffers.ByteString.CopyFromUtf8("127.0.0.1"), DeviceInfo83 = dev83.Build() }.Build();
                         info.ResultEx = PacketDefine.RESULT_NO_ERR;
                         info.Encode(resp);
