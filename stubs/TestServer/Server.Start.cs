@@ -168,6 +168,8 @@ namespace TestServer
         {
             public List<uint> Chls = new List<uint>();
             public List<Common.SqlStep> Steps = new List<Common.SqlStep>();
+            /// <summary>The step the steps start from (0: the first), as the steps tell it.</summary>
+            public ushort StartStepID;
         }
 
         private readonly Dictionary<string, PlusStart> _plusStarts = new Dictionary<string, PlusStart>();
@@ -195,12 +197,8 @@ namespace TestServer
                         PlusStart start = new PlusStart();
                         start.Chls.AddRange(ask.ChAndStepList.SelectMany(g => g.ChsList).Select(c => c.ChNo));
                         lock (_plusStarts)
-                        {
                             _plusStarts[new Guid(ask.Guid.ToByteArray()).ToString()] = start;
-                            if (!_plusReport)
-                                new System.Threading.Thread(ReportLoopPlus) { IsBackground = true }.Start();
-                            _plusReport = true;
-                        }
+                        StartPlusReport();
                         SELNEVEX.TRespStartInfo.Builder info = new SELNEVEX.TRespStartInfo.Builder();
                         foreach (SELNEVEX.TStartChlStep group in ask.ChAndStepList)
                             info.AddChAndStep(group.ToBuilder().SetIsExist(0).Build()); // the device keeps no step files
@@ -225,7 +223,10 @@ namespace TestServer
                         if (start == null)
                             answer.ResultEx = PacketDefine.RESULT_FAILED;
                         else
+                        {
                             start.Steps = ask.StepInfoList.Select(i => new Common.SqlStep { StepID = (ushort)i.StepID, StepType = (byte)i.StepType }).ToList();
+                            start.StartStepID = (ushort)ask.StartStepID;
+                        }
                         answer.Proto = new SELNEVEX.TRespStepData.Builder { Guid = ask.Guid, StepGuid = ask.StepGuid }.Build();
                         break;
                     }
@@ -283,6 +284,17 @@ namespace TestServer
             List<byte> resp = new List<byte>();
             answer.Encode(resp);
             return resp;
+        }
+
+        /// <summary>Starts the plus live-data loop, once.</summary>
+        private void StartPlusReport()
+        {
+            lock (_plusStarts)
+            {
+                if (!_plusReport)
+                    new System.Threading.Thread(ReportLoopPlus) { IsBackground = true }.Start();
+                _plusReport = true;
+            }
         }
 
         /// <summary>
