@@ -146,8 +146,10 @@ namespace Tests
                 // device 7 ran as a BTS83 when channel 1's test was started; it is a plus device now
                 Common.Channel from = new Common.Channel { DevType = Common.DevType.type.BTS83, DevID = 7, UnitID = 0, ChlID = 1, RealChlID = 0, ChgCurrRange = 500 };
                 Common.Channel to = client.LookForChl(Plus, 7, 0, 1);
-                NetEvent moved = Await(client, NetEvent.type.MoveSuccess, () => client.SendUpgradeMove(from, to, Steps(2), 1, Guid.NewGuid().ToByteArray()));
+                Common.StepStartXmlInfo xmlInfo = new Common.StepStartXmlInfo();
+                NetEvent moved = Await(client, NetEvent.type.MoveSuccess, () => client.SendUpgradeMove(from, to, Steps(2), 1, Guid.NewGuid().ToByteArray(), xmlInfo));
                 Assert.NotNull(moved);
+                Assert.Same(xmlInfo, moved.Msg1); // the start's XML information, as the 83 form hands it on
                 Assert.Equal(Common.DevType.type.BTS83, ((NetEventMove)moved).MoveFromDevTypee);
                 Assert.True(dev.PlusRunning[0x70001]);
                 Assert.Equal(2, dev.StepID[0x70001]);

@@ -27,10 +27,10 @@ namespace Network
         /// <param name="xmlInfo">xml启动信息</param>
         public void SendUpgradeMove(Channel chlMoveFrom, Channel chlMoveTo, Step step, int nChlIndex, Byte[] guid, StepStartXmlInfo xmlInfo = null)
         {
-            // Plus devices use a separate path and ignore guid and xmlInfo.
+            // Plus devices use a separate path and a GUID of their own.
             if (DevType.IsPlus(chlMoveTo.DevType))
             {
-                SendUpgradeMovePlus(chlMoveFrom, chlMoveTo, step, nChlIndex);
+                SendUpgradeMovePlus(chlMoveFrom, chlMoveTo, step, nChlIndex, xmlInfo);
                 return;
             }
 
