@@ -113,7 +113,7 @@ namespace Tests
         [Fact]
         public void TheClientMovesARunningPlusTestToAnotherChannel()
         {
-            // the running channel is stopped first, its test moved, and the new channel continues it (the move-continue setting on)
+            // the running channel is stopped first, its test moved, and the new channel continues it
             using (TestServer.Server server = new TestServer.Server(0))
             using (Client client = PlusClient(server, out TestServer.Dev dev))
             {
@@ -121,7 +121,6 @@ namespace Tests
                 Common.Channel to = client.LookForChl(Plus, 7, 0, 2);
                 Start(client, from);
                 uint testID = dev.TestID[0x70001];
-                client.sysConfig.sysSet.IsMoveContinue = true;
                 NetEvent moved = Await(client, NetEvent.type.MoveSuccess, () => client.SendMoveChl(from, to, false));
                 Assert.NotNull(moved);
                 Assert.Equal(2, ((NetEventMove)moved).ChlID);
@@ -134,6 +133,28 @@ namespace Tests
                 WaitFor(() => to.IsRunning);
                 Assert.True(to.IsRunning);
                 Assert.Equal(Common.StepType.type.cc_chg, to.StepType);
+            }
+        }
+
+        [Fact]
+        public void TheClientResetsTheStepsOfAPlusChannelToRunFromTheChosenStep()
+        {
+            // the reset, the remark, the steps and the continue of the reset's GUID, each released by its answer
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = PlusClient(server, out TestServer.Dev dev))
+            {
+                Common.Channel chl = client.LookForChl(Plus, 7, 0, 1);
+                Start(client, chl);
+                uint testID = dev.TestID[0x70001];
+                NetEvent result = Await(client, NetEvent.type.ResetStepResult, () => client.SendResetStep(chl, Steps(2)));
+                Assert.NotNull(result);
+                Assert.Equal(0u, result.Result);
+                Assert.Equal(2, dev.StepID[0x70001]);
+                Assert.Equal(testID, dev.TestID[0x70001]);
+                WaitFor(() => chl.StepID == 2u);
+                Assert.True(chl.IsRunning);
+                Assert.Equal(2u, chl.StepID);
+                Assert.Equal(Common.StepType.type.rest, chl.StepType);
             }
         }
 

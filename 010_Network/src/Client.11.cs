@@ -137,7 +137,7 @@ namespace Network
             }
 
             var listType = new List<CmdToSvr.CmdType> { CmdToSvr.CmdType.Recvcheck, CmdToSvr.CmdType.FetchAux,
-                CmdToSvr.CmdType.GlobalPrt, CmdToSvr.CmdType.UpgradeAndMove, CmdToSvr.CmdType.his_continue};
+                CmdToSvr.CmdType.GlobalPrt, CmdToSvr.CmdType.UpgradeAndMove, CmdToSvr.CmdType.his_continue, CmdToSvr.CmdType.static_start};
             var cmd = SendNextCmd((Common.DevType.type)pkt.DevType, pkt.DevID, listType, pkt.ResultEx);
             if (!ResultSuccess(pkt.ResultEx))
             {
@@ -163,7 +163,7 @@ namespace Network
             }
 
             var listType = new List<CmdToSvr.CmdType> { CmdToSvr.CmdType.Recvcheck, CmdToSvr.CmdType.FetchAux, 
-                CmdToSvr.CmdType.GlobalPrt, CmdToSvr.CmdType.UpgradeAndMove, CmdToSvr.CmdType.his_continue };
+                CmdToSvr.CmdType.GlobalPrt, CmdToSvr.CmdType.UpgradeAndMove, CmdToSvr.CmdType.his_continue, CmdToSvr.CmdType.static_start };
             var cmd = SendNextCmd((Common.DevType.type)pkt.DevType, pkt.DevID, listType, pkt.ResultEx);
             if (!ResultSuccess(pkt.ResultEx))
             {
@@ -199,7 +199,7 @@ namespace Network
             }
 
             var listType = new List<CmdToSvr.CmdType> { CmdToSvr.CmdType.Recvcheck, CmdToSvr.CmdType.FetchAux,
-                CmdToSvr.CmdType.GlobalPrt, CmdToSvr.CmdType.UpgradeAndMove, CmdToSvr.CmdType.his_continue };
+                CmdToSvr.CmdType.GlobalPrt, CmdToSvr.CmdType.UpgradeAndMove, CmdToSvr.CmdType.his_continue, CmdToSvr.CmdType.static_start };
             var cmd = SendNextCmd((Common.DevType.type)pkt.DevType, pkt.DevID, listType, pkt.ResultEx);
             if (!ResultSuccess(pkt.ResultEx))
             {

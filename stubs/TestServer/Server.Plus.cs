@@ -1,5 +1,5 @@
-// The stand-in's answers to the channel commands of the plus devices (BTS85): stop, continue, jump and the
-// clearing of a channel's marks, and the moves: a test moved from one plus channel to another, a test moved
+// The stand-in's answers to the channel commands of the plus devices (BTS85): stop, continue, jump, the
+// clearing of a channel's marks and the reset of a channel's steps (sent again), and the moves: a test moved from one plus channel to another, a test moved
 // onto the device's new type (upgrade move, its steps sent again) and a test continued from history (its ES
 // file and steps sent again). A moved or continued test waits on its channel for the continue of its GUID.
 // The channels' state is Server.Start.cs's (Dev.PlusRunning, PlusSteps, StepID, TestID); the plus live data report it.
@@ -73,12 +73,46 @@ namespace TestServer
                             running |= dev.PlusRunning.ContainsKey(key) && dev.PlusRunning[key]);
                         return PlusResp(cmdEx, req.DevType, req.DevID, ok && !running ? PacketDefine.RESULT_NO_ERR : PacketDefine.RESULT_FAILED, SELNEVEX.TRespClear.DefaultInstance);
                     }
+                case BTSCS.PacketPlus.CMD_RESET:
+                    {
+                        // a reset of a channel's steps: the channel, holding a test, takes the steps sent again under
+                        // the GUID (from their start step) with its continue, under its test ID
+                        SELNEVEX.PacketPlus req = PlusReq(cmdEx, data, SELNEVEX.TPacketStepReset.ParseFrom);
+                        SELNEVEX.TPacketStepReset ask = (SELNEVEX.TPacketStepReset)req.Proto;
+                        ulong key = ((ulong)req.DevID << 16) | ask.ChNo;
+                        uint testID = 0;
+                        bool ok;
+                        lock (Devs)
+                        {
+                            Dev dev = PlusDev(req);
+                            ok = dev != null && dev.PlusSteps.ContainsKey(key);
+                            if (ok)
+                                dev.TestID.TryGetValue(key, out testID);
+                        }
+                        if (ok)
+                            KeepPlusResume(ask.Guid.ToByteArray(), ask.ChNo, new PlusResume { DevID = req.DevID, Key = key, StepsSent = true, TestID = testID });
+                        return PlusResp(cmdEx, req.DevType, req.DevID, ok ? PacketDefine.RESULT_NO_ERR : PacketDefine.RESULT_FAILED, SELNEVEX.TRespStepReset.DefaultInstance);
+                    }
                 case BTSCS.PacketPlus.CMD_MOVE:
                     return AnswerPlusMove(cmdEx, data);
                 case BTSCS.PacketPlus.CMD_HIS_CONTINUE:
                     return AnswerPlusHisContinue(cmdEx, data, link);
             }
             return null;
+        }
+
+        /// <summary>Keeps a test waiting for the continue of the GUID on channel chl; where its steps are sent again, they are taken under the GUID.</summary>
+        private void KeepPlusResume(byte[] guid, uint chl, PlusResume resume)
+        {
+            string key = new Guid(guid).ToString();
+            if (resume.StepsSent)
+            {
+                lock (_plusStarts)
+                    _plusStarts[key] = new PlusStart { Chls = { chl } };
+            }
+            lock (_plusResumes)
+                _plusResumes[key] = resume;
+            StartPlusReport();
         }
 
         /// <summary>The plus device of the request, or null (call with Devs locked).</summary>
@@ -105,8 +139,7 @@ namespace TestServer
         /// <summary>
         /// A continue: without a GUID the stopped channels named that hold a test run again at their step; with one, the
         /// channel of the move or history continue of that GUID takes its test (the steps sent under the GUID, from their
-        /// start step, when they were sent again) and runs, or stays stopped where the type says so (3: a move, 4: a reset
-        /// without continuing; 8: stopped).
+        /// start step, when they were sent again) and runs, or stays stopped where the type says so (STATUS_STOP).
         /// </summary>
         private List<byte> AnswerPlusContinue(ushort cmdEx, byte[] data)
         {
@@ -147,7 +180,7 @@ namespace TestServer
                             dev.StepID[resume.Key] = start.Steps.Any(s => s.StepID == start.StartStepID) ? start.StartStepID : start.Steps[0].StepID;
                             dev.TestID[resume.Key] = resume.TestID != 0 ? resume.TestID : ++_testID;
                         }
-                        dev.PlusRunning[resume.Key] = ask.Type != 3 && ask.Type != 4 && ask.Type != (uint)SELNEVEX.TResumType.STATUS_STOP;
+                        dev.PlusRunning[resume.Key] = ask.Type != (uint)SELNEVEX.TResumType.STATUS_STOP;
                     }
                 }
             }
@@ -164,7 +197,6 @@ namespace TestServer
         {
             SELNEVEX.PacketPlus req = PlusReq(cmdEx, data, SELNEVEX.TPacketMove.ParseFrom);
             SELNEVEX.TPacketMove ask = (SELNEVEX.TPacketMove)req.Proto;
-            string guid = new Guid(ask.Guid.ToByteArray()).ToString();
             ulong to = ((ulong)req.DevID << 16) | ask.DstCh;
             ulong from = ((ulong)ask.SrcDevID << 16) | ask.SrcCh;
             bool ok = false;
@@ -175,10 +207,7 @@ namespace TestServer
                 bool free = dev != null && dev.Running.ContainsKey(to) && !(dev.PlusRunning.ContainsKey(to) && dev.PlusRunning[to]);
                 if (free && ask.MoveType == 1)
                 {
-                    lock (_plusStarts)
-                        _plusStarts[guid] = new PlusStart { Chls = { ask.DstCh } };
-                    lock (_plusResumes)
-                        _plusResumes[guid] = new PlusResume { DevID = dev.DevID, Key = to, StepsSent = true };
+                    KeepPlusResume(ask.Guid.ToByteArray(), ask.DstCh, new PlusResume { DevID = dev.DevID, Key = to, StepsSent = true });
                     ok = true;
                 }
                 else if (free && ask.MoveType == 0 && src != null && src.PlusSteps.ContainsKey(from) && !src.PlusRunning[from] && (from != to || src != dev))
@@ -190,13 +219,10 @@ namespace TestServer
                     src.PlusSteps.Remove(from);
                     src.StepID.Remove(from);
                     src.TestID.Remove(from);
-                    lock (_plusResumes)
-                        _plusResumes[guid] = new PlusResume { DevID = dev.DevID, Key = to };
+                    KeepPlusResume(ask.Guid.ToByteArray(), ask.DstCh, new PlusResume { DevID = dev.DevID, Key = to });
                     ok = true;
                 }
             }
-            if (ok)
-                StartPlusReport();
             return PlusResp(cmdEx, req.DevType, req.DevID, ok ? PacketDefine.RESULT_NO_ERR : PacketDefine.RESULT_FAILED, SELNEVEX.TRespMove.DefaultInstance);
         }
 
@@ -223,20 +249,13 @@ namespace TestServer
                 ok = crc.Get() == ask.Crc32;
             }
             ulong key = ((ulong)req.DevID << 16) | ask.ChNo;
-            string guid = new Guid(ask.StartGuid.ToByteArray()).ToString();
             lock (Devs)
             {
                 Dev dev = PlusDev(req);
                 ok &= dev != null && dev.Running.ContainsKey(key) && !(dev.PlusRunning.ContainsKey(key) && dev.PlusRunning[key]);
             }
             if (ok)
-            {
-                lock (_plusStarts)
-                    _plusStarts[guid] = new PlusStart { Chls = { ask.ChNo } };
-                lock (_plusResumes)
-                    _plusResumes[guid] = new PlusResume { DevID = req.DevID, Key = key, StepsSent = true, TestID = ask.TestID };
-                StartPlusReport();
-            }
+                KeepPlusResume(ask.StartGuid.ToByteArray(), ask.ChNo, new PlusResume { DevID = req.DevID, Key = key, StepsSent = true, TestID = ask.TestID });
             return PlusResp(cmdEx, req.DevType, req.DevID, ok ? PacketDefine.RESULT_NO_ERR : PacketDefine.RESULT_FAILED, SELNEVEX.TRespESFileInfo.DefaultInstance);
         }
     }

@@ -45,7 +45,7 @@ namespace Network
             CmdMove = Move, MoveChl = Move, move_channels = Move, cmdTFile = Move, FAST_EXECUTE = Move,
             CmdUpgradeMove = UpgradeMove, cmdUpgradeMove = UpgradeMove, UpgradeAndMove = UpgradeMove, move_up = UpgradeMove, reqMoveUpgrade = UpgradeMove,
             CmdHisContinue = HisContinue, cmdHisContinue = HisContinue, his_continue = HisContinue, cmd_his_continue_resp = HisContinue,
-            static_start = start, reqStart = start, load_channels = start, Recvcheck = start, FetchAux = start, GlobalPrt = start, sendBarcode = start, sendMap = Move, sendExcParaA = UpgradeMove,
+            static_start = ResetStep, reqStart = start, load_channels = start, Recvcheck = start, FetchAux = start, GlobalPrt = start, sendBarcode = start, sendMap = Move, sendExcParaA = UpgradeMove,
             CmdResetStep = ResetStep, CmdGetPopedom = GetPopedom, CmdSetPopedom = SetPopedom, CmdGetVersionInfo = GetVersionInfo, reqDevInfo = Move, onLineSpecialCmd_start = GetVersionInfo,
             CmdGetGarvimexSnEx = GetGarvimexSnEx, CmdGetZaldemexSn = GetZaldemexSn, CmdGetIP = GetGarvimexIP, send_update_zaldemex = UpdateZaldemex, eQAndSBmsID = SearchBmsId,
             recvSetTempMap = AllPlcConfigJson + 1, recvgetTempMap, setBmsData,
