@@ -130,9 +130,10 @@ namespace Tests
                 Assert.Equal(1, dev.StepID[0x70002]);
                 Assert.False(dev.PlusRunning[0x70001]);
                 Assert.False(dev.PlusSteps.ContainsKey(0x70001));
-                WaitFor(() => to.IsRunning);
+                WaitFor(() => to.IsRunning && from.WorkTypee == Common.WorkType.type.finish);
                 Assert.True(to.IsRunning);
                 Assert.Equal(Common.StepType.type.cc_chg, to.StepType);
+                Assert.Equal(Common.WorkType.type.finish, from.WorkTypee); // idle, without a test
             }
         }
 

@@ -299,7 +299,7 @@ namespace TestServer
 
         /// <summary>
         /// Sends each link, for each plus device (BTS85) in the table, one plus live-data packet (CMD_RT) of its
-        /// started channels: testing or stopped, at their step, with the device's voltage and current (in V and A, as the Client reads them).
+        /// started channels: testing or stopped, at their step (idle once their test moved away), with the device's voltage and current (in V and A, as the Client reads them).
         /// </summary>
         private void ReportLoopPlus()
         {
@@ -315,12 +315,12 @@ namespace TestServer
                     foreach (Dev dev in Devs.Where(d => Common.DevType.IsPlus(d.DevType)))
                     {
                         SELNEVEX.TPacketRtData.Builder rt = new SELNEVEX.TPacketRtData.Builder();
-                        foreach (ulong key in dev.PlusSteps.Keys.OrderBy(k => k))
+                        foreach (ulong key in dev.PlusRunning.Keys.OrderBy(k => k))
                         {
                             ushort stepID = dev.StepID.ContainsKey(key) ? dev.StepID[key] : (ushort)0;
-                            Common.SqlStep step = dev.PlusSteps[key].FirstOrDefault(s => s.StepID == stepID);
+                            Common.SqlStep step = dev.PlusSteps.ContainsKey(key) ? dev.PlusSteps[key].FirstOrDefault(s => s.StepID == stepID) : null;
                             SELNEVEX.TProtoMainRt main = new SELNEVEX.TProtoMainRt.Builder { CycleNo = 1, StepType = (SELNEVEX.TStepType)(step == null ? 0 : step.StepType),
-                                ChStatus = dev.PlusRunning[key] ? SELNEVEX.TChStatus.esTesting : SELNEVEX.TChStatus.esStop, Voltage = (float)Common.SystemUnit.ToDisplayValue((double)dev.Volt, Common.Unit.UnitIndex.V), Current = (float)Common.SystemUnit.ToDisplayValue((double)dev.Curr, Common.Unit.UnitIndex.I),
+                                ChStatus = !dev.PlusSteps.ContainsKey(key) ? SELNEVEX.TChStatus.esIdle : dev.PlusRunning[key] ? SELNEVEX.TChStatus.esTesting : SELNEVEX.TChStatus.esStop, Voltage = (float)Common.SystemUnit.ToDisplayValue((double)dev.Volt, Common.Unit.UnitIndex.V), Current = (float)Common.SystemUnit.ToDisplayValue((double)dev.Curr, Common.Unit.UnitIndex.I),
                                 TestID = dev.TestID.ContainsKey(key) ? dev.TestID[key] : 0 }.AddStepNo(stepID).Build();
                             rt.AddRtData(new SELNEVEX.TProtoOneRt.Builder { ChNo = (uint)(key & 0xFFFF), MainRt = main }.Build());
                         }
