@@ -1,12 +1,12 @@
-// The stand-in's answers to the channel commands of the plus devices (BTS85): stop, continue, jump, the
-// clearing of a channel's marks and the reset of a channel's steps (sent again), and the moves: a test moved from one plus channel to another, a test moved
-// onto the device's new type (upgrade move, its steps sent again) and a test continued from history (its ES
-// file and steps sent again). A moved or continued test waits on its channel for the continue of its GUID.
-// The channels' state is Server.Start.cs's (Dev.PlusRunning, PlusSteps, StepID, TestID); the plus live data report it.
+// The stand-in's answers to the channel commands of the plus devices (BTS85): stop, continue, jump, the clearing
+// of a channel's marks and the reset of a channel's steps (sent again), and the moves: a test moved from one plus
+// channel to another, a test moved onto the device's new type (upgrade move, its steps sent again) and a test
+// continued from history (its ES file and steps sent again). A moved, reset or continued test waits on its channel
+// for the continue of its GUID. The channels' state is Server.Start.cs's (Dev.PlusRunning, PlusSteps, StepID,
+// TestID); the plus live data report it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BTSCS;
 using Network;
 
 namespace TestServer
@@ -21,7 +21,7 @@ namespace TestServer
     {
         /// <summary>
         /// A plus test waiting for the continue of its GUID on a channel: carried over by a move (its steps already
-        /// on the channel), or sent again by an upgrade move or history continue (its steps come under the GUID).
+        /// on the channel), or sent again by a reset, upgrade move or history continue (its steps come under the GUID).
         /// </summary>
         private class PlusResume
         {
