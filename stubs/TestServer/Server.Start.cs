@@ -174,6 +174,8 @@ namespace TestServer
         {
             public List<uint> Chls = new List<uint>();
             public List<Common.SqlStep> Steps = new List<Common.SqlStep>();
+            /// <summary>The step the steps start from (0: the first), as the steps tell it.</summary>
+            public ushort StartStepID;
         }
 
         private readonly Dictionary<string, PlusStart> _plusStarts = new Dictionary<string, PlusStart>();
@@ -201,12 +203,8 @@ namespace TestServer
                         PlusStart start = new PlusStart();
                         start.Chls.AddRange(ask.ChAndStepList.SelectMany(g => g.ChsList).Select(c => c.ChNo));
                         lock (_plusStarts)
-                        {
                             _plusStarts[new Guid(ask.Guid.ToByteArray()).ToString()] = start;
-                            if (!_plusReport)
-                                new System.Threading.Thread(ReportLoopPlus) { IsBackground = true }.Start();
-                            _plusReport = true;
-                        }
+                        StartPlusReport();
                         SELNEVEX.TRespStartInfo.Builder info = new SELNEVEX.TRespStartInfo.Builder();
                         foreach (SELNEVEX.TStartChlStep group in ask.ChAndStepList)
                             info.AddChAndStep(group.ToBuilder().SetIsExist(0).Build()); // the device keeps no step files
@@ -231,7 +229,10 @@ namespace TestServer
                         if (start == null)
                             answer.ResultEx = PacketDefine.RESULT_FAILED;
                         else
+                        {
                             start.Steps = ask.StepInfoList.Select(i => new Common.SqlStep { StepID = (ushort)i.StepID, StepType = (byte)i.StepType }).ToList();
+                            start.StartStepID = (ushort)ask.StartStepID;
+                        }
                         answer.Proto = new SELNEVEX.TRespStepData.Builder { Guid = ask.Guid, StepGuid = ask.StepGuid }.Build();
                         break;
                     }
@@ -291,9 +292,20 @@ namespace TestServer
             return resp;
         }
 
+        /// <summary>Starts the plus live-data loop, once.</summary>
+        private void StartPlusReport()
+        {
+            lock (_plusStarts)
+            {
+                if (!_plusReport)
+                    new System.Threading.Thread(ReportLoopPlus) { IsBackground = true }.Start();
+                _plusReport = true;
+            }
+        }
+
         /// <summary>
         /// Sends each link, for each plus device (BTS85) in the table, one plus live-data packet (CMD_RT) of its
-        /// started channels: testing or stopped, at their step, with the device's voltage and current (in V and A, as the Client reads them).
+        /// started channels: testing or stopped, at their step (idle once their test moved away), with the device's voltage and current (in V and A, as the Client reads them).
         /// </summary>
         private void ReportLoopPlus()
         {
@@ -309,12 +321,12 @@ namespace TestServer
                     foreach (Dev dev in Devs.Where(d => Common.DevType.IsPlus(d.DevType)))
                     {
                         SELNEVEX.TPacketRtData.Builder rt = new SELNEVEX.TPacketRtData.Builder();
-                        foreach (ulong key in dev.PlusSteps.Keys.OrderBy(k => k))
+                        foreach (ulong key in dev.PlusRunning.Keys.OrderBy(k => k))
                         {
                             ushort stepID = dev.StepID.ContainsKey(key) ? dev.StepID[key] : (ushort)0;
-                            Common.SqlStep step = dev.PlusSteps[key].FirstOrDefault(s => s.StepID == stepID);
+                            Common.SqlStep step = dev.PlusSteps.ContainsKey(key) ? dev.PlusSteps[key].FirstOrDefault(s => s.StepID == stepID) : null;
                             SELNEVEX.TProtoMainRt main = new SELNEVEX.TProtoMainRt.Builder { CycleNo = 1, StepType = (SELNEVEX.TStepType)(step == null ? 0 : step.StepType),
-                                ChStatus = dev.PlusRunning[key] ? SELNEVEX.TChStatus.esTesting : SELNEVEX.TChStatus.esStop, Voltage = (float)Common.SystemUnit.ToDisplayValue((double)dev.Volt, Common.Unit.UnitIndex.V), Current = (float)Common.SystemUnit.ToDisplayValue((double)dev.Curr, Common.Unit.UnitIndex.I),
+                                ChStatus = !dev.PlusSteps.ContainsKey(key) ? SELNEVEX.TChStatus.esIdle : dev.PlusRunning[key] ? SELNEVEX.TChStatus.esTesting : SELNEVEX.TChStatus.esStop, Voltage = (float)Common.SystemUnit.ToDisplayValue((double)dev.Volt, Common.Unit.UnitIndex.V), Current = (float)Common.SystemUnit.ToDisplayValue((double)dev.Curr, Common.Unit.UnitIndex.I),
                                 TestID = dev.TestID.ContainsKey(key) ? dev.TestID[key] : 0 }.AddStepNo(stepID).Build();
                             rt.AddRtData(new SELNEVEX.TProtoOneRt.Builder { ChNo = (uint)(key & 0xFFFF), MainRt = main }.Build());
                         }
