@@ -104,9 +104,9 @@ namespace Tests
                 client.SendGetVersionInfo(BTS76, 7, 0, 0, 0, parent);
                 client.SendGetZaldemexVerEx(BTS76, 7);
                 Assert.Equal("2.3", Text((byte[])WaitFor(events, NetEvent.type.GetGarvimexVer, e => e.Msg2 == parent).Msg1));
-                Assert.Equal("1.0", Text((byte[])WaitFor(events, NetEvent.type.GetZaldemexVer, e => e.Msg2 == parent).Msg1));
+                Assert.Equal("4.1", Text((byte[])WaitFor(events, NetEvent.type.GetZaldemexVer, e => e.Msg2 == parent).Msg1));
                 Common.Weltaren.WeltarenDefine.WeltarenVersionInfo info = (Common.Weltaren.WeltarenDefine.WeltarenVersionInfo)WaitFor(events, NetEvent.type.GetVersionInfo, e => e.Msg2 == parent).Msg1;
-                Assert.Equal("1.0", Text(info.btGarvimexVer));
+                Assert.Equal("2.3", Text(info.btGarvimexVer));
                 List<ProZaldemexInfo> units = (List<ProZaldemexInfo>)WaitFor(events, NetEvent.type.GetZaldemexVerEx).Msg1;
                 Assert.Equal("4.1", units.Single().Ver);
             }

@@ -500,20 +500,23 @@ namespace TestServer
                     }
                 case PacketCS.CMD_GET_ZALDEMEX_VER:
                     {
-                        // each unit runs the device's version
+                        // each unit runs the device's version, or the one its last unit update brought (Server.Admin.cs)
                         PacketGetZaldemexVerResp ver = Reply<PacketGetZaldemexVer, PacketGetZaldemexVerResp>(data, out PacketGetZaldemexVer req);
-                        ver.Ver = VersionText(req.DevID);
+                        Dev unitDev = FindDev(req.DevID);
+                        ver.Ver = unitDev != null && unitDev.ZaldemexVer != null ? System.Text.Encoding.ASCII.GetBytes(unitDev.ZaldemexVer) : VersionText(req.DevID);
                         ver.Encode(resp);
                         return resp;
                     }
                 case PacketCS.CMD_GET_VERSION_INFO:
                     {
-                        // the device's version for the unit and its middle unit; no serial numbers
+                        // the versions of the device and its unit (or those their updates brought, Server.Admin.cs) and its serial number
                         PacketGetVersionInfoResp info = Reply<PacketGetVersionInfo, PacketGetVersionInfoResp>(data, out PacketGetVersionInfo req);
                         info.ChlID = req.ChlID;
                         info.TestID = req.TestID;
-                        info.GarvimexVer = VersionText(req.DevID);
-                        info.MainZaldemexVer = VersionText(req.DevID);
+                        Dev infoDev = FindDev(req.DevID);
+                        info.GarvimexVer = infoDev != null && infoDev.GarvimexVer != null ? System.Text.Encoding.ASCII.GetBytes(infoDev.GarvimexVer) : VersionText(req.DevID);
+                        info.MainZaldemexVer = infoDev != null && infoDev.ZaldemexVer != null ? System.Text.Encoding.ASCII.GetBytes(infoDev.ZaldemexVer) : VersionText(req.DevID);
+                        info.GarvimexSn = System.Text.Encoding.ASCII.GetBytes(infoDev == null ? "" : infoDev.Sn);
                         info.Encode(resp);
                         return resp;
                     }
