@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using Common;
 using Network;
@@ -181,6 +182,84 @@ namespace Tests
             }
             File.Delete(CachePath(cnd, ".cnd"));
             File.Delete(simPath);
+        }
+    
+        [DllImport("libz.so.1")]
+        private static extern int compress(byte[] dest, ref UIntPtr destLen, byte[] source, UIntPtr sourceLen);
+
+        /// <summary>A package as the server stores it: packed with zlib, as the stand-in of zippack.dll unpacks it.</summary>
+        private static TestServer.StoredPackage Packed(byte[] content)
+        {
+            byte[] dest = new byte[content.Length + 64];
+            UIntPtr len = (UIntPtr)dest.Length;
+            Assert.Equal(0, compress(dest, ref len, content, (UIntPtr)content.Length));
+            return new TestServer.StoredPackage { Packed = dest.Take((int)len).ToArray(), Length = content.Length };
+        }
+
+        /// <summary>Simulation records as the server sends them: index (2 bytes), time (4), value (4).</summary>
+        private static byte[] SimRecords(params int[] indexTimeValue)
+        {
+            List<byte> data = new List<byte>();
+            for (int i = 0; i < indexTimeValue.Length; i += 3)
+            {
+                data.AddRange(BitConverter.GetBytes((short)indexTimeValue[i]));
+                data.AddRange(BitConverter.GetBytes(indexTimeValue[i + 1]));
+                data.AddRange(BitConverter.GetBytes(indexTimeValue[i + 2]));
+            }
+            return data.ToArray();
+        }
+
+        [Fact]
+        public void DownloadStepGuidFileManagerUnpacksTheStepsConditionExpressionAndSimFiles()
+        {
+            Guid cnd = Guid.NewGuid(), expr = Guid.NewGuid(), sim = Guid.NewGuid();
+            Channel chl = new Channel { SvrIP = "127.0.0.1", DevType = DevType.type.BTS76, DevID = 3, UnitID = 0, ChlID = 1 };
+            List<byte> record = new List<byte>();
+            new ConditionStep { ConditionType = ConditionStep.type.volt, CompareType = CompareBase.compareType.greater, JumpLine = (ConditionStep.jumpType)3, Value = 4100 } // a voltage goes as a whole number
+                .Encode(record, 1, Unit.GetCurrScale(chl.ChgParalRange, chl.DevType));
+            ExpressionStepFile.Encode(new ConditionStep { ExpressionName = "hot", Expression = "T1>45" }, out ExpressionStepFile.st_Expression_HeadInfo head, out byte[] name, out byte[] text);
+            byte[] exprFile = StructChange.StructToBytes(head).Concat(name).Concat(text).ToArray();
+            foreach (string path in new[] { CachePath(cnd, ".cnd"), CachePath(expr, ".step"), CachePath(sim, ".txt") })
+                File.Delete(path);
+            Common.Step step = new Common.Step();
+            StepItem chg = new StepItem(StepType.type.cc_chg) { StepID = 1 };
+            chg.Limit.ListCondition.Add(new ConditionStep { ConditionType = ConditionStep.type.EXP, GUID = cnd });
+            ConditionStep meet = new ConditionStep { ConditionType = ConditionStep.type.CndMeet, GUID = expr };
+            chg.Limit.ListCondition.Add(meet);
+            StepItem simItem = new StepItem(StepType.type.sim) { StepID = 2 };
+            simItem.Limit.simStep = new SimStepParam { GUID = sim };
+            step.ListStep.Add(chg);
+            step.ListStep.Add(simItem);
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                TestServer.Dev dev = new TestServer.Dev { DevID = 3 };
+                TestServer.SimFile simFile = new TestServer.SimFile { IndexLen = 2, TimeLen = 4, TimeUnit = 0, ValueLen = 4, ValueUnit = 1, Path = @"D:\sim\wave.txt" };
+                simFile.Packages.Add(Packed(SimRecords(1, 0, 3000, 2, 1000, 3100)));
+                simFile.Packages.Add(Packed(SimRecords(3, 2000, 3200)));
+                dev.SimFiles[(42, 2)] = simFile;
+                server.Devs.Add(dev);
+                server.GuidFiles[cnd] = new List<TestServer.StoredPackage> { Packed(record.ToArray()) };
+                server.GuidFiles[expr] = new List<TestServer.StoredPackage> { Packed(exprFile) };
+                server.Start();
+                StepParent parent = new StepParent();
+                using (DownloadStepGuidFileManager manager = OnServer(new DownloadStepGuidFileManager(step, chl, parent, 42), server.Port))
+                {
+                    Assert.True(parent.Refreshed.WaitOne(15000), "the download did not end");
+                    Assert.True(manager.IsDownloadFinish);
+                    Assert.Equal(record.ToArray(), File.ReadAllBytes(CachePath(cnd, ".cnd")));
+                    Assert.Equal(exprFile, File.ReadAllBytes(CachePath(expr, ".step")));
+                    ConditionStep volt = Assert.Single(chg.Limit.ListCondition, c => c.ConditionType == ConditionStep.type.volt); // the condition file's condition in place of the file's
+                    Assert.Equal(4100, volt.Value);
+                    Assert.Equal("hot", meet.ExpressionName);
+                    Assert.Equal("T1>45", meet.Expression);
+                    Assert.Equal(new[] { "0 3000", "1000 3100", "2000 3200" }, File.ReadAllLines(CachePath(sim, ".txt")).Skip(8).ToArray());
+                    Assert.Equal(2, simItem.Limit.simStep.IndexLenth);
+                    Assert.Equal(@"D:\sim\wave.txt", simItem.Limit.simStep.OldSimPath);
+                    Assert.Equal(new[] { 3100.0, 3200.0 }, simItem.Limit.simStep.ListSimData.Skip(1).Select(d => d.ValueData).ToArray());
+                }
+            }
+            foreach (string path in new[] { CachePath(cnd, ".cnd"), CachePath(expr, ".step"), CachePath(sim, ".txt") })
+                File.Delete(path);
         }
     
         private class PortDownloadSvrData : TorteNix.DownloadSvrData

@@ -1,7 +1,8 @@
 // The answers to the download clients (010 DownloadClient80, DownloadGuidFileClient; 002 DownloadSvrData):
 // DF data of a test, the GUID files (conditions, expressions) and simulation files of a test's steps, and
 // the server's own files of a type. The files are kept as the server stores them: the GUID and simulation
-// files' data in the packages that zippack.dll packed (the client unpacks each; the stand-in packs nothing).
+// files' data in packages (the client unpacks each through zippack.dll; the stand-in packs nothing). zippack's
+// format is in no file: its stand-in stubs/zippack hands on to zlib, so the tests store zlib-packed packages.
 using System;
 using System.Collections.Generic;
 using System.Linq;
