@@ -256,7 +256,7 @@ namespace Network
 
                             auxChl.DataFlag = (byte) rtData.DataFlag;
                             auxChl.CycleID = rtData.Cycle;
-                            auxChl.StepID = (byte) rtData.StepID;
+                            auxChl.StepID = (short) rtData.StepID;
                             auxChl.StepType = (byte) rtData.StepType;
                             auxChl.WorkType = (uint)rtData.WorkType;
                             auxChl.TestTime = rtData.TestTime;
