@@ -132,8 +132,8 @@ namespace Network
                         auxChl.StepType = (byte) rtData.StepType;
                         auxChl.WorkType = (uint)rtData.WorkType;
                         auxChl.TestTime = rtData.TestTime;
-                        auxChl.Volt = (int)rtData.Volt;
-                        auxChl.Curr = (int)rtData.Curr;
+                        auxChl.Volt = rtData.Volt;
+                        auxChl.Curr = rtData.Curr;
                         auxChl.Temp = (short) rtData.Temp;
                         auxChl.IR = (short) rtData.IR;
                         auxChl.CCap = (ulong)rtData.CCap;

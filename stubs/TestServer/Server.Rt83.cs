@@ -2,9 +2,8 @@
 // Client reads it from: BTS82 in RTData records (integer values), BTS83 and BTS84 (the types of the 83 start) in
 // RTData83 records (float values, as AuxChl reads them from BTS83 on). Each selected device's started channels are
 // reported (Dev.Running/Steps/StepID/TestID, Volt/Curr), with the aux channels its map holds (ChlMapDb, DataFlag their
-// channel type) and its virtual aux channels ('u'/'s'), both with AuxVolt/AuxTemp. Server.cs's ReportLoop still reports
-// these devices in the 76 form too, which overwrites the fields that form carries (test time, capacities: 0); it is to
-// skip them (its device filter: && !Reports82(d.DevType)).
+// channel type) and its virtual aux channels ('u'/'s'), both with AuxVolt/AuxTemp. Server.cs's ReportLoop (the 76 form)
+// skips these devices.
 using System.Collections.Generic;
 using System.Linq;
 using BTSCS;

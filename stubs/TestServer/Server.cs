@@ -121,7 +121,7 @@ namespace TestServer
                     List<byte> data = new List<byte>();
                     lock (Devs)
                     {
-                        foreach (Dev dev in Devs.Where(d => link.Selected.Contains(d.DevID)))
+                        foreach (Dev dev in Devs.Where(d => link.Selected.Contains(d.DevID) && !Reports82(d.DevType))) // the 82 form: Server.Rt83.cs
                         {
                             PacketRtData76 rt = new PacketRtData76 { DevType = (byte)dev.DevType, DevID = dev.DevID, Result = PacketDefine.RESULT_NO_ERR };
                             foreach (ulong key in dev.Running.Keys.Where(k => dev.Running[k] || dev.Steps.ContainsKey(k)).OrderBy(k => k))

@@ -13,7 +13,7 @@ namespace BTSCS {
     private RTData82() { }
     private static readonly RTData82 defaultInstance = new RTData82().MakeReadOnly();
     private static readonly string[] _rTData82FieldNames = new string[] { "AuxChlID", "CCap", "CEng", "ChlID", "CurStepRange", "Curr", "Cycle", "DCCap", "DCEng", "DataFlag", "DfSeqIDCurr", "IR", "PrtCode", "ReserveStopCycle", "ReserveStopStep", "ReserveStopType", "SeqID", "StepID", "StepType", "Temp", "TestID", "TestTime", "TotalTime", "Volt", "WorkType" };
-    private static readonly uint[] _rTData82FieldTags = new uint[] { 16, 120, 136, 8, 152, 101, 56, 128, 144, 24, 176, 104, 40, 192, 184, 200, 168, 64, 72, 112, 48, 80, 160, 93, 32 };
+    private static readonly uint[] _rTData82FieldTags = new uint[] { 16, 120, 136, 8, 152, 96, 56, 128, 144, 24, 176, 104, 40, 192, 184, 200, 168, 64, 72, 112, 48, 80, 160, 88, 32 };
     public static RTData82 DefaultInstance {
       get { return defaultInstance; }
     }
@@ -141,21 +141,21 @@ namespace BTSCS {
     
     public const int VoltFieldNumber = 11;
     private bool hasVolt;
-    private float volt_;
+    private int volt_;
     public bool HasVolt {
       get { return hasVolt; }
     }
-    public float Volt {
+    public int Volt {
       get { return volt_; }
     }
     
     public const int CurrFieldNumber = 12;
     private bool hasCurr;
-    private float curr_;
+    private int curr_;
     public bool HasCurr {
       get { return hasCurr; }
     }
-    public float Curr {
+    public int Curr {
       get { return curr_; }
     }
     
@@ -338,10 +338,10 @@ namespace BTSCS {
         output.WriteUInt64(10, field_names[21], TestTime);
       }
       if (hasVolt) {
-        output.WriteFloat(11, field_names[23], Volt);
+        output.WriteInt32(11, field_names[23], Volt);
       }
       if (hasCurr) {
-        output.WriteFloat(12, field_names[5], Curr);
+        output.WriteInt32(12, field_names[5], Curr);
       }
       if (hasIR) {
         output.WriteUInt32(13, field_names[11], IR);
@@ -430,10 +430,10 @@ namespace BTSCS {
         size += pb::CodedOutputStream.ComputeUInt64Size(10, TestTime);
       }
       if (hasVolt) {
-        size += pb::CodedOutputStream.ComputeFloatSize(11, Volt);
+        size += pb::CodedOutputStream.ComputeInt32Size(11, Volt);
       }
       if (hasCurr) {
-        size += pb::CodedOutputStream.ComputeFloatSize(12, Curr);
+        size += pb::CodedOutputStream.ComputeInt32Size(12, Curr);
       }
       if (hasIR) {
         size += pb::CodedOutputStream.ComputeUInt32Size(13, IR);
@@ -754,12 +754,12 @@ namespace BTSCS {
             result.hasTestTime = input.ReadUInt64(ref result.testTime_);
             break;
           }
-          case 93: {
-            result.hasVolt = input.ReadFloat(ref result.volt_);
+          case 88: {
+            result.hasVolt = input.ReadInt32(ref result.volt_);
             break;
           }
-          case 101: {
-            result.hasCurr = input.ReadFloat(ref result.curr_);
+          case 96: {
+            result.hasCurr = input.ReadInt32(ref result.curr_);
             break;
           }
           case 104: {
@@ -1036,11 +1036,11 @@ namespace BTSCS {
       public bool HasVolt {
         get { return result.hasVolt; }
       }
-      public float Volt {
+      public int Volt {
         get { return result.Volt; }
         set { SetVolt(value); }
       }
-      public Builder SetVolt(float value) {
+      public Builder SetVolt(int value) {
         PrepareBuilder();
         result.hasVolt = true;
         result.volt_ = value;
@@ -1049,18 +1049,18 @@ namespace BTSCS {
       public Builder ClearVolt() {
         PrepareBuilder();
         result.hasVolt = false;
-        result.volt_ = 0F;
+        result.volt_ = 0;
         return this;
       }
       
       public bool HasCurr {
         get { return result.hasCurr; }
       }
-      public float Curr {
+      public int Curr {
         get { return result.Curr; }
         set { SetCurr(value); }
       }
-      public Builder SetCurr(float value) {
+      public Builder SetCurr(int value) {
         PrepareBuilder();
         result.hasCurr = true;
         result.curr_ = value;
@@ -1069,7 +1069,7 @@ namespace BTSCS {
       public Builder ClearCurr() {
         PrepareBuilder();
         result.hasCurr = false;
-        result.curr_ = 0F;
+        result.curr_ = 0;
         return this;
       }
       
