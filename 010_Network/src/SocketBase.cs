@@ -324,7 +324,8 @@ namespace Network
         {
             if (disposing)
             {
-                foreach (KeyValuePair<Socket, List<PacketFC>> kvp in _dicSocketListPakcet)
+                // a copy: each socket's receive thread removes it from the tables once it is closed
+                foreach (KeyValuePair<Socket, List<PacketFC>> kvp in new List<KeyValuePair<Socket, List<PacketFC>>>(_dicSocketListPakcet))
                 {
                     System.Net.Sockets.Socket so = kvp.Key;
                     if (so != null)
@@ -340,7 +341,7 @@ namespace Network
                 }
 
                 //断开任何客户端的连接。关闭所有连接
-                foreach (KeyValuePair<Socket, Thread> kvp in _dicSocketThread)
+                foreach (KeyValuePair<Socket, Thread> kvp in new List<KeyValuePair<Socket, Thread>>(_dicSocketThread))
                 {
                     kvp.Value.Abort();
                 }
