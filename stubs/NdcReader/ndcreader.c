@@ -448,3 +448,146 @@ int GetWeltarenDataInfo(const uint16_t *pWeltarenPath, StepInfo *pStepBuf, uint3
     if ((uint32_t)n < *nStepCount) *nStepCount = n;
     return 0;
 }
+
+/*
+ * The detail-curve reads: one column of doubles per requested data type (Curve.AxisType as the
+ * program numbers it: 1 SeqID, 2 cycle, 3 step ID, 4 step type, 5 step time, 6 total time,
+ * 7 current, 8 volt, 9 capacity, 10/11 charge/discharge capacity, 12 energy, 13/14 charge/discharge
+ * energy, 16 power), column k at pDataBuf[k * count in], the rows the records read in order.
+ * Values are the base values the program's own record readers give (NdcData5/WeltarenFile):
+ * volt as stored, current, capacity and energy divided by the range's scale, capacity/energy of
+ * a step that is neither charge nor discharge charge minus discharge, power current * volt /
+ * 10000 (mW), times as stored. Types the records hold no value for here give 0.
+ */
+static double curve_value(uint32_t type, const Rec *r, double totalTime)
+{
+    switch (type) {
+    case 1: return r->seq;
+    case 2: return r->cycle;
+    case 3: return r->step;
+    case 4: return r->type;
+    case 5: return (double)r->time;
+    case 6: return totalTime;
+    case 7: return r->curr;
+    case 8: return r->volt;
+    case 9: return is_charge(r->type) ? r->ccap : is_discharge(r->type) ? r->dcap : r->ccap - r->dcap;
+    case 10: return r->ccap;
+    case 11: return r->dcap;
+    case 12: return is_charge(r->type) ? r->ceng : is_discharge(r->type) ? r->deng : r->ceng - r->deng;
+    case 13: return r->ceng;
+    case 14: return r->deng;
+    case 16: return r->curr * r->volt / 10000.0;
+    default: return 0;
+    }
+}
+
+/*
+ * GetDetailData(main path, uint types[], type count, double columns out, first SeqID, count
+ * in/out, time base in/out): the curve columns of an .ndc main file whose records carry them
+ * (V5/V7, as GetStepList reads them; SeqID is the record's place in the file, as there), from
+ * nFirstSeqID on, at most *nDataCount rows; *nDataCount becomes the rows read. The records keep
+ * their own total time (ms), which column 6 gives; *dFirstTime becomes the last row's total time.
+ * 0 on success; 1 for other versions, log files and files that cannot be read.
+ */
+int GetDetailData(const uint16_t *pNdcPath, const uint32_t *pDataType, uint32_t nDataTypeCount, double *pDataBuf, uint32_t nFirstSeqID, uint32_t *nDataCount, double *dFirstTime)
+{
+    uint32_t capacity = *nDataCount;
+    *nDataCount = 0;
+    if (!pNdcPath) return 1;
+    char *path = path_from_utf16(pNdcPath);
+    FILE *f = fopen(path, "rb");
+    free(path);
+    if (!f) return 1;
+    unsigned char head[4];
+    unsigned version = 0, flag = 0;
+    if (fread(head, 1, 4, f) == 4) { flag = head[0] | (head[1] << 8); version = head[2] | (head[3] << 8); }
+    if (flag != 1 || (version != 5 && version != 7) || fseek(f, HEAD_SIZE, SEEK_SET) != 0) { fclose(f); return 1; }
+
+    unsigned char block[BLOCK_SIZE];
+    uint32_t n = 0;
+    for (uint32_t b = 0; n < capacity && fread(block, 1, BLOCK_SIZE, f) == BLOCK_SIZE; b++) {
+        for (unsigned k = 0; k < V5_PER_BLOCK && n < capacity; k++) {
+            uint32_t seq = b * V5_PER_BLOCK + k + 1;
+            if (!(block[MAP_OFFSET + k / 8] & (1 << (k % 8))) || seq < nFirstSeqID)
+                continue;
+            const unsigned char *p = block + DATA_OFFSET + k * V5_SIZE;
+            Rec r = { seq, u32_at(p + 5), p[9], p[10], p[11], u64_at(p + 16), (float)(int32_t)u32_at(p + 24), (int32_t)u32_at(p + 75) };
+            double scale = r.range ? curr_scale(r.range) : 1;  /* as scan_steps */
+            r.curr = (int32_t)u32_at(p + 28) / scale;
+            r.ccap = (int64_t)u64_at(p + 36) / scale; r.dcap = (int64_t)u64_at(p + 44) / scale;
+            r.ceng = (int64_t)u64_at(p + 52) / scale; r.deng = (int64_t)u64_at(p + 60) / scale;
+            double total = (double)u64_at(p + 79);
+            for (uint32_t t = 0; t < nDataTypeCount; t++)
+                pDataBuf[t * capacity + n] = curve_value(pDataType[t], &r, total);
+            *dFirstTime = total;
+            n++;
+        }
+    }
+    fclose(f);
+    *nDataCount = n;
+    return 0;
+}
+
+/*
+ * GetWeltarenData(file path, CurveData[] requests, request count, double columns out, first
+ * SeqID, count in/out, total time before the first record's step, custom table): the curve
+ * columns of a .weltaren of versions 25-29 (records as GetWeltarenDataInfo reads them). Each
+ * request is a packed CurveData (data type, aux ID, type ID, start and end position: 14 bytes);
+ * requests of the main channel (aux ID 0) are filled from the valid main records with SeqID from
+ * nFirstSeqID on, at most *nDataCount rows. These records keep no total time: column 6 is
+ * nLastStepTotalTime plus the times of the steps read before (a step as GetStepList splits them)
+ * plus the record's step time. Requests of aux channels and the log (aux ID not 0) give 0.
+ * 0 on success; 1 for the 9-series, older versions and files that cannot be read.
+ */
+#pragma pack(push, 1)
+typedef struct { uint32_t nDataType; uint8_t btAuxID, btTypeID; uint32_t dwStartPos, dwEndPos; } CurveData;
+#pragma pack(pop)
+
+int GetWeltarenData(const uint16_t *pWeltarenPath, const CurveData *pDataType, uint32_t dwDataTypeCount, double *pDataBuf, uint32_t nFirstSeqID, uint32_t *nDataCount, uint64_t nLastStepTotalTime, void *pCustomDf)
+{
+    (void)pCustomDf;
+    uint32_t capacity = *nDataCount;
+    *nDataCount = 0;
+    if (!pWeltarenPath) return 1;
+    char *path = path_from_utf16(pWeltarenPath);
+    FILE *f = fopen(path, "rb");
+    free(path);
+    if (!f) return 1;
+    unsigned char head[80];
+    WeltarenLayout l;
+    if (fread(head, 1, sizeof(head), f) != sizeof(head) || !weltaren_layout(head[14] | (head[15] << 8), &l)) { fclose(f); return 1; }
+    uint32_t begin = u32_at(head + 64), len = u32_at(head + 68);
+    if (fseek(f, begin, SEEK_SET) != 0) { fclose(f); return 1; }
+    unsigned char *p = malloc(l.size);
+    Rec last = { 0 };
+    uint64_t before = nLastStepTotalTime, stepTime = 0;
+    uint32_t n = 0;
+    for (uint32_t i = 0; i < len / l.size && n < capacity && fread(p, 1, l.size, f) == l.size; i++) {
+        uint32_t seq = u32_at(p + 2);
+        uint16_t step = p[10] | (p[11] << 8);
+        if (p[0] != 0x55 || p[1] != 0 || seq == 0 || p[12] == 0 || step == 0 || seq < nFirstSeqID) continue;
+        Rec r = { seq, u32_at(p + 6), step, p[12], p[l.chg], u64_at(p + l.time), (float)(int32_t)u32_at(p + l.volt), (int32_t)u32_at(p + l.range) };
+        double scale = curr_scale(r.range);
+        r.curr = (int32_t)u32_at(p + l.curr) / scale;
+        double cap = (int64_t)u64_at(p + l.ccap) / scale, eng = (int64_t)u64_at(p + l.ceng) / scale;
+        if (l.dcap) {
+            r.ccap = cap; r.ceng = eng;
+            r.dcap = (int64_t)u64_at(p + l.dcap) / scale; r.deng = (int64_t)u64_at(p + l.deng) / scale;
+        } else if (is_charge(r.type) || (!is_discharge(r.type) && r.curr >= 0)) {
+            r.ccap = cap; r.ceng = eng;
+        } else {
+            r.dcap = cap; r.deng = eng;
+        }
+        if (n > 0 && (last.cycle != r.cycle || last.step != r.step || last.type != r.type || (is_like_sim(r.type) && last.chg != r.chg)))
+            before += stepTime;  /* a new step: the one before it ran stepTime */
+        stepTime = r.time;
+        last = r;
+        for (uint32_t t = 0; t < dwDataTypeCount; t++)
+            pDataBuf[t * capacity + n] = pDataType[t].btAuxID ? 0 : curve_value(pDataType[t].nDataType, &r, (double)(before + r.time));
+        n++;
+    }
+    free(p);
+    fclose(f);
+    *nDataCount = n;
+    return 0;
+}
