@@ -59,20 +59,22 @@ public class NdcDetailTests
         }
     }
 
-    // A version-25 .weltaren (current range 0: scale 10), its curves from the first record on a total time of 500 before it.
+    // A version-25 .weltaren (current range 0: scale 10) with one aux record, its curves from the first record on a total time of 500 before it.
     [Fact]
     public void Weltaren25_CurveColumnsReadBack()
     {
         int nHead = System.Runtime.InteropServices.Marshal.SizeOf(typeof(WeltarenFile.WeltarenHeadInfo25));
         var rec = new (byte step, StepType.type type, int volt, int curr, long cap)[] {
             (1, StepType.type.cc_chg, 36000, 10000, 36000), (1, StepType.type.cc_chg, 37000, 10000, 72000), (2, StepType.type.cc_dchg, 37000, -10000, 36000) };
-        var head = new WeltarenFile.WeltarenHeadInfo25 { usVersion = 25, piCamp = new WeltarenFile.WeltarenPosInfo { nBegin = (uint)nHead, nLen = (uint)(rec.Length * 70) } };
+        var head = new WeltarenFile.WeltarenHeadInfo25 { usVersion = 25, piCamp = new WeltarenFile.WeltarenPosInfo { nBegin = (uint)nHead, nLen = (uint)(rec.Length * 70) },
+            piAxuCamp = new WeltarenFile.WeltarenPosInfo { nBegin = (uint)(nHead + rec.Length * 70), nLen = 70 } };
         var buf = new List<byte>(StructChange.StructToBytes(head));
         for (int i = 0; i < rec.Length; i++)
         {
             buf.AddRange(StructChange.StructToBytes(new WeltarenFile.WeltarenData25 { btFlag = 0x55, nSeq = (uint)i + 1, nCycleID = 1, btStepID = rec[i].step, btStepType = (byte)rec[i].type,
                 dwTime = (ulong)rec[i].cap / 36, iVol = rec[i].volt, iCur = rec[i].curr, nCap = rec[i].cap, nEng = rec[i].cap * 37 / 10, nLocalTime = 1767225600 }));
         }
+        buf.AddRange(StructChange.StructToBytes(new WeltarenFile.WeltarenData25 { btFlag = 0x55, btAuxChlID = 3, nSeq = 2, btStepID = 1, btStepType = 1, iVol = 12345, iTemp = 2500, nLocalTime = 1767225600 }));
         string strPath = TempPath("t.weltaren");
         File.WriteAllBytes(strPath, buf.ToArray());
 
@@ -81,6 +83,9 @@ public class NdcDetailTests
             Assert.True(file.OpenFile(true));
             Assert.True(file.ReadHead());
             var lines = Lines(AxisType.seqID, AxisType.volt, AxisType.curr, AxisType.ccap, AxisType.dcap, AxisType.totalTime);
+            long nAux3 = AuxKey.GetKey(3, 0, 0, NdcDefine.NDC_DATA_TYPE.Normal);
+            lines.Add(new CurveDatas(new CurveLineParam { AxisType = AxisType.AuxData, AuxKey = nAux3, AuxDataType = AuxDataType.type.U }));
+            lines.Add(new CurveDatas(new CurveLineParam { AxisType = AxisType.AuxData, AuxKey = nAux3, AuxDataType = AuxDataType.type.T }));
             file.GetCurveDetailDataEx(lines, 1, 3, 500);
             Assert.Equal(new double[] { 1, 2, 3 }, lines[0].ListData);
             Assert.Equal(new double[] { 36000, 37000, 37000 }, lines[1].ListData);
@@ -88,6 +93,8 @@ public class NdcDetailTests
             Assert.Equal(new double[] { 3600, 7200, 0 }, lines[3].ListData);
             Assert.Equal(new double[] { 0, 0, 3600 }, lines[4].ListData);
             Assert.Equal(new double[] { 500 + 1000, 500 + 2000, 500 + 2000 + 1000 }, lines[5].ListData);
+            Assert.Equal(new double[] { 0, 12345, 0 }, lines[6].ListData);  // aux channel 3 has a record at SeqID 2 only
+            Assert.Equal(new double[] { 0, 2500, 0 }, lines[7].ListData);
         }
     }
 }

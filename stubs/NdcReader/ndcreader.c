@@ -356,12 +356,12 @@ int GetStepList(const uint16_t *pNdcPath, uint8_t btIsCumulate, StepInfo *pStepB
  * energy are divided by the range's scale, as WeltarenFile.Seek sets it. Log positions are not
  * given (count 0). The 9-series and older versions have no steps here. 0 on success.
  */
-typedef struct { unsigned size, chg, time, volt, curr, ccap, dcap, ceng, deng, atime, range; int epoch; } WeltarenLayout;
+typedef struct { unsigned size, chg, time, volt, curr, ccap, dcap, ceng, deng, atime, range; int epoch; unsigned temp; } WeltarenLayout;
 
 static int weltaren_layout(unsigned version, WeltarenLayout *l)
 {
-    static const WeltarenLayout v25 = { 70, 65, 13, 21, 25, 37, 0, 45, 0, 53, 61, 1 };
-    static const WeltarenLayout v29 = { 86, 13, 14, 22, 26, 38, 46, 54, 62, 70, 78, 0 };
+    static const WeltarenLayout v25 = { 70, 65, 13, 21, 25, 37, 0, 45, 0, 53, 61, 1, 33 };
+    static const WeltarenLayout v29 = { 86, 13, 14, 22, 26, 38, 46, 54, 62, 70, 78, 0, 34 };
     if (version == 25 || version == 27) { *l = v25; return 1; }
     if (version == 26 || version == 28 || version == 29) { *l = v29; return 1; }
     return 0;
@@ -536,7 +536,10 @@ int GetDetailData(const uint16_t *pNdcPath, const uint32_t *pDataType, uint32_t 
  * requests of the main channel (aux ID 0) are filled from the valid main records with SeqID from
  * nFirstSeqID on, at most *nDataCount rows. These records keep no total time: column 6 is
  * nLastStepTotalTime plus the times of the steps read before (a step as GetStepList splits them)
- * plus the record's step time. Requests of aux channels and the log (aux ID not 0) give 0.
+ * plus the record's step time. Requests of an aux channel (the aux ID the records name; data
+ * type AuxDataType U = 1 or T = 2, the aux record's volt or temperature as stored, as WeltarenFile
+ * reads an aux record) take the aux record of the same SeqID as the row (either area, as
+ * GetWeltarenAuxCount reads them); rows without one, other aux types and the log (255) give 0.
  * 0 on success; 1 for the 9-series, older versions and files that cannot be read.
  */
 #pragma pack(push, 1)
@@ -561,7 +564,8 @@ int GetWeltarenData(const uint16_t *pWeltarenPath, const CurveData *pDataType, u
     unsigned char *p = malloc(l.size);
     Rec last = { 0 };
     uint64_t before = nLastStepTotalTime, stepTime = 0;
-    uint32_t n = 0;
+    uint32_t n = 0, rowCap = 0;
+    int32_t *rowOf = NULL;  /* row of SeqID nFirstSeqID + k, -1 for none */
     for (uint32_t i = 0; i < len / l.size && n < capacity && fread(p, 1, l.size, f) == l.size; i++) {
         uint32_t seq = u32_at(p + 2);
         uint16_t step = p[10] | (p[11] << 8);
@@ -584,8 +588,29 @@ int GetWeltarenData(const uint16_t *pWeltarenPath, const CurveData *pDataType, u
         last = r;
         for (uint32_t t = 0; t < dwDataTypeCount; t++)
             pDataBuf[t * capacity + n] = pDataType[t].btAuxID ? 0 : curve_value(pDataType[t].nDataType, &r, (double)(before + r.time));
+        if (seq - nFirstSeqID >= rowCap) {
+            uint32_t grown = (seq - nFirstSeqID + 1) * 2;
+            rowOf = realloc(rowOf, grown * sizeof(int32_t));
+            for (uint32_t k = rowCap; k < grown; k++) rowOf[k] = -1;
+            rowCap = grown;
+        }
+        rowOf[seq - nFirstSeqID] = (int32_t)n;
         n++;
     }
+    for (int area = 0; area < 2; area++) {  /* the aux records, by the row of their SeqID */
+        uint32_t b = u32_at(head + 64 + area * 8), ln = u32_at(head + 68 + area * 8);
+        if (fseek(f, b, SEEK_SET) != 0) continue;
+        for (uint32_t i = 0; i < ln / l.size && fread(p, 1, l.size, f) == l.size; i++) {
+            uint32_t seq = u32_at(p + 2);
+            if (p[0] != 0x55 || p[1] == 0 || seq < nFirstSeqID || seq - nFirstSeqID >= rowCap || rowOf[seq - nFirstSeqID] < 0) continue;
+            for (uint32_t t = 0; t < dwDataTypeCount; t++) {
+                if (pDataType[t].btAuxID != p[1]) continue;
+                if (pDataType[t].nDataType == 1) pDataBuf[t * capacity + rowOf[seq - nFirstSeqID]] = (int32_t)u32_at(p + l.volt);
+                else if (pDataType[t].nDataType == 2) pDataBuf[t * capacity + rowOf[seq - nFirstSeqID]] = (int16_t)u32_at(p + l.temp);
+            }
+        }
+    }
+    free(rowOf);
     free(p);
     fclose(f);
     *nDataCount = n;
