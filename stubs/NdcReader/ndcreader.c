@@ -12,6 +12,7 @@
  * GetWeltarenAuxCount: the aux channels that a .weltaren file's records name (see below).
  * GetStepCount/GetStepList: the step layer of an .ndc whose records carry the steps (V5/V7).
  * GetWeltarenStepCount/GetWeltarenDataInfo: steps and record offsets of a .weltaren (25-29).
+ * GetDetailData/GetWeltarenData: the curve columns of a V5/V7 .ndc and a .weltaren (25-29).
  */
 #include <stdio.h>
 #include <stdlib.h>
