@@ -439,7 +439,7 @@ namespace TestServer
             return resp;
         }
 
-        private Dev FindDev(ushort devID)
+        private Dev FindDev(int devID)
         {
             lock (Devs)
                 return Devs.FirstOrDefault(d => d.DevID == devID);

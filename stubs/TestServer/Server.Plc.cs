@@ -76,11 +76,6 @@ namespace TestServer
             return resp;
         }
 
-        private Dev FindDev(int devID)
-        {
-            return Devs.FirstOrDefault(d => d.DevID == devID);
-        }
-
         /// <summary>The channel numbers (from 1) of a channel mask (bit 0: channel 1).</summary>
         private static IEnumerable<ulong> MaskChls(ulong mask)
         {
