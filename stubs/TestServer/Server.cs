@@ -614,26 +614,8 @@ namespace TestServer
                         // each channel of the mask (channel 1 = bit 0) runs the steps sent under the start's GUID
                         PacketSendStart70Resp start = Reply<PacketSendStart70, PacketSendStart70Resp>(data, out PacketSendStart70 req);
                         start.ChannelID = req.ChannelID;
-                        List<byte> file;
-                        lock (_stepFiles)
-                        {
-                            if (_stepFiles.TryGetValue(new Guid(req.Guid).ToString(), out file))
-                                _stepFiles.Remove(new Guid(req.Guid).ToString());
-                        }
-                        lock (Devs)
-                        {
-                            Dev dev = Devs.FirstOrDefault(d => d.DevID == req.DevID);
-                            List<ulong> chls = Channels(req.DevID).Where(c => ((req.ChannelID >> (int)(c - 1)) & 1) != 0).ToList();
-                            if (dev == null || file == null || chls.Count == 0)
-                                start.Result = PacketDefine.RESULT_FAILED;
-                            foreach (ulong chl in start.Result == PacketDefine.RESULT_NO_ERR ? chls : new List<ulong>())
-                            {
-                                ulong key = ((ulong)req.DevID << 16) | chl;
-                                dev.Running[key] = true;
-                                dev.Steps[key] = StepRows(file);
-                                dev.StepID[key] = dev.Steps[key].Select(r => r.StepID).FirstOrDefault();
-                            }
-                        }
+                        if (StartChannels(req.DevID, req.Guid, new[] { req.ChannelID }) == 0)
+                            start.Result = PacketDefine.RESULT_FAILED;
                         start.Encode(resp);
                         return resp;
                     }
@@ -774,18 +756,51 @@ namespace TestServer
         }
 
         /// <summary>
+        /// Starts the channels of the masks (channel 1 = bit 0) on the steps kept under the GUID, at their first step;
+        /// returns how many started (0: no such device, no step file or no channel), their keys added to started.
+        /// </summary>
+        private int StartChannels(ushort devID, byte[] guid, IEnumerable<ulong> masks, List<ulong> started = null)
+        {
+            List<byte> file;
+            lock (_stepFiles)
+            {
+                if (_stepFiles.TryGetValue(new Guid(guid).ToString(), out file))
+                    _stepFiles.Remove(new Guid(guid).ToString());
+            }
+            ulong mask = masks.Aggregate(0UL, (a, m) => a | m);
+            lock (Devs)
+            {
+                Dev dev = Devs.FirstOrDefault(d => d.DevID == devID);
+                List<ulong> chls = Channels(devID).Where(c => ((mask >> (int)(c - 1)) & 1) != 0).ToList();
+                if (dev == null || file == null)
+                    return 0;
+                foreach (ulong chl in chls)
+                {
+                    ulong key = ((ulong)devID << 16) | chl;
+                    dev.Running[key] = true;
+                    dev.Steps[key] = StepRows(file, dev.DevType >= Common.DevType.type.BTS80 && dev.DevType < Common.DevType.type.BTS83);
+                    dev.StepID[key] = dev.Steps[key].Select(r => r.StepID).FirstOrDefault();
+                    started?.Add(key);
+                }
+                return chls.Count;
+            }
+        }
+
+        /// <summary>
         /// Cuts a step file into its steps, one row each: length (2 bytes), step ID twice (2 + 2), step type (1),
         /// the map words (4 each, all but the last with StepMap.NEXT_MAP set), the step's data, and a CRC (4).
+        /// The 80 form below BTS83 (as Step.EncodeBts80 writes it) has a display ID (2), the step ID (1) and the type (1) instead.
         /// </summary>
-        private static List<Common.SqlStep> StepRows(List<byte> file)
+        private static List<Common.SqlStep> StepRows(List<byte> file, bool form80 = false)
         {
             List<Common.SqlStep> rows = new List<Common.SqlStep>();
             byte[] buf = file.ToArray();
-            for (int pos = 0; pos + 7 <= buf.Length; )
+            int head = form80 ? 6 : 7;
+            for (int pos = 0; pos + head <= buf.Length; )
             {
                 int len = BitConverter.ToUInt16(buf, pos);
-                Common.SqlStep row = new Common.SqlStep { StepID = BitConverter.ToUInt16(buf, pos + 2), StepType = buf[pos + 6] };
-                int i = pos + 7;
+                Common.SqlStep row = new Common.SqlStep { StepID = form80 ? buf[pos + 4] : BitConverter.ToUInt16(buf, pos + 2), StepType = buf[pos + head - 1] };
+                int i = pos + head;
                 uint map;
                 do
                 {
