@@ -368,6 +368,25 @@ static int weltaren_layout(unsigned version, WeltarenLayout *l)
     return 0;
 }
 
+/* One main record of a .weltaren 25-29 file in the program's base values: current, capacity and energy over the
+   current range's scale; a file with one capacity/energy splits it into charge or discharge by the step's type. */
+static Rec weltaren_rec(const unsigned char *p, const WeltarenLayout *l, uint32_t seq, uint16_t step)
+{
+    Rec r = { seq, u32_at(p + 6), step, p[12], p[l->chg], u64_at(p + l->time), (float)(int32_t)u32_at(p + l->volt), (int32_t)u32_at(p + l->range) };
+    double scale = curr_scale(r.range);
+    r.curr = (int32_t)u32_at(p + l->curr) / scale;
+    double cap = (int64_t)u64_at(p + l->ccap) / scale, eng = (int64_t)u64_at(p + l->ceng) / scale;
+    if (l->dcap) {
+        r.ccap = cap; r.ceng = eng;
+        r.dcap = (int64_t)u64_at(p + l->dcap) / scale; r.deng = (int64_t)u64_at(p + l->deng) / scale;
+    } else if (is_charge(r.type) || (!is_discharge(r.type) && r.curr >= 0)) {
+        r.ccap = cap; r.ceng = eng;
+    } else {
+        r.dcap = cap; r.deng = eng;
+    }
+    return r;
+}
+
 static int scan_weltaren(const uint16_t *pPath, Steps *st, uint32_t *pMainPos, uint32_t *pAuxPos, uint32_t dwDataCount)
 {
     if (!pPath) return -1;
@@ -400,18 +419,7 @@ static int scan_weltaren(const uint16_t *pPath, Steps *st, uint32_t *pMainPos, u
                 continue;
             }
             if (pMainPos && seq <= dwDataCount) pMainPos[seq - 1] = pos;
-            Rec r = { seq, u32_at(p + 6), step, p[12], p[l.chg], u64_at(p + l.time), (float)(int32_t)u32_at(p + l.volt), (int32_t)u32_at(p + l.range) };
-            double scale = curr_scale(r.range);
-            r.curr = (int32_t)u32_at(p + l.curr) / scale;
-            double cap = (int64_t)u64_at(p + l.ccap) / scale, eng = (int64_t)u64_at(p + l.ceng) / scale;
-            if (l.dcap) {
-                r.ccap = cap; r.ceng = eng;
-                r.dcap = (int64_t)u64_at(p + l.dcap) / scale; r.deng = (int64_t)u64_at(p + l.deng) / scale;
-            } else if (is_charge(r.type) || (!is_discharge(r.type) && r.curr >= 0)) {
-                r.ccap = cap; r.ceng = eng;
-            } else {
-                r.dcap = cap; r.deng = eng;
-            }
+            Rec r = weltaren_rec(p, &l, seq, step);
             if (l.epoch) {
                 time_t t = (time_t)u64_at(p + l.atime);
                 struct tm tm;
@@ -571,18 +579,7 @@ int GetWeltarenData(const uint16_t *pWeltarenPath, const CurveData *pDataType, u
         uint32_t seq = u32_at(p + 2);
         uint16_t step = p[10] | (p[11] << 8);
         if (p[0] != 0x55 || p[1] != 0 || seq == 0 || p[12] == 0 || step == 0 || seq < nFirstSeqID) continue;
-        Rec r = { seq, u32_at(p + 6), step, p[12], p[l.chg], u64_at(p + l.time), (float)(int32_t)u32_at(p + l.volt), (int32_t)u32_at(p + l.range) };
-        double scale = curr_scale(r.range);
-        r.curr = (int32_t)u32_at(p + l.curr) / scale;
-        double cap = (int64_t)u64_at(p + l.ccap) / scale, eng = (int64_t)u64_at(p + l.ceng) / scale;
-        if (l.dcap) {
-            r.ccap = cap; r.ceng = eng;
-            r.dcap = (int64_t)u64_at(p + l.dcap) / scale; r.deng = (int64_t)u64_at(p + l.deng) / scale;
-        } else if (is_charge(r.type) || (!is_discharge(r.type) && r.curr >= 0)) {
-            r.ccap = cap; r.ceng = eng;
-        } else {
-            r.dcap = cap; r.deng = eng;
-        }
+        Rec r = weltaren_rec(p, &l, seq, step);
         if (n > 0 && (last.cycle != r.cycle || last.step != r.step || last.type != r.type || (is_like_sim(r.type) && last.chg != r.chg)))
             before += stepTime;  /* a new step: the one before it ran stepTime */
         stepTime = r.time;
