@@ -50,8 +50,7 @@ namespace Tests
 
         private static void WaitFor(Func<bool> done)
         {
-            for (int i = 0; i < 150 && !done(); i++)
-                Thread.Sleep(100);
+            NetworkTests.WaitFor(done);
             Assert.True(done());
         }
 

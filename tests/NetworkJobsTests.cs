@@ -16,10 +16,7 @@ namespace Tests
     {
         private static void WaitFor(Func<bool> done)
         {
-            for (int i = 0; i < 100 && !done(); i++)
-            {
-                Thread.Sleep(100);
-            }
+            NetworkTests.WaitFor(done);
             Assert.True(done());
         }
 

@@ -5,6 +5,7 @@ using System.Threading;
 using BTSCS;
 using Network;
 using Xunit;
+using static Tests.NetworkTests;
 
 namespace Tests
 {
@@ -15,12 +16,6 @@ namespace Tests
     /// </summary>
     public class NetworkListsTests
     {
-        private static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 100 && !done(); i++)
-                Thread.Sleep(100);
-        }
-
         /// <summary>A stand-in of version 0x801 holding BTS76 device 7 with channels 1 and 2.</summary>
         private static TestServer.Dev Bts76(TestServer.Server server)
         {

@@ -4,18 +4,13 @@ using System.Linq;
 using System.Threading;
 using Network;
 using Xunit;
+using static Tests.NetworkTests;
 
 namespace Tests
 {
     /// <summary>Moving a test to another channel and continuing a test from history, through the program's Client.</summary>
     public class NetworkMoveTests
     {
-        private static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 150 && !done(); i++)
-                Thread.Sleep(100);
-        }
-
         /// <summary>
         /// A stand-in of version 0x801 holding BTS76 device 7 with channels 1 and 2; channel 1 holds a test
         /// (rest, rest, end) at step 2, running or stopped. Returns a Client logged in to it that sees channel 1's live data.
@@ -40,24 +35,6 @@ namespace Tests
                 && client.LookForChl(Common.DevType.type.BTS76, 7, 0, 2) != null);
             Assert.Equal(2u, chl?.StepID);
             return client;
-        }
-
-        /// <summary>Waits for the first event of the type; null when none came.</summary>
-        private static NetEvent Await(Client client, NetEvent.type type, Action send)
-        {
-            NetEvent got = null;
-            ManualResetEvent done = new ManualResetEvent(false);
-            client.OnLineMsg += e =>
-            {
-                if (e.MsgType == type && got == null)
-                {
-                    got = e;
-                    done.Set();
-                }
-            };
-            send();
-            done.WaitOne(15000);
-            return got;
         }
 
         [Fact]

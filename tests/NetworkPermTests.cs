@@ -5,6 +5,7 @@ using System.Threading;
 using BTSCS;
 using Network;
 using Xunit;
+using static Tests.NetworkTests;
 
 namespace Tests
 {
@@ -17,32 +18,6 @@ namespace Tests
         private static byte[] Text(string s)
         {
             return System.Text.Encoding.ASCII.GetBytes(s);
-        }
-
-        /// <summary>Waits (15 s at most) for the first event of the type that passes the filter.</summary>
-        private static NetEvent Await(Client client, NetEvent.type type, Action send, Func<NetEvent, bool> filter = null)
-        {
-            NetEvent got = null;
-            ManualResetEvent done = new ManualResetEvent(false);
-            NetMsg handler = e =>
-            {
-                if (e.MsgType == type && got == null && (filter == null || filter(e)))
-                {
-                    got = e;
-                    done.Set();
-                }
-            };
-            client.OnLineMsg += handler;
-            try
-            {
-                send();
-                Assert.True(done.WaitOne(15000), "no " + type);
-                return got;
-            }
-            finally
-            {
-                client.OnLineMsg -= handler;
-            }
         }
 
         /// <summary>A stand-in of version 0x801 holding BTS76 device 7 with channels 1 and 2, and a Client that has built them.</summary>

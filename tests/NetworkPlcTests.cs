@@ -5,6 +5,7 @@ using System.Threading;
 using BTSCS;
 using Network;
 using Xunit;
+using static Tests.NetworkTests;
 
 namespace Tests
 {
@@ -14,12 +15,6 @@ namespace Tests
     /// </summary>
     public class NetworkPlcTests
     {
-        private static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 100 && !done(); i++)
-                Thread.Sleep(100);
-        }
-
         /// <summary>
         /// A stand-in of version 0x801 holding device 7 of the given type with channels 1 and 2 (idle), and a Client
         /// logged in to it that selected the device (and built its channels, for the types that list them).

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading;
 using Network;
 using Xunit;
+using static Tests.NetworkTests;
 
 namespace Tests
 {
@@ -11,12 +12,6 @@ namespace Tests
     public class NetworkPlusTests
     {
         private const Common.DevType.type Plus = Common.DevType.type.BTS85;
-
-        private static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 150 && !done(); i++)
-                Thread.Sleep(100);
-        }
 
         /// <summary>
         /// A stand-in of version 0x801 holding plus device 7 with channels 1 and 2, and a Client logged in to it that
@@ -53,24 +48,6 @@ namespace Tests
             client.SendStartStep(chls.ToList(), Steps());
             WaitFor(() => chls.All(c => c.IsRunning));
             Assert.All(chls, c => Assert.True(c.IsRunning));
-        }
-
-        /// <summary>Waits for the first event of the type after send; null when none came.</summary>
-        private static NetEvent Await(Client client, NetEvent.type type, Action send)
-        {
-            NetEvent got = null;
-            ManualResetEvent done = new ManualResetEvent(false);
-            client.OnLineMsg += e =>
-            {
-                if (e.MsgType == type && got == null)
-                {
-                    got = e;
-                    done.Set();
-                }
-            };
-            send();
-            done.WaitOne(15000);
-            return got;
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.Linq;
 using BTSCS;
 using Network;
 using Xunit;
+using static Tests.NetworkTests;
 
 namespace Tests
 {
@@ -29,12 +30,6 @@ namespace Tests
             NetworkTests.PortClient client = NetworkTests.LoginClient(server, out List<ushort> online, devType);
             WaitFor(() => client.LookForChls(devType, 7).Count(c => c.ChgCurrRange != 0) == 2);
             return client;
-        }
-
-        private static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 100 && !done(); i++)
-                System.Threading.Thread.Sleep(100);
         }
 
         [Fact]

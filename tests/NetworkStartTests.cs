@@ -4,6 +4,7 @@ using System.Linq;
 using BTSCS;
 using Network;
 using Xunit;
+using static Tests.NetworkTests;
 
 namespace Tests
 {
@@ -38,12 +39,6 @@ namespace Tests
             step.ListStep.Add(new Common.StepItem(Common.StepType.type.rest) { StepID = 2 });
             step.ListStep.Add(new Common.StepItem(Common.StepType.type.end) { StepID = 3 });
             return step;
-        }
-
-        private static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 100 && !done(); i++)
-                System.Threading.Thread.Sleep(100);
         }
 
         [Theory]

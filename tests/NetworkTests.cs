@@ -189,10 +189,37 @@ namespace Tests
             return chl;
         }
 
-        private static void WaitFor(Func<bool> done)
+        /// <summary>Waits (15 s at most) until done holds.</summary>
+        internal static void WaitFor(Func<bool> done)
         {
-            for (int i = 0; i < 50 && !done(); i++)
+            for (int i = 0; i < 150 && !done(); i++)
                 System.Threading.Thread.Sleep(100);
+        }
+
+        /// <summary>Waits (15 s at most) for the first event of the type that passes the filter, after send.</summary>
+        internal static NetEvent Await(Client client, NetEvent.type type, Action send, Func<NetEvent, bool> filter = null)
+        {
+            NetEvent got = null;
+            System.Threading.ManualResetEvent done = new System.Threading.ManualResetEvent(false);
+            NetMsg handler = e =>
+            {
+                if (e.MsgType == type && got == null && (filter == null || filter(e)))
+                {
+                    got = e;
+                    done.Set();
+                }
+            };
+            client.OnLineMsg += handler;
+            try
+            {
+                send();
+                Assert.True(done.WaitOne(15000), "no " + type);
+                return got;
+            }
+            finally
+            {
+                client.OnLineMsg -= handler;
+            }
         }
 
         [Fact]
