@@ -152,30 +152,14 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void TheClientDeletesAnOfflineDevice()
+        [Theory]
+        [InlineData("TestServer")]
+        [InlineData("TestServer(2020.10.7)")] // the Plus form needs a server built from 2020-10-07 on
+        public void TheClientDeletesAnOfflineDevice(string serverVersion)
         {
-            using (TestServer.Server server = new TestServer.Server(0))
+            using (TestServer.Server server = new TestServer.Server(0) { VersionName = serverVersion })
             {
                 server.Devs.Add(new TestServer.Dev { DevID = 8, Version = 0x0100, Status = 0, DevType = BTS76 });
-                using (Client client = Login(server, out TestServer.Dev dev, out List<NetEvent> events))
-                {
-                    WaitFor(() => client.LookForDev(BTS76, 8) != null);
-                    client.SendDelOfflineDev(BTS76, 8);
-                    Assert.Equal((uint)PacketDefine.RESULT_NO_ERR, WaitFor(events, NetEvent.type.DelOfflineDev, e => e.DevID == 8).Result);
-                    Assert.Equal(new[] { 7 }, server.Devs.Select(d => (int)d.DevID).ToArray());
-                    Assert.Null(client.LookForDev(BTS76, 8));
-                }
-            }
-        }
-
-        [Fact]
-        public void TheClientDeletesAnOfflineDeviceInThePlusFormOfANewerServer()
-        {
-            using (TestServer.Server server = new TestServer.Server(0))
-            {
-                server.Devs.Add(new TestServer.Dev { DevID = 8, Version = 0x0100, Status = 0, DevType = BTS76 });
-                server.VersionName = "TestServer(2020.10.7)"; // the Plus form needs a server built from 2020-10-07 on
                 using (Client client = Login(server, out TestServer.Dev dev, out List<NetEvent> events))
                 {
                     WaitFor(() => client.LookForDev(BTS76, 8) != null);
