@@ -35,9 +35,9 @@ namespace Tests
             }
         }
 
-        private static bool Until(Func<bool> done)
+        private static bool Until(Func<bool> done, int tenths = 150)
         {
-            for (int i = 0; i < 150; i++)
+            for (int i = 0; i < tenths; i++)
             {
                 if (done())
                     return true;
@@ -189,7 +189,11 @@ namespace Tests
                     server.Devs.Add(dev);
                 }
                 using (PortClient9 client = Connect(server))
-                    Assert.Equal(600, Select(client, 1).Count);
+                {
+                    // Client9 logs each answer in hex, built by string concatenation: a frame of this size takes seconds
+                    client.SendSelectDev(false, 1);
+                    Assert.True(Until(() => client.LookForChls(DevType.type.BTS9Vir, 1).Count == 600, 600), "no 600 channels");
+                }
             }
         }
 
