@@ -79,6 +79,8 @@ namespace Tests
         public void ServerSocketJoinsASplitMessageAndAnswers()
         {
             int port = FreePort();
+            // the server closes first, with the client still on it (a client that leaves while the server closes races its receive thread)
+            using (TcpClient client = new TcpClient())
             using (ServerSocket server = new ServerSocket(port.ToString()))
             {
                 string got = null;
@@ -87,21 +89,19 @@ namespace Tests
                     got = Encoding.ASCII.GetString(data.ToArray());
                     server.SendCmd(new List<byte>(Encoding.ASCII.GetBytes("ok")), so);
                 };
-                using (TcpClient client = new TcpClient("127.0.0.1", port))
+                client.Connect("127.0.0.1", port);
+                NetworkStream stream = client.GetStream();
+                stream.ReadTimeout = 5000;
+                byte[] msg = Frame("hel", 2, 1).Concat(Frame("lo", 2, 2)).ToArray();
+                stream.Write(msg, 0, msg.Length);
+                byte[] answer = new byte[18];
+                int n = 0;
+                while (n < answer.Length)
                 {
-                    NetworkStream stream = client.GetStream();
-                    stream.ReadTimeout = 5000;
-                    byte[] msg = Frame("hel", 2, 1).Concat(Frame("lo", 2, 2)).ToArray();
-                    stream.Write(msg, 0, msg.Length);
-                    byte[] answer = new byte[18];
-                    int n = 0;
-                    while (n < answer.Length)
-                    {
-                        n += stream.Read(answer, n, answer.Length - n);
-                    }
-                    Assert.Equal("hello", got);
-                    Assert.Equal("ok", Encoding.ASCII.GetString(answer, 14, 2));
+                    n += stream.Read(answer, n, answer.Length - n);
                 }
+                Assert.Equal("hello", got);
+                Assert.Equal("ok", Encoding.ASCII.GetString(answer, 14, 2));
             }
         }
 

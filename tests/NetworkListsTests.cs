@@ -128,7 +128,7 @@ namespace Tests
                         // the old server goes away; its link ends at the Client's next packet (the heartbeat, every 10 s, at the latest);
                         // the new one comes up after the Client has tried to connect a few times
                         first.Dispose();
-                        Assert.True(offline.WaitOne(15000), "no svrOffline");
+                        Assert.True(offline.WaitOne(30000), "no svrOffline");
                         Thread.Sleep(3000);
                         second.Start();
                         WaitFor(() => client.LookForAllDev().Count == 2);

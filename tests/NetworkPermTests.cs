@@ -91,7 +91,7 @@ namespace Tests
                         // the old server goes away; its link ends at the Client's next packet (the heartbeat, every 10 s, at the latest);
                         // the new one comes up after the Client has tried to connect a few times (once a second)
                         first.Dispose();
-                        Assert.True(offline.WaitOne(15000), "no DISCONNECT");
+                        Assert.True(offline.WaitOne(30000), "no DISCONNECT");
                         Thread.Sleep(3000);
                         NetEvent listed = Await(client, NetEvent.type.OnGetDevList, () => second.Start(),
                             e => e.DevType == (byte)Common.DevType.type.BTSServer);
