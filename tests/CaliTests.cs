@@ -211,6 +211,42 @@ public class CaliTests
     }
 
     [Fact]
+    public void CaliReportService_QueryGoesToCloudApiHost()
+    {
+        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start(); int nPort = ((IPEndPoint)probe.LocalEndpoint).Port; probe.Stop();
+        HttpListener listener = new HttpListener();
+        listener.Prefixes.Add("http://127.0.0.1:" + nPort + "/");
+        listener.Start();
+        new Thread(() =>
+        {
+            try
+            {
+                // The stand-in answers the certificate query with a certificate named after the posted GUID.
+                HttpListenerContext ctx = listener.GetContext();
+                string guid = (string)Newtonsoft.Json.Linq.JObject.Parse(new StreamReader(ctx.Request.InputStream).ReadToEnd())["ZaldemexGUID"];
+                if (ctx.Request.Url.AbsolutePath != "/api/Calibration/lower_cert")
+                    ctx.Response.StatusCode = 404;
+                byte[] b = Encoding.UTF8.GetBytes("{\"Success\":true,\"Data\":{\"certs\":[{\"no\":\"" + guid + "\"}]}}");
+                ctx.Response.OutputStream.Write(b, 0, b.Length);
+                ctx.Response.Close();
+            }
+            catch (Exception) { }
+        }) { IsBackground = true }.Start();
+        try
+        {
+            CloudApiHost.Url = "http://127.0.0.1:" + nPort;
+            Assert.Equal("G1", CaliReportService.GetCaliReportList("G1").Data.certs[0].no);
+            Assert.StartsWith(CloudApiHost.Url + "/api/Calibration/report?cert_no=C1&", CaliReportService.GetDownloadUrl("C1", 1, "a", "s"));
+        }
+        finally
+        {
+            CloudApiHost.Url = null;
+            listener.Close();
+        }
+    }
+
+    [Fact]
     public void SysSetAudit_ChangeRecordsShowEmptyAndCheckText()
     {
         SysChangeInfo info = SysSetChangeInfo.GetChangeInfoPrt(SysSetChangeInfo.SetItem.StartMode, SysSetChangeInfo.ConfigName.StartMode,

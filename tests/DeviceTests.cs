@@ -291,6 +291,34 @@ public class DeviceTests
         }
     }
     [Fact]
+    public void KeyenceTcpHelper_WrittenWordsReadBack()
+    {
+        var memory = new Dictionary<int, string>();
+        using (PlcStandIn plc = new PlcStandIn(req =>
+        {
+            // Like the device, the stand-in answers a command only once its CR has come.
+            string text = Encoding.ASCII.GetString(req);
+            if (!text.Contains("\r"))
+                return new byte[0];
+            string[] cmd = text.Substring(0, text.IndexOf('\r')).Split(' ');
+            int addr = int.Parse(cmd[1].Substring(2).Split('.')[0]), n = int.Parse(cmd[2]);
+            if (cmd[0] == "WRS")
+            {
+                for (int i = 0; i < n; i++)
+                    memory[addr + i] = cmd[3 + i];
+                return Encoding.ASCII.GetBytes("OK\r\n");
+            }
+            return Encoding.ASCII.GetBytes(string.Join(" ", Enumerable.Range(addr, n).Select(a => memory[a])) + "\r\n");
+        }))
+        using (var helper = new Common.SockeTcpKeyencePlcHelper("127.0.0.1", plc.Port.ToString()))
+        {
+            Assert.True(helper.WiteCommand("DM100", 2, "1234 ABCD", 10000));
+            List<string> words = null;
+            Assert.True(helper.ReadCommand("DM100", 2, ref words, 10000));
+            Assert.Equal(new[] { "1234", "ABCD" }, words.Select(w => w.Trim()));
+        }
+    }
+    [Fact]
     public void AdapterWriteFrame_ScaledValueAndModbusCrcInserted()
     {
         var item = new Common.AdapterWriteCustomItem() { ReqHeadData = "01 06" };

@@ -8,7 +8,7 @@ using System.Text;
 namespace Common
 {
     /// <summary>
-    /// Sends ASCII text commands ending in a newline to the controller over SocketTcpBase and
+    /// Sends ASCII text commands ending in CR LF to the controller over SocketTcpBase and
     /// decodes the reply as UTF-8 text. The connection is started in the constructor.
     /// </summary>
     public class SockeTcpKeyencePlcHelper : SocketTcpBase
@@ -75,10 +75,10 @@ namespace Common
                 sb.Append(" ");
                 sb.Append(strAddress);
                 // Appending ".H" selects hex format for each word. Example: ReadCommand("DM100",
-                // 3, ...) sends "RDS DM100.H 3" followed by a newline.
+                // 3, ...) sends "RDS DM100.H 3" followed by CR LF.
                 sb.Append(".H ");
                 sb.Append(nCount.ToString());
-                sb.Append(Environment.NewLine);
+                sb.Append("\r\n");
                 string strCmd = sb.ToString();
                 string strRevData = string.Empty;
 
@@ -120,7 +120,7 @@ namespace Common
                 sb.Append(nCount.ToString());
                 sb.Append(" ");
                 sb.Append(strValue);
-                sb.Append(Environment.NewLine);
+                sb.Append("\r\n");
                 string strCmd = sb.ToString();
                 // The full command is written to the hit log before sending.
                 LogFile.LogHit(strCmd);
@@ -164,7 +164,7 @@ namespace Common
                 sb.Append(" ");
                 sb.Append(strAddress);
                 sb.Append(".H");
-                sb.Append(Environment.NewLine);
+                sb.Append("\r\n");
 
                 string strCmd = sb.ToString();
 
@@ -197,7 +197,7 @@ namespace Common
                 sb.Append(strAddress);
                 sb.Append(".H ");
                 sb.Append(strValue);
-                sb.Append(Environment.NewLine);
+                sb.Append("\r\n");
                 string strCmd = sb.ToString();
                 LogFile.LogHit(strCmd);
 

@@ -5,11 +5,11 @@ namespace Common.BTSService.Services
     using Newtonsoft.Json;
 
     /// <summary>
-    /// Calibration-certificate client bound to a fixed host and port.
+    /// Calibration-certificate client bound to a fixed host and port unless CloudApiHost is set.
     /// </summary>
     public class CaliReportService
     {
-        private static string ApiUrl = "http://203.0.113.10:50001";
+        private static string ApiUrl { get { return string.IsNullOrEmpty(ApiUrls.CloudApiHost.Url) ? "http://203.0.113.10:50001" : ApiUrls.CloudApiHost.Url; } }
 
         /// <summary>
         /// 查询校准证书
