@@ -15,7 +15,7 @@ public class NdcToolTests
 {
     static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
-    // a version-13 .ndc with nCount main records (voltage 3.0, 3.1, ...; record nLost + 1 missing), each its own step
+    // a version-13 .ndc with nCount main records (3.0 V, 3.1 V, ... at 1.5 A in the 5 A range; record nLost + 1 missing), each its own step (of 1 s)
     static string WriteNdc(int nCount, int nLost = -1, string name = null)
     {
         string path = Path.Combine(Path.GetTempPath(), (name ?? "ndctool_" + Guid.NewGuid().ToString("N")) + ".ndc");
@@ -29,7 +29,7 @@ public class NdcToolTests
             if (i == nLost) continue;
             NdcDefine.SetMap(buf[0].btDataMap, i, true);
             buf[0].wDataCount++;
-            buf[0].df[i] = new NdcDefine.DFDATA { fVoltage = 3.0f + i / 10f, fCurrent = 1.5f };
+            buf[0].df[i] = new NdcDefine.DFDATA { fVoltage = 30000 + 1000 * i, fCurrent = 1500 };
         }
         ndc.SaveMainNdc(4096, 1, buf);
         // one step per record (the step layer)
@@ -40,7 +40,7 @@ public class NdcToolTests
         {
             NdcDefine.SetMap(steps[0].btDataMap, i, true);
             steps[0].wDataCount++;
-            steps[0].df[i] = new NdcDefine.StepDFDATA { nCycleID = 1, StepIDs = new uint[5] { (uint)i + 1, 0, 0, 0, 0 }, btStepType = 1, nFirstSeqID = (uint)i + 1 };
+            steps[0].df[i] = new NdcDefine.StepDFDATA { nCycleID = 1, StepIDs = new uint[5] { (uint)i + 1, 0, 0, 0, 0 }, btStepType = 1, nFirstTotalTime = 1000 * (ulong)i, nFirstSeqID = (uint)i + 1 };
         }
         ndc.SaveStepInofNdc(4096, 1, steps);
         var runs = new NdcDefine.NdcRunInfo13[1];
@@ -50,7 +50,7 @@ public class NdcToolTests
         {
             NdcDefine.SetMap(runs[0].btDataMap, i, true);
             runs[0].wDataCount++;
-            runs[0].df[i] = new NdcDefine.DFDATARunInfo13 { dwTestTime = (uint)i, nATime = (uint)(new DateTime(2024, 5, 6, 7, 8, 9 + i) - new DateTime(1970, 1, 1)).TotalSeconds, nStepIndex = (uint)i + 1, nFirstSeqID = (uint)i + 1 };
+            runs[0].df[i] = new NdcDefine.DFDATARunInfo13 { dwTestTime = (uint)i, nATime = (uint)(new DateTime(2024, 5, 6, 7, 8, 9 + i) - new DateTime(1970, 1, 1)).TotalSeconds, nStepIndex = (uint)i + 1, nFirstSeqID = (uint)i + 1, fCurrRange = 5 };
         }
         ndc.SaveRunInfoNdc(4096, 1, runs);
         ndc.CloseFile();
@@ -107,7 +107,7 @@ public class NdcToolTests
         typeof(TestSimuIni).GetField("_IsDeveloperMode", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, string.Empty);
     }
 
-    // the Curve tab plots the opened file: its MultiYDemo chart holds a voltage curve (Y2) with the file's points (3.2 in base units shown in V)
+    // the Curve tab plots the opened file: its MultiYDemo chart holds a voltage curve (Y2) with the file's points (in V)
     [Fact]
     public void NdcTest_DeveloperMode_CurveTabPlotsTheFile()
     {
@@ -123,7 +123,7 @@ public class NdcToolTests
                 for (int i = 0; i < 200 && curve.LookForCurver("Y2").Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
                 var points = curve.LookForCurver("Y2").Single().Points;
                 Assert.Equal(3, points.Count);
-                Assert.Equal(SystemUnit.ToDisplayValue(3.2, Unit.UnitIndex.V), points[2].Y, 9);
+                Assert.Equal(3.2, points[2].Y, 6);
             }
         }
         finally
@@ -166,6 +166,7 @@ public class NdcToolTests
         }
     }
 
+    // a main .ndc (version 13) opened through the args: its records in the value columns
     [Fact]
     public void NdcTest_OpensFileFromArgs_ShowsRecordsAndVersion()
     {
@@ -179,11 +180,115 @@ public class NdcToolTests
                 Assert.Equal("NdcVer13", Field<Control>(wnd, "txtNdcVersion").Text);
                 var grid = Field<DataGridView>(wnd, "dataGridView1");
                 Assert.Equal(3, grid.RowCount);
+                Assert.Equal(3u, grid.Rows[2].Cells[NdcDefine.Text(NdcDefine.DfDataValueType.StepID)].Value);
             }
         }
         finally
         {
             foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
+        }
+    }
+
+    // the step-layer file of a version-13 test opened through the args: a named column per field of its step records, with their values
+    [Fact]
+    public void NdcTest_OpensStepLayerFile_ShowsTheStepRecords()
+    {
+        string path = WriteNdc(3);
+        try
+        {
+            using (var wnd = new TestCSharp.NdcTest(new[] { Path.ChangeExtension(path, null) + "_step.ndc" }))
+            {
+                wnd.Show();
+                Application.DoEvents();
+                var grid = Field<DataGridView>(wnd, "dataGridView1");
+                Assert.Equal(3, grid.RowCount);
+                Assert.DoesNotContain(grid.Columns.Cast<DataGridViewColumn>(), c => c.Name != "fill" && c.HeaderText == "");
+                var row = grid.Rows[2];
+                Assert.Equal(1u, row.Cells[NdcDefine.Text(NdcDefine.DfDataValueType.Cycle)].Value);
+                Assert.Equal(3u, row.Cells[NdcDefine.Text(NdcDefine.DfDataValueType.StepID)].Value);
+                Assert.Equal(2000ul, row.Cells[NdcDefine.Text(NdcDefine.DfDataValueType.FirstTotalTime)].Value);
+                Assert.Equal(3u, row.Cells[NdcDefine.Text(NdcDefine.DfDataValueType.FirstSeqID)].Value);
+            }
+        }
+        finally
+        {
+            foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
+        }
+    }
+
+    // the log tab of a version-15 (9-series) file whose logs came before any main record: each log shows its own record's sequence number
+    [Fact]
+    public void NdcTest_V15LogTab_ShowsTheLogsOwnSequenceNumbers()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "ndctool_" + Guid.NewGuid().ToString("N"));
+        using (var ndc = new NdcFile { FilePathMain = path, NdcVersion = NdcDefine.NdcVer.V15 })
+        {
+            var step9 = new Step9();  // the RTC slot right after the 36-byte head, as a job file from the device places it
+            step9.Df.ListBuildInDfParam.Find(p => p.VarBuildInType == VarBuildIn.Type.RtcTimer).DfPos = 36;
+            Assert.True(ndc.CreateFile9(step9));
+            Assert.True(ndc.SaveLogData9(new List<WeltarenFile.WeltarenLog9> { new WeltarenFile.WeltarenLog9 { dwTestDataSN = 1, dwLogCode = 7 }, new WeltarenFile.WeltarenLog9 { dwTestDataSN = 5, dwLogCode = 9, fVolt = 3.7f } }));
+        }
+        try
+        {
+            using (var wnd = new TestCSharp.NdcTest(new[] { path + ".ndc" }))
+            {
+                wnd.Show();
+                Application.DoEvents();
+                var grid = Field<DataGridView>(wnd, "dataGridViewLog");
+                Assert.Equal(2, grid.RowCount);
+                var row = grid.Rows[1];
+                Assert.All(row.Cells.Cast<DataGridViewCell>(), c => Assert.NotNull(c.Value));  // each cell, as the painted tab asks them
+                Assert.Equal(5u, row.Cells[NdcDefine.Text(NdcDefine.DfDataValueType.TestSn)].Value);
+                Assert.Equal(0u, row.Cells[NdcDefine.Text(NdcDefine.DfDataValueType.StepID)].Value);
+                Assert.Equal((float)SystemUnit.ToBaseValue(3.7f, Unit.UnitIndex.V), row.Cells[NdcDefine.Text(NdcDefine.DfDataValueType.Volt)].Value);
+            }
+        }
+        finally
+        {
+            foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
+        }
+    }
+
+    // a .ndf (SQLite table df_data of gzipped DF_DATA blocks) opened through NdcTest's args: its records and its aux-channel column in the WELTAREN tab
+    [Fact]
+    public void NdcTest_OpensNdfFile_ShowsRecordsAndAuxColumn()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "ndctool_" + Guid.NewGuid().ToString("N") + ".ndf");
+        Func<string, Action<DF.DF_DATA.Types.VecV.Builder>, DF.DF_DATA.Types.MapDfEntry.Builder> column = (key, fill) =>
+        {
+            var v = DF.DF_DATA.Types.VecV.CreateBuilder();
+            fill(v);
+            return DF.DF_DATA.Types.MapDfEntry.CreateBuilder().SetKey(key).SetValue(v);
+        };
+        using (var conn = new System.Data.SQLite.SQLiteConnection("Data Source=" + path))
+        {
+            conn.Open();
+            using (var cmd = new System.Data.SQLite.SQLiteCommand(conn) { CommandText = "CREATE TABLE df_data (count INTEGER, df_data BLOB)" })
+                cmd.ExecuteNonQuery();
+            var ms = new MemoryStream();
+            using (var gz = new System.IO.Compression.GZipStream(ms, System.IO.Compression.CompressionMode.Compress, true))
+                DF.DF_DATA.CreateBuilder().AddMapDf(column("seq_id", v => v.AddRangeVUint32(new uint[] { 1, 2 }))).AddMapDf(column("vol", v => v.AddRangeVFloat(new[] { 3.6f, 3.7f })))
+                    .AddMapDf(column("aux_temperature_1", v => v.AddRangeVFloat(new[] { 25f, 26f }))).Build().WriteTo(gz);
+            using (var cmd = new System.Data.SQLite.SQLiteCommand(conn) { CommandText = "INSERT INTO df_data (count, df_data) VALUES (2, @data)" })
+            {
+                cmd.Parameters.AddWithValue("@data", ms.ToArray());
+                cmd.ExecuteNonQuery();
+            }
+        }
+        try
+        {
+            using (var wnd = new TestCSharp.NdcTest(new[] { path }))
+            {
+                wnd.Show();
+                Application.DoEvents();
+                var grid = Field<DataGridView>(Field<Form>(wnd, "_weltarenWnd"), "dataGridView1");
+                Assert.Equal(2, grid.RowCount);
+                Assert.Equal(26f, grid.Rows[1].Cells["aux_temperature_1"].Value);
+            }
+        }
+        finally
+        {
+            File.Delete(path);
         }
     }
 
@@ -207,6 +312,8 @@ public class NdcToolTests
                 Assert.Equal("序号", sheet.GetRow(0).GetCell(0).StringCellValue);
                 Assert.Equal(3, sheet.LastRowNum);
                 Assert.Equal(3, sheet.GetRow(3).GetCell(0).NumericCellValue);
+                Assert.Equal(1.5, sheet.GetRow(3).GetCell(2).NumericCellValue, 6);  // A
+                Assert.Equal(3.2, sheet.GetRow(3).GetCell(3).NumericCellValue, 6);  // V
                 Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 11), sheet.GetRow(3).GetCell(6).DateCellValue);
             }
         }
@@ -506,10 +613,12 @@ public class NdcToolTests
                 Field<List<string>>(wnd, "_listAllFile").Add(path);
                 wnd.GetType().GetMethod("RunImport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wnd, null);
             }
-            var rows = MySqlHelper.Execute(IP, "SELECT seq_id, step_id FROM ndctool_data WHERE unit_id = 1 AND chl_id = 2 AND test_id = 903 ORDER BY seq_id");
+            var rows = MySqlHelper.Execute(IP, "SELECT seq_id, step_id, test_vol, test_cur FROM ndctool_data WHERE unit_id = 1 AND chl_id = 2 AND test_id = 903 ORDER BY seq_id");
             Assert.Equal(3, rows.Count);
             Assert.Equal("3", rows[2][0].ToString());
             Assert.Equal("3", rows[2][1].ToString());
+            Assert.Equal("32000", rows[2][2].ToString());  // 3.2 V in the base unit
+            Assert.Equal((1500 * Unit.GetCurrScale(5f, false)).ToString(), rows[2][3].ToString());  // 1.5 A raw in the 5 A range
         }
         finally
         {

@@ -37,15 +37,16 @@ namespace TestCSharp
 
             if (_ndc != null && _ndc.MainFileDataFlag == NdcDefine.NdcFlag.FLAG_Step_Lay)
             {
-                listCol.Add(NdcDefine.DfDataValueType.NDC_VALUE_TYPE_CURRENT);
-                listCol.Add(NdcDefine.DfDataValueType.NDC_VALUE_TYPE_LAYERSTEP);
-                listCol.Add(NdcDefine.DfDataValueType.NDC_VALUE_TYPE_LAYERCAPAC);
-                listCol.Add(NdcDefine.DfDataValueType.NDC_VALUE_TYPE_STARTDATETIME);
-                listCol.Add(NdcDefine.DfDataValueType.NDC_VALUE_TYPE_STARTTIMESTAMP);
-                listCol.Add(NdcDefine.DfDataValueType.NDC_VALUE_TYPE_ENDDATETIME);
-                listCol.Add(NdcDefine.DfDataValueType.NDC_VALUE_TYPE_CAPACITY);
-                listCol.Add(NdcDefine.DfDataValueType.NDC_VALUE_TYPE_ENERGYMWH);
-                listCol.Add(NdcDefine.DfDataValueType.NDC_VALUE_TYPE_RUNINFO_STR);
+                // The fields of a step record (NdcDefine.StepDFDATA), in their order.
+                listCol.Add(NdcDefine.DfDataValueType.ndcdata_cycid);
+                listCol.Add(NdcDefine.DfDataValueType.ndcdata_stepid);
+                listCol.Add(NdcDefine.DfDataValueType.ndcdata_gotost2);
+                listCol.Add(NdcDefine.DfDataValueType.ndcdata_gotost3);
+                listCol.Add(NdcDefine.DfDataValueType.ndcdata_gotost4);
+                listCol.Add(NdcDefine.DfDataValueType.ndcdata_gotost5);
+                listCol.Add(NdcDefine.DfDataValueType.ndcdata_steptype);
+                listCol.Add(NdcDefine.DfDataValueType.fisrt_ndcdata_sum);
+                listCol.Add(NdcDefine.DfDataValueType.fisrt_ndcdata_rec);
 
                 auxKey = AuxKey.GetStepLayerKey();
             }

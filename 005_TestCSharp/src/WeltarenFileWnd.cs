@@ -414,7 +414,7 @@ namespace TestCSharp
                 col.Name = item.Key;
                 col.ReadOnly = true;
                 col.SortMode = DataGridViewColumnSortMode.NotSortable;
-                System.Drawing.Size sizeHead = TextRenderer.MeasureText(col.HeaderText, col.DefaultCellStyle.Font);
+                System.Drawing.Size sizeHead = TextRenderer.MeasureText(col.HeaderText, col.DefaultCellStyle.Font ?? dataGridView1.Font);
                 // The width is the header text width plus 10 px, at least 80. A 50 px header gives
                 // 80 and a 120 px header gives 130.
                 int nWidth = sizeHead.Width + 10;

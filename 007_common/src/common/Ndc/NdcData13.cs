@@ -604,6 +604,15 @@ namespace Common.Ndc
                 return 0;
             }
         }
+        public override int Volt(IPool iPool)
+        {
+            return (int)this.VoltF(iPool);
+        }
+        public override int Curr(IPool iPool)
+        {
+            // In the raw unit of the record's range (CurrF = Curr / scale of the range), as the integer versions store it.
+            return (int)(this.CurrF(iPool) * Unit.GetCurrScale(this.CurStepRange(iPool), false));
+        }
         public override float VoltF(IPool iPool)
         {
             if (this.IsLogType())
@@ -1336,6 +1345,10 @@ namespace Common.Ndc
             {
                 return 0;
             }
+        }
+        public override int CurStepRange(IPool iPool)
+        {
+            return (int)this.CurStepRangeF(iPool);
         }
         public override float CurStepRangeF(IPool iPool)
         {

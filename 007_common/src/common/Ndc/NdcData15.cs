@@ -234,12 +234,22 @@ namespace Common.Ndc
                 nAddMoveTmp = nAddMove;
             }
 
+            if (IsLogType())
+            {
+                return _log.Value.dwTestDataSN + nAddMoveTmp;
+            }
+
             return _df.dwTestDataSN + nAddMoveTmp;
         }
         
         public override UInt32 StepID(IPool iPool)
         {
-            return _df.btStepID;
+            if (IsMainData())
+            {
+                return _df.btStepID;
+            }
+
+            return 0;
         }
         
         /// <summary>
@@ -248,7 +258,12 @@ namespace Common.Ndc
         /// </summary>
         public override Byte StepType(IPool iPool)
         {
-            return (Byte)TALVABEX.BTS.ChangeStepType((TALVABEX.BTS.EnumStepType)_df.btStepType);
+            if (IsMainData())
+            {
+                return (Byte)TALVABEX.BTS.ChangeStepType((TALVABEX.BTS.EnumStepType)_df.btStepType);
+            }
+
+            return 0;
         }
         
         /// <summary>
@@ -257,7 +272,12 @@ namespace Common.Ndc
         /// </summary>
         public override UInt64 TestTime(IPool iPool)
         {
-            return _df.GetTestTime(iPool.DicDfParam9, _stepData);
+            if (IsMainData())
+            {
+                return _df.GetTestTime(iPool.DicDfParam9, _stepData);
+            }
+
+            return 0;
         }
         
         public override float VoltF(IPool iPool)
