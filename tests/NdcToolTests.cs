@@ -234,7 +234,7 @@ public class NdcToolTests
             foreach (string sql in cleanup) exec(sql);
             exec("INSERT INTO test (test_id, dev_uid, unit_id, chl_id, table_name) VALUES (901, " + uid + ", 1, 2, '_nr')");
             exec("INSERT INTO h_test_nr (test_id, dev_uid, unit_id, chl_id, ndc_path) VALUES (901, " + uid + ", 1, 2, '" + path + "')");
-            exec("INSERT INTO h_bts_step_move VALUES (" + uid + ", 1, 2, 901, " + uid + ", 1, 3, 902, 1, NOW())");
+            exec("INSERT INTO h_bts_step_move (dev_uid, unit_id, chl_id, test_id, move_dev_uid, move_unit_id, move_chl_id, move_test_id, max_seq_id, move_time) VALUES (" + uid + ", 1, 2, 901, " + uid + ", 1, 3, 902, 1, NOW())");
             using (var wnd = new TestCSharp.MoveRecoverWnd())
             {
                 Assert.NotEqual(IntPtr.Zero, wnd.Handle);

@@ -160,9 +160,20 @@ CREATE TABLE `comb_garvimex_map` (
 DROP TABLE IF EXISTS `device`;
 CREATE TABLE `device` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `dev_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `dev_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `dev_hwtype` int(10) unsigned NOT NULL DEFAULT '0',
+  `dev_ver` int(10) unsigned NOT NULL DEFAULT '0',
+  `dev_deleted` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `main_first_table` char(50) DEFAULT NULL,
+  `aux_first_table` char(50) DEFAULT NULL,
+  `guid` varchar(32) DEFAULT NULL,
+  `remark` blob,
   PRIMARY KEY (`dev_uid`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+-- 002's copy of the device table names no dev_uid: it follows from the type and number (ValueValidate.MakeDevUid)
+CREATE TRIGGER `device_uid` BEFORE INSERT ON `device` FOR EACH ROW
+  SET NEW.dev_uid = IF(NEW.dev_uid = 0, NEW.dev_type * 10000 + NEW.dev_id, NEW.dev_uid);
 
 DROP TABLE IF EXISTS `garravex`;
 CREATE TABLE `garravex` (
@@ -200,6 +211,15 @@ CREATE TABLE `h_bts612_chlmap` (
   `guid` varchar(32) DEFAULT NULL,
   `guid_time` varchar(20) DEFAULT NULL,
   `sn` varchar(20) DEFAULT NULL,
+  `production_time` varchar(20) DEFAULT NULL,
+  `effective_use_of` varchar(20) DEFAULT NULL,
+  `zaldemex_function` int(10) DEFAULT NULL,
+  `kb_change_count` int(10) DEFAULT NULL,
+  `first_cali_time` varchar(20) DEFAULT NULL,
+  `lastest_cali_time` varchar(20) DEFAULT NULL,
+  `lastest_cali_soft_ware_ver` int(10) DEFAULT NULL,
+  `lastest_cali_tooling_ver` int(10) DEFAULT NULL,
+  `lastest_cali_worker` varchar(20) DEFAULT NULL,
   `cnp` int(10) DEFAULT NULL,
   `cnp_time` varchar(20) DEFAULT NULL,
   `cur_range` varchar(100) DEFAULT NULL,
@@ -279,7 +299,9 @@ CREATE TABLE `h_bts_step_move` (
   `move_chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
   `move_test_id` int(10) unsigned NOT NULL DEFAULT '0',
   `max_seq_id` int(10) unsigned NOT NULL DEFAULT '0',
-  `move_time` datetime DEFAULT NULL
+  `move_time` datetime DEFAULT NULL,
+  `first_test_index` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `cur_move_index` int(10) unsigned NOT NULL DEFAULT '0'
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `h_comb_garvimex_map`;
@@ -457,7 +479,11 @@ DROP TABLE IF EXISTS `multichl`;
 CREATE TABLE `multichl` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
-  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0'
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `mulmain_unit` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `mulmain_chl` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `insert_time` datetime DEFAULT NULL,
+  `update_time` datetime DEFAULT NULL
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `platvol`;
@@ -614,7 +640,10 @@ DROP TABLE IF EXISTS `thermostat_map`;
 CREATE TABLE `thermostat_map` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
-  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0'
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `thermostat_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `floor_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `thermostat_type` int(10) NOT NULL DEFAULT '0'
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `unit`;
