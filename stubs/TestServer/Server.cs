@@ -134,8 +134,11 @@ namespace TestServer
                                     StepType = step == null ? (byte)0 : step.StepType, WorkType = (byte)(dev.Running[key] ? 0x10 : 0x20), Volt = dev.Volt, Curr = dev.Curr
                                 });
                             }
-                            if (rt.ListRtData.Count > 0)
-                                rt.Encode(data);
+                            if (rt.ListRtData.Count == 0)
+                                continue;
+                            List<byte> one = new List<byte>(); // a packet encodes into a list of its own
+                            rt.Encode(one);
+                            data.AddRange(one);
                         }
                     }
                     if (data.Count > 0)
