@@ -11,62 +11,163 @@ using TorteNix;
 using Xunit;
 using static Common.Version;
 
-// 002_TorteNix, the server upgrade: its state file, the install-path check and the copies from the old
-// database (bts63) to the new one (bts63_new), both on MariaDB 127.0.0.1:3306 (stubs/mysql/setup.sh).
+// 002_TorteNix, the server upgrade: its state file, the install-path check, the old server's online devices, and the
+// run from the program's start: the old server's database is bts63 on 127.0.0.1:8010 (config.ini's default PORT), the
+// new one bts63 on 3306 (stubs/mysql/setup.sh starts both), the test server the stand-in.
 public class UpgradeTests
 {
     const string IP = "127.0.0.1";
-    const uint Dev = 80021;
+    const uint Dev27 = 170027, Dev28 = 170028; // BTS76 devices 27 and 28
+    const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
 
-    static void Exec(string db, string sql) => MySqlHelper.ExecuteNonQuery(IP, db, "BtsServer", "<db-password>", "3306", sql);
+    static void Old(string sql) => Assert.True(MySqlHelper.ExecuteNonQuery(IP, "bts63", "BtsServer", "<db-password>", Config.GetOldDBPort(), sql) >= 0, MySqlHelper.ErrorCode);
 
-    static DataView Query(string db, string sql) => MySqlHelper.Execute(IP, db, "BtsServer", "<db-password>", "3306", sql);
+    // the new server's database through MySqlHelper's defaults, as the program's start set them
+    static string New(string sql) => string.Join(" ", MySqlHelper.Execute(IP, sql).Cast<DataRowView>().Select(r => string.Join(",", r.Row.ItemArray)));
 
-    static TaskParam OldTask()
+    static TestServer.Server StandIn(params byte[] devIDs)
     {
-        MySqlHelper.DbName = "bts63_new"; MySqlHelper.UserName = "BtsServer"; MySqlHelper.Pwd = "<db-password>";
-        string dir = Path.Combine(Path.GetTempPath(), "upgrade");
-        Directory.CreateDirectory(Path.Combine(dir, "old"));
-        return new TaskParam { OldSvrIP = IP, NewSvrIP = IP, OldDbPort = "3306", OldVer = ServerVersion.Version_8_0_0, NewVer = ServerVersion.Version_8_0_0,
-            OldPath = Path.Combine(dir, "old"), NewPath = Path.Combine(dir, "new"), ListDevUid = new List<uint> { Dev } };
+        var server = new TestServer.Server(0) { Version = 0x801 };
+        foreach (byte id in devIDs)
+        {
+            var dev = new TestServer.Dev { DevID = id, Version = 0x0100, Status = 1, DevType = DevType.type.BTS76, CurrRange = 500 };
+            ulong chl = ((ulong)id << 16) | (ulong)(id - 25); // 27: channel 2, 28: channel 3
+            dev.Running[chl] = true;
+            dev.Steps[chl] = new List<SqlStep>();
+            dev.StepID[chl] = 1;
+            server.Devs.Add(dev);
+        }
+        server.Start();
+        return server;
+    }
+
+    // a window's Client goes to 8001: point it at the stand-in's port before its first connect (100 ms on)
+    static void PointAt(object owner, TestServer.Server server)
+    {
+        FieldInfo field = owner.GetType().GetField("_client", Flags);
+        for (int i = 0; i < 5000 && field.GetValue(owner) == null; i++)
+            System.Threading.Thread.Sleep(1);
+        typeof(Network.OnLine).GetField("_port", Flags).SetValue(field.GetValue(owner), server.Port.ToString());
+    }
+
+    // the tables of the month 202612 that the copy creates in the new database: ModifyDevIDTests renumbers every table of bts63
+    static void DropMonthTables()
+    {
+        foreach (DataRowView t in MySqlHelper.Execute(IP, "SELECT table_name FROM information_schema.tables WHERE table_schema = 'bts63' AND table_name LIKE '%202612'"))
+            MySqlHelper.ExecuteNonQuery(IP, "DROP TABLE " + t[0]);
+    }
+
+    static Upgrade Start()
+    {
+        File.Delete(Upgrade.TaskPath());
+        MySqlHelper.DbName = MySqlHelper.UserName = MySqlHelper.Pwd = string.Empty;
+        var wnd = new Upgrade();
+        wnd.Show();
+        Application.DoEvents();
+        return wnd;
     }
 
     [Fact]
-    public void CopyBaseInfo_MovesChannelRows()
+    public void Upgrade_StopsCopiesAndResumesTwoDevices()
     {
-        foreach (string db in new[] { "bts63", "bts63_new" })
+        string dir = Path.Combine(Path.GetTempPath(), "upgrade28");
+        if (Directory.Exists(dir))
+            Directory.Delete(dir, true);
+        Directory.CreateDirectory(Path.Combine(dir, "old", "NdcFile"));
+        File.WriteAllBytes(Path.Combine(dir, "old", "NdcFile", "170027_0_2_5.ndc"), new byte[16]);
+        string[] tables = { "device", "channel", "multichl", "thermostat_map", "h_bts_step_move", "test" };
+        Old("DROP TABLE IF EXISTS h_bts612_chlmap202612");
+        Old("CREATE TABLE h_bts612_chlmap202612 LIKE h_bts612_chlmap");
+        foreach (string table in tables)
+            Old("DELETE FROM " + table + " WHERE dev_uid IN (" + Dev27 + "," + Dev28 + ")");
+        Old("INSERT INTO device (dev_type,dev_id,dev_hwtype,dev_ver,dev_deleted,main_first_table,aux_first_table,guid,remark) VALUES (17,27,1,256,0,'m','a','g','r'),(17,28,1,256,0,'m','a','g','r')");
+        Old("INSERT INTO channel (dev_uid,unit_id,chl_id,max_test_id,max_seq_id) VALUES (" + Dev27 + ",0,2,5,9)");
+        Old("INSERT INTO multichl (dev_uid,unit_id,chl_id,mulmain_unit,mulmain_chl,insert_time,update_time) VALUES (" + Dev27 + ",0,2,0,1,NOW(),NOW())");
+        Old("INSERT INTO thermostat_map (dev_uid,unit_id,chl_id,thermostat_id,floor_id,thermostat_type) VALUES (" + Dev28 + ",0,3,4,1,2)");
+        Old("INSERT INTO h_bts_step_move (dev_uid,unit_id,chl_id,test_id,move_dev_uid,move_unit_id,move_chl_id,move_test_id,max_seq_id,move_time,first_test_index,cur_move_index) VALUES (" + Dev28 + ",0,1,3," + Dev28 + ",0,3,4,6,NOW(),77,1)");
+        Old("INSERT INTO test (test_id,dev_uid,unit_id,chl_id,table_name,ndc_path,start_time) VALUES (5," + Dev27 + ",0,2,'202612','NdcFile/170027_0_2_5.ndc','2026-12-01 08:00:00')");
+        Old("INSERT INTO h_bts612_chlmap202612 (test_id,dev_uid,unit_id,chl_map_id,aux_chl_map_id,real_chl_id,sn,production_time,zaldemex_function,kb_change_count,lastest_cali_soft_ware_ver,lastest_cali_tooling_ver,cnp) VALUES (5," + Dev27 + ",0,2,0,2,'SN27','2026',1,2,3,4,5)");
+
+        using (TestServer.Server server = StandIn(27, 28))
+        using (Upgrade wnd = Start())
         {
-            Exec(db, "DELETE FROM channel WHERE dev_uid = " + Dev);
+            foreach (string table in tables)
+                MySqlHelper.ExecuteNonQuery(IP, "DELETE FROM " + table + " WHERE dev_uid IN (" + Dev27 + "," + Dev28 + ")");
+            DropMonthTables();
+            try
+            {
+                var demo = (InstallDemo)typeof(Upgrade).GetField("_demo", Flags).GetValue(wnd);
+                demo.NewTask();
+                demo.TaskInfo.ProgressIndex = demo.TaskInfo.ListProgress.IndexOf(UpgradeProgress.type.StopTest);
+                demo.TaskInfo.OldPath = Path.Combine(dir, "old");
+                demo.TaskInfo.NewPath = Path.Combine(dir, "new");
+                demo.TaskInfo.OldVer = demo.TaskInfo.NewVer = ServerVersion.Version_8_0_0;
+                demo.TaskInfo.InstallModee = TaskParam.InstallMode.ChangeInstallPath;
+                demo.TaskInfo.ListDevUid = new List<uint> { Dev27, Dev28 };
+                bool ok = false;
+                var run = new System.Threading.Thread(() => ok = demo.Run());
+                run.Start();
+                PointAt(demo, server);
+                Assert.True(run.Join(120000) && ok);
+                Assert.False(server.Devs[0].Running[0x1B0002] || server.Devs[1].Running[0x1C0003]);
+                Assert.Equal(new[] { "BTS76-27-0-2", "BTS76-28-0-3" }, demo.TaskInfo.ListStopedChl.Select(c => string.Join("-", c.DevType, c.DevID, c.UnitID, c.ChlID)).OrderBy(c => c));
+
+                Assert.Equal("170027,17,27,m,g 170028,17,28,m,g", New("SELECT dev_uid,dev_type,dev_id,main_first_table,guid FROM device WHERE dev_uid IN (170027,170028) ORDER BY dev_uid"));
+                Assert.Equal("0,2,5,9", New("SELECT unit_id,chl_id,max_test_id,max_seq_id FROM channel WHERE dev_uid = 170027"));
+                Assert.Equal("0,1", New("SELECT mulmain_unit,mulmain_chl FROM multichl WHERE dev_uid = 170027"));
+                Assert.Equal("3,4,1,2", New("SELECT chl_id,thermostat_id,floor_id,thermostat_type FROM thermostat_map WHERE dev_uid = 170028"));
+                Assert.Equal("4,77,1", New("SELECT move_test_id,first_test_index,cur_move_index FROM h_bts_step_move WHERE dev_uid = 170028"));
+                Assert.Equal("5,202612", New("SELECT test_id,table_name FROM h_test202612 WHERE dev_uid = 170027"));
+                Assert.Equal("SN27,2026,1,2,5", New("SELECT sn,production_time,zaldemex_function,kb_change_count,cnp FROM h_bts612_chlmap202612 WHERE dev_uid = 170027"));
+                Assert.True(File.Exists(Path.Combine(dir, "new", "NdcFile", "170027_0_2_5.ndc")));
+
+                wnd.ShowContinueWnd();
+                var continueWnd = (ContinueTestWnd)typeof(Upgrade).GetField("_continueWnd", Flags).GetValue(wnd);
+                continueWnd.ContinueTest();
+                PointAt(continueWnd, server);
+                for (int i = 0; i < 600 && typeof(ContinueTestWnd).GetField("_thread", Flags).GetValue(continueWnd) != null; i++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.True(server.Devs[0].Running[0x1B0002] && server.Devs[1].Running[0x1C0003]);
+            }
+            finally
+            {
+                DropMonthTables();
+                Old("DROP TABLE h_bts612_chlmap202612");
+            }
         }
-        Exec("bts63", "INSERT INTO channel (dev_uid, unit_id, chl_id, max_test_id, max_seq_id) VALUES (" + Dev + ", 1, 2, 7, 9)");
-        using (var wnd = new Upgrade())
-        {
-            Assert.True(new CopyBaseInfoDemo().Run(OldTask(), wnd, "3306"));
-        }
-        DataView dv = Query("bts63_new", "SELECT unit_id, chl_id, max_test_id, max_seq_id FROM channel WHERE dev_uid = " + Dev);
-        Assert.Equal("1 2 7 9", string.Join(" ", dv[0].Row.ItemArray));
+        File.Delete(Upgrade.TaskPath());
     }
 
     [Fact]
-    public void CopyTestData_MovesTheTestRows()
+    public void SelectDev_TellsWhichOldDevicesAreOnline()
     {
-        foreach (string db in new[] { "bts63", "bts63_new" })
+        Old("DELETE FROM device WHERE dev_uid IN (" + Dev27 + "," + Dev28 + ")");
+        Old("INSERT INTO device (dev_type,dev_id) VALUES (17,27),(17,28)");
+        var online = new Dictionary<string, object>();
+        using (TestServer.Server server = StandIn(27, 28))
+        using (Upgrade wnd = Start())
+        using (var timer = new Timer { Interval = 100 })
         {
-            Exec(db, "DELETE FROM test WHERE dev_uid = " + Dev);
+            server.Devs[1].Status = 0;
+            var demo = (InstallDemo)typeof(Upgrade).GetField("_demo", Flags).GetValue(wnd);
+            demo.NewTask();
+            timer.Tick += (s, e) =>
+            {
+                foreach (SelectDevWnd f in Application.OpenForms.OfType<SelectDevWnd>().ToList())
+                {
+                    var grid = (DataGridView)typeof(SelectDevWnd).GetField("dataGridView1", Flags).GetValue(f);
+                    int col = ((DataGridViewColumn)typeof(SelectDevWnd).GetField("colOnLine", Flags).GetValue(f)).Index;
+                    foreach (DataGridViewRow row in grid.Rows)
+                        online[row.Cells[1].Value + "-" + row.Cells[2].Value] = row.Cells[col].Value;
+                    f.Close();
+                }
+            };
+            timer.Start();
+            new System.Threading.Thread(() => PointAt(demo, server)).Start();
+            typeof(Upgrade).GetMethod("SelectDev", Flags).Invoke(wnd, null);
         }
-        Exec("bts63_new", "DROP TABLE IF EXISTS h_test202612");
-        Exec("bts63", "INSERT INTO test (dev_uid, unit_id, chl_id, test_id, table_name, ndc_path, start_time) VALUES (" + Dev + ", 1, 2, 5, '202612', '/data/80021_1_2_5.ndc', NOW())");
-        TaskParam task = OldTask();
-        Directory.CreateDirectory(Path.Combine(task.OldPath, "data"));
-        File.WriteAllBytes(Path.Combine(task.OldPath, "data", "80021_1_2_5.ndc"), new byte[16]);
-        using (var wnd = new Upgrade())
-        {
-            Assert.True(new CopyTestDataDemo { AllTestWnd = new AllTestInfoWnd() }.Run(task, wnd, "3306"));
-        }
-        var test = Assert.Single(task.ListAllTest);
-        Assert.True(test.Finished && test.Success);
-        Assert.Equal(1, Query("bts63_new", "SELECT test_id FROM h_test202612 WHERE dev_uid = " + Dev + " AND test_id = 5").Count);
-        Assert.True(File.Exists(Path.Combine(task.NewPath, "data", "80021_1_2_5.ndc")));
+        Assert.Equal(Common.Resource.Resource.yes, online["BTS76-27"]);
+        Assert.Equal(Common.Resource.Resource.no, online["BTS76-28"]);
     }
 
     [Fact]
@@ -135,39 +236,5 @@ public class UpgradeTests
         File.Delete(ini);
         Registry.LocalMachine.DeleteSubKeyTree(@"SYSTEM\CurrentControlSet\Services\BriribexServer");
         Assert.Contains(string.Format(Common.Resource.Resource1.cannotVerUpgrate, MyServiceControl.Svr(ServerVersion.Version_7_5_0)), messages);
-    }
-
-    [Fact]
-    public void StopTest_StopsTheRunningChannelAndListsIt()
-    {
-        using (var server = new TestServer.Server(0))
-        using (var wnd = new Upgrade())
-        {
-            server.Version = 0x801;
-            var dev = new TestServer.Dev { DevID = 7, Version = 0x0100, Status = 1, DevType = DevType.type.BTS76, CurrRange = 500 };
-            dev.Running[0x70001] = false;
-            dev.Running[0x70002] = true;
-            dev.Steps[0x70002] = new List<SqlStep>();
-            dev.StepID[0x70002] = 1;
-            server.Devs.Add(dev);
-            server.Start();
-            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
-            var demo = (InstallDemo)typeof(Upgrade).GetField("_demo", flags).GetValue(wnd);
-            demo.TaskInfo = new TaskParam { ListProgress = new List<UpgradeProgress.type> { UpgradeProgress.type.StopTest }, ListProgressStatus = new List<ProgressStatus> { new ProgressStatus() },
-                ListDevUid = new List<uint> { ValueValidate.MakeDevUid((byte)DevType.type.BTS76, 7) } };
-            bool ok = false;
-            var run = new System.Threading.Thread(() => ok = demo.Run());
-            run.Start();
-            Network.Client client = null;
-            for (int i = 0; i < 5000 && (client = (Network.Client)typeof(InstallDemo).GetField("_client", flags).GetValue(demo)) == null; i++)
-                System.Threading.Thread.Sleep(1);
-            // the step's Client goes to 8001: point it at the stand-in's port before its first connect (100 ms on)
-            typeof(Network.OnLine).GetField("_port", flags).SetValue(client, server.Port.ToString());
-            Assert.True(run.Join(60000) && ok);
-            Assert.False(dev.Running[0x70002]);
-            var chl = Assert.Single(demo.TaskInfo.ListStopedChl);
-            Assert.Equal("BTS76-7-0-2", string.Join("-", chl.DevType, chl.DevID, chl.UnitID, chl.ChlID));
-        }
-        File.Delete(Upgrade.TaskPath());
     }
 }

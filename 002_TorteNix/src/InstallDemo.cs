@@ -105,6 +105,35 @@ namespace TorteNix
         }
 
         /// <summary>
+        /// 老服务器上各设备是否在线：连接老服务器，等它列出所有设备(最多10秒)
+        /// </summary>
+        public List<bool> GetDevOnLine(List<uint> listDevUid)
+        {
+            try
+            {
+                _client = new Network.Client(_taskInfo.OldSvrIP, _parent, Common.Version.ClientVersion.China, true, (SysConfigParam.Language_Tpye)Config.GetLanguage());
+                for (int i = 0; i < 100 && listDevUid.Exists(uid => LookForDev(uid) == null); i++)
+                {
+                    Thread.Sleep(100);
+                }
+                return listDevUid.ConvertAll(uid => LookForDev(uid) != null && LookForDev(uid).IsOnline);
+            }
+            finally
+            {
+                if (_client != null)
+                {
+                    _client.Dispose();
+                }
+                _client = null;
+            }
+        }
+
+        private Common.Device LookForDev(uint devUid)
+        {
+            return _client.LookForDev((DevType.type)ValueValidate.GetDevTypeFromDevUid(devUid), (ushort)ValueValidate.GetDevIDFromDevUid(devUid));
+        }
+
+        /// <summary>
         /// 停止老服务器上所选设备正在运行的测试，被停止的通道记入ListStopedChl，升级后在新服务器上接续
         /// </summary>
         private bool StopTest()

@@ -121,6 +121,9 @@ namespace TorteNix
 
         private void Upgrade_Load(object sender, EventArgs e)
         {
+            MySqlHelper.DbName = "bts63";
+            MySqlHelper.UserName = "BtsServer";
+            MySqlHelper.Pwd = "<db-password>";
             try
             {
                 //有未完成的升级时，询问是否继续
@@ -200,6 +203,7 @@ namespace TorteNix
             using (SelectDevWnd wnd = new SelectDevWnd())
             {
                 wnd.ListOldDev = GetDevList(MySqlHelper.Execute(taskInfo.OldSvrIP, "bts63", "BtsServer", "<db-password>", taskInfo.OldDbPort, SQL_DEV, ""));
+                wnd.ListOldDevOnLine = _demo.GetDevOnLine(wnd.ListOldDev);
                 //新服务器的数据库与拷贝时相同(MySqlHelper的默认库)
                 wnd.ListNewDev = GetDevList(MySqlHelper.Execute(taskInfo.NewSvrIP, SQL_DEV));
                 wnd.ListSelDev = new List<uint>(wnd.ListOldDev.FindAll(uid => !wnd.ListNewDev.Contains(uid)));
