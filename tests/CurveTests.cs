@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -57,5 +58,47 @@ public class CurveTests
             Assert.Contains("Y1=3.2", chart.ToolTip);  // the values of both lines at the X nearest the mouse (2)
             Assert.Contains("Y3=3.0", chart.ToolTip);
         }
+    }
+
+    // the menu's "ZoomTool" box zooms both axes, "Flex" the X axis only; "reset" undoes it through the pane's zoom stack
+    [Theory]
+    [InlineData("MenuClick_ZoomInTool", true)]
+    [InlineData("MenuClick_FlexTool", false)]
+    public void MultiYDemo_DraggedBoxZoomsTheChart(string tool, bool zoomsY)
+    {
+        CurverItem item = new CurverItem { UnitIndex = Unit.UnitIndex.NONE };
+        item.YName.Add(new CurverLineItem { YAxisType = "Y1", UnitIndex = Unit.UnitIndex.Voltage, ForeColor = Color.Red });
+        MultiYDemo demo = new MultiYDemo(item, "X");
+        demo.AddLineItem(item.YName[0], new List<double> { 0, 1, 2, 3, 4 }, new List<double> { 3.0, 3.1, 3.2, 3.3, 3.4 }, Color.White, 1);
+        demo.ResetScale();
+        using (Form form = new Form { Size = new Size(640, 480) })
+        {
+            BTSGraph.BTSGraphControl chart = demo.BTSGraphControl;
+            chart.Dock = DockStyle.Fill;
+            form.Controls.Add(chart);
+            form.Show();
+            chart.AxisChange();
+            chart.Refresh();
+            ZedGraph.Scale x = demo.GraphPane.XAxis.Scale, y = demo.GraphPane.YAxisList.Concat<ZedGraph.Axis>(demo.GraphPane.Y2AxisList).First(a => a.IsVisible).Scale;
+            double xMax = x.Max, yRange = y.Max - y.Min;
+            int left = (int)x.Transform(1), right = (int)x.Transform(3);
+            RectangleF rect = demo.GraphPane.Chart.Rect;
+            typeof(MultiYDemo).GetMethod(tool, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(demo, new object[] { null, null });
+            Mouse(chart, "OnMouseDown", MouseButtons.Left, left, (int)(rect.Top + rect.Height / 4));
+            Mouse(chart, "OnMouseMove", MouseButtons.Left, right, (int)(rect.Top + rect.Height * 3 / 4));
+            chart.Refresh();  // draws the box
+            Mouse(chart, "OnMouseUp", MouseButtons.Left, right, (int)(rect.Top + rect.Height * 3 / 4));
+
+            Assert.Equal(1, x.Min, 1);
+            Assert.Equal(3, x.Max, 1);
+            Assert.Equal(zoomsY, y.Max - y.Min < yRange * 0.6);
+            demo.MenuClick_UndoAllZoom(null, null);
+            Assert.Equal(xMax, x.Max, 6);
+        }
+    }
+
+    static void Mouse(Control c, string on, MouseButtons button, int x, int y)
+    {
+        typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
     }
 }

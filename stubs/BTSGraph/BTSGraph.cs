@@ -1,7 +1,8 @@
 // Stand-in for the chart library BTSGraph, which no registry serves. Its calls mirror ZedGraph's:
 // the chart, panes, axes and curves are ZedGraph's own, and this file adds only what the project calls
-// and ZedGraph lacks: the demo base that wraps a chart control, and the control's cursor modes, vertical
-// mark, value tip, axis hit tests and events with the control as sender (BTSGraphItems.cs: the rest).
+// and ZedGraph lacks: the demo base that wraps a chart control, and the control's cursor modes, zoom box
+// (drawn here), vertical mark, value tip, axis hit tests and events with the control as sender
+// (BTSGraphItems.cs: the rest).
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -60,6 +61,9 @@ namespace BTSGraph
         private string _toolTip = string.Empty;
         private bool _isDrawYTitleInScale;
         private Point _mousePt;
+        private bool _isZoomBox;
+        private Point _zoomStart;
+        private Point _zoomEnd;
 
         public BTSGraphControl()
         {
@@ -168,13 +172,86 @@ namespace BTSGraph
         protected override void OnMouseMove(MouseEventArgs e)
         {
             _mousePt = e.Location;
+            if (_isZoomBox)
+            {
+                _zoomEnd = e.Location;
+                Invalidate();
+            }
             base.OnMouseMove(e);
         }
 
+        /// <summary>A press of the zoom buttons in the chart starts the zoom box here, not in ZedGraph,
+        /// whose box draws through gdi32 (absent under Mono).</summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
             _mousePt = e.Location;
+            if (e.Button != MouseButtons.None && e.Button == ZoomButtons && ModifierKeys == ZoomModifierKeys
+                && (IsEnableHZoom || IsEnableVZoom) && GraphPane.Chart.Rect.Contains(e.Location))
+            {
+                _zoomStart = e.Location;
+                _zoomEnd = e.Location;
+                _isZoomBox = true;
+                return;
+            }
             base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            if (_isZoomBox)
+            {
+                _isZoomBox = false;
+                _zoomEnd = e.Location;
+                ZoomToBox(ZoomBox());
+                Invalidate();
+            }
+            base.OnMouseUp(e);
+        }
+
+        /// <summary>The dragged box, within the chart; a direction that does not zoom spans the whole chart.</summary>
+        private RectangleF ZoomBox()
+        {
+            RectangleF chart = GraphPane.Chart.Rect;
+            float x1 = Math.Max(chart.Left, Math.Min(chart.Right, _zoomEnd.X));
+            float y1 = Math.Max(chart.Top, Math.Min(chart.Bottom, _zoomEnd.Y));
+            RectangleF box = RectangleF.FromLTRB(Math.Min(_zoomStart.X, x1), Math.Min(_zoomStart.Y, y1), Math.Max(_zoomStart.X, x1), Math.Max(_zoomStart.Y, y1));
+            return RectangleF.FromLTRB(IsEnableHZoom ? box.Left : chart.Left, IsEnableVZoom ? box.Top : chart.Top,
+                IsEnableHZoom ? box.Right : chart.Right, IsEnableVZoom ? box.Bottom : chart.Bottom);
+        }
+
+        /// <summary>As ZedGraph's zoom: a box of more than 4 pixels each way that zooms becomes the scales of
+        /// the axes (X and X2; the Y axes unless only H zooms), the old state goes on the pane's zoom stack.</summary>
+        private void ZoomToBox(RectangleF box)
+        {
+            GraphPane pane = GraphPane;
+            if ((IsEnableHZoom && box.Width <= 4) || (IsEnableVZoom && box.Height <= 4))
+            {
+                return;
+            }
+            ZoomState oldState = pane.ZoomStack.Push(pane, ZoomState.StateType.Zoom);
+            System.Collections.Generic.List<Axis> axes = new System.Collections.Generic.List<Axis>();
+            if (IsEnableHZoom)
+            {
+                axes.Add(pane.XAxis);
+                axes.Add(pane.X2Axis);
+            }
+            if (IsEnableVZoom)
+            {
+                axes.AddRange(YAxes());
+            }
+            foreach (Axis axis in axes)
+            {
+                bool isX = axis is XAxis || axis is X2Axis;
+                double a = axis.Scale.ReverseTransform(isX ? box.Left : box.Top);
+                double b = axis.Scale.ReverseTransform(isX ? box.Right : box.Bottom);
+                axis.Scale.Min = Math.Min(a, b);
+                axis.Scale.Max = Math.Max(a, b);
+            }
+            ZoomEvent?.Invoke(this, oldState, new ZoomState(pane, ZoomState.StateType.Zoom));
+            using (Graphics g = CreateGraphics())
+            {
+                pane.AxisChange(g);
+            }
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -227,6 +304,13 @@ namespace BTSGraph
             {
                 Rectangle rect = GetToolTipRect();
                 e.Graphics.DrawString(_toolTip, Font, Brushes.Black, rect.Left + 2, rect.Top + 2);
+            }
+            if (_isZoomBox)
+            {
+                using (Pen pen = new Pen(Color.Black) { DashStyle = System.Drawing.Drawing2D.DashStyle.Dot })
+                {
+                    e.Graphics.DrawRectangle(pen, Rectangle.Round(ZoomBox()));
+                }
             }
         }
 
