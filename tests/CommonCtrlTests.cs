@@ -158,4 +158,32 @@ public class CommonCtrlTests
             Assert.Equal(string.Format(err, box.Text), txt.OnApply());
         }
     }
+
+    // without visual styles (Mono) the picker still shows its date (the short date: no custom format set) and its button
+    [Fact]
+    public void NwDateTimePicker_ShowsItsDateAndButton()
+    {
+        using (Form form = new Form() { StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(0, 0), TopMost = true })
+        {
+            NwDateTimePicker picker = new NwDateTimePicker() { Size = new System.Drawing.Size(120, 23), Value = new System.DateTime(2024, 6, 19) };
+            form.Controls.Add(picker);
+            form.Show();
+            Assert.Equal(picker.Value.ToShortDateString(), picker.Text);
+            int yellow = System.Drawing.Color.FromArgb(250, 249, 195).ToArgb();
+            System.Drawing.Rectangle rect = picker.RectangleToScreen(picker.ClientRectangle);
+            using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(rect.Width, rect.Height))
+            {
+                for (int i = 0; i < 50 && shot.GetPixel(1, 1).ToArgb() != yellow; i++)  // until the picker shows on the screen
+                {
+                    Application.DoEvents();
+                    picker.Refresh();
+                    using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(shot))
+                        g.CopyFromScreen(rect.Location, System.Drawing.Point.Empty, rect.Size);
+                    System.Threading.Thread.Sleep(100);
+                }
+                Assert.Equal(yellow, shot.GetPixel(1, 1).ToArgb());
+                Assert.NotEqual(yellow, shot.GetPixel(rect.Width - 9, 10).ToArgb());  // the button
+            }
+        }
+    }
 }

@@ -15,8 +15,10 @@ namespace CommonCtrl
             // UserPaint routes drawing through the OnPaint below.
             SetStyle(ControlStyles.UserPaint, true);
             CtrlParameter.InitFont(this);
-            // Custom format shows whatever CustomFormat holds.
+            // Custom format shows whatever CustomFormat holds; until a caller sets one, the short date
+            // (what Windows shows for an empty custom format; Mono shows nothing).
             Format = DateTimePickerFormat.Custom;
+            CustomFormat = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -44,7 +46,11 @@ namespace CommonCtrl
                     g.DrawString(this.Text, this.Font, brush, 0, 4);
                 }
 
-                ComboBoxRenderer.DrawDropDownButton(g, sidebar, state);
+                // Without visual styles (Mono) the renderer throws: the classic combo button is drawn.
+                if (ComboBoxRenderer.IsSupported)
+                    ComboBoxRenderer.DrawDropDownButton(g, sidebar, state);
+                else
+                    ControlPaint.DrawComboButton(g, sidebar, this.Enabled ? ButtonState.Normal : ButtonState.Inactive);
                 g.Dispose();
                 sbBackgroundBrush.Dispose();
             }
