@@ -246,6 +246,28 @@ namespace Tests
             }
         }
 
+        // the login selects the online device; the clear stops its live data (a quiet 2 s), a select brings it back
+        [Fact]
+        public void TheClientClearsItsSelectedDevicesAndSelectsOneForItsLiveData()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = Bts76Client(server, out TestServer.Dev dev))
+            {
+                DateTime last = DateTime.Now;
+                client.OnLineMsg += e =>
+                {
+                    if (e.MsgType == NetEvent.type.RecRtData && e.DevID == 7)
+                        last = DateTime.Now;
+                };
+                dev.Running[0x70002] = true;
+                Await(client, NetEvent.type.RecRtData, () => { }, e => e.DevID == 7);
+                client.SendDelSelectDev();
+                WaitFor(() => DateTime.Now - last > TimeSpan.FromSeconds(2));
+                Assert.True(DateTime.Now - last > TimeSpan.FromSeconds(2), "the live data did not stop");
+                Await(client, NetEvent.type.RecRtData, () => client.SendSelectDev(Common.DevType.type.BTS76, 7), e => e.DevID == 7);
+            }
+        }
+
         [Fact]
         public void TheClientJumpsStopsAndContinuesARunningChannel()
         {
@@ -363,6 +385,44 @@ namespace Tests
             public PortDownloadClientNdc(int port) : base("127.0.0.1", null)
             {
                 _port = port.ToString(); // set before the link thread's first connect (100 ms later)
+            }
+        }
+
+        // a test the device does not hold: the answer carries the failure (RESULT_FAILED) that the caller checks
+        [Fact]
+        public void DownloadClientNdcGetsTheFailureOfAnUnknownTest()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                server.Devs.Add(new TestServer.Dev { DevID = 3 });
+                server.Start();
+                PortDownloadClientNdc client = new PortDownloadClientNdc(server.Port);
+                try
+                {
+                    System.Threading.ManualResetEvent online = new System.Threading.ManualResetEvent(false);
+                    System.Threading.ManualResetEvent answered = new System.Threading.ManualResetEvent(false);
+                    NetEvent got = null;
+                    client.OnLineMsg += e =>
+                    {
+                        if (e.MsgType == NetEvent.type.CONNECT)
+                            online.Set();
+                        else if (e.MsgType == NetEvent.type.GET_NDC_INFO_SUCCESS || e.MsgType == NetEvent.type.GET_NDC_INFO_FAILED)
+                        {
+                            got = e;
+                            answered.Set();
+                        }
+                    };
+                    Assert.True(online.WaitOne(15000), "no login");
+                    client.SendGetNdcInfo(1, 3, 0, 1, 43, 0);
+                    Assert.True(answered.WaitOne(15000), "no answer to the NDC info");
+                    ProtocGetNdcInfoResp info = (ProtocGetNdcInfoResp)got.Msg2;
+                    Assert.False(Client.ResultSuccess(info.Result));
+                    Assert.Equal(43u, info.TestID);
+                }
+                finally
+                {
+                    client.Dispose();
+                }
             }
         }
 

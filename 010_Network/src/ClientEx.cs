@@ -436,6 +436,7 @@ namespace Network
         #region 设备相关接口
         public void SendDelSelectDev()
         {
+            DeleteSelectDev();
         }
         
         private void DeleteSelectDev()
@@ -474,6 +475,7 @@ namespace Network
 
         public void SendSelectDev(DevType.type devType, ushort sDevID)
         {
+            SelectDev(devType, sDevID);
         }
         
         private void SelectDev(DevType.type devType, ushort sDevID)

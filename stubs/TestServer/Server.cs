@@ -818,7 +818,8 @@ namespace TestServer
 
         /// <summary>
         /// NDC info: the files of the asked test from FileIndex on, their sizes, and how many
-        /// there are in all; Result 0 when the device holds the test, else RESULT_FAILED.
+        /// there are in all; Result 0 when the device holds the test, else RESULT_FAILED (with an empty
+        /// main file name, a required field).
         /// </summary>
         private List<byte> AnswerNdcInfo(byte[] data)
         {
@@ -828,7 +829,7 @@ namespace TestServer
             ProtocGetNdcInfo ask = (ProtocGetNdcInfo)req.Proto;
             ProtocGetNdcInfoResp.Builder info = ProtocGetNdcInfoResp.CreateBuilder();
             info.SetDevType(ask.DevType).SetDevID(ask.DevID).SetUnitID(ask.UnitID).SetChlID(ask.ChlID)
-                .SetTestID(ask.TestID).SetFileIndex(ask.FileIndex).SetResult(PacketDefine.RESULT_FAILED);
+                .SetTestID(ask.TestID).SetFileIndex(ask.FileIndex).SetResult(PacketDefine.RESULT_FAILED).SetMainNdcFileName("");
             List<string> files = null;
             lock (Devs)
             {
@@ -848,6 +849,23 @@ namespace TestServer
             }
             List<byte> resp = new List<byte>();
             new PacketProtoResp(ProtocGetNdcInfoResp.Cmd, info.Build()).Encode(resp);
+            return resp;
+        }
+
+        /// <summary>
+        /// The clear of the selected devices (the client sends a device count of 0): no live data
+        /// goes to the link until it selects a device again.
+        /// </summary>
+        private List<byte> AnswerDeleteSelect(byte cmd, ushort cmdEx, byte[] data, Link link)
+        {
+            if (cmdEx != PacketCS.CMD_DEL_SELECT_DEV)
+                return null;
+            lock (Devs)
+                link.Selected.Clear();
+            ProtocDeleteSelectVirtualDevIDResp.Builder cleared = ProtocDeleteSelectVirtualDevIDResp.CreateBuilder();
+            cleared.SetDevType(0).SetDevID(0).SetResult(PacketDefine.RESULT_NO_ERR);
+            List<byte> resp = new List<byte>();
+            new PacketProtoResp(PacketCS.RESP_DEL_SELECT_DEV, cleared.Build()).Encode(resp);
             return resp;
         }
 
