@@ -19,6 +19,7 @@ public class DataMonitorTests : IDisposable
     DataMonitor.DataMonitor _form;
     TestServer.Server _server;
     bool _rows, _warnOffline;
+    string _mailIni, _ini, _iniText; // files a test adds or changes, put back by Dispose
 
     /// <summary>Writes MonitorConfig.cfg (read at load) and opens the window.</summary>
     void Open(params string[] svrIPs) => Open(DateTime.Now, svrIPs);
@@ -48,6 +49,15 @@ public class DataMonitorTests : IDisposable
             Drop();
         _server?.Dispose();
         File.Delete(_cfg);
+        if (_mailIni != null)
+            File.Delete(_mailIni);
+        if (_ini != null)
+        {
+            if (_iniText == null)
+                File.Delete(_ini);
+            else
+                File.WriteAllText(_ini, _iniText);
+        }
         if (Directory.Exists(_dir))
             Directory.Delete(_dir, true);
         Thread.CurrentThread.CurrentUICulture = _culture;
@@ -133,11 +143,12 @@ public class DataMonitorTests : IDisposable
     }
 
     [Fact]
-    public void TheCheckRoundFindsTheRunningDeviceWithoutUploads()
+    public void TheCheckRoundFindsTheRunningDeviceWithoutUploadsAfterAnOfflineDevice()
     {
-        // two BTS76 devices of the stand-in each run channel 2; the database holds their tests,
-        // device 7's last record 2 h old (ErrTime 30 min), device 8's just written
+        // an offline BTS76 device 6 listed first, then two BTS76 devices that each run channel 2; the
+        // database holds their tests, device 7's last record 2 h old (ErrTime 30 min), device 8's just written
         _server = new TestServer.Server(8001) { Version = 0x801 };
+        _server.Devs.Add(new TestServer.Dev { DevID = 6, Version = 0x0100, Status = 0, DevType = DevType.type.BTS76 });
         foreach (byte devID in new byte[] { 7, 8 })
         {
             TestServer.Dev dev = new TestServer.Dev { DevID = devID, Version = 0x0100, Status = 1, DevType = DevType.type.BTS76 };
@@ -155,6 +166,15 @@ public class DataMonitorTests : IDisposable
             Assert.True(MySqlHelper.ExecuteNonQuery("127.0.0.1", "INSERT INTO log_mid (dev_uid,unit_id,chl_id,test_id,seq_id,dataupdate) VALUES ("
                 + ValueValidate.MakeDevUid((byte)DevType.type.BTS76, devID) + ",0,2," + testID + ",1,NOW() - INTERVAL " + (devID == 7 ? 120 : 0) + " MINUTE)") == 1, MySqlHelper.ErrorCode);
         }
+        // Mail.ini ships beside DataMonitor.exe (the stand-in SendMail.dll logs beside itself)
+        string bin = Path.GetDirectoryName(typeof(DataMonitor.DataMonitor).Assembly.Location), mailLog = Path.Combine(bin, "SendMail.log");
+        if (!File.Exists(Path.Combine(BTS.ExePath(), "Mail.ini")))
+            File.Copy(Path.Combine(bin, "Mail.ini"), _mailIni = Path.Combine(BTS.ExePath(), "Mail.ini"));
+        long mailed = File.Exists(mailLog) ? new FileInfo(mailLog).Length : 0;
+        // with offline warnings on, the round saves the devices' warning flags in DataMonitor.ini
+        _ini = Path.Combine(BTS.ConfigDir(), "DataMonitor.ini");
+        _iniText = File.Exists(_ini) ? File.ReadAllText(_ini) : null;
+        _warnOffline = true;
         Open(DateTime.MinValue, "127.0.0.1");
         DataGridView grid = Get<DataGridView>(_form, "dgvDevList");
         int col = Get<DataGridViewColumn>(_form, "colDataStatus").Index, idCol = Get<DataGridViewColumn>(_form, "colDevID").Index;
@@ -163,11 +183,19 @@ public class DataMonitorTests : IDisposable
         Pump(() => !string.IsNullOrEmpty(status("7") as string) && !string.IsNullOrEmpty(status("8") as string), 150);
         Assert.Equal(Common.Resource.Resource.dataNotUpdate, status("7"));
         Assert.Equal(Common.Resource.Resource.Normal, status("8"));
-        // the round's export (the file the mail attaches) holds both, and the alarm rings until stopped
+        // the round's export (the file the mail attaches) holds all three, the offline notice names
+        // device 6, and the alarm rings until stopped
         Pump(() => Get<RichTextBox>(_form, "richTextBoxResult").Text.Contains(Common.Resource.Resource.finishCheckDataStatus));
         string[] rows = File.ReadAllLines(Directory.GetFiles(_dir, "Status_*.csv").Single());
+        Assert.Contains(rows, r => r.StartsWith("127.0.0.1,") && r.Contains(",6,") && r.Contains(Common.Resource.Resource.devOffline));
         Assert.Contains(rows, r => r.StartsWith("127.0.0.1,") && r.Contains(",7,") && r.Contains(Common.Resource.Resource.dataNotUpdate));
         Assert.Contains(rows, r => r.StartsWith("127.0.0.1,") && r.Contains(",8,") && r.Contains(Common.Resource.Resource.Normal));
+        Pump(() => File.Exists(mailLog) && new FileInfo(mailLog).Length > mailed);
+        using (FileStream log = File.OpenRead(mailLog))
+        {
+            log.Seek(mailed, SeekOrigin.Begin);
+            Assert.Contains(new StreamReader(log).ReadToEnd().Split('\n'), l => l.Contains("\tmail\t2\t") && l.Contains("127.0.0.1-6"));
+        }
         Assert.True(Get<bool>(_form, "_isRing"));
         Pump(() => Get<Button>(_form, "btnStopAlarm").Visible);
         Get<Button>(_form, "btnStopAlarm").PerformClick();

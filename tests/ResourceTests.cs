@@ -16,10 +16,22 @@ public class ResourceTests
     {
         Assert.Equal("挡位值", Resource.JumpValue);
         Assert.Equal("尚未实现此类型数据解析", Resource1.ThrowDataTypeNotImplement);
-        Assert.Equal("Devprt voice format", Resource2.devPrtVoice);
+        Assert.Equal("Devprt voice format {0}-{1}", Resource2.devPrtVoice);
         Assert.Equal("A1099MLogNLogDPT1", ResourceN.A1099MLogNLogDPT1);
         Assert.Equal(1, Resource.bramedor_image.Width);
         Assert.Equal(1, Resource.bramedor_icon.Width);
+    }
+
+    [Fact]
+    public void EveryStringOfTheFormatClassesIsAFormatString()
+    {
+        // Resource1, Resource2 and ResourceN hold the texts that string.Format fills (with one, two, more values)
+        foreach (Type t in new[] { typeof(Resource1), typeof(Resource2), typeof(ResourceN) })
+            foreach (System.Reflection.PropertyInfo p in t.GetProperties().Where(p => p.PropertyType == typeof(string)))
+            {
+                string text = (string)p.GetValue(null);
+                Assert.True(Record.Exception(() => string.Format(text, new object[100])) == null, t.Name + "." + p.Name + ": " + text);
+            }
     }
 
     [Fact]

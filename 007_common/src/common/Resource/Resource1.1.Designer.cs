@@ -123,7 +123,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Devprt voice format.
+        ///   Looks up a localized string similar to Devprt voice format {0}.
         /// </summary>
         public static string devPrtVoice {
             get {

@@ -65,7 +65,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to 时间数据检查错误.
+        ///   Looks up a localized Chinese string similar to 第{0}条：时间数据检查错误.
         /// </summary>
         public static string timeErr {
             get {
@@ -74,7 +74,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to 结束时间小于开始时间，但重步数相同.
+        ///   Looks up a localized Chinese string similar to 第{0}行：结束时间小于开始时间，但重步数相同.
         /// </summary>
         public static string timeNegative {
             get {
@@ -83,7 +83,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to 离开前后工序时间小于等于0.
+        ///   Looks up a localized Chinese string similar to 离开前后工序时间小于等于0：{0}.
         /// </summary>
         public static string TimeRecordLessThan {
             get {
@@ -92,7 +92,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to 离开前后工序时间大于最大时间.
+        ///   Looks up a localized Chinese string similar to 离开前后工序时间大于最大时间：{0}.
         /// </summary>
         public static string TimeRecordOutOfMax {
             get {
@@ -101,7 +101,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to 数据太大.
+        ///   Looks up a localized Chinese string similar to {0}数据太大.
         /// </summary>
         public static string tooLarge {
             get {
@@ -209,7 +209,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to 范围小于0.
+        ///   Looks up a localized Chinese string similar to {0}范围小于0.
         /// </summary>
         public static string tooSmallRange {
             get {
@@ -317,7 +317,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to 升级的文件数据版本未定义，文件号：{0}，版本号{1}.
+        ///   Looks up a localized Chinese string similar to 升级的文件数据版本未定义，版本号{0}.
         /// </summary>
         public static string undefineFileVer {
             get {
@@ -326,7 +326,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to NDA设备类型未定义.
+        ///   Looks up a localized Chinese string similar to NDA设备类型未定义：{0}.
         /// </summary>
         public static string undefineWeltarenVer {
             get {
@@ -335,7 +335,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to NDC AUX文件类型未定义.
+        ///   Looks up a localized Chinese string similar to NDC AUX文件类型未定义：{0}.
         /// </summary>
         public static string undefineNdcAuxFileType {
             get {
@@ -344,7 +344,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to NDC AUX文件版本号未定义.
+        ///   Looks up a localized Chinese string similar to NDC AUX文件版本号未定义：{0}.
         /// </summary>
         public static string undefineNdcAuxFileVer {
             get {
@@ -353,7 +353,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to NDC ES文件版本类型未定义.
+        ///   Looks up a localized Chinese string similar to NDC ES文件版本类型未定义：{0}.
         /// </summary>
         public static string undefineNdcEsFileType {
             get {
@@ -362,7 +362,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to NDC ES文件版本号未定义.
+        ///   Looks up a localized Chinese string similar to NDC ES文件版本号未定义：{0}.
         /// </summary>
         public static string undefineNdcEsFileVer {
             get {
@@ -371,7 +371,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to undefineNdcLogFileType.
+        ///   Looks up a localized Chinese string similar to undefineNdcLogFileType: {0}.
         /// </summary>
         public static string undefineNdcLogFileType {
             get {
@@ -380,7 +380,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to NDC Log文件版本类型未定义.
+        ///   Looks up a localized Chinese string similar to NDC Log文件版本类型未定义：{0}.
         /// </summary>
         public static string undefineNdcLogFileVer {
             get {
@@ -389,7 +389,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to NDC Runinfo.nda设备类型未定义.
+        ///   Looks up a localized Chinese string similar to NDC Runinfo.nda设备类型未定义：{0}.
         /// </summary>
         public static string undefineNdcRunInfoType {
             get {
@@ -398,7 +398,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to NDC Runinfo.nda设备版本号未定义.
+        ///   Looks up a localized Chinese string similar to NDC Runinfo.nda设备版本号未定义：{0}.
         /// </summary>
         public static string undefineNdcRunInfoVer {
             get {
@@ -407,7 +407,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to NDC Step文件版本类型未定义.
+        ///   Looks up a localized Chinese string similar to NDC Step文件版本类型未定义：{0}.
         /// </summary>
         public static string undefineNdcStepFileType {
             get {
@@ -416,7 +416,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to NDC Step文件版本号未定义.
+        ///   Looks up a localized Chinese string similar to NDC Step文件版本号未定义：{0}.
         /// </summary>
         public static string undefineNdcStepFileVer {
             get {
@@ -425,7 +425,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to NDC设备类型未定义.
+        ///   Looks up a localized Chinese string similar to NDC设备类型未定义：{0}.
         /// </summary>
         public static string undefineNdcType {
             get {
@@ -434,7 +434,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to NDC设备版本号未定义.
+        ///   Looks up a localized Chinese string similar to NDC设备版本号未定义：{0}.
         /// </summary>
         public static string undefineNdcVer {
             get {
@@ -443,7 +443,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to NDC设备版本类型未定义.
+        ///   Looks up a localized Chinese string similar to NDC设备版本类型未定义：{0}，{1}.
         /// </summary>
         public static string undefineNdcVerType {
             get {
@@ -562,7 +562,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to 电流不支持当前量程.
+        ///   Looks up a localized Chinese string similar to 电流不支持当前量程：{0}.
         /// </summary>
         public static string UnsupportedCurrRangeIndex {
             get {
@@ -598,7 +598,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to 电压不支持当前量程.
+        ///   Looks up a localized Chinese string similar to 电压不支持当前量程：{0}.
         /// </summary>
         public static string UnsupportedVoltageRangeIndex {
             get {
@@ -823,7 +823,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to 用户登录名为空.
+        ///   Looks up a localized Chinese string similar to 第{0}条：用户登录名为空.
         /// </summary>
         public static string UserEmpty {
             get {
@@ -1066,7 +1066,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to 校准数据校验出错程序退出.
+        ///   Looks up a localized Chinese string similar to 校准数据校验出错程序退出：{0}.
         /// </summary>
         public static string WriteDataIntersect {
             get {
@@ -1093,7 +1093,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to WRF函数名重复.
+        ///   Looks up a localized Chinese string similar to WRF函数名重复：{0}.
         /// </summary>
         public static string WriteFunNameRepeat {
             get {
@@ -1174,7 +1174,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to {1号线集成}提交服务器失败：{0}.
+        ///   Looks up a localized Chinese string similar to {{1号线集成}}提交服务器失败：{0}.
         /// </summary>
         public static string zennorexAnalysisUploadTipFormat {
             get {
@@ -1183,7 +1183,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to {1号线集成}下单失败：{0}.
+        ///   Looks up a localized Chinese string similar to {{1号线集成}}下单失败：{0}.
         /// </summary>
         public static string zennorexCheckOrderTipFormat {
             get {
@@ -1192,7 +1192,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to {1号线集成}组装时间条码绑定类型不合法，请联系研发组处理.
+        ///   Looks up a localized Chinese string similar to {{1号线集成}}组装时间条码绑定类型不合法，请联系研发组处理.
         /// </summary>
         public static string zennorexFixMapMesDevNumErrTipFormat {
             get {
@@ -1210,7 +1210,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to {1号线集成}批量绑定失败：{0}.
+        ///   Looks up a localized Chinese string similar to {{1号线集成}}批量绑定失败：{0}.
         /// </summary>
         public static string zennorexFixUnbindFailTipFormat {
             get {
@@ -1264,7 +1264,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized Chinese string similar to {1号线集成}电芯已通过，无需重测.
+        ///   Looks up a localized Chinese string similar to {{1号线集成}}电芯已通过，无需重测.
         /// </summary>
         public static string zennorexUnbindTipFormat {
             get {

@@ -53,7 +53,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Log2: {[DATE]}; GetPathDpt=[{[0]}]; SendPathDpt=[{[1]}]; FileType=[{[2]}].
+        ///   Looks up a localized string similar to Log2: {{[DATE]}}; GetPathDpt=[{{[0]}}]; SendPathDpt=[{{[1]}}]; FileType=[{{[2]}}].
         /// </summary>
         public static string A1099MLog2LogDPT1 {
             get {
@@ -62,7 +62,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Log2: {[DATE]}; GetPathDpt=[{[0]}]; [NOEXIST].
+        ///   Looks up a localized string similar to Log2: {{[DATE]}}; GetPathDpt=[{{[0]}}]; [NOEXIST].
         /// </summary>
         public static string A1099MLog2LogDPT2 {
             get {
@@ -71,7 +71,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Log2: {[DATE]}; GetPathDpt[{[0]}] IsMapping; WBPathSrcDpt[{[1]}]; SendPathDpt=[{[2]}]; FileType=[{[3]}].
+        ///   Looks up a localized string similar to Log2: {{[DATE]}}; GetPathDpt[{{[0]}}] IsMapping; WBPathSrcDpt[{{[1]}}]; SendPathDpt=[{{[2]}}]; FileType=[{{[3]}}].
         /// </summary>
         public static string A1099MLog2LogDPT3 {
             get {
@@ -80,7 +80,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Log2: {[DATE]}; GetPathDpt[{[0]}] IsMapping; WBPathSrcDpt[{[1]}]; [NOEXIST].
+        ///   Looks up a localized string similar to Log2: {{[DATE]}}; GetPathDpt[{{[0]}}] IsMapping; WBPathSrcDpt[{{[1]}}]; [NOEXIST].
         /// </summary>
         public static string A1099MLog2LogDPT4 {
             get {
@@ -89,7 +89,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Log2: {[DATE]}; GetPathDpt[{[0]}] IsMapping; WBPathSrcDpt[{[1]}]; SendPathDpt[{[2]}] Same And FileType=[{[3]}] IS DFD Send No; [didn&apos;t produce data file { WBPathSrcDpt[{[1]}] } ].
+        ///   Looks up a localized string similar to Log2: {{[DATE]}}; GetPathDpt[{{[0]}}] IsMapping; WBPathSrcDpt[{{[1]}}]; SendPathDpt[{{[2]}}] Same And FileType=[{{[3]}}] IS DFD Send No; [didn&apos;t produce data file {{ WBPathSrcDpt[{{[1]}}] }} ].
         /// </summary>
         public static string A1099MLog2LogDPT5 {
             get {
@@ -98,7 +98,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Log2: {[DATE]}; GetPathDpt[{[0]}] IsMapping; WBPathSrcDpt[{[1]}]; SendPathDpt[{[2]}] Same; [didn&apos;t produce data file { WBPathSrcDpt[{[3]}] } ].
+        ///   Looks up a localized string similar to Log2: {{[DATE]}}; GetPathDpt[{{[0]}}] IsMapping; WBPathSrcDpt[{{[1]}}]; SendPathDpt[{{[2]}}] Same; [didn&apos;t produce data file {{ WBPathSrcDpt[{{[3]}}] }} ].
         /// </summary>
         public static string A1099MLog2LogDPT6 {
             get {
@@ -107,7 +107,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Log2: {[DATE]}; GetPathDpt[{[0]}] IsMapping; WBPathSrcDpt[{[1]}]; SendPathDpt[{[2]}] Different And FileType=[{[3]}] IS DFD Send No; [didn&apos;t produce data file { WBPathSrcDpt[{[4]}] } ].
+        ///   Looks up a localized string similar to Log2: {{[DATE]}}; GetPathDpt[{{[0]}}] IsMapping; WBPathSrcDpt[{{[1]}}]; SendPathDpt[{{[2]}}] Different And FileType=[{{[3]}}] IS DFD Send No; [didn&apos;t produce data file {{ WBPathSrcDpt[{{[4]}}] }} ].
         /// </summary>
         public static string A1099MLog2LogDPT7 {
             get {
@@ -116,7 +116,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Log2: {[DATE]}; GetPathDpt[{[0]}] IsMapping; WBPathSrcDpt[{[1]}]; SendPathDpt[{[2]}] Different; [didn&apos;t produce data file { WBPathSrcDpt[{[3]}] } ].
+        ///   Looks up a localized string similar to Log2: {{[DATE]}}; GetPathDpt[{{[0]}}] IsMapping; WBPathSrcDpt[{{[1]}}]; SendPathDpt[{{[2]}}] Different; [didn&apos;t produce data file {{ WBPathSrcDpt[{{[3]}}] }} ].
         /// </summary>
         public static string A1099MLog2LogDPT8 {
             get {
@@ -134,7 +134,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Adapter configuration file based on checkpoint descriptors do not exist.
+        ///   Looks up a localized string similar to Step {0}: Adapter configuration file based on checkpoint descriptors do not exist: {1}.
         /// </summary>
         public static string AdapterCndNotExist {
             get {
@@ -143,7 +143,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Adapter SIG_XXX  BY configuration file signal not exist, please modify the process.
+        ///   Looks up a localized string similar to Adapter SIG_XXX  BY configuration file signal not exist, please modify the process: {0} {1}.
         /// </summary>
         public static string AdapterSig {
             get {
@@ -161,7 +161,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Detected Address Type forbid use current construct.
+        ///   Looks up a localized string similar to Detected Address Type {0} forbid use current construct {1}.
         /// </summary>
         public static string AddrTypeForbidUseCurConstruct {
             get {
@@ -197,7 +197,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to We&apos;re going to start the scheme now {[{[0]}]}, please wait ....
+        ///   Looks up a localized string similar to We&apos;re going to start the scheme now {0}, please wait ....
         /// </summary>
         public static string allStartTipFromat2 {
             get {
@@ -233,7 +233,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Log:{[DATE]}; StepNumber:{[0]}; cell_result:{[00]}; 1 Prt_grp_4streams_tem_result:{[1]}; 2 Prt_grp_3streams_tem_result:{[2]}; 3 Prt_grp_2streams_tem_result:{[3]}; 4 Prt_grp_1streams_tem_result:{[4]}; 5 Prt_grp_stress_result:{[5]}; 6 Prt_grp_power_result:{[6]}; 7 Prt_grp_volt_result:{[7]}; 8 Prt_grp_OCV_dcr_result:{[8]}; 9 Prt_grp_OCV_gain_result:{[9]}; 10 Prt_grp_delat_ocv_result:{[10]}; 11 Prt_grp_delat_ocv_t_result:{[11]}; 12 Prt_grp_CCR_result:{[12]}.
+        ///   Looks up a localized string similar to Log:{{[DATE]}}; StepNumber:{{[0]}}; cell_result:{{[00]}}; 1 Prt_grp_4streams_tem_result:{{[1]}}; 2 Prt_grp_3streams_tem_result:{{[2]}}; 3 Prt_grp_2streams_tem_result:{{[3]}}; 4 Prt_grp_1streams_tem_result:{{[4]}}; 5 Prt_grp_stress_result:{{[5]}}; 6 Prt_grp_power_result:{{[6]}}; 7 Prt_grp_volt_result:{{[7]}}; 8 Prt_grp_OCV_dcr_result:{{[8]}}; 9 Prt_grp_OCV_gain_result:{{[9]}}; 10 Prt_grp_delat_ocv_result:{{[10]}}; 11 Prt_grp_delat_ocv_t_result:{{[11]}}; 12 Prt_grp_CCR_result:{{[12]}}.
         /// </summary>
         public static string Auto10PPM2LogMES1 {
             get {
@@ -242,7 +242,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FIX[{[0]}] S[{[1]}] C[{[2]}] Prt_grp_4streams_tem_result[{[3]}] NG!.
+        ///   Looks up a localized string similar to FIX[{0}] S[{1}] C[{2}] Prt_grp_4streams_tem_result[{3}] NG!.
         /// </summary>
         public static string Auto10PPM2LogMES10 {
             get {
@@ -251,7 +251,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FIX[{[0]}] S[{[1]}] C[{[2]}] Prt_grp_3streams_tem_result[{[3]}] NG!.
+        ///   Looks up a localized string similar to FIX[{0}] S[{1}] C[{2}] Prt_grp_3streams_tem_result[{3}] NG!.
         /// </summary>
         public static string Auto10PPM2LogMES11 {
             get {
@@ -260,7 +260,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FIX[{[0]}] S[{[1]}] C[{[2]}] Prt_grp_2streams_tem_result[{[3]}] NG!.
+        ///   Looks up a localized string similar to FIX[{0}] S[{1}] C[{2}] Prt_grp_2streams_tem_result[{3}] NG!.
         /// </summary>
         public static string Auto10PPM2LogMES12 {
             get {
@@ -269,7 +269,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Log:{[DATE]}; StepNumber:{[0]}; cell_result:{[00]}; New Fire For Prt_grp_4streams_tem_result:{[01]}; 2 Prt_grp_3streams_tem_result:{[2]}; 3 Prt_grp_2streams_tem_result:{[3]}; 4 Prt_grp_1streams_tem_result:{[4]}; 5 Prt_grp_stress_result:{[5]}; 6 Prt_grp_power_result:{[6]}; 7 Prt_grp_volt_result:{[7]}; 8 Prt_grp_OCV_dcr_result:{[8]}; 9 Prt_grp_OCV_gain_result:{[9]}; 10 Prt_grp_delat_ocv_result:{[10]}; 11 Prt_grp_delat_ocv_t_result:{[11]}; 12 Prt_grp_CCR_result:{[12]}.
+        ///   Looks up a localized string similar to Log:{{[DATE]}}; StepNumber:{{[0]}}; cell_result:{{[00]}}; New Fire For Prt_grp_4streams_tem_result:{{[01]}}; 2 Prt_grp_3streams_tem_result:{{[2]}}; 3 Prt_grp_2streams_tem_result:{{[3]}}; 4 Prt_grp_1streams_tem_result:{{[4]}}; 5 Prt_grp_stress_result:{{[5]}}; 6 Prt_grp_power_result:{{[6]}}; 7 Prt_grp_volt_result:{{[7]}}; 8 Prt_grp_OCV_dcr_result:{{[8]}}; 9 Prt_grp_OCV_gain_result:{{[9]}}; 10 Prt_grp_delat_ocv_result:{{[10]}}; 11 Prt_grp_delat_ocv_t_result:{{[11]}}; 12 Prt_grp_CCR_result:{{[12]}}.
         /// </summary>
         public static string Auto10PPM2LogMES2 {
             get {
@@ -278,7 +278,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Log:{[DATE]}; StepNumber:{[0]}; cell_result:{[00]}; 1 Prt_grp_4streams_tem_result:{[1]}; New Fire For Prt_grp_3streams_tem_result:{[12]}; 3 Prt_grp_2streams_tem_result:{[3]}; 4 Prt_grp_1streams_tem_result:{[4]}; 5 Prt_grp_stress_result:{[5]}; 6 Prt_grp_power_result:{[6]}; 7 Prt_grp_volt_result:{[7]}; 8 Prt_grp_OCV_dcr_result:{[8]}; 9 Prt_grp_OCV_gain_result:{[9]}; 10 Prt_grp_delat_ocv_result:{[10]}; 11 Prt_grp_delat_ocv_t_result:{[11]}; 12 Prt_grp_CCR_result:{[12]}.
+        ///   Looks up a localized string similar to Log:{{[DATE]}}; StepNumber:{{[0]}}; cell_result:{{[00]}}; 1 Prt_grp_4streams_tem_result:{{[1]}}; New Fire For Prt_grp_3streams_tem_result:{{[12]}}; 3 Prt_grp_2streams_tem_result:{{[3]}}; 4 Prt_grp_1streams_tem_result:{{[4]}}; 5 Prt_grp_stress_result:{{[5]}}; 6 Prt_grp_power_result:{{[6]}}; 7 Prt_grp_volt_result:{{[7]}}; 8 Prt_grp_OCV_dcr_result:{{[8]}}; 9 Prt_grp_OCV_gain_result:{{[9]}}; 10 Prt_grp_delat_ocv_result:{{[10]}}; 11 Prt_grp_delat_ocv_t_result:{{[11]}}; 12 Prt_grp_CCR_result:{{[12]}}.
         /// </summary>
         public static string Auto10PPM2LogMES3 {
             get {
@@ -287,7 +287,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Log:{[DATE]}; StepNumber:{[0]}; cell_result:{[00]}; 1 Prt_grp_4streams_tem_result:{[1]}; 2 Prt_grp_3streams_tem_result:{[2]}; New Fire For Prt_grp_2streams_tem_result:{[23]}; 4 Prt_grp_1streams_tem_result:{[4]}; 5 Prt_grp_stress_result:{[5]}; 6 Prt_grp_power_result:{[6]}; 7 Prt_grp_volt_result:{[7]}; 8 Prt_grp_OCV_dcr_result:{[8]}; 9 Prt_grp_OCV_gain_result:{[9]}; 10 Prt_grp_delat_ocv_result:{[10]}; 11 Prt_grp_delat_ocv_t_result:{[11]}; 12 Prt_grp_CCR_result:{[12]}.
+        ///   Looks up a localized string similar to Log:{{[DATE]}}; StepNumber:{{[0]}}; cell_result:{{[00]}}; 1 Prt_grp_4streams_tem_result:{{[1]}}; 2 Prt_grp_3streams_tem_result:{{[2]}}; New Fire For Prt_grp_2streams_tem_result:{{[23]}}; 4 Prt_grp_1streams_tem_result:{{[4]}}; 5 Prt_grp_stress_result:{{[5]}}; 6 Prt_grp_power_result:{{[6]}}; 7 Prt_grp_volt_result:{{[7]}}; 8 Prt_grp_OCV_dcr_result:{{[8]}}; 9 Prt_grp_OCV_gain_result:{{[9]}}; 10 Prt_grp_delat_ocv_result:{{[10]}}; 11 Prt_grp_delat_ocv_t_result:{{[11]}}; 12 Prt_grp_CCR_result:{{[12]}}.
         /// </summary>
         public static string Auto10PPM2LogMES4 {
             get {
@@ -296,7 +296,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Log:{[DATE]}; StepNumber:{[0]}; cell_result:{[00]}; 1 Prt_grp_4streams_tem_result:{[1]}; 2 Prt_grp_3streams_tem_result:{[2]}; 3 Prt_grp_2streams_tem_result:{[3]}; New Fire For Prt_grp_1streams_tem_result:{[34]}; 5 Prt_grp_stress_result:{[5]}; 6 Prt_grp_power_result:{[6]}; 7 Prt_grp_volt_result:{[7]}; 8 Prt_grp_OCV_dcr_result:{[8]}; 9 Prt_grp_OCV_gain_result:{[9]}; 10 Prt_grp_delat_ocv_result:{[10]}; 11 Prt_grp_delat_ocv_t_result:{[11]}; 12 Prt_grp_CCR_result:{[12]}.
+        ///   Looks up a localized string similar to Log:{{[DATE]}}; StepNumber:{{[0]}}; cell_result:{{[00]}}; 1 Prt_grp_4streams_tem_result:{{[1]}}; 2 Prt_grp_3streams_tem_result:{{[2]}}; 3 Prt_grp_2streams_tem_result:{{[3]}}; New Fire For Prt_grp_1streams_tem_result:{{[34]}}; 5 Prt_grp_stress_result:{{[5]}}; 6 Prt_grp_power_result:{{[6]}}; 7 Prt_grp_volt_result:{{[7]}}; 8 Prt_grp_OCV_dcr_result:{{[8]}}; 9 Prt_grp_OCV_gain_result:{{[9]}}; 10 Prt_grp_delat_ocv_result:{{[10]}}; 11 Prt_grp_delat_ocv_t_result:{{[11]}}; 12 Prt_grp_CCR_result:{{[12]}}.
         /// </summary>
         public static string Auto10PPM2LogMES5 {
             get {
@@ -305,7 +305,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Log:{[DATE]}; StepNumber:{[0]}; cell_result:{[00]}; 1 Prt_grp_4streams_tem_result:{[1]}; 2 Prt_grp_3streams_tem_result:{[2]}; 3 Prt_grp_2streams_tem_result:{[3]}; 4 Prt_grp_1streams_tem_result:{[4]}; New Fire For Prt_grp_stress_result:{[45]}; 6 Prt_grp_power_result:{[6]}; 7 Prt_grp_volt_result:{[7]}; 8 Prt_grp_OCV_dcr_result:{[8]}; 9 Prt_grp_OCV_gain_result:{[9]}; 10 Prt_grp_delat_ocv_result:{[10]}; 11 Prt_grp_delat_ocv_t_result:{[11]}; 12 Prt_grp_CCR_result:{[12]}.
+        ///   Looks up a localized string similar to Log:{{[DATE]}}; StepNumber:{{[0]}}; cell_result:{{[00]}}; 1 Prt_grp_4streams_tem_result:{{[1]}}; 2 Prt_grp_3streams_tem_result:{{[2]}}; 3 Prt_grp_2streams_tem_result:{{[3]}}; 4 Prt_grp_1streams_tem_result:{{[4]}}; New Fire For Prt_grp_stress_result:{{[45]}}; 6 Prt_grp_power_result:{{[6]}}; 7 Prt_grp_volt_result:{{[7]}}; 8 Prt_grp_OCV_dcr_result:{{[8]}}; 9 Prt_grp_OCV_gain_result:{{[9]}}; 10 Prt_grp_delat_ocv_result:{{[10]}}; 11 Prt_grp_delat_ocv_t_result:{{[11]}}; 12 Prt_grp_CCR_result:{{[12]}}.
         /// </summary>
         public static string Auto10PPM2LogMES6 {
             get {
@@ -314,7 +314,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Log:{[DATE]}; StepNumber:{[0]}; cell_result:{[00]}; 1 Prt_grp_4streams_tem_result:{[1]}; 2 Prt_grp_3streams_tem_result:{[2]}; 3 Prt_grp_2streams_tem_result:{[3]}; 4 Prt_grp_1streams_tem_result:{[4]}; 5 Prt_grp_stress_result:{[5]}; New Fire For Prt_grp_power_result:{[567]}; 7 Prt_grp_volt_result:{[7]}; 8 Prt_grp_OCV_dcr_result:{[8]}; 9 Prt_grp_OCV_gain_result:{[9]}; 10 Prt_grp_delat_ocv_result:{[10]}; 11 Prt_grp_delat_ocv_t_result:{[11]}; 12 Prt_grp_CCR_result:{[12]}.
+        ///   Looks up a localized string similar to Log:{{[DATE]}}; StepNumber:{{[0]}}; cell_result:{{[00]}}; 1 Prt_grp_4streams_tem_result:{{[1]}}; 2 Prt_grp_3streams_tem_result:{{[2]}}; 3 Prt_grp_2streams_tem_result:{{[3]}}; 4 Prt_grp_1streams_tem_result:{{[4]}}; 5 Prt_grp_stress_result:{{[5]}}; New Fire For Prt_grp_power_result:{{[567]}}; 7 Prt_grp_volt_result:{{[7]}}; 8 Prt_grp_OCV_dcr_result:{{[8]}}; 9 Prt_grp_OCV_gain_result:{{[9]}}; 10 Prt_grp_delat_ocv_result:{{[10]}}; 11 Prt_grp_delat_ocv_t_result:{{[11]}}; 12 Prt_grp_CCR_result:{{[12]}}.
         /// </summary>
         public static string Auto10PPM2LogMES7 {
             get {
@@ -323,7 +323,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Log:{[DATE]}; StepNumber:{[0]}; cell_result:{[00]}; 1 Prt_grp_4streams_tem_result:{[1]}; 2 Prt_grp_3streams_tem_result:{[2]}; 3 Prt_grp_2streams_tem_result:{[3]}; 4 Prt_grp_1streams_tem_result:{[4]}; 5 Prt_grp_stress_result:{[5]}; 6 Prt_grp_power_result:{[6]}; New Fire For Prt_grp_volt_result:{[6789]}; 8 Prt_grp_OCV_dcr_result:{[8]}; 9 Prt_grp_OCV_gain_result:{[9]}; 10 Prt_grp_delat_ocv_result:{[10]}; 11 Prt_grp_delat_ocv_t_result:{[11]}; 12 Prt_grp_CCR_result:{[12]}.
+        ///   Looks up a localized string similar to Log:{{[DATE]}}; StepNumber:{{[0]}}; cell_result:{{[00]}}; 1 Prt_grp_4streams_tem_result:{{[1]}}; 2 Prt_grp_3streams_tem_result:{{[2]}}; 3 Prt_grp_2streams_tem_result:{{[3]}}; 4 Prt_grp_1streams_tem_result:{{[4]}}; 5 Prt_grp_stress_result:{{[5]}}; 6 Prt_grp_power_result:{{[6]}}; New Fire For Prt_grp_volt_result:{{[6789]}}; 8 Prt_grp_OCV_dcr_result:{{[8]}}; 9 Prt_grp_OCV_gain_result:{{[9]}}; 10 Prt_grp_delat_ocv_result:{{[10]}}; 11 Prt_grp_delat_ocv_t_result:{{[11]}}; 12 Prt_grp_CCR_result:{{[12]}}.
         /// </summary>
         public static string Auto10PPM2LogMES8 {
             get {
@@ -332,7 +332,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Log:{[DATE]}; StepNumber:{[0]}; cell_result:{[00]}; 1 Prt_grp_4streams_tem_result:{[1]}; 2 Prt_grp_3streams_tem_result:{[2]}; 3 Prt_grp_2streams_tem_result:{[3]}; 4 Prt_grp_1streams_tem_result:{[4]}; 5 Prt_grp_stress_result:{[5]}; 6 Prt_grp_power_result:{[6]}; 7 Prt_grp_volt_result:{[7]}; New Fire For Prt_grp_OCV_dcr_result:{[08]}; 9 Prt_grp_OCV_gain_result:{[9]}; 10 Prt_grp_delat_ocv_result:{[10]}; 11 Prt_grp_delat_ocv_t_result:{[11]}; 12 Prt_grp_CCR_result:{[12]}.
+        ///   Looks up a localized string similar to Log:{{[DATE]}}; StepNumber:{{[0]}}; cell_result:{{[00]}}; 1 Prt_grp_4streams_tem_result:{{[1]}}; 2 Prt_grp_3streams_tem_result:{{[2]}}; 3 Prt_grp_2streams_tem_result:{{[3]}}; 4 Prt_grp_1streams_tem_result:{{[4]}}; 5 Prt_grp_stress_result:{{[5]}}; 6 Prt_grp_power_result:{{[6]}}; 7 Prt_grp_volt_result:{{[7]}}; New Fire For Prt_grp_OCV_dcr_result:{{[08]}}; 9 Prt_grp_OCV_gain_result:{{[9]}}; 10 Prt_grp_delat_ocv_result:{{[10]}}; 11 Prt_grp_delat_ocv_t_result:{{[11]}}; 12 Prt_grp_CCR_result:{{[12]}}.
         /// </summary>
         public static string Auto10PPM2LogMES9 {
             get {
@@ -395,7 +395,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to MES automatic production line call interface exception, specific exception information: {[{[0]}]}.
+        ///   Looks up a localized string similar to MES automatic production line call interface exception, specific exception information: {0}.
         /// </summary>
         public static string autoLineCallInterfaceTip3 {
             get {
@@ -404,7 +404,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to MES automatic production line call interface error, error code {[{[0]}]}, error message: {[{[1]}]}.
+        ///   Looks up a localized string similar to MES automatic production line call interface error, error code {0}, error message: {1}.
         /// </summary>
         public static string autoLineCallInterfaceTip4 {
             get {
@@ -515,7 +515,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FIX10 have fire, be sure to manualnotRisePass to {[{[0]}]} the fire to rise through!!!.
+        ///   Looks up a localized string similar to FIX10 have fire, be sure to manualnotRisePass to {0} the fire to rise through!!!.
         /// </summary>
         public static string AutoWndTipFormat10 {
             get {
@@ -524,7 +524,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FIX11 have fire, be sure to manualnotRisePass to {[{[0]}]} the fire to rise through!!!.
+        ///   Looks up a localized string similar to FIX11 have fire, be sure to manualnotRisePass to {0} the fire to rise through!!!.
         /// </summary>
         public static string AutoWndTipFormat11 {
             get {
@@ -533,7 +533,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FIX12 have fire, be sure to manualnotRisePass to {[{[0]}]} the fire to rise through!!!.
+        ///   Looks up a localized string similar to FIX12 have fire, be sure to manualnotRisePass to {0} the fire to rise through!!!.
         /// </summary>
         public static string AutoWndTipFormat12 {
             get {
@@ -542,7 +542,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FIX13 have fire, be sure to manualnotRisePass to {[{[0]}]} the fire to rise through!!!.
+        ///   Looks up a localized string similar to FIX13 have fire, be sure to manualnotRisePass to {0} the fire to rise through!!!.
         /// </summary>
         public static string AutoWndTipFormat13 {
             get {
@@ -551,7 +551,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FIX14 have fire, be sure to manualnotRisePass to {[{[0]}]} the fire to rise through!!!.
+        ///   Looks up a localized string similar to FIX14 have fire, be sure to manualnotRisePass to {0} the fire to rise through!!!.
         /// </summary>
         public static string AutoWndTipFormat14 {
             get {
@@ -560,7 +560,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FIX15 have fire, be sure to manualnotRisePass to {[{[0]}]} the fire to rise through!!!.
+        ///   Looks up a localized string similar to FIX15 have fire, be sure to manualnotRisePass to {0} the fire to rise through!!!.
         /// </summary>
         public static string AutoWndTipFormat15 {
             get {
@@ -569,7 +569,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FIX2 have fire, be sure to manual changed to {[{[0]}]} from utonotRise mode!!!.
+        ///   Looks up a localized string similar to FIX2 have fire, be sure to manual changed to {0} from utonotRise mode!!!.
         /// </summary>
         public static string AutoWndTipFormat2 {
             get {
@@ -578,7 +578,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FIX3 have fire, be sure to manualnotRisePass to {[{[0]}]} the fire to rise through!!!.
+        ///   Looks up a localized string similar to FIX3 have fire, be sure to manualnotRisePass to {0} the fire to rise through!!!.
         /// </summary>
         public static string AutoWndTipFormat3 {
             get {
@@ -587,7 +587,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FIX4 have fire, be sure to manualnotRisePass to {[{[0]}]} the fire to rise through!!!.
+        ///   Looks up a localized string similar to FIX4 have fire, be sure to manualnotRisePass to {0} the fire to rise through!!!.
         /// </summary>
         public static string AutoWndTipFormat4 {
             get {
@@ -596,7 +596,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FIX5 have fire, be sure to manualnotRisePass to {[{[0]}]} the fire to rise through!!!.
+        ///   Looks up a localized string similar to FIX5 have fire, be sure to manualnotRisePass to {0} the fire to rise through!!!.
         /// </summary>
         public static string AutoWndTipFormat5 {
             get {
@@ -605,7 +605,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FIX6 have fire, be sure to manualnotRisePass to {[{[0]}]} the fire to rise through!!!.
+        ///   Looks up a localized string similar to FIX6 have fire, be sure to manualnotRisePass to {0} the fire to rise through!!!.
         /// </summary>
         public static string AutoWndTipFormat6 {
             get {
@@ -614,7 +614,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FIX7 have fire, be sure to manualnotRisePass to {[{[0]}]} the fire to rise through!!!.
+        ///   Looks up a localized string similar to FIX7 have fire, be sure to manualnotRisePass to {0} the fire to rise through!!!.
         /// </summary>
         public static string AutoWndTipFormat7 {
             get {
@@ -623,7 +623,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FIX8 have fire, be sure to manualnotRisePass to {[{[0]}]} the fire to rise through!!!.
+        ///   Looks up a localized string similar to FIX8 have fire, be sure to manualnotRisePass to {0} the fire to rise through!!!.
         /// </summary>
         public static string AutoWndTipFormat8 {
             get {
@@ -632,7 +632,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FIX9 have fire, be sure to manualnotRisePass to {[{[0]}]} the fire to rise through!!!.
+        ///   Looks up a localized string similar to FIX9 have fire, be sure to manualnotRisePass to {0} the fire to rise through!!!.
         /// </summary>
         public static string AutoWndTipFormat9 {
             get {
@@ -650,7 +650,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Aux data cannot be continuous!.
+        ///   Looks up a localized string similar to {0}: Aux data cannot be continuous! {1}.
         /// </summary>
         public static string auxDataContinue {
             get {
@@ -659,7 +659,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Aux data counts inconsistently!.
+        ///   Looks up a localized string similar to {0}: Aux data counts inconsistently! {1}.
         /// </summary>
         public static string auxDataCount {
             get {
@@ -668,7 +668,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Aux data lose!.
+        ///   Looks up a localized string similar to {0}: Aux data lose! {1}.
         /// </summary>
         public static string auxDataLose {
             get {
@@ -677,7 +677,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auxiliary lower computer number range below this line.
+        ///   Looks up a localized string similar to {0} Auxiliary lower computer number range below this line: {1}.
         /// </summary>
         public static string AuxiliaryLowerComputerNumberRange {
             get {
@@ -803,7 +803,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Battery voltage: {[{[0]}]}.
+        ///   Looks up a localized string similar to Battery voltage: {0}.
         /// </summary>
         public static string batteryStatus {
             get {
@@ -830,7 +830,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to BMS charge and discharge signal restrictions.
+        ///   Looks up a localized string similar to {0}: BMS charge and discharge signal restrictions {1}.
         /// </summary>
         public static string BmsChgDchgSignalLimit {
             get {
@@ -857,7 +857,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to BMS signal does not exist!.
+        ///   Looks up a localized string similar to {0}: BMS signal does not exist! {1}.
         /// </summary>
         public static string BMSSigNotExist {
             get {
@@ -875,7 +875,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Calibration command return error:{[{[0]}]}.
+        ///   Looks up a localized string similar to Calibration command return error:{0}.
         /// </summary>
         public static string caliCmdTipFormat1 {
             get {
@@ -911,7 +911,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The return status of the acquisition calibration interface call is: {[{[0]}]}, the return data is: {[{[1]}]}.
+        ///   Looks up a localized string similar to The return status of the acquisition calibration interface call is: {0}, the return data is: {1}.
         /// </summary>
         public static string caliUrlReturnInfo {
             get {
@@ -938,7 +938,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Update program file created by unused version {[{[0]}]}!.
+        ///   Looks up a localized string similar to Update program file created by unused version {0}! ({1}).
         /// </summary>
         public static string cannotUpgrate {
             get {
@@ -956,7 +956,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Load {[{[0]}]} battery MES battery verification interface.
+        ///   Looks up a localized string similar to Load {0} battery MES battery verification interface.
         /// </summary>
         public static string aldetorCellCheckInterfaceCallTip1 {
             get {
@@ -965,7 +965,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Load {[{[0]}]} battery MES battery verification interface, the response result is {[{[1]}]}.
+        ///   Looks up a localized string similar to Load {0} battery MES battery verification interface, the response result is {1}.
         /// </summary>
         public static string aldetorCellCheckInterfaceCallTip2 {
             get {
@@ -983,7 +983,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Load  STEP {[{[0]}]}  !.
+        ///   Looks up a localized string similar to Load  STEP {0}  !.
         /// </summary>
         public static string AldeTorMes2Send10 {
             get {
@@ -992,7 +992,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Post TestUrl{[{[0]}]}Get Additional{[{[1]}]}.
+        ///   Looks up a localized string similar to Post TestUrl{0}Get Additional{1}.
         /// </summary>
         public static string AldeTorMes2Send11 {
             get {
@@ -1001,7 +1001,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Evacuation File From mse[{[0]}] to local[{[1]}].
+        ///   Looks up a localized string similar to Evacuation File From mse[{0}] to local[{1}].
         /// </summary>
         public static string AldeTorMes2Send2 {
             get {
@@ -1010,7 +1010,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Begin Upload DataFile Len={[{[1]}]} {[{[0]}]} ...!.
+        ///   Looks up a localized string similar to Begin Upload DataFile Len={1} {0} ...!.
         /// </summary>
         public static string AldeTorMes2Send3 {
             get {
@@ -1019,7 +1019,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Response the result is {[{[0]}]}!.
+        ///   Looks up a localized string similar to Response the result is {0}!.
         /// </summary>
         public static string AldeTorMes2Send4 {
             get {
@@ -1028,7 +1028,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Post MES Url{[{[0]}]}Get Additional{[{[1]}]}.
+        ///   Looks up a localized string similar to Post MES Url{0}Get Additional{1}.
         /// </summary>
         public static string AldeTorMes2Send5 {
             get {
@@ -1037,7 +1037,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to End Update DataFile Len={[{[1]}]} {[{[0]}]}!.
+        ///   Looks up a localized string similar to End Update DataFile Len={1} {0}!.
         /// </summary>
         public static string AldeTorMes2Send6 {
             get {
@@ -1055,7 +1055,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Complete a temperature test {[{[0]}]}!.
+        ///   Looks up a localized string similar to Complete a temperature test {0}!.
         /// </summary>
         public static string AldeTorMes2Send8 {
             get {
@@ -1064,7 +1064,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Load  ({[{[0]}]}) SOC2% voltage {[{[1]}]}  !.
+        ///   Looks up a localized string similar to Load  ({0}) SOC2% voltage {1}  !.
         /// </summary>
         public static string AldeTorMes2Send9 {
             get {
@@ -1154,7 +1154,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel _ Adjustment mode {[{[0]}]}.
+        ///   Looks up a localized string similar to Channel _ Adjustment mode {0}.
         /// </summary>
         public static string ChannelAdjustmentMode {
             get {
@@ -1163,7 +1163,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel _ Adjustment mode {[{[0]}]} failed.
+        ///   Looks up a localized string similar to Channel _ Adjustment mode {0} failed.
         /// </summary>
         public static string ChannelAdjustmentModeFailed {
             get {
@@ -1172,7 +1172,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {[{[0]}]} channel data acquisition is complete.
+        ///   Looks up a localized string similar to {0} channel data acquisition is complete.
         /// </summary>
         public static string channeldatacomplete {
             get {
@@ -1181,7 +1181,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {[{[0]}]} channel data query fails, {[{[1]}]}.
+        ///   Looks up a localized string similar to {0} channel data query fails, {1}.
         /// </summary>
         public static string channeldatafail {
             get {
@@ -1208,7 +1208,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Acquisition of data of {[{[0]}]} channels.
+        ///   Looks up a localized string similar to Acquisition of data of {0} channels.
         /// </summary>
         public static string channelstartdata {
             get {
@@ -1262,7 +1262,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Check device Data upload.
+        ///   Looks up a localized string similar to Check device {0}-{1} Data upload.
         /// </summary>
         public static string checkDevDataUpload {
             get {
@@ -1325,7 +1325,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The mapping of channel bus numbers for more than one step is the same.
+        ///   Looks up a localized string similar to The mapping of channel bus numbers for more than one step is the same: {0}, {1}.
         /// </summary>
         public static string ChlBusIndexMapLessStep {
             get {
@@ -1334,7 +1334,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The mapping of channel bus numbers in more than one segment of the 485 bus is the same.
+        ///   Looks up a localized string similar to The mapping of channel bus numbers in more than one segment of the 485 bus is the same: {0}, {1}.
         /// </summary>
         public static string ChlBusIndexMapLessStepRs485 {
             get {
@@ -1343,7 +1343,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The garravex auxiliary bus number of the channel is the same.
+        ///   Looks up a localized string similar to The garravex auxiliary bus number of the channel {0} is the same: {1}.
         /// </summary>
         public static string ChlGarravexAuxBusIndexRepeat {
             get {
@@ -1379,7 +1379,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel _ exit adjustment {[{[0]}]} mode {[{[1]}]}.
+        ///   Looks up a localized string similar to Channel _ exit adjustment {0} mode {1}.
         /// </summary>
         public static string chlExitAdjustModeFailFormat {
             get {
@@ -1388,7 +1388,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Passage the {[{[05]}]} to exit {[{[01]}]} mode, response data is {[{[3]}]}.
+        ///   Looks up a localized string similar to Passage the {05} to exit {01} mode, response data is {3}.
         /// </summary>
         public static string chlExitAdjustModeFormat {
             get {
@@ -1406,7 +1406,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel {[{[0]}]} failed to write BkValue.
+        ///   Looks up a localized string similar to Channel {0} failed to write BkValue.
         /// </summary>
         public static string ChlFailedToWriteBkValue {
             get {
@@ -1415,7 +1415,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Passage the {[{[0]}]} to obtain {[{[1]}]} shot parameters, the response data is {[{[3]}]}.
+        ///   Looks up a localized string similar to Passage the {0} to obtain {1} shot parameters, the response data is {3}.
         /// </summary>
         public static string chlGetDcirParamExceptFormat {
             get {
@@ -1424,7 +1424,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pass={[{[0]}]} to get V0 {[{[1]}]}, the response data is {[{[3]}]}!.
+        ///   Looks up a localized string similar to Pass={0} to get V0 {1}, the response data is {3}!.
         /// </summary>
         public static string chlGetV0ExceptFormat {
             get {
@@ -1442,7 +1442,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel: {[{[0]}]} {[{[1]}]}.
+        ///   Looks up a localized string similar to Channel: {0} {1}.
         /// </summary>
         public static string chlMsgFormat {
             get {
@@ -1451,7 +1451,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {[{[0]}]}, no adjustment, no exit adjustment.
+        ///   Looks up a localized string similar to {0}, no adjustment, no exit adjustment.
         /// </summary>
         public static string chlNoAdjustEndAdjust {
             get {
@@ -1460,7 +1460,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {[{[0]}]}, no data.
+        ///   Looks up a localized string similar to {0}-{1}, no data.
         /// </summary>
         public static string chlNoData {
             get {
@@ -1469,7 +1469,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {[{[0]}]}, no new data.
+        ///   Looks up a localized string similar to {0}, no new data.
         /// </summary>
         public static string chlNoNewData {
             get {
@@ -1478,7 +1478,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to No operation.
+        ///   Looks up a localized string similar to {0} {1}: No operation.
         /// </summary>
         public static string ChlNoOperation {
             get {
@@ -1487,7 +1487,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {[{[0]}]}, no start.
+        ///   Looks up a localized string similar to {0}, no start.
         /// </summary>
         public static string chlNoStart {
             get {
@@ -1514,7 +1514,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel _ setting work {[{[0]}]}.
+        ///   Looks up a localized string similar to Channel _ setting work {0}.
         /// </summary>
         public static string ChlSetWork {
             get {
@@ -1523,7 +1523,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel {[{[0]}]}, and upload failed.
+        ///   Looks up a localized string similar to Channel {0}, and upload failed.
         /// </summary>
         public static string chlUploadFailed {
             get {
@@ -1559,7 +1559,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to GARRAVEX Conditional Judgment step error.
+        ///   Looks up a localized string similar to {0}: GARRAVEX Conditional Judgment step error {1}.
         /// </summary>
         public static string cndJumpLineErr {
             get {
@@ -1649,7 +1649,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Control signal is not used SIG_NEXT_DCIR_CTRL, cannot be used DCIR_CHECK_CHG.
+        ///   Looks up a localized string similar to {0}: Control signal is not used SIG_NEXT_DCIR_CTRL, cannot be used DCIR_CHECK_CHG: {1}.
         /// </summary>
         public static string CtrolSignalUnused {
             get {
@@ -1721,7 +1721,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Curr must be greater than 0!.
+        ///   Looks up a localized string similar to Curr {0} must be greater than 0! ({1}).
         /// </summary>
         public static string CurrMustGreaterZero {
             get {
@@ -1730,7 +1730,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Custom statistics Signal does not exist!.
+        ///   Looks up a localized string similar to {0}: Custom statistics Signal does not exist! {1}.
         /// </summary>
         public static string CustomVarSignalNotExist {
             get {
@@ -1739,7 +1739,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Cutoff must be greater than.
+        ///   Looks up a localized string similar to {0}: Cutoff must be greater than {1}.
         /// </summary>
         public static string CutoffMussLargeThan {
             get {
@@ -1748,7 +1748,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Cutoff must be LESS than.
+        ///   Looks up a localized string similar to {0}: Cutoff must be LESS than {1}.
         /// </summary>
         public static string CutoffMustLessThan {
             get {
@@ -1784,7 +1784,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Data flag error!.
+        ///   Looks up a localized string similar to {0}: Data flag error! {1}.
         /// </summary>
         public static string DataFlagErr {
             get {
@@ -1856,7 +1856,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The GARRAVEX conditional statement is not fully set!.
+        ///   Looks up a localized string similar to {0}: The GARRAVEX conditional statement is not fully set! {1}.
         /// </summary>
         public static string GarravexCndNotSetCompletely {
             get {
@@ -1865,7 +1865,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to GARRAVEX the condition is wrong!.
+        ///   Looks up a localized string similar to {0}: GARRAVEX the condition is wrong! {1}.
         /// </summary>
         public static string GARRAVEXCndSigNotExist {
             get {
@@ -1937,7 +1937,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failure to delete test_move, {[{[0]}]}.
+        ///   Looks up a localized string similar to Failure to delete test_move, {0}.
         /// </summary>
         public static string delMoveTestFailed {
             get {
@@ -1946,7 +1946,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to delete test, {[{[0]}]}.
+        ///   Looks up a localized string similar to Failed to delete test, {0}.
         /// </summary>
         public static string delTestFailed {
             get {
@@ -1955,7 +1955,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Device is free.
+        ///   Looks up a localized string similar to Device {0}-{1} is free.
         /// </summary>
         public static string devFree {
             get {
@@ -1964,7 +1964,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Device IP modify the designated server to be the local IP. {[{[0]}]}.
+        ///   Looks up a localized string similar to Device IP modify the designated server to be the local IP. {0}.
         /// </summary>
         public static string DeviceIPModifyTheDesignatedServerToBeTheLocalIp {
             get {
@@ -1991,7 +1991,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Device [{[0]}] Offline.
+        ///   Looks up a localized string similar to Device [{0}-{1}] Offline.
         /// </summary>
         public static string devOffline {
             get {
@@ -2018,7 +2018,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Devprt voice format.
+        ///   Looks up a localized string similar to Devprt voice format {0}-{1}.
         /// </summary>
         public static string devPrtVoice {
             get {
@@ -2108,7 +2108,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Forbidden downloading files!.
+        ///   Looks up a localized string similar to Forbidden downloading files! {0} {1}.
         /// </summary>
         public static string disableFileVer {
             get {
@@ -2144,7 +2144,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to download file url information from the dispatch tray query, error code{[{[0]}]}, error message{[{[1]}]}!.
+        ///   Looks up a localized string similar to Failed to download file url information from the dispatch tray query, error code{0}, error message{1}!.
         /// </summary>
         public static string downloadFileUrlFailFromDispatchFormat {
             get {
@@ -2189,7 +2189,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to %s Absolute value%s Absolute value.
+        ///   Looks up a localized string similar to {0} Absolute value{1} Absolute value.
         /// </summary>
         public static string EquipmentAbsSigAbs {
             get {
@@ -2198,7 +2198,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Equipment signal.
+        ///   Looks up a localized string similar to Equipment signal {0} {1}.
         /// </summary>
         public static string EquipmentSignal {
             get {
@@ -2207,7 +2207,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The erp login failed!errcode:,{[{[0]}]},errmsg:{[{[1]}]}!.
+        ///   Looks up a localized string similar to The erp login failed!errcode:,{0},errmsg:{1}!.
         /// </summary>
         public static string erpLoginFailFormat {
             get {
@@ -2225,7 +2225,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Error Code：{[0]}，Error Code：{[1]}.
+        ///   Looks up a localized string similar to Error Code：{0}，Error Code：{1}.
         /// </summary>
         public static string ErrCodeAndMsg {
             get {
@@ -2261,7 +2261,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export10PPM2Log Error DATE:{[0]}   L:{[1]} MES:{[2]}.
+        ///   Looks up a localized string similar to Export10PPM2Log Error DATE:{0}   L:{1} MES:{2}.
         /// </summary>
         public static string Export10PPM2LogL1 {
             get {
@@ -2270,7 +2270,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FIX[{[0]}] S[{[1]}] C[{[2]}] DoubleLookPres NG!.
+        ///   Looks up a localized string similar to FIX[{0}] S[{1}] C[{2}] DoubleLookPres NG!.
         /// </summary>
         public static string Export10PPM2LogMES1 {
             get {
@@ -2279,7 +2279,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to TelletiaUploadFail，HttpStatus：{[{[0]}]}！.
+        ///   Looks up a localized string similar to TelletiaUploadFail，HttpStatus：{0}！.
         /// </summary>
         public static string Export10PPM2LogMES2 {
             get {
@@ -2378,7 +2378,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Export file failed!.
+        ///   Export file {0} failed! {1}.
         /// </summary>
         public static string exportFileFailed {
             get {
@@ -2531,7 +2531,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   File Flag error!.
+        ///   {0}: File Flag error! {1}.
         /// </summary>
         public static string fileFlagErr {
             get {
@@ -3017,7 +3017,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   RT parameter acquisition.
+        ///   RT parameter acquisition: {0}, {1}.
         /// </summary>
         public static string getRT {
             get {
@@ -3053,7 +3053,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Hardware analog temperature controller endpoint connection failed!.
+        ///   {0}-{1}: Hardware analog temperature controller endpoint connection failed!.
         /// </summary>
         public static string getGarvimexTmpDisconnect {
             get {
@@ -3062,7 +3062,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   The analog temperature control device mode outlet temperature query timed out!.
+        ///   {0}-{1}: The analog temperature control device mode outlet temperature query timed out!.
         /// </summary>
         public static string getGarvimexTmpTimeout {
             get {
@@ -3323,7 +3323,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   {[0]}{[1]}{[2]}.
+        ///   {0}{1}.
         /// </summary>
         public static string IFactory2Send8 {
             get {
@@ -3332,7 +3332,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   The garravex condition corresponds to IF&amp;IF_EXT.
+        ///   {0}: The garravex condition corresponds to IF&amp;IF_EXT {1}.
         /// </summary>
         public static string IfCndExtParamJudgeFunNameNotExist {
             get {
@@ -3341,7 +3341,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   The IF conditional statement step does not exist!.
+        ///   {0}: The IF conditional statement step does not exist! {1}.
         /// </summary>
         public static string IfCndGotoSigNotExist {
             get {
@@ -3359,7 +3359,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   IF Conditional statement is not fully set up!.
+        ///   {0}: IF Conditional statement is not fully set up! {1}.
         /// </summary>
         public static string IfCndNoSetFull {
             get {
@@ -3368,7 +3368,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Import file process is incorrect!.
+        ///   {0}: Import file process is incorrect! {1}.
         /// </summary>
         public static string importFileErr {
             get {
@@ -3386,7 +3386,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   The number of initial values is greater than RegLen.
+        ///   The number of initial values {0} is greater than RegLen {1}.
         /// </summary>
         public static string InitValueCountGreaterThanRegLen {
             get {
@@ -3422,7 +3422,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   The number of input pulses is abnormal. Please enter 1-100.
+        ///   The number of input pulses {0} is abnormal. Please enter 1-{1}.
         /// </summary>
         public static string InvalidPulseCount {
             get {
@@ -3494,7 +3494,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Must be larger than.
+        ///   {0} Must be larger than {1}.
         /// </summary>
         public static string largeThan {
             get {
@@ -3503,7 +3503,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   DF data _ up to now.
+        ///   DF data _ up to now {0} ({1}).
         /// </summary>
         public static string lastDfData {
             get {
@@ -3593,7 +3593,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Must be less than.
+        ///   {0} Must be less than {1}.
         /// </summary>
         public static string lessThan {
             get {
@@ -3602,7 +3602,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Range of values greater than 70 and less than 100.
+        ///   Range of values greater than {0} and less than {1}.
         /// </summary>
         public static string LevelRange {
             get {
@@ -3647,7 +3647,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Sample type error!.
+        ///   Sample type error! {0}, {1}.
         /// </summary>
         public static string LoadStepTypeErr {
             get {
@@ -3962,7 +3962,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Multiplex power No. Empty.
+        ///   {0} {1}: Multiplex power No. Empty.
         /// </summary>
         public static string MultiplexorValueEmpty {
             get {
@@ -3971,7 +3971,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   DC network does not support server!.
+        ///   DC network does not support server {0}! ({1}).
         /// </summary>
         public static string NdcNotSupportSvr {
             get {
@@ -4313,7 +4313,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   PLAT voltage is greater than baseVTG.
+        ///   PLAT voltage {0} is greater than baseVTG {1}.
         /// </summary>
         public static string platVoltLargeThan {
             get {
@@ -4556,7 +4556,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Curr: Must be greater than 0!.
+        ///   {0} Curr: Must be greater than 0! {1}.
         /// </summary>
         public static string PulseCndVoltMustGreaterZero {
             get {
@@ -4565,7 +4565,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Please enter the CtrlValue value of packet 17-1!.
+        ///   Please enter the CtrlValue value of packet {0}! ({1}).
         /// </summary>
         public static string PulseCtrlValInvalid {
             get {
@@ -4574,7 +4574,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   The charge and discharge Curr_max must have the same sign!.
+        ///   {0}: The charge and discharge Curr_max must have the same sign! {1}.
         /// </summary>
         public static string PulseCurrMaxSymbolMustConsistent {
             get {
@@ -4583,7 +4583,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   The charge and discharge Curr_min must have the same sign!.
+        ///   {0}: The charge and discharge Curr_min must have the same sign! {1}.
         /// </summary>
         public static string PulseCurrMinSymbolMustConsistent {
             get {
@@ -4592,7 +4592,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   PulseCycleIntervalForbidGreaterCount.
+        ///   PulseCycleIntervalForbidGreaterCount: {0} &gt; {1}.
         /// </summary>
         public static string PulseCycleIntervalForbidGreaterCount {
             get {
@@ -4601,7 +4601,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   DeltaCurr_min must be greater than 0!.
+        ///   {0}: DeltaCurr_min must be greater than 0! {1}.
         /// </summary>
         public static string PulseDeltaCurrMustGreaterZero {
             get {
@@ -4610,7 +4610,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Delta_Volt_max and delta_Volt_min must be greater than 0!.
+        ///   {0}: Delta_Volt_max and delta_Volt_min must be greater than 0! {1}.
         /// </summary>
         public static string PulseDeltaValtMustGreaterZero {
             get {
@@ -4619,7 +4619,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Volt_max must be greater than 0!.
+        ///   {0}: Volt_max must be greater than 0! {1}.
         /// </summary>
         public static string PulseVoltMaxMustGreaterZero {
             get {
@@ -4628,7 +4628,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Volt_min must be greater than 0!.
+        ///   {0}: Volt_min must be greater than 0! {1}.
         /// </summary>
         public static string PulseVoltMinMustGreaterZero {
             get {
@@ -4754,7 +4754,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Record the parameter size is incorrect!.
+        ///   Record the parameter size is incorrect! {0} &gt; {1}.
         /// </summary>
         public static string RecordParamSizeErr {
             get {
@@ -4817,7 +4817,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Rows or cols are empty.
+        ///   Rows or cols are empty: {0}, {1}.
         /// </summary>
         public static string rowColEmpty {
             get {
@@ -4826,7 +4826,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   The row and CLOS are not numbers!.
+        ///   The row {0} and CLOS {1} are not numbers!.
         /// </summary>
         public static string rowColNotNumber {
             get {
@@ -4835,7 +4835,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Rows in data or CLO greater than 128!.
+        ///   Rows in data or CLO greater than 128! {0}, {1}.
         /// </summary>
         public static string rowCountErr {
             get {
@@ -5114,7 +5114,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   SMBus Conditional statement is not fully set up!.
+        ///   {0}: SMBus Conditional statement is not fully set up! {1}.
         /// </summary>
         public static string SmbusCndNotSetCompletely {
             get {
@@ -5123,7 +5123,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   SMBus condition error!.
+        ///   {0}: SMBus condition error! {1}.
         /// </summary>
         public static string SmbusCndSigNotExist {
             get {
@@ -5177,7 +5177,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   The start_flag is wrong!.
+        ///   {0}: The start_flag is wrong! {1}.
         /// </summary>
         public static string startFlagErr {
             get {
@@ -5267,7 +5267,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Step file stops rows and read rows do not match.
+        ///   Step file stops rows {0} and read rows {1} do not match.
         /// </summary>
         public static string StepFileStopLineAndReadLineNotMatch {
             get {
@@ -5303,7 +5303,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   The task file must be set.
+        ///   {0}: The task file must be set {1}.
         /// </summary>
         public static string stepMustSet {
             get {
@@ -5366,7 +5366,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   The Step parameter must not be less than.
+        ///   The Step parameter {0} must not be less than {1}.
         /// </summary>
         public static string StepValueMustLargeThan {
             get {
@@ -5375,7 +5375,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   The parameters of the step must not be more than the global parameters!!.
+        ///   The parameters of the step {0} must not be more than the global parameters {1}!!.
         /// </summary>
         public static string stepValueMustLargeThanGlobalPrt {
             get {
@@ -5384,7 +5384,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   The Step parameter must not be greater than.
+        ///   The Step parameter {0} must not be greater than {1}.
         /// </summary>
         public static string StepValueMustLessThan {
             get {
@@ -5393,7 +5393,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   The parameters of the step should not be greater than the global parameters!!.
+        ///   The parameters of the step {0} should not be greater than the global parameters {1}!!.
         /// </summary>
         public static string stepValueMustLessThanGlobalPrt {
             get {
@@ -5438,7 +5438,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Failed to get system configuration info from web server.<br/>Set the default Rs485Type===2.
+        ///   {0}: Failed to get system configuration info from web server.<br/>Set the default Rs485Type===2 {1}.
         /// </summary>
         public static string taskErr {
             get {
@@ -5600,7 +5600,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Time large next_row Range.
+        ///   Time large next_row Range: {0}, {1}.
         /// </summary>
         public static string timeLargeNextRow {
             get {
@@ -6167,7 +6167,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   No updates to program files!.
+        ///   {0}-{1}: No updates to program files!.
         /// </summary>
         public static string garvimexFileNoUpdate {
             get {
