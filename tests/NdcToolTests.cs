@@ -16,7 +16,7 @@ public class NdcToolTests
     static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
     // a version-13 .ndc with nCount main records (voltage 3.0, 3.1, ...; record nLost + 1 missing), each its own step
-    static string WriteNdc(int nCount, int nLost = -1, string name = null)
+    internal static string WriteNdc(int nCount, int nLost = -1, string name = null)
     {
         string path = Path.Combine(Path.GetTempPath(), (name ?? "ndctool_" + Guid.NewGuid().ToString("N")) + ".ndc");
         var ndc = new NdcFile { FilePathMain = path, NdcVersion = NdcDefine.NdcVer.NdcVer13, RealNdcVersion = NdcDefine.NdcVer.NdcVer13 };
@@ -212,45 +212,6 @@ public class NdcToolTests
         }
         finally
         {
-            foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
-        }
-    }
-
-    // MoveRecoverWnd against MariaDB (stubs/mysql/setup.sh): a test moved with 1 record in h_bts_step_move
-    // whose .ndc holds 3 is listed and repaired. Its Load sets the password placeholder, which the database
-    // does not hold: the test gives the library the one the other programs pass and runs the handlers' work.
-    [Fact]
-    public void MoveRecoverWnd_ListsAndRepairsAMoveThatLostRecords()
-    {
-        const string IP = "127.0.0.1";
-        MySqlHelper.DbName = "bts63"; MySqlHelper.UserName = "BtsClient"; MySqlHelper.Pwd = "<db-password>";
-        string path = WriteNdc(3);
-        uint uid = ValueValidate.MakeDevUid(9, 5);
-        string[] cleanup = { "DELETE FROM test WHERE dev_uid = " + uid, "DELETE FROM h_test_nr WHERE dev_uid = " + uid, "DELETE FROM h_bts_step_move WHERE dev_uid = " + uid };
-        Action<string> exec = sql => Assert.True(MySqlHelper.ExecuteNonQuery(IP, sql) >= 0, MySqlHelper.ErrorCode);
-        try
-        {
-            exec("CREATE TABLE IF NOT EXISTS h_test_nr LIKE h_test");
-            foreach (string sql in cleanup) exec(sql);
-            exec("INSERT INTO test (test_id, dev_uid, unit_id, chl_id, table_name) VALUES (901, " + uid + ", 1, 2, '_nr')");
-            exec("INSERT INTO h_test_nr (test_id, dev_uid, unit_id, chl_id, ndc_path) VALUES (901, " + uid + ", 1, 2, '" + path + "')");
-            exec("INSERT INTO h_bts_step_move VALUES (" + uid + ", 1, 2, 901, " + uid + ", 1, 3, 902, 1, NOW())");
-            using (var wnd = new TestCSharp.MoveRecoverWnd())
-            {
-                Assert.NotEqual(IntPtr.Zero, wnd.Handle);
-                var flags = BindingFlags.Instance | BindingFlags.NonPublic;
-                wnd.GetType().GetMethod("RunThreadInit", flags).Invoke(wnd, null);
-                var tasks = (System.Collections.IList)wnd.GetType().GetField("_listTask", flags).GetValue(wnd);
-                Assert.Equal(1, tasks.Count);
-                Assert.Equal(3u, (uint)tasks[0].GetType().GetProperty("MoveFromDataCount").GetValue(tasks[0]));
-                wnd.GetType().GetMethod("RunThreadTask", flags).Invoke(wnd, null);
-            }
-            Assert.Equal("3", MySqlHelper.Execute(IP, "SELECT max_seq_id FROM h_bts_step_move WHERE dev_uid = " + uid)[0][0].ToString());
-        }
-        finally
-        {
-            foreach (string sql in cleanup) MySqlHelper.ExecuteNonQuery(IP, sql);
-            MySqlHelper.ExecuteNonQuery(IP, "DROP TABLE IF EXISTS h_test_nr");
             foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
         }
     }
@@ -482,40 +443,6 @@ public class NdcToolTests
         {
             MySqlHelper.ExecuteNonQuery(IP, "DROP TABLE IF EXISTS ndctool_main");
             MySqlHelper.ExecuteNonQuery(IP, "DROP TABLE IF EXISTS h_log_mid84_ndctool");
-            foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
-        }
-    }
-
-    // NdcToMysqlWnd: an .ndc named by its channel and test imported into the main table that the test's h_test row names (BTS80: the 82 layout)
-    [Fact]
-    public void NdcToMysqlWnd_ImportsAnNdcIntoTheTestsMainTable()
-    {
-        const string IP = "127.0.0.1";
-        MySqlHelper.DbName = "bts63"; MySqlHelper.UserName = "BtsClient"; MySqlHelper.Pwd = "<db-password>";
-        uint uid = ValueValidate.MakeDevUid((byte)DevType.type.BTS80, 6);
-        string path = WriteNdc(3, -1, "ndctool_x_" + uid + "_1_2_903");
-        Action<string> exec = sql => Assert.True(MySqlHelper.ExecuteNonQuery(IP, sql) >= 0, MySqlHelper.ErrorCode);
-        try
-        {
-            exec("CREATE TABLE IF NOT EXISTS h_test_ndctool LIKE h_test");
-            exec("DELETE FROM test WHERE dev_uid = " + uid);
-            exec("INSERT INTO test (test_id, dev_uid, unit_id, chl_id, table_name) VALUES (903, " + uid + ", 1, 2, '_ndctool')");
-            exec("INSERT INTO h_test_ndctool (test_id, dev_uid, unit_id, chl_id, main_first_table) VALUES (903, " + uid + ", 1, 2, 'ndctool_data')");
-            using (var wnd = new TestCSharp.NdcToMysqlWnd(SysConfigParam.Language_Tpye.chinese))
-            {
-                Field<List<string>>(wnd, "_listAllFile").Add(path);
-                wnd.GetType().GetMethod("RunImport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wnd, null);
-            }
-            var rows = MySqlHelper.Execute(IP, "SELECT seq_id, step_id FROM ndctool_data WHERE unit_id = 1 AND chl_id = 2 AND test_id = 903 ORDER BY seq_id");
-            Assert.Equal(3, rows.Count);
-            Assert.Equal("3", rows[2][0].ToString());
-            Assert.Equal("3", rows[2][1].ToString());
-        }
-        finally
-        {
-            MySqlHelper.ExecuteNonQuery(IP, "DELETE FROM test WHERE dev_uid = " + uid);
-            MySqlHelper.ExecuteNonQuery(IP, "DROP TABLE IF EXISTS h_test_ndctool");
-            MySqlHelper.ExecuteNonQuery(IP, "DROP TABLE IF EXISTS ndctool_data");
             foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
         }
     }

@@ -157,6 +157,17 @@ CREATE TABLE `comb_garvimex_map` (
   `test_id` int(10) unsigned NOT NULL DEFAULT '0'
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
+-- the server's database version: MySql.GetSvrVersion reads `version` as hex (800: the 2048 server,
+-- as the test server's stand-in answers), GetSvrVersionStr `build_version` (its VersionName)
+DROP TABLE IF EXISTS `db_ver`;
+CREATE TABLE `db_ver` (
+  `pair_id` int(10) unsigned NOT NULL AUTO_INCREMENT,
+  `version` varchar(20) NOT NULL DEFAULT '',
+  `build_version` varchar(60) DEFAULT NULL,
+  PRIMARY KEY (`pair_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+INSERT INTO `db_ver` (`version`, `build_version`) VALUES ('800', 'TestServer');
+
 DROP TABLE IF EXISTS `device`;
 CREATE TABLE `device` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
@@ -553,6 +564,17 @@ CREATE TABLE `test_note_temp` (
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
   `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+-- the table name of each test (002 CopyTestDataDemo, 004 MySql.LookForTableName)
+DROP TABLE IF EXISTS `test_table`;
+CREATE TABLE `test_table` (
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `table_name` varchar(10) DEFAULT NULL,
+  PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `test_temp`;
