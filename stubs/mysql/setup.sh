@@ -52,9 +52,6 @@ GRANT ALL PRIVILEGES ON *.* TO 'BtsServer'@'%';
 FLUSH PRIVILEGES;
 SQL
 $SQL bts63 < "$DIR/schema.sql"
-# bts63_new: the new server's database of the 002 TorteNix upgrade (it copies from bts63 into it)
-$SQL -e "DROP DATABASE IF EXISTS bts63_new; CREATE DATABASE bts63_new;"
-$SQL bts63_new < "$DIR/schema.sql"
 # orcl: the database that stubs/Oracle.ManagedDataAccess hands Oracle SQL on to (an Oracle service
 # name names a database here), with the Oracle dictionary views that Common.Oracle reads
 $SQL <<'SQL'
