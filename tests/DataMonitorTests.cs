@@ -258,6 +258,7 @@ public class DataMonitorTests : IDisposable
     {
         string ini = Path.Combine(BTS.ConfigDir(), "DataMonitor.ini");
         string before = File.Exists(ini) ? File.ReadAllText(ini) : null;
+        File.Delete(ini);
         try
         {
             _server = new TestServer.Server(8001);
