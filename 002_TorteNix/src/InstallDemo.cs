@@ -157,7 +157,7 @@ namespace TorteNix
                     {
                         DevType.type devType = (DevType.type)ValueValidate.GetDevTypeFromDevUid(devUid);
                         ushort devID = (ushort)ValueValidate.GetDevIDFromDevUid(devUid);
-                        Common.Device oDev = _client.LookForDev(devType, devID);
+                        Common.Device oDev = LookForDev(devUid);
                         if (oDev == null || oDev.IsOnline == false)
                         {
                             continue;
