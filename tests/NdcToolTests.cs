@@ -15,11 +15,12 @@ public class NdcToolTests
 {
     static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
-    // a version-13 .ndc with nCount main records (3.0 V, 3.1 V, ... at 1.5 A in the 5 A range; record nLost + 1 missing), each its own step (of 1 s)
-    internal static string WriteNdc(int nCount, int nLost = -1, string name = null)
+    // a version-13 (or ver: 11, 12, 14) .ndc with nCount main records (3.0 V, 3.1 V, ... at curr A in the range; record nLost + 1 missing), each its own step (of 1 s)
+    internal static string WriteNdc(int nCount, int nLost = -1, string name = null, NdcDefine.NdcVer ver = NdcDefine.NdcVer.V13, float range = 5, float curr = 1.5f)
     {
         string path = Path.Combine(Path.GetTempPath(), (name ?? "ndctool_" + Guid.NewGuid().ToString("N")) + ".ndc");
-        var ndc = new NdcFile { FilePathMain = path, NdcVersion = NdcDefine.NdcVer.NdcVer13, RealNdcVersion = NdcDefine.NdcVer.NdcVer13 };
+        var ndc = new NdcFile { FilePathMain = path, NdcVersion = ver, RealNdcVersion = ver };
+        bool plus = NdcDefine.IsPlus(ver);  // a plus version's floats in V and A, the others' in the base unit (0.1 mV, mA)
         Assert.True(ndc.CreateFile(new List<AuxChl>(), "", ""), ndc.ErrCode);
         var buf = new NdcDefine.NdcData[1];
         buf[0].btDataMap = new byte[128];
@@ -29,7 +30,7 @@ public class NdcToolTests
             if (i == nLost) continue;
             NdcDefine.SetMap(buf[0].btDataMap, i, true);
             buf[0].wDataCount++;
-            buf[0].df[i] = new NdcDefine.DFDATA { fVoltage = 30000 + 1000 * i, fCurrent = 1500 };
+            buf[0].df[i] = new NdcDefine.DFDATA { fVoltage = plus ? 3 + 0.1f * i : 30000 + 1000 * i, fCurrent = curr * (plus ? 1 : 1000) };
         }
         ndc.SaveMainNdc(4096, 1, buf);
         // one step per record (the step layer)
@@ -50,9 +51,13 @@ public class NdcToolTests
         {
             NdcDefine.SetMap(runs[0].btDataMap, i, true);
             runs[0].wDataCount++;
-            runs[0].df[i] = new NdcDefine.DFDATARunInfo13 { dwTestTime = (uint)i, nATime = (uint)(new DateTime(2024, 5, 6, 7, 8, 9 + i) - new DateTime(1970, 1, 1)).TotalSeconds, nStepIndex = (uint)i + 1, nFirstSeqID = (uint)i + 1, fCurrRange = 5 };
+            runs[0].df[i] = new NdcDefine.DFDATARunInfo13 { dwTestTime = (uint)i, nATime = (uint)(new DateTime(2024, 5, 6, 7, 8, 9 + i) - new DateTime(1970, 1, 1)).TotalSeconds, nStepIndex = (uint)i + 1, nFirstSeqID = (uint)i + 1, fCurrRange = range };
         }
-        ndc.SaveRunInfoNdc(4096, 1, runs);
+        if (ver == NdcDefine.NdcVer.V13 || ver == NdcDefine.NdcVer.V14)
+            ndc.SaveRunInfoNdc(4096, 1, runs);
+        else  // V11, V12: the same fields in the shorter run-info record
+            ndc.SaveRunInfoNdc(4096, 1, new[] { new NdcDefine.NdcRunInfo { btDataMap = runs[0].btDataMap, wDataCount = runs[0].wDataCount, btData = new byte[12],
+                df = runs[0].df.Concat(new NdcDefine.DFDATARunInfo13[12]).Select(r => new NdcDefine.DFDATARunInfo { dwTestTime = r.dwTestTime, nATime = r.nATime, nStepIndex = r.nStepIndex, nFirstSeqID = r.nFirstSeqID, fCurrRange = r.fCurrRange }).ToArray() } });
         ndc.CloseFile();
         return path;
     }
@@ -166,13 +171,33 @@ public class NdcToolTests
         }
     }
 
-    // a main .ndc (version 13) opened through the args: its records in the value columns
+    // a main .ndc opened through the args: its records in the value columns (version 13; version 5, whose view names its own list of columns)
     [Fact]
     public void NdcTest_OpensFileFromArgs_ShowsRecordsAndVersion()
     {
-        string path = WriteNdc(3);
+        string path = WriteNdc(3), path5 = Path.ChangeExtension(path, null) + "v5";
+        using (var ndc = new NdcFile { FilePathMain = path5, NdcVersion = NdcDefine.NdcVer.V5 })
+        {
+            Assert.True(ndc.CreateFile(new List<AuxChl>(), "", ""), ndc.ErrCode);
+            var data = new NdcDefine.NdcDataV5 { btDataMap = new byte[128], df = new NdcDefine.DFDATA_V5[45], btData = new byte[45], wDataCount = 3 };
+            for (int i = 0; i < 3; i++)
+            {
+                NdcDefine.SetMap(data.btDataMap, i, true);
+                data.df[i] = new NdcDefine.DFDATA_V5 { dwTestSn = (uint)i + 1, dwCycle = 1, btStepID = 1, dwVolt = 36000 + 1000 * i, dwCurr = 10000, nCCap = 3600 * i, aTime = new NdcDefine.ATime_t { nYear = 2026, btMonth = 1, btDay = 1 } };
+            }
+            ndc.SaveMainNdc(4096, 1, new[] { data });
+        }
         try
         {
+            using (var wnd = new TestCSharp.NdcTest(new[] { path5 + ".ndc" }))
+            {
+                wnd.Show();
+                Application.DoEvents();
+                var row = Field<DataGridView>(wnd, "dataGridView1").Rows[2];
+                Assert.Equal(38000, row.Cells[NdcDefine.Text(NdcDefine.DfDataValueType.Volt)].Value);
+                Assert.Equal(10000, row.Cells[NdcDefine.Text(NdcDefine.DfDataValueType.Curr)].Value);
+                Assert.Equal(7200L, row.Cells[NdcDefine.Text(NdcDefine.DfDataValueType.CCap)].Value);
+            }
             using (var wnd = new TestCSharp.NdcTest(new[] { path }))
             {
                 wnd.Show();
@@ -292,10 +317,16 @@ public class NdcToolTests
         }
     }
 
-    [Fact]
-    public void NdcTest_Export2_StreamsTheRecordsIntoXlsx()
+    // Export2 (MenuItemExportThread): the records in A and V, of version 13 (also in a range below 1 A), 11 and the plus versions 12 and 14
+    [Theory]
+    [InlineData(NdcDefine.NdcVer.V13, 5f, 1.5f)]
+    [InlineData(NdcDefine.NdcVer.V13, 0.005f, 0.0012345f)]
+    [InlineData(NdcDefine.NdcVer.V11, 5f, 1.5f)]
+    [InlineData(NdcDefine.NdcVer.V12, 5f, 1.5f)]
+    [InlineData(NdcDefine.NdcVer.V14, 5f, 1.5f)]
+    public void NdcTest_Export2_StreamsTheRecordsIntoXlsx(NdcDefine.NdcVer ver, float range, float curr)
     {
-        string path = WriteNdc(3);
+        string path = WriteNdc(3, -1, null, ver, range, curr);
         string xlsx = Path.ChangeExtension(path, ".xlsx");
         try
         {
@@ -312,8 +343,8 @@ public class NdcToolTests
                 Assert.Equal("序号", sheet.GetRow(0).GetCell(0).StringCellValue);
                 Assert.Equal(3, sheet.LastRowNum);
                 Assert.Equal(3, sheet.GetRow(3).GetCell(0).NumericCellValue);
-                Assert.Equal(1.5, sheet.GetRow(3).GetCell(2).NumericCellValue, 6);  // A
-                Assert.Equal(3.2, sheet.GetRow(3).GetCell(3).NumericCellValue, 6);  // V
+                Assert.Equal(curr, sheet.GetRow(3).GetCell(2).NumericCellValue, 7);  // A
+                Assert.Equal(3.1, sheet.GetRow(2).GetCell(3).NumericCellValue, 6);  // V
                 Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 11), sheet.GetRow(3).GetCell(6).DateCellValue);
             }
         }

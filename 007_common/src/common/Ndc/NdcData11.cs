@@ -493,6 +493,15 @@ namespace Common.Ndc
             return 0;
         }
 
+        public override int Volt(IPool iPool)
+        {
+            return (int)this.VoltF(iPool);
+        }
+        public override int Curr(IPool iPool)
+        {
+            // In the raw unit of the record's range (CurrF = Curr / scale of the range), as the integer versions store it.
+            return (int)(this.CurrF(iPool) * Unit.GetCurrScale(this.CurStepRangeF(iPool), false));
+        }
         public override float VoltF(IPool iPool)
         {
             if (IsMainData())
@@ -1039,6 +1048,11 @@ namespace Common.Ndc
 
 
 
+        public override int CurStepRange(IPool iPool)
+        {
+            // In the integer versions' form (a range below 1 A as minus its count of nA), which Unit.GetCurrScale scales as the record's range.
+            return Unit.GetBaseCurrRange(BTS.ToDouble(this.CurStepRangeF(iPool)), false);
+        }
         public override float CurStepRangeF(IPool iPool)
         {
             if (IsMainData())

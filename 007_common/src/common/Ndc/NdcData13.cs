@@ -611,7 +611,7 @@ namespace Common.Ndc
         public override int Curr(IPool iPool)
         {
             // In the raw unit of the record's range (CurrF = Curr / scale of the range), as the integer versions store it.
-            return (int)(this.CurrF(iPool) * Unit.GetCurrScale(this.CurStepRange(iPool), false));
+            return (int)(this.CurrF(iPool) * Unit.GetCurrScale(this.CurStepRangeF(iPool), false));
         }
         public override float VoltF(IPool iPool)
         {
@@ -1348,7 +1348,8 @@ namespace Common.Ndc
         }
         public override int CurStepRange(IPool iPool)
         {
-            return (int)this.CurStepRangeF(iPool);
+            // In the integer versions' form (a range below 1 A as minus its count of nA), which Unit.GetCurrScale scales as the record's range.
+            return Unit.GetBaseCurrRange(BTS.ToDouble(this.CurStepRangeF(iPool)), false);
         }
         public override float CurStepRangeF(IPool iPool)
         {

@@ -489,6 +489,15 @@ namespace Common.Ndc
             return 0;
         }
 
+        public override int Volt(IPool iPool)
+        {
+            // In the base unit (VoltF is in V, CurrF in A), as the exports read a plus version's integers.
+            return (int)Math.Round(this.VoltF(iPool) * Unit.GetScale(Unit.UnitIndex.V));
+        }
+        public override int Curr(IPool iPool)
+        {
+            return (int)Math.Round(this.CurrF(iPool) * Unit.GetScale(Unit.UnitIndex.A));
+        }
         public override float VoltF(IPool iPool)
         {
             if (IsMainData())
