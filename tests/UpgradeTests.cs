@@ -18,6 +18,7 @@ public class UpgradeTests
 {
     const string IP = "127.0.0.1";
     const uint Dev27 = 170027, Dev28 = 170028; // BTS76 devices 27 and 28
+    const uint Dev83 = 250029, Dev85 = 270030; // a BTS83 and a BTS85 device that are offline
     const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
 
     static void Old(string sql) => Assert.True(MySqlHelper.ExecuteNonQuery(IP, "bts63", "BtsServer", "<db-password>", Config.GetOldDBPort(), sql) >= 0, MySqlHelper.ErrorCode);
@@ -50,10 +51,10 @@ public class UpgradeTests
         typeof(Network.OnLine).GetField("_port", Flags).SetValue(field.GetValue(owner), server.Port.ToString());
     }
 
-    // the tables of the month 202612 that the copy creates in the new database: ModifyDevIDTests renumbers every table of bts63
-    static void DropMonthTables()
+    // the tables of a month (or day) that the copy creates in the new database: ModifyDevIDTests renumbers every table of bts63
+    static void DropMonthTables(string suffix = "202612")
     {
-        foreach (DataRowView t in MySqlHelper.Execute(IP, "SELECT table_name FROM information_schema.tables WHERE table_schema = 'bts63' AND table_name LIKE '%202612'"))
+        foreach (DataRowView t in MySqlHelper.Execute(IP, "SELECT table_name FROM information_schema.tables WHERE table_schema = 'bts63' AND table_name LIKE '%" + suffix + "'"))
             MySqlHelper.ExecuteNonQuery(IP, "DROP TABLE " + t[0]);
     }
 
@@ -67,48 +68,82 @@ public class UpgradeTests
         return wnd;
     }
 
-    [Fact]
-    public void Upgrade_StopsCopiesAndResumesTwoDevices()
+    // the steps from "stop tests" on, after the window's install path and device choice
+    static InstallDemo RunFromStop(Upgrade wnd, TestServer.Server server, string dir, ServerVersion oldVer, params uint[] devUids)
     {
-        string dir = Path.Combine(Path.GetTempPath(), "upgrade28");
+        var demo = (InstallDemo)typeof(Upgrade).GetField("_demo", Flags).GetValue(wnd);
+        demo.NewTask();
+        demo.TaskInfo.ProgressIndex = demo.TaskInfo.ListProgress.IndexOf(UpgradeProgress.type.StopTest);
+        demo.TaskInfo.OldPath = Path.Combine(dir, "old");
+        demo.TaskInfo.NewPath = Path.Combine(dir, "new");
+        demo.TaskInfo.OldVer = oldVer;
+        demo.TaskInfo.NewVer = ServerVersion.Version_8_0_0;
+        demo.TaskInfo.InstallModee = TaskParam.InstallMode.ChangeInstallPath;
+        demo.TaskInfo.ListDevUid = devUids.ToList();
+        bool ok = false;
+        var run = new System.Threading.Thread(() => ok = demo.Run());
+        run.Start();
+        PointAt(demo, server);
+        Assert.True(run.Join(120000) && ok);
+        return demo;
+    }
+
+    static string NewDir(string name, params string[] ndcFiles)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), name);
         if (Directory.Exists(dir))
             Directory.Delete(dir, true);
         Directory.CreateDirectory(Path.Combine(dir, "old", "NdcFile"));
-        File.WriteAllBytes(Path.Combine(dir, "old", "NdcFile", "170027_0_2_5.ndc"), new byte[16]);
-        string[] tables = { "device", "channel", "multichl", "thermostat_map", "h_bts_step_move", "test" };
-        Old("DROP TABLE IF EXISTS h_bts612_chlmap202612");
-        Old("CREATE TABLE h_bts612_chlmap202612 LIKE h_bts612_chlmap");
-        foreach (string table in tables)
-            Old("DELETE FROM " + table + " WHERE dev_uid IN (" + Dev27 + "," + Dev28 + ")");
+        Directory.CreateDirectory(Path.Combine(dir, "old", "GarvimexFile"));
+        foreach (string file in ndcFiles)
+            File.WriteAllBytes(Path.Combine(dir, "old", "NdcFile", file), new byte[16]);
+        return dir;
+    }
+
+    [Fact]
+    public void Upgrade_StopsCopiesAndResumesTwoDevices()
+    {
+        string dir = NewDir("upgrade28", "170027_0_2_5.ndc", "250029_0_1_6.ndc", "270030_0_1_7.ndc");
+        string devs = string.Join(",", Dev27, Dev28, Dev83, Dev85);
+        string[] tables = { "device", "channel", "multichl", "h_multichl", "thermostat_map", "h_bts_step_move", "test", "test_modify",
+            "bts_step_modify", "bts_step_modify85", "cap_plat", "cap_plat83", "cap_plat85", "log_mid83", "log_mid85" };
+        foreach (string table in tables.Concat(new[] { "h_bts612_chlmap202612", "h_log_mid202612", "h_log_mid85202612" }))
+            Old("DELETE FROM " + table + " WHERE dev_uid IN (" + devs + ")");
+        foreach (string table in new[] { "comb_garvimex_map", "usergroup", "userinfo", "guid_file" })
+            Old("DELETE FROM " + table);
         Old("INSERT INTO device (dev_type,dev_id,dev_hwtype,dev_ver,dev_deleted,main_first_table,aux_first_table,guid,remark) VALUES (17,27,1,256,0,'m','a','g','r'),(17,28,1,256,0,'m','a','g','r')");
         Old("INSERT INTO channel (dev_uid,unit_id,chl_id,max_test_id,max_seq_id) VALUES (" + Dev27 + ",0,2,5,9)");
         Old("INSERT INTO multichl (dev_uid,unit_id,chl_id,mulmain_unit,mulmain_chl,insert_time,update_time) VALUES (" + Dev27 + ",0,2,0,1,NOW(),NOW())");
         Old("INSERT INTO thermostat_map (dev_uid,unit_id,chl_id,thermostat_id,floor_id,thermostat_type) VALUES (" + Dev28 + ",0,3,4,1,2)");
         Old("INSERT INTO h_bts_step_move (dev_uid,unit_id,chl_id,test_id,move_dev_uid,move_unit_id,move_chl_id,move_test_id,max_seq_id,move_time,first_test_index,cur_move_index) VALUES (" + Dev28 + ",0,1,3," + Dev28 + ",0,3,4,6,NOW(),77,1)");
-        Old("INSERT INTO test (test_id,dev_uid,unit_id,chl_id,table_name,ndc_path,start_time) VALUES (5," + Dev27 + ",0,2,'202612','NdcFile/170027_0_2_5.ndc','2026-12-01 08:00:00')");
+        Old("INSERT INTO test (test_id,dev_uid,unit_id,chl_id,table_name,ndc_path,start_time) VALUES (5," + Dev27 + ",0,2,'202612','NdcFile/170027_0_2_5.ndc','2026-12-01 08:00:00'),"
+            + "(6," + Dev83 + ",0,1,'202612','NdcFile/250029_0_1_6.ndc','2026-12-01 08:00:00'),(7," + Dev85 + ",0,1,'202612','NdcFile/270030_0_1_7.ndc','2026-12-01 08:00:00')");
         Old("INSERT INTO h_bts612_chlmap202612 (test_id,dev_uid,unit_id,chl_map_id,aux_chl_map_id,real_chl_id,sn,production_time,zaldemex_function,kb_change_count,lastest_cali_soft_ware_ver,lastest_cali_tooling_ver,cnp) VALUES (5," + Dev27 + ",0,2,0,2,'SN27','2026',1,2,3,4,5)");
+        Old("INSERT INTO h_multichl (dev_uid,unit_id,chl_id,test_id,mulchl_id,insert_time,update_time) VALUES (" + Dev27 + ",0,2,5,3,NOW(),NOW())");
+        Old("INSERT INTO test_modify (modify_index,test_id,dev_uid,unit_id,chl_id,start_time,batch_no) VALUES (1,5," + Dev27 + ",0,2,'2026-12-01 08:00:00','B1')");
+        Old("INSERT INTO bts_step_modify (test_id,step_id,dev_uid,unit_id,chl_id,modify_index,step_data,modify_step_id,max_seq_id) VALUES (5,1," + Dev27 + ",0,2,1,'S',2,9)");
+        Old("INSERT INTO bts_step_modify85 (test_id,dev_uid,chl_id,modify_index,step_data,modify_step_id,max_seq_id) VALUES (7," + Dev85 + ",1,1,'S85',3,8)");
+        Old("INSERT INTO cap_plat (test_id,dev_uid,unit_id,chl_id,plat1_cap,plat3_range) VALUES (5," + Dev27 + ",0,2,11,3)");
+        Old("INSERT INTO cap_plat83 (test_id,dev_uid,unit_id,chl_id,plat2_vol) VALUES (6," + Dev83 + ",0,1,3.5)");
+        Old("INSERT INTO cap_plat85 (test_id,dev_uid,chl_id,plat3_time) VALUES (7," + Dev85 + ",1,12)");
+        Old("INSERT INTO h_log_mid202612 (dev_uid,unit_id,chl_id,test_id,log_seq_id,seq_id) VALUES (" + Dev83 + ",0,1,6,3,4)");
+        Old("INSERT INTO h_log_mid85202612 (dev_uid,chl_id,test_id,log_seq_id,log_code) VALUES (" + Dev85 + ",1,7,4,9)");
+        Old("INSERT INTO comb_garvimex_map (dev_type,dev_id_real,unit_id_real,chl_id_real,dev_id_map,unit_id_map,chl_id_map,comb_garvimex_flag) VALUES (17,27,0,2,28,0,3,1)");
+        Old("INSERT INTO usergroup (groupname,isadmin,remark,popedomcodeex) VALUES ('g35',1,'r','FF')");
+        Old("INSERT INTO userinfo (user_name,pass_word,email,groupname,remark) VALUES ('u35','p','e','g35','r')");
+        Old("INSERT INTO guid_file (guid_high,guid_low,create_date) VALUES (35,36,NOW())");
 
         using (TestServer.Server server = StandIn(27, 28))
         using (Upgrade wnd = Start())
         {
             foreach (string table in tables)
-                MySqlHelper.ExecuteNonQuery(IP, "DELETE FROM " + table + " WHERE dev_uid IN (" + Dev27 + "," + Dev28 + ")");
+                MySqlHelper.ExecuteNonQuery(IP, "DELETE FROM " + table + " WHERE dev_uid IN (" + devs + ")");
+            MySqlHelper.ExecuteNonQuery(IP, "DELETE FROM comb_garvimex_map WHERE dev_type = 17");
+            MySqlHelper.ExecuteNonQuery(IP, "DELETE FROM guid_file WHERE guid_high = 35");
             DropMonthTables();
             try
             {
-                var demo = (InstallDemo)typeof(Upgrade).GetField("_demo", Flags).GetValue(wnd);
-                demo.NewTask();
-                demo.TaskInfo.ProgressIndex = demo.TaskInfo.ListProgress.IndexOf(UpgradeProgress.type.StopTest);
-                demo.TaskInfo.OldPath = Path.Combine(dir, "old");
-                demo.TaskInfo.NewPath = Path.Combine(dir, "new");
-                demo.TaskInfo.OldVer = demo.TaskInfo.NewVer = ServerVersion.Version_8_0_0;
-                demo.TaskInfo.InstallModee = TaskParam.InstallMode.ChangeInstallPath;
-                demo.TaskInfo.ListDevUid = new List<uint> { Dev27, Dev28 };
-                bool ok = false;
-                var run = new System.Threading.Thread(() => ok = demo.Run());
-                run.Start();
-                PointAt(demo, server);
-                Assert.True(run.Join(120000) && ok);
+                InstallDemo demo = RunFromStop(wnd, server, dir, ServerVersion.Version_8_0_0, Dev27, Dev28, Dev83, Dev85);
                 Assert.False(server.Devs[0].Running[0x1B0002] || server.Devs[1].Running[0x1C0003]);
                 Assert.Equal(new[] { "BTS76-27-0-2", "BTS76-28-0-3" }, demo.TaskInfo.ListStopedChl.Select(c => string.Join("-", c.DevType, c.DevID, c.UnitID, c.ChlID)).OrderBy(c => c));
 
@@ -120,6 +155,20 @@ public class UpgradeTests
                 Assert.Equal("5,202612", New("SELECT test_id,table_name FROM h_test202612 WHERE dev_uid = 170027"));
                 Assert.Equal("SN27,2026,1,2,5", New("SELECT sn,production_time,zaldemex_function,kb_change_count,cnp FROM h_bts612_chlmap202612 WHERE dev_uid = 170027"));
                 Assert.True(File.Exists(Path.Combine(dir, "new", "NdcFile", "170027_0_2_5.ndc")));
+                Assert.Equal(new[] { "3", "1,B1", "1,S,2,9", "7,1,S85,3,8", "11,3", "3.5", "12", "6,3", "7,4,9", "28,0,3,1", "g35,1,FF", "u35,g35", "35,36" }, new[] {
+                    New("SELECT mulchl_id FROM h_multichl WHERE dev_uid = 170027"),
+                    New("SELECT modify_index,batch_no FROM test_modify WHERE dev_uid = 170027"),
+                    New("SELECT modify_index,CAST(step_data AS CHAR),modify_step_id,max_seq_id FROM bts_step_modify WHERE dev_uid = 170027"),
+                    New("SELECT test_id,chl_id,CAST(step_data AS CHAR),modify_step_id,max_seq_id FROM bts_step_modify85 WHERE dev_uid = 270030"),
+                    New("SELECT plat1_cap,plat3_range FROM cap_plat WHERE dev_uid = 170027"),
+                    New("SELECT plat2_vol FROM cap_plat83 WHERE dev_uid = 250029"),
+                    New("SELECT plat3_time FROM cap_plat85 WHERE dev_uid = 270030"),
+                    New("SELECT test_id,log_seq_id FROM log_mid83 WHERE dev_uid = 250029"),
+                    New("SELECT test_id,log_seq_id,log_code FROM log_mid85 WHERE dev_uid = 270030"),
+                    New("SELECT dev_id_map,unit_id_map,chl_id_map,comb_garvimex_flag FROM comb_garvimex_map WHERE dev_type = 17"),
+                    New("SELECT groupname,isadmin,popedomcodeex FROM usergroup"),
+                    New("SELECT user_name,groupname FROM userinfo"),
+                    New("SELECT guid_high,guid_low FROM guid_file WHERE guid_high = 35") });
 
                 wnd.ShowContinueWnd();
                 var continueWnd = (ContinueTestWnd)typeof(Upgrade).GetField("_continueWnd", Flags).GetValue(wnd);
@@ -132,7 +181,47 @@ public class UpgradeTests
             finally
             {
                 DropMonthTables();
-                Old("DROP TABLE h_bts612_chlmap202612");
+            }
+        }
+        File.Delete(Upgrade.TaskPath());
+    }
+
+    // a 7.6.0 server keeps a test's notes, remark, barcode and versions in tables of their own, and the versions and ranges
+    // of its aux channels apart: the copy gathers them into the test, its edits and its channel map (named by the day)
+    [Fact]
+    public void Upgrade_From760GathersEachTestsTables()
+    {
+        string dir = NewDir("upgrade760", "170027_0_4_8.ndc");
+        string day = DateTime.Now.ToString("yyyyMMdd");
+        foreach (string table in new[] { "test_temp", "h_test", "remark", "barcode_history", "h_version", "test_note", "h_bts612_chlmap", "h_version_zaldemex", "bts612_auxchannel" })
+            Old("DELETE FROM " + table + " WHERE dev_uid = " + Dev27);
+        Old("INSERT INTO test_temp (test_id,dev_uid,unit_id,chl_id,ndc_path,start_time) VALUES (8," + Dev27 + ",0,4,'NdcFile/170027_0_4_8.ndc','2026-12-01 08:00:00')");
+        Old("INSERT INTO h_test (test_id,dev_uid,unit_id,chl_id,start_time) VALUES (8," + Dev27 + ",0,4,'2026-12-01 08:00:00')");
+        Old("INSERT INTO remark (dev_uid,unit_id,chl_id,test_id,remark) VALUES (" + Dev27 + ",0,4,8,'R8')");
+        Old("INSERT INTO barcode_history (dev_uid,unit_id,chl_id,test_id,battery_code) VALUES (" + Dev27 + ",0,4,8,'BC8')");
+        Old("INSERT INTO h_version (dev_uid,unit_id,chl_id,test_id,svr_ver,cnp) VALUES (" + Dev27 + ",0,4,8,'760',3)");
+        Old("INSERT INTO test_note (dev_uid,unit_id,chl_id,test_id,pair_id,batch_no) VALUES (" + Dev27 + ",0,4,8,1,'B1'),(" + Dev27 + ",0,4,8,2,'B2')");
+        Old("INSERT INTO h_bts612_chlmap (test_id,dev_uid,unit_id,chl_map_id,aux_chl_map_id,real_chl_id,chl_type) VALUES (8," + Dev27 + ",0,4,1,1,1)");
+        Old("INSERT INTO h_version_zaldemex (dev_uid,unit_id,chl_id,test_id,aux_chl_id,sn,zaldemex_function,kb_change_count,lastest_cali_soft_ware_ver,lastest_cali_tooling_ver,cnp) VALUES (" + Dev27 + ",0,4,8,1,'ZSN',1,2,3,4,5)");
+        Old("INSERT INTO bts612_auxchannel (dev_uid,unit_id,chl_id,aux_chl_id,rng_temp) VALUES (" + Dev27 + ",0,4,1,7)");
+
+        using (TestServer.Server server = StandIn())
+        using (Upgrade wnd = Start())
+        {
+            MySqlHelper.ExecuteNonQuery(IP, "DELETE FROM test WHERE dev_uid = 170027 AND test_id = 8");
+            MySqlHelper.ExecuteNonQuery(IP, "DELETE FROM test_modify WHERE dev_uid = 170027 AND test_id = 8");
+            try
+            {
+                RunFromStop(wnd, server, dir, ServerVersion.Version_7_6_0, Dev27);
+                Assert.Equal(new[] { "R8,BC8,760,B2", "1,B1,BC8,760", "ZSN,7" }, new[] {
+                    New("SELECT CAST(remark AS CHAR),battery_code,svr_ver,batch_no FROM test WHERE dev_uid = 170027 AND test_id = 8"),
+                    New("SELECT modify_index,batch_no,battery_code,svr_ver FROM test_modify WHERE dev_uid = 170027 AND test_id = 8"),
+                    New("SELECT sn,rng_temp FROM h_bts612_chlmap" + day + " WHERE dev_uid = 170027 AND test_id = 8") });
+            }
+            finally
+            {
+                DropMonthTables(day);
+                DropMonthTables();
             }
         }
         File.Delete(Upgrade.TaskPath());

@@ -1,7 +1,10 @@
 -- Stand-in for the test server's database bts63 (MariaDB): the tables that the queries of
--- 009_ModifyDevID and 004_Common use, with the columns they use. Where the code itself creates
--- a table (002_TorteNix CopyTestDataDemo/CopyBaseInfoDemo), its columns are taken from there;
+-- 009_ModifyDevID, 004_Common and 002_TorteNix use, with the columns they use. Where the code
+-- itself creates a table (002_TorteNix CopyTestDataDemo/CopyBaseInfoDemo), its columns are taken
+-- from there;
 -- test and test_temp hold both the test_temp columns and the h_test ones that inserts into test name.
+-- The tables of the month 202612 are an old server's history tables of that month (a test's
+-- table_name) that the 002 upgrade reads.
 -- Loaded by setup.sh into bts63; each run makes the tables anew.
 
 DROP TABLE IF EXISTS `barcode_current`;
@@ -17,14 +20,21 @@ CREATE TABLE `barcode_history` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
-  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `battery_code` varchar(300) DEFAULT ''
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `bts612_auxchannel`;
 CREATE TABLE `bts612_auxchannel` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
-  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0'
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `aux_chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `rng_cur` float NOT NULL DEFAULT '0',
+  `rng_cur_d` float NOT NULL DEFAULT '0',
+  `rng_vol` int(11) NOT NULL DEFAULT '0',
+  `rng_temp` int(11) NOT NULL DEFAULT '0',
+  `rng_ri` int(11) NOT NULL DEFAULT '0'
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `bts612_chlmap`;
@@ -80,12 +90,35 @@ CREATE TABLE `bts_dfdata_finish` (
   PRIMARY KEY (`dev_uid`,`unit_id`,`chl_id`,`test_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
+DROP TABLE IF EXISTS `bts_dfdata_finish202612`;
+CREATE TABLE `bts_dfdata_finish202612` LIKE `bts_dfdata_finish`;
+
 DROP TABLE IF EXISTS `bts_step_modify`;
 CREATE TABLE `bts_step_modify` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
-  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `step_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `step_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `step_index` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `modify_index` int(10) unsigned NOT NULL DEFAULT '0',
+  `bitmap_data` blob,
+  `step_data` blob,
+  `sim_path` varchar(266) DEFAULT NULL,
+  `modify_step_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `max_seq_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `bts_step_modify85`;
+CREATE TABLE `bts_step_modify85` (
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `modify_index` int(10) unsigned NOT NULL DEFAULT '0',
+  `step_data` mediumblob,
+  `modify_step_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `max_seq_id` int(10) unsigned NOT NULL DEFAULT '0'
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `bts_step_move`;
@@ -105,7 +138,62 @@ CREATE TABLE `cap_plat` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
-  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `chg_cap` int(11) NOT NULL DEFAULT '0',
+  `dchg_cap` int(11) NOT NULL DEFAULT '0',
+  `open_vol` int(11) NOT NULL DEFAULT '0',
+  `stop_vol` int(11) NOT NULL DEFAULT '0',
+  `stop_cap` int(11) NOT NULL DEFAULT '0',
+  `plat1_vol` int(11) NOT NULL DEFAULT '0',
+  `plat1_time` int(11) NOT NULL DEFAULT '0',
+  `plat1_cap` int(11) NOT NULL DEFAULT '0',
+  `plat2_vol` int(11) NOT NULL DEFAULT '0',
+  `plat2_time` int(11) NOT NULL DEFAULT '0',
+  `plat2_cap` int(11) NOT NULL DEFAULT '0',
+  `plat3_vol` int(11) NOT NULL DEFAULT '0',
+  `plat3_time` int(11) NOT NULL DEFAULT '0',
+  `plat3_cap` int(11) NOT NULL DEFAULT '0',
+  `plat1_range` int(11) NOT NULL DEFAULT '0',
+  `plat2_range` int(11) NOT NULL DEFAULT '0',
+  `plat3_range` int(11) NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `cap_plat83`;
+CREATE TABLE `cap_plat83` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `chg_cap` float NOT NULL DEFAULT '0',
+  `dchg_cap` float NOT NULL DEFAULT '0',
+  `open_vol` float NOT NULL DEFAULT '0',
+  `stop_vol` float NOT NULL DEFAULT '0',
+  `stop_cap` float NOT NULL DEFAULT '0',
+  `plat1_vol` float NOT NULL DEFAULT '0',
+  `plat1_time` int(11) NOT NULL DEFAULT '0',
+  `plat1_cap` float NOT NULL DEFAULT '0',
+  `plat2_vol` float NOT NULL DEFAULT '0',
+  `plat2_time` int(11) NOT NULL DEFAULT '0',
+  `plat2_cap` float NOT NULL DEFAULT '0',
+  `plat3_vol` float NOT NULL DEFAULT '0',
+  `plat3_time` int(11) NOT NULL DEFAULT '0',
+  `plat3_cap` float NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `cap_plat85`;
+CREATE TABLE `cap_plat85` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `plat1_vol` float NOT NULL DEFAULT '0',
+  `plat1_time` int(11) NOT NULL DEFAULT '0',
+  `plat1_cap` float NOT NULL DEFAULT '0',
+  `plat2_vol` float NOT NULL DEFAULT '0',
+  `plat2_time` int(11) NOT NULL DEFAULT '0',
+  `plat2_cap` float NOT NULL DEFAULT '0',
+  `plat3_vol` float NOT NULL DEFAULT '0',
+  `plat3_time` int(11) NOT NULL DEFAULT '0',
+  `plat3_cap` float NOT NULL DEFAULT '0'
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `cap_step`;
@@ -154,7 +242,11 @@ CREATE TABLE `comb_garvimex_map` (
   `dev_id_real` smallint(5) unsigned NOT NULL DEFAULT '0',
   `unit_id_real` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `chl_id_real` smallint(5) unsigned NOT NULL DEFAULT '0',
-  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `dev_id_map` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `unit_id_map` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id_map` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `comb_garvimex_flag` tinyint(3) unsigned NOT NULL DEFAULT '0'
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 -- the server's database version: MySql.GetSvrVersion reads `version` as hex (800: the 2048 server,
@@ -208,6 +300,13 @@ CREATE TABLE `garravex_temp` (
   PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`,`modify_index`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
+DROP TABLE IF EXISTS `guid_file`;
+CREATE TABLE `guid_file` (
+  `guid_high` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `guid_low` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `create_date` datetime DEFAULT NULL
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
 DROP TABLE IF EXISTS `h_bts612_chlmap`;
 CREATE TABLE `h_bts612_chlmap` (
   `test_id` int(10) unsigned NOT NULL DEFAULT '0',
@@ -241,6 +340,9 @@ CREATE TABLE `h_bts612_chlmap` (
   `rng_ri` int(11) NOT NULL DEFAULT '0',
   PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_map_id`,`aux_chl_map_id`,`chl_type`,`type_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_bts612_chlmap202612`;
+CREATE TABLE `h_bts612_chlmap202612` LIKE `h_bts612_chlmap`;
 
 DROP TABLE IF EXISTS `h_bts612_chlmap_temp`;
 CREATE TABLE `h_bts612_chlmap_temp` (
@@ -283,6 +385,9 @@ CREATE TABLE `h_bts613_step` (
   PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`,`step_id`,`step_index`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
+DROP TABLE IF EXISTS `h_bts613_step202612`;
+CREATE TABLE `h_bts613_step202612` LIKE `h_bts613_step`;
+
 DROP TABLE IF EXISTS `h_bts613_step_temp`;
 CREATE TABLE `h_bts613_step_temp` (
   `test_id` int(10) unsigned NOT NULL DEFAULT '0',
@@ -297,6 +402,14 @@ CREATE TABLE `h_bts613_step_temp` (
   `step_data` blob,
   `sim_path` varchar(266) DEFAULT NULL,
   PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`,`step_id`,`step_index`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_bts85_step202612`;
+CREATE TABLE `h_bts85_step202612` (
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `dev_uid` int(11) unsigned NOT NULL DEFAULT '0',
+  `step_data` mediumblob,
+  PRIMARY KEY (`test_id`,`dev_uid`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `h_bts_step_move`;
@@ -358,12 +471,60 @@ CREATE TABLE `h_log_mid` (
   KEY `dev_uid` (`dev_uid`,`unit_id`,`chl_id`,`test_id`,`seq_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
+-- CopyTestDataDemo reads a BTS83 test's log_seq_id from h_log_mid of its month too
+DROP TABLE IF EXISTS `h_log_mid202612`;
+CREATE TABLE `h_log_mid202612` (
+  `dev_uid` int(10) unsigned DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `log_seq_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `seq_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `cycle` int(10) unsigned NOT NULL DEFAULT '0',
+  `step_id` smallint(5) unsigned DEFAULT '0',
+  `step_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `work_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `test_time` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_vol` int(11) NOT NULL DEFAULT '0',
+  `test_cur` int(11) NOT NULL DEFAULT '0',
+  `test_ir` int(11) NOT NULL DEFAULT '0',
+  `test_tmp` int(11) NOT NULL DEFAULT '0',
+  `test_capchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_engchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_capdchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_engdchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_atime` datetime DEFAULT NULL,
+  `dataupdate` datetime DEFAULT NULL,
+  KEY `dev_uid` (`dev_uid`,`unit_id`,`chl_id`,`test_id`,`seq_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_log_mid85202612`;
+CREATE TABLE `h_log_mid85202612` (
+  `dev_uid` int(10) unsigned NOT NULL,
+  `chl_id` smallint(5) unsigned NOT NULL,
+  `test_id` int(10) unsigned NOT NULL,
+  `log_seq_id` int(10) unsigned NOT NULL,
+  `seq_id` int(10) NOT NULL DEFAULT '0',
+  `log_code` int(10) NOT NULL DEFAULT '0',
+  `value1` float NOT NULL DEFAULT '0',
+  `value2` float NOT NULL DEFAULT '0',
+  `value3` float NOT NULL DEFAULT '0',
+  `value4` float NOT NULL DEFAULT '0',
+  `value5` float NOT NULL DEFAULT '0',
+  `test_atime` datetime DEFAULT NULL,
+  `dataupdate` datetime DEFAULT NULL,
+  PRIMARY KEY (`dev_uid`,`chl_id`,`test_id`,`log_seq_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
 DROP TABLE IF EXISTS `h_multichl`;
 CREATE TABLE `h_multichl` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
-  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `mulchl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `insert_time` datetime DEFAULT NULL,
+  `update_time` datetime DEFAULT NULL
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `h_multichl_temp`;
@@ -434,7 +595,19 @@ CREATE TABLE `h_version` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
-  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `svr_ver` varchar(60) DEFAULT NULL,
+  `garvimex_ver` varchar(60) DEFAULT NULL,
+  `garvimex_sn` varchar(60) DEFAULT NULL,
+  `zaldemex_ver` varchar(60) DEFAULT NULL,
+  `guid` varchar(32) DEFAULT NULL,
+  `guid_time` varchar(20) DEFAULT NULL,
+  `product_sn` varchar(60) DEFAULT NULL,
+  `product_sn_time` varchar(20) DEFAULT NULL,
+  `cnp` int(10) NOT NULL DEFAULT '0',
+  `cnp_time` varchar(20) DEFAULT NULL,
+  `cnp_language` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `compatibility` tinyint(3) unsigned NOT NULL DEFAULT '0'
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `h_version_temp`;
@@ -450,7 +623,24 @@ CREATE TABLE `h_version_zaldemex` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
-  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `aux_chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `zaldemex_ver` varchar(60) DEFAULT NULL,
+  `guid` varchar(32) DEFAULT NULL,
+  `guid_time` varchar(20) DEFAULT NULL,
+  `sn` varchar(20) DEFAULT NULL,
+  `production_time` varchar(20) DEFAULT NULL,
+  `effective_use_of` varchar(20) DEFAULT NULL,
+  `zaldemex_function` int(10) DEFAULT NULL,
+  `kb_change_count` int(10) DEFAULT NULL,
+  `first_cali_time` varchar(20) DEFAULT NULL,
+  `lastest_cali_time` varchar(20) DEFAULT NULL,
+  `lastest_cali_soft_ware_ver` int(10) DEFAULT NULL,
+  `lastest_cali_tooling_ver` int(10) DEFAULT NULL,
+  `lastest_cali_worker` varchar(20) DEFAULT NULL,
+  `cnp` int(10) DEFAULT NULL,
+  `cnp_time` varchar(20) DEFAULT NULL,
+  `cur_range` varchar(100) DEFAULT NULL
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `h_version_zaldemex_temp`;
@@ -486,6 +676,51 @@ CREATE TABLE `log_mid` (
   KEY `dev_uid` (`dev_uid`,`unit_id`,`chl_id`,`test_id`,`seq_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
+DROP TABLE IF EXISTS `log_mid83`;
+CREATE TABLE `log_mid83` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `log_seq_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `seq_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `cycle` int(10) unsigned NOT NULL DEFAULT '0',
+  `step_id` smallint(5) unsigned DEFAULT '0',
+  `step_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `work_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `test_time` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_vol` float NOT NULL DEFAULT '0',
+  `test_cur` float NOT NULL DEFAULT '0',
+  `test_ir` int(11) NOT NULL DEFAULT '0',
+  `test_tmp` int(11) NOT NULL DEFAULT '0',
+  `test_capchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_engchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_capdchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_engdchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_atime` datetime DEFAULT NULL,
+  `dataupdate` datetime DEFAULT NULL,
+  PRIMARY KEY (`dev_uid`,`unit_id`,`chl_id`,`test_id`,`log_seq_id`),
+  KEY `dev_uid` (`dev_uid`,`unit_id`,`chl_id`,`test_id`,`seq_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `log_mid85`;
+CREATE TABLE `log_mid85` (
+  `dev_uid` int(10) unsigned NOT NULL,
+  `chl_id` smallint(5) unsigned NOT NULL,
+  `test_id` int(10) unsigned NOT NULL,
+  `log_seq_id` int(10) unsigned NOT NULL,
+  `seq_id` int(10) NOT NULL DEFAULT '0',
+  `log_code` int(10) NOT NULL DEFAULT '0',
+  `value1` float NOT NULL DEFAULT '0',
+  `value2` float NOT NULL DEFAULT '0',
+  `value3` float NOT NULL DEFAULT '0',
+  `value4` float NOT NULL DEFAULT '0',
+  `value5` float NOT NULL DEFAULT '0',
+  `test_atime` datetime DEFAULT NULL,
+  `dataupdate` datetime DEFAULT NULL,
+  PRIMARY KEY (`dev_uid`,`chl_id`,`test_id`,`log_seq_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
 DROP TABLE IF EXISTS `multichl`;
 CREATE TABLE `multichl` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
@@ -510,7 +745,8 @@ CREATE TABLE `remark` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
-  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `remark` blob
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `remark_temp`;
@@ -576,12 +812,68 @@ CREATE TABLE `test` (
   PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
+DROP TABLE IF EXISTS `test_modify`;
+CREATE TABLE `test_modify` (
+  `modify_index` int(10) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `step_id` int(11) unsigned DEFAULT '1',
+  `export_count` int(11) unsigned DEFAULT '0',
+  `export_seq` int(11) unsigned DEFAULT '0',
+  `rec_num` int(10) unsigned DEFAULT '0',
+  `start_time` datetime DEFAULT NULL,
+  `end_time` datetime DEFAULT NULL,
+  `main_first_table` char(50) DEFAULT NULL,
+  `main_second_table` char(50) DEFAULT NULL,
+  `aux_first_table` char(50) DEFAULT NULL,
+  `aux_second_table` char(50) DEFAULT NULL,
+  `rng_cur` float DEFAULT '0',
+  `rng_cur_d` float DEFAULT '0',
+  `ndc_path` varchar(512) DEFAULT NULL,
+  `remark` blob,
+  `battery_code` varchar(300) DEFAULT '',
+  `svr_ver` varchar(60) DEFAULT NULL,
+  `garvimex_ver` varchar(60) DEFAULT NULL,
+  `garvimex_sn` varchar(60) DEFAULT NULL,
+  `zaldemex_ver` varchar(60) DEFAULT NULL,
+  `guid` varchar(32) DEFAULT NULL,
+  `guid_time` varchar(20) DEFAULT NULL,
+  `product_sn` varchar(60) DEFAULT NULL,
+  `product_sn_time` varchar(20) DEFAULT NULL,
+  `cnp` int(10) NOT NULL DEFAULT '0',
+  `cnp_time` varchar(20) DEFAULT NULL,
+  `cnp_language` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `compatibility` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `batch_no` varchar(100) DEFAULT NULL,
+  `test_name` varchar(100) DEFAULT NULL,
+  `step_name` varchar(100) DEFAULT NULL,
+  `testBatch_no` char(100) DEFAULT NULL,
+  `creator` char(100) DEFAULT NULL,
+  `info` char(100) DEFAULT NULL,
+  `battery_mass` float DEFAULT '0',
+  `update_time` datetime DEFAULT NULL,
+  `step_guid` varchar(32) DEFAULT NULL,
+  `test_guid` varchar(32) DEFAULT NULL,
+  PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`,`modify_index`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
 DROP TABLE IF EXISTS `test_note`;
 CREATE TABLE `test_note` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
-  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `pair_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `batch_no` varchar(100) DEFAULT NULL,
+  `test_name` varchar(100) DEFAULT NULL,
+  `step_name` varchar(100) DEFAULT NULL,
+  `testBatch_no` char(100) DEFAULT NULL,
+  `creator` char(100) DEFAULT NULL,
+  `info` char(100) DEFAULT NULL,
+  `battery_mass` float DEFAULT '0',
+  `update_time` datetime DEFAULT NULL
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `test_note_temp`;
@@ -673,4 +965,21 @@ CREATE TABLE `unit` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   PRIMARY KEY (`dev_uid`,`unit_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `usergroup`;
+CREATE TABLE `usergroup` (
+  `groupname` varchar(40) DEFAULT '',
+  `isadmin` tinyint(3) NOT NULL DEFAULT '0',
+  `remark` varchar(200) DEFAULT '',
+  `popedomcodeex` varchar(128) DEFAULT ''
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `userinfo`;
+CREATE TABLE `userinfo` (
+  `user_name` varchar(40) NOT NULL DEFAULT '',
+  `pass_word` varchar(40) DEFAULT '',
+  `email` varchar(40) DEFAULT '',
+  `groupname` varchar(40) DEFAULT '',
+  `remark` varchar(200) DEFAULT ''
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
