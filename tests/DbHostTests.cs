@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Common;
+using Common.Ndc;
 using Xunit;
 
 // The database host as stubs/mysql/setup.sh makes it: each program starts with its own login (the user and
@@ -14,6 +15,7 @@ using Xunit;
 public class DbHostTests
 {
     const string IP = "127.0.0.1";
+    const string Day = "20250101"; // the per-test tables of schema.sql (a test's table_name)
 
     static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
@@ -37,13 +39,12 @@ public class DbHostTests
     {
         uint uid = ValueValidate.MakeDevUid(9, 6);
         string path = NdcToolTests.WriteNdc(3);
-        string[] cleanup = { "DELETE FROM test WHERE dev_uid = " + uid, "DELETE FROM h_bts_step_move WHERE dev_uid = " + uid, "DROP TABLE IF EXISTS h_test_dbhost" };
+        string[] cleanup = { "DELETE FROM test WHERE dev_uid = " + uid, "DELETE FROM h_bts_step_move WHERE dev_uid = " + uid, "DELETE FROM h_test" + Day + " WHERE dev_uid = " + uid };
         try
         {
             foreach (string sql in cleanup) Exec(sql);
-            Exec("CREATE TABLE h_test_dbhost LIKE h_test");
-            Exec("INSERT INTO test (test_id, dev_uid, unit_id, chl_id, table_name) VALUES (911, " + uid + ", 1, 2, '_dbhost')");
-            Exec("INSERT INTO h_test_dbhost (test_id, dev_uid, unit_id, chl_id, ndc_path) VALUES (911, " + uid + ", 1, 2, '" + path + "')");
+            Exec("INSERT INTO test (test_id, dev_uid, unit_id, chl_id, table_name) VALUES (911, " + uid + ", 1, 2, '" + Day + "')");
+            Exec("INSERT INTO h_test" + Day + " (test_id, dev_uid, unit_id, chl_id, ndc_path) VALUES (911, " + uid + ", 1, 2, '" + path + "')");
             Exec("INSERT INTO h_bts_step_move (dev_uid, unit_id, chl_id, test_id, move_dev_uid, move_unit_id, move_chl_id, move_test_id, max_seq_id, move_time)" +
                 " VALUES (" + uid + ", 1, 2, 911, " + uid + ", 1, 3, 912, 1, NOW())");
             ClearLogin();
@@ -107,13 +108,12 @@ public class DbHostTests
     {
         uint uid = ValueValidate.MakeDevUid((byte)DevType.type.BTS80, 9);
         string path = NdcToolTests.WriteNdc(3, -1, "dbhost" + Guid.NewGuid().ToString("N") + "_x_" + uid + "_1_2_913");
-        string[] cleanup = { "DELETE FROM test WHERE dev_uid = " + uid, "DROP TABLE IF EXISTS h_test_dbhost", "DROP TABLE IF EXISTS dbhost_data" };
+        string[] cleanup = { "DELETE FROM test WHERE dev_uid = " + uid, "DELETE FROM h_test" + Day + " WHERE dev_uid = " + uid, "DROP TABLE IF EXISTS dbhost_data" };
         try
         {
             foreach (string sql in cleanup) Exec(sql);
-            Exec("CREATE TABLE h_test_dbhost LIKE h_test");
-            Exec("INSERT INTO test (test_id, dev_uid, unit_id, chl_id, table_name) VALUES (913, " + uid + ", 1, 2, '_dbhost')");
-            Exec("INSERT INTO h_test_dbhost (test_id, dev_uid, unit_id, chl_id, main_first_table) VALUES (913, " + uid + ", 1, 2, 'dbhost_data')");
+            Exec("INSERT INTO test (test_id, dev_uid, unit_id, chl_id, table_name) VALUES (913, " + uid + ", 1, 2, '" + Day + "')");
+            Exec("INSERT INTO h_test" + Day + " (test_id, dev_uid, unit_id, chl_id, main_first_table) VALUES (913, " + uid + ", 1, 2, 'dbhost_data')");
             ClearLogin();
             using (var ndc = new TestCSharp.NdcTest(new string[0]))
             {
@@ -135,6 +135,88 @@ public class DbHostTests
         {
             foreach (string sql in cleanup) Exec(sql);
             foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
+        }
+    }
+
+    // NdcTest's MySQL->NDC tab from its start, on the schema as shipped: a BTS test of the 2048 server (its tables of
+    // the day 20250101) goes to a version-13 .ndc with its records and the logs of h_log_mid84; an MCFC test of a
+    // 1888 server (db_ver 760: h_test, test_note and barcode_history, the logs of h_log_mid) to a version-2 .ndc
+    [Fact]
+    public void NdcTest_MysqlToNdcExportsTheRecordsAndLogsOfBothServerVersions()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "dbhost" + Guid.NewGuid().ToString("N"));
+        uint bts = ValueValidate.MakeDevUid((byte)DevType.type.BTS, 41), mcfc = ValueValidate.MakeDevUid((byte)DevType.type.MCFC, 42);
+        string[] cleanup = { "DELETE FROM h_test" + Day + " WHERE dev_uid = " + bts, "DELETE FROM h_log_mid84" + Day + " WHERE dev_uid = " + bts,
+            "DELETE FROM main_data84 WHERE test_id IN (914, 915)", "DELETE FROM h_test WHERE dev_uid = " + mcfc, "DELETE FROM test_note WHERE dev_uid = " + mcfc,
+            "DELETE FROM barcode_history WHERE dev_uid = " + mcfc, "DELETE FROM h_log_mid WHERE dev_uid = " + mcfc, "DELETE FROM db_ver WHERE version = '760'" };
+        try
+        {
+            foreach (string sql in cleanup) Exec(sql);
+            Exec("INSERT INTO h_test" + Day + " (test_id, dev_uid, unit_id, chl_id, start_time, main_first_table, ndc_path, table_name) VALUES (914, " + bts + ", 1, 2, '2025-01-01 08:00:00', 'main_data84', 'NdcFile/bts.ndc', '" + Day + "')");
+            Exec("INSERT INTO main_data84 (unit_id, chl_id, test_id, seq_id, step_index, run_index, step_id, test_vol, test_cur) VALUES " +
+                "(1, 2, 914, 1, 1, 1, 1, 35000, 15000), (1, 2, 914, 2, 1, 1, 1, 36000, 15000), (1, 2, 914, 3, 2, 2, 2, 37000, -15000)");
+            Exec("INSERT INTO h_log_mid84" + Day + " (dev_uid, unit_id, chl_id, test_id, log_seq_id, seq_id, step_id, test_vol, test_atime) VALUES " +
+                "(" + bts + ", 1, 2, 914, 1, 1, 1, 35000, NOW()), (" + bts + ", 1, 2, 914, 2, 3, 2, 37000, NOW())");
+            Export(dir, DevType.type.BTS, 41);
+            using (var ndc = new NdcFile { FilePathMain = Path.Combine(dir, "bts.ndc") })
+            {
+                Assert.True(ndc.OpenFile(false, false), ndc.ErrCode);
+                Assert.Equal(NdcDefine.NdcVer.NdcVer13, ndc.NdcVersion);
+                Assert.Equal(3u, ndc.DataCount());
+                Assert.Equal(2u, ndc.DataCount(AuxKey.GetLogKey(), 0));
+                ndc.Seek(0, 3);
+                Assert.Equal(3.7, ndc.Volt(Unit.UnitIndex.V), 3);
+            }
+
+            Exec("INSERT INTO db_ver (version, build_version) VALUES ('760', 'TestServer')");
+            Assert.Equal(Common.Version.ServerVersion.Ver_1888, Common.MySql.GetSvrVersion(IP, true));
+            Exec("INSERT INTO h_test (test_id, dev_uid, unit_id, chl_id, start_time, main_first_table, ndc_path) VALUES (915, " + mcfc + ", 1, 2, '2025-01-01 08:00:00', 'main_data84', 'NdcFile/mcfc.ndc')");
+            Exec("INSERT INTO test_note (dev_uid, unit_id, chl_id, test_id, batch_no, creator, update_time) VALUES (" + mcfc + ", 1, 2, 915, 'B1', 'me', NOW())");
+            Exec("INSERT INTO barcode_history (dev_uid, unit_id, chl_id, test_id, battery_code) VALUES (" + mcfc + ", 1, 2, 915, 'C1')");
+            Exec("INSERT INTO main_data84 (unit_id, chl_id, test_id, seq_id, step_id, test_vol) VALUES (1, 2, 915, 1, 1, 35000), (1, 2, 915, 2, 1, 36000)");
+            Exec("INSERT INTO h_log_mid (dev_uid, unit_id, chl_id, test_id, seq_id, step_id, test_vol, step_changecount, cur_step_range, test_atime) VALUES " +
+                "(" + mcfc + ", 1, 2, 915, 1, 1, 35000, 1, 5, NOW()), (" + mcfc + ", 1, 2, 915, 2, 1, 36000, 1, 5, NOW()), (" + mcfc + ", 1, 2, 915, 2, 1, 36000, 2, 5, NOW())");
+            Export(dir, DevType.type.MCFC, 42);
+            using (var ndc = new NdcFile { FilePathMain = Path.Combine(dir, "mcfc.ndc") })
+            {
+                Assert.True(ndc.OpenFile(false, false), ndc.ErrCode);
+                Assert.Equal(NdcDefine.NdcVer.NdcVer2, ndc.NdcVersion);
+                Assert.Equal(2u, ndc.DataCount());
+                Assert.Equal(3u, ndc.DataCount(AuxKey.GetLogKey(), 0));
+            }
+        }
+        finally
+        {
+            foreach (string sql in cleanup) Exec(sql);
+            Common.MySql.GetSvrVersion(IP, true);
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+        }
+    }
+
+    // NdcTest from its start: its MySQL->NDC tab lists the tests of the device ID (started from 2025-01-01) and
+    // exports them all into dir
+    static void Export(string dir, DevType.type devType, int devID)
+    {
+        ClearLogin();
+        using (var ndc = new TestCSharp.NdcTest(new string[0]))
+        {
+            ndc.Show();
+            Field<TabControl>(ndc, "tabControl").SelectedTab = Field<TabPage>(ndc, "tabPageMysqlToNdc");
+            Form wnd = Field<Form>(ndc, "_mysqlToNdcWnd");
+            Field<Control>(wnd, "cbDevType").Text = DevType.Text(devType);
+            Field<Control>(wnd, "txtDevID").Text = devID.ToString();
+            Field<CommonCtrl.NwDateTimePicker>(wnd, "dtPickerFrom").Value = new DateTime(2025, 1, 1);
+            Field<Control>(wnd, "txtExportDir").Text = dir;
+            var select = Field<Button>(wnd, "btnSelect");
+            var grid = Field<DataGridView>(wnd, "dataGridView1");
+            select.PerformClick();
+            Pump(() => grid.RowCount == 1 && select.Enabled);
+            Field<ToolStripMenuItem>(wnd, "MenuItemSelectAll").PerformClick();
+            Field<Button>(wnd, "btnExport").PerformClick();
+            var output = Field<RichTextBox>(wnd, "txtOutPut");
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (!output.Text.Contains(Common.Resource.Resource.allExportFinish) && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
+            Assert.Contains(Common.Resource.Resource.allExportFinish, output.Text);
         }
     }
 }

@@ -82,6 +82,41 @@ public class MySqlTests
         }
     }
 
+    // the server's tables of 004's public calls as setup.sh makes them: the server's GUID, the channels' box MACs
+    // (the second insert updates the row of its key) and a log code's level
+    [Fact]
+    public void ServerGuidBoxMacBindingAndLogLevelReadTheSchemasTables()
+    {
+        var chl = new Channel { DevType = DevType.type.BTS83, DevID = 31, UnitID = 1, ChlID = 2 };
+        string[] cleanup = { "DELETE FROM guid", "DELETE FROM ChlBoxMacBind WHERE dev_uid = " + chl.DevUid, "DELETE FROM log_code WHERE log_code = 900001" };
+        try
+        {
+            foreach (string sql in cleanup) MySqlHelper.ExecuteNonQuery(IP, sql);
+            MySqlHelper.ExecuteNonQuery(IP, "INSERT INTO guid (guid) VALUES ('0123'), ('4567')");
+            Assert.Equal("4567", Common.MySql.GetSvrGUID(IP, true));
+
+            chl.ListMac.AddRange(new[] { "AA", "BB" }); chl.ListBoxIP.AddRange(new[] { "10.0.0.1", "10.0.0.2" });
+            Common.MySql.UpdateChlBoxMac(IP, chl);
+            chl.ListMac[1] = "CC"; chl.ListBoxIP[1] = "10.0.0.3";
+            Common.MySql.UpdateChlBoxMac(IP, chl);
+            var back = new Channel { DevType = DevType.type.BTS83, DevID = 31, UnitID = 1, ChlID = 2 };
+            Common.MySql.GetChlBoxMac(IP, new List<Channel> { back });
+            Assert.Equal(new[] { "AA", "CC" }, back.ListMac);
+            Assert.Equal(new[] { "10.0.0.1", "10.0.0.3" }, back.ListBoxIP);
+            var dev = new Device { DevType = DevType.type.BTS83, DevID = 31 };
+            Assert.Equal(new[] { (int)DevType.type.BTS83, 31, 1, 2 }, Common.MySql.GetChlOfBoxMac(IP, new List<Device> { dev }, "CC").Single());
+            Assert.Empty(Common.MySql.GetChlOfBoxMac(IP, new List<Device> { dev }, "BB"));
+
+            MySqlHelper.ExecuteNonQuery(IP, "INSERT INTO log_code (log_code, log_leaver) VALUES (900001, " + (int)DevLogItem.LogLeaver.WARNING + ")");
+            Assert.Equal(DevLogItem.LogLeaver.WARNING, Common.MySql.GetLogLeaverFromSql(IP, 900001, "log_code").LogLeaverr);
+            Assert.Null(Common.MySql.GetLogLeaverFromSql(IP, 900002, "log_code"));
+        }
+        finally
+        {
+            foreach (string sql in cleanup) MySqlHelper.ExecuteNonQuery(IP, sql);
+        }
+    }
+
     // OracleHelper/Oracle through stubs/Oracle.ManagedDataAccess: service orcl on the MariaDB here
     [Fact]
     public void OracleHelpersWriteReadAndDropATable()

@@ -519,38 +519,4 @@ public class NdcToolTests
             File.Delete(path);
         }
     }
-
-    // MysqlToNdc: a BTS test's rows in its main table exported through the writer the window picks (version 13), read back with NdcFile
-    [Fact]
-    public void MysqlToNdc_ExportsATestsRowsToAnNdc()
-    {
-        const string IP = "127.0.0.1";
-        MySqlHelper.DbName = "bts63"; MySqlHelper.UserName = "BtsClient"; MySqlHelper.Pwd = "<db-password>";
-        string path = Path.Combine(Path.GetTempPath(), "ndctool_" + Guid.NewGuid().ToString("N") + ".ndc");
-        Action<string> exec = sql => Assert.True(MySqlHelper.ExecuteNonQuery(IP, sql) >= 0, MySqlHelper.ErrorCode);
-        try
-        {
-            exec("CREATE TABLE ndctool_main (unit_id INT, chl_id INT, test_id INT, seq_id INT, step_index INT, run_index INT, step_id INT, test_vol DOUBLE, test_cur DOUBLE)");
-            exec("CREATE TABLE h_log_mid84_ndctool (dev_uid INT, unit_id INT, chl_id INT, test_id INT, log_seq_id INT)");
-            exec("INSERT INTO ndctool_main VALUES (1, 2, 5, 1, 1, 1, 1, 35000, 15000), (1, 2, 5, 2, 1, 1, 1, 36000, 15000), (1, 2, 5, 3, 2, 2, 2, 37000, -15000)");
-            var test = new TestCSharp.MysqlToNdc.TestParam { DevTypee = DevType.type.BTS, DevID = 3, UnitID = 1, ChlID = 2, TestID = 5, NdcPath = path, FirstTableName = "ndctool_main", TestTableName = "_ndctool" };
-            using (var wnd = new TestCSharp.MysqlToNdc(SysConfigParam.Language_Tpye.chinese))
-                wnd.GetType().GetMethod("ExportSingleTest", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wnd, new object[] { test, Common.Version.ServerVersion.Ver_2048 });
-            using (var ndc = new NdcFile { FilePathMain = path })
-            {
-                Assert.True(ndc.OpenFile(false, false), ndc.ErrCode);
-                Assert.Equal(NdcDefine.NdcVer.NdcVer13, ndc.NdcVersion);
-                Assert.Equal(3u, ndc.DataCount());
-                ndc.Seek(0, 3);
-                Assert.Equal(2u, ndc.StepID());
-                Assert.Equal(3.7, ndc.Volt(Unit.UnitIndex.V), 3);
-            }
-        }
-        finally
-        {
-            MySqlHelper.ExecuteNonQuery(IP, "DROP TABLE IF EXISTS ndctool_main");
-            MySqlHelper.ExecuteNonQuery(IP, "DROP TABLE IF EXISTS h_log_mid84_ndctool");
-            foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
-        }
-    }
 }

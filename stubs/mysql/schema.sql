@@ -1,15 +1,30 @@
 -- Stand-in for the test server's database bts63 (MariaDB): the tables that the queries of
--- 009_ModifyDevID and 004_Common use, with the columns they use. Where the code itself creates
--- a table (002_TorteNix CopyTestDataDemo/CopyBaseInfoDemo), its columns are taken from there;
+-- 001, 002, 004, 005, 009 and 010 use, with the columns they use. Where the code itself creates a
+-- table (002_TorteNix CopyTestDataDemo/CopyBaseInfoDemo, 004 Common.MySql, 005 NdcToMysqlWnd), its
+-- columns are taken from there;
 -- test and test_temp hold both the test_temp columns and the h_test ones that inserts into test name.
 -- Loaded by setup.sh into bts63; each run makes the tables anew.
+
+-- a channel's aux CAN sampling points: as Common.MySql CreateAuxCANBusIndexMapTable makes it (nothing calls it)
+DROP TABLE IF EXISTS `aux_can_sampling_map`;
+CREATE TABLE `aux_can_sampling_map` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `can_id` varchar(255) NOT NULL DEFAULT '',
+  `sampling_index` text,
+  `other` text,
+  `updateTime` timestamp DEFAULT CURRENT_TIMESTAMP ON UPDATE CURRENT_TIMESTAMP,
+  PRIMARY KEY (`dev_uid`,`unit_id`,`chl_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `barcode_current`;
 CREATE TABLE `barcode_current` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
-  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `battery_code` varchar(300) DEFAULT ''
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `barcode_history`;
@@ -17,14 +32,17 @@ CREATE TABLE `barcode_history` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
-  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `battery_code` varchar(300) DEFAULT ''
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `bts612_auxchannel`;
 CREATE TABLE `bts612_auxchannel` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
-  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0'
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `rng_vol` int(11) NOT NULL DEFAULT '0',
+  `rng_temp` int(11) NOT NULL DEFAULT '0'
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `bts612_chlmap`;
@@ -80,12 +98,33 @@ CREATE TABLE `bts_dfdata_finish` (
   PRIMARY KEY (`dev_uid`,`unit_id`,`chl_id`,`test_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
+-- the tables that servers from 864 on keep per test under the name its `table_name` gives (the day
+-- its tables were made, yyyyMMdd): one day's set, 20250101
+DROP TABLE IF EXISTS `bts_dfdata_finish20250101`;
+CREATE TABLE `bts_dfdata_finish20250101` LIKE `bts_dfdata_finish`;
+
 DROP TABLE IF EXISTS `bts_step_modify`;
 CREATE TABLE `bts_step_modify` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
-  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `modify_index` int(10) unsigned NOT NULL DEFAULT '0',
+  `step_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `step_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `bitmap_data` blob,
+  `step_data` blob
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+-- a plus (BTS85) test's edited steps: no unit_id (Common.MySql GetStepInfo85, GetModifyStepInfo85)
+DROP TABLE IF EXISTS `bts_step_modify85`;
+CREATE TABLE `bts_step_modify85` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `modify_index` int(10) unsigned NOT NULL DEFAULT '0',
+  `step_data` mediumblob,
+  PRIMARY KEY (`dev_uid`,`chl_id`,`test_id`,`modify_index`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `bts_step_move`;
@@ -98,6 +137,18 @@ CREATE TABLE `bts_step_move` (
   `move_unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `move_chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
   `move_test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+-- a channel's bus indexes: as Common.MySql CreateBusIndexMapTable makes it (nothing calls it)
+DROP TABLE IF EXISTS `bus_index_map`;
+CREATE TABLE `bus_index_map` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `can` tinyblob,
+  `rs485` tinyblob,
+  `msgchl` tinyblob,
+  PRIMARY KEY (`dev_uid`,`unit_id`,`chl_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `cap_plat`;
@@ -145,6 +196,17 @@ CREATE TABLE `channel` (
   `rng_cur` float NOT NULL DEFAULT '0',
   `rng_cur_d` float NOT NULL DEFAULT '0',
   `rng_vol` int(11) NOT NULL DEFAULT '0',
+  PRIMARY KEY (`dev_uid`,`unit_id`,`chl_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+-- a channel's box MACs and IPs: as Common.MySql CreateCommBoxMapTable makes it (nothing calls it)
+DROP TABLE IF EXISTS `ChlBoxMacBind`;
+CREATE TABLE `ChlBoxMacBind` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `box_mac` tinyblob,
+  `box_ip` tinyblob,
   PRIMARY KEY (`dev_uid`,`unit_id`,`chl_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
@@ -197,6 +259,9 @@ CREATE TABLE `garravex` (
   PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`,`modify_index`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
+DROP TABLE IF EXISTS `garravex20250101`;
+CREATE TABLE `garravex20250101` LIKE `garravex`;
+
 DROP TABLE IF EXISTS `garravex_temp`;
 CREATE TABLE `garravex_temp` (
   `test_id` int(10) unsigned NOT NULL DEFAULT '0',
@@ -206,6 +271,14 @@ CREATE TABLE `garravex_temp` (
   `garravex_data` mediumblob,
   `modify_index` int(10) unsigned NOT NULL DEFAULT '0',
   PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`,`modify_index`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+-- the server's GUID, the newest row (MySql.GetSvrGUID)
+DROP TABLE IF EXISTS `guid`;
+CREATE TABLE `guid` (
+  `pair_id` int(10) unsigned NOT NULL AUTO_INCREMENT,
+  `guid` varchar(32) NOT NULL DEFAULT '',
+  PRIMARY KEY (`pair_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `h_bts612_chlmap`;
@@ -241,6 +314,9 @@ CREATE TABLE `h_bts612_chlmap` (
   `rng_ri` int(11) NOT NULL DEFAULT '0',
   PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_map_id`,`aux_chl_map_id`,`chl_type`,`type_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_bts612_chlmap20250101`;
+CREATE TABLE `h_bts612_chlmap20250101` LIKE `h_bts612_chlmap`;
 
 DROP TABLE IF EXISTS `h_bts612_chlmap_temp`;
 CREATE TABLE `h_bts612_chlmap_temp` (
@@ -283,6 +359,9 @@ CREATE TABLE `h_bts613_step` (
   PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`,`step_id`,`step_index`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
+DROP TABLE IF EXISTS `h_bts613_step20250101`;
+CREATE TABLE `h_bts613_step20250101` LIKE `h_bts613_step`;
+
 DROP TABLE IF EXISTS `h_bts613_step_temp`;
 CREATE TABLE `h_bts613_step_temp` (
   `test_id` int(10) unsigned NOT NULL DEFAULT '0',
@@ -298,6 +377,17 @@ CREATE TABLE `h_bts613_step_temp` (
   `sim_path` varchar(266) DEFAULT NULL,
   PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`,`step_id`,`step_index`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_bts85_step`;
+CREATE TABLE `h_bts85_step` (
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `dev_uid` int(11) unsigned NOT NULL DEFAULT '0',
+  `step_data` mediumblob,
+  PRIMARY KEY (`test_id`,`dev_uid`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_bts85_step20250101`;
+CREATE TABLE `h_bts85_step20250101` LIKE `h_bts85_step`;
 
 DROP TABLE IF EXISTS `h_bts_step_move`;
 CREATE TABLE `h_bts_step_move` (
@@ -355,15 +445,111 @@ CREATE TABLE `h_log_mid` (
   `test_engdchg` bigint(20) unsigned NOT NULL DEFAULT '0',
   `test_atime` datetime DEFAULT NULL,
   `dataupdate` datetime DEFAULT NULL,
+  `data_flag` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `step_changecount` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `factor_capchg` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `factor_capdchg` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `factor_engchg` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `factor_engdchg` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `cur_step_range` float NOT NULL DEFAULT '0',
   KEY `dev_uid` (`dev_uid`,`unit_id`,`chl_id`,`test_id`,`seq_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_log_mid20250101`;
+CREATE TABLE `h_log_mid20250101` LIKE `h_log_mid`;
+
+-- the logs of the 83 and 84 forms (005 NdcToMysqlWnd CreateLogMid83; h_log_mid84 adds the two columns
+-- MySqlToNdc13 reads) and of the plus form (CreateLogMid85)
+DROP TABLE IF EXISTS `h_log_mid83`;
+CREATE TABLE `h_log_mid83` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `log_seq_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `seq_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `cycle` int(10) unsigned NOT NULL DEFAULT '0',
+  `step_id` smallint(5) unsigned DEFAULT '0',
+  `step_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `work_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `test_time` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_vol` float NOT NULL DEFAULT '0',
+  `test_cur` float NOT NULL DEFAULT '0',
+  `test_ir` int(11) NOT NULL DEFAULT '0',
+  `test_tmp` int(11) NOT NULL DEFAULT '0',
+  `test_capchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_engchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_capdchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_engdchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_atime` datetime DEFAULT NULL,
+  `dataupdate` datetime DEFAULT NULL,
+  PRIMARY KEY (`dev_uid`,`unit_id`,`chl_id`,`test_id`,`log_seq_id`),
+  KEY `dev_uid` (`dev_uid`,`unit_id`,`chl_id`,`test_id`,`seq_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_log_mid8320250101`;
+CREATE TABLE `h_log_mid8320250101` LIKE `h_log_mid83`;
+
+DROP TABLE IF EXISTS `h_log_mid84`;
+CREATE TABLE `h_log_mid84` (
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `log_seq_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `seq_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `cycle` int(10) unsigned NOT NULL DEFAULT '0',
+  `step_id` smallint(5) unsigned DEFAULT '0',
+  `step_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `step_changecount` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `work_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `test_time` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_vol` float NOT NULL DEFAULT '0',
+  `test_cur` float NOT NULL DEFAULT '0',
+  `test_ir` int(11) NOT NULL DEFAULT '0',
+  `test_tmp` int(11) NOT NULL DEFAULT '0',
+  `test_capchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_engchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_capdchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_engdchg` bigint(20) unsigned NOT NULL DEFAULT '0',
+  `test_atime` datetime DEFAULT NULL,
+  `dataupdate` datetime DEFAULT NULL,
+  `cur_step_range` float NOT NULL DEFAULT '0',
+  PRIMARY KEY (`dev_uid`,`unit_id`,`chl_id`,`test_id`,`log_seq_id`),
+  KEY `dev_uid` (`dev_uid`,`unit_id`,`chl_id`,`test_id`,`seq_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_log_mid8420250101`;
+CREATE TABLE `h_log_mid8420250101` LIKE `h_log_mid84`;
+
+DROP TABLE IF EXISTS `h_log_mid85`;
+CREATE TABLE `h_log_mid85` (
+  `dev_uid` int(10) unsigned NOT NULL,
+  `chl_id` smallint(5) unsigned NOT NULL,
+  `test_id` int(10) unsigned NOT NULL,
+  `log_seq_id` int(10) unsigned NOT NULL,
+  `seq_id` int(10) NOT NULL DEFAULT '0',
+  `log_code` int(10) NOT NULL DEFAULT '0',
+  `value1` float NOT NULL DEFAULT '0',
+  `value2` float NOT NULL DEFAULT '0',
+  `value3` float NOT NULL DEFAULT '0',
+  `value4` float NOT NULL DEFAULT '0',
+  `value5` float NOT NULL DEFAULT '0',
+  `test_atime` datetime DEFAULT NULL,
+  `dataupdate` datetime DEFAULT NULL,
+  PRIMARY KEY (`dev_uid`,`chl_id`,`test_id`,`log_seq_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+DROP TABLE IF EXISTS `h_log_mid8520250101`;
+CREATE TABLE `h_log_mid8520250101` LIKE `h_log_mid85`;
 
 DROP TABLE IF EXISTS `h_multichl`;
 CREATE TABLE `h_multichl` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
-  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `mulchl_id` smallint(5) unsigned NOT NULL DEFAULT '0'
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `h_multichl_temp`;
@@ -421,6 +607,9 @@ CREATE TABLE `h_test` (
   PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
+DROP TABLE IF EXISTS `h_test20250101`;
+CREATE TABLE `h_test20250101` LIKE `h_test`;
+
 DROP TABLE IF EXISTS `h_thermostat_map`;
 CREATE TABLE `h_thermostat_map` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
@@ -450,7 +639,9 @@ CREATE TABLE `h_version_zaldemex` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
-  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `aux_chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `cur_range` varchar(100) DEFAULT NULL
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `h_version_zaldemex_temp`;
@@ -459,6 +650,14 @@ CREATE TABLE `h_version_zaldemex_temp` (
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
   `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+-- the level of each log code that a device's log table lacks (MySql.GetLogLeaverFromSql)
+DROP TABLE IF EXISTS `log_code`;
+CREATE TABLE `log_code` (
+  `log_code` int(10) unsigned NOT NULL DEFAULT '0',
+  `log_leaver` int(11) NOT NULL DEFAULT '0',
+  PRIMARY KEY (`log_code`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `log_mid`;
@@ -486,6 +685,41 @@ CREATE TABLE `log_mid` (
   KEY `dev_uid` (`dev_uid`,`unit_id`,`chl_id`,`test_id`,`seq_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
+-- a test's records in the 84 form, as 005 NdcToMysqlWnd CreateMainFirst84 makes them: the server names a
+-- test's data tables in its row (main_first_table); one under a name chosen here
+DROP TABLE IF EXISTS `main_data84`;
+CREATE TABLE `main_data84` (
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `seq_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `cycle` int(11) NOT NULL DEFAULT '0',
+  `step_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `step_type` tinyint(4) NOT NULL DEFAULT '0',
+  `step_changecount` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `work_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `test_time` bigint(20) NOT NULL DEFAULT '0',
+  `test_vol` float NOT NULL DEFAULT '0',
+  `test_cur` float NOT NULL DEFAULT '0',
+  `test_ir` int(11) NOT NULL DEFAULT '0',
+  `test_tmp` int(11) NOT NULL DEFAULT '0',
+  `test_capchg` float NOT NULL DEFAULT '0',
+  `test_engchg` float NOT NULL DEFAULT '0',
+  `test_capdchg` float NOT NULL DEFAULT '0',
+  `test_engdchg` float NOT NULL DEFAULT '0',
+  `cur_step_range` float NOT NULL DEFAULT '0',
+  `test_atime` datetime DEFAULT NULL,
+  `dataupdate` datetime DEFAULT NULL,
+  `step_index` int(11) NOT NULL DEFAULT '0',
+  `run_index` int(11) NOT NULL DEFAULT '0',
+  `time_interval` int(11) NOT NULL DEFAULT '0',
+  `total_time` bigint(20) NOT NULL DEFAULT '0',
+  `atime_ms` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `total_cap` float NOT NULL DEFAULT '0',
+  `total_eng` float NOT NULL DEFAULT '0',
+  PRIMARY KEY (`unit_id`,`chl_id`,`test_id`,`seq_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
 DROP TABLE IF EXISTS `multichl`;
 CREATE TABLE `multichl` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
@@ -507,10 +741,13 @@ CREATE TABLE `platvol` (
 
 DROP TABLE IF EXISTS `remark`;
 CREATE TABLE `remark` (
+  `pair_id` int(10) unsigned NOT NULL AUTO_INCREMENT,
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
-  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `remark` blob,
+  PRIMARY KEY (`pair_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `remark_temp`;
@@ -576,12 +813,72 @@ CREATE TABLE `test` (
   PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
-DROP TABLE IF EXISTS `test_note`;
-CREATE TABLE `test_note` (
+-- the edits of a test's settings on servers from 864 on: h_test's columns and the edit's index
+DROP TABLE IF EXISTS `test_modify`;
+CREATE TABLE `test_modify` (
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
   `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
   `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
-  `test_id` int(10) unsigned NOT NULL DEFAULT '0'
+  `modify_index` int(10) unsigned NOT NULL DEFAULT '0',
+  `step_id` int(11) unsigned DEFAULT '1',
+  `export_count` int(11) unsigned DEFAULT '0',
+  `export_seq` int(11) unsigned DEFAULT '0',
+  `rec_num` int(10) unsigned DEFAULT '0',
+  `start_time` datetime DEFAULT NULL,
+  `end_time` datetime DEFAULT NULL,
+  `main_first_table` char(50) DEFAULT NULL,
+  `main_second_table` char(50) DEFAULT NULL,
+  `aux_first_table` char(50) DEFAULT NULL,
+  `aux_second_table` char(50) DEFAULT NULL,
+  `rng_cur` float DEFAULT '0',
+  `rng_cur_d` float DEFAULT '0',
+  `ndc_path` varchar(512) DEFAULT NULL,
+  `remark` blob,
+  `battery_code` varchar(300) DEFAULT '',
+  `svr_ver` varchar(60) DEFAULT NULL,
+  `garvimex_ver` varchar(60) DEFAULT NULL,
+  `garvimex_sn` varchar(60) DEFAULT NULL,
+  `zaldemex_ver` varchar(60) DEFAULT NULL,
+  `guid` varchar(32) DEFAULT NULL,
+  `guid_time` varchar(20) DEFAULT NULL,
+  `product_sn` varchar(60) DEFAULT NULL,
+  `product_sn_time` varchar(20) DEFAULT NULL,
+  `cnp` int(10) NOT NULL DEFAULT '0',
+  `cnp_time` varchar(20) DEFAULT NULL,
+  `cnp_language` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `compatibility` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `batch_no` varchar(100) DEFAULT NULL,
+  `test_name` varchar(100) DEFAULT NULL,
+  `step_name` varchar(100) DEFAULT NULL,
+  `testBatch_no` char(100) DEFAULT NULL,
+  `creator` char(100) DEFAULT NULL,
+  `info` char(100) DEFAULT NULL,
+  `battery_mass` float DEFAULT '0',
+  `update_time` datetime DEFAULT NULL,
+  `step_guid` varchar(32) DEFAULT NULL,
+  `test_guid` varchar(32) DEFAULT NULL,
+  `table_name` varchar(10) DEFAULT NULL,
+  PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`,`modify_index`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+-- creator and info are never NULL: MysqlToNdc's select of an old server decodes them as they come
+DROP TABLE IF EXISTS `test_note`;
+CREATE TABLE `test_note` (
+  `pair_id` int(10) unsigned NOT NULL AUTO_INCREMENT,
+  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
+  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
+  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
+  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
+  `test_name` varchar(100) DEFAULT NULL,
+  `step_name` varchar(100) DEFAULT NULL,
+  `batch_no` varchar(100) DEFAULT NULL,
+  `testBatch_no` char(100) DEFAULT NULL,
+  `creator` char(100) NOT NULL DEFAULT '',
+  `info` char(100) NOT NULL DEFAULT '',
+  `battery_mass` float DEFAULT '0',
+  `update_time` datetime DEFAULT NULL,
+  PRIMARY KEY (`pair_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `test_note_temp`;
