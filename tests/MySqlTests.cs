@@ -117,6 +117,30 @@ public class MySqlTests
         }
     }
 
+    // DataMonitor's record-size check reads a plus device's steps through GetStepInfo: the newest edit in
+    // bts_step_modify85, else the test's steps in h_bts85_step of its day (schema.sql's 20250101)
+    [Fact]
+    public void APlusChannelsStepsComeFromItsNewestEditElseFromItsDaysStepTable()
+    {
+        var chl = new Channel { SvrIP = IP, DevType = DevType.type.BTS85, DevID = 32, UnitID = 0, ChlID = 2, TestID = 916 };
+        string[] cleanup = { "DELETE FROM test WHERE dev_uid = " + chl.DevUid, "DELETE FROM bts_step_modify85 WHERE dev_uid = " + chl.DevUid,
+            "DELETE FROM h_bts85_step20250101 WHERE dev_uid = " + chl.DevUid };
+        try
+        {
+            foreach (string sql in cleanup) MySqlHelper.ExecuteNonQuery(IP, sql);
+            MySqlHelper.ExecuteNonQuery(IP, "INSERT INTO test (test_id, dev_uid, unit_id, chl_id, table_name) VALUES (916, " + chl.DevUid + ", 0, 2, '20250101')");
+            MySqlHelper.ExecuteNonQuery(IP, "INSERT INTO h_bts85_step20250101 (test_id, dev_uid, step_data) VALUES (916, " + chl.DevUid + ", '0A00')");
+            Assert.Equal(new[] { "0A00" }, Common.MySql.GetStepInfo(chl).Select(s => s.StepData));
+            MySqlHelper.ExecuteNonQuery(IP, "INSERT INTO bts_step_modify85 (dev_uid, chl_id, test_id, modify_index, step_data) VALUES (" + chl.DevUid + ", 2, 916, 1, '0A01'), (" + chl.DevUid + ", 2, 916, 2, '0A02')");
+            Assert.Equal(new[] { "0A02" }, Common.MySql.GetStepInfo(chl).Select(s => s.StepData));
+            Assert.Equal(2, Common.MySql.GetModifyCount(IP, (byte)chl.DevType, chl.DevID, 0, 2, 916));
+        }
+        finally
+        {
+            foreach (string sql in cleanup) MySqlHelper.ExecuteNonQuery(IP, sql);
+        }
+    }
+
     // OracleHelper/Oracle through stubs/Oracle.ManagedDataAccess: service orcl on the MariaDB here
     [Fact]
     public void OracleHelpersWriteReadAndDropATable()
