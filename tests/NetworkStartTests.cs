@@ -132,5 +132,42 @@ namespace Tests
                 Assert.Equal(Common.StepType.type.cc_chg, chl.StepType);
             }
         }
+
+        [Fact]
+        public void AStartWithBusIndexMapsGoesOutOnTheMappedChannelsOnly()
+        {
+            // a BTS83 step reading CAN bus 1: bus_index_map (as schema.sql makes it) maps channel 2 to bus 3 and
+            // holds no row of channel 1, so the start with the maps goes to channel 2 alone
+            Common.MySqlHelper.DbName = "bts63"; Common.MySqlHelper.UserName = "BtsClient"; Common.MySqlHelper.Pwd = "<db-password>";
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = TypeClient(server, Common.DevType.type.BTS83, out TestServer.Dev dev))
+            {
+                Common.Channel chl1 = client.LookForChl(Common.DevType.type.BTS83, 7, 0, 1), chl2 = client.LookForChl(Common.DevType.type.BTS83, 7, 0, 2);
+                Common.MySqlHelper.ExecuteNonQuery("127.0.0.1", "DELETE FROM bus_index_map WHERE dev_uid = " + chl2.DevUid);
+                try
+                {
+                    var map = new Common.BusIndexMap { DevUid = chl2.DevUid, UnitID = chl2.UnitID, ChlID = chl2.ChlID };
+                    map.ListCanBusIndex.Add(3);
+                    Common.MySql.UpdateBusIndex("127.0.0.1", new List<Common.BusIndexMap> { map });
+                    Common.Step step = Steps();
+                    var garravex = new Common.GARRAVEX { sendType = Common.GARRAVEX.Type.Bin, CanID = 1 };
+                    var msg = new Common.GARRAVEXMessage { nMessage_Id = 0x100, Name = "BMS" };
+                    msg.vSignals.Add(new Common.GARRAVEXSignal { strName = "Volt", iLength = 16, ReadWrite = Common.GARRAVEX.ReadWrite.E_Read });
+                    garravex.messages.Add(msg);
+                    step.ListGarravex.Add(garravex);
+                    string err = "";
+                    Assert.True(client.CheckBusIndexMap(new List<Common.Channel> { chl2 }, step, true, ref err), err);
+                    client.SendStartStep(new List<Common.Channel> { chl1, chl2 }, step, null, true);
+                    WaitFor(() => dev.Running[0x70002] && chl2.IsRunning);
+                    Assert.True(dev.Running[0x70002]);
+                    Assert.False(dev.Running[0x70001]);
+                    Assert.Equal(3u, step.ListGarravex[0].CanID);
+                }
+                finally
+                {
+                    Common.MySqlHelper.ExecuteNonQuery("127.0.0.1", "DELETE FROM bus_index_map WHERE dev_uid = " + chl2.DevUid);
+                }
+            }
+        }
     }
 }
