@@ -92,6 +92,14 @@ public class ModifyDevIDTests : IDisposable
     [Fact]
     public void RenumberingDevice3To7UpdatesEveryTableAndLeavesDevice4()
     {
+        // device 4's new number typed and cleared again: its blank cell is skipped
+        Grid.CurrentCell = Row(4).Cells[NewCol];
+        Grid.BeginEdit(true);
+        Grid.EditingControl.Text = "9";
+        Grid.EndEdit();
+        Grid.BeginEdit(true);
+        Grid.EditingControl.Text = "";
+        Grid.EndEdit();
         Row(3).Cells[NewCol].Value = "7";
         Get<Button>("btnStart").PerformClick();
         Pump(() => Get<Button>("btnStart").Enabled && !Get<Button>("btnStop").Enabled);

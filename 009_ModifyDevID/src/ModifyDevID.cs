@@ -428,9 +428,9 @@ namespace ModifyDevID
             Dictionary<UInt32, UInt16> dicModifyDevInfo = new Dictionary<UInt32, UInt16>();
             foreach (DataGridViewRow row in this.dataGridView1.Rows)
             {
-                // Rows whose new-number cell was never set are skipped; only edited rows produce
-                // an update.
-                if (row.Cells[colNewDevID.Index].Value == null) continue;
+                // Rows whose new-number cell is unset or blank are skipped; only rows with a new
+                // number produce an update.
+                if (row.Cells[colNewDevID.Index].Value == null || string.IsNullOrWhiteSpace(row.Cells[colNewDevID.Index].Value.ToString())) continue;
 
                 Common.DevType.type devType = Common.DevType.TextToType(row.Cells[colDevType.Index].Value.ToString());
                 UInt16 oldDevID = UInt16.Parse(row.Cells[this.colOldDevID.Index].Value.ToString());
