@@ -19,7 +19,7 @@ public class DataMonitorTests : IDisposable
     DataMonitor.DataMonitor _form;
     TestServer.Server _server;
     bool _rows, _warnOffline;
-    string _mailIni, _ini, _iniText; // files a test adds or changes, put back by Dispose
+    string _mailIni, _ini, _iniText, _libIni, _libIniText; // files a test adds or changes, put back by Dispose
 
     /// <summary>Writes MonitorConfig.cfg (read at load) and opens the window.</summary>
     void Open(params string[] svrIPs) => Open(DateTime.Now, svrIPs);
@@ -51,6 +51,8 @@ public class DataMonitorTests : IDisposable
         File.Delete(_cfg);
         if (_mailIni != null)
             File.Delete(_mailIni);
+        if (_libIniText != null)
+            File.WriteAllText(_libIni, _libIniText);
         if (_ini != null)
         {
             if (_iniText == null)
@@ -171,6 +173,26 @@ public class DataMonitorTests : IDisposable
         if (!File.Exists(Path.Combine(BTS.ExePath(), "Mail.ini")))
             File.Copy(Path.Combine(bin, "Mail.ini"), _mailIni = Path.Combine(BTS.ExePath(), "Mail.ini"));
         long mailed = File.Exists(mailLog) ? new FileInfo(mailLog).Length : 0;
+        // the stand-in mails to the server of the Mail.ini beside it: here a listener that keeps what it is sent
+        var smtp = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        smtp.Start();
+        _libIniText = File.ReadAllText(_libIni = Path.Combine(bin, "Mail.ini"));
+        File.WriteAllText(_libIni, _libIniText.Replace("SmtpPort=25", "SmtpPort=" + ((System.Net.IPEndPoint)smtp.LocalEndpoint).Port).Replace("To=", "To=ops@localhost"));
+        var mail = new System.Text.StringBuilder();
+        Thread listener = new Thread(() =>
+        {
+            using (var c = smtp.AcceptTcpClient())
+            {
+                var r = new StreamReader(c.GetStream());
+                var w = new StreamWriter(c.GetStream()) { NewLine = "\r\n", AutoFlush = true };
+                w.WriteLine("220 localhost");
+                bool data = false;
+                for (string line; (line = r.ReadLine()) != null && line != "QUIT"; mail.AppendLine(line))
+                    if (data ? line == "." : line == "DATA") { w.WriteLine(data ? "250 queued" : "354 go on"); data = !data; }
+                    else if (!data) w.WriteLine("250 ok");
+            }
+        }) { IsBackground = true };
+        listener.Start();
         // with offline warnings on, the round saves the devices' warning flags in DataMonitor.ini
         _ini = Path.Combine(BTS.ConfigDir(), "DataMonitor.ini");
         _iniText = File.Exists(_ini) ? File.ReadAllText(_ini) : null;
@@ -196,6 +218,13 @@ public class DataMonitorTests : IDisposable
             log.Seek(mailed, SeekOrigin.Begin);
             Assert.Contains(new StreamReader(log).ReadToEnd().Split('\n'), l => l.Contains("\tmail\t2\t") && l.Contains("127.0.0.1-6"));
         }
+        // the mail says what its bytes are: UTF-8, the subject an encoded-word
+        Assert.True(listener.Join(10000));
+        smtp.Stop();
+        Assert.Contains("Content-Type: text/plain; charset=UTF-8", mail.ToString());
+        Assert.Contains("离线设备:127.0.0.1-6", mail.ToString());
+        string subject = mail.ToString().Split('\n').Single(l => l.StartsWith("Subject: =?UTF-8?B?")).Trim();
+        Assert.EndsWith("设备离线提醒", System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(subject.Substring(19, subject.Length - 21))));
         Assert.True(Get<bool>(_form, "_isRing"));
         Pump(() => Get<Button>(_form, "btnStopAlarm").Visible);
         Get<Button>(_form, "btnStopAlarm").PerformClick();

@@ -1,11 +1,12 @@
 /*
  * Stands in for SendMail.dll (native, Windows), the alert sender that 001_DataMonitor calls after each
  * check round and for offline notices: SendMail(title, message, filePath, nMode), SendSms(message, nMode),
- * SendPhone(message, nMode), SendWebChat(message, nMode); ANSI strings, cdecl.
+ * SendPhone(message, nMode), SendWebChat(message, nMode); ANSI strings (UTF-8 under Mono), cdecl.
  * Every call is recorded as one line in SendMail.log beside this library (time, kind, mode, text, file;
  * line breaks written as \n). SendMail also delivers the mail by plain SMTP to the server that Mail.ini
  * (beside this library) names in [MailInfo]: SmtpServer (default 127.0.0.1), SmtpPort (default 25),
- * From, To (addresses split by ';'); the file, when given, is named in the body. SMS, phone and WeChat
+ * From, To (addresses split by ';'); the mail is labelled UTF-8 (the subject as an RFC 2047 encoded-word);
+ * the file, when given, is named in the body. SMS, phone and WeChat
  * gateways are outside services: those alerts are recorded only. Returns 0 when done, -1 on failure.
  * DataMonitor.exe.config maps "SendMail.dll" here.
  */
@@ -100,6 +101,23 @@ static int smtp_step(FILE *io, const char *cmd, char expect)
     return reply[0] == expect ? 0 : -1;
 }
 
+/* Writes s as one RFC 2047 encoded-word (UTF-8, base64), as a header carries non-ASCII text. */
+static void put_encoded_word(FILE *io, const char *s)
+{
+    static const char b64[] = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789+/";
+    size_t n = strlen(s), i;
+    if (!n) return;
+    fputs("=?UTF-8?B?", io);
+    for (i = 0; i < n; i += 3) {
+        unsigned v = (unsigned char)s[i] << 16 | (i + 1 < n ? (unsigned char)s[i + 1] << 8 : 0) | (i + 2 < n ? (unsigned char)s[i + 2] : 0);
+        fputc(b64[v >> 18 & 63], io);
+        fputc(b64[v >> 12 & 63], io);
+        fputc(i + 1 < n ? b64[v >> 6 & 63] : '=', io);
+        fputc(i + 2 < n ? b64[v & 63] : '=', io);
+    }
+    fputs("?=", io);
+}
+
 static int smtp_send(const char *title, const char *message, const char *file)
 {
     char server[256], port[16], from[256], to[1024], cmd[1400];
@@ -132,7 +150,9 @@ static int smtp_send(const char *title, const char *message, const char *file)
     }
     rc = rc || smtp_step(io, "DATA", '3');
     if (!rc) {
-        fprintf(io, "From: <%s>\r\nSubject: %s\r\nContent-Type: text/plain; charset=GB2312\r\n\r\n", from, title ? title : "");
+        fprintf(io, "From: <%s>\r\nSubject: ", from);
+        put_encoded_word(io, title ? title : "");
+        fputs("\r\nMIME-Version: 1.0\r\nContent-Type: text/plain; charset=UTF-8\r\nContent-Transfer-Encoding: 8bit\r\n\r\n", io);
         const char *p = message ? message : "";
         int bol = 1;
         for (; *p; p++) {
