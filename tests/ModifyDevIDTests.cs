@@ -14,8 +14,11 @@ public class ModifyDevIDTests : IDisposable
     // BTS612 (type 8): device 3 is renumbered, device 4 must stay as it is
     const uint Dev3 = 80003, Dev4 = 80004, Dev7 = 80007;
     // the tables with dev_uid; external_adapter_map and the yearly RightSendBinData_yyyy, which Common.MySql and the
-    // GARRAVEX send create on demand, and the older servers' test_table are not in ModifyDevID's list
-    const string TablesSql = "SELECT DISTINCT table_name FROM information_schema.columns WHERE table_schema = 'bts63' AND column_name = 'dev_uid' AND table_name NOT IN ('external_adapter_map', 'test_table') AND table_name NOT LIKE 'RightSendBinData%'";
+    // GARRAVEX send create on demand, the older servers' test_table, the 83/85 and map tables, and the per-day and
+    // per-month history tables are not in ModifyDevID's list
+    const string TablesSql = "SELECT DISTINCT table_name FROM information_schema.columns WHERE table_schema = 'bts63' AND column_name = 'dev_uid' AND table_name NOT IN ('external_adapter_map', 'test_table', "
+        + "'aux_can_sampling_map', 'bus_index_map', 'ChlBoxMacBind', 'bts_step_modify85', 'h_bts85_step', 'h_log_mid83', 'h_log_mid84', 'h_log_mid85', 'test_modify', 'cap_plat83', 'cap_plat85', 'log_mid83', 'log_mid85') "
+        + "AND table_name NOT LIKE 'RightSendBinData%' AND table_name NOT LIKE '%20250101' AND table_name NOT LIKE '%202612'";
     readonly ModifyDevID.ModifyDevID _form;
     readonly Timer _timer = new Timer { Interval = 100 };
     DialogResult _answer = DialogResult.No;
