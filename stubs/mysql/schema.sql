@@ -112,6 +112,7 @@ CREATE TABLE `bts_dfdata_finish20250101` LIKE `bts_dfdata_finish`;
 DROP TABLE IF EXISTS `bts_dfdata_finish202612`;
 CREATE TABLE `bts_dfdata_finish202612` LIKE `bts_dfdata_finish`;
 
+-- keyed as 002's "insert ignore" copy needs it (it runs the copy a second time for servers before 2048)
 DROP TABLE IF EXISTS `bts_step_modify`;
 CREATE TABLE `bts_step_modify` (
   `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
@@ -126,7 +127,8 @@ CREATE TABLE `bts_step_modify` (
   `step_index` smallint(5) unsigned NOT NULL DEFAULT '0',
   `sim_path` varchar(266) DEFAULT NULL,
   `modify_step_id` smallint(5) unsigned NOT NULL DEFAULT '0',
-  `max_seq_id` int(10) unsigned NOT NULL DEFAULT '0'
+  `max_seq_id` int(10) unsigned NOT NULL DEFAULT '0',
+  PRIMARY KEY (`test_id`,`dev_uid`,`unit_id`,`chl_id`,`modify_index`,`step_id`,`step_index`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 -- a plus (BTS85) test's edited steps: no unit_id (Common.MySql GetStepInfo85, GetModifyStepInfo85)
