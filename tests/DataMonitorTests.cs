@@ -42,8 +42,8 @@ public class DataMonitorTests : IDisposable
     public void Dispose()
     {
         if (_rows)
-            foreach (string table in new[] { "test", "log_mid" })
-                MySqlHelper.ExecuteNonQuery("127.0.0.1", "DELETE FROM " + table + " WHERE test_id IN (970007, 970008)");
+            foreach (string table in new[] { "test", "log_mid", "bts_step_modify85" })
+                MySqlHelper.ExecuteNonQuery("127.0.0.1", "DELETE FROM " + table + " WHERE test_id IN (970007, 970008, 970009)");
         _timer.Dispose();
         if (_form != null)
             Drop();
@@ -146,7 +146,9 @@ public class DataMonitorTests : IDisposable
     public void TheCheckRoundFindsTheRunningDeviceWithoutUploadsAfterAnOfflineDevice()
     {
         // an offline BTS76 device 6 listed first, then two BTS76 devices that each run channel 2; the
-        // database holds their tests, device 7's last record 2 h old (ErrTime 30 min), device 8's just written
+        // database holds their tests, device 7's last record 2 h old (ErrTime 30 min), device 8's just written; and a
+        // BTS85 device 9 whose channel 2 runs its last step, which records every 60 min (its steps edited: bts_step_modify85),
+        // its last record 65 min old
         _server = new TestServer.Server(8001) { Version = 0x801 };
         _server.Devs.Add(new TestServer.Dev { DevID = 6, Version = 0x0100, Status = 0, DevType = DevType.type.BTS76 });
         foreach (byte devID in new byte[] { 7, 8 })
@@ -155,17 +157,33 @@ public class DataMonitorTests : IDisposable
             dev.Running[((ulong)devID << 16) | 2] = true;
             _server.Devs.Add(dev);
         }
+        TestServer.Dev plus = new TestServer.Dev { DevID = 9, Version = 0x0100, Status = 1, DevType = DevType.type.BTS85 };
+        plus.Running[0x90002] = false;
+        plus.PlusRunning[0x90002] = true;
+        plus.PlusSteps[0x90002] = new List<SqlStep> { new SqlStep { StepID = 3 } };
+        plus.StepID[0x90002] = 3;
+        _server.Devs.Add(plus);
         _server.Start();
         MySqlHelper.DbName = "bts63"; MySqlHelper.UserName = "BtsClient"; MySqlHelper.Pwd = "<db-password>";
         _rows = true;
-        foreach (int devID in new[] { 7, 8 })
+        foreach (int devID in new[] { 7, 8, 9 })
         {
-            uint testID = (uint)(970000 + devID);
+            uint testID = (uint)(970000 + devID), devUid = ValueValidate.MakeDevUid((byte)(devID == 9 ? DevType.type.BTS85 : DevType.type.BTS76), devID);
             Assert.True(MySqlHelper.ExecuteNonQuery("127.0.0.1", "INSERT INTO test (test_id,dev_uid,unit_id,chl_id,main_first_table) VALUES ("
-                + testID + "," + ValueValidate.MakeDevUid((byte)DevType.type.BTS76, devID) + ",0,2,'log_mid')") == 1, MySqlHelper.ErrorCode);
+                + testID + "," + devUid + ",0,2,'log_mid')") == 1, MySqlHelper.ErrorCode);
             Assert.True(MySqlHelper.ExecuteNonQuery("127.0.0.1", "INSERT INTO log_mid (dev_uid,unit_id,chl_id,test_id,seq_id,dataupdate) VALUES ("
-                + ValueValidate.MakeDevUid((byte)DevType.type.BTS76, devID) + ",0,2," + testID + ",1,NOW() - INTERVAL " + (devID == 7 ? 120 : 0) + " MINUTE)") == 1, MySqlHelper.ErrorCode);
+                + devUid + ",0,2," + testID + ",1,NOW() - INTERVAL " + (devID == 7 ? 120 : devID == 9 ? 65 : 0) + " MINUTE)") == 1, MySqlHelper.ErrorCode);
         }
+        SELNEVEX.TPacketStepData.Builder steps = SELNEVEX.TPacketStepData.CreateBuilder();
+        for (int i = 1; i <= 3; i++)
+        {
+            StepItem rest = new StepItem(StepType.type.rest);
+            if (i == 3)
+                rest.Prt.recordTime = SystemUnit.ToBaseValueStr("60", Unit.UnitIndex.minute);
+            steps.AddStepInfo(Proto.ProtoStep.StepItemToProto(rest, 0));
+        }
+        Assert.True(MySqlHelper.ExecuteNonQuery("127.0.0.1", "INSERT INTO bts_step_modify85 (dev_uid,chl_id,test_id,modify_index,step_data) VALUES ("
+            + ValueValidate.MakeDevUid((byte)DevType.type.BTS85, 9) + ",2,970009,1,'" + BitConverter.ToString(steps.Build().ToByteArray()).Replace("-", "") + "')") == 1, MySqlHelper.ErrorCode);
         // Mail.ini ships beside DataMonitor.exe (the stand-in SendMail.dll logs beside itself)
         string bin = Path.GetDirectoryName(typeof(DataMonitor.DataMonitor).Assembly.Location), mailLog = Path.Combine(bin, "SendMail.log");
         if (!File.Exists(Path.Combine(BTS.ExePath(), "Mail.ini")))
@@ -180,9 +198,12 @@ public class DataMonitorTests : IDisposable
         int col = Get<DataGridViewColumn>(_form, "colDataStatus").Index, idCol = Get<DataGridViewColumn>(_form, "colDevID").Index;
         Func<string, object> status = id => grid.Rows.Cast<DataGridViewRow>().Where(r => id.Equals(r.Cells[idCol].Value?.ToString()))
             .Select(r => r.Cells[col].Value).FirstOrDefault();
-        Pump(() => !string.IsNullOrEmpty(status("7") as string) && !string.IsNullOrEmpty(status("8") as string), 150);
+        Pump(() => new[] { "7", "8", "9" }.All(id => !string.IsNullOrEmpty(status(id) as string)), 150);
         Assert.Equal(Common.Resource.Resource.dataNotUpdate, status("7"));
         Assert.Equal(Common.Resource.Resource.Normal, status("8"));
+        // device 9 is checked (not free) and its uploads are normal for its step's record time
+        Assert.Equal(Common.Resource.Resource.Normal, status("9"));
+        Assert.Contains("127.0.0.1-BTS85-9-0-2记录条件时间设置为60min", Get<RichTextBox>(_form, "richTextBoxOutPut").Text);
         // the round's export (the file the mail attaches) holds all three, the offline notice names
         // device 6, and the alarm rings until stopped
         Pump(() => Get<RichTextBox>(_form, "richTextBoxResult").Text.Contains(Common.Resource.Resource.finishCheckDataStatus));

@@ -1747,7 +1747,7 @@ namespace DataMonitor
                     List<SqlStep> list = Common.MySql.GetStepInfo(chl);
                     Common.Step curStep = new Common.Step();
                     ProtoStep.StepFromProto(list, chl.ChgCurrRange, chl.DevType, curStep, false);
-                    if (chl.StepID < curStep.ListStep.Count)
+                    if (chl.StepID <= curStep.ListStep.Count)
                     {
                         StepItem curStepItem = curStep.ListStep[(int)chl.StepID - 1];
                         if (!string.IsNullOrWhiteSpace(curStepItem.Prt.recordTime))

@@ -259,12 +259,15 @@ namespace TestServer
             {
                 case BTSCS.PacketPlus.CMD_GET_DEV_INFO:
                     {
-                        // version, IP, GUID, remark and one unit holding the channels (the 83 form below BTS85 is not answered here)
+                        // version, IP, GUID, remark and one unit holding channels 1 to the device's highest (the Client builds
+                        // channels 1..ZaldemexChannel of a unit; the 83 form below BTS85 is not answered here)
                         SELNEVEX.PacketPlus req = PlusReq(cmdEx, data, SELNEVEX.TPacketGetDeviceInfo.ParseFrom);
-                        Dev dev = FindDev(req.DevID);
-                        if (dev == null || !Common.DevType.IsPlus(dev.DevType))
+                        Dev dev;
+                        lock (Devs)
+                            dev = PlusDev(req); // the plus device of the asked type: a device of another type may have its ID
+                        if (dev == null)
                             return null;
-                        SELNEVEX.TProtoZaldemexInfo.Builder unit = new SELNEVEX.TProtoZaldemexInfo.Builder { ZaldemexNo = 1, ZaldemexChannel = (uint)Channels(dev.DevID).Count,
+                        SELNEVEX.TProtoZaldemexInfo.Builder unit = new SELNEVEX.TProtoZaldemexInfo.Builder { ZaldemexNo = 1, ZaldemexChannel = (uint)dev.Running.Keys.Select(k => k & 0xFFFF).DefaultIfEmpty().Max(),
                             SoftVersion = Google.ProtocolBuffers.ByteString.CopyFromUtf8(dev.ZaldemexVer ?? Encoding.ASCII.GetString(VersionText(dev.DevID))) };
                         unit.AddDataType(new SELNEVEX.TAuxData.Builder { DataType = SELNEVEX.TDataType.MAIN, TypeCount = 1 }.Build()).AddChgCurRange(dev.CurrRange).AddDchgCurRange(dev.CurrRange);
                         SELNEVEX.DevInfo.Builder info = new SELNEVEX.DevInfo.Builder { GuidNo = Google.ProtocolBuffers.ByteString.CopyFrom(dev.Guid.ToByteArray()),

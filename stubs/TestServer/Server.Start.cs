@@ -180,7 +180,7 @@ namespace TestServer
 
         private readonly Dictionary<string, PlusStart> _plusStarts = new Dictionary<string, PlusStart>();
 
-        /// <summary>Whether the plus live-data loop runs (started with the first plus start).</summary>
+        /// <summary>Whether the plus live-data loop runs (started with the server).</summary>
         private bool _plusReport;
 
         /// <summary>

@@ -102,6 +102,7 @@ namespace TestServer
             _listener.Start();
             new Thread(AcceptLoop) { IsBackground = true }.Start();
             new Thread(ReportLoop) { IsBackground = true }.Start();
+            StartPlusReport(); // the running channels of the plus devices in the table report from the start, as the others do
         }
 
         /// <summary>
