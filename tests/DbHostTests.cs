@@ -214,9 +214,7 @@ public class DbHostTests
             Field<ToolStripMenuItem>(wnd, "MenuItemSelectAll").PerformClick();
             Field<Button>(wnd, "btnExport").PerformClick();
             var output = Field<RichTextBox>(wnd, "txtOutPut");
-            DateTime end = DateTime.Now.AddSeconds(60);
-            while (!output.Text.Contains(Common.Resource.Resource.allExportFinish) && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
-            Assert.Contains(Common.Resource.Resource.allExportFinish, output.Text);
+            Pump(() => output.Text.Contains(Common.Resource.Resource.allExportFinish));
         }
     }
 }

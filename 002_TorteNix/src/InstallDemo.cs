@@ -116,7 +116,11 @@ namespace TorteNix
                 {
                     Thread.Sleep(100);
                 }
-                return listDevUid.ConvertAll(uid => LookForDev(uid) != null && LookForDev(uid).IsOnline);
+                return listDevUid.ConvertAll(uid =>
+                {
+                    Common.Device oDev = LookForDev(uid);
+                    return oDev != null && oDev.IsOnline;
+                });
             }
             finally
             {

@@ -479,12 +479,7 @@ DROP TABLE IF EXISTS `h_bts85_step20250101`;
 CREATE TABLE `h_bts85_step20250101` LIKE `h_bts85_step`;
 
 DROP TABLE IF EXISTS `h_bts85_step202612`;
-CREATE TABLE `h_bts85_step202612` (
-  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
-  `dev_uid` int(11) unsigned NOT NULL DEFAULT '0',
-  `step_data` mediumblob,
-  PRIMARY KEY (`test_id`,`dev_uid`)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+CREATE TABLE `h_bts85_step202612` LIKE `h_bts85_step`;
 
 DROP TABLE IF EXISTS `h_bts_step_move`;
 CREATE TABLE `h_bts_step_move` (
@@ -668,22 +663,7 @@ DROP TABLE IF EXISTS `h_log_mid8520250101`;
 CREATE TABLE `h_log_mid8520250101` LIKE `h_log_mid85`;
 
 DROP TABLE IF EXISTS `h_log_mid85202612`;
-CREATE TABLE `h_log_mid85202612` (
-  `dev_uid` int(10) unsigned NOT NULL,
-  `chl_id` smallint(5) unsigned NOT NULL,
-  `test_id` int(10) unsigned NOT NULL,
-  `log_seq_id` int(10) unsigned NOT NULL,
-  `seq_id` int(10) NOT NULL DEFAULT '0',
-  `log_code` int(10) NOT NULL DEFAULT '0',
-  `value1` float NOT NULL DEFAULT '0',
-  `value2` float NOT NULL DEFAULT '0',
-  `value3` float NOT NULL DEFAULT '0',
-  `value4` float NOT NULL DEFAULT '0',
-  `value5` float NOT NULL DEFAULT '0',
-  `test_atime` datetime DEFAULT NULL,
-  `dataupdate` datetime DEFAULT NULL,
-  PRIMARY KEY (`dev_uid`,`chl_id`,`test_id`,`log_seq_id`)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+CREATE TABLE `h_log_mid85202612` LIKE `h_log_mid85`;
 
 DROP TABLE IF EXISTS `h_multichl`;
 CREATE TABLE `h_multichl` (
@@ -857,49 +837,10 @@ CREATE TABLE `log_mid` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 
 DROP TABLE IF EXISTS `log_mid83`;
-CREATE TABLE `log_mid83` (
-  `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',
-  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
-  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
-  `log_seq_id` int(10) unsigned NOT NULL DEFAULT '0',
-  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
-  `seq_id` int(10) unsigned NOT NULL DEFAULT '0',
-  `cycle` int(10) unsigned NOT NULL DEFAULT '0',
-  `step_id` smallint(5) unsigned DEFAULT '0',
-  `step_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
-  `work_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
-  `test_time` bigint(20) unsigned NOT NULL DEFAULT '0',
-  `test_vol` float NOT NULL DEFAULT '0',
-  `test_cur` float NOT NULL DEFAULT '0',
-  `test_ir` int(11) NOT NULL DEFAULT '0',
-  `test_tmp` int(11) NOT NULL DEFAULT '0',
-  `test_capchg` bigint(20) unsigned NOT NULL DEFAULT '0',
-  `test_engchg` bigint(20) unsigned NOT NULL DEFAULT '0',
-  `test_capdchg` bigint(20) unsigned NOT NULL DEFAULT '0',
-  `test_engdchg` bigint(20) unsigned NOT NULL DEFAULT '0',
-  `test_atime` datetime DEFAULT NULL,
-  `dataupdate` datetime DEFAULT NULL,
-  PRIMARY KEY (`dev_uid`,`unit_id`,`chl_id`,`test_id`,`log_seq_id`),
-  KEY `dev_uid` (`dev_uid`,`unit_id`,`chl_id`,`test_id`,`seq_id`)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+CREATE TABLE `log_mid83` LIKE `h_log_mid83`;
 
 DROP TABLE IF EXISTS `log_mid85`;
-CREATE TABLE `log_mid85` (
-  `dev_uid` int(10) unsigned NOT NULL,
-  `chl_id` smallint(5) unsigned NOT NULL,
-  `test_id` int(10) unsigned NOT NULL,
-  `log_seq_id` int(10) unsigned NOT NULL,
-  `seq_id` int(10) NOT NULL DEFAULT '0',
-  `log_code` int(10) NOT NULL DEFAULT '0',
-  `value1` float NOT NULL DEFAULT '0',
-  `value2` float NOT NULL DEFAULT '0',
-  `value3` float NOT NULL DEFAULT '0',
-  `value4` float NOT NULL DEFAULT '0',
-  `value5` float NOT NULL DEFAULT '0',
-  `test_atime` datetime DEFAULT NULL,
-  `dataupdate` datetime DEFAULT NULL,
-  PRIMARY KEY (`dev_uid`,`chl_id`,`test_id`,`log_seq_id`)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+CREATE TABLE `log_mid85` LIKE `h_log_mid85`;
 
 -- a test's records in the 84 form, as 005 NdcToMysqlWnd CreateMainFirst84 makes them: the server names a
 -- test's data tables in its row (main_first_table); one under a name chosen here
