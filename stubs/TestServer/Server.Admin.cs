@@ -121,7 +121,7 @@ namespace TestServer
                         // each channel of unit 0 with its alarm
                         PacketGetAlarmResp alarm = Reply<PacketGetAlarm, PacketGetAlarmResp>(data, out PacketGetAlarm req);
                         Dev dev = FindDev(req.DevID);
-                        foreach (ulong chl in Channels(req.DevID))
+                        foreach (ulong chl in Channels(req.DevID, (Common.DevType.type)req.DevType))
                         {
                             byte value = 0;
                             lock (Devs)

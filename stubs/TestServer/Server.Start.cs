@@ -53,7 +53,7 @@ namespace TestServer
                             return resp;
                         }
                         SELNEVEX.DevInfo83.Builder dev83 = new SELNEVEX.DevInfo83.Builder { SoftVersion = Google.ProtocolBuffers.ByteString.CopyFrom(VersionText(dev.DevID)) };
-                        foreach (IGrouping<ulong, ulong> unit in Channels(dev.DevID).GroupBy(c => (c - 1) / 8))
+                        foreach (IGrouping<ulong, ulong> unit in Channels(dev.DevID, dev.DevType).GroupBy(c => (c - 1) / 8))
                         {
                             dev83.AddZaldemexInfo(new SELNEVEX.TProtoZaldemexInfo83.Builder { ZaldemexNo = (uint)unit.Key + 1, ChlType = 1, ChgRange = dev.CurrRange, DChgRange = dev.CurrRange,
                                 ZaldemexChannel = unit.Aggregate(0u, (m, c) => m | (1u << (int)((c - 1) % 8))) }.AddCurrRange(dev.CurrRange).Build());

@@ -441,7 +441,7 @@ namespace TestServer
                         int range;
                         lock (Devs)
                             range = Devs.Where(d => d.DevID == req.DevID).Select(d => d.CurrRange).FirstOrDefault();
-                        foreach (ulong chl in Channels(req.DevID))
+                        foreach (ulong chl in Channels(req.DevID, (Common.DevType.type)req.DevType))
                             info.ListChlInfo.Add(new PacketGetChlInfo70Resp.ChlInfo { DevID = (byte)req.DevID, SubDevID = req.SubDevID, ChlID = (byte)chl, DevType = req.DevType, ChgRange = range, DChgRange = range });
                         info.Encode(resp);
                         return resp;
@@ -477,7 +477,7 @@ namespace TestServer
                             map.ListChlMap.AddRange(Devs.Where(d => d.DevID == req.DevID).SelectMany(d => d.ChlMapDb).OrderBy(m => m.SubDevID).ThenBy(m => m.MainChlMap).ThenBy(m => m.AuxChlMap));
                         if (map.ListChlMap.Count == 0)
                         {
-                            foreach (ulong chl in Channels(req.DevID))
+                            foreach (ulong chl in Channels(req.DevID, (Common.DevType.type)req.DevType))
                                 map.ListChlMap.Add(new PacketGetMap612Resp.ChlMap { MainChlMap = (byte)chl, RealChlID = (byte)(chl - 1) });
                         }
                         map.Encode(resp);
@@ -488,7 +488,7 @@ namespace TestServer
                         // the type of each real channel: main where the device has a channel
                         PacketGetChlViewResp view = Reply<PacketGetChlView, PacketGetChlViewResp>(data, out PacketGetChlView req);
                         byte[] types = new byte[512];
-                        foreach (ulong chl in Channels(req.DevID))
+                        foreach (ulong chl in Channels(req.DevID, (Common.DevType.type)req.DevType))
                             types[chl - 1] = (byte)Common.ChlType.type.main;
                         view.ChlView = types;
                         view.Encode(resp);
@@ -750,12 +750,12 @@ namespace TestServer
             }
         }
 
-        /// <summary>The channel numbers of a device (from 1), in order.</summary>
-        private List<ulong> Channels(ushort devID)
+        /// <summary>The channel numbers of a device of the type (from 1), in order.</summary>
+        private List<ulong> Channels(ushort devID, Common.DevType.type devType)
         {
             lock (Devs)
             {
-                return Devs.Where(d => d.DevID == devID).SelectMany(d => d.Running.Keys).Select(k => k & 0xFFFF).OrderBy(c => c).ToList();
+                return Devs.Where(d => d.DevID == devID && d.DevType == devType).SelectMany(d => d.Running.Keys).Select(k => k & 0xFFFF).OrderBy(c => c).ToList();
             }
         }
 
@@ -775,9 +775,9 @@ namespace TestServer
             lock (Devs)
             {
                 Dev dev = Devs.FirstOrDefault(d => d.DevID == devID);
-                List<ulong> chls = Channels(devID).Where(c => ((mask >> (int)(c - 1)) & 1) != 0).ToList();
                 if (dev == null || file == null)
                     return 0;
+                List<ulong> chls = Channels(devID, dev.DevType).Where(c => ((mask >> (int)(c - 1)) & 1) != 0).ToList();
                 foreach (ulong chl in chls)
                 {
                     ulong key = ((ulong)devID << 16) | chl;
