@@ -136,8 +136,8 @@ namespace Tests
         [Fact]
         public void AStartWithBusIndexMapsGoesOutOnTheMappedChannelsOnly()
         {
-            // a BTS83 step reading CAN bus 1: bus_index_map (as schema.sql makes it) maps channel 2 to bus 3 and
-            // holds no row of channel 1, so the start with the maps goes to channel 2 alone
+            // a BTS83 step reading a CAN DBC on bus 1: bus_index_map (as schema.sql makes it) maps channel 2 to bus 3 and
+            // holds no row of channel 1, so the start with the maps goes to channel 2 alone, its DBC sent first on bus 3
             Common.MySqlHelper.DbName = "bts63"; Common.MySqlHelper.UserName = "BtsClient"; Common.MySqlHelper.Pwd = "<db-password>";
             using (TestServer.Server server = new TestServer.Server(0))
             using (Client client = TypeClient(server, Common.DevType.type.BTS83, out TestServer.Dev dev))
@@ -150,7 +150,7 @@ namespace Tests
                     map.ListCanBusIndex.Add(3);
                     Common.MySql.UpdateBusIndex("127.0.0.1", new List<Common.BusIndexMap> { map });
                     Common.Step step = Steps();
-                    var garravex = new Common.GARRAVEX { sendType = Common.GARRAVEX.Type.Bin, CanID = 1 };
+                    var garravex = new Common.GARRAVEX { sendType = Common.GARRAVEX.Type.can, CanID = 1 };
                     var msg = new Common.GARRAVEXMessage { nMessage_Id = 0x100, Name = "BMS" };
                     msg.vSignals.Add(new Common.GARRAVEXSignal { strName = "Volt", iLength = 16, ReadWrite = Common.GARRAVEX.ReadWrite.E_Read });
                     garravex.messages.Add(msg);
@@ -162,6 +162,9 @@ namespace Tests
                     Assert.True(dev.Running[0x70002]);
                     Assert.False(dev.Running[0x70001]);
                     Assert.Equal(3u, step.ListGarravex[0].CanID);
+                    BTSCS.GARRAVEXItem sig = dev.Garravex.Single().GARRAVEXDataList.Single();
+                    Assert.Equal("Volt", sig.SignalName);
+                    Assert.Equal(3u, sig.InterfaceID);
                 }
                 finally
                 {

@@ -1,8 +1,9 @@
 // The stand-in's answers to the start sequences the Client picks by device type (Client.14.cs SendStartStep):
 // the step files of the 78/79 (binary, 70 layout), 80 (binary, channel list), 81 (proto 0xc4) and 82 forms,
-// the remark (0xc6), the 80 start, the 83 start with its test IDs and its start confirmation; the plus (BTS85)
-// sequence with its own live data; and the device information the Client asks of BTS80 and on (plus GET_INFO,
-// 0x201) in the 83 form, from which it builds their channels (the plus form: Server.Admin.cs).
+// the remark (0xc6), the signal packets (0xe6: DBCs, SMBus and custom variables, kept on the Dev), the 80 start,
+// the 83 start with its test IDs and its start confirmation; the plus (BTS85) sequence with its own live data;
+// and the device information the Client asks of BTS80 and on (plus GET_INFO, 0x201) in the 83 form, from which
+// it builds their channels (the plus form: Server.Admin.cs).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -21,6 +22,11 @@ namespace TestServer
         /// </summary>
         public Dictionary<ulong, bool> PlusRunning = new Dictionary<ulong, bool>();
         public Dictionary<ulong, List<Common.SqlStep>> PlusSteps = new Dictionary<ulong, List<Common.SqlStep>>();
+        /// <summary>
+        /// The signal packets of the last start (82/83 form, ProtocSetGARRAVEX): its CAN and RS485 DBCs (the bus in each
+        /// item's InterfaceID), SMBus and custom-variable groups, in the order they came; a packet of index 1 begins them.
+        /// </summary>
+        public List<ProtocSetGARRAVEX> Garravex = new List<ProtocSetGARRAVEX>();
     }
 
     public partial class Server
@@ -94,6 +100,21 @@ namespace TestServer
                         ProtocSetStep81Resp step = new ProtocSetStep81Resp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = PacketDefine.RESULT_NO_ERR,
                             PackIndex = ask.PackIndex, EndFlag = ask.EndFlag, Guid = ask.Guid }.AddRangeStartChlInfo(ask.StartChlInfoList).Build();
                         new PacketProtoResp((ushort)ProtocSetStep81Resp.Types.ClsCmd.CLS_CMD, step).Encode(resp);
+                        return resp;
+                    }
+                case PacketCS.CMD_SET_GARRAVEX_PACK:
+                    {
+                        // a start's signal packets (CmdStart82.SetSmbusAndGARRAVEX), kept on the device they name
+                        ProtocSetGARRAVEX ask = (ProtocSetGARRAVEX)ReadProto(data, ProtocSetGARRAVEX.ParseFrom);
+                        lock (Devs)
+                        {
+                            Dev dev = Devs.FirstOrDefault(d => d.DevID == ask.DevID && (int)d.DevType == ask.DevType);
+                            if (dev != null && ask.PackIndex <= 1)
+                                dev.Garravex.Clear();
+                            dev?.Garravex.Add(ask);
+                        }
+                        ProtocSetGARRAVEXResp garravex = new ProtocSetGARRAVEXResp.Builder { DevType = ask.DevType, DevID = ask.DevID, UnitID = ask.UnitID, Result = PacketDefine.RESULT_NO_ERR }.Build();
+                        new PacketProtoResp((ushort)(cmdEx | 0x8000), garravex).Encode(resp);
                         return resp;
                     }
                 case PacketCS.CMD_REMARK_EX:
