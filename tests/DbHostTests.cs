@@ -102,7 +102,7 @@ public class DbHostTests
     }
 
     // NdcTest's NDC->MySQL tab from its start: the import checks the server's version in db_ver as shipped and
-    // writes the .ndc named by its channel and test into the main table of the test's h_test row
+    // writes the .ndc named by its channel and test into the main table of the test's h_test row (volt, current, capacity and energy)
     [Fact]
     public void NdcTest_NdcToMysqlImportsWithTheSchemaAsShipped()
     {
@@ -130,6 +130,10 @@ public class DbHostTests
             Assert.Equal(new[] { "1", "2", "3" }, rows.Cast<System.Data.DataRowView>().Select(r => r[0].ToString()));
             Assert.Equal("32000", rows[2][1].ToString());  // 3.2 V in the base unit
             Assert.Equal((1500 * Unit.GetCurrScale(5f, false)).ToString(), rows[2][2].ToString());  // 1.5 A raw in the 5 A range
+            // the capacities and energies raw in the range, each as a factor and a value, read back as MySQL->NDC reads them (CapChange)
+            var caps = Query("SELECT factor_capchg, test_capchg, factor_capdchg, test_capdchg, factor_engchg, test_engchg, factor_engdchg, test_engdchg FROM dbhost_data WHERE test_id = 913 AND seq_id = 3")[0];
+            for (int k = 0; k < 4; k++)
+                Assert.Equal(NdcToolTests.Cap(2, k), TestCSharp.CapChange.ChangeCapEng(Convert.ToByte(caps[2 * k]), Convert.ToUInt32(caps[2 * k + 1])) / Unit.GetCurrScale(5f, false) / Unit.GetScale(Unit.UnitIndex.Ah), 6);
         }
         finally
         {

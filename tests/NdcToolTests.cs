@@ -15,12 +15,17 @@ public class NdcToolTests
 {
     static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
-    // a version-13 (or ver: 11, 12, 14) .ndc with nCount main records (3.0 V, 3.1 V, ... at curr A in the range; record nLost + 1 missing), each its own step (of 1 s)
+    // the charge and discharge capacity (Ah) and energy (Wh) of WriteNdc's run-info record i (k: 0 CCap, 1 DCap, 2 CEng, 3 DEng)
+    internal static double Cap(int i, int k) => new[] { 1.11, 2.22, 4.11, 8.22 }[k] * (i + 1);
+
+    // a version-13 (or ver: 9, 11, 12, 14) .ndc with nCount main records (3.0 V, 3.1 V, ... at curr A in the range; record nLost + 1 missing), each its own step (of 1 s)
+    // and run-info record with the capacities and energies Cap(i, k) (V9: one run-info record for all, as V9's record is the first 45 bytes of V11's)
     internal static string WriteNdc(int nCount, int nLost = -1, string name = null, NdcDefine.NdcVer ver = NdcDefine.NdcVer.V13, float range = 5, float curr = 1.5f)
     {
         string path = Path.Combine(Path.GetTempPath(), (name ?? "ndctool_" + Guid.NewGuid().ToString("N")) + ".ndc");
         var ndc = new NdcFile { FilePathMain = path, NdcVersion = ver, RealNdcVersion = ver };
-        bool plus = NdcDefine.IsPlus(ver);  // a plus version's floats in V and A, the others' in the base unit (0.1 mV, mA)
+        bool plus = NdcDefine.IsPlus(ver);  // a plus version's floats in V, A, Ah and Wh, the others' in the base unit (0.1 mV, mA, mAs, mWs)
+        double capScale = plus ? 1 : Unit.GetScale(Unit.UnitIndex.Ah);
         Assert.True(ndc.CreateFile(new List<AuxChl>(), "", ""), ndc.ErrCode);
         var buf = new NdcDefine.NdcData[1];
         buf[0].btDataMap = new byte[128];
@@ -51,13 +56,21 @@ public class NdcToolTests
         {
             NdcDefine.SetMap(runs[0].btDataMap, i, true);
             runs[0].wDataCount++;
-            runs[0].df[i] = new NdcDefine.DFDATARunInfo13 { dwTestTime = (uint)i, nATime = (uint)(new DateTime(2024, 5, 6, 7, 8, 9 + i) - new DateTime(1970, 1, 1)).TotalSeconds, nStepIndex = (uint)i + 1, nFirstSeqID = (uint)i + 1, fCurrRange = range };
+            runs[0].df[i] = new NdcDefine.DFDATARunInfo13 { dwTestTime = (uint)i, nATime = (uint)(new DateTime(2024, 5, 6, 7, 8, 9 + i) - new DateTime(1970, 1, 1)).TotalSeconds, nStepIndex = (uint)i + 1, nFirstSeqID = (uint)i + 1, fCurrRange = range,
+                fCCap = (float)(Cap(i, 0) * capScale), fDCap = (float)(Cap(i, 1) * capScale), fCEng = (float)(Cap(i, 2) * capScale), fDEng = (float)(Cap(i, 3) * capScale) };
+        }
+        if (ver == NdcDefine.NdcVer.V9)
+        {
+            runs[0].btDataMap = new byte[128];
+            NdcDefine.SetMap(runs[0].btDataMap, 0, true);
+            runs[0].wDataCount = 1;
         }
         if (ver == NdcDefine.NdcVer.V13 || ver == NdcDefine.NdcVer.V14)
             ndc.SaveRunInfoNdc(4096, 1, runs);
-        else  // V11, V12: the same fields in the shorter run-info record
+        else  // V9, V11, V12: the same fields in the shorter run-info record
             ndc.SaveRunInfoNdc(4096, 1, new[] { new NdcDefine.NdcRunInfo { btDataMap = runs[0].btDataMap, wDataCount = runs[0].wDataCount, btData = new byte[12],
-                df = runs[0].df.Concat(new NdcDefine.DFDATARunInfo13[12]).Select(r => new NdcDefine.DFDATARunInfo { dwTestTime = r.dwTestTime, nATime = r.nATime, nStepIndex = r.nStepIndex, nFirstSeqID = r.nFirstSeqID, fCurrRange = r.fCurrRange }).ToArray() } });
+                df = runs[0].df.Concat(new NdcDefine.DFDATARunInfo13[12]).Select(r => new NdcDefine.DFDATARunInfo { dwTestTime = r.dwTestTime, nATime = r.nATime, nStepIndex = r.nStepIndex, nFirstSeqID = r.nFirstSeqID, fCurrRange = r.fCurrRange,
+                    fCCap = r.fCCap, fDCap = r.fDCap, fCEng = r.fCEng, fDEng = r.fDEng }).ToArray() } });
         ndc.CloseFile();
         return path;
     }
@@ -138,7 +151,7 @@ public class NdcToolTests
         }
     }
 
-    // Export1 (MenuItemExport, shown in developer mode): the records in the first sheet and a line chart of four series in the "chart" sheet
+    // Export1 (MenuItemExport, shown in developer mode): the records (with their capacity and energy) in the first sheet and a line chart of four series in the "chart" sheet
     [Fact]
     public void NdcTest_Export1_WritesRecordsAndAChart()
     {
@@ -159,6 +172,8 @@ public class NdcToolTests
                 var sheet = wb.GetSheetAt(0);
                 Assert.Equal(3, sheet.LastRowNum);
                 Assert.Equal(3, sheet.GetRow(3).GetCell(0).NumericCellValue);
+                Assert.Equal(Cap(2, 0), sheet.GetRow(3).GetCell(4).NumericCellValue, 6);  // Ah
+                Assert.Equal(Cap(2, 2), sheet.GetRow(3).GetCell(5).NumericCellValue, 6);  // Wh
                 Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 11), sheet.GetRow(3).GetCell(7).DateCellValue);
                 var charts = ((NPOI.XSSF.UserModel.XSSFSheet)wb.GetSheet("chart")).GetDrawingPatriarch().GetCharts();
                 Assert.Equal(4, charts.Single().GetCTChart().plotArea.lineChart[0].ser.Count);
@@ -171,7 +186,16 @@ public class NdcToolTests
         }
     }
 
-    // a main .ndc opened through the args: its records in the value columns (version 13; version 5, whose view names its own list of columns)
+    // the four capacity and energy columns of a view's row: record i's of WriteNdc (the integers in the raw unit of the 5 A range)
+    static void AssertCapEng(DataGridViewRow row, int i)
+    {
+        var cols = new[] { NdcDefine.DfDataValueType.CCap, NdcDefine.DfDataValueType.DCCap, NdcDefine.DfDataValueType.CEng, NdcDefine.DfDataValueType.DCEng };
+        for (int k = 0; k < 4; k++)
+            Assert.Equal(Cap(i, k), (long)row.Cells[NdcDefine.Text(cols[k])].Value / Unit.GetCurrScale(5f, false) / Unit.GetScale(Unit.UnitIndex.Ah), 6);
+    }
+
+    // a main .ndc opened through the args: its records in the value columns (versions 13, 11 and 9 with their capacities and energies, V9's one run-info
+    // record's; version 5, whose view names its own list of columns), and the run-info file of version 13
     [Fact]
     public void NdcTest_OpensFileFromArgs_ShowsRecordsAndVersion()
     {
@@ -206,6 +230,23 @@ public class NdcToolTests
                 var grid = Field<DataGridView>(wnd, "dataGridView1");
                 Assert.Equal(3, grid.RowCount);
                 Assert.Equal(3u, grid.Rows[2].Cells[NdcDefine.Text(NdcDefine.DfDataValueType.StepID)].Value);
+                AssertCapEng(grid.Rows[2], 2);
+            }
+            foreach (var ver in new[] { NdcDefine.NdcVer.V11, NdcDefine.NdcVer.V9 })
+                using (var wnd = new TestCSharp.NdcTest(new[] { WriteNdc(3, -1, Path.GetFileNameWithoutExtension(path) + ver, ver) }))
+                {
+                    wnd.Show();
+                    Application.DoEvents();
+                    var row = Field<DataGridView>(wnd, "dataGridView1").Rows[2];
+                    Assert.Equal(32000, row.Cells[NdcDefine.Text(NdcDefine.DfDataValueType.Volt)].Value);
+                    Assert.Equal((int)(1500 * Unit.GetCurrScale(5f, false)), row.Cells[NdcDefine.Text(NdcDefine.DfDataValueType.Curr)].Value);
+                    AssertCapEng(row, ver == NdcDefine.NdcVer.V9 ? 0 : 2);
+                }
+            using (var wnd = new TestCSharp.NdcTest(new[] { Path.ChangeExtension(path, null) + "_runInfo.ndc" }))
+            {
+                wnd.Show();
+                Application.DoEvents();
+                AssertCapEng(Field<DataGridView>(wnd, "dataGridView1").Rows[1], 1);
             }
         }
         finally
@@ -317,7 +358,7 @@ public class NdcToolTests
         }
     }
 
-    // Export2 (MenuItemExportThread): the records in A and V, of version 13 (also in a range below 1 A), 11 and the plus versions 12 and 14
+    // Export2 (MenuItemExportThread): the records in A, V, Ah and Wh, of version 13 (also in a range below 1 A), 11 and the plus versions 12 and 14
     [Theory]
     [InlineData(NdcDefine.NdcVer.V13, 5f, 1.5f)]
     [InlineData(NdcDefine.NdcVer.V13, 0.005f, 0.0012345f)]
@@ -345,6 +386,8 @@ public class NdcToolTests
                 Assert.Equal(3, sheet.GetRow(3).GetCell(0).NumericCellValue);
                 Assert.Equal(curr, sheet.GetRow(3).GetCell(2).NumericCellValue, 7);  // A
                 Assert.Equal(3.1, sheet.GetRow(2).GetCell(3).NumericCellValue, 6);  // V
+                Assert.Equal(Cap(2, 0), sheet.GetRow(3).GetCell(4).NumericCellValue, 6);  // Ah
+                Assert.Equal(Cap(2, 2), sheet.GetRow(3).GetCell(5).NumericCellValue, 6);  // Wh
                 Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 11), sheet.GetRow(3).GetCell(6).DateCellValue);
             }
         }

@@ -592,7 +592,12 @@ namespace Common.Ndc
 
         public override Int64 CCap(IPool iPool)
         {
-            if (IsLogType() || IsFreeType())
+            if (IsMainData() || IsRunInfo())
+            {
+                // In the raw unit of the record's range (CCapF = CCap / scale of the range), as the integer versions store it.
+                return (Int64)(this.CCapF(iPool) * Unit.GetCurrScale(this.CurStepRangeF(iPool), false));
+            }
+            else if (IsLogType() || IsFreeType())
             {
                 return _log.Value.nCCap;
             }
@@ -624,7 +629,11 @@ namespace Common.Ndc
 
         public override Int64 DCap(IPool iPool)
         {
-            if (IsLogType() || IsFreeType())
+            if (IsMainData() || IsRunInfo())
+            {
+                return (Int64)(this.DCapF(iPool) * Unit.GetCurrScale(this.CurStepRangeF(iPool), false));
+            }
+            else if (IsLogType() || IsFreeType())
             {
                 return _log.Value.nDCCap;
             }
@@ -657,7 +666,11 @@ namespace Common.Ndc
 
         public override Int64 CEng(IPool iPool)
         {
-            if (IsLogType() || IsFreeType())
+            if (IsMainData() || IsRunInfo())
+            {
+                return (Int64)(this.CEngF(iPool) * Unit.GetCurrScale(this.CurStepRangeF(iPool), false));
+            }
+            else if (IsLogType() || IsFreeType())
             {
                 return _log.Value.nCEng;
             }
@@ -692,7 +705,11 @@ namespace Common.Ndc
 
         public override Int64 DEng(IPool iPool)
         {
-            if (IsLogType() || IsFreeType())
+            if (IsMainData() || IsRunInfo())
+            {
+                return (Int64)(this.DEngF(iPool) * Unit.GetCurrScale(this.CurStepRangeF(iPool), false));
+            }
+            else if (IsLogType() || IsFreeType())
             {
                 return _log.Value.nDCEng;
             }

@@ -734,7 +734,12 @@ namespace Common.Ndc
         /// <returns></returns>
         public override long CCap(IPool iPool)
         {
-            if (IsLogType())
+            if (IsMainData() || IsRunInfo())
+            {
+                // In the raw unit of the record's range (CCapF = CCap / scale of the range), as the integer versions store it.
+                return (long)(this.CCapF(iPool) * Unit.GetCurrScale(this.CurStepRangeF(iPool), false));
+            }
+            else if (IsLogType())
             {
                 return _log.Value.nCCap;
             }
@@ -785,7 +790,11 @@ namespace Common.Ndc
         /// <returns></returns>
         public override long DCap(IPool iPool)
         {
-            if (IsLogType())
+            if (IsMainData() || IsRunInfo())
+            {
+                return (long)(this.DCapF(iPool) * Unit.GetCurrScale(this.CurStepRangeF(iPool), false));
+            }
+            else if (IsLogType())
             {
                 return _log.Value.nDCCap;
             }
@@ -859,7 +868,11 @@ namespace Common.Ndc
         }
         public override long CEng(IPool iPool)
         {
-            if (IsLogType())
+            if (IsMainData() || IsRunInfo())
+            {
+                return (long)(this.CEngF(iPool) * Unit.GetCurrScale(this.CurStepRangeF(iPool), false));
+            }
+            else if (IsLogType())
             {
                 return _log.Value.nCEng;
             }
@@ -898,7 +911,11 @@ namespace Common.Ndc
         }
         public override long DEng(IPool iPool)
         {
-            if (IsLogType())
+            if (IsMainData() || IsRunInfo())
+            {
+                return (long)(this.DEngF(iPool) * Unit.GetCurrScale(this.CurStepRangeF(iPool), false));
+            }
+            else if (IsLogType())
             {
                 return _log.Value.nDCEng;
             }

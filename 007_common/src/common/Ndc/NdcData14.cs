@@ -498,6 +498,23 @@ namespace Common.Ndc
         {
             return (int)Math.Round(this.CurrF(iPool) * Unit.GetScale(Unit.UnitIndex.A));
         }
+        public override long CCap(IPool iPool)
+        {
+            // In the base unit (CCapF is in Ah, CEngF in Wh), as the exports and NDC->MySQL read a plus version's integers.
+            return (long)Math.Round(this.CCapF(iPool) * Unit.GetScale(Unit.UnitIndex.Ah));
+        }
+        public override long DCap(IPool iPool)
+        {
+            return (long)Math.Round(this.DCapF(iPool) * Unit.GetScale(Unit.UnitIndex.Ah));
+        }
+        public override long CEng(IPool iPool)
+        {
+            return (long)Math.Round(this.CEngF(iPool) * Unit.GetScale(Unit.UnitIndex.Wh));
+        }
+        public override long DEng(IPool iPool)
+        {
+            return (long)Math.Round(this.DEngF(iPool) * Unit.GetScale(Unit.UnitIndex.Wh));
+        }
         public override float VoltF(IPool iPool)
         {
             if (IsMainData())

@@ -589,6 +589,17 @@ namespace Common.Ndc
             return 0;
         }
 
+        public override int Volt(IPool iPool)
+        {
+            return (int)this.VoltF(iPool);
+        }
+
+        public override int Curr(IPool iPool)
+        {
+            // In the raw unit of the record's range (CurrF = Curr / scale of the range), as the integer versions store it.
+            return (int)(this.CurrF(iPool) * Unit.GetCurrScale(this.CurStepRangeF(iPool), false));
+        }
+
         public override float VoltF(IPool iPool)
         {
             if (IsMainData())
@@ -690,11 +701,14 @@ namespace Common.Ndc
         }
 
         /// <summary>
-        /// Log, free and custom records store integer capacity. Main and run-info records use the
-        /// float versions in CCapF and related methods.
+        /// Log, free and custom records store integer capacity. Main and run-info records hold
+        /// floats (CCapF and related methods), given here in the raw unit of the record's range.
         /// </summary>
         public override long CCap(IPool iPool)
         {
+            if (IsMainData() || IsRunInfo())
+                return (long)(this.CCapF(iPool) * Unit.GetCurrScale(this.CurStepRangeF(iPool), false));
+
             if (IsLogType())
                 return _log.Value.nCCap;
 
@@ -731,6 +745,9 @@ namespace Common.Ndc
 
         public override long DCap(IPool iPool)
         {
+            if (IsMainData() || IsRunInfo())
+                return (long)(this.DCapF(iPool) * Unit.GetCurrScale(this.CurStepRangeF(iPool), false));
+
             if (IsLogType())
                 return _log.Value.nDCCap;
 
@@ -764,6 +781,9 @@ namespace Common.Ndc
 
         public override long CEng(IPool iPool)
         {
+            if (IsMainData() || IsRunInfo())
+                return (long)(this.CEngF(iPool) * Unit.GetCurrScale(this.CurStepRangeF(iPool), false));
+
             if (IsLogType())
                 return _log.Value.nCEng;
 
@@ -797,6 +817,9 @@ namespace Common.Ndc
 
         public override long DEng(IPool iPool)
         {
+            if (IsMainData() || IsRunInfo())
+                return (long)(this.DEngF(iPool) * Unit.GetCurrScale(this.CurStepRangeF(iPool), false));
+
             if (IsLogType())
                 return _log.Value.nDCEng;
 
@@ -1220,6 +1243,12 @@ namespace Common.Ndc
             }
 
             return 0;
+        }
+
+        public override int CurStepRange(IPool iPool)
+        {
+            // In the integer versions' form (a range below 1 A as minus its count of nA), which Unit.GetCurrScale scales as the record's range.
+            return Unit.GetBaseCurrRange(BTS.ToDouble(this.CurStepRangeF(iPool)), false);
         }
 
         public override float CurStepRangeF(IPool iPool)
