@@ -14,7 +14,8 @@ namespace TestCSharp
             InitializeComponent();
             foreach (NdcDefine.NdcVer ver in Enum.GetValues(typeof(NdcDefine.NdcVer)))
             {
-                if (ver != NdcDefine.NdcVer.Undefine)
+                // GetValues gives a value once for each of its names (NdcVer's aliases): each version is listed once.
+                if (ver != NdcDefine.NdcVer.Undefine && !cmbVer.Items.Contains(ver))
                 {
                     cmbVer.Items.Add(ver);
                 }
