@@ -107,7 +107,7 @@ public class UpgradeTests
         string devs = string.Join(",", Dev27, Dev28, Dev83, Dev85);
         string[] tables = { "device", "channel", "multichl", "h_multichl", "thermostat_map", "h_bts_step_move", "test", "test_modify",
             "bts_step_modify", "bts_step_modify85", "cap_plat", "cap_plat83", "cap_plat85", "log_mid83", "log_mid85" };
-        foreach (string table in tables.Concat(new[] { "h_bts612_chlmap202612", "h_log_mid202612", "h_log_mid85202612" }))
+        foreach (string table in tables.Concat(new[] { "h_bts612_chlmap202612", "h_log_mid83202612", "h_log_mid85202612" }))
             Old("DELETE FROM " + table + " WHERE dev_uid IN (" + devs + ")");
         foreach (string table in new[] { "comb_garvimex_map", "usergroup", "userinfo", "guid_file" })
             Old("DELETE FROM " + table);
@@ -126,7 +126,7 @@ public class UpgradeTests
         Old("INSERT INTO cap_plat (test_id,dev_uid,unit_id,chl_id,plat1_cap,plat3_range) VALUES (5," + Dev27 + ",0,2,11,3)");
         Old("INSERT INTO cap_plat83 (test_id,dev_uid,unit_id,chl_id,plat2_vol) VALUES (6," + Dev83 + ",0,1,3.5)");
         Old("INSERT INTO cap_plat85 (test_id,dev_uid,chl_id,plat3_time) VALUES (7," + Dev85 + ",1,12)");
-        Old("INSERT INTO h_log_mid202612 (dev_uid,unit_id,chl_id,test_id,log_seq_id,seq_id) VALUES (" + Dev83 + ",0,1,6,3,4)");
+        Old("INSERT INTO h_log_mid83202612 (dev_uid,unit_id,chl_id,test_id,log_seq_id,seq_id) VALUES (" + Dev83 + ",0,1,6,3,4),(" + Dev83 + ",0,1,6,5,6)");
         Old("INSERT INTO h_log_mid85202612 (dev_uid,chl_id,test_id,log_seq_id,log_code) VALUES (" + Dev85 + ",1,7,4,9)");
         Old("INSERT INTO comb_garvimex_map (dev_type,dev_id_real,unit_id_real,chl_id_real,dev_id_map,unit_id_map,chl_id_map,comb_garvimex_flag) VALUES (17,27,0,2,28,0,3,1)");
         Old("INSERT INTO usergroup (groupname,isadmin,remark,popedomcodeex) VALUES ('g35',1,'r','FF')");
@@ -155,7 +155,7 @@ public class UpgradeTests
                 Assert.Equal("5,202612", New("SELECT test_id,table_name FROM h_test202612 WHERE dev_uid = 170027"));
                 Assert.Equal("SN27,2026,1,2,5", New("SELECT sn,production_time,zaldemex_function,kb_change_count,cnp FROM h_bts612_chlmap202612 WHERE dev_uid = 170027"));
                 Assert.True(File.Exists(Path.Combine(dir, "new", "NdcFile", "170027_0_2_5.ndc")));
-                Assert.Equal(new[] { "3", "1,B1", "1,S,2,9", "7,1,S85,3,8", "11,3", "3.5", "12", "6,3", "7,4,9", "28,0,3,1", "g35,1,FF", "u35,g35", "35,36" }, new[] {
+                Assert.Equal(new[] { "3", "1,B1", "1,S,2,9", "7,1,S85,3,8", "11,3", "3.5", "12", "6,3,4 6,5,6", "6,3,4 6,5,6", "7,4,9", "28,0,3,1", "g35,1,FF", "u35,g35", "35,36" }, new[] {
                     New("SELECT mulchl_id FROM h_multichl WHERE dev_uid = 170027"),
                     New("SELECT modify_index,batch_no FROM test_modify WHERE dev_uid = 170027"),
                     New("SELECT modify_index,CAST(step_data AS CHAR),modify_step_id,max_seq_id FROM bts_step_modify WHERE dev_uid = 170027"),
@@ -163,7 +163,8 @@ public class UpgradeTests
                     New("SELECT plat1_cap,plat3_range FROM cap_plat WHERE dev_uid = 170027"),
                     New("SELECT plat2_vol FROM cap_plat83 WHERE dev_uid = 250029"),
                     New("SELECT plat3_time FROM cap_plat85 WHERE dev_uid = 270030"),
-                    New("SELECT test_id,log_seq_id FROM log_mid83 WHERE dev_uid = 250029"),
+                    New("SELECT test_id,log_seq_id,seq_id FROM h_log_mid83202612 WHERE dev_uid = 250029 ORDER BY log_seq_id"),
+                    New("SELECT test_id,log_seq_id,seq_id FROM log_mid83 WHERE dev_uid = 250029 ORDER BY log_seq_id"),
                     New("SELECT test_id,log_seq_id,log_code FROM log_mid85 WHERE dev_uid = 270030"),
                     New("SELECT dev_id_map,unit_id_map,chl_id_map,comb_garvimex_flag FROM comb_garvimex_map WHERE dev_type = 17"),
                     New("SELECT groupname,isadmin,popedomcodeex FROM usergroup"),

@@ -1068,7 +1068,7 @@ namespace TorteNix
             {
                 return list;
             }
-            string tableLogMid = "h_log_mid" + test.TableName;
+            string tableLogMid = "h_log_mid83" + test.TableName;
             string cmdText = @"select * from " + tableLogMid + " where " + GetCnd(test);
             DataView dataView = ExecuteOld(cmdText);
             for (int i = 0; i < dataView.Count; i++)

@@ -550,32 +550,8 @@ CREATE TABLE `h_log_mid` (
 DROP TABLE IF EXISTS `h_log_mid20250101`;
 CREATE TABLE `h_log_mid20250101` LIKE `h_log_mid`;
 
--- CopyTestDataDemo reads a BTS83 test's log_seq_id from h_log_mid of its month too
 DROP TABLE IF EXISTS `h_log_mid202612`;
-CREATE TABLE `h_log_mid202612` (
-  `dev_uid` int(10) unsigned DEFAULT '0',
-  `unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0',
-  `chl_id` smallint(5) unsigned NOT NULL DEFAULT '0',
-  `test_id` int(10) unsigned NOT NULL DEFAULT '0',
-  `log_seq_id` int(10) unsigned NOT NULL DEFAULT '0',
-  `seq_id` int(10) unsigned NOT NULL DEFAULT '0',
-  `cycle` int(10) unsigned NOT NULL DEFAULT '0',
-  `step_id` smallint(5) unsigned DEFAULT '0',
-  `step_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
-  `work_type` tinyint(3) unsigned NOT NULL DEFAULT '0',
-  `test_time` bigint(20) unsigned NOT NULL DEFAULT '0',
-  `test_vol` int(11) NOT NULL DEFAULT '0',
-  `test_cur` int(11) NOT NULL DEFAULT '0',
-  `test_ir` int(11) NOT NULL DEFAULT '0',
-  `test_tmp` int(11) NOT NULL DEFAULT '0',
-  `test_capchg` bigint(20) unsigned NOT NULL DEFAULT '0',
-  `test_engchg` bigint(20) unsigned NOT NULL DEFAULT '0',
-  `test_capdchg` bigint(20) unsigned NOT NULL DEFAULT '0',
-  `test_engdchg` bigint(20) unsigned NOT NULL DEFAULT '0',
-  `test_atime` datetime DEFAULT NULL,
-  `dataupdate` datetime DEFAULT NULL,
-  KEY `dev_uid` (`dev_uid`,`unit_id`,`chl_id`,`test_id`,`seq_id`)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+CREATE TABLE `h_log_mid202612` LIKE `h_log_mid`;
 
 -- the logs of the 83 and 84 forms (005 NdcToMysqlWnd CreateLogMid83; h_log_mid84 adds the two columns
 -- MySqlToNdc13 reads) and of the plus form (CreateLogMid85)
@@ -608,6 +584,9 @@ CREATE TABLE `h_log_mid83` (
 
 DROP TABLE IF EXISTS `h_log_mid8320250101`;
 CREATE TABLE `h_log_mid8320250101` LIKE `h_log_mid83`;
+
+DROP TABLE IF EXISTS `h_log_mid83202612`;
+CREATE TABLE `h_log_mid83202612` LIKE `h_log_mid83`;
 
 DROP TABLE IF EXISTS `h_log_mid84`;
 CREATE TABLE `h_log_mid84` (
