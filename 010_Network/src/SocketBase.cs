@@ -324,7 +324,8 @@ namespace Network
         {
             if (disposing)
             {
-                // a copy: each socket's receive thread removes it from the tables once it is closed
+                // copies taken before any socket closes: each socket's receive thread removes it from the tables once it is closed
+                List<KeyValuePair<Socket, Thread>> threads = new List<KeyValuePair<Socket, Thread>>(_dicSocketThread);
                 foreach (KeyValuePair<Socket, List<PacketFC>> kvp in new List<KeyValuePair<Socket, List<PacketFC>>>(_dicSocketListPakcet))
                 {
                     System.Net.Sockets.Socket so = kvp.Key;
@@ -341,7 +342,7 @@ namespace Network
                 }
 
                 //断开任何客户端的连接。关闭所有连接
-                foreach (KeyValuePair<Socket, Thread> kvp in new List<KeyValuePair<Socket, Thread>>(_dicSocketThread))
+                foreach (KeyValuePair<Socket, Thread> kvp in threads)
                 {
                     kvp.Value.Abort();
                 }
