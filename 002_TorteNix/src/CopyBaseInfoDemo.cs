@@ -624,7 +624,10 @@ namespace TorteNix
             {
                 ExecuteNonQueryNew(listInfo);
             }
-            ExecuteNonQueryNew(strInsertSql, lstUserGroup);
+            if (!ExecuteNonQueryNew(strInsertSql, lstUserGroup))
+            {
+                return false;
+            }
 
             listInfo.Clear();
 
@@ -651,7 +654,10 @@ namespace TorteNix
             {
                 ExecuteNonQueryNew(listInfo);
             }
-            ExecuteNonQueryNew(strInsertSql, lstUserGroup);
+            if (!ExecuteNonQueryNew(strInsertSql, lstUserGroup))
+            {
+                return false;
+            }
 
             LogFile.LogHit("完成拷贝用户信息");
 
@@ -1252,16 +1258,17 @@ namespace TorteNix
 
                 LogFile.LogDebug(string.Format("新建连接获取SIM数据，OnLineIndex:{0}", _downLoadClient.OnLineIndex));
 
-                while (_downLoadClient != null)
+                DownloadSvrData client;
+                while ((client = _downLoadClient) != null)
                 {
-                    if (_downLoadClient.TimeOut)
+                    if (client.TimeOut)
                     {
-                        _parent.LogError(string.Format(Resource1.getSimTimeout, _downLoadClient.SvrIP));
+                        _parent.LogError(string.Format(Resource1.getSimTimeout, client.SvrIP));
                         return false; 
                     }
-                    if (_downLoadClient.ConnectCount > 1) //重试一次
+                    if (client.ConnectCount > 1) //重试一次
                     {
-                        _parent.LogError(string.Format(Resource1.getSimDisonnect, _downLoadClient.SvrIP));
+                        _parent.LogError(string.Format(Resource1.getSimDisonnect, client.SvrIP));
                         return false;
                     }
                     Thread.Sleep(1000);
@@ -1521,16 +1528,17 @@ namespace TorteNix
 
                 LogFile.LogDebug(string.Format("新建连接获取GUID数据，OnLineIndex:{0}", _downLoadClient.OnLineIndex));
 
-                while (_downLoadClient != null)
+                DownloadSvrData client;
+                while ((client = _downLoadClient) != null)
                 {
-                    if (_downLoadClient.TimeOut)
+                    if (client.TimeOut)
                     {
-                        _parent.LogError(string.Format(Resource1.getGuidTimeout, _downLoadClient.SvrIP));
+                        _parent.LogError(string.Format(Resource1.getGuidTimeout, client.SvrIP));
                         return false;
                     }
-                    if (_downLoadClient.ConnectCount > 1) //重试一次
+                    if (client.ConnectCount > 1) //重试一次
                     {
-                        _parent.LogError(string.Format(Resource1.getGuidTimeout, _downLoadClient.SvrIP));
+                        _parent.LogError(string.Format(Resource1.getGuidTimeout, client.SvrIP));
                         return false;
                     }
                     Thread.Sleep(1000);
@@ -1596,16 +1604,17 @@ namespace TorteNix
 
                     LogFile.LogDebug(string.Format("新建连接从服务器{0}获取设备{1}的tmp文件，OnLineIndex:{2}", _downLoadClient.SvrIP, ValueValidate.MakeDevUid(_downLoadClient.DevType, _downLoadClient.DevID), _downLoadClient.OnLineIndex));
 
-                    while (_downLoadClient != null)
+                    DownloadSvrData client;
+                    while ((client = _downLoadClient) != null)
                     {
-                        if (_downLoadClient.TimeOut)
+                        if (client.TimeOut)
                         {
-                            _parent.LogError(string.Format(Resource2.getGarvimexTmpTimeout, _downLoadClient.SvrIP, ValueValidate.MakeDevUid(_downLoadClient.DevType, _downLoadClient.DevID)));
+                            _parent.LogError(string.Format(Resource2.getGarvimexTmpTimeout, client.SvrIP, ValueValidate.MakeDevUid(client.DevType, client.DevID)));
                             return false;
                         }
-                        if (_downLoadClient.ConnectCount > 1) //重试一次
+                        if (client.ConnectCount > 1) //重试一次
                         {
-                            _parent.LogError(string.Format(Resource2.getGarvimexTmpTimeout, _downLoadClient.SvrIP, ValueValidate.MakeDevUid(_downLoadClient.DevType, _downLoadClient.DevID)));
+                            _parent.LogError(string.Format(Resource2.getGarvimexTmpTimeout, client.SvrIP, ValueValidate.MakeDevUid(client.DevType, client.DevID)));
                             return false;
                         }
                         Thread.Sleep(1000);
