@@ -113,7 +113,7 @@ namespace TorteNix
                         // ImagePath points at the service executable, so two GetDirectoryName
                         // calls drop the file and its folder. For example, "C:\Svr\bin\svc.exe"
                         // becomes "C:\Svr".
-                        _OldPath = Path.GetDirectoryName(Path.GetDirectoryName(imagePath));
+                        _OldPath = Path.GetDirectoryName(Path.GetDirectoryName(GetExePath(imagePath)));
                         txtPath.Text = _OldPath;
                     }
                     
@@ -164,6 +164,18 @@ namespace TorteNix
             {
                 LogFile.LogErr("SetCurrSvrInfo" + ex.ToString());
             }
+        }
+
+        private static string GetExePath(string imagePath)
+        {
+            var exePath = imagePath.Trim();
+            if (exePath.StartsWith("\""))
+            {
+                int end = exePath.IndexOf('"', 1);
+                return end > 0 ? exePath.Substring(1, end - 1) : exePath.Substring(1);
+            }
+            int exe = exePath.IndexOf(".exe", StringComparison.OrdinalIgnoreCase);
+            return exe > 0 ? exePath.Substring(0, exe + 4) : exePath;
         }
 
         private void SetNewSvrInfo()
