@@ -21,7 +21,7 @@ namespace CommonCtrl
             get { return _selectColor; }
             set { _selectColor = value; }
         }
-        private Color _selectColor = Color.Yellow;
+        private Color _selectColor = Color.FromArgb(47, 47, 54);
         /// <summary>
         /// Outline width of the circle: 2 while the mouse is over the control, 1 otherwise. It is
         /// set by the handlers added in OnCreateControl.
@@ -63,7 +63,7 @@ namespace CommonCtrl
                     grf.DrawEllipse(pen, 1, y1, nCount, nCount);
                 }
 
-                using (SolidBrush brush = new SolidBrush(Color.FromArgb(47, 47, 54)))
+                using (SolidBrush brush = new SolidBrush(_selectColor))
                 {
                     if (Checked)
                     {

@@ -17,7 +17,7 @@ namespace CommonCtrl.NwCtrlEx
             get => _selectColor;
             set => _selectColor = value;
         }
-        Color _selectColor = Color.Yellow;
+        Color _selectColor = Color.FromArgb(47, 47, 54);
 
         /// <summary>
         /// Pen width for the box frame, 1 normally and 2 while the mouse is over the control.
@@ -57,7 +57,7 @@ namespace CommonCtrl.NwCtrlEx
                     g.DrawRectangle(checkPen, 1, startY, nCheckSize, nCheckSize);
                 }
                 //绘制对勾
-                using (var checkBrush = new SolidBrush(Color.FromArgb(47, 47, 54)))
+                using (var checkBrush = new SolidBrush(_selectColor))
                 {
                     if (Checked)
                     {
