@@ -174,19 +174,24 @@ namespace CommonCtrl
                             MessageBox.Show(string.Format(Common.Resource.Resource1.auxVoltVarNameErrTopFormat, sInput), Common.Resource.Resource.error,
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
-
-                        string sVolt7 = sInput.ToString().Substring(0, 8);
-                        // Everything after the eight-character prefix is the channel number, e.g.
-                        // "AuxVolt_12" gives "12" and AuxID 12.
-                        string sNum9 = sInput.ToString().Substring(8);
-                        if (sVolt7 != "AuxVolt_" || !ValueValidate.IsNumber(sNum9))
+                        else
                         {
-                            MessageBox.Show(string.Format(Common.Resource.Resource1.auxVoltVarNameErrTopFormat, sInput), Common.Resource.Resource.error,
-                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            string sVolt7 = sInput.ToString().Substring(0, 8);
+                            // Everything after the eight-character prefix is the channel number, e.g.
+                            // "AuxVolt_12" gives "12" and AuxID 12.
+                            string sNum9 = sInput.ToString().Substring(8);
+                            if (sVolt7 != "AuxVolt_" || !ValueValidate.IsNumber(sNum9))
+                            {
+                                MessageBox.Show(string.Format(Common.Resource.Resource1.auxVoltVarNameErrTopFormat, sInput), Common.Resource.Resource.error,
+                            MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
+                            else
+                            {
+                                // The channel number comes from the text the user edited, not from
+                                // VarName, so editing the suffix changes the channel.
+                                paramValue1.AuxID = uint.Parse(sNum9);
+                            }
                         }
-                        // The channel number comes from the text the user edited, not from
-                        // VarName, so editing the suffix changes the channel.
-                        paramValue1.AuxID = uint.Parse(sNum9);
                     }
                     else if (sPre8Char == "AuxTemp_")
                     {
@@ -196,15 +201,20 @@ namespace CommonCtrl
                             MessageBox.Show(string.Format(Common.Resource.Resource1.auxTempVarNameErrTopFormat, sInput), Common.Resource.Resource.error,
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
-
-                        string sVolt7 = sInput.ToString().Substring(0, 8);
-                        string sNum9 = sInput.ToString().Substring(8);
-                        if (sVolt7 != "AuxTemp_" || !ValueValidate.IsNumber(sNum9))
+                        else
                         {
-                            MessageBox.Show(string.Format(Common.Resource.Resource1.auxTempVarNameErrTopFormat, sInput), Common.Resource.Resource.error,
-                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            string sVolt7 = sInput.ToString().Substring(0, 8);
+                            string sNum9 = sInput.ToString().Substring(8);
+                            if (sVolt7 != "AuxTemp_" || !ValueValidate.IsNumber(sNum9))
+                            {
+                                MessageBox.Show(string.Format(Common.Resource.Resource1.auxTempVarNameErrTopFormat, sInput), Common.Resource.Resource.error,
+                            MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
+                            else
+                            {
+                                paramValue1.AuxID = uint.Parse(sNum9);
+                            }
                         }
-                        paramValue1.AuxID = uint.Parse(sNum9);
                     }
                 }
 
