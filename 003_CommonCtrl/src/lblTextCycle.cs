@@ -203,33 +203,48 @@ namespace CommonCtrl
                     {
                         string auxTmp = txtStartStep.Text;
                         if (auxTmp.Length < 9)
+                        {
                             MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, auxTmp), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        string auxTmpTop8 = auxTmp.ToString().Substring(0, 8);
+                        }
+                        else
+                        {
+                            string auxTmpTop8 = auxTmp.ToString().Substring(0, 8);
 
-                        string auxTmpLast = auxTmp.ToString().Substring(8);
-
-                        if (auxTmpTop8 != "AuxVolt_" || !ValueValidate.IsNumber(auxTmpLast))
-                            MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, auxTmp), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-
-                        // The AuxID is taken from the digits after the 8-character prefix. For
-                        // example, "AuxVolt_12" gives AuxID 12. It is written into the shared
-                        // ParamValueBase object before that object is stored in the item.
-                        paramValue1.AuxID = uint.Parse(auxTmpLast);
+                            string auxTmpLast = auxTmp.ToString().Substring(8);
+                            if (auxTmpTop8 != "AuxVolt_" || !ValueValidate.IsNumber(auxTmpLast))
+                            {
+                                MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, auxTmp), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
+                            else
+                            {
+                                // The AuxID is taken from the digits after the 8-character prefix. For
+                                // example, "AuxVolt_12" gives AuxID 12. It is written into the shared
+                                // ParamValueBase object before that object is stored in the item.
+                                paramValue1.AuxID = uint.Parse(auxTmpLast);
+                            }
+                        }
                     }
                     else if (varNameTmpTop8 == "AuxTemp_")
                     {
                         string auxTmp = txtStartStep.Text;
                         if (auxTmp.Length < 9)
+                        {
                             MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, auxTmp), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-
-                        string auxTmpTop8 = auxTmp.ToString().Substring(0, 8);
-                        string auxTmpLast = auxTmp.ToString().Substring(8);
-
-                        if (auxTmpTop8 != "AuxTemp_" || !ValueValidate.IsNumber(auxTmpLast))
-                            MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, auxTmp), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-
-                        // Same rule as the voltage case. For example, "AuxTemp_3" gives AuxID 3.
-                        paramValue1.AuxID = uint.Parse(auxTmpLast);
+                        }
+                        else
+                        {
+                            string auxTmpTop8 = auxTmp.ToString().Substring(0, 8);
+                            string auxTmpLast = auxTmp.ToString().Substring(8);
+                            if (auxTmpTop8 != "AuxTemp_" || !ValueValidate.IsNumber(auxTmpLast))
+                            {
+                                MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, auxTmp), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
+                            else
+                            {
+                                // Same rule as the voltage case. For example, "AuxTemp_3" gives AuxID 3.
+                                paramValue1.AuxID = uint.Parse(auxTmpLast);
+                            }
+                        }
                     }
                 }
 
@@ -261,33 +276,47 @@ namespace CommonCtrl
                     {
                         string auxTmp = txtCycleCount.Text;
                         if (auxTmp.Length < 9)
+                        {
                             MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, auxTmp), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-
-                        string auxTmpTop8 = auxTmp.ToString().Substring(0, 8);
-                        string auxTmpLast = auxTmp.ToString().Substring(8);
-
-                        if (auxTmpTop8 != "AuxVolt_" || !ValueValidate.IsNumber(auxTmpLast))
-                            MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, auxTmp), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-
-                        // AuxID for the cycle-count variable comes from the digits after
-                        // "AuxVolt_".
-                        paramValue2.AuxID = uint.Parse(auxTmpLast);
+                        }
+                        else
+                        {
+                            string auxTmpTop8 = auxTmp.ToString().Substring(0, 8);
+                            string auxTmpLast = auxTmp.ToString().Substring(8);
+                            if (auxTmpTop8 != "AuxVolt_" || !ValueValidate.IsNumber(auxTmpLast))
+                            {
+                                MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, auxTmp), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
+                            else
+                            {
+                                // AuxID for the cycle-count variable comes from the digits after
+                                // "AuxVolt_".
+                                paramValue2.AuxID = uint.Parse(auxTmpLast);
+                            }
+                        }
                     }
                     else if (varNameTmpTop8 == "AuxTemp_")
                     {
                         string auxTmp = txtCycleCount.Text;
                         if (auxTmp.Length < 9)
+                        {
                             MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, auxTmp), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-
-                        string auxTmpTop8 = auxTmp.ToString().Substring(0, 8);
-                        string auxTmpLast = auxTmp.ToString().Substring(8);
-
-                        if (auxTmpTop8 != "AuxTemp_" || !ValueValidate.IsNumber(auxTmpLast))
-                            MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, auxTmp), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-
-                        // AuxID for the cycle-count variable comes from the digits after
-                        // "AuxTemp_".
-                        paramValue2.AuxID = uint.Parse(auxTmpLast);
+                        }
+                        else
+                        {
+                            string auxTmpTop8 = auxTmp.ToString().Substring(0, 8);
+                            string auxTmpLast = auxTmp.ToString().Substring(8);
+                            if (auxTmpTop8 != "AuxTemp_" || !ValueValidate.IsNumber(auxTmpLast))
+                            {
+                                MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, auxTmp), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
+                            else
+                            {
+                                // AuxID for the cycle-count variable comes from the digits after
+                                // "AuxTemp_".
+                                paramValue2.AuxID = uint.Parse(auxTmpLast);
+                            }
+                        }
                     }
                 }
 
