@@ -359,16 +359,21 @@ namespace CommonCtrl
                             {
                                 MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, tmpVarName), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
-
-                            string prefix = tmpVarName.ToString().Substring(0, 8);
-                            string varNameEndNum = tmpVarName.ToString().Substring(8);
-                            if (prefix != "AuxVolt_" || !ValueValidate.IsNumber(varNameEndNum))
+                            else
                             {
-                                MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, tmpVarName), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                string prefix = tmpVarName.ToString().Substring(0, 8);
+                                string varNameEndNum = tmpVarName.ToString().Substring(8);
+                                if (prefix != "AuxVolt_" || !ValueValidate.IsNumber(varNameEndNum))
+                                {
+                                    MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, tmpVarName), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                }
+                                else
+                                {
+                                    // The channel number is the text after the 8-character prefix. For
+                                    // example, "AuxVolt_12" gives AuxID 12.
+                                    this.paramValue1.AuxID = uint.Parse(varNameEndNum);
+                                }
                             }
-                            // The channel number is the text after the 8-character prefix. For
-                            // example, "AuxVolt_12" gives AuxID 12.
-                            this.paramValue1.AuxID = uint.Parse(varNameEndNum);
 
                         }
                         else if (varNamePrefix == "AuxTemp_")
@@ -378,14 +383,19 @@ namespace CommonCtrl
                             {
                                 MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, tmpVarName), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
-
-                            string prefix = tmpVarName.ToString().Substring(0, 8);
-                            string varNameEndNum = tmpVarName.ToString().Substring(8);
-                            if (prefix != "AuxTemp_" || !ValueValidate.IsNumber(varNameEndNum))
+                            else
                             {
-                                MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, tmpVarName), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                string prefix = tmpVarName.ToString().Substring(0, 8);
+                                string varNameEndNum = tmpVarName.ToString().Substring(8);
+                                if (prefix != "AuxTemp_" || !ValueValidate.IsNumber(varNameEndNum))
+                                {
+                                    MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, tmpVarName), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                }
+                                else
+                                {
+                                    this.paramValue1.AuxID = uint.Parse(varNameEndNum);
+                                }
                             }
-                            this.paramValue1.AuxID = uint.Parse(varNameEndNum);
                         }
                     }
                     //*********TextBox1 End*/
@@ -425,14 +435,19 @@ namespace CommonCtrl
                             {
                                 MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, tmpVarName), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
-
-                            string prefix = tmpVarName.ToString().Substring(0, 8);
-                            string varNameEndNum = tmpVarName.ToString().Substring(8);
-                            if (prefix != "AuxVolt_" || !ValueValidate.IsNumber(varNameEndNum))
+                            else
                             {
-                                MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, tmpVarName), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                string prefix = tmpVarName.ToString().Substring(0, 8);
+                                string varNameEndNum = tmpVarName.ToString().Substring(8);
+                                if (prefix != "AuxVolt_" || !ValueValidate.IsNumber(varNameEndNum))
+                                {
+                                    MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, tmpVarName), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                }
+                                else
+                                {
+                                    this.paramValue2.AuxID = uint.Parse(varNameEndNum);
+                                }
                             }
-                            this.paramValue2.AuxID = uint.Parse(varNameEndNum);
 
                         }
                         else if (varNamePrefix == "AuxTemp_")
@@ -442,14 +457,19 @@ namespace CommonCtrl
                             {
                                 MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, tmpVarName), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
-
-                            string prefix = tmpVarName.ToString().Substring(0, 8);
-                            string varNameEndNum = tmpVarName.ToString().Substring(8);
-                            if (prefix != "AuxTemp_" || !ValueValidate.IsNumber(varNameEndNum))
+                            else
                             {
-                                MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, tmpVarName), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                string prefix = tmpVarName.ToString().Substring(0, 8);
+                                string varNameEndNum = tmpVarName.ToString().Substring(8);
+                                if (prefix != "AuxTemp_" || !ValueValidate.IsNumber(varNameEndNum))
+                                {
+                                    MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, tmpVarName), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                }
+                                else
+                                {
+                                    this.paramValue2.AuxID = uint.Parse(varNameEndNum);
+                                }
                             }
-                            this.paramValue2.AuxID = uint.Parse(varNameEndNum);
                         }
                     }
                     //*********TextBox2 End*/
