@@ -186,6 +186,7 @@ namespace Common
 
                     };
                 LogFile.LogHit(string.Format("添加Access数据表主表列字段"));
+                SetColumnsNullable(catalog, columns_new);
                 UpdateAccessTable(catalog, table, MDBPath, columns_new);
 
 
@@ -202,6 +203,7 @@ namespace Common
                         new ADOX.ColumnClass { Name = string.Format("Step{0}_SPI", i1), Type = DataTypeEnum.adLongVarWChar },
                         new ADOX.ColumnClass { Name = string.Format("Step{0}_SPT", i1), Type = DataTypeEnum.adLongVarWChar }
                     };
+                    SetColumnsNullable(catalog, columns_new_);
                     UpdateAccessTable(catalog, table, MDBPath, columns_new_);
                 }
 
@@ -221,6 +223,7 @@ namespace Common
                 };
 
                 LogFile.LogHit(string.Format("添加Access数据表测试数据列字段"));
+                SetColumnsNullable(catalog, columns_new__);
                 UpdateAccessTable(catalog, table, MDBPath, columns_new__);
 
                 var columns_others = new ADOX.Column[] {
@@ -235,6 +238,7 @@ namespace Common
 
                 };
                 LogFile.LogHit(string.Format("添加Access数据表其他数据列字段"));
+                SetColumnsNullable(catalog, columns_others);
                 UpdateAccessTable(catalog, table, MDBPath, columns_others);
             }
             
@@ -247,6 +251,17 @@ namespace Common
             // True even if individual batches failed, because UpdateAccessTable logs and swallows
             // its own errors.
             return true;
+        }
+
+        private static void SetColumnsNullable(ADOX.Catalog catalog, ADOX.Column[] columns)
+        {
+            foreach (var item in columns)
+            {
+                item.ParentCatalog = catalog;
+                item.Attributes = ColumnAttributesEnum.adColNullable;
+                if (item.Type == DataTypeEnum.adLongVarWChar)
+                    item.Properties["Jet OLEDB:Allow Zero Length"].Value = true;
+            }
         }
 
     }
