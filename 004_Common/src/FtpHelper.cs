@@ -146,8 +146,10 @@ namespace Common
         //获取当前目录下文件列表(仅文件夹)
         public static string[] GetDirectoryList(string urlpath, string username, string password)
         {
-            // A null from a failed listing makes the foreach below throw.
+            // A null from a failed listing is treated as an empty listing.
             string[] file_list = GetFilesDetailList(urlpath, username, password);
+            if (file_list == null)
+                file_list = new string[0];
 
             //取出文件名，存放到string数组
             string dir = string.Empty;
@@ -227,8 +229,10 @@ namespace Common
                 // The reported size comes from the SIZE reply through ContentLength; the cast
                 // truncates files of 2 GB or more. -1 signals an error.
                 request.Method = "SIZE";
-                WebResponse response = request.GetResponse();
-                return (Int32)response.ContentLength;
+                using (WebResponse response = request.GetResponse())
+                {
+                    return (Int32)response.ContentLength;
+                }
             }
             catch (Exception ex)
             {
