@@ -141,7 +141,7 @@ namespace Common
                         // sort direction; only the names are used here.
                         Dictionary<string, object> dicK = dicI["key"] as Dictionary<string, object>;
                         // A compound index matches only on the fields the object actually carries;
-                        // if none are present, the And holds an empty list of conditions.
+                        // if none are present, the index adds nothing to the Or.
                         if (dicK.Count > 1)
                         {
                             List<FilterDefinition<T>> filterK = new List<FilterDefinition<T>>();
@@ -153,7 +153,10 @@ namespace Common
                                 }
                             }
 
-                            filter_.Add(filter.And(filterK));
+                            if (filterK.Count > 0)
+                            {
+                                filter_.Add(filter.And(filterK));
+                            }
                         }
                         else
                         {
@@ -282,6 +285,7 @@ namespace Common
                     //先按照传入的条件排序
                     if (dicSort != null)
                     {
+                        List<SortDefinition<T>> listSort = new List<SortDefinition<T>>();
                         foreach (var item in dicSort)
                         {
                             // Entries whose direction is 0 are skipped, and so are any other
@@ -295,16 +299,20 @@ namespace Common
                             if (1 == item.Value.Item2)
                             {
                                 SortDefinition<T> sort = Builders<T>.Sort.Ascending(item.Key);
-                                // Each Sort call replaces the previous sort definition on the
-                                // fluent query, so with several keys only the last applied key
-                                // orders the results.
-                                smp = smp.Sort(sort);
+                                // Sort keys are collected in order and combined into one sort
+                                // definition after the loop.
+                                listSort.Add(sort);
                             }
                             else if (-1 == item.Value.Item2)
                             {
                                 SortDefinition<T> sort = Builders<T>.Sort.Descending(item.Key);
-                                smp = smp.Sort(sort);
+                                listSort.Add(sort);
                             }
+                        }
+
+                        if (listSort.Count > 0)
+                        {
+                            smp = smp.Sort(Builders<T>.Sort.Combine(listSort));
                         }
                     }
 
