@@ -16,7 +16,10 @@ namespace Common {
         static IMongoDatabase db = null;
 
         public static String FormatConnStr(string ip, string port, string user, string pwd, string dbname) {
-            return string.Format("mongodb://{0}:{1}", ip, port);
+            if (string.IsNullOrEmpty(user)) {
+                return string.Format("mongodb://{0}:{1}/{2}", ip, port, dbname);
+            }
+            return string.Format("mongodb://{0}:{1}@{2}:{3}/{4}", Uri.EscapeDataString(user), Uri.EscapeDataString(pwd ?? ""), ip, port, dbname);
 
         }
 
