@@ -338,6 +338,11 @@ namespace Common
                 LogErrDevType();
                 return 0;
             }
+            if (nTestID == 0)
+            {
+                nTestID = GetCurrTestID(strSvrIP,
+                    (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID);
+            }
             string strSql;
             if (MySql.GetSvrVersion(strSvrIP) < Version.ServerVersion.Version_864)
             {
