@@ -464,18 +464,19 @@ namespace Common
             // 旧版本（2.9.105之前一直是用的test_note存放的备注信息）
             foreach (string strTemp in listGuid)
             {
+                string strRemarkSql;
                 if (serVersion < Version.ServerVersion.BTSSERVER_SOFTWARE_VERSION)
                 {
-                    strRemark = StrChg.UnicodeToUtf8Str(StrChg.ChgSymbol(strRemark));
+                    strRemarkSql = StrChg.UnicodeToUtf8Str(StrChg.ChgSymbol(strRemark));
                 }
                 else
                 {
-                    strRemark = StrChg.ChgSymbol(strRemark);
+                    strRemarkSql = StrChg.ChgSymbol(strRemark);
                 }
 
                 string sqlSelect = "select * from " + strTemp + " where dev_uid = " + ValueValidate.MakeDevUid((byte)devType, nDevID)
                                               + " and unit_id = " + nUnitID + " and chl_id = " + nChlID
-                                              + " and (info like '" + strRemark + "' or info like '" + strRemark + " #up#') ";
+                                              + " and (info like '" + strRemarkSql + "' or info like '" + strRemarkSql + " #up#') ";
                 if (serVersion < Version.ServerVersion.BTSSERVER_SOFTWARE_VERSION)
                 {
                     sqlSelect += "order by pair_id desc";
