@@ -584,9 +584,13 @@ namespace Common
                     return 0;
                 }
 
-                // The union is not re-sorted, so row 0 holds the first table's maximum, not the
-                // overall one.
-                return (int)Sql.ParseInt32(dv, 0, "test_datasn_max");
+                // The union is not re-sorted, so every row is checked for the overall maximum.
+                int nMax = 0;
+                for (int i = 0; i < dv.Count; i++)
+                {
+                    nMax = Math.Max(nMax, (int)Sql.ParseInt32(dv, i, "test_datasn_max"));
+                }
+                return nMax;
             }
             catch (Exception ex)
             {
@@ -647,9 +651,13 @@ namespace Common
                     return 0;
                 }
 
-                // With several tables this reads only the first table's count; the other counts
-                // are not added in.
-                return (int)Sql.ParseInt32(dv, 0, "Count(*)");
+                // With several tables each row holds one table's count; the counts are added up.
+                int nTotal = 0;
+                for (int i = 0; i < dv.Count; i++)
+                {
+                    nTotal += (int)Sql.ParseInt32(dv, i, "Count(*)");
+                }
+                return nTotal;
             }
             catch (Exception ex)
             {
@@ -1023,7 +1031,7 @@ namespace Common
                     UInt64 startTime = GetStartTimeUInt64(strIP, chl.Garvimex.Nuid, chl.RealChlID, testID);
                     // The end time is now in microseconds since 1970 UTC, the same unit the start
                     // and log times use.
-                    UInt64 endTime = (UInt64)(DateTime.Now - new DateTime(1970, 1, 1)).TotalMilliseconds * 1000;
+                    UInt64 endTime = (UInt64)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds * 1000;
 
 
                     List<Weltaren.WeltarenFile.WeltarenLog9> tempList;
@@ -1062,6 +1070,7 @@ namespace Common
                     UInt32 unitNuid = TALVABEX.BTS.ChangeNuid(chl.Garvimex.Nuid);
                     string strTableName = string.Format("talvabex02_data_comprehensive_{0}_{1}", string.Format("{0:x8}", unitNuid), chl.RealChlID);
                     List<string> listTableName = GetLikeTableName(strIP, strTableName);
+                    listTableName.RemoveAll(p => p.Length > strTableName.Length && p[strTableName.Length] != '_');
                     List<string> listSql = new List<string>();
                     int tableNameCount = listTableName.Count;
                     if (tableNameCount > 0)
