@@ -263,6 +263,13 @@ namespace Common
                         commd.Transaction = transaction;
                         commd.Connection = conn;
                         commd.CommandType = CommandType.Text;
+                        if (commandParameters != null)
+                        {
+                            foreach (OracleParameter parm in commandParameters)
+                            {
+                                commd.Parameters.Add(parm);
+                            }
+                        }
                         var sumAffectedRows = 0;
                         foreach (var item in cmdText)
                         {
@@ -276,6 +283,7 @@ namespace Common
                         // Commit happens only after every statement succeeds. An exception leaves
                         // it uncommitted, and disposing the connection rolls it back, so no
                         // statement from a failed batch persists.
+                        commd.Parameters.Clear();
                         transaction.Commit();
                         return sumAffectedRows;
                     }
@@ -305,14 +313,13 @@ namespace Common
             OracleCommand cmd = new OracleCommand();
             cmd.CommandTimeout = _CommandTimeout;
             _errorCode = string.Empty;
-            using (OracleConnection conn = new OracleConnection(Conn(strIP)))
+            OracleConnection conn = new OracleConnection(Conn(strIP));
             {
                 try
                 {
                     PrepareCommand(cmd, conn, null, cmdText, commandParameters);
-                    // CloseConnection ties the connection's life to the reader. The reader is
-                    // returned from inside the using block, though, so the connection is disposed
-                    // before the caller can read.
+                    // CloseConnection ties the connection's life to the reader, so closing the
+                    // reader closes the connection.
                     OracleDataReader rdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
                     cmd.Parameters.Clear();
                     return rdr;
