@@ -66,7 +66,7 @@ namespace Common
                     new System.Data.SqlClient.SqlParameter("BatteryCode", item.batteryCode),
                     new System.Data.SqlClient.SqlParameter("Resistance", item.resistance),
                     new System.Data.SqlClient.SqlParameter("Result", item.Result),
-                    new System.Data.SqlClient.SqlParameter("SetupTime", DateTime.Now),
+                    new System.Data.SqlClient.SqlParameter("SetupTime", item.SetupTime == default(DateTime) ? DateTime.Now : item.SetupTime),
                 };
                 sqlParameters.Add(sqlParameter);
             }
