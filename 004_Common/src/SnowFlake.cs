@@ -9,7 +9,7 @@ namespace Common
     public class SnowFlake
     {
         private static long twepoch = 687888001020L; //唯一时间，这是一个避免重复的随机量，自行设定不要大于当前时间戳
-        private static long sequence = 0L;
+        private long sequence = 0L;
         private static int workerIdBits = 5; //机器码位数，5位用来保存机器码
         /// <summary>
         /// -1 ^ (-1 &lt;&lt; 5) leaves the low five bits set: 31.
@@ -17,10 +17,9 @@ namespace Common
         public static readonly long maxWorkerId = -1L ^ -1L << SnowFlake.workerIdBits; //最大能够分配的workerid =31
         private static int sequenceBits = 10; //计数器位数，10位用来保存计数码
         /// <summary>
-        /// Static, so creating a second instance with another id changes the worker id used by
-        /// every instance.
+        /// Per instance, so each generator keeps the worker id it was created with.
         /// </summary>
-        private static long workerId;
+        private long workerId;
         private static int workerIdShift = SnowFlake.sequenceBits;
         private static int timestampLeftShift = SnowFlake.sequenceBits + SnowFlake.workerIdBits;
         /// <summary>
@@ -41,15 +40,14 @@ namespace Common
             {
                 throw new Exception(string.Format("worker Id can't be greater than {0} or less than 0 ", SnowFlake.maxWorkerId));
             }
-            SnowFlake.workerId = workerId;
+            this.workerId = workerId;
         }
 
         public long NextID() 
         {
             try
             {
-                // Locking this only serialises one instance, while sequence and workerId are
-                // static and shared, so two instances can race on them.
+                // Locking this serialises one instance, which owns its own sequence and workerId.
                 lock (this)
                 {
                     long timestamp = timeGen();
@@ -79,8 +77,8 @@ namespace Common
                     // The time part shifted left 15 bits overflows the sign bit once it grows past
                     // about 2^48 ticks, roughly nine months after ZeroDateUtc plus twepoch.
                     long nextId = ((timestamp - SnowFlake.twepoch) << SnowFlake.timestampLeftShift)
-                                            | (SnowFlake.workerId << SnowFlake.workerIdShift)
-                                            | SnowFlake.sequence;
+                                            | (this.workerId << SnowFlake.workerIdShift)
+                                            | this.sequence;
 
                     return nextId;
                 }
