@@ -155,6 +155,7 @@ namespace Common {
         {
             using (SqlConnection cn = new SqlConnection(Conn())) //定义连接
             {
+                SqlCommand sqlcmd = null;
                 try
                 {
                     
@@ -163,7 +164,7 @@ namespace Common {
                     // runs the statement once with no parameters.
                     foreach (SqlParameter[] addAnimal in newAnimal)
                     {
-                        SqlCommand sqlcmd = new SqlCommand(sql, cn);
+                        sqlcmd = new SqlCommand(sql, cn);
                         if (addAnimal != null)
                         {
                             foreach (SqlParameter spa in addAnimal)
@@ -193,6 +194,7 @@ namespace Common {
                 catch (Exception ex)
                 {
                     LogFile.LogErr(string.Format("插入数据库错误：{0}", ex.Message));
+                    sqlcmd?.Parameters.Clear();
                     return false;
                 }
             }
@@ -236,6 +238,10 @@ namespace Common {
                     LogFile.LogErr(string.Format("删除数据库错误：{0}", ex.Message));
                     return false;
                 }
+                finally
+                {
+                    sqlcmd.Parameters.Clear();
+                }
             }
         }
 
@@ -276,6 +282,10 @@ namespace Common {
                 {
                     LogFile.LogErr(string.Format("更新数据库错误：{0}", ex.Message));
                     return false;
+                }
+                finally
+                {
+                    sqlcmd.Parameters.Clear();
                 }
             }
         }
