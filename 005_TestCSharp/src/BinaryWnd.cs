@@ -614,7 +614,10 @@ namespace TestCSharp
                 }
                 allStr += selectCell.Value.ToString();
             }
-            Clipboard.SetText(allStr);
+            if (allStr.Length > 0)
+            {
+                Clipboard.SetText(allStr);
+            }
         }
 
         private void btnImport_Click(object sender, EventArgs e)
@@ -632,6 +635,7 @@ namespace TestCSharp
                 // Nulling the reader and file makes LoadPool return early, so _pool with _poolPos
                 // 0 holds all imported bytes.
                 _file  = null;
+                _startPos = 0;
                 _reader = null;
                 _pool = new byte[0];
                 _poolPos = 0;
@@ -640,10 +644,10 @@ namespace TestCSharp
                 _listMark3.Clear();
                 _listMark4.Clear();
                 List<byte> listBytes = new List<byte>();
-                // Input rules: lines split on '\n' and tokens on spaces or tabs; a two-character
+                // Input rules: lines split on '\r' or '\n' and tokens on spaces or tabs; a two-character
                 // token is one hex byte; a longer token is read only when it is alone on its line,
                 // as consecutive hex pairs.
-                string[] lines = txtImport.Text.Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] lines = txtImport.Text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (var line in lines)
                 {
                     var numArr = line.Split(new Char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
@@ -725,8 +729,12 @@ namespace TestCSharp
         {
             foreach (DataGridViewCell selectCell in dataGridView1.SelectedCells)
             {
+                if (selectCell.ColumnIndex == colRow.Index || selectCell.ColumnIndex == colTxt.Index)
+                {
+                    continue;
+                }
                 // Cast to long before multiplying so a large row index does not overflow int.
-                // Positions are appended for every selected cell, repeats included, and stay until
+                // Positions are appended for every selected hex cell, repeats included, and stay until
                 // the marks are cleared.
                 long pos = (long)selectCell.RowIndex * 16 + _startPos + selectCell.ColumnIndex - 1;
                 _listSetMark1.Add(pos);
@@ -737,6 +745,10 @@ namespace TestCSharp
         {
             foreach (DataGridViewCell selectCell in dataGridView1.SelectedCells)
             {
+                if (selectCell.ColumnIndex == colRow.Index || selectCell.ColumnIndex == colTxt.Index)
+                {
+                    continue;
+                }
                 long pos = (long)selectCell.RowIndex * 16 + _startPos + selectCell.ColumnIndex - 1;
                 _listSetMark2.Add(pos);
             }
