@@ -492,7 +492,7 @@ namespace TestCSharp
             {
                 int nSeqID = Sql.ParseInt32(dt, i, "seq_id");
                 int nBlockIndex = (nSeqID - 1) / nAuxRecordCount;
-                if (nBlockIndex < 0)
+                if (nSeqID <= 0)
                 {
                     LogFile.LogErr("nBlockIndex < 0");
                     continue;
@@ -699,7 +699,7 @@ namespace TestCSharp
                 // The block position comes from log_seq_id itself, not from the row's place in the
                 // page, so gaps in the ids leave empty slots.
                 int nBlockIndex = (nLogID - 1) / LogDataCountEachBlock;
-                if (nBlockIndex < 0)
+                if (nLogID <= 0)
                 {
                     LogFile.LogErr("nBlockIndex < 0");
                     continue;

@@ -418,7 +418,7 @@ namespace TestCSharp
             {
                 int nSeqID = Sql.ParseInt32(dt, i, "aux_seq_id");
                 int nBlockIndex = (nSeqID - 1)/AuxDataCountEachBlock;
-                if (nBlockIndex < 0)
+                if (nSeqID <= 0)
                 {
                     LogFile.LogErr("nBlockIndex < 0");
                     continue;
@@ -515,7 +515,7 @@ namespace TestCSharp
             {
                 int nSeqID = Sql.ParseInt32(dt, i, "log_seq_id");
                 int nBlockIndex = (nSeqID - 1)/LogDataCountEachBlock;
-                if (nBlockIndex < 0)
+                if (nSeqID <= 0)
                 {
                     LogFile.LogErr("nBlockIndex < 0");
                     continue;

@@ -452,7 +452,7 @@ namespace TestCSharp
                 int nSeqID = Common.Sql.ParseInt32(dt, i, "seq_id");
 
                 int nBlockIndex = (nSeqID - 1) / nDataCountEachBlock;
-                if (nBlockIndex < 0)
+                if (nSeqID <= 0)
                 {
                     Common.LogFile.LogErr("nBlockIndex < 0");
                     continue;
@@ -635,7 +635,7 @@ namespace TestCSharp
                 // 45 log records per block, so log_seq_id 46 begins block 1. A log_seq_id of 0 or
                 // below gives a negative block index, or a negative slot, and is skipped.
                 int nBlockIndex = (nSeqID - 1) / LogDataCountEachBlock;
-                if (nBlockIndex < 0)
+                if (nSeqID <= 0)
                 {
                     Common.LogFile.LogErr("nBlockIndex < 0");
                     continue;

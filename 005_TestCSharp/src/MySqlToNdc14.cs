@@ -410,7 +410,7 @@ namespace TestCSharp
             {
                 int nSeqID = Sql.ParseInt32(dt, i, "aux_seq_id");
                 int nBlockIndex = (nSeqID - 1) / AuxDataCountEachBlock;            //辅助数据发送到服务端存储文件时块大小与NDC存储文件格式不同， 当块变化时要进行调整ndc文件的块大小
-                if (nBlockIndex < 0)
+                if (nSeqID <= 0)
                 {
                     LogFile.LogErr("nBlockIndex < 0");
                     continue;
@@ -512,7 +512,7 @@ namespace TestCSharp
                 // Each log block holds 123 entries. For example, log_seq_id 124 lands in block 1,
                 // slot 0.
                 int nBlockIndex = (nLogSeqID - 1) / LogDataCountEachBlock;            //日志数据发送回服务端时，每个块的大小与NDC的存储文件格式不同，应该在块变化时更改NDC文件的块大小
-                if (nBlockIndex < 0)
+                if (nLogSeqID <= 0)
                 {
                     LogFile.LogErr("nBlockIndex < 0");
                     continue;

@@ -180,7 +180,7 @@ namespace TestCSharp
                     nDfInBlockIndex = Sql.ParseInt32(dt, i, "seq_id");
                 //块号
                 int nBlockIndex = (nDfInBlockIndex - 1) / MainDataCountEachBlock;
-                if (nBlockIndex < 0)
+                if (nDfInBlockIndex <= 0)
                 {
                     LogFile.LogErr("nBlockIndex < 0");
                     continue;
