@@ -227,11 +227,10 @@ namespace TestCSharp
                     }
 
                     // txtStartSeq is 1-based. For example, 5 becomes index 4, and both 0 and blank
-                    // mean the first record. int.Parse throws on non-numeric input, and the outer
-                    // catch only logs it.
+                    // mean the first record. Non-numeric input is also treated as the first record.
                     if (!string.IsNullOrWhiteSpace(txtStartSeq.Text))
                     {
-                        _startIndex = int.Parse(txtStartSeq.Text);
+                        int.TryParse(txtStartSeq.Text, out _startIndex);
                     }
                     else
                     {
@@ -243,18 +242,18 @@ namespace TestCSharp
                         _startIndex--;
                     }
 
-                    // A start past the end makes count negative, and assigning a negative RowCount
-                    // throws. That exception is caught and logged, and btnOpen is left disabled.
+                    // A start past the end makes count negative; the grid then shows no rows.
                     count -= _startIndex;
 
-                    if (!string.IsNullOrWhiteSpace(txtLimitCount.Text))
+                    int limitCount;
+                    if (!string.IsNullOrWhiteSpace(txtLimitCount.Text) && int.TryParse(txtLimitCount.Text, out limitCount))
                     {
                         // The limit only shrinks the visible range. For example, 1000 records
                         // starting at 101 with a limit of 50 gives 900, then 50 rows.
-                        count = Math.Min(int.Parse(txtLimitCount.Text), count);
+                        count = Math.Min(limitCount, count);
                     }
 
-                    dataGridView1.RowCount = count;
+                    dataGridView1.RowCount = Math.Max(count, 0);
                     // The log and free grids ignore the start and limit boxes and always show
                     // their full counts.
                     dataGridViewLog.RowCount = (int)_ndc.DataCount(AuxKey.GetLogKey());
