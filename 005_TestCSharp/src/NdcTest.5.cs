@@ -195,7 +195,7 @@ namespace TestCSharp
                     // The series cover rows 1 to DataCount. A fixed negative minimum makes
                     // CreateChart move the category axis crossing, since no min/max is gathered
                     // while streaming.
-                    CreateChart(drawing, sheet, anchor, "时间", 1, listCol, 1, (int)_ndc.DataCount(), -15);
+                    CreateChart(drawing, sheet, anchor, "时间", 1, listCol, 1, (int)_exportNdc.DataCount(), -15);
                     using (new FuncTime("SaveExcel", 10, true))
                     {
                         SaveExcel(wb, strFileName);
@@ -339,38 +339,38 @@ namespace TestCSharp
                 for (int i = 1; i <= total; i++)
                 {
                     //考虑断点续传  ;
-                    _ndc.Seek(0, (uint)i);
+                    _exportNdc.Seek(0, (uint)i);
                     // Unreadable records are skipped without writing a row. Later rows keep their
                     // record-based row number, leaving a gap instead of shifting up.
-                    if (!_ndc.IsOK())
+                    if (!_exportNdc.IsOK())
                     {
                         continue;
                     }
 
-                    bool bPlus = NdcDefine.IsPlus(_ndc.NdcVersion);
+                    bool bPlus = NdcDefine.IsPlus(_exportNdc.NdcVersion);
                     // The scale depends on each record's current range, so current, capacity and
                     // energy are divided per record, not once.
-                    double dStepRange = Unit.GetCurrScale((float)_ndc.CurStepRange(), bPlus);
+                    double dStepRange = Unit.GetCurrScale((float)_exportNdc.CurStepRange(), bPlus);
 
                     AddRowHead(e.stream, i);
                     int nCurrCell = 0;
-                    cell = GetCellValue(_ndc.SeqID(true));
+                    cell = GetCellValue(_exportNdc.SeqID(true));
                     AddCell(e.stream, i, nCurrCell++, cell.v, cell.t, cell.s);
-                    cell = GetCellValue(SystemUnit.SetTimeDispaly(_ndc.TestTime(), false, true));
+                    cell = GetCellValue(SystemUnit.SetTimeDispaly(_exportNdc.TestTime(), false, true));
                     AddCell(e.stream, i, nCurrCell++, cell.v, cell.t, cell.s);
-                    cell = GetCellValue(SystemUnit.ToDisplayValue(_ndc.Curr() / dStepRange, Unit.UnitIndex.A));
+                    cell = GetCellValue(SystemUnit.ToDisplayValue(_exportNdc.Curr() / dStepRange, Unit.UnitIndex.A));
                     // Only current, voltage and time override the style. Other cells keep whatever
                     // style index the scratch cell carries.
                     AddCell(e.stream, i, nCurrCell++, cell.v, cell.t, _DoubleStyle1);
-                    cell = GetCellValue((double)SystemUnit.ToDisplayValue((float)_ndc.Volt(), Unit.UnitIndex.V));
+                    cell = GetCellValue((double)SystemUnit.ToDisplayValue((float)_exportNdc.Volt(), Unit.UnitIndex.V));
                     AddCell(e.stream, i, nCurrCell++, cell.v, cell.t, _DoubleStyle2);
-                    cell = GetCellValue(SystemUnit.ToDisplayValue(_ndc.CCap() / dStepRange, Unit.UnitIndex.Ah));
+                    cell = GetCellValue(SystemUnit.ToDisplayValue(_exportNdc.CCap() / dStepRange, Unit.UnitIndex.Ah));
                     AddCell(e.stream, i, nCurrCell++, cell.v, cell.t, cell.s);
-                    cell = GetCellValue(SystemUnit.ToDisplayValue(_ndc.CEng() / dStepRange, Unit.UnitIndex.Wh));
+                    cell = GetCellValue(SystemUnit.ToDisplayValue(_exportNdc.CEng() / dStepRange, Unit.UnitIndex.Wh));
                     AddCell(e.stream, i, nCurrCell++, cell.v, cell.t, cell.s);
                     // DateTime throws on out-of-range fields. That aborts the save, and the outer
                     // catch logs the exception.
-                    cell = GetCellValue(new DateTime(_ndc.ATimeYear(), _ndc.ATimeMonth(), _ndc.ATimeDay(), _ndc.ATimeHour(), _ndc.ATimeMin(), _ndc.ATimeSec()));
+                    cell = GetCellValue(new DateTime(_exportNdc.ATimeYear(), _exportNdc.ATimeMonth(), _exportNdc.ATimeDay(), _exportNdc.ATimeHour(), _exportNdc.ATimeMin(), _exportNdc.ATimeSec()));
                     AddCell(e.stream, i, nCurrCell++, cell.v, cell.t, _DateTimeStyle);
                     AddRowTail(e.stream);
 
@@ -536,7 +536,7 @@ namespace TestCSharp
                         {
                             // Only reads the first sheet when one exists. The data always goes
                             // into the newly created sheet.
-                            if (((XSSFWorkbook)wb).Count > 0)
+                            if (wb.NumberOfSheets > 0)
                             {
                                 wb.GetSheetAt(0);
                             }
@@ -651,6 +651,9 @@ namespace TestCSharp
                                 cell.CellStyle = dateTimeStyle;
                             }
                         }
+                        // NPOI draws charts only in .xlsx workbooks, so an .xls file gets the data
+                        // sheet alone.
+                        if (wb is XSSFWorkbook)
                         {
                             //创建图表
                             IDrawing drawing = wb.CreateSheet("chart").CreateDrawingPatriarch();
@@ -678,6 +681,10 @@ namespace TestCSharp
                 {
                     ndcFile.CloseFile();
                 }
+            }
+            else
+            {
+                ndcFile.CloseFile();
             }
         }
 
