@@ -316,15 +316,15 @@ namespace TestCSharp
                 else if (e.ColumnIndex == colDir.Index)
                 {
                     // A file shows its folder and its name in two columns; a folder shows its
-                    // whole path and a blank name. The ".ndc" test is case-sensitive.
-                    if (_listAllFile[e.RowIndex].IndexOf(".ndc") > 0)
+                    // whole path and a blank name. The ".ndc" test ignores case.
+                    if (_listAllFile[e.RowIndex].IndexOf(".ndc", StringComparison.OrdinalIgnoreCase) > 0)
                         e.Value = Path.GetDirectoryName(_listAllFile[e.RowIndex]);
                     else
                         e.Value = _listAllFile[e.RowIndex];
                 }
                 else if (e.ColumnIndex == colFileName.Index)
                 {
-                    if (_listAllFile[e.RowIndex].IndexOf(".ndc") > 0)
+                    if (_listAllFile[e.RowIndex].IndexOf(".ndc", StringComparison.OrdinalIgnoreCase) > 0)
                         e.Value = Path.GetFileName(_listAllFile[e.RowIndex]);
                     else
                         e.Value = "";
@@ -564,7 +564,7 @@ namespace TestCSharp
             // Same ".ndc" test that the grid uses to tell files from folders.
             foreach (String file in _listAllFile)
             {
-                if (file.IndexOf(".ndc") > 0)
+                if (file.IndexOf(".ndc", StringComparison.OrdinalIgnoreCase) > 0)
                     listFile.Add(file);
                 else
                     listFolder.Add(file);
