@@ -1921,6 +1921,10 @@ namespace TestCSharp
                             case WeltarenFile.FileVer.Ver24:
                                 CheckData14(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
                                 break;
+                            case WeltarenFile.FileVer.Ver25:
+                            case WeltarenFile.FileVer.Ver27:
+                                CheckData25(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
+                                break;
                             case WeltarenFile.FileVer.Ver26:
                             case WeltarenFile.FileVer.Ver28:
                             case WeltarenFile.FileVer.Ver29:
@@ -1951,7 +1955,54 @@ namespace TestCSharp
                             break;
                         }
 
-                        CheckData29(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
+                        switch (v)
+                        {
+                            case WeltarenFile.FileVer.Ver1:
+                                CheckData1(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
+                                break;
+                            case WeltarenFile.FileVer.Ver2:
+                                CheckData2(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
+                                break;
+                            case WeltarenFile.FileVer.Ver3:
+                            case WeltarenFile.FileVer.Ver4:
+                                CheckData3(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
+                                break;
+                            case WeltarenFile.FileVer.Ver5:
+                            case WeltarenFile.FileVer.Ver6:
+                            case WeltarenFile.FileVer.Ver7:
+                            case WeltarenFile.FileVer.Ver8:
+                                CheckData5(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
+                                break;
+                            case WeltarenFile.FileVer.Ver9:
+                                CheckData9(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
+                                break;
+                            case WeltarenFile.FileVer.Ver10:
+                                CheckData10(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
+                                break;
+                            case WeltarenFile.FileVer.Ver11:
+                            case WeltarenFile.FileVer.Ver12:
+                            case WeltarenFile.FileVer.Ver13:
+                            case WeltarenFile.FileVer.Ver15:
+                            case WeltarenFile.FileVer.Ver18:
+                                CheckData11(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
+                                break;
+                            case WeltarenFile.FileVer.Ver14:
+                            case WeltarenFile.FileVer.Ver16:
+                            case WeltarenFile.FileVer.Ver17:
+                            case WeltarenFile.FileVer.Ver20:
+                            case WeltarenFile.FileVer.Ver22:
+                            case WeltarenFile.FileVer.Ver23:
+                            case WeltarenFile.FileVer.Ver24:
+                                CheckData14(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
+                                break;
+                            case WeltarenFile.FileVer.Ver25:
+                            case WeltarenFile.FileVer.Ver27:
+                                CheckData25(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
+                                break;
+                            default:
+                                CheckData29(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
+                                break;
+                        }
                         nPos = nPos + n;
                     }
 
@@ -2253,6 +2304,46 @@ namespace TestCSharp
         void CheckData14(WeltarenFile weltarenFile, uint nCount, ref uint nSeqID, ref byte btAuxID, Dictionary<int, uint> dicCount, List<string> listErr)
         {
             var data = weltarenFile.ReadWeltaren<WeltarenFile.WeltarenData14>((int)nCount);
+            foreach (var item in data)
+            {
+                if (item.btFlag == 0xAA)
+                {
+                    continue;
+                }
+
+                if (item.btAuxChlID != btAuxID)
+                {
+                    btAuxID = item.btAuxChlID;
+                    nSeqID = 0;
+                    dicCount[btAuxID] = 0;
+                }
+
+                if (item.nSeq != nSeqID + 1)
+                {
+                    if (btAuxID == 0)
+                    {
+                        listErr.Add(string.Format("主通道序号{0}前一条数据序号为{1}", item.nSeq, nSeqID));
+                    }
+                    else
+                    {
+                        listErr.Add(string.Format("辅助通道{0}序号{1}前一条数据序号为{2}", btAuxID, item.nSeq, nSeqID));
+                    }
+                }
+                nSeqID = item.nSeq;
+
+                if (nSeqID > dicCount[btAuxID])
+                {
+                    dicCount[btAuxID] = nSeqID;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same rules as CheckData9, for the WeltarenData25 layout.
+        /// </summary>
+        private void CheckData25(WeltarenFile weltarenFile, uint nCount, ref uint nSeqID, ref byte btAuxID, Dictionary<int, uint> dicCount, List<string> listErr)
+        {
+            var data = weltarenFile.ReadWeltaren<WeltarenFile.WeltarenData25>((int)nCount);
             foreach (var item in data)
             {
                 if (item.btFlag == 0xAA)
