@@ -62,14 +62,14 @@ namespace GARRAVEX.Net
                         }
                         else if (regItem.readWrite == SMBUS.RwType.Write)
                         {
-                            // nTotal is added to, not reset, so a caller can accumulate the item
-                            // count over several buses.
-                            nTotal += 1;
                             buildSmbus.SendIndex = Id;
                             // Adjacent interval is only written on write items; the decoders take
                             // it from the first item that has it.
                             buildSmbus.AdjacentInterval = smbus.AdjacentInterval;
                             EncodePackData(listPackData, buildSmbus, 2, nId );
+                            // nTotal is added to, not reset, so a caller can accumulate the item
+                            // count over several buses.
+                            nTotal += 1;
                             Id++;
                         }
                     }
@@ -104,9 +104,9 @@ namespace GARRAVEX.Net
             }
             catch(Exception ex)
             {
-                // A failure here is only logged, so Encode still returns true with that item
-                // missing.
+                // A failure here is logged and passed on, so Encode returns false.
                 LogFile.LogErr(ex.ToString());
+                throw;
             }
         }
                                
