@@ -307,7 +307,7 @@ namespace ObdeTec.Device
             {
                 if (SerialPortConnection.BytesToRead > 0)
                 {
-                    list.AddRange(Receive(SerialPortConnection.BytesToRead));
+                    list.AddRange(Receive(SerialPortConnection.BytesToRead) ?? new byte[0]);
                     // The whole collected buffer is searched each pass, so a marker split across
                     // two reads is still found.
                     if (Tools.ArraySubsetIndex(list.ToArray(), endFlag.ToArray()) > -1)
@@ -404,7 +404,7 @@ namespace ObdeTec.Device
                 {
                     if (SerialPortConnection.BytesToRead > 0)
                     {
-                        list.AddRange(Receive(SerialPortConnection.BytesToRead));
+                        list.AddRange(Receive(SerialPortConnection.BytesToRead) ?? new byte[0]);
                     }
                     Thread.Sleep(interval);
                 }
@@ -421,7 +421,7 @@ namespace ObdeTec.Device
                     }
                     if (SerialPortConnection.BytesToRead > 0)
                     {
-                        list.AddRange(Receive(SerialPortConnection.BytesToRead));
+                        list.AddRange(Receive(SerialPortConnection.BytesToRead) ?? new byte[0]);
                     }
                     Thread.Sleep(interval);
                 }

@@ -217,8 +217,8 @@ namespace ObdeTec.Device
         {
             try
             {
-                // Returns null when not connected; callers that pass the result to AddRange then
-                // throw.
+                // Returns null when not connected; callers that pass the result to AddRange take
+                // an empty array instead.
                 if (TcpIpConnection == null || !TcpIpConnection.Connected)
                 {
                     return null;
@@ -287,7 +287,7 @@ namespace ObdeTec.Device
             {
                 if (TcpIpConnection.Available > 0)
                 {
-                    list.AddRange(Receive(TcpIpConnection.Available));
+                    list.AddRange(Receive(TcpIpConnection.Available) ?? new byte[0]);
                     if (Tools.ArraySubsetIndex(list.ToArray(), endFlag.ToArray()) > -1)
                     {
                         break;
@@ -374,7 +374,7 @@ namespace ObdeTec.Device
                 {
                     if (TcpIpConnection.Available > 0)
                     {
-                        list.AddRange(Receive(TcpIpConnection.Available));
+                        list.AddRange(Receive(TcpIpConnection.Available) ?? new byte[0]);
                     }
                     Thread.Sleep(interval);
                 }
@@ -389,7 +389,7 @@ namespace ObdeTec.Device
                     }
                     if (TcpIpConnection.Available > 0)
                     {
-                        list.AddRange(Receive(TcpIpConnection.Available));
+                        list.AddRange(Receive(TcpIpConnection.Available) ?? new byte[0]);
                     }
                     Thread.Sleep(interval);
                 }
@@ -441,7 +441,7 @@ namespace ObdeTec.Device
                         {
                             len = (int)(length - list.Count);
                         }
-                        list.AddRange(Receive(len));
+                        list.AddRange(Receive(len) ?? new byte[0]);
                         if (list.Count >= length) { break; }
                     }
                     Thread.Sleep(interval);
@@ -464,7 +464,7 @@ namespace ObdeTec.Device
                         {
                             len = (int)(length - list.Count);
                         }
-                        list.AddRange(Receive(len));
+                        list.AddRange(Receive(len) ?? new byte[0]);
                         if (list.Count >= length) { break; }
                     }
                     Thread.Sleep(interval);
