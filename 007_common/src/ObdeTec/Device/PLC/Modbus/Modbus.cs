@@ -78,8 +78,8 @@ namespace ObdeTec.Device.PLC.Modbus
                     case ModbusDataType.Coil:
                         // Rounds the bit count up to a whole number of 16-bit words, so the bytes
                         // come out in pairs like register data; 1 becomes 16 and 20 becomes 32,
-                        // but 16 becomes 32 because an exact multiple still gains a full 16.
-                        length = (ushort)(length + (16 - (length % 16)));
+                        // and 16 stays 16 because an exact multiple is kept as it is.
+                        length = (ushort)((length + 15) / 16 * 16);
                         var values2 = this.connection.ReadCoils(adminModbus.SlaveAddress, adminModbus.AddressNumber, length);
                         // Packs eight bits per byte, so 16 requested bits yield two bytes.
                         for (int i = 0; i < length / 8; i++)
@@ -98,7 +98,7 @@ namespace ObdeTec.Device.PLC.Modbus
                         break;
                     case ModbusDataType.Input:
                         // Same rounding up to whole 16-bit words as for coils; see above.
-                        length = (ushort)(length + (16 - (length % 16)));
+                        length = (ushort)((length + 15) / 16 * 16);
                         var values3 = this.connection.ReadInputs(adminModbus.SlaveAddress, adminModbus.AddressNumber, length);
                         for (int i = 0; i < length / 8; i++)
                         {
