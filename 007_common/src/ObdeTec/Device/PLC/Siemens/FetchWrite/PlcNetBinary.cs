@@ -240,15 +240,14 @@ namespace ObdeTec.Device.PLC.Siemens.FetchWrite
             for (int i = 0; i < times; i++)
             {
                 var ret = this.read(temp);
-                // Fewer than 2 payload bytes counts as a failed try. BitConverter uses host byte
-                // order, which is little-endian on usual .NET Framework hosts, so payload 01 02
-                // gives 513 (0x0201).
+                // Fewer than 2 payload bytes counts as a failed try. The payload is big-endian, so
+                // payload 01 02 gives 258 (0x0102).
                 if (ret != null && ret.Code == ResultCode.Success && ret.Data != null && ret.Data.Length >= 2)
                 {
                     return new OperateResult<short>()
                     {
                         Code = ResultCode.Success,
-                        Data = BitConverter.ToInt16(ret.Data, 0),
+                        Data = (short) ((ret.Data[0] << 8) | ret.Data[1]),
                         Message = string.Empty,
                     };
                 }
@@ -283,13 +282,13 @@ namespace ObdeTec.Device.PLC.Siemens.FetchWrite
             for (int i = 0; i < times; i++)
             {
                 var ret = this.read(temp);
-                // Host byte order applies here too, so payload FF 00 gives 255.
+                // The payload is big-endian, so payload FF 00 gives 65280.
                 if (ret != null && ret.Code == ResultCode.Success && ret.Data != null && ret.Data.Length >= 2)
                 {
                     return new OperateResult<ushort>()
                     {
                         Code = ResultCode.Success,
-                        Data = BitConverter.ToUInt16(ret.Data, 0),
+                        Data = (ushort) ((ret.Data[0] << 8) | ret.Data[1]),
                         Message = string.Empty,
                     };
                 }
@@ -443,8 +442,8 @@ namespace ObdeTec.Device.PLC.Siemens.FetchWrite
                 }
                 if (ret != null && ret.Code == ResultCode.Success && ret.Data != null && ret.Data.Length >= 2)
                 {
-                    // The comparison uses host byte order, as in ReadShort.
-                    if (waitValue == BitConverter.ToInt16(ret.Data, 0))
+                    // The comparison uses big-endian byte order.
+                    if (waitValue == (short) ((ret.Data[0] << 8) | ret.Data[1]))
                     {
                         return new OperateResult<bool>()
                         {
@@ -497,7 +496,7 @@ namespace ObdeTec.Device.PLC.Siemens.FetchWrite
                 }
                 if (ret != null && ret.Code == ResultCode.Success && ret.Data != null && ret.Data.Length >= 2)
                 {
-                    if (waitValue == BitConverter.ToUInt16(ret.Data, 0))
+                    if (waitValue == (ushort) ((ret.Data[0] << 8) | ret.Data[1]))
                     {
                         return new OperateResult<bool>()
                         {
@@ -649,8 +648,8 @@ namespace ObdeTec.Device.PLC.Siemens.FetchWrite
 
             for (int i = 0; i < times; i++)
             {
-                // GetBytes uses host order, so 0x0102 becomes 02 01 on little-endian hosts.
-                byte[] externalData = BitConverter.GetBytes(data);
+                // The high byte goes first, so 0x0102 becomes 01 02.
+                byte[] externalData = new byte[] { (byte) (data >> 8), (byte) data };
 
                 var ret = this.write(temp, externalData);
                 if (ret != null && ret.Code == ResultCode.Success)
@@ -689,8 +688,8 @@ namespace ObdeTec.Device.PLC.Siemens.FetchWrite
 
             for (int i = 0; i < times; i++)
             {
-                // Host order applies here as well, so 258 becomes 02 01 on little-endian hosts.
-                byte[] externalData = BitConverter.GetBytes(data);
+                // The high byte goes first here as well, so 258 becomes 01 02.
+                byte[] externalData = new byte[] { (byte) (data >> 8), (byte) data };
 
                 var ret = this.write(temp, externalData);
                 if (ret != null && ret.Code == ResultCode.Success)
