@@ -39,9 +39,8 @@ namespace ObdeTec.Device.PLC.Siemens.S7
         /// <returns></returns>
         public static int AddressIndexString(string address)
         {
-            // Like AddressIndex, but the bit part is kept only when the whole text is three
-            // characters long. "2.5" gives 21, while "10.20" is five characters and gives 80 from
-            // the byte part alone.
+            // Like AddressIndex, but the part after the dot is a string length and is never added
+            // as bits. "2.5" gives 16, and "10.20" gives 80 from the byte part alone.
             if (address.IndexOf('.') < 0)
             {
                 return Convert.ToInt32(address) * 8;
@@ -49,14 +48,7 @@ namespace ObdeTec.Device.PLC.Siemens.S7
             else
             {
                 var strArr = address.Split('.');
-                if (address.Length == 3)
-                {
-                    return Convert.ToInt32(strArr[0]) * 8 + Convert.ToInt32(strArr[1]);
-                }
-                else
-                {
-                    return Convert.ToInt32(strArr[0]) * 8;
-                }
+                return Convert.ToInt32(strArr[0]) * 8;
             }
         }
 
