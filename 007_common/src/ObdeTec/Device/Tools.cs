@@ -167,10 +167,9 @@ namespace ObdeTec.Device
         /// </summary>
         public static string InsertFormat(string input, int interval, string value)
         {
-            // The step is interval + 1 for a one-character value, e.g. "AABBCC" with 2 and "-"
-            // gives "AA-BB-CC". Longer values shift the positions, and a non-positive interval
-            // never ends.
-            for (int i = interval; i < input.Length; i += interval + 1)
+            // The step is interval + value.Length, e.g. "AABBCC" with 2 and "-" gives "AA-BB-CC".
+            // A non-positive interval never ends.
+            for (int i = interval; i < input.Length; i += interval + value.Length)
             {
                 input = input.Insert(i, value);
             }
