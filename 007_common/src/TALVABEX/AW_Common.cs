@@ -904,7 +904,7 @@ namespace TALVABEX
         {
             uint dwBeginPosition = (uint)binStream.BaseStream.Position;
 
-            string strName = new string(chGARRAVEXFilePath);
+            string strName = new string(chGARRAVEXFilePath).Trim("\0".ToCharArray());
             byte[] btString = new byte[64];
             byte[] btTmp = new byte[64];
 
