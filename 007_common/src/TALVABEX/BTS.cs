@@ -2314,7 +2314,7 @@ namespace TALVABEX
                         break;
 
                     case BTS.UnitType.Curr:                 // 电流
-                        unitType = Common.Unit.UnitIndex.A;
+                        unitType = Common.Unit.UnitIndex.mA;
                         break;
                     case BTS.UnitType.Curr_mA:
                         unitType = Common.Unit.UnitIndex.mA;
