@@ -542,14 +542,15 @@ namespace TALVABEX
             return btValueType;
         }
         /// <summary>
-        /// Every call that gets past the empty case appends a new group holding only this signal,
-        /// unless the last signal checked in a matching group has the same unique name. Signals are
-        /// therefore not merged into an existing group.
+        /// A signal whose message ID matches an existing group is added to the first such group,
+        /// unless a signal with the same unique name is already there; otherwise a new group
+        /// holding only this signal is appended.
         /// </summary>
         public void AddOneSubPackT(MsgSubPackT msgSubPackT, TagBusType btGARRAVEXMode)
         {
             bool bExist = false;
             bool bExist_2 = false;
+            int iExistIndex = -1;
             if (m_vcMsgSubPackTAdds.Count() == 0)
             {
                 MsgSubPackTAdd msgSubPackTAddTemp = new MsgSubPackTAdd();
@@ -580,6 +581,7 @@ namespace TALVABEX
                 if (dwMsgIdInList1 == dwMsgIdInNew1)
                 {	//获取短帧的报文，以及定义的ID与帧ID转换掉相应总线类型、速率等信息
                     bExist = true;//表示该报文名存在
+                    if (iExistIndex < 0) { iExistIndex = i; }
                     String strMsgUniqueNameNew = new String(msgSubPackT.m_vcchUniqueName);
                     for (int j = 0; j < m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT.Count(); j++)
                     {
@@ -587,14 +589,20 @@ namespace TALVABEX
                         if (strNameInner.Equals(strMsgUniqueNameNew))
                         {	//如果信号存在相同名称，则要剔除，先不剔除，
                             bExist_2 = true;
+                            break;
                         }
                         else { bExist_2 = false; }
                     }
+                    if (bExist_2) { break; }
                 }
             }
-            // A new group is added whenever bExist_2 is false. That happens when no group matches,
-            // or when the last name checked in the last matching group differs.
-            if (!bExist || !bExist_2)
+            // A signal with a new name joins the first matching group; a new group is added only
+            // when no group matches.
+            if (bExist && !bExist_2)
+            {
+                m_vcMsgSubPackTAdds[iExistIndex].m_vcMsgSubPackT.Add(msgSubPackT);
+            }
+            else if (!bExist)
             {
                 MsgSubPackTAdd msgSubPackTAddTemp = new MsgSubPackTAdd();
                 msgSubPackTAddTemp.m_dwMsgID = msgSubPackT.m_dwMsgID;
@@ -637,10 +645,10 @@ namespace TALVABEX
                         }
                         else { bExist_2 = false; }
                     }
-                    // The method returns early when the last element scanned did not match, which
-                    // skips the cleanup of empty groups below.
+                    // When the last element scanned did not match, the scan moves on to the next
+                    // group.
                     if (!bExist_2)//如果m报文存在则仅报文中信号存在不同情况下执行，并且如果当前m_vcMsgSubPackTAdds中的信号都被用户删除后，会导致遍历剩余列表时报错
-                    { return; }
+                    { continue; }
 
                 }
             }
