@@ -211,12 +211,12 @@ namespace TALVABEX
 
         /// <summary>
         /// Stores a CRC32 of the recorded field variable IDs in the step info. The IDs are written
-        /// into a fixed 1024-byte buffer, and the CRC always covers all 1024 bytes, zeros included.
+        /// into a buffer of at least 1024 bytes, and the CRC always covers the whole buffer, zeros included.
         /// </summary>
         void CalacDFCRC(ref StepInfoTS mStepInfos)
         {
-            byte[] byCheck = new byte[1024];
-            // The buffer cannot grow: 256 IDs of 4 bytes fill it, and writing more would throw.
+            byte[] byCheck = new byte[Math.Max(1024, mStepInfos.m_RecordDataStS.m_vcRecordDataSt.Count * 4)];
+            // The buffer is 1024 bytes, or larger when there are more than 256 IDs of 4 bytes.
             System.IO.BinaryWriter binStream = new System.IO.BinaryWriter(new System.IO.MemoryStream(byCheck));
             //将所有的变量id写入到二级制文件，用CRC32校验
             for (int i = 0; i < mStepInfos.m_RecordDataStS.m_vcRecordDataSt.Count; i++)
@@ -225,7 +225,7 @@ namespace TALVABEX
             }
             uint RightCrc32 = 0;
             Common.Crc32 mCrc32 = new Common.Crc32();
-            mCrc32.CalcCrc32(byCheck, 1024);
+            mCrc32.CalcCrc32(byCheck, byCheck.Length);
             RightCrc32 = mCrc32.Get();
             mStepInfos.m_DBTestInfoExpand.dwDFCRC = RightCrc32;
         }
