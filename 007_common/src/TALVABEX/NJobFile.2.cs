@@ -528,7 +528,7 @@ namespace TALVABEX
                                 MsgSubPackTAddS msgSubPackTAddS = m_MsgSubPackTAddS;
                                 ConstomVar constomVar = m_AddConstomVarS.m_vcConstomVar[j];
                                 ReversePolish rp = new ReversePolish();
-                                string tmpStr1 = new string(constomVar.m_vcchName);
+                                string tmpStr1 = new string(constomVar.m_vcchName).Trim('\0');
                                 string tmpStr2 = new string(constomVar.m_vcchExpStr);
                                 string strError = "";
                                 // The name buffer is a fixed-size char array, so trailing NULs are

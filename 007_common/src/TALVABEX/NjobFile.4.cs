@@ -77,6 +77,10 @@ namespace TALVABEX
                             Trace.Assert(false, "出现变量ID");
                         }
                     }
+                    else
+                    {
+                        dwCurVarID = stepInfo.dwCtlParam;
+                    }
 
                     IDRefValueID pDestIDRefValueID = new IDRefValueID();
                     //JOB文件中stCapVal(30)小时代表容量恒流，故将这个0x1e转换为恒流。容量恒流是特殊的恒流模式，只有在有容量停止条件时才有意义
@@ -292,6 +296,10 @@ namespace TALVABEX
                             Trace.Assert(false, "出现变量ID");
                         }
                     }
+                    else
+                    {
+                        dwCurVarID = stepInfo.dwCtlVolt;
+                    }
                     // Only the *Volt step types, cycle steps and custom steps get a voltage entry.
                     // For all other types the resolved value is dropped.
                     if (stepInfo.btStepType == BTS.EnumStepType.stChgCurrVolt ||
@@ -379,6 +387,10 @@ namespace TALVABEX
                             dwCurVarID = stepInfo.dwCtlParam1;
                             Trace.Assert(false, "出现变量ID");
                         }
+                    }
+                    else
+                    {
+                        dwCurVarID = stepInfo.dwCtlParam1;
                     }
                     IDRefValueID pstRefValueIDRefValueID = new IDRefValueID();
                     pstRefValueIDRefValueID.dwValID = (uint)BTS.EnumSysArgVarID.srcControlPower;
@@ -648,7 +660,7 @@ namespace TALVABEX
                                         ReversePolish pReversePolish = new ReversePolish();
                                         MsgSubPackTS pstBusSubPackTS = this.m_BusSubPackTS;
 
-                                        string vcchName = new string(this.m_AddConstomVarS.m_vcConstomVar[k].m_vcchName);
+                                        string vcchName = new string(this.m_AddConstomVarS.m_vcConstomVar[k].m_vcchName).Trim("\0".ToCharArray());
                                         string vcchStr = new string(this.m_AddConstomVarS.m_vcConstomVar[k].m_vcchExpStr);
                                         byte btInit = 0;
                                         if (this.m_AddConstomVarS.m_vcConstomVar[k].m_btValueType == BTS.TagValueType.eValue_float)
