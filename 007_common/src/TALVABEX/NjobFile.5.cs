@@ -469,7 +469,7 @@ namespace TALVABEX
                     uVarIDTmp = m_NGParameters.m_vcNGParameterStS[i].dwVarID;
                     if (m_NGParameters.m_vcNGParameterStS[i].bValMaxVar)
                     {
-                        strTmp = new String(m_NGParameters.m_vcNGParameterStS[i].m_vcchMinName);
+                        strTmp = new String(m_NGParameters.m_vcNGParameterStS[i].m_vcchMaxName);
                         if (m_NGParameters.m_vcNGParameterStS[i].btMaxSrc == 1) // system var
                         {
                             uVarIDTmp1 = m_AddConstomVarS.gGetVarID(strTmp);
