@@ -152,7 +152,7 @@ namespace TALVABEX
 				}
 				else
 				{
-					dwVarType2 = (byte)varIDRefRegs.GetIDRefValueTypeByID(dwParamVarID3);
+					dwVarType3 = (byte)varIDRefRegs.GetIDRefValueTypeByID(dwParamVarID2);
 				}
 				//类型转换
 				if (dwVarType1 != dwVarType3)
@@ -264,9 +264,9 @@ namespace TALVABEX
 				}
 
 				//存储函数执行后的结果
-				if (!bNeedUseLater(mExcuteCodeS, nLoopIndex, dwRetValID))
+				if (!bNeedUseLater(mExcuteCodeS, nLoopIndex, m_hFunDemo.dwDstVarID))
 				{
-					ReMoveIDRefRegsByID(dwRetValID, mExcuteCodeS, nLoopIndex, ref mvcExcution);
+					ReMoveIDRefRegsByID(m_hFunDemo.dwDstVarID, mExcuteCodeS, nLoopIndex, ref mvcExcution);
 				}
 
 				// Both source registers are freed whether or not they were cast. A 64-bit source
@@ -583,8 +583,6 @@ namespace TALVABEX
 				// Register 26 is about to be rebased to this variable's address. If the old base
 				// is still needed by a later step, it is first copied into another register, which
 				// then inherits that base address.
-				dwTempCode = LoadAddrToRReg(dwID);
-				mvcExcution.Add(dwTempCode);//保存到寄存器 26 特殊寄存器
 				if (iRegAddr[26] >= 0)
 				{
 					if (bAddrUseLater(mExcuteCodeS, nLoopIndex, dwRegx))
@@ -597,13 +595,13 @@ namespace TALVABEX
 						}
 					}
 				}
+				dwTempCode = LoadAddrToRReg(dwID);
+				mvcExcution.Add(dwTempCode);//保存到寄存器 26 特殊寄存器
 				LoadRegToReg(dwID, 0, bDouble, 26, ref nDstReg, ref mvcExcution);
 			}
 			else if (vt == 1)//如果变量所在的地址是在state段
 			{
 				// The state segment works the same way through register 27 and dwRegy.
-				dwTempCode = LoadAddrToRReg(dwID);
-				mvcExcution.Add(dwTempCode);//保存到寄存器 27 特殊状态寄存器
 				if (iRegAddr[27] >= 0)
 				{
 					if (bAddrUseLater(mExcuteCodeS, nLoopIndex, dwRegy))
@@ -616,6 +614,8 @@ namespace TALVABEX
 						}
 					}
 				}
+				dwTempCode = LoadAddrToRReg(dwID);
+				mvcExcution.Add(dwTempCode);//保存到寄存器 27 特殊状态寄存器
 				LoadRegToReg(dwID, 0, bDouble, 27, ref nDstReg, ref mvcExcution);
 			}
 			return true;
@@ -1136,13 +1136,28 @@ namespace TALVABEX
 					//分配空闲寄存器
 					if (dwVarType == (uint)TagValueType.BOINT64 || dwVarType == (uint)TagValueType.BODOUBLE)
 					{
-						// A missing result register is allocated here without spilling. A pair is
+						// A missing result register is allocated here, spilling if none is free. A pair is
 						// taken for 64-bit types.
 						nDesReg = GetFreeRegIndex(true);
+						if (nDesReg < 0)
+						{
+							SetFreeReg(2, ref mvcExcution);
+							nDesReg = GetFreeRegIndex(true);
+						}
 					}
 					else
 					{
 						nDesReg = GetFreeRegIndex(false);
+						if (nDesReg < 0)
+						{
+							SetFreeReg(1, ref mvcExcution);
+							nDesReg = GetFreeRegIndex(false);
+						}
+					}
+					if (nDesReg < 0)
+					{
+						DecodeInstructions(mvcExcution, 0);
+						throw (new Exception(Resource.AssignmentRegisterFailure));//"分配寄存器失败"
 					}
 				}
 				//强转 ，复制
@@ -1192,9 +1207,9 @@ namespace TALVABEX
 				}
 
 				//存储函数执行后的结果
-				if (!bNeedUseLater(mExcuteCodeS, nLoopIndex, dwRetValID))
+				if (!bNeedUseLater(mExcuteCodeS, nLoopIndex, m_hFunDemo.dwDstVarID))
 				{
-					ReMoveIDRefRegsByID(dwRetValID, mExcuteCodeS, nLoopIndex, ref mvcExcution);
+					ReMoveIDRefRegsByID(m_hFunDemo.dwDstVarID, mExcuteCodeS, nLoopIndex, ref mvcExcution);
 				}
 			}
 			return 1;
