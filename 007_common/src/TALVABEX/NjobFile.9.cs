@@ -143,9 +143,19 @@ namespace TALVABEX {
             uint dwDstVarID = m_hFunDemo.dwDstVarID;
             int nDstReg = -1;
             // The true argument asks for an even/odd register pair. The result can be -1 when no
-            // pair is free at or above the start register, and it is then shifted into instruction
-            // words without a check.
+            // pair is free at or above the start register; registers are then spilled once and the
+            // search retried, and a second failure throws.
             nDstReg = GetFreeRegIndexWithStartReg(true, (nLoadAsyncMaxReg+1));
+            if (nDstReg < 0)
+            {
+                SetFreeReg(2, ref mvcExcution);
+                nDstReg = GetFreeRegIndexWithStartReg(true, (nLoadAsyncMaxReg+1));
+                if (nDstReg < 0)
+                {
+                    DecodeInstructions(mvcExcution, 0);
+                    throw new Exception(Resource.AssignmentRegisterFailure);
+                }
+            }
             int mvputReg = 0;
             int mvdataReg = 0;
             // Two function IDs swap the roles of registers 0 and 1 as the data and put registers.
@@ -305,8 +315,8 @@ namespace TALVABEX {
                 vIRegID_New.bNeedStm = false;
                 // Only the top byte is kept. Destinations in classes 0x02, 0x03, 0x05 and 0x0B are
                 // marked as not needing a store back to memory.
-                dwDstVarID = dwDstVarID & 0xFF000000;
-                if (0x05000000 != (dwDstVarID) && 0x0B000000 != (dwDstVarID) && 0x03000000 != (dwDstVarID) && 0x02000000 != (dwDstVarID))
+                uint dwDstClass = dwDstVarID & 0xFF000000;
+                if (0x05000000 != (dwDstClass) && 0x0B000000 != (dwDstClass) && 0x03000000 != (dwDstClass) && 0x02000000 != (dwDstClass))
                 {                        
                     vIRegID_New.bNeedStm = true;
                 }
@@ -317,11 +327,10 @@ namespace TALVABEX {
                 varRegID.dwRegID = nDstReg;
                 varRegID.btvalType = (BTS.TagValueType)((byte)dwParamWidth);
                 varRegID.bNeedStm = false;
-                // dwDstVarID is overwritten with its class byte at this point. Because of that,
-                // the bNeedUseLater and ReMoveIDRefRegsByID calls below receive the masked value,
-                // not the full ID.
-                dwDstVarID = dwDstVarID & 0xFF000000;
-                if (0x05000000 != (dwDstVarID) && 0x0B000000 != (dwDstVarID) && 0x03000000 != (dwDstVarID) && 0x02000000 != (dwDstVarID))
+                // Only the class byte is checked here; dwDstVarID keeps the full ID for the
+                // bNeedUseLater and ReMoveIDRefRegsByID calls below.
+                uint dwDstClass = dwDstVarID & 0xFF000000;
+                if (0x05000000 != (dwDstClass) && 0x0B000000 != (dwDstClass) && 0x03000000 != (dwDstClass) && 0x02000000 != (dwDstClass))
                 {
                     varRegID.bNeedStm = true;
                 }
