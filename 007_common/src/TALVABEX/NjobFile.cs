@@ -116,6 +116,11 @@ namespace TALVABEX
             }
             else
             {
+                if ("" != strOldPath)
+                {
+                    System.IO.File.Delete(fileName);
+                    System.IO.File.Move(strOldPath, fileName);
+                }
                 throw new Exception(Common.Resource.Resource.GetStepInfoFail);
             }
         }
