@@ -105,7 +105,7 @@ namespace TALVABEX
                 }
                 if (EEPolishResultSrc1.m_btType == EnumPoloshType.stVar)
                 {
-                    if ((BTS.TagValueType)EEPolishResultSrc1.m_btType > BTS.TagValueType.eValue_u64 || (BTS.TagValueType)EEPolishResultSrc1.m_btType < BTS.TagValueType.eValue_u8)
+                    if (dwSrc1TypeTemp > (byte)BTS.TagValueType.eValue_u64 || dwSrc1TypeTemp < (byte)BTS.TagValueType.eValue_u8)
                     {
                         strError = "Mod Parameter datatype should be integer!";
                         return false;
@@ -113,7 +113,7 @@ namespace TALVABEX
                 }
                 if (EEPolishResultSrc2.m_btType == EnumPoloshType.stVar)
                 {
-                    if ((BTS.TagValueType)EEPolishResultSrc2.m_btType > BTS.TagValueType.eValue_u64 || (BTS.TagValueType)EEPolishResultSrc2.m_btType < BTS.TagValueType.eValue_u8)
+                    if (dwSrc2TypeTemp > (byte)BTS.TagValueType.eValue_u64 || dwSrc2TypeTemp < (byte)BTS.TagValueType.eValue_u8)
                     {
                         strError = "Mod Parameter datatype should be integer!";
                         return false;
