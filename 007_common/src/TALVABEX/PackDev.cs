@@ -628,7 +628,7 @@ namespace TALVABEX
 
     public class PackChl : EncodeDecodeBase
     {
-        ushort _SwjVer = (ushort)BTS.EnumVerSWJ.eSwjWj9;
+        ushort _SwjVer = (ushort)BTS.EnumVerSWJ.eSwjWj13;
 
         public BTS.EnumVerSWJ SwjVer
         {
