@@ -374,8 +374,8 @@ namespace TALVABEX
         }
 
         /// <summary>
-        /// Encode always writes the newer layout (reserve, result, NG code, save flag) whatever
-        /// _swjVer holds, so a packet set to a version below 8 encodes in the newer layout.
+        /// Encode writes the tail layout that _swjVer selects (reserve, result, NG code for
+        /// version 8 and later, two plain bytes before that), followed by the save flag.
         /// </summary>
         public void Encode(List<byte> data)
         {
@@ -407,10 +407,18 @@ namespace TALVABEX
             EncodeValue(data, _chlCol);
             EncodeValue(data, _isUploadSvr);
             
-            // _reserve2 is never encoded; only the version 8 and later layout is produced here.
-            EncodeValue(data, _reserve);
-            EncodeValue(data, _testResult);
-            EncodeValue(data, _ngCode);
+            // The tail layout follows _swjVer, the same way Decode chooses it.
+            if ((int)this.SwjVer >= 8)
+            {
+                EncodeValue(data, _reserve);
+                EncodeValue(data, _testResult);
+                EncodeValue(data, _ngCode);
+            }
+            else
+            {
+                EncodeValue(data, _reserve);
+                EncodeValue(data, _reserve2);
+            }
             EncodeValue(data, _isSaveDB);
         }
 
