@@ -56,9 +56,9 @@ namespace TALVABEX
         {
             UInt32 nPosStart = (UInt32)binStream.BaseStream.Position;
             nType = binStream.ReadInt32();
-            char[] nTemp = new char[32];
-            nTemp = binStream.ReadChars(32);
-            strName = new string(nTemp);
+            byte[] nTemp = new byte[32];
+            nTemp = binStream.ReadBytes(32);
+            strName = System.Text.Encoding.UTF8.GetString(nTemp);
             strName = strName.Trim("\0".ToCharArray());
             return (int)(binStream.BaseStream.Position - nPosStart);
         }
