@@ -143,7 +143,9 @@ namespace TALVABEX
                 }
                 strCharName = "";
                 nBgn = (UInt32)binStream.BaseStream.Position;
-                this.m_vcchShortName = binStream.ReadChars(8);
+                this.m_vcchShortName = new char[8];
+                for (int i = 0; i < 8 && binStream.BaseStream.Position < nBgn + 8; ++i)
+                    this.m_vcchShortName[i] = binStream.ReadChar();
                 strCharName = new string(this.m_vcchShortName);
                 strCharName = strCharName.Trim("\0".ToCharArray());
                 this.m_vcchShortName = strCharName.ToArray();
