@@ -709,7 +709,7 @@ namespace TALVABEX
                                 }
                                 else
                                 {
-                                    PriPola.m_btValueType = msgSubPackTS.gGetMsgpacktValueTypeByName(strTmp);
+                                    PriPola.m_btValueType = msgSubPackTS.gGetMsgpacktValueTypeByName(chExp);
                                 }
 
                                 PriPola.m_vcchName = chExp.ToArray();
@@ -1333,6 +1333,11 @@ namespace TALVABEX
             //////////////////////////////////////////////////////////////////////////
             //1\2\4等特殊情况被处理，而不继续
             //////////////////////////////////////////////////////////////////////////
+            if (nCount <= 0)
+            {
+                strError = Common.Resource.Resource.ExpressionOperandsTooFew;
+                return false;
+            }
             if (nCount <= 1)
             {
                 ExcuteCode excuteCode = new ExcuteCode();
