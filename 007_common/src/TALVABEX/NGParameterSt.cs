@@ -129,9 +129,11 @@ namespace TALVABEX
             dwValueMinID = binStream.ReadUInt32();     //NG下限值变量ID或固定值
             dwResult = binStream.ReadUInt32();  //比较结果
             String strTemp = "";
-            // ReadChars(32) takes 32 characters, not 32 bytes; for single-byte characters this
-            // matches the padded field.
-            m_vcNGCode = binStream.ReadChars(32);
+            // Chars are read until the 32 bytes of the padded field are consumed.
+            long nCodeBgn = binStream.BaseStream.Position;
+            while (binStream.BaseStream.Position - nCodeBgn < 32)
+                strTemp += binStream.ReadChar();
+            m_vcNGCode = strTemp.ToCharArray();
             // Only the zero padding is trimmed from both ends, so the stored array is shorter than
             // 32 after decoding.
             strTemp = new String(m_vcNGCode); strTemp = strTemp.Trim(new Char[] { '\0' });

@@ -154,7 +154,18 @@ namespace TALVABEX
             nBgn = (UInt32)binStream.BaseStream.Position;
             // Names go through the writer's text encoding. Example: 10 ASCII chars give 10 bytes
             // plus 22 zero bytes of padding.
-            binStream.Write(this.m_vcWriteVarName, 0, this.m_vcWriteVarName.Length);
+            for (int i = 0; i < this.m_vcWriteVarName.Length; ++i)
+            {
+                long nCharBgn = binStream.BaseStream.Position;
+                int nCount = (char.IsHighSurrogate(this.m_vcWriteVarName[i]) && i + 1 < this.m_vcWriteVarName.Length) ? 2 : 1;
+                binStream.Write(this.m_vcWriteVarName, i, nCount);
+                i += nCount - 1;
+                if (binStream.BaseStream.Position - nBgn > 32)
+                {
+                    binStream.BaseStream.Position = nCharBgn;
+                    break;
+                }
+            }
             nEnd = (UInt32)binStream.BaseStream.Position;
             nRemainLen = 32 - (int)(nEnd - nBgn);
             if (nRemainLen > 0)
@@ -176,7 +187,18 @@ namespace TALVABEX
                 binStream.Write(btRemain, 0, btRemain.Length);
             }
             nBgn = (UInt32)binStream.BaseStream.Position;
-            binStream.Write(this.m_vcVerifyVarName, 0, this.m_vcVerifyVarName.Length);
+            for (int i = 0; i < this.m_vcVerifyVarName.Length; ++i)
+            {
+                long nCharBgn = binStream.BaseStream.Position;
+                int nCount = (char.IsHighSurrogate(this.m_vcVerifyVarName[i]) && i + 1 < this.m_vcVerifyVarName.Length) ? 2 : 1;
+                binStream.Write(this.m_vcVerifyVarName, i, nCount);
+                i += nCount - 1;
+                if (binStream.BaseStream.Position - nBgn > 32)
+                {
+                    binStream.BaseStream.Position = nCharBgn;
+                    break;
+                }
+            }
             nEnd = (UInt32)binStream.BaseStream.Position;
             nRemainLen = 32 - (int)(nEnd - nBgn);
             if (nRemainLen > 0)
@@ -216,16 +238,24 @@ namespace TALVABEX
             m_vcbtWriteVal = binStream.ReadBytes(64);
             String strCharName = "";
 
-            // Reads 32 chars, not 32 bytes. Leading and trailing NULs are then trimmed, so the
+            // Reads chars until 32 bytes are consumed. Leading and trailing NULs are then trimmed, so the
             // array holds only the name.
-            m_vcWriteVarName = binStream.ReadChars(32);
+            long nNameBgn = binStream.BaseStream.Position;
+            String strReadName = "";
+            while (binStream.BaseStream.Position - nNameBgn < 32)
+                strReadName += binStream.ReadChar();
+            m_vcWriteVarName = strReadName.ToCharArray();
             strCharName = new string(m_vcWriteVarName);
             strCharName = strCharName.Trim("\0".ToCharArray());
             m_vcWriteVarName = strCharName.ToArray();
             m_vcbtVerifyVal = binStream.ReadBytes(64);
 
             String strVerifyVarName = "";
-            m_vcVerifyVarName = binStream.ReadChars(32);
+            nNameBgn = binStream.BaseStream.Position;
+            strReadName = "";
+            while (binStream.BaseStream.Position - nNameBgn < 32)
+                strReadName += binStream.ReadChar();
+            m_vcVerifyVarName = strReadName.ToCharArray();
             strVerifyVarName = new string(m_vcVerifyVarName);
             strVerifyVarName = strVerifyVarName.Trim("\0".ToCharArray());
             m_vcVerifyVarName = strVerifyVarName.ToArray();
