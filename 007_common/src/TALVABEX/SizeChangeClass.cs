@@ -50,7 +50,7 @@ namespace TALVABEX
         }
         /// <summary>
         /// Reads the layout Encode writes. Existing list slots are overwritten in place and extra
-        /// ones appended; slots beyond nSize are left as they were.
+        /// ones appended; slots beyond nSize are removed.
         /// </summary>
         public UInt32 Decode(BinaryReader binStream, ref string strError)
         {
@@ -84,6 +84,12 @@ namespace TALVABEX
                 {
                     m_vcRecordDetailSetStSaves.Add(StSave);
                 }
+            }
+
+            int nKeep = Math.Max(nSize, 0);
+            if (m_vcRecordDetailSetStSaves.Count > nKeep)
+            {
+                m_vcRecordDetailSetStSaves.RemoveRange(nKeep, m_vcRecordDetailSetStSaves.Count - nKeep);
             }
 
             return (UInt32)(binStream.BaseStream.Position - dwStart);
