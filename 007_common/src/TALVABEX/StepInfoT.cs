@@ -261,6 +261,20 @@ namespace TALVABEX
                 return obj;
             }
 
+            Array srcArray = obj as Array;
+            if (srcArray != null)
+            {
+                Array dstArray = (Array)srcArray.Clone();
+                if (srcArray.Rank == 1 && !srcArray.GetType().GetElementType().IsValueType)
+                {
+                    for (int i = 0; i < srcArray.Length; i++)
+                    {
+                        dstArray.SetValue(DeepCloneObject(srcArray.GetValue(i)), i);
+                    }
+                }
+                return (T)(object)dstArray;
+            }
+
             object retval = null;
 
             try
@@ -304,9 +318,8 @@ namespace TALVABEX
 
             for (int i = 0; i < fields.Length; i++)
             {
-                // Arrays are not value types, so they take the recursive path. Creating an array
-                // through Activator needs a length, which means arrays end up on the constructor
-                // fallback.
+                // Arrays are not value types, so they take the recursive path, where they are
+                // copied with their length and elements.
                 if (fields[i].FieldType.IsValueType || fields[i].FieldType == typeof(string))
                 {
                     fields[i].SetValue(retval, fields[i].GetValue(obj));
@@ -475,9 +488,7 @@ namespace TALVABEX
                     this.dwCtlParam = binStream.ReadUInt32();
                     this.boCtlParamValType = binStream.ReadBoolean();
                     // Before VER_GUI the value is stored as a 4-byte float; from VER_GUI on it is
-                    // an 8-byte double. The encoder always writes a double, so writing for a
-                    // version older than VER_GUI produces bytes this reader would read
-                    // differently.
+                    // an 8-byte double. The encoder follows the same rule.
                     if (eVerSWJ >= EnumVerSWJ.VER_GUI)
                     {
                         this.dCtlParamValue = binStream.ReadDouble();
@@ -838,9 +849,22 @@ namespace TALVABEX
             return true;
         }
 
+        private static void WriteVerValue(System.IO.BinaryWriter binStream, double dValue, EnumVerSWJ eVerSWJ)
+        {
+            if (eVerSWJ >= EnumVerSWJ.VER_GUI)
+            {
+                binStream.Write(dValue);
+            }
+            else
+            {
+                binStream.Write((float)dValue);
+            }
+        }
+
         /// <summary>
-        /// Writes one field group for the given position. Values are always written as doubles,
-        /// regardless of version, except for the 64-bit acquisition time.
+        /// Writes one field group for the given position. Values are written as doubles from
+        /// VER_GUI on and as floats before it, except for the capacity and energy limits, which
+        /// are always doubles, and the 64-bit acquisition time.
         /// </summary>
         public bool EncodeStepTPrm(EnumStepTPrmPos eStepPrmPos, System.IO.BinaryWriter binStream, EnumVerSWJ eVerSWJ, ref string strError)
         {
@@ -855,33 +879,33 @@ namespace TALVABEX
                 case EnumStepTPrmPos.ePos_CtrParam:
                     binStream.Write(this.dwCtlParam);
                     binStream.Write(this.boCtlParamValType);
-                    binStream.Write(this.dCtlParamValue);
+                    WriteVerValue(binStream, this.dCtlParamValue, eVerSWJ);
                     break;
                 case EnumStepTPrmPos.ePos_CndVolt:
                     binStream.Write(this.dwCtlVolt);
                     binStream.Write(this.boCtlVoltValType);
-                    binStream.Write(this.dCtlVoltValue);
+                    WriteVerValue(binStream, this.dCtlVoltValue, eVerSWJ);
                     break;
 
                 case EnumStepTPrmPos.ePos_PrtVoltUpper:
                     binStream.Write(this.dwPrtVoltUpper);
                     binStream.Write(this.boPrtVoltUpperType);
-                    binStream.Write(this.dPrtVoltUpperValue);
+                    WriteVerValue(binStream, this.dPrtVoltUpperValue, eVerSWJ);
                     break;
                 case EnumStepTPrmPos.ePos_PrtVoltLower:
                     binStream.Write(this.dwPrtVoltLower);
                     binStream.Write(this.boPrtVoltLowerType);
-                    binStream.Write(this.dPrtVoltLowerValue);
+                    WriteVerValue(binStream, this.dPrtVoltLowerValue, eVerSWJ);
                     break;
                 case EnumStepTPrmPos.ePos_PrtCurrUpper:
                     binStream.Write(this.dwPrtCurrUpper);
                     binStream.Write(this.boPrtCurrUpperType);
-                    binStream.Write(this.dPrtCurrUpperValue);
+                    WriteVerValue(binStream, this.dPrtCurrUpperValue, eVerSWJ);
                     break;
                 case EnumStepTPrmPos.ePos_PrtCurrLower:
                     binStream.Write(this.dwPrtCurrLower);
                     binStream.Write(this.boPrtCurrLowerType);
-                    binStream.Write(this.dPrtCurrLowerValue);
+                    WriteVerValue(binStream, this.dPrtCurrLowerValue, eVerSWJ);
                     break;
                 case EnumStepTPrmPos.ePos_PrtCapUpper:
                     binStream.Write(this.dwPrtCapUpper);
@@ -896,47 +920,47 @@ namespace TALVABEX
                 case EnumStepTPrmPos.ePos_PrtVoltInspect:
                     binStream.Write(this.dwPrtVoltInspect);
                     binStream.Write(this.boPrtVoltInspectType);
-                    binStream.Write(this.dPrtVoltInspectValue);
+                    WriteVerValue(binStream, this.dPrtVoltInspectValue, eVerSWJ);
                     break;
                 case EnumStepTPrmPos.ePos_PrtTemptureUpper:
                     binStream.Write(this.dwPrtTemptureUpper);
                     binStream.Write(this.boPrtTemptureUpperType);
-                    binStream.Write(this.dPrtTemptureUpperValue);
+                    WriteVerValue(binStream, this.dPrtTemptureUpperValue, eVerSWJ);
                     break;
                 case EnumStepTPrmPos.ePos_PrtTemptureLower:
                     binStream.Write(this.dwPrtTemptureLower);
                     binStream.Write(this.boPrtTemptureLowerType);
-                    binStream.Write(this.dPrtTemptureLowerValue);
+                    WriteVerValue(binStream, this.dPrtTemptureLowerValue, eVerSWJ);
                     break;
                 case EnumStepTPrmPos.ePos_PrtSingleVoltUpper:
                     binStream.Write(this.dwPrtSingleVoltUpper);
                     binStream.Write(this.boPrtSingleVoltUpperType);
-                    binStream.Write(this.dPrtSingleVoltUpperValue);
+                    WriteVerValue(binStream, this.dPrtSingleVoltUpperValue, eVerSWJ);
                     break;
                 case EnumStepTPrmPos.ePos_PrtSingleVoltLower:
                     binStream.Write(this.dwPrtSingleVoltLower);
                     binStream.Write(this.boPrtSingleVoltLowerType);
-                    binStream.Write(this.dPrtSingleVoltLowerValue);
+                    WriteVerValue(binStream, this.dPrtSingleVoltLowerValue, eVerSWJ);
                     break;
                 case EnumStepTPrmPos.ePos_PrtOpenVoltUpper:
                     binStream.Write(this.dwPrtOpenVoltUpper);
                     binStream.Write(this.boPrtOpenVoltUpperType);
-                    binStream.Write(this.dPrtOpenVoltUpperValue);
+                    WriteVerValue(binStream, this.dPrtOpenVoltUpperValue, eVerSWJ);
                     break;
                 case EnumStepTPrmPos.ePos_PrtOpenVoltLower:
                     binStream.Write(this.dwPrtOpenVoltLower);
                     binStream.Write(this.boPrtOpenVoltLowerType);
-                    binStream.Write(this.dPrtOpenVoltLowerValue);
+                    WriteVerValue(binStream, this.dPrtOpenVoltLowerValue, eVerSWJ);
                     break;
                 case EnumStepTPrmPos.ePos_PrtVoltDiff:
                     binStream.Write(this.dwPrtVoltDiff);
                     binStream.Write(this.boPrtVoltDiffType);
-                    binStream.Write(this.dPrtVoltDiffValue);
+                    WriteVerValue(binStream, this.dPrtVoltDiffValue, eVerSWJ);
                     break;
                 case EnumStepTPrmPos.ePos_PrtCurrDiff:
                     binStream.Write(this.dwPrtCurrDiff);
                     binStream.Write(this.boPrtCurrDiffType);
-                    binStream.Write(this.dPrtCurrDiffValue);
+                    WriteVerValue(binStream, this.dPrtCurrDiffValue, eVerSWJ);
                     break;
 
                 case EnumStepTPrmPos.ePos_RcrTime:
@@ -947,12 +971,12 @@ namespace TALVABEX
                 case EnumStepTPrmPos.ePos_RcrVolt:
                     binStream.Write(this.dwRcrVolt);
                     binStream.Write(this.boRcrVoltType);
-                    binStream.Write(this.dRcrVoltValue);
+                    WriteVerValue(binStream, this.dRcrVoltValue, eVerSWJ);
                     break;
                 case EnumStepTPrmPos.ePos_RcrCurr:
                     binStream.Write(this.dwRcrCurr);
                     binStream.Write(this.boRcrCurrType);
-                    binStream.Write(this.dRcrCurrValue);
+                    WriteVerValue(binStream, this.dRcrCurrValue, eVerSWJ);
                     break;
 
                 case EnumStepTPrmPos.ePos_CurrMode:
@@ -979,7 +1003,7 @@ namespace TALVABEX
                     binStream.Write(false);//数据IV 曲线结束电流是否有效
                     binStream.Write(false);//数据IV 曲线电流整形点     是否有效
                     binStream.Write(false);//数据IV 曲线电流跳变是否有效
-                    binStream.Write(this.dCtlParam1Value);
+                    WriteVerValue(binStream, this.dCtlParam1Value, eVerSWJ);
                     break;
 
                 case EnumStepTPrmPos.ePos_PulsePrm:
@@ -1108,9 +1132,11 @@ namespace TALVABEX
             {
                 long currs = binStream.BaseStream.Position;
 
-                // The result of each field encoder is ignored, so a failed field leaves partial
-                // bytes and the size is still patched as if the field succeeded.
-                EncodeStepTPrm(vcPrmList[i], binStream, eVerSWJ, ref strError);
+                // A failed field encoder rejects the step; the partial bytes stay on the stream.
+                if (!EncodeStepTPrm(vcPrmList[i], binStream, eVerSWJ, ref strError))
+                {
+                    return 0;
+                }
 
                 long currs1 = binStream.BaseStream.Position;
             }
@@ -1167,16 +1193,18 @@ namespace TALVABEX
             List<EnumStepTPrmPos> vcPrmList = GetAllStepTPrmPos(eVerSWJ);
             for (int i = 0; i < vcPrmList.Count; ++i)
             {
-                // Each field's result is ignored, so a failed sub-decode does not stop the loop.
-                // Later fields then read from wherever the stream was left, and strError keeps the
-                // last error written.
-                DecodeStepTPrm(vcPrmList[i], binStream, eVerSWJ, ref strError);
+                // A failed sub-decode stops the loop and rejects the step, with strError holding
+                // the error.
+                if (!DecodeStepTPrm(vcPrmList[i], binStream, eVerSWJ, ref strError))
+                {
+                    return 0;
+                }
             }
 
             binStream.ReadUInt32();//reserved for totalSize
             long posCureent = binStream.BaseStream.Position;
             // This is the number of bytes consumed, measured from the start of the step. Returns 0
-            // only on the step ID and step type checks above.
+            // only on the step ID, step type and field checks above.
             int nTotalSize = (int)(posCureent - posb);
             return nTotalSize;
         }
