@@ -212,12 +212,12 @@ namespace TALVABEX
             //v9.0.1
             String sGARRAVEXPath = new string(chGARRAVEXFileFullPath);
             // The GARRAVEX path takes a fixed 256 bytes, padded with zeros, in the system default code
-            // page. A path longer than 256 bytes once encoded makes Array.Copy throw.
+            // page. A path longer than 256 bytes once encoded is cut to 256 bytes.
             byte[] arrBytes = new byte[256];
             byte[] sBytes = new byte[256];
             sBytes = System.Text.Encoding.Default.GetBytes(sGARRAVEXPath);
             System.Array.Clear(arrBytes, 0, arrBytes.Length);
-            Array.Copy(sBytes, arrBytes, sBytes.Length);
+            Array.Copy(sBytes, arrBytes, Math.Min(sBytes.Length, arrBytes.Length));
             binStream.Write(arrBytes, 0, 256);
             endPos = binStream.BaseStream.Position;
             binStream.BaseStream.Seek(endPos, SeekOrigin.Begin);
