@@ -4537,7 +4537,7 @@ namespace TALVABEX
             eSwjWj10 = 10,
             eSwjWj13 = 13,
             // Versions that readers test for, named after later releases. The files this client
-            // writes carry every field they gate (StopCondParam.Encode always writes them), so they
+            // writes carry every field they gate (StopCondParam.Encode writes them at these versions), so they
             // stand at the newest version here.
             eVerSWJ_9_0_7 = eVerSWJ_HEAD,
             eVerSWJ_10_0_3 = eVerSWJ_HEAD,

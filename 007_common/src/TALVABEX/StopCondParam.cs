@@ -104,8 +104,8 @@ namespace TALVABEX
         }
 
         /// <summary>
-        /// Always writes the full, newest layout. eVerSWJ is ignored here, so readers must pass a
-        /// version of at least 13.2.6 to read it back correctly.
+        /// Writes each later field group only when eVerSWJ includes it, matching Decode for the
+        /// same version.
         /// </summary>
         public void Encode(BinaryWriter binStream, EnumVerSWJ eVerSWJ, ref string strError)
         {
@@ -122,6 +122,7 @@ namespace TALVABEX
             binStream.Write(dwCallPrm);
 
             #region
+            if (eVerSWJ >= EnumVerSWJ.eVerSWJ_9_0_7)
             {
                 binStream.Write(m_bSetSMB);
                 binStream.Write(dwSetSMBID);
@@ -129,11 +130,15 @@ namespace TALVABEX
             #endregion
 
             #region 数据补偿钟表
+            if (eVerSWJ >= EnumVerSWJ.eVerSWJ_10_0_3)
+            {
                 binStream.Write(nDelayTime);
                 binStream.Write(nReg);
+            }
             #endregion
 
             #region
+            if (eVerSWJ >= EnumVerSWJ.eVerSWJ_13_2_6)
             {
                 binStream.Write(m_bSetBusEx);
                 binStream.Write(dwSetBusExID);
