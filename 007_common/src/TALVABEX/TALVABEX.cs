@@ -77,10 +77,20 @@ namespace TALVABEX
         //创建副本
         public st_PulsePrm CopyClone()
         {
-            // MemberwiseClone copies the struct's fields only. The clone and the original keep
-            // referring to the same pulseProfile array, and to the same dwReserve arrays inside
-            // it.
-            return (st_PulsePrm)this.MemberwiseClone();
+            // MemberwiseClone copies the struct's fields only. The pulseProfile array and the
+            // dwReserve arrays inside it are then copied as well, so the clone shares no arrays
+            // with the original.
+            st_PulsePrm copy = (st_PulsePrm)this.MemberwiseClone();
+            if (pulseProfile != null)
+            {
+                copy.pulseProfile = (st_PulseProfile[])pulseProfile.Clone();
+                for (int i = 0; i < copy.pulseProfile.Length; i++)
+                {
+                    if (copy.pulseProfile[i].dwReserve != null)
+                        copy.pulseProfile[i].dwReserve = (UInt64[])copy.pulseProfile[i].dwReserve.Clone();
+                }
+            }
+            return copy;
         }
         //将脉冲数据码型编码到流中
         public bool Encode(BinaryWriter binStream)
