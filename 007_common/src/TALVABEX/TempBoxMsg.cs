@@ -437,7 +437,8 @@ namespace TALVABEX
                     }
                 }
                 iPos += DecodeValue(data, iPos, ref _lenVarID, false);//控制变量的ID
-                iPos += DecodeValue(data, iPos, ref _varLen, false);//变量长度
+                iPos += DecodeValue(data, iPos, ref u8);//变量长度
+                _varLen = u8;
                 // The type byte is read only to advance the position. The segment's type comes
                 // from the matched variable.
                 iPos += DecodeValue(data, iPos, ref u8);//Var类型
