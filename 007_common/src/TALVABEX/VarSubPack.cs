@@ -198,10 +198,10 @@ namespace TALVABEX
             UInt32 dwRA = m_btReadAccess;
             UInt32 dwWA = m_btWriteAccess;
 
-            // Limits the bit count to 512 by changing the member itself, not only the packed copy.
+            // Limits the bit count to 511 by changing the member itself, not only the packed copy.
             if (m_dwBisCount >= 512)
             {
-                m_dwBisCount = 512;
+                m_dwBisCount = 511;
             }
 
 
@@ -388,8 +388,8 @@ namespace TALVABEX
                (this.m_dwBisCount == srcMsgSubPack.m_dwBisCount)                &&
                (this.m_dwMultiPlexValue == srcMsgSubPack.m_dwMultiPlexValue)    &&
                (this.m_btToWrite == srcMsgSubPack.m_btToWrite)                  &&
-               (this.m_vcbtWriteMsg == srcMsgSubPack.m_vcbtWriteMsg)            &&
-               (this.m_vcbtFullMsgWrite == srcMsgSubPack.m_vcbtFullMsgWrite)    &&
+               (this.m_vcbtWriteMsg.SequenceEqual(srcMsgSubPack.m_vcbtWriteMsg))            &&
+               (this.m_vcbtFullMsgWrite.SequenceEqual(srcMsgSubPack.m_vcbtFullMsgWrite))    &&
               (strMsgName.Equals(new String(srcMsgSubPack.m_vcchMsgName)))     &&
               (strName.Equals(new String(srcMsgSubPack.m_vcchName)))&&
                 (strUniqueName.Equals(new String(srcMsgSubPack.m_vcchUniqueName))))
@@ -616,7 +616,7 @@ namespace TALVABEX
                     binStream.Write(vcBtChar, 0, vcBtChar.Length);
                 }
 
-                // The signal name is written only from SWJV5 on, while Decode reads 32 chars in
+                // The signal name takes 32 chars in every version, as Decode reads 32 chars in
                 // both version branches.
                 if (eVerSWJ >= BTS.EnumVerSWJ.SWJV5)
                 {
@@ -632,6 +632,14 @@ namespace TALVABEX
                         binStream.Write(vcBtChar, 0, vcBtChar.Length);
                     }
 
+                }
+                else
+                {
+                    binStream.Write(m_vcchName, 0, m_vcchName.Length);
+                    if (32 - m_vcchName.Length > 0)
+                    {
+                        binStream.Write(new char[32 - m_vcchName.Length]);
+                    }
                 }
                 // From SWJV7: one show-type byte plus 7 reserved bytes. m_btReserved must hold at
                 // least 7 bytes.
@@ -697,8 +705,7 @@ namespace TALVABEX
                 (BTS.TagBusType.eModeHDQ == btGARRAVEXMode) ||
                 (BTS.TagBusType.eModeI2C == btGARRAVEXMode))
                 {
-                    // Unlike Encode, only bit 31 selects the 16-byte write message here; an ID of
-                    // 0 falls through to the four numeric fields.
+                    // As in Encode, a set bit 31 or an ID of 0 selects the 16-byte write message.
                     if ((this.m_dwMsgID & 0x80000000) > 0)
                     {
                         bOutMsgInfo = true;
@@ -706,6 +713,10 @@ namespace TALVABEX
                     else
                     {
                         bOutMsgInfo = false;
+                    }
+                    if (this.m_dwMsgID == 0)
+                    {
+                        bOutMsgInfo = true;
                     }
 
                 }
