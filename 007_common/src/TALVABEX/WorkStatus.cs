@@ -145,12 +145,11 @@ namespace TALVABEX
         }
 
         /// <summary>
-        /// ChFirstCharge and ChCCCV both test bit 17, so they always return the same value. Bit 16
-        /// is never read here.
+        /// ChFirstCharge tests bit 16 and ChCCCV tests bit 17.
         /// </summary>
         public bool ChFirstCharge
         {
-            get { return (((Value >> 17) & 0x01) == 0x01); }
+            get { return (((Value >> 16) & 0x01) == 0x01); }
         }
 
         public bool ChCCCV
