@@ -950,8 +950,8 @@ namespace TALVABEX
                 config.ClientVer = strVer;
                 config.FileVer = nFileVer;
                 config.Date = DateTime.Now;
-                // SaveInfo logs and swallows its own errors, so this returns true even when
-                // nothing was written.
+                // SaveInfo logs its own errors and passes them on, so a failed write returns
+                // false here.
                 xmlTempBox.SaveInfo(config, strPath);
                 return true;
             }
@@ -981,6 +981,7 @@ namespace TALVABEX
             catch (Exception ex)
             {
                 Common.LogFile.LogErr(ex.ToString());
+                throw;
             }
         }
 
