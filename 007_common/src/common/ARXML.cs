@@ -2316,15 +2316,20 @@ namespace Common
 
                 if (!string.IsNullOrWhiteSpace(strHeaderIdSub))
                 {
-                    // The header ID is read as hex, with or without a 0x prefix, and stored as a
-                    // decimal string. Example: "0x1A" becomes "26", which is used as the
+                    // The header ID is read as hex with a 0x prefix and as decimal otherwise, and
+                    // stored as a decimal string. Example: "0x1A" becomes "26", which is used as the
                     // multiplexer value.
                     if (strHeaderIdSub.StartsWith("0x") || strHeaderIdSub.StartsWith("0X"))
                     {
                         strHeaderIdSub = strHeaderIdSub.Substring(2);
+                        strHexHeadId = StrChg.HexStrToUInt(strHeaderIdSub).ToString();
                     }
-
-                    strHexHeadId = StrChg.HexStrToUInt(strHeaderIdSub).ToString();                        
+                    else
+                    {
+                        uint nHeadId = 0;
+                        uint.TryParse(strHeaderIdSub.Trim(), out nHeadId);
+                        strHexHeadId = nHeadId.ToString();
+                    }
                 }
 
                 int nCount = signalIPduElement.ISignalToIPduMappings.Count;
@@ -4231,18 +4236,19 @@ namespace Common
                                         foreach (ArxmlRef arxmlRef in itemTemp.ISignalPortRefs)
                                         {
                                             // Only I-SIGNAL-PORT references with a path are
-                                            // indexed. Several triggerings pointing to the same
-                                            // port each add another entry.
-                                            if (arxmlRef.CommPortType != AutosarPackages.CommPortTypes.ISignalPort || string.IsNullOrWhiteSpace(arxmlRef.Path))
+                                            // indexed, keyed by the triggered signal's path.
+                                            // Several triggerings of the same signal each add
+                                            // their ports to the same entry.
+                                            if (itemTemp.ISignalRef == null || arxmlRef.CommPortType != AutosarPackages.CommPortTypes.ISignalPort || string.IsNullOrWhiteSpace(arxmlRef.Path))
                                             {
                                                 continue;
                                             }
 
-                                            if (!autosar.DicPathPortRef.ContainsKey(arxmlRef.Path))
+                                            if (!autosar.DicPathPortRef.ContainsKey(itemTemp.ISignalRef.Path))
                                             {
-                                                autosar.DicPathPortRef[arxmlRef.Path] = new List<ArxmlRef>();
+                                                autosar.DicPathPortRef[itemTemp.ISignalRef.Path] = new List<ArxmlRef>();
                                             }
-                                            autosar.DicPathPortRef[arxmlRef.Path].Add(arxmlRef);
+                                            autosar.DicPathPortRef[itemTemp.ISignalRef.Path].Add(arxmlRef);
                                         }
                                     }
                                 }
