@@ -197,8 +197,11 @@ namespace Common
                         // ToUInt32 accepts the "0x" prefix with base 16. The cast to byte keeps
                         // only the low 8 bits. A non-hex token throws, and the bytes parsed up to
                         // that point are returned.
-                        uint num = Convert.ToUInt32("0x" + str, 16);
-                        listRet.Add((byte)num);
+                        foreach (string pair in System.Text.RegularExpressions.Regex.Split(AdapterConvert.HexStrEmptyFormat(str), @"\s+"))
+                        {
+                            uint num = Convert.ToUInt32("0x" + pair, 16);
+                            listRet.Add((byte)num);
+                        }
                     }
                 }
                 return listRet;
