@@ -191,6 +191,9 @@ namespace Common
                 // The signal-to-calculation map is rebuilt on every call, so it holds only the
                 // signals matched for the current export parameters.
                 _dicAllSigCalcType = new Dictionary<string, Tuple<AdapterRtDfItem, List<AdapterEnum.CalcTypes>>>();
+                _lisCycleCustomVar = new List<AdapterVarDf>();
+                _lisStepCustomVar = new List<AdapterVarDf>();
+                _lisAllVar = new List<AdapterVarDf>();
                 int count = allPlc.ExportParam.ListAdapterVar.Count;
                 for (int i = 0; i < count; i ++)
                 {
@@ -328,9 +331,9 @@ namespace Common
             if (t == AxisType.AdapterStatVar && _lisCycleCustomVar != null)
             {
                 var count = _lisCycleCustomVar.Count;
-                return true;
+                return count > 0;
             }
-            return true;
+            return false;
         }
 
         public bool HasStepAxisType(AxisType t)
@@ -339,9 +342,9 @@ namespace Common
             if (t == AxisType.AdapterStatVar && _lisStepCustomVar != null)
             {
                 var count = _lisStepCustomVar.Count;
-                return true;
+                return count > 0;
             }
-            return true;
+            return false;
         }
 
         
