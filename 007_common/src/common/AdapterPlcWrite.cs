@@ -485,11 +485,11 @@ namespace Common
                                     int.TryParse(customMsg.CheckInfo.Start, out nStart);
                                     int nLen = 0;
                                     int.TryParse(customMsg.CheckInfo.Len, out nLen);
-                                    // The range covers the positions from start to start + len,
+                                    // The range covers the positions from start to start + len - 1,
                                     // and its end must stay below the frame size. For example,
-                                    // start 10 and length 6 give an end of 16, which is rejected
+                                    // start 10 and length 6 give an end of 15, which is accepted
                                     // when nAllSize is 16.
-                                    int nEnd = nStart + nLen;
+                                    int nEnd = nStart + nLen - 1;
                                     // This is checked only for numeric start types with a start
                                     // value set, and only when HaveNewAddValue is false. The bound
                                     // is always the whole frame, whatever the start type.
