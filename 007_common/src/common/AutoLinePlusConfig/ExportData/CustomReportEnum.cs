@@ -626,7 +626,7 @@ namespace Common.AutoLinePlusConfig.ExportData
                     value = Resource.Resource.cap + "(mAh)";
                     break;
                 case StepInfo.RelativeTime:
-                    value = Resource.Resource.cap + "(h:min:s.ms)";
+                    value = Resource.Resource.RelativeTime + "(h:min:s.ms)";
                     break;
                 case StepInfo.AbsoluteTime:
                     value = Resource.Resource.absTime;
