@@ -518,10 +518,15 @@ namespace Common
 
                     foreach (string strDir in head.Value)
                     {
+                        FileInfo archive = new FileInfo(strFile + ".7z");
+                        bool bExisted = archive.Exists;
+                        long nOldLength = bExisted ? archive.Length : 0;
+                        DateTime dtOldWrite = bExisted ? archive.LastWriteTimeUtc : DateTime.MinValue;
                         UseCmdCompressDir(strDir, strFile);
-                        // Only checks that the archive exists. After the first file of a date
-                        // succeeds, a later failure for the same date still passes this check.
-                        if (File.Exists(strFile + ".7z"))
+                        archive.Refresh();
+                        // Checks that the archive exists and was written by this run of 7za, so a
+                        // later failure for the same date does not pass because of an earlier file.
+                        if (archive.Exists && (!bExisted || archive.Length != nOldLength || archive.LastWriteTimeUtc != dtOldWrite))
                         {
                             LogFile.LogHit(string.Format("压缩文件夹{0}", strDir));
                             File.Delete(strDir);
