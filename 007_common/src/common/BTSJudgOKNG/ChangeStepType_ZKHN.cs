@@ -73,8 +73,13 @@ namespace Common.BTSJudgOKNG
         {
             type t = type.undefine;
 
-            // This matches only these fixed literals, not the resource strings that Text builds.
+            // This matches the resource strings that Text builds, then these fixed literals.
             // Any other text returns undefine.
+            foreach (type d in DefaultType)
+            {
+                if (Text(d) == str)
+                    return d;
+            }
             switch (str)
             {
                 case "未定义":
