@@ -69,10 +69,9 @@ namespace Common.BTSService.WebStuff
                             httpClient.DefaultRequestHeaders.Add(item.Key, item.Value);
                         }
                     }         
-                    // Blocking on Result keeps the method synchronous; a timeout surfaces as an
-                    // AggregateException, which the TaskCanceledException handler will not catch,
-                    // so it falls to the general handler.
-                    var response = httpClient.PostAsync(url, content).Result;
+                    // Blocking on the awaiter keeps the method synchronous; a timeout surfaces as a
+                    // TaskCanceledException, which the handler below reports as RequestTimeout.
+                    var response = httpClient.PostAsync(url, content).GetAwaiter().GetResult();
                     statusCode = response.StatusCode;
                     if (response.IsSuccessStatusCode)
                     {
@@ -182,7 +181,7 @@ namespace Common.BTSService.WebStuff
                         }
                     }
 
-                    var response = httpClient.PostAsync(url, content).Result;
+                    var response = httpClient.PostAsync(url, content).GetAwaiter().GetResult();
                     statusCode = response.StatusCode;
                     if (response.IsSuccessStatusCode)
                     {
@@ -262,7 +261,7 @@ namespace Common.BTSService.WebStuff
                         }
                     }
 
-                    var response = httpClient.PostAsync(url, content).Result;
+                    var response = httpClient.PostAsync(url, content).GetAwaiter().GetResult();
                     statusCode = response.StatusCode;
                     if (response.IsSuccessStatusCode)
                     {
@@ -339,7 +338,7 @@ namespace Common.BTSService.WebStuff
                         }
                     }
 
-                    var response = httpClient.GetAsync(url).Result;
+                    var response = httpClient.GetAsync(url).GetAwaiter().GetResult();
                     statusCode = response.StatusCode;
                     if (response.IsSuccessStatusCode)
                     {
@@ -426,7 +425,7 @@ namespace Common.BTSService.WebStuff
                         }
                     }
 
-                    var response = httpClient.GetAsync(url).Result;
+                    var response = httpClient.GetAsync(url).GetAwaiter().GetResult();
                     statusCode = response.StatusCode;
                     if (response.IsSuccessStatusCode)
                     {
@@ -505,7 +504,7 @@ namespace Common.BTSService.WebStuff
                         }
                     }
 
-                    var response = httpClient.PutAsync(url, content).Result;
+                    var response = httpClient.PutAsync(url, content).GetAwaiter().GetResult();
                     statusCode = response.StatusCode;
                     if (response.IsSuccessStatusCode)
                     {
@@ -581,7 +580,7 @@ namespace Common.BTSService.WebStuff
                         }
                     }
 
-                    var response = httpClient.PutAsync(url, content).Result;
+                    var response = httpClient.PutAsync(url, content).GetAwaiter().GetResult();
                     statusCode = response.StatusCode;
                     if (response.IsSuccessStatusCode)
                     {
