@@ -786,6 +786,7 @@ namespace Common
             newBackupParam.AddTimeWhenRepeat = this.AddTimeWhenRepeat;
             newBackupParam.BackupFileInfos = this.CloneBackupFileInfos();
             newBackupParam.FileTypee = this.FileTypee;
+            newBackupParam.BackupExportTypee = this.BackupExportTypee;
             newBackupParam.BackupTypee = this.BackupTypee;
             newBackupParam.OnTimeInterval = this.OnTimeInterval;
             newBackupParam.FixedTime = this.FixedTime;
