@@ -136,7 +136,7 @@ namespace Common
                 // 判断通道号是否合法
                 if (!int.TryParse(sReader[i, 1], out nChlNo))
                 {
-                    LogFile.LogErr(string.Format("LoadCsvBarcode 通道序号错误：{0}", sReader[i, 0]));
+                    LogFile.LogErr(string.Format("LoadCsvBarcode 通道序号错误：{0}", sReader[i, 1]));
                     continue;
                 }
                 else if (listIndex.Contains(nChlNo))
