@@ -196,7 +196,7 @@ namespace Common
             if (inData.Count() < nMinSize + 3)
                 return false;
 
-            if (inData[nMinSize] != 'S' && inData[nMinSize + 1] != 'M' && inData[nMinSize + 2] != 'B')
+            if (inData[nMinSize] != 'S' || inData[nMinSize + 1] != 'M' || inData[nMinSize + 2] != 'B')
                 return false;
 
             return true;
