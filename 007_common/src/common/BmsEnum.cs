@@ -754,9 +754,9 @@ namespace Common
                 }
                 else
                 {
-                    // GetValueTypesSize returns bytes, so the ASCII fixed types here get a byte
-                    // count rather than bits.
-                    bitCount = BmsEnum.GetValueTypesSize(t);
+                    // GetValueTypesSize returns bytes, so the ASCII fixed types here scale it by 8
+                    // to give bits.
+                    bitCount = BmsEnum.GetValueTypesSize(t) * 8;
                 }
             }
             else if (BmsEnum.DataTypes.ASCIIToHex == dataType)

@@ -608,9 +608,9 @@ namespace Common
                         nBitCount = nSignalLen * 8;
                         break;
                     default:
-                        // For ASCII fixed types this returns GetValueTypesSize, which is a byte
-                        // count, not bits. Bit and String are handled separately above.
-                        nBitCount = GetValueTypesSize(t);
+                        // For ASCII fixed types GetValueTypesSize gives bytes, scaled by 8 to
+                        // give bits. Bit and String are handled separately above.
+                        nBitCount = GetValueTypesSize(t) * 8;
                         break;
                 }
             }
