@@ -27,9 +27,9 @@ namespace Common
             EncodeDecodeBase.EncodeValue(listBuf, BTS.ToInt32(DV));
             EncodeDecodeBase.EncodeValue(listBuf, VoltErrCount);
             EncodeDecodeBase.EncodeValue(listBuf, BTS.ToInt32(DT));
-            // TempErrCount is a double, so this writes through the double overload. Decode reads
+            // TempErrCount is a double, so it is cast to UInt16 here. Decode reads
             // it back as UInt16, so any change to the width must be made on both sides.
-            EncodeDecodeBase.EncodeValue(listBuf, TempErrCount);
+            EncodeDecodeBase.EncodeValue(listBuf, (UInt16)TempErrCount);
             EncodeDecodeBase.EncodeValue(listBuf, TimeInterval);
 
         }
@@ -38,7 +38,7 @@ namespace Common
             EncodeDecodeBase.EncodeValue(listBuf, BTS.ToFloat(DV));
             EncodeDecodeBase.EncodeValue(listBuf, VoltErrCount);
             EncodeDecodeBase.EncodeValue(listBuf, BTS.ToFloat(DT));
-            EncodeDecodeBase.EncodeValue(listBuf, TempErrCount);
+            EncodeDecodeBase.EncodeValue(listBuf, (UInt16)TempErrCount);
             EncodeDecodeBase.EncodeValue(listBuf, TimeInterval);
 
         }
