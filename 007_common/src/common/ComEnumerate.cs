@@ -135,7 +135,7 @@ namespace Common
             else
             {
 
-                if (dashindex + 1 == comName.IndexOf('f') || dashindex + 1 == comName.IndexOf('F'))
+                if (dashindex + 1 < comName.Length && (comName[dashindex + 1] == 'f' || comName[dashindex + 1] == 'F'))
                 {
                     _telletiaName = comName.Substring(dashindex + 2, (comName.Length - dashindex - 2));
                 }
