@@ -76,16 +76,15 @@ namespace Common
             if (dicPathAndContent.ContainsKey(strPath))
             {
                 Dictionary<string, Dictionary<string, string>> pair = dicPathAndContent[strPath];
-                if(_dicClear.ContainsKey(strPath) && _dicClear[strPath].Count >0)
-                {
-                    if(listNoSection == null)
-                    {
-                        listNoSection = new List<string>();
-                    }
-                    // The caller's list is extended with the queued sections, not copied.
-                    listNoSection.AddRange(_dicClear[strPath]);
-                }
                 Dictionary<string, Dictionary<string, string>> dicContains = GetIniInfo(strPath, listNoSection);
+                if(_dicClear.ContainsKey(strPath))
+                {
+                    // Queued sections are dropped by whole name, so clearing "Ch1" keeps "Ch10".
+                    foreach (string app in _dicClear[strPath])
+                    {
+                        dicContains.Remove(app);
+                    }
+                }
                 // Pending values win over disk values. A cleared section still comes back if it
                 // has pending keys, holding only those keys.
                 UpdateMergeIni(pair, dicContains);
