@@ -225,7 +225,7 @@ namespace Common
                     // ListSignalStr.
                     customVar.ListSignalGlobal = new List<uint>();
                     bool bHasExVar = false;
-                    if (customVar.CusType == 6)
+                    if (customVar.CusType == 6 && customVar.JoinInfo != null)
                     {
                         foreach (var joinItem in customVar.JoinInfo.ListJoinItem)
                         {
@@ -254,7 +254,7 @@ namespace Common
                             }
                         }
                     }
-                    else
+                    else if (customVar.CusType != 6)
                     {
                         foreach (var cusSig in customVar.ListSignalStr)
                         {
@@ -630,12 +630,12 @@ namespace Common
 
                         foreach (var item in cusVarGrous.ListCusGroup)
                         {
-                            // Finds the first database boundary at or below the variable's
-                            // GlobalVar, starting after the last boundary used. Every signal block
+                            // Finds the last database boundary at or below the variable's
+                            // GlobalVar, if it lies after the last boundary used. Every signal block
                             // up to that boundary is copied before the variable, so each variable
                             // lands right after the signals numbered before it.
-                            int garravexEndIndex = listCanSigCount.FindIndex(garravexEnd, p => item.GlobalVar >= p);
-                            if (garravexEndIndex != -1 && listCanSigCount[garravexEndIndex] != garravexBegin)
+                            int garravexEndIndex = listCanSigCount.FindLastIndex(p => item.GlobalVar >= p);
+                            if (garravexEndIndex >= garravexEnd && listCanSigCount[garravexEndIndex] != garravexBegin)
                             {
                                 listTemp.AddRange(name.GetRange(garravexBegin, listCanSigCount[garravexEndIndex] - garravexBegin));
                                 garravexBegin = listCanSigCount[garravexEndIndex];
@@ -643,8 +643,13 @@ namespace Common
                             }
                             listTemp.Add(item.GetIfStr());
                         }
-                        // Signals after the last boundary used are not copied into listTemp, and
-                        // SMBUS names are not added on this path.
+                        // Signals after the last boundary used are copied last, followed by the
+                        // SMBUS names.
+                        listTemp.AddRange(name.GetRange(garravexBegin, name.Count - garravexBegin));
+                        if (smbus != null)
+                        {
+                            listTemp.AddRange(GetAllBitRegisterIfStr(smbus, new List<SMBUS.RwType>() {SMBUS.RwType.Read}));
+                        }
                         name.Clear();
                         name.AddRange(listTemp);
                     }
@@ -1059,6 +1064,7 @@ namespace Common
                     }
 
                     //清空寄存器的CustomVar关系列表
+                    if (Smbus != null)
                     foreach (var chip in Smbus.listChip)
                     {
                         foreach (var reg in chip.listReg)
@@ -1092,6 +1098,7 @@ namespace Common
 
                         if (prefix.Substring(0, 1).Equals("S"))//SMBUS
                         {
+                            if (Smbus != null)
                             foreach (var chip in Smbus.listChip)
                             {
                                 foreach (var reg in chip.listReg)
