@@ -48,7 +48,7 @@ namespace Common
                 s = s.Replace(" ", "");
                 // Padding to even length keeps the final two-character Substring in range.
                 if (s.Length % 2 != 0)
-                    s += " ";//空格 
+                    s = s.Insert(s.Length - 1, "0");//补0 
                 byte[] returnBytes = new byte[s.Length / 2];
                 for (int i = 0; i < returnBytes.Length; i++)
                     returnBytes[i] = Convert.ToByte(s.Substring(i * 2, 2), 16);
