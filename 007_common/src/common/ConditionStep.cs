@@ -2088,8 +2088,7 @@ namespace Common
                 // give infinity or NaN.
                 if (dScale != 0)
                 {
-                    if (ConditionType == type.curr || ConditionType == type.cap || ConditionType == type.eng || ConditionType == type.pow||
-                        ConditionType==type.TotalCap||ConditionType==type.TotalEng)
+                    if (ConditionType == type.curr || ConditionType == type.cap || ConditionType == type.eng || ConditionType == type.pow)
                     {
                         Value /= dScale;
                     }
