@@ -212,6 +212,18 @@ namespace Common
             {
                 return false;
             }
+            if (item.Q0 != _Q0)
+            {
+                return false;
+            }
+            if (item.DqdvVoltInterval != _dqdvVoltInterval)
+            {
+                return false;
+            }
+            if (item.BatModelName != _batModelName)
+            {
+                return false;
+            }
             return true;
         }
         //标签
