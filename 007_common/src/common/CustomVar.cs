@@ -721,11 +721,10 @@ namespace Common
                         // Only units in the same parent group are followed. A reference to a unit
                         // outside the group ends that branch.
                         var tmpCus = parent.ListCusGroup.Find(p => p.GetIfStr().Equals(sigStr));
-                        if (tmpCus != null)
+                        if (tmpCus != null && !listStr.Contains(tmpCus.Name))
                         {
-                            // A unit reached again through a path that avoids cusVar has no
-                            // visited check here, so a loop that does not pass through cusVar has
-                            // no stop in this method.
+                            // A unit already recorded in listStr is not followed again, so a loop
+                            // that does not pass through cusVar still stops in this method.
                             if(tmpCus.IsNested(cusVar, parent, listStr))
                             {
                                 return true;
