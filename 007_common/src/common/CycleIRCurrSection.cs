@@ -21,9 +21,10 @@ namespace Common
     }
 
     /// <summary>
-    /// Each item pairs a current range from CurrL to CurrH with an IR value; this type has no
-    /// Serializable attribute.
+    /// Each item pairs a current range from CurrL to CurrH with an IR value; this type is
+    /// marked Serializable.
     /// </summary>
+    [Serializable]
     public class CycleIRCurrSectionItem
     {
         public float CurrL;
