@@ -156,13 +156,13 @@ namespace Common
             // up.
             if (step.ListStep.Count < stepParam.StepID)
             {
-                file.Seek(0, (uint)step.StartStepID);
+                file.Seek(0, stepParam.StartSeqID);
                 return;
             }
             StepItem m_currStep = step.ListStep[(int)stepParam.StepID - 1];
             if (string.IsNullOrWhiteSpace(m_currStep.Limit.limitCurr))
             {
-                file.Seek(0, (uint)step.StartStepID);
+                file.Seek(0, stepParam.StartSeqID);
                 return;
             }
             // Only the magnitude of the step's current limit is used, so charge and discharge
