@@ -46,10 +46,9 @@ namespace Common
 
 				using (var FT = new FuncTime(path,100,false))
 				{
-					// DicLogs resolves through the current device type, so the type given to the
-					// first GetInstance call decides which table LogCode.csv fills; only the Plus
-					// file has a fixed target.
-					LoadLog(path, 16, DicLogs, true);
+					// LogCode.csv always fills the standard table, whatever device type the first
+					// GetInstance call was given.
+					LoadLog(path, 16, _dicLogs, true);
 				}
 
 				path = Application.StartupPath + @"\LogCodePlus.csv";
