@@ -2247,7 +2247,7 @@ namespace Common
             /// </summary>
             public bool HaveMaterial(int nIndex)
             {
-                if (GetPlcStatus(nIndex, type.HaveMaterial))
+                if (nIndex >= 0 && nIndex < ListHotStatus.Count && GetPlcStatus(ListHotStatus[nIndex], type.HaveMaterial))
                 {
                     return true;
                 }
@@ -2258,7 +2258,7 @@ namespace Common
             /// </summary>
             public bool IsClose(int nIndex)
             {
-                if (GetPlcStatus(nIndex, type.OpenOrClose))
+                if (nIndex >= 0 && nIndex < ListHotStatus.Count && GetPlcStatus(ListHotStatus[nIndex], type.OpenOrClose))
                 {
                     return true;
                 }
@@ -2685,7 +2685,7 @@ namespace Common
 
             /// <summary>
             /// Index 0 reads Status. Index n reads listStatus[n-1], and returns false unless
-            /// listStatus holds more than n entries.
+            /// listStatus holds at least n entries.
             /// </summary>
             public bool Enable(int devIndexForFix, PlcM2AU_Plus.type t)
             {
@@ -2695,7 +2695,7 @@ namespace Common
                     status = Status;
                 }else
                 {
-                    if(listStatus.Count <= devIndexForFix)
+                    if(listStatus.Count < devIndexForFix)
                     {
                         return false;
                     }
@@ -4396,7 +4396,7 @@ namespace Common
                 try
                 {
                     // Any lookup failure in this block is logged, and the comparison then reports
-                    // equal.
+                    // unequal.
                     if (_plcType != plc.PlcTypee)
                     {
                         return false;
@@ -4425,6 +4425,7 @@ namespace Common
                 catch (Exception ex)
                 {
                     LogFile.LogHit(ex.ToString());
+                    return false;
                 }
                 
                 return true;
