@@ -84,8 +84,9 @@ namespace Common
         {
             try
             {
-                // Entries are appended without clearing, so calling this twice duplicates the
+                // Existing entries are cleared first, so calling this again replaces the
                 // built-in fields. A null list ends in the catch and leaves a partial result.
+                _listBuildInDfParam.Clear();
                 foreach (VarBuildIn.Type t in ListBuildInDf)
                 {
                     int nIndex = listVarBuildIn.FindIndex(p => p.VarBuildInType == t);
