@@ -156,8 +156,12 @@ namespace Common
             oModel1 = StoreQueue(s1);
             oModel2 = StoreQueue(s2);
 
-            // An empty string on the left always sorts first, because it is checked before the
-            // right side.
+            // An empty string sorts before a non-empty one, and two empty strings are equal.
+            if (oModel1 == null && oModel2 == null)
+            {
+                return 0;
+            }
+
             if (oModel1 == null)
             {
                 return -1;
