@@ -228,9 +228,13 @@ namespace Common
 
         public static void EncodeValue(List<byte> listBuf, byte[] data, int nLenLimit = 0)
         {
-            // 长度为0，直接返回
+            // 长度为0，按长度限制补0后返回
             if (data == null || data.Count() <= 0)
             {
+                for (int i = 0; i < nLenLimit; i++)
+                {
+                    listBuf.Add(0);
+                }
                 return;
             }
 
@@ -265,14 +269,14 @@ namespace Common
         protected void EncodeValue(List<byte> data, string str)
         {
             byte[] buf = StrChg.StrToByte(str);
-            // The length prefix is a single byte, so the cast keeps only the low 8 bits. A
-            // 300-byte string writes a prefix of 44 but still appends all 300 bytes, and the
-            // decoder then reads only 44 of them.
-            byte byteLen = (byte)buf.Count();
+            // The length prefix is a single byte, so text longer than 255 bytes is cut to its
+            // first 255 bytes, keeping the prefix and the bytes written in step.
+            int nLen = Math.Min(buf.Count(), 255);
+            byte byteLen = (byte)nLen;
             EncodeValue(data, byteLen);
             // Writing the prefix before the bytes matters, because DecodeValue(byte[], int, out
             // string) reads the length byte first and then that many bytes.
-            EncodeValue(data, buf);
+            EncodeValue(data, buf, nLen);
         }
 
         protected void EncodeValue32(List<byte> data, string str)
