@@ -3003,7 +3003,7 @@ namespace Common
                 // An empty token means two operators are adjacent, or an operator is at the start.
                 // The operator is then at the current index, so it is taken without moving past
                 // any name text.
-                if (string.IsNullOrWhiteSpace(variable))
+                if (string.IsNullOrEmpty(variable))
                 {
                     // Here the index only moves past the operator itself. An empty token adds no
                     // length, so this keeps number on the next operator.
