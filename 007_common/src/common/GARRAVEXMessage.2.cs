@@ -588,11 +588,12 @@ namespace Common
                     return;
                 }
 
-                // The data is rebuilt from zero as exactly 8 bytes, so any earlier length or
+                // The data is rebuilt from zero as bSize bytes (at least 8), so any earlier length or
                 // content in ListBinData is lost. A message with no signals returns before this
                 // point and keeps its data.
+                int nDataLen = Math.Max(8, (int)bSize);
                 ListBinData.Clear();
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < nDataLen; i++)
                 {
                     ListBinData.Add(0);
                 }
@@ -605,11 +606,11 @@ namespace Common
                     List<uint> listBitIndex = item.GetBitIndex();
                     for (int j = 0; j < listBitIndex.Count; j++)
                     {
-                        // Positions at byte 8 or above are skipped, so only the first 8 bytes are
-                        // ever written, even for longer frames.
+                        // Positions beyond the data length are skipped, so only bytes inside the
+                        // frame are ever written.
                         int index = (int)listBitIndex[j] / 8;
 
-                        if (index < 8)
+                        if (index < nDataLen)
                         {
                             // This holds only bit j of the raw value, as 0 or 1, before it is
                             // moved to its place in the byte.

@@ -461,9 +461,9 @@ namespace Common
                 string strValue;
                 for (int i = 0; i < list.Count; i++)
                 {
-                    // Bit indexes above 63 lie beyond an 8-byte frame and are skipped, as are bits
-                    // whose byte is missing from listData; both read as 0.
-                    if (list[i] <= 63)
+                    // List positions from 64 on do not fit the 64-bit raw value and are skipped, as
+                    // are bits whose byte is missing from listData; both read as 0.
+                    if (i < 64)
                     {
                         var index = (int)list[i] / 8;
                         int shiftbit = (int)list[i] % 8;
