@@ -348,8 +348,8 @@ namespace Common
                 else
                 {
                     // Unsigned signals keep min at 0; with iLength 8 max is 255. At iLength 64 the
-                    // shift count is masked to 0, so max becomes 0.
-                    max = (1ul << (int)iLength) - 1;
+                    // full UInt64 range is used.
+                    max = iLength >= 64 ? UInt64.MaxValue : (1ul << (int)iLength) - 1;
                 }
 
                 // Range is computed from the bit width, factor and offset, not from
