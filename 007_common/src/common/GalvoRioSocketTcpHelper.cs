@@ -49,10 +49,9 @@ namespace Common
                 Decoder decoder = Encoding.UTF8.GetDecoder();
                 int charCount = listRev.Count;
                 char[] chars = new char[charCount];
-                decoder.GetChars(listRev.ToArray(), 0, charCount, chars, 0);   //二进制转换成字符串
-                // The string is built from the whole array, so any unused trailing slots appear as
-                // '\0' characters in the message.
-                string message = new String(chars);
+                int decodedCount = decoder.GetChars(listRev.ToArray(), 0, charCount, chars, 0);   //二进制转换成字符串
+                // The string is built from the decoded characters only.
+                string message = new String(chars, 0, decodedCount);
 
                 DealRevData?.Invoke(message);
             }
