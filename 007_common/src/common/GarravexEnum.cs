@@ -1224,7 +1224,7 @@ namespace Common
                             // setting every bit above nLength. For example, nLength 12 and raw
                             // 0xFFE: bit 11 is set, so the upper 52 bits are filled and the result
                             // is -2.
-                            long lValue = ((long)nRawValue | ((long)(ulong.MaxValue >> nLength) << nLength));
+                            long lValue = nLength >= 64 ? (long)nRawValue : ((long)nRawValue | ((long)(ulong.MaxValue >> nLength) << nLength));
                             strValue = lValue.ToString();
                             dValue = lValue;
                         }
@@ -1376,7 +1376,7 @@ namespace Common
                             // Same sign extension as the Hex path, but over the bit count derived
                             // from the character count. For example, "FFFE" gives raw 0xFFFE and
                             // 16 bits, which comes out as -2.
-                            long lValue = ((long)nRawValue | ((long)(ulong.MaxValue >> nBitCount) << nBitCount));
+                            long lValue = nBitCount >= 64 ? (long)nRawValue : ((long)nRawValue | ((long)(ulong.MaxValue >> nBitCount) << nBitCount));
                             strValue = lValue.ToString();
                             dValue = lValue;
                         }
