@@ -596,9 +596,9 @@ namespace Common
                     //否则直接转换
                     try
                     {
-                        // Convert.ChangeType cannot produce Nullable<T> from a string, and it
+                        // Nullable<T> is converted through its underlying type, and Convert.ChangeType
                         // parses with the current culture.
-                        info = string.IsNullOrWhiteSpace(strValue)? null : Convert.ChangeType(strValue, pInfo.PropertyType);
+                        info = string.IsNullOrWhiteSpace(strValue)? null : Convert.ChangeType(strValue, Nullable.GetUnderlyingType(pInfo.PropertyType) ?? pInfo.PropertyType);
                         if(info == null && pInfo.PropertyType == typeof(string))
                         {
                             info = "";
@@ -610,6 +610,11 @@ namespace Common
                         // Assigning here has no effect because the method returns straight after,
                         // leaving the property unchanged.
                         info = "";
+                        return;
+                    }
+                    catch (InvalidCastException)
+                    {
+                        LogFile.LogErr(string.Format("读取配置文件属性:{0}，参数值:{1},不能转换为类型:{2}", pInfo.Name, strValue, pInfo.PropertyType.ToString()));
                         return;
                     }
                 }
