@@ -90,11 +90,10 @@ namespace Common
             BinaryReader ReadJob = null;
             try
             {
-                // The file is opened for read and write and shared only for reading. Opening
-                // therefore needs write access to the file, and fails while another process holds
-                // it open for writing.
+                // The file is opened for reading only and shared for reading and writing, so
+                // read-only files and files held open by another process can still be loaded.
                 fileStream = new FileStream(strPath, FileMode.Open
-                    , System.IO.FileAccess.ReadWrite, System.IO.FileShare.Read);
+                    , System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
                 ReadJob = new BinaryReader(fileStream);
 
                 // This first integer is taken as the version. A file in the Ver0 layout has no
