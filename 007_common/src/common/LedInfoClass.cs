@@ -851,7 +851,7 @@ namespace Common
                     _respTailData = AdapterConvert.BytesToHexStr(customTCL.RespTailBuf, true);
                 }
 
-                // RespLen is only carried as text. The reverse conversion does not write it back.
+                // RespLen is carried as text and parsed back to a number by the reverse conversion.
                 _respLen = customTCL.RespLen.ToString();
                 _dataContentType = AdapterEnum.DataContentTypes.Hex;
                 // Insert format and check info are reset before being filled, so a record without
@@ -906,6 +906,11 @@ namespace Common
                 // 目标点数据
                 int.TryParse(_ledTargetValue, out nTemp);
                 customTCL.LedTargetValue = nTemp;
+
+                // 应答数据长度
+                nTemp = 0;
+                int.TryParse(_respLen, out nTemp);
+                customTCL.RespLen = nTemp;
 
                 customTCL.SendHeadBuf = new List<byte>();
                 if (!string.IsNullOrWhiteSpace(_reqHeadData))
