@@ -426,9 +426,9 @@ namespace Common
                     .WithQualityOfServiceLevel(qos).Build();
 
 
-                // The publish task is waited on for at most 10 ms. True is returned whether or not
-                // it finished in that time.
-                _mqttClient.PublishAsync(pubMsg).Wait(10);
+                // The publish task is waited on until it completes. A failed publish throws and
+                // false is returned, so the caller can send it again.
+                _mqttClient.PublishAsync(pubMsg).Wait();
 
                 return true;
             }
