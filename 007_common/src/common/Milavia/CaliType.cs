@@ -435,12 +435,14 @@ namespace Common.Milavia
             }
             else if (IsCurrentType(calType))
             {
-                int.TryParse(strRange.TrimEnd('A').TrimEnd('m'), out nRangeValue);
+                decimal dRangeValue;
+                decimal.TryParse(strRange.TrimEnd('A').TrimEnd('m'), out dRangeValue);
                 if (!bHaveM)
                 {
                     // A plain-ampere string is scaled to mA; for example, "6A" gives 6000.
-                    nRangeValue = nRangeValue * 1000;
+                    dRangeValue = dRangeValue * 1000;
                 }
+                nRangeValue = (int)Math.Round(dRangeValue);
             }
             else
             {
