@@ -20,12 +20,17 @@ namespace Common
         /// 存储 夹具ID 对应的流写入器
         /// </summary>
         private Dictionary<string, StreamWriter> _dicFixIDStreamWriter = new Dictionary<string, StreamWriter>();
+        /// <summary>
+        /// 保护上面两个字典及其流写入器
+        /// </summary>
+        private readonly object _lockObj = new object();
 
         /// <summary>
         /// 将其它流数据全部关闭
         /// </summary>
         public void FreeLogInfo()
         {
+            lock (_lockObj)
             if (_dicFixIDStreamWriter != null)
             {
                 // The keys are copied first because assigning null through the indexer inside a
@@ -36,10 +41,10 @@ namespace Common
                     {
                         _dicFixIDStreamWriter[strKey].Flush();
                         _dicFixIDStreamWriter[strKey].Close();
-                        // The entry is kept with a null writer. WriteLog then fails on the lock,
-                        // and CreatFixIDStreamWriter only reopens it if the path differs from the
-                        // stored one.
+                        // The entry is kept with a null writer and its stored path cleared. WriteLog
+                        // skips it, and CreatFixIDStreamWriter reopens it on the next call.
                         _dicFixIDStreamWriter[strKey] = null;
+                        _dicFixIDLogPath[strKey] = string.Empty;
                     }
                 }
             }
@@ -53,13 +58,14 @@ namespace Common
         public void WriteLog(Leaver leaver, string strKey, string strLog)
         {
             //写入数据
+            lock (_lockObj)
             if (_dicFixIDStreamWriter != null)
             {
                 // A key never registered through CreatFixIDStreamWriter is silently ignored.
-                if (_dicFixIDStreamWriter.ContainsKey(strKey))
+                if (_dicFixIDStreamWriter.ContainsKey(strKey) && _dicFixIDStreamWriter[strKey] != null)
                 {
-                    // The lock is taken on the writer object itself, so writes to different
-                    // fixtures do not block each other.
+                    // The shared lock is held, so the writer cannot be closed or swapped
+                    // while it is written to.
                     lock(_dicFixIDStreamWriter[strKey])
                     {
                         if (leaver != Leaver.strNormal)
@@ -79,6 +85,7 @@ namespace Common
         /// <param name="strLogPath">日志地址</param>
         public void CreatFixIDStreamWriter(string strKey, string strLogPath)
         {
+            lock (_lockObj)
             try
             {
                 if (_dicFixIDStreamWriter == null)
