@@ -88,7 +88,7 @@ namespace Common.Ndc
             }
             else
             {
-                // Step types without capacity zero every total, including the running ones, and
+                // Step types without capacity zero the step totals, keep the running ones, and
                 // accumulate nothing.
                 if (!StepType.HaveCap(stepType))
                 {
@@ -98,10 +98,6 @@ namespace Common.Ndc
                     AddDEng = 0;
                     AddTotalCap = 0;
                     AddTotalEng = 0;
-                    AddTotalCCap = 0;
-                    AddTotalCEng = 0;
-                    AddTotalDCap = 0;
-                    AddTotalDEng = 0;
                     return;
                 }
 
@@ -141,8 +137,12 @@ namespace Common.Ndc
                 }
                 else
                 {
-                    // The running charge and discharge totals are not cleared here, so the rebuild
-                    // adds onto them.
+                    // This step's share is taken out of the running charge and discharge totals
+                    // first, so the rebuild adds onto the earlier steps only.
+                    AddTotalCCap -= AddCCap;
+                    AddTotalCEng -= AddCEng;
+                    AddTotalDCap -= AddDCap;
+                    AddTotalDEng -= AddDEng;
                     AddTotalCap = 0;
                     AddTotalEng = 0;
                     AddCCap = 0;
