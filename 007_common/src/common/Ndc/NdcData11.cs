@@ -136,7 +136,7 @@ namespace Common.Ndc
                     if (_df == null)
                         return;
                     // A run sequence of 0 means no run-info record exists. In that case the run
-                    // info is cleared, but the step data and accumulator are left as they were
+                    // info and step data are cleared, but the accumulator is left as it was
                     // from the previous seek.
                     uint runSeq = iPool.GetRunSeq(nSeqID);
                     if (runSeq != 0)
@@ -178,6 +178,7 @@ namespace Common.Ndc
                         {
                             // 找不到会出现累计容量有部分空值
                             LogFile.LogDebug(string.Format("数据序号:{0}无RunInfo信息1", nSeqID));
+                            _stepData = null;
                         }
 
                     }
@@ -186,6 +187,7 @@ namespace Common.Ndc
                         // 找不到会出现累计容量有部分空值
                         LogFile.LogDebug(string.Format("数据序号:{0}无RunInfo信息2", nSeqID));
                         _runInfo = null;
+                        _stepData = null;
                     }
 
                 }

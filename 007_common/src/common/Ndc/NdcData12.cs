@@ -178,12 +178,14 @@ namespace Common.Ndc
                         else
                         {
                             LogFile.LogDebug(string.Format("数据序号:{0}无RunInfo信息1", nSeqID));
+                            _stepData = null;
                         }
                     }
                     else
                     {
                         LogFile.LogDebug(string.Format("数据序号:{0}无RunInfo信息2", nSeqID));
                         _runInfo = null;
+                        _stepData = null;
                     }
                 }
                 else if (IsGARRAVEXType())

@@ -196,6 +196,7 @@ namespace Common.Ndc
                             _runInfo = null;
                         }
 
+                        _stepData = null;
                         if (_runInfo.HasValue)
                         {
                             // The step record is located through the RunInfo's step index, so the
@@ -235,6 +236,7 @@ namespace Common.Ndc
                     {
                         LogFile.LogDebug(string.Format("数据序号:{0}无RunInfo信息2", nSeqID));
                         _runInfo = null;
+                        _stepData = null;
                     }
                 }
                 else

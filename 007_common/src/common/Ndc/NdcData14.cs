@@ -224,12 +224,14 @@ namespace Common.Ndc
                         else
                         {
                             LogFile.LogDebug("数据序号:" + nSeqID.ToString() + "无RunInfo信息1");
+                            _stepData = null;
                         }
                     }
                     else
                     {
                         LogFile.LogDebug("数据序号:" + nSeqID.ToString() + "无RunInfo信息2");
                         _runInfo = null;
+                        _stepData = null;
                     }
 
                 }

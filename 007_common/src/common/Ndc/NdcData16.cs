@@ -170,6 +170,7 @@ namespace Common.Ndc
                         else
                         {
                             LogFile.LogDebug(string.Format("数据序号:{0}无RunInfo信息1", nSeqID));
+                            _stepData = null;
                             return;
                         }
                     }
@@ -177,6 +178,7 @@ namespace Common.Ndc
                     {
                         LogFile.LogDebug(string.Format("数据序号:{0}无RunInfo信息2", nSeqID));
                         _runInfo = null;
+                        _stepData = null;
                     }
                 }
                 else if (IsGARRAVEXType())

@@ -230,12 +230,14 @@ namespace Common.Ndc
                         else
                         {
                             LogFile.LogDebug(string.Format("数据序号:{0}无RunInfo信息1", nSeqID));
+                            this._stepData = null;
                         }
                     }
                     else
                     {
                         LogFile.LogDebug(string.Format("数据序号:{0}无RunInfo信息2", nSeqID));
                         this._runInfo = null;
+                        this._stepData = null;
                     }
                 }
                 else
