@@ -318,11 +318,11 @@ namespace Common.Ndc
         }
         
         /// <summary>
-        /// The axis argument t is ignored, and the value read is always AxisType.pow.
+        /// The value read is the one for the requested axis t.
         /// </summary>
         public override double GetValueFloatBase(IPool iPool, AxisType t)
         {
-            return _df.GetValueFloatBase(iPool.DicDfParam9, AxisType.pow);
+            return _df.GetValueFloatBase(iPool.DicDfParam9, t);
         }
         
         /// <summary>
