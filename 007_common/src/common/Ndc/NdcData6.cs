@@ -83,11 +83,11 @@ namespace Common.Ndc
                 if (IsMainData())
                 {
                     _df = pool6.GetDf(nSeqID);
+                    _stepData = null;
                     if (_df != null)
                     {
                         // Step records live in a separate step-layer pool keyed by the record's
-                        // step index. If that pool is missing, _stepData keeps whatever value it
-                        // held before.
+                        // step index. If that pool is missing, _stepData stays empty.
                         NdcPool6 StepDataPool = iPool.GetNdcPool(_df.Value.nStepIndex, AuxKey.GetStepLayerKey()) as NdcPool6;
                         if (StepDataPool != null)
                             _stepData = StepDataPool.GetStepData(_df.Value.nStepIndex);
