@@ -730,11 +730,11 @@ namespace Common.Ndc
             try
             {
                 Int32 pos = 0;
-                // Log records also take the time from _custom through GetDataPos. The other time
-                // getters read aTime from _df instead.
+                // Log records read aTime from _df, as the other time getters do.
                 if (IsLogType())
                 {
-                    pos = iPool.GetDataPos(DfDataValueType.ATime);
+                    var t = _df.Value.aTime;
+                    return new DateTime(t.nYear, t.btMonth, t.btDay, t.btHour, t.btMinute, t.btSecond);
                 }
                 else
                 {
@@ -801,7 +801,7 @@ namespace Common.Ndc
             Int32 pos = 0;
             if (IsLogType())
             {
-                pos = iPool.GetDataPos(DfDataValueType.ATime);
+                return _df.Value.aTime;
             }
             else
             {
