@@ -179,12 +179,14 @@ namespace Common.Ndc
                         else
                         {
                             LogFile.LogDebug($"数据序号:{nSeqID}无RunInfo信息1");
+                            _stepData = null;
                         }
                     }
                     else
                     {
                         LogFile.LogDebug($"数据序号:{nSeqID}无RunInfo信息2");
                         _runInfo = null;
+                        _stepData = null;
                     }
                 }
                 else if (IsLogType())
