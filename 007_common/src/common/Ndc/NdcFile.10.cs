@@ -352,7 +352,7 @@ namespace Common.Ndc
                     MyBinaryReader fileReader = new MyBinaryReader(fileStream);
                     listAux.Add(new Tuple<byte, string, FileStream, MyBinaryWriter, MyBinaryReader>(stHead.btAuxPathIndex[i],
                         fullFilePath, fileStream, fileWriter, fileReader));
-                    _dicDataSize[1] = NdcDefine.NdcDataSize(_ndcVersion, 1);
+                    _dicDataSize[stHead.btAuxPathIndex[i]] = NdcDefine.NdcDataSize(_ndcVersion, stHead.btAuxPathIndex[i]);
                 }
                 // Keys are registered in ascending path-index order, not in the order of the index
                 // file, so _listAuxKey iterates from the smallest key up.
