@@ -553,9 +553,12 @@ namespace Common.Ndc
                     {
                         foreach (var bit in reg.listBit)
                         {
-                            // Every bit gets a key here, but GetAllSmbus skips bits with format
-                            // 10, so the SmbusBit and RightClickSmbus numbering can differ after
-                            // such a bit.
+                            // This filter must stay the same as in GetAllSmbus so that the SmbusBit1+i
+                            // keys and the RightClickSmbus1+i axis types refer to the same bit.
+                            if (bit.nFormat == 10)
+                            {
+                                continue;
+                            }
                             NdcDefine.DfDataValueType keyBit = NdcDefine.DfDataValueType.SmbusBit1 + i;
                             if (!DicSmbusBit.ContainsKey(keyBit))
                             {
