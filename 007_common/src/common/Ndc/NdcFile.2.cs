@@ -48,7 +48,7 @@ namespace Common.Ndc
                     {
                         fileIdx = i;
                         newMaxSeqID = maxSeqID - nOffset;
-                        if (maxSeqID < listNdcFile[i].Item2)
+                        if (maxSeqID < nOffset + listNdcFile[i].Item2)
                         {
                             break;
                         }
@@ -626,8 +626,8 @@ namespace Common.Ndc
                 listNdcFile.Add(new Tuple<NdcFile, uint, Channel>(item.Item1, item.Item2+nReaded, item.Item3));
                 nReaded += item.Item2;
             }
-            // This file's bound is its own data count. It is not added to the total, so this bound
-            // is reached only when there are no moved files.
+            // This file's bound is DataCount(0, 0), which already adds the moved files' counts to
+            // its own, so it is the running total too.
             listNdcFile.Add(new Tuple<NdcFile, uint, Channel>(this, DataCount(0, 0), new Channel()));
             
             nReaded = 0;
