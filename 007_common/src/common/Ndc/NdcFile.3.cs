@@ -26,7 +26,10 @@ namespace Common.Ndc
             List<uint> listLogParam = new List<uint>();
             foreach (CurveDatas curve in listCurveData)
             {
-                listLogParam.Add(((byte)curve.Line.AxisType));
+                if (!listLogParam.Contains((byte)curve.Line.AxisType))
+                {
+                    listLogParam.Add(((byte)curve.Line.AxisType));
+                }
             }
 
             // Each axis type is widened to a uint and sent as 4 bytes, in list order. The result
@@ -291,11 +294,11 @@ namespace Common.Ndc
             // shifted down by one. Other codes pass through unchanged.
             if (NdcDefine.IsPlus(RealNdcVersion) && !NdcDefine.IsPlus(currNdcVer))
             {
-                // This loop works on the byte image of uint codes, so it rewrites every byte equal
-                // to 2 or 3, not only the low byte of each code.
-                for (int i = 0; i < listAxisType.Count(); i++)
+                // This loop works on the byte image of uint codes, reading each 4-byte code whole
+                // and rewriting only the low byte of a code equal to 2 or 3.
+                for (int i = 0; i + 4 <= listAxisType.Count(); i += 4)
                 {
-                    switch (listAxisType[i])
+                    switch (BitConverter.ToUInt32(listAxisType, i))
                     {
                         case 2:
                             {
