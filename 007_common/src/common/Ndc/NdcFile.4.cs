@@ -301,6 +301,7 @@ public partial class NdcFile:IDisposable, IBTSFile, IPool
                                 if ((int)ac.RealChlID + 1 == nAuxId)
                                 {
                                     nAuxId = (int)ac.AuxID;
+                                    break;
                                 }
                             }
 
