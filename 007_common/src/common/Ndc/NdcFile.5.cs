@@ -904,9 +904,9 @@ namespace Common.Ndc
                 {
                     continue;
                 }
-                // This adds the raw short value without unit conversion, unlike the CustomD branch
-                // below.
-                short s = GetCustomValue(item.CustomType);
+                // Custom values are converted by their data type, while the CustomD values below
+                // are converted by their stored unit.
+                double s = GetCustomValue(item.CustomType, Common.DataFlag.ToDataType(item.T));
                 dTotal += s;
                 nCount++;
                 bEnable = true;

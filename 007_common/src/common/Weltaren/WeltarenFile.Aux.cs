@@ -280,7 +280,7 @@ namespace Common.Weltaren
                 {
                     continue;
                 }
-                dTotal += GetCustomValue(item.CustomType);
+                dTotal += GetCustomValue(item.CustomType, Common.DataFlag.ToDataType(item.T));
                 nCount++;
                 bEnable = true;
             }
