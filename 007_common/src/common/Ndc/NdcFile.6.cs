@@ -311,7 +311,7 @@ namespace Common.Ndc
                     // to nLastSeq.
                     case DcrCndParam.type.LastRecord:
 
-                        if (nStepID <= cnd.StepID || nLastStepID != cnd.StepID)
+                        if (nStepID == cnd.StepID || nLastStepID != cnd.StepID)
                         {
                             break;
                         }
