@@ -298,7 +298,7 @@ namespace Common.Ndc
                         strName = signal.Name;
                     }
                 }
-                else if ((int)t > 1100001 && (int)t < 1199999)
+                else if ((int)t > 1100000 && (int)t < 1199999)
                 {
                     var signal = GetAdapterDfItem(t);
                     if (signal != null)
