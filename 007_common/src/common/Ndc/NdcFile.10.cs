@@ -319,7 +319,7 @@ namespace Common.Ndc
                     }
                     // This stops before copying a block the file does not fully contain. A
                     // 1536-byte file holds only entries 0 and 1.
-                    if ((i + 1) * 512 > fileStreamAux.Length)
+                    if ((i + 2) * 512 > fileStreamAux.Length)
                     {
                         break;
                     }

@@ -333,7 +333,7 @@ namespace Common.Ndc
                         {
                             // Stops at the first empty slot, or when the file is too short to hold
                             // entry i.
-                            if (auxHead.btAuxPathIndex[i] == 0 || (i + 1) * 512 > stream.Length)
+                            if (auxHead.btAuxPathIndex[i] == 0 || (i + 2) * 512 > stream.Length)
                             {
                                 break;
                             }
