@@ -153,7 +153,7 @@ namespace Common.Ndc
 
         /// <summary>
         /// Returns the wFlag of the block holding nSeqID, taken from the first array that is not
-        /// null in the order below. DF is not in this list.
+        /// null in the order below. DF is consulted last.
         /// </summary>
         internal override ushort GetNdcFlag(UInt32 nSeqID)
         {
@@ -187,6 +187,10 @@ namespace Common.Ndc
             if (Free != null)
             {
                 return Free[nBlockIndex].wFlag;
+            }
+            if (DF != null)
+            {
+                return DF[nBlockIndex].wFlag;
             }
             return 0;
         }

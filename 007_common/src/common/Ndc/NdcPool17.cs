@@ -109,8 +109,8 @@ namespace Common.Ndc
 
         /// <summary>
         /// The flag is taken from the first non-null array in this order, without a bounds check on
-        /// the block index. DF is never consulted, so a pool holding only main data always returns
-        /// 0.
+        /// the block index. DF is consulted last, so a pool holding only main data returns its
+        /// block flag.
         /// </summary>
         internal override ushort GetNdcFlag(uint nSeqID)
         {
@@ -136,6 +136,9 @@ namespace Common.Ndc
 
             if (Free != null)
                 return Free[nStep].wFlag;
+
+            if (DF != null)
+                return DF[nStep].wFlag;
 
             return 0;
         }
