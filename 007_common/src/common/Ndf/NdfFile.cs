@@ -179,6 +179,7 @@ namespace Common.Ndf
                     _connection = null;
                 }
                 _listDataBuf = null;
+                _dataCount = 0;
                 _DataBufCount = 0;
                 _DataBufPos = 0;
                 _currAuxKey = 0;
@@ -346,8 +347,8 @@ namespace Common.Ndf
         }
         public uint DataCount(long nAuxKey = 0, uint nMaxSeqID = 0)
         {
-            // The count is computed once and kept. CloseFile does not reset it, so reusing the
-            // object for another file returns the old count.
+            // The count is computed once and kept. CloseFile resets it, so reusing the object
+            // for another file computes the count again.
             if (_dataCount != 0) return this._dataCount;
             System.Data.DataTable tb = GetTable("df_data");
             uint nCount = 0;
