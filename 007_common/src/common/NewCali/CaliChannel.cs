@@ -172,8 +172,8 @@ namespace Common.NewCali
 
         public override string ToString()
         {
-            // Reads the box directly, so it throws when the channel was made without a box.
-            return string.Format("{0}_{1}_{2}", _zaldemex.Dev.IP, ZaldemexID, ChlID);
+            // Without a box the IP part is left empty.
+            return string.Format("{0}_{1}_{2}", _zaldemex != null ? (object)_zaldemex.Dev.IP : string.Empty, ZaldemexID, ChlID);
         }
 
 
