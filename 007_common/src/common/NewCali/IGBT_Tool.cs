@@ -496,7 +496,7 @@ namespace Common.NewCali
                     DateTime dt = DateTime.Now;
                     if (GetToolStatus() == t) return true;
                     System.Threading.Thread.Sleep(50);
-                    nCount = nCount + (DateTime.Now - dt).Milliseconds;
+                    nCount = nCount + (int)(DateTime.Now - dt).TotalMilliseconds;
                 }
 
                 return false;
