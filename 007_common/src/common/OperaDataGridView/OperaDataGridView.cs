@@ -68,17 +68,16 @@ namespace Common.OperaDataGridView
                 }
                 else if (dgv.SelectionMode == DataGridViewSelectionMode.FullRowSelect)
                 {
-                    // Removing a row drops it from SelectedRows, so entry 0 is read on every pass
-                    // and the count only bounds the number of passes.
+                    // Removing a row drops it from SelectedRows, so entries are read from the last
+                    // one down and each pass reads an entry not yet visited.
                     for (int i = dgv.SelectedRows.Count; i > 0; i--)
                     {
-                        // If entry 0 is the new row it stays first, so the remaining passes only
-                        // skip it.
-                        if (dgv.SelectedRows[0].IsNewRow)
+                        // The uncommitted new row cannot be removed, so it is skipped.
+                        if (dgv.SelectedRows[i - 1].IsNewRow)
                         {
                             continue;
                         }
-                        dgv.Rows.RemoveAt(dgv.SelectedRows[0].Index);
+                        dgv.Rows.RemoveAt(dgv.SelectedRows[i - 1].Index);
                     }
                 }
             }
