@@ -140,13 +140,12 @@ namespace Common
 
             try
             {
-                UDPclient.EndSend(result);
+                ((UdpClient)result.AsyncState).EndSend(result);
             }
-            catch (SocketException ex)
+            catch (Exception)
             {
-                // This runs on the completion thread, so the exception never reaches the caller of
-                // Send.
-                throw ex;
+                // This runs on the completion thread, so the exception could never reach the caller
+                // of Send and is dropped here.
             }
         }
 
