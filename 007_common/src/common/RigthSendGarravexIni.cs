@@ -1414,11 +1414,12 @@ namespace Common
                     string strData = line.Trim();
                     if (!string.IsNullOrWhiteSpace(strData))   //null or empty or spaces
                     {
-                        // A line is a section header only when splitting on '[' and ']' gives
-                        // exactly three parts, as in "[CanBin]". A header creates a fresh, empty
-                        // section, so a repeated header replaces what an earlier one collected.
+                        // A line is a section header only when it starts with '[', ends with ']'
+                        // and splitting on '[' and ']' gives exactly three parts, as in "[CanBin]".
+                        // A header creates a fresh, empty section, so a repeated header replaces
+                        // what an earlier one collected.
                         string[] strNodeArr = strData.Split(new char[] { '[', ']' });
-                        if (strNodeArr.Length == 3)//节点
+                        if (strNodeArr.Length == 3 && strData.StartsWith("[") && strData.EndsWith("]"))//节点
                         {
                             strNode = strNodeArr[1];
                             dicNodeInfo[strNode] = new Dictionary<string, string>();
