@@ -612,7 +612,7 @@ namespace Common
                             {
                                 cusv.ListSignalStr.Add(strNewSin);
                             }
-                            if (!String.IsNullOrWhiteSpace(strLastPrefix))
+                            if (!String.IsNullOrWhiteSpace(strLastPrefix) && strLastPrefix != prefix)
                             {
                                 cusv.ListSignalStr.Remove(sig.GetIfStr(strLastPrefix));
                             }

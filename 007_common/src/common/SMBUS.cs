@@ -567,7 +567,7 @@ namespace Common
                                     if (!String.IsNullOrWhiteSpace(strLastPrefix))
                                     {
                                         string strOldSin = bitItem.GetIfStr(strLastPrefix);
-                                        if (cusv.ListSignalStr.Contains(strOldSin))
+                                        if (!string.Equals(strOldSin, strNewSin) && cusv.ListSignalStr.Contains(strOldSin))
                                         {
                                             cusv.ListSignalStr.Remove(strOldSin);
                                         }
