@@ -17,12 +17,15 @@ namespace Common
             if (receivers.Count() <= 0)
                 return;
             SmtpClient smtpCl = new SmtpClient(strSmtpSvr, port);
+            MailMessage mail = null;
+            try
+            {
 
             MailAddress from = new MailAddress(strSendFrom, "", System.Text.Encoding.UTF8);//发件人邮箱和名称
             // The first address is the primary recipient and is also used as its own display name;
             // the rest are added below.
             MailAddress to = new MailAddress(receivers[0], receivers[0], System.Text.Encoding.UTF8);//收件人邮箱和名称            
-            MailMessage mail = new MailMessage(from, to);//创建消息
+            mail = new MailMessage(from, to);//创建消息
             for (int i = 1; i < receivers.Count(); i++)
             {
                 mail.To.Add(receivers[i]);
@@ -69,6 +72,13 @@ namespace Common
 
             //开始发送邮件
             smtpCl.Send(mail);
+            }
+            finally
+            {
+                if (mail != null)
+                    mail.Dispose();
+                smtpCl.Dispose();
+            }
         }
     }
 }
