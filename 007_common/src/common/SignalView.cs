@@ -286,7 +286,7 @@ namespace Common
                     case GarravexView.ColType.EndianTypes:   //大小端类型
                         {
                             EndianType = BmsEnum.GetEndianTypes(strObj);
-                            Order = (byte)(EndianType != BmsEnum.EndianTypes.Intel ? 1 : 0);
+                            Order = (byte)(EndianType == BmsEnum.EndianTypes.Intel ? 1 : 0);
                         }
                         break;
                 }
