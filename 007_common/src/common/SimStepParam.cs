@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 using Common;
 using Newtonsoft.Json;
 
@@ -316,7 +317,7 @@ namespace Common
             StringBuilder str = new StringBuilder();
             foreach(SimDataItem item in this.ListSimData)
             {
-                str.AppendFormat("{0},{1};", item.TimeData, item.ValueData);
+                str.AppendFormat(CultureInfo.InvariantCulture, "{0},{1};", item.TimeData, item.ValueData);
             }
 
             return str.ToString().TrimEnd(new char[]{';'});
@@ -337,9 +338,9 @@ namespace Common
                 if(values.Count() >= 2)
                 {
                     SimDataItem item = new SimDataItem();
-                    double.TryParse(values[0], out tmp);
+                    double.TryParse(values[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out tmp);
                     item.TimeData = tmp;
-                    double.TryParse(values[1], out tmp);
+                    double.TryParse(values[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out tmp);
                     item.ValueData = tmp;
 
                     this.ListSimData.Add(item);
