@@ -182,8 +182,14 @@ namespace Common
                 iPos = nOldPos + 33;
                 return;
             }
-            // Every type except BMS send is read with the GARRAVEX layout, including condition files,
-            // environment and adapter frames.
+            if (ConditionType == ConditionStep.type.conditionFile)
+            {
+                GUID = new System.Guid(DecodeBuf(listBuf, ref iPos, 16));
+                iPos = nOldPos + 33;
+                return;
+            }
+            // Every other type is read with the GARRAVEX layout, including environment and
+            // adapter frames.
             GlobleVarUserID = (Expression.ValueType)DecodeUInt32(listBuf, ref iPos, false);   //条件判断中操作的变量
             GlobleType = (ConditionStep.SetType)DecodeByte(listBuf, ref iPos);
             GUID = new System.Guid(DecodeBuf(listBuf, ref iPos, 16));

@@ -166,6 +166,12 @@ namespace Common
                 iPos = nOldPos + 33;
                 return;
             }
+            if (ConditionType == ConditionStep.type.conditionFile)
+            {
+                GUID = new System.Guid(DecodeBuf(listBuf, ref iPos, 16));
+                iPos = nOldPos + 33;
+                return;
+            }
             GlobleVarUserID = (Expression.ValueType)DecodeUInt32(listBuf, ref iPos, false);   //条件判断中操作的变量
             GlobleType = (ConditionStep.SetType)DecodeByte(listBuf, ref iPos);
             GUID = new System.Guid(DecodeBuf(listBuf, ref iPos, 16));
@@ -185,6 +191,7 @@ namespace Common
                 // Rounds to six decimals to drop binary floating-point noise from doubles.
                 Value = BTS.ToInt64(Value * 1000000) / 1000000.0;
             }
+            iPos = nOldPos + 33;
         }
     }
 }
