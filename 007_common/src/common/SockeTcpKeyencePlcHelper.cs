@@ -88,7 +88,12 @@ namespace Common
                 }
 
                 // The reply values are separated by spaces. If the controller answers with an
-                // error code instead, it still ends up in the list, and the method returns true.
+                // error code (E followed by one digit) instead, the method returns false.
+                strRevData = strRevData.Trim();
+                if (strRevData.Length == 2 && strRevData.StartsWith("E"))
+                {
+                    return false;
+                }
                 listRecvData = strRevData.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries).ToList();
 
                 return true;
@@ -170,9 +175,14 @@ namespace Common
 
                 LogFile.LogHit(strCmd);
 
-                // The raw reply is returned as is, including any line terminator, with no
-                // acknowledgement check.
-                return SendData(strCmd, ref strRecvData, nTimeOut);
+                // The reply is returned without its line terminator; an error code (E followed
+                // by one digit) returns false.
+                if (!SendData(strCmd, ref strRecvData, nTimeOut))
+                {
+                    return false;
+                }
+                strRecvData = strRecvData.Trim();
+                return !(strRecvData.Length == 2 && strRecvData.StartsWith("E"));
             }
             catch (Exception ex)
             {
