@@ -328,16 +328,20 @@ namespace Common
                         StartConnect();
                         continue;
                     }
-                    int num = _Client.Available;
-                    if (num > 0)
+                    try
                     {
-                        byte[] bufRecv = new byte[num];
+                        byte[] bufRecv = null;
                         int readNum = 0;
-                        // Only the read itself is locked. OnRevData runs outside the lock, so a
-                        // slow handler does not hold up senders.
+                        // Only the availability check and the read are locked. OnRevData runs
+                        // outside the lock, so a slow handler does not hold up senders.
                         lock (lockObj)
                         {
-                            readNum = _TcpStream.Read(bufRecv, 0, bufRecv.Length);
+                            int num = _Client.Available;
+                            if (num > 0)
+                            {
+                                bufRecv = new byte[num];
+                                readNum = _TcpStream.Read(bufRecv, 0, bufRecv.Length);
+                            }
                         }
                         if (readNum >= 1)
                         {
@@ -347,6 +351,14 @@ namespace Common
                             // restored here.
                             OnRevData(listRev);
                         }
+                    }
+                    catch (ThreadAbortException)
+                    {
+                        throw;
+                    }
+                    catch (Exception ex)
+                    {
+                        SendErrTip("接收数据异常：" + ex.ToString());
                     }
                 }
             }
