@@ -26,8 +26,8 @@ namespace Common
                         hasMapAdapter = true;
                     }
                     // The GUID checks run when either the plan's own adapter or any mapped adapter
-                    // has a value. When only the mapping has one, _adapter is dereferenced below
-                    // as it stands.
+                    // has a value. When only the mapping has one, the missing plan adapter counts
+                    // as a mismatch.
                     if (hasSteAdapter || hasMapAdapter)
                     {
                         var mapCount = listMap.Count;
@@ -38,7 +38,7 @@ namespace Common
                             // Mapping entries without a value are ignored. The first entry whose
                             // GUID differs from the plan's adapter records one error, however many
                             // entries differ.
-                            if (mapItem.HasValue() && !_adapter.GUID.Equals(mapItem.GUID))
+                            if (mapItem.HasValue() && (_adapter == null || !_adapter.GUID.Equals(mapItem.GUID)))
                             {
                                 bMapAdapterErr = true;
                                 break;
@@ -59,7 +59,7 @@ namespace Common
                             var gui = new Guid(dev.AdapterGuid.ToArray());
                             // This compares against the Guid's default string form, so the stored
                             // adapter GUID must be held in that same form to match.
-                            if (!_adapter.GUID.Equals(gui.ToString()))
+                            if (_adapter == null || !_adapter.GUID.Equals(gui.ToString()))
                             {
                                 //不一致
                                 var err = new StepErr();
