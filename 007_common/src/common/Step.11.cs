@@ -151,7 +151,7 @@ namespace Common
                                 {
                                     // The offset of 8 puts the mapped value back into the RS485
                                     // part of the BusIndex numbering.
-                                    item3.BusIndex = (BmsPrtParam.IdType)(8 + listCanBusIndexMap[nIndex]);
+                                    item3.BusIndex = (BmsPrtParam.IdType)(8 + listRs485BusIndexMap[nIndex]);
                                 }
                             }
                         }
