@@ -89,20 +89,9 @@ namespace Common
                         if (((row_ctrl_object)item.Limit).ctrlValue != null && ((row_ctrl_object)item.Limit).ctrlValue.ControlType == ControlStep.CtrlType.AdapterCustomParam)
                         {
                             //外设自定义
-                            if (((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlParam == null || ((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlParam.ListCtrlItem == null)
-                            {
-                                var err = new StepErr();
-                                err.Error = String.Format(Resource1.NoSetFull, Common.Resource.Resource.ExtDevCustomSetParam);
-                                err.StepID = GetStepIDStr(listSubStep, stepIDCount);
-                                err.StepType = item.StepTypee;
-                                _listCheckErr.Add(err);
-                                // A custom-parameter step whose list is missing or empty records
-                                // one error and moves on to the next step. Its conditions, GARRAVEX and
-                                // SMBus entries are then not checked, and stepIDCount is not
-                                // advanced for it.
-                                continue;
-                            }
-                            var customParamsCount = ((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlParam.ListCtrlItem.Count;
+                            // A custom-parameter step whose list is missing or empty records one
+                            // error; its conditions are still checked and it keeps its step number.
+                            var customParamsCount = (((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlParam == null || ((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlParam.ListCtrlItem == null) ? 0 : ((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlParam.ListCtrlItem.Count;
                             if (customParamsCount <= 0)
                             {
                                 var err = new StepErr();
@@ -110,7 +99,6 @@ namespace Common
                                 err.StepID = GetStepIDStr(listSubStep, stepIDCount);
                                 err.StepType = item.StepTypee;
                                 _listCheckErr.Add(err);
-                                continue;
                             }
                             for (var j = 0; j < customParamsCount; j++)
                             {
@@ -131,19 +119,9 @@ namespace Common
                         if (((row_ctrl_object)item.Limit).ctrlValue != null && ((row_ctrl_object)item.Limit).ctrlValue.ControlType == ControlStep.CtrlType.AdapterFunParam)
                         {
                             //外设功能参数
-                            if (((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlFun == null || ((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlFun.ListCtrlFunItem == null)
-                            {
-                                var err = new StepErr();
-                                err.Error = String.Format(Resource1.NoSetFull, Common.Resource.Resource.AdapterParam);
-                                err.StepID = GetStepIDStr(listSubStep, stepIDCount);
-                                err.StepType = item.StepTypee;
-                                _listCheckErr.Add(err);
-                                // As with custom parameters, an incomplete function-parameter step
-                                // skips the rest of this step's checks and the step-number
-                                // increment.
-                                continue;
-                            }
-                            var paramsFunCount = ((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlFun.ListCtrlFunItem.Count;
+                            // As with custom parameters, an incomplete function-parameter step
+                            // records one error and the rest of this step is still checked.
+                            var paramsFunCount = (((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlFun == null || ((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlFun.ListCtrlFunItem == null) ? 0 : ((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlFun.ListCtrlFunItem.Count;
                             if (paramsFunCount <= 0)
                             {
                                 var err = new StepErr();
@@ -151,7 +129,6 @@ namespace Common
                                 err.StepID = GetStepIDStr(listSubStep, stepIDCount);
                                 err.StepType = item.StepTypee;
                                 _listCheckErr.Add(err);
-                                continue;
                             }
                             for (var j = 0; j < paramsFunCount; j++)
                             {

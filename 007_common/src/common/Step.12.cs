@@ -639,11 +639,11 @@ namespace Common
                     {
                         if (step.Limit.ctrlValue != null && step.Limit.ctrlValue.ControlType == ControlStep.CtrlType.AdapterCustomParam)
                         {
-                            if (step.Limit.ctrlValue.AdapterCtrlParam == null || step.Limit.ctrlValue.AdapterCtrlParam.ListCtrlItem == null)
+                            int iListAdapterCtrlLen = 0;
+                            if (step.Limit.ctrlValue.AdapterCtrlParam != null && step.Limit.ctrlValue.AdapterCtrlParam.ListCtrlItem != null)
                             {
-                                continue;
+                                iListAdapterCtrlLen = step.Limit.ctrlValue.AdapterCtrlParam.ListCtrlItem.Count;
                             }
-                            int iListAdapterCtrlLen = step.Limit.ctrlValue.AdapterCtrlParam.ListCtrlItem.Count;
                             for (int j = 0; j < iListAdapterCtrlLen; j++)
                             {
                                 AdapterCtrlCustomItem item = step.Limit.ctrlValue.AdapterCtrlParam.ListCtrlItem[j];
@@ -659,11 +659,11 @@ namespace Common
                         }
                         if (step.Limit.ctrlValue != null && step.Limit.ctrlValue.ControlType == ControlStep.CtrlType.AdapterFunParam)
                         {
-                            if (step.Limit.ctrlValue.AdapterCtrlFun == null || step.Limit.ctrlValue.AdapterCtrlFun.ListCtrlFunItem == null)
+                            int iListAdapterCtrlFunLen = 0;
+                            if (step.Limit.ctrlValue.AdapterCtrlFun != null && step.Limit.ctrlValue.AdapterCtrlFun.ListCtrlFunItem != null)
                             {
-                                continue;
+                                iListAdapterCtrlFunLen = step.Limit.ctrlValue.AdapterCtrlFun.ListCtrlFunItem.Count;
                             }
-                            int iListAdapterCtrlFunLen = step.Limit.ctrlValue.AdapterCtrlFun.ListCtrlFunItem.Count;
                             for (int j = 0; j < iListAdapterCtrlFunLen; j++)
                             {
                                 AdapterCtrlFunItem AdapterCtrlItem = step.Limit.ctrlValue.AdapterCtrlFun.ListCtrlFunItem[j];
