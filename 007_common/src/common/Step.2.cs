@@ -119,12 +119,10 @@ namespace Common
                 if (wholePrt.CCChg.ListVoltRiseSpeed != null && wholePrt.CCChg.ListVoltRiseSpeed.Count > 0)
                 {
                     // The list is filled only when the step has no entries; a step with even one
-                    // entry keeps its own list, and the two lists are never merged. Clear() is
-                    // called on the step's list directly, so this path expects the list object to
-                    // exist even when it is empty.
+                    // entry keeps its own list, and the two lists are never merged.
                     if (stepItem.Telletia.CCChg.ListVoltRiseSpeed == null || stepItem.Telletia.CCChg.ListVoltRiseSpeed.Count == 0)
                     {
-                        stepItem.Telletia.CCChg.ListVoltRiseSpeed.Clear();
+                        stepItem.Telletia.CCChg.ListVoltRiseSpeed = new System.Collections.Generic.List<SectionPrt>();
                         foreach (SectionPrt ite in wholePrt.CCChg.ListVoltRiseSpeed)
                         {
                             stepItem.Telletia.CCChg.ListVoltRiseSpeed.Add(ite.Clone());

@@ -123,7 +123,7 @@ namespace Common
                 {
                     if ((stepItem.Telletia.CCCVChg.ListVoltRiseSpeed == null) || (stepItem.Telletia.CCCVChg.ListVoltRiseSpeed.Count == 0))
                     {
-                        stepItem.Telletia.CCCVChg.ListVoltRiseSpeed.Clear();
+                        stepItem.Telletia.CCCVChg.ListVoltRiseSpeed = new System.Collections.Generic.List<SectionPrt>();
                         foreach (var item in wholePrt.CCCVChg.ListVoltRiseSpeed)
                         {
                             stepItem.Telletia.CCCVChg.ListVoltRiseSpeed.Add(item.Clone());
