@@ -421,8 +421,8 @@ namespace Common
                 uint startMultVarIndex = 0;
                 uint busMask = 0xFF00;
                 // The null test above passes when only one of ListGarravex and Smbus is null. This loop
-                // then assumes ListGarravex is non-null.
-                foreach (GARRAVEX oGarravex in this.ListGarravex)
+                // then treats a null ListGarravex as empty.
+                foreach (GARRAVEX oGarravex in this.ListGarravex ?? new List<GARRAVEX>())
                 {
                     if (oGarravex != null && oGarravex.GetAllCount() > 0)
                     {
