@@ -814,9 +814,9 @@ namespace Common
                         continue;
                     }
                     StepItem on = new StepItem();
-                    // The cast keeps only the low byte, so a stored ID above 255 wraps around, for
-                    // example 300 becomes 44.
-                    on.StepID = (byte)item.StepID;
+                    // Older device types store the ID in a single byte, so only the low byte is
+                    // kept for them. Device types 25 and above keep the full 16-bit ID.
+                    on.StepID = (int)devType >= 25 ? (int)item.StepID : (byte)item.StepID;
                     on.StepTypee = (StepType.type)item.StepType;
 
                     List<uint> listBitMap = new List<uint>();
@@ -857,7 +857,7 @@ namespace Common
                         iStartStepID -= iCtrlCount;
                     }
 
-                    if (item.StepType == (int)StepType.type.SubStep || item.StepType > 31)
+                    if (item.StepType == (int)StepType.type.SubStep || item.StepType == (int)StepType.type.ctrl || item.StepType > 31)
                     {
                         iCtrlCount++;
                     }
