@@ -22,7 +22,7 @@ namespace Common {
                 // Control settings are checked for ctrl steps and for any step type whose numeric
                 // value is above 31. A new step type numbered above 31 is therefore checked as a
                 // control step too.
-                if (item.StepTypee == StepType.type.ctrl || (int) item.StepTypee > 31) {
+                if ((item.StepTypee == StepType.type.ctrl || (int) item.StepTypee > 31) && item.Limit.ctrlValue != null) {
                     // A control step with no control value has nothing to check in this block. The
                     // checks after this block still run for the step.
                     if (item.Limit.ctrlValue == null) {
