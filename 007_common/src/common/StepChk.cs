@@ -220,7 +220,7 @@ namespace Common
             foreach (var f in cnd.ListRange)
             {
                 double db1 = Unit.GetCurrRange(f);
-                if (f < dbRange)
+                if (db1 < dbRange)
                 {
                     dbRange = db1;
                 }
