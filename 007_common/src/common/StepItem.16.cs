@@ -155,6 +155,7 @@ namespace Common
                     chip.ChipName = chipName;
                     chip.ChipAddress = nChipAddress;
                     chip.CommFrequency = nCommFrequency;
+                    chip.AddressLength = (byte)chipAddLen;
                     Smbus.listChip.Add(chip);
                 }
                 // 芯片寄存器构造
