@@ -469,7 +469,7 @@ namespace Common
             }
             // Moves to the last 11 bytes of the slot: compare type (1) + jump line (2) + double
             // value (8) = 11. Example: a slot at 100 puts iPos at 122 and ends it at 133. If the
-            // source matches no branch, iPos stays at 122.
+            // source matches no branch, iPos is moved straight to 133.
             iPos = postion + 33 - 11;
             if ((byte)param.EditSrc == (byte)BmsTriggerSendSignal.SrcType.Cnd_BMS)
             {
@@ -514,6 +514,10 @@ namespace Common
                 }
                 smbus.Value = EncodeDecodeBase.DecodeDouble(listBuf, ref iPos, false);
                 this.Limit.ListSmbusCnd.Add(smbus);
+            }
+            else
+            {
+                iPos = postion + 33;
             }
         }
 
