@@ -449,8 +449,8 @@ namespace Common
             {
                 bs[15] = true;
                 EncodeOperator(listBuf, CompareBase.compareType.greaterOrEqual);
-                // This scale is a fixed 1000, not dScale as for the other auxiliary currents.
-                EncodeDecodeBase.EncodeValue(listBuf, BTS.ToInt32(double.Parse(_prt.auxRecordCurr) * 1000));
+                // This scale is dScale, as for the other auxiliary currents.
+                EncodeDecodeBase.EncodeValue(listBuf, BTS.ToInt32(double.Parse(_prt.auxRecordCurr) * dScale));
             }
             //辅助电压记录点
             if (!string.IsNullOrWhiteSpace(_prt.auxRecordVolt))
