@@ -308,7 +308,7 @@ namespace Common
                 _prt.StepStartCurrDelay = EncodeDecodeBase.DecodeInt32(listBuf, ref iPos, false).ToString();
             }
             // The layout is a follow-type byte and then one 19-byte follow item. The limit time
-            // and cutoff voltage are copied from _limit as they stand at this point, so they must
+            // and cutoffs are copied from _limit as they stand at this point, so they must
             // already be decoded.
             if (bits[9])
             {
@@ -319,6 +319,7 @@ namespace Common
                 DecodeFollowStepItem(_limit.followValue.FolType, listBuf, ref iPos);
                 _limit.followValue.LimitTime = _limit.limitTime;
                 _limit.followValue.LimitVolt = _limit.cutoffVolt;
+                _limit.followValue.LimitCurr = _limit.cutoffCurr;
             }
             // The layout is a one-byte count followed by 6-byte entries: type byte, 2-byte signal
             // id, unit byte, compare flag byte and compare type byte.

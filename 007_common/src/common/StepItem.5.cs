@@ -73,6 +73,7 @@ namespace Common
 				// one.
 				_limit.followValue.LimitTime = _limit.limitTime;
 				_limit.followValue.LimitVolt = _limit.cutoffVolt;
+				_limit.followValue.LimitCurr = _limit.cutoffCurr;
 			}
 			// BMS容量校准条件
 			if (bitMap[10])
@@ -313,7 +314,7 @@ namespace Common
 						bFirstSignalType = false;
 					}
 				}
-				// Unlike bit 9, this group also restores LimitCurr from cutoffCurr.
+				// Like bit 9, this group also restores LimitCurr from cutoffCurr.
 				_limit.followValue.LimitTime = _limit.limitTime;
 				_limit.followValue.LimitVolt = _limit.cutoffVolt;
 				_limit.followValue.LimitCurr = _limit.cutoffCurr;
