@@ -327,4 +327,23 @@ public class UpgradeTests
         Registry.LocalMachine.DeleteSubKeyTree(@"SYSTEM\CurrentControlSet\Services\BriribexServer");
         Assert.Contains(string.Format(Common.Resource.Resource1.cannotVerUpgrate, MyServiceControl.Svr(ServerVersion.Version_7_5_0)), messages);
     }
+
+    // a service's ImagePath stands quoted, with its arguments: the install path is still the folder above bin
+    [Fact]
+    public void InstalPath_FindsOldFolderFromQuotedImagePath()
+    {
+        string svr = Path.Combine(Path.GetTempPath(), "svr 760");
+        using (var key = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\BriribexServer"))
+        {
+            key.SetValue("ImagePath", "\"" + Path.Combine(svr, "bin", "BtsServer.exe") + "\" -service");
+            key.SetValue("DisplayName", "BtsServer 7.6.0");
+        }
+        using (var wnd = new InstalPath())
+        {
+            wnd.Show();
+            Application.DoEvents();
+            Assert.Equal(svr, wnd.OldPath);
+        }
+        Registry.LocalMachine.DeleteSubKeyTree(@"SYSTEM\CurrentControlSet\Services\BriribexServer");
+    }
 }
