@@ -159,6 +159,35 @@ public class CommonCtrlTests
         }
     }
 
+    // a picked aux variable whose box was cleared (as the rate change does): Get tells it and still gives the variable
+    [Fact]
+    public void LblText_GetWithClearedAuxBoxKeepsTheVariable()
+    {
+        SystemUnit unit = new SystemUnit();
+        StepValue value = new StepValue() { StepType = StepType.type.cv_chg };
+        value.SetValue(new StepValueItem(StepValueItem.Type.Volt) { Value = "3650", SysUnit = unit });
+        lblText txt = new lblText();
+        txt.Set(value, unit);
+        VarItem var = new VarItem(VarItem.Types.BuildIn);
+        var.SetVarBuildInType(VarBuildIn.Type.AuxVolt);
+        ParamValueBase aux = new ParamValueBase(new VarParam() { Var = var, AuxID = 3 });
+        txt.SetTextBox(aux);
+        txt.Controls.OfType<LimitTextBox>().Single().Text = "";
+        bool told = false;
+        using (Timer timer = new Timer { Interval = 100 })
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) { told = true; box.Close(); }
+            };
+            timer.Start();
+            value = txt.Get(StepType.type.cv_chg, unit);
+        }
+        Assert.True(told);
+        Assert.Same(aux, value.GetValue(StepValueItem.Type.Volt).Value);
+        Assert.Equal(3u, aux.AuxID);
+    }
+
     // without visual styles (Mono) the picker still shows its date (the short date: no custom format set) and its button
     [Fact]
     public void NwDateTimePicker_ShowsItsDateAndButton()
