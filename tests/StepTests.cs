@@ -258,6 +258,26 @@ public class StepRuleTests
         Assert.Equal("4300mV", change.ModifyValue);
         Assert.Empty(toTom);
     }
+
+    [Fact]
+    public void SmbusCondition_EncodedFrameDecodesBackToItsTypeAndValue()
+    {
+        ConditionStep.type[] types = { ConditionStep.type.SMBUS, ConditionStep.type.SmbusFloat };
+        double[] values = { 100, 4.2 };
+        for (int i = 0; i < types.Length; i++)
+        {
+            SmbusCnd cnd = new SmbusCnd() { ConditionType = types[i], CompareType = CompareBase.compareType.greaterOrEqual, JumpLine = (ConditionStep.jumpType)3, Value = values[i] };
+            List<byte> buf = new List<byte>();
+            cnd.Encode(buf, 1, 0);
+            SmbusCnd back = new SmbusCnd();
+            int pos = 0;
+            back.DecodeSmbusCnd(buf, 1, 1, ref pos);
+            Assert.Equal(33, pos);
+            Assert.Equal(types[i], back.ConditionType);
+            Assert.Equal(values[i], back.Value);
+            Assert.Equal((ConditionStep.jumpType)3, back.JumpLine);
+        }
+    }
 }
 
 public class StepFileTests
@@ -339,6 +359,27 @@ public class StepFileTests
 
 public class SimFileTests
 {
+    [Fact]
+    public void SimData_CommaDecimalCulture_StringReadsBack()
+    {
+        System.Globalization.CultureInfo old = System.Threading.Thread.CurrentThread.CurrentCulture;
+        try
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            SimStepParam sim = new SimStepParam();
+            sim.ListSimData.Add(new SimDataItem() { TimeData = 1.5, ValueData = 2.25 });
+            sim.ListSimData.Add(new SimDataItem() { TimeData = 3, ValueData = -0.5 });
+            SimStepParam back = new SimStepParam();
+            back.SetSimDataStr(sim.GetSimDataStr());
+            Assert.Equal(new[] { 1.5, 3 }, back.ListSimData.ConvertAll(d => d.TimeData).ToArray());
+            Assert.Equal(new[] { 2.25, -0.5 }, back.ListSimData.ConvertAll(d => d.ValueData).ToArray());
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = old;
+        }
+    }
+
     static string Load(string path, SimStepParam sim)
     {
         sim.ResourceTypee = SimStepParam.ResourceType.LinkWhenLoad;
