@@ -159,6 +159,23 @@ public class NjobFileTests
         }
     }
 
+    [Fact]
+    public void Step9_SavedWithoutGarravexFile_LoadsBackAnEmptyGarravexPath()
+    {
+        string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".njob");
+        try
+        {
+            Assert.True(MakeStep().ChangeToNjob().saveStepFile(path));
+            NjobFile njob = new NjobFile();
+            Assert.True(njob.LoadStep(path));
+            Assert.Equal("", new string(njob.StepInfoo.m_StGARRAVEXFilePros.chGARRAVEXFilePath));
+        }
+        finally
+        {
+            System.IO.File.Delete(path);
+        }
+    }
+
     // CmdToSvr9 sends WriteMidCodeData's bytes; the server keeps them behind their length (step_excutedata)
     [Fact]
     public void Step9_CompiledForTheServer_DecodesBackFromItsRecord()
