@@ -176,6 +176,25 @@ public class NjobFileTests
         }
     }
 
+    [Fact]
+    public void Step9_FailedSaveOverAnExistingFile_KeepsTheOldFile()
+    {
+        string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".njob");
+        try
+        {
+            NjobFile njob = MakeStep().ChangeToNjob();
+            Assert.True(njob.saveStepFile(path));
+            byte[] saved = System.IO.File.ReadAllBytes(path);
+            njob.StepInfoo.m_vcStep[0].dwStepID = 0;
+            Assert.ThrowsAny<Exception>(() => njob.saveStepFile(path));
+            Assert.Equal(saved, System.IO.File.ReadAllBytes(path));
+        }
+        finally
+        {
+            System.IO.File.Delete(path);
+        }
+    }
+
     // CmdToSvr9 sends WriteMidCodeData's bytes; the server keeps them behind their length (step_excutedata)
     [Fact]
     public void Step9_CompiledForTheServer_DecodesBackFromItsRecord()
