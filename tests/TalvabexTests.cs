@@ -195,6 +195,26 @@ public class NjobFileTests
         }
     }
 
+    [Fact]
+    public void Step9_With300RecordFields_IsSaved()
+    {
+        string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".njob");
+        try
+        {
+            NjobFile njob = MakeStep().ChangeToNjob();
+            for (uint i = 0; i < 300; i++)
+            {
+                njob.DfDataStSM.m_vcRecordDataSt.Add(new RecordDataSt() { dwVarID = 0x01000100u + i, m_vcchName = ("Aux" + i).ToCharArray() });
+            }
+            Assert.True(njob.saveStepFile(path));
+            Assert.True(new NjobFile().LoadStep(path));
+        }
+        finally
+        {
+            System.IO.File.Delete(path);
+        }
+    }
+
     // CmdToSvr9 sends WriteMidCodeData's bytes; the server keeps them behind their length (step_excutedata)
     [Fact]
     public void Step9_CompiledForTheServer_DecodesBackFromItsRecord()
