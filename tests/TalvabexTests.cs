@@ -101,6 +101,63 @@ public class TalvabexTests
         Assert.DoesNotContain(errors, e => e.ErrorType == TempBoxEnum.TempBoxConfigErrorType.Com);
         Assert.True(errors.FindAll(e => e.ErrorType == TempBoxEnum.TempBoxConfigErrorType.Msg).Count >= 2);
     }
+
+    [Fact]
+    public void PackChl_WithTheDefaultVersion_DecodesBackTheSameChannel()
+    {
+        PackChl chl = new PackChl() { DevID = 7, RealChlID = 3, TempBoxID = 2 };
+        chl.TestInfo = new PackTestInfo() { Sn = "LOT-42", TestID = 1234 };
+        List<byte> data = new List<byte>();
+        chl.Encode(data);
+
+        PackChl back = new PackChl();
+        Assert.Equal(data.Count, back.Decode(data.ToArray(), 0));
+        Assert.Equal(2, back.TempBoxID);
+        Assert.Equal("LOT-42", back.TestInfo.Sn);
+    }
+
+    [Fact]
+    public void SetSMBSt_ChineseVarNames_DecodeBackWithTheFollowingRecord()
+    {
+        System.IO.MemoryStream ms = new System.IO.MemoryStream();
+        System.IO.BinaryWriter writer = new System.IO.BinaryWriter(ms);
+        string err = "";
+        for (uint i = 1; i <= 2; i++)
+        {
+            SetSMBSt smb = new SetSMBSt() { dwUniqueIndex = i, m_vcWriteVarName = "电压".ToCharArray(), m_vcVerifyVarName = "电流".ToCharArray() };
+            smb.m_vcbtVerifyVal[0] = 0x5A;
+            smb.Encode(writer, ref err);
+        }
+
+        ms.Position = 0;
+        System.IO.BinaryReader reader = new System.IO.BinaryReader(ms);
+        for (uint i = 1; i <= 2; i++)
+        {
+            SetSMBSt back = new SetSMBSt();
+            back.Decode(reader, ref err);
+            Assert.Equal(i, back.dwUniqueIndex);
+            Assert.Equal("电压", new string(back.m_vcWriteVarName));
+            Assert.Equal(0x5A, back.m_vcbtVerifyVal[0]);
+            Assert.Equal("电流", new string(back.m_vcVerifyVarName));
+        }
+        Assert.Equal(ms.Length, ms.Position);
+    }
+
+    [Fact]
+    public void TempBoxSegment_DecodesBackItsVarLengthAndCheckRange()
+    {
+        TempBoxVar var = new TempBoxVar() { VarID = 5 };
+        TempBoxSendReceiveSegment segment = new TempBoxSendReceiveSegment() { Var = var, VarLen = 4, Bgn = 1, End = 3 };
+        List<byte> data = new List<byte>();
+        string err = "";
+        Assert.True(segment.Encode(data, ref err));
+
+        TempBoxSendReceiveSegment back = new TempBoxSendReceiveSegment();
+        Assert.Equal(data.Count, back.Decode(data.ToArray(), 0, new List<TempBoxVar>() { var }, ref err));
+        Assert.Equal(4, back.VarLen);
+        Assert.Equal(1, back.Bgn);
+        Assert.Equal(3, back.End);
+    }
 }
 
 public class NjobFileTests
