@@ -158,6 +158,45 @@ public class DataFileTests
         }
     }
 
+    // A V12 .ndc: a charge step (records 1-3, 1 A at 4 V, 1 h apart) and a rest step (records 4-5); the running charge totals carry through the rest.
+    [Fact]
+    public void Ndc12_RestStepKeepsTheRunningChargeTotals()
+    {
+        string strPath = TempPath("t12r");
+        using (NdcFile ndc = new NdcFile { FilePathMain = strPath, NdcVersion = NdcDefine.NdcVer.V12 })
+        {
+            Assert.True(ndc.CreateFile(new List<AuxChl>(), "v1", ""));
+            var data = new NdcDefine.NdcData { btDataMap = new byte[128], df = new NdcDefine.DFDATA[495], wDataCount = 5 };
+            for (int i = 0; i < 5; i++)
+            {
+                NdcDefine.SetMap(data.btDataMap, i, true);
+                data.df[i] = new NdcDefine.DFDATA { fVoltage = 4, fCurrent = i < 3 ? 1 : 0 };
+            }
+            var step = new NdcDefine.NdcStep { btDataMap = new byte[128], df = new NdcDefine.StepDFDATA[107], btData = new byte[1], wDataCount = 2 };
+            var run = new NdcDefine.NdcRunInfo { btDataMap = new byte[128], df = new NdcDefine.DFDATARunInfo[84], btData = new byte[12], wDataCount = 2 };
+            for (int i = 0; i < 2; i++)
+            {
+                NdcDefine.SetMap(step.btDataMap, i, true);
+                NdcDefine.SetMap(run.btDataMap, i, true);
+                step.df[i] = new NdcDefine.StepDFDATA { nCycleID = 1, StepIDs = new uint[] { (uint)i + 1, 0, 0, 0, 0 }, btStepType = (byte)(i == 0 ? StepType.type.cc_chg : StepType.type.rest), nFirstSeqID = (uint)(1 + 3 * i) };
+                run.df[i] = new NdcDefine.DFDATARunInfo { nStepIndex = (uint)i + 1, nFirstSeqID = (uint)(1 + 3 * i), nTimeInterval = 3600000 };
+            }
+            ndc.SaveMainNdc(4096, 1, new[] { data });
+            ndc.SaveStepInofNdc(4096, 1, new[] { step });
+            ndc.SaveRunInfoNdc(4096, 1, new[] { run });
+        }
+
+        using (NdcFile ndc = new NdcFile { FilePathMain = strPath })
+        {
+            Assert.True(ndc.OpenFile(false, false));
+            for (uint n = 1; n <= 5; n++)
+                ndc.Seek(0, n);
+            Assert.Equal(2u, ndc.StepID());
+            Assert.Equal(2.0, ndc.TotalCCapF(), 3);  // records 2 and 3: 1 A for 1 h each
+            Assert.Equal(8.0, ndc.TotalCEngF(), 3);
+        }
+    }
+
     // A V5 .ndc (the records carry cycle, step and capacity): charge, rest, discharge in cycle 1, a charge opening cycle 2.
     [Fact]
     public void Ndc5_StepAndCycleStatistics()
