@@ -225,6 +225,19 @@ public class DeviceTests
         Assert.Equal(0u, write.listBit[0].AuxID);
         Assert.Equal(2u, smbus.GetEndAuxID());
     }
+    // a CAN FD message of 64 bytes: a signal in bytes 12 and 13 is packed into the frame and read back
+    [Fact]
+    public void CanFdSignal_BeyondByte8_PacksIntoFrameAndBack()
+    {
+        var msg = new Common.GARRAVEXMessage() { bSize = 64 };
+        msg.vSignals.Add(new Common.GARRAVEXSignal() { Order = 1, iStartBit = 96, iLength = 16, nRawValue = 0xBEEF });
+        msg.SetListBinData();
+        Assert.Equal(64, msg.ListBinData.Count);
+        Assert.Equal(new byte[] { 0xEF, 0xBE }, msg.ListBinData.GetRange(12, 2).ToArray());
+        msg.vSignals[0].nRawValue = 0;
+        msg.GetSignalRawValue();
+        Assert.Equal(0xBEEFUL, msg.vSignals[0].nRawValue);
+    }
     [Fact]
     public void SiemensFetchWrite_WrittenWordReadsBack()
     {
