@@ -264,6 +264,67 @@ public class DeviceTests
         }
     }
 
+    // Siemens Fetch/Write: the PLC holds its words big-endian, so 01 02 in the PLC reads as 258 and 0x0304 is written as 03 04
+    [Fact]
+    public void SiemensFetchWrite_WordsAreBigEndianInThePlc()
+    {
+        var memory = new Dictionary<int, byte[]> { { 5 << 16 | 20, new byte[] { 1, 2 } } };
+        using (PlcStandIn plc = new PlcStandIn(req =>
+        {
+            int key = req[9] << 16 | req[10] << 8 | req[11];
+            byte[] ans = new byte[16];
+            ans[0] = 0x53;
+            if (req[5] == 0x03)
+                memory[key] = req.Skip(16).ToArray();
+            else
+                ans = ans.Concat(memory[key]).ToArray();
+            return ans;
+        }))
+        {
+            var driver = new ObdeTec.Device.PLC.Siemens.FetchWrite.PlcNetBinary("127.0.0.1", plc.Port);
+            string err;
+            var address = ObdeTec.Device.PLC.Siemens.FetchWrite.Tools.AddressAnalysis("DB5.20", out err);
+            Assert.Equal(258, driver.ReadUShort(address).Data);
+            Assert.Equal(ResultCode.Success, driver.WriteUShort(address, 0x0304).Code);
+            Assert.Equal(new byte[] { 3, 4 }, memory[5 << 16 | 20]);
+            driver.Close();
+        }
+    }
+
+    // Modbus coils: 16 coils are read as one word of 2 bytes, without asking a slave of 16 coils for points past them
+    [Fact]
+    public void ModbusTcp_SixteenCoilsReadAsTwoBytes()
+    {
+        using (PlcStandIn plc = new PlcStandIn(req =>
+        {
+            int addr = req[8] << 8 | req[9], count = req[10] << 8 | req[11];
+            byte[] ans = new byte[11];
+            Array.Copy(req, ans, 8);
+            if (addr + count > 16)
+            {
+                // past the slave's coils: exception 2 (illegal data address)
+                ans[5] = 3;
+                ans[7] |= 0x80;
+                ans[8] = 2;
+                return ans.Take(9).ToArray();
+            }
+            ans[5] = 5;
+            ans[8] = 2;
+            ans[9] = 0x05;
+            ans[10] = 0x80;
+            return ans;
+        }))
+        {
+            var driver = new ObdeTec.Device.PLC.Modbus.PlcNet("127.0.0.1", plc.Port);
+            string err;
+            var address = ObdeTec.Device.PLC.Modbus.Tools.AddressAnalysis(1, "Coil0", out err);
+            var read = driver.Read(address, 16);
+            Assert.Equal(ResultCode.Success, read.Code);
+            Assert.Equal(new byte[] { 0x05, 0x80 }, read.Data);
+            driver.Close();
+        }
+    }
+
     [Fact]
     public void KeyenceUpperLink_WordsAndBitsReadBackAndRefusalFails()
     {
