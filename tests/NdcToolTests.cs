@@ -186,6 +186,36 @@ public class NdcToolTests
         }
     }
 
+    // Export1 to an .xls file (the dialog's second choice): the records in the first sheet of the 2003 workbook
+    [Fact]
+    public void NdcTest_Export1_WritesAnXlsFile()
+    {
+        string path = WriteNdc(3);
+        string xls = Path.ChangeExtension(path, ".xls");
+        DeveloperMode(true);
+        try
+        {
+            using (var wnd = new TestCSharp.NdcTest(new[] { path }))
+            {
+                wnd.Show();
+                AnswerModal(xls);
+                Field<ToolStripMenuItem>(wnd, "MenuItemExport").PerformClick();
+            }
+            using (var fs = File.OpenRead(xls))
+            {
+                var sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0);
+                Assert.Equal(3, sheet.LastRowNum);
+                Assert.Equal(3, sheet.GetRow(3).GetCell(0).NumericCellValue);
+                Assert.Equal(Cap(2, 0), sheet.GetRow(3).GetCell(4).NumericCellValue, 6);  // Ah
+            }
+        }
+        finally
+        {
+            DeveloperMode(false);
+            foreach (string f in Directory.GetFiles(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "*")) File.Delete(f);
+        }
+    }
+
     // the four capacity and energy columns of a view's row: record i's of WriteNdc (the integers in the raw unit of the 5 A range)
     static void AssertCapEng(DataGridViewRow row, int i)
     {
@@ -528,6 +558,35 @@ public class NdcToolTests
         }
     }
 
+    // WeltarenFileWnd's check (btnCheck) of a version-25 file: a main record whose sequence number skips one is reported
+    [Fact]
+    public void WeltarenFileWnd_Check_ReportsASkippedSequenceNumberInVersion25()
+    {
+        int nHead = Marshal.SizeOf(typeof(WeltarenFile.WeltarenHeadInfo25)), nData = Marshal.SizeOf(typeof(WeltarenFile.WeltarenData25));
+        var head = new WeltarenFile.WeltarenHeadInfo25 { usVersion = 25, piCamp = new WeltarenFile.WeltarenPosInfo { nBegin = (uint)nHead, nLen = (uint)(2 * nData) } };
+        var buf = new List<byte>(StructChange.StructToBytes(head));
+        buf.AddRange(StructChange.StructToBytes(new WeltarenFile.WeltarenData25 { btFlag = 0x55, nSeq = 1 }));
+        buf.AddRange(StructChange.StructToBytes(new WeltarenFile.WeltarenData25 { btFlag = 0x55, nSeq = 3 }));
+        string path = Path.Combine(Path.GetTempPath(), "ndctool_" + Guid.NewGuid().ToString("N") + ".weltaren");
+        File.WriteAllBytes(path, buf.ToArray());
+        try
+        {
+            using (var wnd = new TestCSharp.WeltarenFileWnd(SysConfigParam.Language_Tpye.chinese))
+            {
+                wnd.Show();
+                wnd.FilePath = path;
+                var said = AnswerModal();
+                Field<Button>(wnd, "btnCheck").PerformClick();
+                for (int i = 0; i < 200 && said() == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                Assert.Equal("主通道序号3前一条数据序号为1\n", said());
+            }
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+
     // WeltarenFileWnd's capacity/energy export (MenuItemExportCapEng) of a version-25 file: one CSV row per record after the headers
     [Fact]
     public void WeltarenFileWnd_ExportCapEng_WritesOneRowPerRecord()
@@ -586,6 +645,39 @@ public class NdcToolTests
                 Assert.Equal(2, grid.RowCount);
                 Assert.Equal(4.5f, grid.Rows[1].Cells[NdcDefine.Text(NdcDefine.DfDataValueType.e13)].Value);
                 Assert.Equal(77u, grid.Rows[1].Cells[NdcDefine.Text(NdcDefine.DfDataValueType.e5)].Value);
+            }
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+
+    // SvrTmpFile: a version-4 .raw temp file cut short (its last block is cut off and its head gives the length before the cut): the whole blocks before the cut are shown
+    [Fact]
+    public void SvrTmpFile_OpensACutVersion4RawFile_ShowsItsWholeBlocks()
+    {
+        var one = SELNEVEX.TProtoOneDf.CreateBuilder().SetTestInfo(SELNEVEX.TProtoTestInfo.CreateBuilder().SetTestId(9));
+        byte[] payload = SELNEVEX.TPacketDfData.CreateBuilder().SetAddr(1).AddDfData(one).AddDfData(one).Build().ToByteArray();
+        var block = new List<byte>(Enumerable.Repeat((byte)0xFF, 8));
+        block.AddRange(BitConverter.GetBytes((uint)payload.Length));
+        block.Add((byte)payload.Sum(b => b));
+        block.AddRange(payload);
+        var data = block.Concat(block.Take(block.Count - 5)).ToArray();
+        var head = new byte[100];
+        System.Text.Encoding.ASCII.GetBytes("DFTEMPFILE").CopyTo(head, 0);
+        head[11] = 4; // btVersion
+        BitConverter.GetBytes(2 * block.Count).CopyTo(head, 23); // dwDataLen, before the cut
+        string path = Path.Combine(Path.GetTempPath(), "ndctool_" + Guid.NewGuid().ToString("N") + ".raw");
+        File.WriteAllBytes(path, head.Concat(data).ToArray());
+        try
+        {
+            using (var wnd = new TestCSharp.SvrTmpFile())
+            {
+                wnd.Show();
+                wnd.OpenRaw(new[] { path });
+                Assert.Equal("4", Field<Control>(wnd, "txtVer").Text);
+                Assert.Equal(2, Field<DataGridView>(wnd, "dataGridView1").RowCount);
             }
         }
         finally
