@@ -39,6 +39,27 @@ public class SharedClassesTests
     }
 
     [Fact]
+    public void ComSaveIni_ClearedSection_KeepsSectionsWhoseNamesContainIt()
+    {
+        string strFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ini");
+        try
+        {
+            IniFile.Write(strFile, "Ch1", "a", "1");
+            IniFile.Write(strFile, "Ch10", "b", "2");
+            ComSaveIni.Clear(strFile, "Ch1");
+            ComSaveIni.WriteIniToDic(strFile, "Ch1", "c", "3");
+            ComSaveIni.SaveIni(strFile);
+            Assert.Equal("2", IniFile.Read(strFile, "Ch10", "b", "none"));
+            Assert.Equal("none", IniFile.Read(strFile, "Ch1", "a", "none"));
+            Assert.Equal("3", IniFile.Read(strFile, "Ch1", "c", "none"));
+        }
+        finally
+        {
+            File.Delete(strFile);
+        }
+    }
+
+    [Fact]
     public void Channel_CarriesValuesTheClientSets()
     {
         Channel chl = new Channel { SvrIP = "127.0.0.1", DevType = DevType.type.BTS83, DevID = 3, UnitID = 1, ChlID = 2, TestID = 7, WorkType = 0x100, ChgCurrRange = 5 };
