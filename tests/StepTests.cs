@@ -32,6 +32,19 @@ public class StepTests
             File.Delete(strFile);
         }
     }
+
+    [Fact]
+    public void TotalCapCondition_EncodedAndDecodedWithTheSameScale_KeepsItsValue()
+    {
+        ConditionStep cnd = new ConditionStep() { ConditionType = ConditionStep.type.TotalCap, CompareType = CompareBase.compareType.greater, JumpLine = (ConditionStep.jumpType)3, Value = 5 };
+        List<byte> buf = new List<byte>();
+        cnd.Encode(buf, 1, 1000);
+        ConditionStep back = new ConditionStep();
+        int pos = 0;
+        back.DecodeCondition(buf, 1000, 1, ref pos);
+        Assert.Equal(ConditionStep.type.TotalCap, back.ConditionType);
+        Assert.Equal(5, back.Value);
+    }
 }
 
 public class SystemSetIniTests
