@@ -63,4 +63,19 @@ public class CoreTests
         Assert.Equal("SetTemp(25,30)", back.ToString());
         Assert.Equal(item.GetResultDataStr(), back.ListCtrlFunItem[0].GetResultDataStr());
     }
+
+    [Fact]
+    public void SecondPrt_EncodesAndDecodesBack_FieldsAfterTempErrCountKeepTheirValues()
+    {
+        SecondPrt prt = new SecondPrt { DV = 100, VoltErrCount = 3, DT = 5, TempErrCount = 4, TimeInterval = 60 };
+        List<byte> buf = new List<byte>();
+        prt.Encode(buf);
+        SecondPrt back = new SecondPrt();
+        int pos = 0;
+        back.Decode(buf, ref pos);
+
+        Assert.Equal(buf.Count, pos);
+        Assert.Equal(4, back.TempErrCount);
+        Assert.Equal(60u, back.TimeInterval);
+    }
 }
