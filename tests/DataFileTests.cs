@@ -103,6 +103,34 @@ public class DataFileTests
     }
 
     [Fact]
+    public void Dcir_LastRecordOfAStepFollowedByALowerStep()
+    {
+        string strPath = SaveNdc9(new byte[] { 1, 1, 2, 2, 1, 1 }, new[] { 3.6f, 3.6f, 3.5f, 3.4f, 3.6f, 3.6f }, new[] { 0f, 0f, -1000f, -1000f, 0f, 0f },
+            new List<WeltarenFile.WeltarenLog9> { new WeltarenFile.WeltarenLog9() });
+        using (NdcFile ndc = new NdcFile { FilePathMain = strPath })
+        {
+            Assert.True(ndc.OpenFile(false, false));
+            Assert.True(ndc.SeekDCIR(new Common.SysSet.DcrCndParam { T = Common.SysSet.DcrCndParam.type.LastRecord, StepID = 2 }));
+            Assert.Equal(4u, ndc.SeqID());
+        }
+    }
+
+    [Fact]
+    public void Ndc2_OpensWithATruncatedAuxIndexEntry()
+    {
+        string strPath = TempPath("t2.ndc");
+        using (NdcFile ndc = new NdcFile { FilePathMain = strPath, NdcVersion = NdcDefine.NdcVer.V2 })
+        {
+            Assert.True(ndc.CreateFile(new List<AuxChl> { new AuxChl { AuxID = 1 } }, "v1", ""));
+        }
+        string strIndex = strPath.Substring(0, strPath.Length - 4) + "_Aux.ndc";
+        using (FileStream fs = new FileStream(strIndex, FileMode.Open))
+            fs.SetLength(fs.Length - 100);  // the last entry cut short, as after a crash
+        using (NdcFile ndc = new NdcFile { FilePathMain = strPath })
+            Assert.True(ndc.OpenFile(false, false));
+    }
+
+    [Fact]
     public void Dcir_RestEndAgainstPulseStart()
     {
         string strPath = SaveNdc9(new byte[] { 1, 1, 2, 2 }, new[] { 3.60f, 3.60f, 3.55f, 3.50f }, new[] { 0f, 0f, -1000f, -1000f },
