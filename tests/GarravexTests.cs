@@ -189,6 +189,16 @@ public class GarravexTests
     }
 
     [Fact]
+    public void RightSendIniKeepsKeysAfterAValueWithABracketedWord()
+    {
+        string strPath = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllText(strPath, "[CanBin]\r\nRemark=pack [B] 1\r\nInterval=50\r\n", Encoding.Default);
+        var dic = new RigthSendGarravexIni().GetDicNodeInfo(strPath);
+        Assert.Equal("pack [B] 1", dic["CanBin"]["Remark"]);
+        Assert.Equal("50", dic["CanBin"]["Interval"]);
+    }
+
+    [Fact]
     public void SaveProtoStoresTheSentBytesAsHexAndKeepsOneRowPerKey()
     {
         MySqlHelper.DbName = "bts63"; MySqlHelper.UserName = "BtsClient"; MySqlHelper.Pwd = "<db-password>"; MySqlHelper.Port = "3306";
