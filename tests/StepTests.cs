@@ -273,23 +273,17 @@ public class StepRuleTests
     }
 
     [Fact]
-    public void SmbusCondition_EncodedFrameDecodesBackToItsTypeAndValue()
+    public void SmbusCondition_ConditionFileFrameDecodesBackItsGuidAndLength()
     {
-        ConditionStep.type[] types = { ConditionStep.type.SMBUS, ConditionStep.type.SmbusFloat };
-        double[] values = { 100, 4.2 };
-        for (int i = 0; i < types.Length; i++)
-        {
-            SmbusCnd cnd = new SmbusCnd() { ConditionType = types[i], CompareType = CompareBase.compareType.greaterOrEqual, JumpLine = (ConditionStep.jumpType)3, Value = values[i] };
-            List<byte> buf = new List<byte>();
-            cnd.Encode(buf, 1, 0);
-            SmbusCnd back = new SmbusCnd();
-            int pos = 0;
-            back.DecodeSmbusCnd(buf, 1, 1, ref pos);
-            Assert.Equal(33, pos);
-            Assert.Equal(types[i], back.ConditionType);
-            Assert.Equal(values[i], back.Value);
-            Assert.Equal((ConditionStep.jumpType)3, back.JumpLine);
-        }
+        SmbusCnd cnd = new SmbusCnd() { ConditionType = ConditionStep.type.conditionFile, GUID = System.Guid.NewGuid() };
+        List<byte> buf = new List<byte>();
+        cnd.Encode(buf, 1, 0);
+        SmbusCnd back = new SmbusCnd();
+        int pos = 0;
+        back.DecodeSmbusCnd(buf, 1, 1, ref pos);
+        Assert.Equal(33, pos);
+        Assert.Equal(ConditionStep.type.conditionFile, back.ConditionType);
+        Assert.Equal(cnd.GUID, back.GUID);
     }
 }
 
