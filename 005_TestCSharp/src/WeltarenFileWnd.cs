@@ -1881,57 +1881,9 @@ namespace TestCSharp
                             break;
                         }
 
-                        switch (v)
+                        if (!CheckData(v, weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr))
                         {
-                            case WeltarenFile.FileVer.Ver1:
-                                CheckData1(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
-                                break;
-                            case WeltarenFile.FileVer.Ver2:
-                                CheckData2(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
-                                break;
-                            case WeltarenFile.FileVer.Ver3:
-                            case WeltarenFile.FileVer.Ver4:
-                                CheckData3(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
-                                break;
-                            case WeltarenFile.FileVer.Ver5:
-                            case WeltarenFile.FileVer.Ver6:
-                            case WeltarenFile.FileVer.Ver7:
-                            case WeltarenFile.FileVer.Ver8:
-                                CheckData5(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
-                                break;
-                            case WeltarenFile.FileVer.Ver9:
-                                CheckData9(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
-                                break;
-                            case WeltarenFile.FileVer.Ver10:
-                                CheckData10(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
-                                break;
-                            case WeltarenFile.FileVer.Ver11:
-                            case WeltarenFile.FileVer.Ver12:
-                            case WeltarenFile.FileVer.Ver13:
-                            case WeltarenFile.FileVer.Ver15:
-                            case WeltarenFile.FileVer.Ver18:
-                                CheckData11(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
-                                break;
-                            case WeltarenFile.FileVer.Ver14:
-                            case WeltarenFile.FileVer.Ver16:
-                            case WeltarenFile.FileVer.Ver17:
-                            case WeltarenFile.FileVer.Ver20:
-                            case WeltarenFile.FileVer.Ver22:
-                            case WeltarenFile.FileVer.Ver23:
-                            case WeltarenFile.FileVer.Ver24:
-                                CheckData14(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
-                                break;
-                            case WeltarenFile.FileVer.Ver25:
-                            case WeltarenFile.FileVer.Ver27:
-                                CheckData25(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
-                                break;
-                            case WeltarenFile.FileVer.Ver26:
-                            case WeltarenFile.FileVer.Ver28:
-                            case WeltarenFile.FileVer.Ver29:
-                                CheckData29(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
-                                break;
-                            default:
-                                return;
+                            return;
                         }
                         nPos = nPos + n;
                     }
@@ -1955,54 +1907,7 @@ namespace TestCSharp
                             break;
                         }
 
-                        switch (v)
-                        {
-                            case WeltarenFile.FileVer.Ver1:
-                                CheckData1(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
-                                break;
-                            case WeltarenFile.FileVer.Ver2:
-                                CheckData2(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
-                                break;
-                            case WeltarenFile.FileVer.Ver3:
-                            case WeltarenFile.FileVer.Ver4:
-                                CheckData3(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
-                                break;
-                            case WeltarenFile.FileVer.Ver5:
-                            case WeltarenFile.FileVer.Ver6:
-                            case WeltarenFile.FileVer.Ver7:
-                            case WeltarenFile.FileVer.Ver8:
-                                CheckData5(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
-                                break;
-                            case WeltarenFile.FileVer.Ver9:
-                                CheckData9(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
-                                break;
-                            case WeltarenFile.FileVer.Ver10:
-                                CheckData10(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
-                                break;
-                            case WeltarenFile.FileVer.Ver11:
-                            case WeltarenFile.FileVer.Ver12:
-                            case WeltarenFile.FileVer.Ver13:
-                            case WeltarenFile.FileVer.Ver15:
-                            case WeltarenFile.FileVer.Ver18:
-                                CheckData11(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
-                                break;
-                            case WeltarenFile.FileVer.Ver14:
-                            case WeltarenFile.FileVer.Ver16:
-                            case WeltarenFile.FileVer.Ver17:
-                            case WeltarenFile.FileVer.Ver20:
-                            case WeltarenFile.FileVer.Ver22:
-                            case WeltarenFile.FileVer.Ver23:
-                            case WeltarenFile.FileVer.Ver24:
-                                CheckData14(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
-                                break;
-                            case WeltarenFile.FileVer.Ver25:
-                            case WeltarenFile.FileVer.Ver27:
-                                CheckData25(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
-                                break;
-                            default:
-                                CheckData29(weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
-                                break;
-                        }
+                        CheckData(v, weltarenFile, n, ref nSeqID, ref btAuxID, dicCount, listErr);
                         nPos = nPos + n;
                     }
 
@@ -2336,6 +2241,66 @@ namespace TestCSharp
                     dicCount[btAuxID] = nSeqID;
                 }
             }
+        }
+
+        /// <summary>
+        /// Runs the checker of version v on the next nCount records; false for a version without one.
+        /// </summary>
+        private bool CheckData(WeltarenFile.FileVer v, WeltarenFile weltarenFile, uint nCount, ref uint nSeqID, ref byte btAuxID, Dictionary<int, uint> dicCount, List<string> listErr)
+        {
+            switch (v)
+            {
+                case WeltarenFile.FileVer.Ver1:
+                    CheckData1(weltarenFile, nCount, ref nSeqID, ref btAuxID, dicCount, listErr);
+                    break;
+                case WeltarenFile.FileVer.Ver2:
+                    CheckData2(weltarenFile, nCount, ref nSeqID, ref btAuxID, dicCount, listErr);
+                    break;
+                case WeltarenFile.FileVer.Ver3:
+                case WeltarenFile.FileVer.Ver4:
+                    CheckData3(weltarenFile, nCount, ref nSeqID, ref btAuxID, dicCount, listErr);
+                    break;
+                case WeltarenFile.FileVer.Ver5:
+                case WeltarenFile.FileVer.Ver6:
+                case WeltarenFile.FileVer.Ver7:
+                case WeltarenFile.FileVer.Ver8:
+                    CheckData5(weltarenFile, nCount, ref nSeqID, ref btAuxID, dicCount, listErr);
+                    break;
+                case WeltarenFile.FileVer.Ver9:
+                    CheckData9(weltarenFile, nCount, ref nSeqID, ref btAuxID, dicCount, listErr);
+                    break;
+                case WeltarenFile.FileVer.Ver10:
+                    CheckData10(weltarenFile, nCount, ref nSeqID, ref btAuxID, dicCount, listErr);
+                    break;
+                case WeltarenFile.FileVer.Ver11:
+                case WeltarenFile.FileVer.Ver12:
+                case WeltarenFile.FileVer.Ver13:
+                case WeltarenFile.FileVer.Ver15:
+                case WeltarenFile.FileVer.Ver18:
+                    CheckData11(weltarenFile, nCount, ref nSeqID, ref btAuxID, dicCount, listErr);
+                    break;
+                case WeltarenFile.FileVer.Ver14:
+                case WeltarenFile.FileVer.Ver16:
+                case WeltarenFile.FileVer.Ver17:
+                case WeltarenFile.FileVer.Ver20:
+                case WeltarenFile.FileVer.Ver22:
+                case WeltarenFile.FileVer.Ver23:
+                case WeltarenFile.FileVer.Ver24:
+                    CheckData14(weltarenFile, nCount, ref nSeqID, ref btAuxID, dicCount, listErr);
+                    break;
+                case WeltarenFile.FileVer.Ver25:
+                case WeltarenFile.FileVer.Ver27:
+                    CheckData25(weltarenFile, nCount, ref nSeqID, ref btAuxID, dicCount, listErr);
+                    break;
+                case WeltarenFile.FileVer.Ver26:
+                case WeltarenFile.FileVer.Ver28:
+                case WeltarenFile.FileVer.Ver29:
+                    CheckData29(weltarenFile, nCount, ref nSeqID, ref btAuxID, dicCount, listErr);
+                    break;
+                default:
+                    return false;
+            }
+            return true;
         }
 
         /// <summary>
