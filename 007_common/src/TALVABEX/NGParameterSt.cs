@@ -129,11 +129,8 @@ namespace TALVABEX
             dwValueMinID = binStream.ReadUInt32();     //NG下限值变量ID或固定值
             dwResult = binStream.ReadUInt32();  //比较结果
             String strTemp = "";
-            // Chars are read until the 32 bytes of the padded field are consumed.
-            long nCodeBgn = binStream.BaseStream.Position;
-            while (binStream.BaseStream.Position - nCodeBgn < 32)
-                strTemp += binStream.ReadChar();
-            m_vcNGCode = strTemp.ToCharArray();
+            // The 32 bytes of the padded field are read as UTF-8, as the writer encodes them.
+            m_vcNGCode = System.Text.Encoding.UTF8.GetString(binStream.ReadBytes(32)).ToCharArray();
             // Only the zero padding is trimmed from both ends, so the stored array is shorter than
             // 32 after decoding.
             strTemp = new String(m_vcNGCode); strTemp = strTemp.Trim(new Char[] { '\0' });

@@ -154,18 +154,7 @@ namespace TALVABEX
             nBgn = (UInt32)binStream.BaseStream.Position;
             // Names go through the writer's text encoding. Example: 10 ASCII chars give 10 bytes
             // plus 22 zero bytes of padding.
-            for (int i = 0; i < this.m_vcWriteVarName.Length; ++i)
-            {
-                long nCharBgn = binStream.BaseStream.Position;
-                int nCount = (char.IsHighSurrogate(this.m_vcWriteVarName[i]) && i + 1 < this.m_vcWriteVarName.Length) ? 2 : 1;
-                binStream.Write(this.m_vcWriteVarName, i, nCount);
-                i += nCount - 1;
-                if (binStream.BaseStream.Position - nBgn > 32)
-                {
-                    binStream.BaseStream.Position = nCharBgn;
-                    break;
-                }
-            }
+            WriteSlotName(binStream, this.m_vcWriteVarName, nBgn);
             nEnd = (UInt32)binStream.BaseStream.Position;
             nRemainLen = 32 - (int)(nEnd - nBgn);
             if (nRemainLen > 0)
@@ -187,18 +176,7 @@ namespace TALVABEX
                 binStream.Write(btRemain, 0, btRemain.Length);
             }
             nBgn = (UInt32)binStream.BaseStream.Position;
-            for (int i = 0; i < this.m_vcVerifyVarName.Length; ++i)
-            {
-                long nCharBgn = binStream.BaseStream.Position;
-                int nCount = (char.IsHighSurrogate(this.m_vcVerifyVarName[i]) && i + 1 < this.m_vcVerifyVarName.Length) ? 2 : 1;
-                binStream.Write(this.m_vcVerifyVarName, i, nCount);
-                i += nCount - 1;
-                if (binStream.BaseStream.Position - nBgn > 32)
-                {
-                    binStream.BaseStream.Position = nCharBgn;
-                    break;
-                }
-            }
+            WriteSlotName(binStream, this.m_vcVerifyVarName, nBgn);
             nEnd = (UInt32)binStream.BaseStream.Position;
             nRemainLen = 32 - (int)(nEnd - nBgn);
             if (nRemainLen > 0)
@@ -209,6 +187,25 @@ namespace TALVABEX
                 binStream.Write(btRemain, 0, btRemain.Length);
             }
             return (UInt32)binStream.BaseStream.Position - nLen;
+        }
+        /// <summary>
+        /// Writes the name's chars while they fit in the 32-byte slot that starts at nBgn; a char
+        /// (or surrogate pair) that would cross its end is left out.
+        /// </summary>
+        private static void WriteSlotName(BinaryWriter binStream, char[] vcName, UInt32 nBgn)
+        {
+            for (int i = 0; i < vcName.Length; ++i)
+            {
+                long nCharBgn = binStream.BaseStream.Position;
+                int nCount = (char.IsHighSurrogate(vcName[i]) && i + 1 < vcName.Length) ? 2 : 1;
+                binStream.Write(vcName, i, nCount);
+                i += nCount - 1;
+                if (binStream.BaseStream.Position - nBgn > 32)
+                {
+                    binStream.BaseStream.Position = nCharBgn;
+                    break;
+                }
+            }
         }
         public UInt32 Decode(BinaryReader binStream, ref string strError)
         {
@@ -238,24 +235,16 @@ namespace TALVABEX
             m_vcbtWriteVal = binStream.ReadBytes(64);
             String strCharName = "";
 
-            // Reads chars until 32 bytes are consumed. Leading and trailing NULs are then trimmed, so the
-            // array holds only the name.
-            long nNameBgn = binStream.BaseStream.Position;
-            String strReadName = "";
-            while (binStream.BaseStream.Position - nNameBgn < 32)
-                strReadName += binStream.ReadChar();
-            m_vcWriteVarName = strReadName.ToCharArray();
+            // Reads the 32-byte slot as UTF-8, as the writer encodes it. Leading and trailing
+            // NULs are then trimmed, so the array holds only the name.
+            m_vcWriteVarName = System.Text.Encoding.UTF8.GetString(binStream.ReadBytes(32)).ToCharArray();
             strCharName = new string(m_vcWriteVarName);
             strCharName = strCharName.Trim("\0".ToCharArray());
             m_vcWriteVarName = strCharName.ToArray();
             m_vcbtVerifyVal = binStream.ReadBytes(64);
 
             String strVerifyVarName = "";
-            nNameBgn = binStream.BaseStream.Position;
-            strReadName = "";
-            while (binStream.BaseStream.Position - nNameBgn < 32)
-                strReadName += binStream.ReadChar();
-            m_vcVerifyVarName = strReadName.ToCharArray();
+            m_vcVerifyVarName = System.Text.Encoding.UTF8.GetString(binStream.ReadBytes(32)).ToCharArray();
             strVerifyVarName = new string(m_vcVerifyVarName);
             strVerifyVarName = strVerifyVarName.Trim("\0".ToCharArray());
             m_vcVerifyVarName = strVerifyVarName.ToArray();
