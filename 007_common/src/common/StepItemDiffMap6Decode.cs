@@ -673,6 +673,10 @@ namespace Common
                         LogFile.LogErr($"解析DBC二进制数据异常,参数总长度{nLen},二进制数据长度{ctrlbyte},自增数据个数{addNum}");
                     }
                 }
+                else
+                {
+                    msg.ListBinData.AddRange(listBinData);
+                }
                 garravex.messages.Add(msg);
             }
             catch (Exception ex)
