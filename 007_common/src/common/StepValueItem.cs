@@ -139,13 +139,13 @@ namespace Common
                     if (value.IsVar)
                     {
                         string v = value.GetValue(base.SysUnit, GetUnit(_t), this.CurrRange);
-                        // Unlike the numeric branch, SysUnit is not null-checked here.
-                        return Text(_t) + "(" + base.SysUnit.GetUnitStr(GetUnit(_t)) + ")" + " " + v;
+                        // UnitStr gives an empty unit when no unit system is set.
+                        return Text(_t) + "(" + UnitStr() + ")" + " " + v;
                     }
                     else
                     {
                         string v = value.GetValue(base.SysUnit, GetUnit(_t), this.CurrRange);
-                        return Text(_t) + " " + v + base.SysUnit.GetUnitStr(GetUnit(_t));
+                        return Text(_t) + " " + v + UnitStr();
                     }
                 }
             }
