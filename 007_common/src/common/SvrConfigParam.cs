@@ -200,6 +200,8 @@ namespace Common
             {
                 _list79AuxType.AddRange(NdcDefine.All79DataType);
             }
+            _mergeCap = (NdcDefine.DfDataValueType)ini.ReadLineInt("MergeCap", "0");
+            _mergeEng = (NdcDefine.DfDataValueType)ini.ReadLineInt("MergeEng", "0");
             _dfCheckTime = ini.ReadLineInt("DF_TIME", "30");
             // Only the exact value 1 counts as loaded. Save always writes 0 here, so IsSvrLoad
             // reads false after any save and reload.
