@@ -572,7 +572,11 @@ namespace Common
 
             #region 监控参数
             // Each default value key maps to itself, so its display name is the key until the user
-            // renames it. The check is on Count only, so an empty dictionary is refilled on load.
+            // renames it. A null dictionary is made empty, and an empty dictionary is refilled on load.
+            if (_dicCustomValueName == null)
+            {
+                _dicCustomValueName = new Dictionary<string, string>();
+            }
             if(_dicCustomValueName.Count == 0)
             {
                 foreach (Expression.ValueType type in Expression.DefaultValue)
