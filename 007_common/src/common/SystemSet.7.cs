@@ -187,7 +187,7 @@ namespace Common
                 // The loaded ChlColor object replaces the current one. The callback fills
                 // DicChlColor through sysConfig.ChlColorInfo, not through its own ccolor
                 // parameter.
-                sysConfig.ChlColorInfo = IniAttribute.LoadIniConfig(sysConfig.ChlColorInfo, AppPath, pinfo.Name, action);
+                sysConfig.ChlColorInfo = IniAttribute.LoadIniConfig(sysConfig.ChlColorInfo, AppPath, strSystemSetApp + pinfo.Name, action);
             }
             else if (pinfo.Name == IniAttribute.GetPropName<SystemSet>(a => a.Mailinfo))
             {
