@@ -1590,10 +1590,10 @@ namespace Common
                     Int64.TryParse(strs[0], out hour);
                     Int64.TryParse(strs[1], out min);
                     Int64.TryParse(strs[2], out sec);
-                    Int64.TryParse(strs[3], out ms);
+                    Int64.TryParse(strs[3].PadRight(3, '0'), out ms);
 
                     // e.g. "01:02:03.456" gives ((1*60+2)*60+3)*1000+456 = 3723456 ms. The ms part
-                    // is added as an integer, so ".5" adds 5 ms, not 500.
+                    // is padded to three digits first, so ".5" adds 500 ms.
                     ret = ((hour * 60 + min) * 60 + sec) * 1000 + ms;
                 }
                 else if (strs.Length == 3)
