@@ -207,7 +207,8 @@ namespace Network
 
                     if (null != NewAcceptMsg)
                     {
-                        NewAcceptMsg.BeginInvoke(tsSocket, null, null);
+                        foreach (NetMsg handler in NewAcceptMsg.GetInvocationList())
+                            handler.BeginInvoke(tsSocket, null, null);
                     }
 
                     //初始化一个线程     

@@ -182,7 +182,12 @@ namespace Common
 
                         // Handlers run asynchronously on a copy of the first num bytes, so the
                         // read loop is not held up by them.
-                        ClientAppEvent?.BeginInvoke(((byte[])result.Clone()).Skip(0).Take(num).ToArray(), null, null);
+                        var handlers = ClientAppEvent;
+                        if (handlers != null)
+                        {
+                            foreach (appMsg handler in handlers.GetInvocationList())
+                                handler.BeginInvoke(((byte[])result.Clone()).Skip(0).Take(num).ToArray(), null, null);
+                        }
                     }
                 }
             }
