@@ -34,8 +34,6 @@ namespace Common
 
         private NetworkStream stream;
 
-        private string _strRec = string.Empty;
-
         /// <summary>
         /// Only its length is used. Each receive thread allocates its own buffer of this size.
         /// </summary>
@@ -131,7 +129,10 @@ namespace Common
         {
             var tcpListener = (TcpListener)State.AsyncState;
             var item = tcpListener.EndAcceptTcpClient(State);
-            clients.Add(item);
+            lock (clients)
+            {
+                clients.Add(item);
+            }
             var thread = new Thread(new ParameterizedThreadStart(printReceiveMsg))
             {
                 IsBackground = true
@@ -150,6 +151,7 @@ namespace Common
                 return;
             }
             var buffer = new byte[result.Length];
+            string strRec = string.Empty;
             while (true)
             {
                 try
@@ -165,31 +167,45 @@ namespace Common
                         {
                             break;
                         }
-                        ClientAppEvent?.BeginInvoke(((byte[])buffer.Clone()).Skip(0).Take(num).ToArray(), null, null);
+                        var handlers = ClientAppEvent;
+                        if (handlers != null)
+                        {
+                            foreach (appMsg handler in handlers.GetInvocationList())
+                                handler.BeginInvoke(((byte[])buffer.Clone()).Skip(0).Take(num).ToArray(), null, null);
+                        }
 
                         // A heartbeat frame is written back to the same client.
                         if (HeartRecv(buffer))
                         {
-                            stream.Write(buffer, 0, buffer.Length);
+                            stream.Write(buffer, 0, num);
                             stream.Flush();
                         }
                     }
                     else
                     {
                         stream = tcpClient.GetStream();
-                        stream.Read(buffer, 0, buffer.Length);
-                        // Each chunk is appended to _strRec. A chunk containing "#\r\n" delivers
+                        int num3 = stream.Read(buffer, 0, buffer.Length);
+                        if (num3 == 0)
+                        {
+                            break;
+                        }
+                        // Each chunk is appended to strRec. A chunk containing "#\r\n" delivers
                         // the text before the terminator. A chunk without it ends this client's
                         // loop.
-                        _strRec += DecodedData(((byte[])buffer.Clone()).ToList());
-                        int num2 = CheckPacket(((byte[])buffer.Clone()).ToList());
+                        strRec += DecodedData(buffer.Take(num3).ToList());
+                        int num2 = CheckPacket(buffer.Take(num3).ToList());
                         if (num2 == 0)
                         {
-                            // For example, "ABC#\r\n" followed by zero padding delivers "ABC". The
-                            // terminator and the padding are dropped.
-                            _strRec = _strRec.Substring(0, _strRec.IndexOf("#\r\n"));
-                            ClientStrAppEvent?.BeginInvoke(_strRec, tcpClient, null, null);
-                            _strRec = string.Empty;
+                            // For example, "ABC#\r\n" delivers "ABC". The terminator and anything
+                            // after it are dropped.
+                            strRec = strRec.Substring(0, strRec.IndexOf("#\r\n"));
+                            var strHandlers = ClientStrAppEvent;
+                            if (strHandlers != null)
+                            {
+                                foreach (appstrMsg handler in strHandlers.GetInvocationList())
+                                    handler.BeginInvoke(strRec, tcpClient, null, null);
+                            }
+                            strRec = string.Empty;
                         }
                         else
                         {
@@ -201,10 +217,14 @@ namespace Common
                 {
                     // Any read or write failure drops the client from the list and ends its
                     // thread.
-                    clients.Remove(tcpClient);
                     break;
                 }
             }
+            lock (clients)
+            {
+                clients.Remove(tcpClient);
+            }
+            tcpClient.Close();
         }
 
         /// <summary>
@@ -279,7 +299,12 @@ namespace Common
 
                 // An exception from one client leaves the loop, so the remaining clients in the
                 // list are not written to.
-                foreach (var item in clients)
+                List<TcpClient> snapshot;
+                lock (clients)
+                {
+                    snapshot = clients.ToList();
+                }
+                foreach (var item in snapshot)
                 {
                     if (item.Client.Connected)
                     {
