@@ -114,7 +114,7 @@ namespace Common
         public string PrtCurrSafe = string.Empty;
 
         /// <summary>
-        /// "1" means enabled. This field is compared in FindDifference but not assigned in Clone.
+        /// "1" means enabled. This field is compared in FindDifference and copied in Clone.
         /// </summary>
         public string fristDelayEnable = "";
 
@@ -322,6 +322,9 @@ namespace Common
             }
             retVal.prtCurrRise = prtCurrRise;
             retVal.PrtCurrSafe = PrtCurrSafe;
+            retVal.fristDelayEnable = fristDelayEnable;
+            retVal.delayStep = delayStep;
+            retVal.delayMainAux = delayMainAux;
             retVal.cycleIR = cycleIR;
             retVal.mainAuxDiffVolt = mainAuxDiffVolt;
             retVal.DiffCurr = DiffCurr;
@@ -854,8 +857,8 @@ namespace Common
             {
                 listChangeInfoPrt.Add(StepChangeInfo.GetChangeInfoPrt(StepChangeInfo.StepChangeType.cccv_chg,
                     StepChangeInfo.PrtType.VoltDip,
-                    (string.IsNullOrWhiteSpace(this.CurrJump)) ? Common.Resource.Resource.Air : SystemUnit.ToDisplayValue(this.CurrJump, Unit.UnitIndex.mV).ToString() + "mA",
-                    (string.IsNullOrWhiteSpace(cCCVChgNew.CurrJump)) ? Common.Resource.Resource.Air : SystemUnit.ToDisplayValue(cCCVChgNew.CurrJump, Unit.UnitIndex.mV).ToString() + "mA"));
+                    (string.IsNullOrWhiteSpace(this.CurrJump)) ? Common.Resource.Resource.Air : SystemUnit.ToDisplayValue(this.CurrJump, Unit.UnitIndex.mA).ToString() + "mA",
+                    (string.IsNullOrWhiteSpace(cCCVChgNew.CurrJump)) ? Common.Resource.Resource.Air : SystemUnit.ToDisplayValue(cCCVChgNew.CurrJump, Unit.UnitIndex.mA).ToString() + "mA"));
             }
         }
         /// <summary>
