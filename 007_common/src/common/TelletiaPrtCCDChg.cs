@@ -241,6 +241,10 @@ namespace Common
             pCCCVChg.DiffCurr = DiffCurr;
             pCCCVChg.CycleIRDelay = CycleIRDelay;
             pCCCVChg.voltJumpValue = voltJumpValue;
+            pCCCVChg.VoltJumpDiff = VoltJumpDiff;
+            pCCCVChg.fristDelayEnable = fristDelayEnable;
+            pCCCVChg.delayStep = delayStep;
+            pCCCVChg.delayMainAux = delayMainAux;
             // The sections are rebuilt item by item, so editing the copy's list or its items
             // leaves the original untouched. When the source list is null, the copy keeps whatever
             // list a new CycleIRCurrSection starts with.
