@@ -122,6 +122,7 @@ namespace Common
             wholeClone.prtDeviationVoltH = this.prtDeviationVoltH;
             wholeClone.PrtDeviationVoltL = this.PrtDeviationVoltL;
             wholeClone.voltInspect = this.voltInspect;
+            wholeClone.VoltWiringPrt = this.VoltWiringPrt;
             wholeClone.prtCurrH = this.prtCurrH;
             wholeClone.prtCurrL = this.prtCurrL;
             wholeClone.prtDeviationCurrH = this.prtDeviationCurrH;
