@@ -269,11 +269,11 @@ namespace Common
                         for (int j = 0; j < nExtraActionCount; j++)
                         {
                             AdapterWriteElement actionItem = info.ListExtraAction[j];
-                            // This match is by Name. OtherConvertThis fills the extra actions with
-                            // only GloIndex set, so Name must already hold a value before this
-                            // lookup can find anything. If Name is null, Equals throws, and the
-                            // catch turns that into a false return.
-                            int index = listItem.FindIndex(p => p.Name.Equals(actionItem.Name));
+                            // A named action is matched by Name. OtherConvertThis fills the extra
+                            // actions with only GloIndex set, so a nameless one is matched by GloIndex.
+                            int index = string.IsNullOrEmpty(actionItem.Name)
+                                ? listItem.FindIndex(p => p.GloIndex == actionItem.GloIndex)
+                                : listItem.FindIndex(p => p.Name.Equals(actionItem.Name));
                             // The method stops at the first action with no match. Entries already
                             // replaced stay replaced, so a false return can leave the lists partly
                             // linked.
@@ -296,7 +296,9 @@ namespace Common
                         for (int j = 0; j < nExtraActionCount; j++)
                         {
                             AdapterWriteElement actionItem = info.ListExtraAction[j];
-                            int index = listItem.FindIndex(p => p.Name.Equals(actionItem.Name));
+                            int index = string.IsNullOrEmpty(actionItem.Name)
+                                ? listItem.FindIndex(p => p.GloIndex == actionItem.GloIndex)
+                                : listItem.FindIndex(p => p.Name.Equals(actionItem.Name));
                             if (index == -1)
                                 return false;
 
@@ -462,7 +464,7 @@ namespace Common
                 }
 
                 // Each GloIndex becomes a placeholder write element with no name. SetExtraAction
-                // later links it to a configured element by Name. These are appended to the
+                // later links it to a configured element by GloIndex. These are appended to the
                 // existing list, so calling this twice on the same object doubles them.
                 if (customATF.CustomStartGroup != null && customATF.CustomStartGroup.Count > 0)
                 {
