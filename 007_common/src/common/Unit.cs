@@ -1575,9 +1575,9 @@ namespace Common
                 case "mg":
                     s = UnitIndex.mg;
                     break;
-                // Plain "ug" is matched here while GetUnit writes "μg", so the μg symbol does not
-                // read back to ug.
+                // Both plain "ug" and the "μg" symbol written by GetUnit read back to ug.
                 case "ug":
+                case "μg":
                     s = UnitIndex.ug;
                     break;
                 case "F":
