@@ -743,9 +743,9 @@ namespace Common
             {
                 if (!string.IsNullOrWhiteSpace(str))
                 {
-                    // Keeps only digits and dots, so signs are removed and "-5" gives 5. The later
+                    // Keeps only digits, dots and signs, so "-5" gives -5. The later
                     // Parse is done inside try/catch.
-                    str = Regex.Replace(str, @"[^\d.\d]", "");
+                    str = Regex.Replace(str, @"[^\d.+-]", "");
                     if (Regex.IsMatch(str, @"^[+-]?\d*[.]?\d*$"))
                     {
                         // A value such as "1.5" passes the pattern but int.Parse throws. The error
@@ -775,7 +775,7 @@ namespace Common
             {
                 if (!string.IsNullOrWhiteSpace(str))
                 {
-                    str = Regex.Replace(str, @"[^\d.\d]", "");
+                    str = Regex.Replace(str, @"[^\d.+-]", "");
                     if (Regex.IsMatch(str, @"^[+-]?\d*[.]?\d*$"))
                     {
                         result = uint.Parse(str);
@@ -803,9 +803,13 @@ namespace Common
             {
                 if (!string.IsNullOrWhiteSpace(str))
                 {
-                    // The class keeps digits, dots and '^', and removes signs and exponent
-                    // letters, so "-1e3" becomes "13".
-                    str = System.Text.RegularExpressions.Regex.Replace(str, @"[^\d^.]", "");
+                    // Text that parses as it is, such as "-1e3", is used directly. Otherwise the
+                    // class keeps digits, dots, '^' and signs, and removes everything else.
+                    if (double.TryParse(str, out result))
+                    {
+                        return true;
+                    }
+                    str = System.Text.RegularExpressions.Regex.Replace(str, @"[^\d^.+-]", "");
 
                     return double.TryParse(str, out result);
                 }
