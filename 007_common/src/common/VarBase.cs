@@ -126,8 +126,12 @@ namespace Common
                 }
                 else
                 {
-                    // Any kind other than Custom is read from the built-in object; for kinds with
-                    // no backing object, such as Undefine, this dereferences null.
+                    // Any kind other than Custom is read from the built-in object; kinds with
+                    // no backing object, such as Undefine, have an empty name.
+                    if (_varBuildIn == null)
+                    {
+                        return string.Empty;
+                    }
                     return VarBuildIn.Text(_varBuildIn.T);
                 }
             }
@@ -357,7 +361,7 @@ namespace Common
         }
 
         /// <summary>
-        /// A default instance has no backing object, so Name, Description, Unit and ValueType would
+        /// A default instance has no backing object, so Description, Unit and ValueType would
         /// dereference null until T is set.
         /// </summary>
         public VarItem()
