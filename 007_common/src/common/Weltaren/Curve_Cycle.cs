@@ -227,7 +227,7 @@ namespace Common.Weltaren
 
                     if (cnd.CycleMode.CycleMode == CycleMode.CC_DC)
                     {
-                        if (StepType.IsDisCharge(sType) || sType == StepType.type.sim)
+                        if (StepType.IsDisCharge(sType) || (sType == StepType.type.sim && cnd.SysDa.IsSimAsDC))
                         {
                             bLastStepDChg = true;
                             break;
@@ -1318,7 +1318,7 @@ namespace Common.Weltaren
                 // nFirstCycle is a 1-based cycle number and must be at least 1. The reference is
                 // the first cycle from there with non-zero DCap. With cycle 1 at 0, cycle 2 at
                 // 1000 and this cycle at 900, the result is 90.
-                for (; nFirstCycle < listCycle.Count; nFirstCycle++)
+                for (; nFirstCycle <= listCycle.Count; nFirstCycle++)
                 {
                     if (!BTS.IsZero(listCycle[nFirstCycle - 1].DCap))
                     {
@@ -1327,7 +1327,7 @@ namespace Common.Weltaren
                 }
 
                 // No usable reference cycle gives 0.
-                if (nFirstCycle >= listCycle.Count)
+                if (nFirstCycle > listCycle.Count)
                 {
                     return 0;
                 }
