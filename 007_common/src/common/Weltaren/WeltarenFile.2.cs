@@ -147,10 +147,10 @@ namespace Common.Weltaren
 
                                                     listData.Add(new Tuple<string, CurveData>(key, cd));
                                                 }
-                                                // Every expanded channel appends into the same
-                                                // ListData. With several matches, that list receives
-                                                // their values one after another.
-                                                dicCurveData[key].Add(curveData.ListData);
+                                                // Each expanded channel appends into its own
+                                                // per-key list in DicData, so several matches stay
+                                                // separate.
+                                                dicCurveData[key].Add(curveData.DicData[key]);
                                                 if (atype == AuxDataType.type.U)
                                                 {
                                                     bExistAuxU = true;
@@ -184,7 +184,7 @@ namespace Common.Weltaren
 
                                         listData.Add(new Tuple<string, CurveData>(keyC, cd));
                                     }
-                                    dicCurveData[keyC].Add(curveData.ListData);
+                                    dicCurveData[keyC].Add(curveData.DicData[keyC]);
                                 }
                             }
                             foreach (DataFlag.CustomDItem item in listCustomDItem)
@@ -205,7 +205,7 @@ namespace Common.Weltaren
 
                                         listData.Add(new Tuple<string, CurveData>(keyC, cd));
                                     }
-                                    dicCurveData[keyC].Add(curveData.ListData);
+                                    dicCurveData[keyC].Add(curveData.DicData[keyC]);
                                 }
                             }
                         }
@@ -349,7 +349,7 @@ namespace Common.Weltaren
                     dicCurveData[key] = new List<List<double>>();
                     CurveData cd = new CurveData();
                     cd.btAuxID = 0;
-                    cd.nDataType = (uint)AxisType.volt;
+                    cd.nDataType = (uint)AxisType.curr;
                     cd.btTypeID = 0;
                     SetDataPos(ref cd, nFirstSeqID, nDataCount);
                     listData.Add(new Tuple<string, CurveData>(key, cd));
