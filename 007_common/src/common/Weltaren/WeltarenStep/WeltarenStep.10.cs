@@ -117,9 +117,9 @@ namespace Common.Weltaren.WeltarenStep
             // At most 32 pulses are read, whatever length claims.
             for (int i = 0; i < Math.Min(pulseCount, 32); i++)
             {
-                // The check uses the extended entry size even for 8-byte entries, so a short
-                // buffer can end the loop early; this stops reads past the end of the buffer.
-                if (source.Count - pos < CONTROL_STEP_PARAM_LENGTH)
+                // The check uses the entry size of the layout being read; this stops reads past
+                // the end of the buffer.
+                if (source.Count - pos < (bExpand ? CONTROL_STEP_PARAM_LENGTH : 8))
                 {
                     break;
                 }
