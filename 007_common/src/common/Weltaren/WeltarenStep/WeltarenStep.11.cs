@@ -476,11 +476,10 @@ namespace Common.Weltaren.WeltarenStep
                     // Limit power is sent twice: scaled at dwBitMap1 bit 5 and again here at
                     // dwBitMap7 bit 10.
                     SetStepValue(p.Limit.limitPow, 10, dCurScale, ref weltarenStep.dwBitMap7, ref weltarenStep.nLimitPowEx);
-                    // All three rest fields are filled from RestVoltRise, so the low voltage and
-                    // the time always equal the rise value.
+                    // The three rest fields are filled from the rest rise, drop and time settings.
                     SetStepValue(p.Telletia.Rest.RestVoltRise, 11, ref weltarenStep.dwBitMap7, ref weltarenStep.nRestVoltH);
-                    SetStepValue(p.Telletia.Rest.RestVoltRise, 12, ref weltarenStep.dwBitMap7, ref weltarenStep.nRestVoltL);
-                    SetStepValue(p.Telletia.Rest.RestVoltRise, 13, ref weltarenStep.dwBitMap7, ref weltarenStep.nRestVoltTime);
+                    SetStepValue(p.Telletia.Rest.RestVoltDrop, 12, ref weltarenStep.dwBitMap7, ref weltarenStep.nRestVoltL);
+                    SetStepValue(p.Telletia.Rest.RestVoltRiseDropTime, 13, ref weltarenStep.dwBitMap7, ref weltarenStep.nRestVoltTime);
 
                     // Second-level protections set their bit through an explicit OR, then cast the
                     // source values straight into fields. The bit depends on the object being
