@@ -672,12 +672,12 @@ namespace Common.Weltaren.WeltarenStep
                         result.nConditionCapacity = step.dwLimit4;
                         result.dwBitMap1 |= 8u;
                     }
-                    // In a CP step the following record's dwLimit1 overrides any capacity from
-                    // dwLimit4 and sets bit 32 rather than bit 8. This holds only when a next
-                    // record exists and its value is nonzero.
+                    // In a CP step the following record's dwLimit1 becomes the condition power
+                    // under bit 32. This holds only when a next record exists and its value is
+                    // nonzero.
                     if (stepNext != null && stepNext.Value.dwLimit1 > 0u)
                     {
-                        result.nConditionCapacity = stepNext.Value.dwLimit1;
+                        result.dwConditionPower = (int)stepNext.Value.dwLimit1;
                         result.dwBitMap1 |= 32u;
                     }
                     break;
