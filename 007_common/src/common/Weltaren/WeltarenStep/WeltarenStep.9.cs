@@ -100,7 +100,7 @@ namespace Common.Weltaren.WeltarenStep
                 }
 
                 //温度变化时间判定
-                if (bit[11])
+                if (bit[12])
                 {
                     stepItem.Telletia.Safe.TempChangeTime = weltarenStep.dwTempatureChangeTime.ToString();
                 }
@@ -371,13 +371,13 @@ namespace Common.Weltaren.WeltarenStep
             //静止电压下降值
             if (bit[12])
             {
-                stepItem.Telletia.Rest.RestVoltRise = weltarenStep.nRestVoltL.ToString();
+                stepItem.Telletia.Rest.RestVoltDrop = weltarenStep.nRestVoltL.ToString();
             }
 
             //静止电压时间
             if (bit[13])
             {
-                stepItem.Telletia.Rest.RestVoltRise = weltarenStep.nRestVoltTime.ToString();
+                stepItem.Telletia.Rest.RestVoltRiseDropTime = weltarenStep.nRestVoltTime.ToString();
             }
 
             //保护辅助温判定2
