@@ -74,7 +74,7 @@ namespace Common
                     // Only later entries are searched, so a duplicate name is reported at each
                     // earlier occurrence and never at the last one. Example: names A, B, A report
                     // only index 0.
-                    if(!string.IsNullOrWhiteSpace(funItem.FunName) && i< funCount -1 && _listReadFunItem.FindIndex(i+1, p => p.FunName.Equals(funItem.FunName))!=-1 )
+                    if(!string.IsNullOrWhiteSpace(funItem.FunName) && i< funCount -1 && _listReadFunItem.FindIndex(i+1, p => funItem.FunName.Equals(p.FunName))!=-1 )
                     {
                         listTmpErr.Add(new AdapterErr(i, ErrTypes.ReadFun, string.Format(Resource.Resource1.ReadFunNameRepeat, funItem.FunName)));
                     }                    

@@ -134,9 +134,9 @@ namespace Common
                         if (i < l - 1)
                         {
                             // Only later entries are searched, so each duplicate pair is reported
-                            // once, at the earlier index. A null FunName in a later entry throws
-                            // here.
-                            if (_listWriteFunItem.FindIndex(i + 1, p => p.FunName.Equals(funItem.FunName)) != -1)
+                            // once, at the earlier index. A null FunName in a later entry never
+                            // matches.
+                            if (_listWriteFunItem.FindIndex(i + 1, p => funItem.FunName.Equals(p.FunName)) != -1)
                             {
                                 listSubErr.Add(new AdapterErr(i, AdapterEnum.ErrTypes.UCWriteFun, string.Format(Resource1.WriteFunNameRepeat, funItem.FunName)));
                             }
