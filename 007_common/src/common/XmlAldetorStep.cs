@@ -910,11 +910,11 @@ namespace Common
                     int.TryParse(GetPrtValue(nodePrtCnd, XML_COUNT), out nCount);
                     telletiaPrt.ErrCount = nCount;
                     stepItem.Telletia.CCCVChg.currWaveBias1 = telletiaPrt;
-                    if (stepItem.Telletia.CVChg.CurrRiseErrCount == null)
+                    if (stepItem.Telletia.CCCVChg.CurrRiseErrCount == null)
                     {
-                        stepItem.Telletia.CVChg.CurrRiseErrCount = new ErrorCount();
+                        stepItem.Telletia.CCCVChg.CurrRiseErrCount = new ErrorCount();
                     }
-                    stepItem.Telletia.CVChg.CurrRiseErrCount.Count[0] = (byte)nCount;
+                    stepItem.Telletia.CCCVChg.CurrRiseErrCount.Count[0] = (byte)nCount;
                 }
             }
             catch (Exception ex)
