@@ -97,13 +97,17 @@ namespace Common
 
         /// <summary>
         /// The existing file is deleted before the new text is written. If GetSMBUSStr failed it
-        /// returns an empty string, and that empty text still replaces the file.
+        /// returns an empty string, and the existing file is then left untouched.
         /// </summary>
         private void SaveXmlSMBUS(SMBUS Smbus, string strVer, int nSMBUSVer)
         {
             try
             {
                 string strData = GetSMBUSStr(Smbus, strVer, nSMBUSVer);
+                if (string.IsNullOrEmpty(strData))
+                {
+                    throw new InvalidOperationException("GetSMBUSStr() returned empty text");
+                }
                 if (System.IO.File.Exists(Smbus.Path))
                 {
                     System.IO.File.Delete(Smbus.Path);
@@ -114,6 +118,7 @@ namespace Common
             catch (Exception ex)
             {
                 LogFile.LogErr("SaveXmlSMBUS() Exception:" + ex.ToString());
+                throw;
             }
         }
 
