@@ -147,8 +147,8 @@ namespace Common
         /// </summary>
         private int _loadVersion;               //记录加载的版本号
         /// <summary>
-        /// Maps VarItem keys to variables for this loader instance. It is never cleared, so entries
-        /// from an earlier load stay when the same instance loads again.
+        /// Maps VarItem keys to variables for this loader instance. It is cleared at the start of
+        /// each variable load, so only the current document's variables are found.
         /// </summary>
         Dictionary<string, VarItem> dicVarItem = new Dictionary<string, VarItem>();
 
@@ -705,6 +705,7 @@ namespace Common
         /// <param name="step"></param>
         private void LoadAllVar(StepParamItem config, Step9 step)
         {
+            dicVarItem.Clear();
             // Built-in variables already on the step are merged in first, because RT, DF and
             // cutoff values look up built-in keys in dicVarItem. A key that is already present
             // keeps its first entry.
