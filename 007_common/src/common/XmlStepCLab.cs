@@ -440,11 +440,15 @@ namespace Common
 
                             NameAndVarible nav = new NameAndVarible();
                             // FIRSTCYCCAP is a marker, not an expression, so it is not parsed.
-                            // When it is uploaded, it is stored below as "name:FIRSTCYCCAP".
+                            // It is stored as "name:FIRSTCYCCAP" instead.
                             if (strVarParaValue != TRPStepFirstEndCapParamName)
                             {
                                 nav.ExpressionValue = GetExpresstionString(strVarParaValue, null);
                                 
+                            }
+                            else
+                            {
+                                nav.ExpressionValue = strVarParaName + ":" + strVarParaValue;
                             }
                             nav.GlobalValue = Expression.AllUsers[iUserVarID++];
                             // CycleId 0xFF marks a variable whose value is uploaded. Any other
@@ -849,82 +853,90 @@ namespace Common
             int iCur = 1;
             // The reader is opened with FileShare.Read, so other readers can open the file while
             // it is being read.
-            var reader = new MyBinaryReader(new FileStream(simFilePath, FileMode.Open, FileAccess.Read, FileShare.Read));
-            reader.ReadInt32();
-            reader.ReadChars(40);//skip 40 bytes.
-            simStep.SimMode = (SimStepParam.type)reader.ReadChar();
-            simStep.SetTimeUnit(reader.ReadChar());
-            int iValueUnit = reader.ReadChar();
-            // Value unit 2 is stored as unit 1, with every value multiplied by 1000. For example,
-            // 1.5 becomes 1500.
-            if (iValueUnit == 2)
+            var fs = new FileStream(simFilePath, FileMode.Open, FileAccess.Read, FileShare.Read);
+            try
             {
-                //判断如果单位是A，则处理成mA
-                iCur = 1000;
-                iValueUnit--;
-            }
-            simStep.SetValueUnit(iValueUnit);
-            // The header row count minus one must equal the number of points counted below.
-            // Otherwise a mismatch is reported, but loading continues.
-            simStep.EndRow = reader.ReadInt32() - 1;
-            simStep.TimeCol = 0;
-            simStep.ValueCol = 1;
-            simStep.SimSheet = 1;
-            simStep.SimMult = 1;
-            simStep.StartRow = 0;
-            simStep.ListSimData.Clear();
-
-            int iCount = 0;
-            double sumTime = 0;
-            // The first time/value pair is read and discarded. The second pair supplies the value
-            // at time 0 and the first relative time step.
-            double dTime = reader.ReadDouble();
-            double outValue = reader.ReadDouble();
-            dTime = reader.ReadDouble();
-            outValue = reader.ReadDouble();
-
-            var newSimItem = new SimDataItem();
-            newSimItem.TimeData = 0;
-            newSimItem.ValueData = outValue * iCur;
-            simStep.ListSimData.Add(newSimItem);
-            while (true)
-            {
-                try
+                var reader = new MyBinaryReader(fs);
+                reader.ReadInt32();
+                reader.ReadChars(40);//skip 40 bytes.
+                simStep.SimMode = (SimStepParam.type)reader.ReadChar();
+                simStep.SetTimeUnit(reader.ReadChar());
+                int iValueUnit = reader.ReadChar();
+                // Value unit 2 is stored as unit 1, with every value multiplied by 1000. For example,
+                // 1.5 becomes 1500.
+                if (iValueUnit == 2)
                 {
-                    var simItem = new SimDataItem();
-                    // Read time point
-                    // The first time is the absolute time, and the second time is the relative time  
-                    sumTime += dTime;
-                    simItem.TimeData = sumTime;
-                    // When the file runs out, EndOfStreamException is the only way out of this
-                    // loop.
-                    dTime = reader.ReadDouble();
-                    outValue = reader.ReadDouble();
-                    simItem.ValueData = outValue * iCur;
-                    simStep.ListSimData.Add(simItem);
-                    iCount++;
+                    //判断如果单位是A，则处理成mA
+                    iCur = 1000;
+                    iValueUnit--;
                 }
-                catch (EndOfStreamException)
-                {
-                    //恒值情况 
-                    var lastTailItem = new SimDataItem();
-                    // The tail adds the last increment once more and repeats the last value,
-                    // holding it constant one more interval. With pairs p0, (d1,v1), (d2,v2), the
-                    // list is 0→v1, d1→v2, d1+2·d2→v2. iCount is 2, which matches a header count
-                    // of 3.
-                    sumTime += dTime;
-                    lastTailItem.TimeData = sumTime;
-                    lastTailItem.ValueData = outValue * iCur;
-                    simStep.ListSimData.Add(lastTailItem);
-                    iCount++;
-                    break;
-                }
+                simStep.SetValueUnit(iValueUnit);
+                // The header row count minus one must equal the number of points counted below.
+                // Otherwise a mismatch is reported, but loading continues.
+                simStep.EndRow = reader.ReadInt32() - 1;
+                simStep.TimeCol = 0;
+                simStep.ValueCol = 1;
+                simStep.SimSheet = 1;
+                simStep.SimMult = 1;
+                simStep.StartRow = 0;
+                simStep.ListSimData.Clear();
 
+                int iCount = 0;
+                double sumTime = 0;
+                // The first time/value pair is read and discarded. The second pair supplies the value
+                // at time 0 and the first relative time step.
+                double dTime = reader.ReadDouble();
+                double outValue = reader.ReadDouble();
+                dTime = reader.ReadDouble();
+                outValue = reader.ReadDouble();
+
+                var newSimItem = new SimDataItem();
+                newSimItem.TimeData = 0;
+                newSimItem.ValueData = outValue * iCur;
+                simStep.ListSimData.Add(newSimItem);
+                while (true)
+                {
+                    try
+                    {
+                        var simItem = new SimDataItem();
+                        // Read time point
+                        // The first time is the absolute time, and the second time is the relative time  
+                        sumTime += dTime;
+                        simItem.TimeData = sumTime;
+                        // When the file runs out, EndOfStreamException is the only way out of this
+                        // loop.
+                        dTime = reader.ReadDouble();
+                        outValue = reader.ReadDouble();
+                        simItem.ValueData = outValue * iCur;
+                        simStep.ListSimData.Add(simItem);
+                        iCount++;
+                    }
+                    catch (EndOfStreamException)
+                    {
+                        //恒值情况 
+                        var lastTailItem = new SimDataItem();
+                        // The tail adds the last increment once more and repeats the last value,
+                        // holding it constant one more interval. With pairs p0, (d1,v1), (d2,v2), the
+                        // list is 0→v1, d1→v2, d1+2·d2→v2. iCount is 2, which matches a header count
+                        // of 3.
+                        sumTime += dTime;
+                        lastTailItem.TimeData = sumTime;
+                        lastTailItem.ValueData = outValue * iCur;
+                        simStep.ListSimData.Add(lastTailItem);
+                        iCount++;
+                        break;
+                    }
+
+                }
+                if (simStep.EndRow != iCount)
+                {
+                    string strErr = string.Format(Resource.Resource2.StepFileStopLineAndReadLineNotMatch, simStep.EndRow, iCount) + System.Environment.NewLine;
+                    _strErr += strErr;
+                }
             }
-            if (simStep.EndRow != iCount)
+            finally
             {
-                string strErr = string.Format(Resource.Resource2.StepFileStopLineAndReadLineNotMatch, simStep.EndRow, iCount) + System.Environment.NewLine;
-                _strErr += strErr;
+                fs.Dispose();
             }
         }
 
@@ -1053,7 +1065,14 @@ namespace Common
                         intervalCond.JumpLine = ConditionStep.jumpType.and;
                         intervalCond.CompareType = CompareBase.compareType.greaterOrEqual;
                         intervalCond.Value = _sysConfig.sysSet.ExpressionTimeInterval * 1000;
-                        stepCondition.Add(intervalCond);
+                        if (paraName.Contains("END"))
+                        {
+                            _listConditionStep.Add(intervalCond);
+                        }
+                        else
+                        {
+                            stepCondition.Add(intervalCond);
+                        }
 
                         double tmpVal = 0;
                         bool bIsDouble = Double.TryParse(chlNodeSetValue.InnerText, out tmpVal);
