@@ -168,10 +168,10 @@ namespace Common
             if (File.Exists(strFilePath))
                 File.Delete(strFilePath);
 
-            // This writes with the default text encoding. LoadTestInfo decodes with
-            // Encoding.Default, so the two sides must keep the same encoding or non-ASCII text
-            // such as remarks will not read back intact.
-            File.WriteAllText(strFilePath, strXmlText);
+            // This writes with the default text encoding and no byte order mark. LoadTestInfo
+            // decodes the raw bytes with Encoding.Default, so the two sides must keep the same
+            // encoding or non-ASCII text such as remarks will not read back intact.
+            File.WriteAllBytes(strFilePath, Encoding.Default.GetBytes(strXmlText));
         }
         public override string ToString()
         {
@@ -600,6 +600,8 @@ namespace Common
 
             //加载治具使用的通道划归问题
             _listMoveMaxSeqID.Clear();
+            _listMoveChl.Clear();
+            _listMoveTestGuid.Clear();
             // MoveCount drives both loops below. With MoveCount 2, MoveMaxSeqID1 and MoveMaxSeqID2
             // are read, then Move_Chl1/Move_Aux1 and Move_Chl2/Move_Aux2.
             int iMoveMaxSeqIDCount = (int)InnerTextInt64(test_info_node, XML_MOVE_COUNT);
