@@ -678,9 +678,12 @@ namespace Curve
 
             LineItem lineItem = this.AddLineItem(yItem.YAxisType, yItem.YLabel, xList, yList, backColor, foreColor, strLineName );
 
-            lineItem.UnitIndex = (int)yItem.UnitIndex;
-            lineItem.UnitMag = dUnitMag;
-            lineItem.Range = dYRange;
+            if (lineItem != null)
+            {
+                lineItem.UnitIndex = (int)yItem.UnitIndex;
+                lineItem.UnitMag = dUnitMag;
+                lineItem.Range = dYRange;
+            }
 
             return lineItem;
         }
@@ -690,8 +693,7 @@ namespace Curve
             Color backColor, Color foreColor, string strLineName, 
             double dMinXRange = -1)
         {
-            // An empty Y list adds nothing and returns null. Callers of the overloads that take
-            // foreColors would then fail.
+            // An empty Y list adds nothing and returns null.
             if (yList.Count == 0 )
             {
                 return null;
@@ -770,11 +772,12 @@ namespace Curve
             {
                 double maxValue = 1.2;
                 double minValue = -1.2;
-                // Each list after the first re-seeds the bounds because bInit is true, so only the
-                // last non-empty list sets the range.
+                // Only the first non-empty list re-seeds the bounds; later lists widen them.
+                bool bInit = true;
                 foreach (List<double> xx in xList)
                 {
-                    this.MaxMin(xx, ref maxValue, ref minValue, true);
+                    this.MaxMin(xx, ref maxValue, ref minValue, bInit);
+                    if (xx != null && xx.Count > 0) bInit = false;
                 }
                 maxValue = minValue + dMinXRange;
                 this.SetScale(pane.XAxis.Scale, maxValue, minValue, -1, 0);
@@ -783,9 +786,11 @@ namespace Curve
             {
                 double maxValue = 1.2;
                 double minValue = 1.2;
+                bool bInit = true;
                 foreach (List<double> xx in xList)
                 {
-                    this.MaxMin(xx, ref maxValue, ref minValue, true);
+                    this.MaxMin(xx, ref maxValue, ref minValue, bInit);
+                    if (xx != null && xx.Count > 0) bInit = false;
                 }
                 this.SetScale(pane.XAxis.Scale, maxValue, minValue, -1, 0);
             }
@@ -1583,11 +1588,11 @@ namespace Curve
                                 continue;
                             }
                         }
-                        else if (curve.AllSubPointX != null  && curve.AllSubPointX.Count > 0)
+                        else if (c.AllSubPointX != null  && c.AllSubPointX.Count > 0)
                         {
                             double nearestXX = BTSGraphControl.GraphPane.XAxis.Scale.ReverseTransform(mousePt.X);
                             dNearestX = nearestXX;
-                            for (int j = 0; j < Math.Min(curve.AllSubPointX.Count, curve.AllSubPointY.Count); j++)
+                            for (int j = 0; j < Math.Min(c.AllSubPointX.Count, c.AllSubPointY.Count); j++)
                             {
                                 // Shows at most 20 sub-series per tooltip so it stays readable.
                                 if (j >= 20)
@@ -1595,7 +1600,7 @@ namespace Curve
                                     break;
                                 }
                                 double number = 0;
-                                if (c.FindY(curve.AllSubPointX[j], curve.AllSubPointY[j], nearestXX, ref number))
+                                if (c.FindY(c.AllSubPointX[j], c.AllSubPointY[j], nearestXX, ref number))
                                 {
                                     int nUnitIndex = c.UnitIndex;
                                     double dUnitMag = 1;
