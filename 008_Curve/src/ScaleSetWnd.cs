@@ -264,7 +264,8 @@ namespace Curve
                     // If _CurrAxis is not a key, the first axis is shown instead. An empty
                     // dictionary makes First throw; the catch logs it, and the global fields stay
                     // unfilled.
-                    cbAxis.Text = _axisParam.DicScaleParams.First().Key;
+                    _CurrAxis = _axisParam.DicScaleParams.First().Key;
+                    cbAxis.Text = _CurrAxis;
                 }
 
                 SetParam(_CurrAxis);
