@@ -509,8 +509,11 @@ namespace Network
                 LogErr(string.Format("{0}-{1}重置工步回应:{2}", (Common.DevType.type)pkt.DevType,pkt.DevID,
                     pkt.ResultStr));
 
-                SendEventResetStep(GetResetParent(currCmd),pkt.DevType, pkt.DevID, pkt.UnitID, (int)((CmdResetStep85)currCmd).ChlID,
-                    pkt.ResultEx, null,null);
+                if (currCmd != null)
+                {
+                    SendEventResetStep(GetResetParent(currCmd),pkt.DevType, pkt.DevID, pkt.UnitID, (int)((CmdResetStep85)currCmd).ChlID,
+                        pkt.ResultEx, null,null);
+                }
 
                 return;
             }
