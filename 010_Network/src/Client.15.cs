@@ -123,11 +123,11 @@ namespace Network
                 Dictionary<GARRAVEX.Type, List<uint>> stepBusIndexs = step.GetStepBusIndex();
                 int nStepCanBusIndex = step.GetCanBusIndexCount(stepBusIndexs);
                 int nStepRs485BusIndex = step.GetRs485BusIndexCount(stepBusIndexs);
-                // A step that uses no CAN or RS485 bus index passes at this point, even if strMsg
-                // already holds errors from the checks above.
+                // A step that uses no CAN or RS485 bus index passes at this point only if strMsg
+                // holds no errors from the checks above.
                 if (0 == nStepCanBusIndex && 0 == nStepRs485BusIndex)
                 {
-                    return true;
+                    return string.IsNullOrWhiteSpace(strMsg);
                 }
 
                 //从数据库中查询已创建的通道总线序号映射
