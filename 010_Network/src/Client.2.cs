@@ -243,6 +243,8 @@ namespace Network
                 return;
 
             MilaviaMessage t_MilaviaMessage = GetMilaviaMessage(respMain);
+            if (t_MilaviaMessage == null)
+                return;
             // The single RealValue is stored as both voltage and current, each converted with its
             // own unit, so the caller reads whichever one matches the step.
             t_MilaviaMessage.VolValue = SystemUnit.ToBaseValue(respZaldemex.RealValue, (UnitIndex)UnitIndex.BatteryVol);
