@@ -230,6 +230,7 @@ namespace Network
                     }
                     fixlevel++;
                 }
+                fixlevel = (int)fstatus.FixLevel - 1;
                 int bindcode = 0;
                 // bindcode is the barcode's position within its slot. Existing entries are
                 // overwritten in place and new ones are appended.
@@ -276,6 +277,7 @@ namespace Network
                     dev.PlcM2AUStatus.ListCoolStatus[fixlevel].Status = GetAUStatus(item);
                     fixlevel++;
                 }
+                fixlevel = (int)fstatus.FixLevel - 1;
                 foreach (float item in fstatus.SetPressList)
                 {
                     //保压S设定Pa
