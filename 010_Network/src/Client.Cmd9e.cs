@@ -455,9 +455,13 @@ namespace Network
             cmd.ListStartChl.Add(startPara);
 
 
-            // Unlike the 82 path, the SetStep result is ignored here and the command is queued
-            // even if encoding fails.
-            cmd.SetStep(step, dev);
+            // As in the 82 path, the command is not queued if encoding fails.
+            if (!cmd.SetStep(step, dev))
+            {
+                LogErr(string.Format("设备{0}-{1} 设置工步数据包失败", chl.DevType, chl.DevID));
+                SendMsgToParent(NetEvent.type.EncodeStepFailed, (byte)chl.DevType, chl.DevID, 0, cmd.ErrCode);
+                return;
+            }
 
             //使用总线序号映射后重置步骤一并设置通道序号所映射的AuxMapIndex  20220620===（为了已有的smbus辅通的自定义变量映射方式）
             InitVirtualAuxChl(chl);
