@@ -378,10 +378,11 @@ namespace Network
                     return;
                 }
                 // If the result is non-zero, the handler returns before any channel is updated,
-                // and milaviaResult stays true.
+                // and the step fails.
                 if (garvimexResp.Result != 0)
                 {
                     LogErr(string.Format("查询被占用下位机回应 失败：{0}", garvimexResp.Result));
+                    respMain.milaviaResult = false;
                     return;
                 }
                 // Each entry maps a sub-device index to an 8-bit occupancy mask, with bit i
@@ -559,8 +560,8 @@ namespace Network
                         OnSetDevConfigResp(respGarvimex, respMain);
                         break;
                     case CaliZALDEMEXPacketType.CaliZALDEMEXSetDevPsnResp:
-                        // This throw is caught below and only logged, so this type leaves
-                        // milaviaResult true.
+                        // This throw is caught below and logged, so this type marks the step
+                        // as failed.
                         throw new Exception("未实现CaliZALDEMEXSetDevPsnResp");
                     case CaliZALDEMEXPacketType.CaliZALDEMEXGetFixInfoResp:
                         OnGetFixInfoResp(respGarvimex, respMain);
@@ -614,6 +615,7 @@ namespace Network
             catch (Exception ex)
             {
                 LogErr("HandleZALDEMEXProtocol Exception" + ex.ToString());
+                respMain.milaviaResult = false;
             }
         }
         private void OnCaliZALDEMEXUnSupResp(CaliPacketGARVIMEXMsgTransmitResp respGarvimex, CaliResult respMain)
