@@ -1939,9 +1939,9 @@ namespace Network
                             testId.SeqID = (uint)(ssi9_real.test_datasn);
                             btp.ListTestID.Add(testId);
                             btp.ListStartTime.Add(ssi9_real.bgn_time);
-                            LogHit("发送重置条码命令:" + str);
-                            SendCmd(btp);
                         }
+                        LogHit("发送重置条码命令:" + str);
+                        SendCmd(btp);
                     }
                 }
             }
