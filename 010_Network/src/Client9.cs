@@ -812,12 +812,10 @@ namespace Network
             }
             catch (Exception ex)
             {
-                // A parse failure drops the buffer and counts against this session. After 100
+                // A parse failure drops the frame and counts against this session. After 100
                 // failures in one session the counter resets and the link is dropped, so that
                 // reconnecting resynchronises the stream.
                 LogErr(string.Format("解析回应包0x{0:X}异常:{1}", nCmd, ex.ToString()));
-                //清空缓冲区
-                listRecBuf.Clear();
 
                 _errPacketCount++;
                 //20150628

@@ -360,7 +360,6 @@ namespace Network
                 // the receive loop. The buffer is trimmed here and the method returns early, so
                 // the trim after the switch does not run a second time.
                 LogErr(string.Format("解析回应包0x{0:x}异常:{1}", sCmd, exp.ToString()));
-                listRecBuf.Clear();
                 // The error count spans the whole connection, not consecutive failures. On the
                 // 100th failure it resets to 0 and the link is dropped, so the next session starts
                 // counting from zero.
