@@ -303,6 +303,7 @@ namespace Network
         /// </summary>
         private bool LoadTempSimFile(SimStepParam simParam, String strPath)
         {
+            StreamReader sr = null;
             try
             {
                 if (simParam == null)
@@ -314,7 +315,7 @@ namespace Network
 
                     return false;
                 }
-                StreamReader sr = new StreamReader(strPath, Encoding.UTF8);
+                sr = new StreamReader(strPath, Encoding.UTF8);
                 String szLine = sr.ReadLine();
                 if (szLine == null)
                 {
@@ -397,6 +398,13 @@ namespace Network
             {
                 LogFile.LogErr(String.Format("LoadTempSimFile:{0}", ex.ToString()));
                 return false;
+            }
+            finally
+            {
+                if (sr != null)
+                {
+                    sr.Close();
+                }
             }
             return true;
         }
@@ -565,6 +573,11 @@ namespace Network
                 set;
                 get;
             }
+            public bool HasData
+            {
+                set;
+                get;
+            }
             private byte _indexLen;
             public byte IndexLen
             {
@@ -701,6 +714,7 @@ namespace Network
                 DownloadAllFinish();
                 return;
             }
+            _listDownloadItem[_downloadIndex].HasData = false;
             LogFile.LogHit(String.Format("开始下载工步序号:{0},GUID:{1},类型:{2}",
                 _listDownloadItem[_downloadIndex].Index,
                 StrChg.BufToStr16(_listDownloadItem[_downloadIndex].GUID, false),
@@ -852,6 +866,7 @@ namespace Network
             // across the conditions, both limit expressions and the safety group list.
             if (t == GuidFile.Type.STEP)
             {
+                listBuf = listBuf.GetRange(0, (int)nLen);
                 //从本地缓存中找到对应条件
                 foreach (ConditionStep cnd in stepItem.Limit.ListCondition)
                 {
@@ -918,7 +933,8 @@ namespace Network
         }
 
         /// <summary>
-        /// Non-simulation data replaces the cached file. Simulation data is appended as text lines
+        /// Non-simulation data replaces the cached file on a file's first message and is appended
+        /// after that. Simulation data is appended as text lines
         /// to the file whose header OnDownloadSimHead created. FileMode.Open fails if that header
         /// has not arrived first.
         /// </summary>
@@ -1117,9 +1133,10 @@ namespace Network
                 }
                 else
                 {
-                    fs = new FileStream(filePath, FileMode.Create, FileAccess.ReadWrite);
+                    fs = new FileStream(filePath, _listDownloadItem[_downloadIndex].HasData ? FileMode.Append : FileMode.Create, FileAccess.Write);
                     BinaryWriter bWriter = new BinaryWriter(fs);
                     bWriter.Write(data);
+                    _listDownloadItem[_downloadIndex].HasData = true;
                 }
             }
             catch (Exception ex)
@@ -1326,6 +1343,20 @@ namespace Network
         }
         #endregion heart beat
 
+        private List<StepItem> GetAllStepItems(Step step)
+        {
+            List<StepItem> list = new List<StepItem>();
+            foreach (StepItem stepItem in step.ListStep)
+            {
+                list.Add(stepItem);
+                if (stepItem.StepTypee == StepType.type.tSubFlow && stepItem.SubStep != null)
+                {
+                    list.AddRange(GetAllStepItems(stepItem.SubStep));
+                }
+            }
+            return list;
+        }
+
         /// <summary>
         /// Finishes a round. If conditions still lack their expressions and this is the first
         /// round, it starts a second round. Otherwise it reports completion. After either outcome
@@ -1341,7 +1372,7 @@ namespace Network
                 {
                     if (_downLoadTimes < 2)
                     {
-                        foreach (StepItem stepItem in _step.ListStep)
+                        foreach (StepItem stepItem in GetAllStepItems(_step))
                         {
                             foreach (ConditionStep cnd in stepItem.Limit.ListCondition)
                             {
