@@ -198,7 +198,7 @@ namespace Network
                 // On failure the event is chosen by which part of the reply is filled: Thermostat
                 // for a temperature box, otherwise the DevType of the first Devs entry. A DevType
                 // other than 1 to 3, or an empty list, raises no event.
-                if (recv.Thermostat != null)//温箱
+                if (recv.HasThermostat)//温箱
                 {
                     SendMsgToParent(null, resp, NetEvent.type.failedSendTempMap, resp.Result);
                 }
