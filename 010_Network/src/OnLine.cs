@@ -266,31 +266,42 @@ namespace Network
 
                 while (true)
                 {
-                    _threadRunIndex++;
-
-                    //连接网络
-                    if (!Connected && !Connecting)
+                    try
                     {
-                        // Before each attempt the old socket is closed and OnDisconnet is raised,
-                        // so the subclass clears partial state before a new connection.
-                        Disconnect();
-                        ConnectSocket();
-                    }
+                        _threadRunIndex++;
 
-                    if (Connected)
-                    {
-                        //重发命令
-                        ResendCmd();
-
-                        //发送心跳
-                        if (_threadRunIndex % (10000 / _threadSleep_ms) == 0)
+                        //连接网络
+                        if (!Connected && !Connecting)
                         {
-                            SendCmdHeartBeat();
+                            // Before each attempt the old socket is closed and OnDisconnet is raised,
+                            // so the subclass clears partial state before a new connection.
+                            Disconnect();
+                            ConnectSocket();
                         }
-                    }
 
-                    //定时器
-                    OnTimer();
+                        if (Connected)
+                        {
+                            //重发命令
+                            ResendCmd();
+
+                            //发送心跳
+                            if (_threadRunIndex % (10000 / _threadSleep_ms) == 0)
+                            {
+                                SendCmdHeartBeat();
+                            }
+                        }
+
+                        //定时器
+                        OnTimer();
+                    }
+                    catch (ThreadAbortException)
+                    {
+                        throw;
+                    }
+                    catch (Exception e)
+                    {
+                        LogNetWork(Log.Leaver.ERROR, string.Format("{0} OnLineIndex:{1} {2}", _IP, _onlineIndex, e.ToString()));
+                    }
 
                     //控制线程运行频率
                     System.Threading.Thread.Sleep(_threadSleep_ms);
@@ -501,6 +512,11 @@ namespace Network
                     LogErr(se.ToString());
                 }
             }
+            catch (Exception e)
+            {
+                LogErr(e.ToString());
+                Disconnect();
+            }
         }
 
         /// <summary>
@@ -552,7 +568,7 @@ namespace Network
                     // on the receive thread.
                     System.Threading.Thread.Sleep(100);
                     SendMsgToParent();
-                } while (_threadSendMsgToParent != null);
+                } while (_threadSendMsgToParent == Thread.CurrentThread);
             }
             catch (ThreadAbortException)
             {
@@ -803,15 +819,14 @@ namespace Network
                     if (resp != null)
                     {
                         netEvent.Result = resp.Result;
+                        netEvent.Nuid = resp.NUID;
+                        netEvent.MidType = (UInt16)resp.DevType;
                     }
 
                     netEvent.MsgType = t;
                     netEvent.DevTypee = Common.DevType.type.TALVABEX;
-                    // resp is read here without the null check used above, so a null resp ends in
-                    // the general catch and the event is not queued.
-                    netEvent.Nuid = resp.NUID;
+                    // Nuid and MidType are read from resp inside the null check above.
                     netEvent.Client = this;
-                    netEvent.MidType = (UInt16)resp.DevType;
 
                     netEvent.Msg1 = msg1;
                     netEvent.Msg2 = msg2;
