@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Net.Sockets;
+using System.Runtime.CompilerServices;
 
 namespace Network
 {
@@ -15,6 +16,8 @@ namespace Network
         public Action<List<byte>, Socket> DealRevData;
         private byte _CurIndex = 0;
         private List<byte> _PassBufList = new List<byte>();
+        private ConditionalWeakTable<Socket, List<byte>> _PassBufDic = new ConditionalWeakTable<Socket, List<byte>>();
+        private ConditionalWeakTable<Socket, List<byte>> _RemainBufDic = new ConditionalWeakTable<Socket, List<byte>>();
 
         public ServerSocket(string port)
             : base(port)
@@ -24,18 +27,29 @@ namespace Network
 
         #region 接收数据的处理
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         protected override void OnRevData(byte[] dataBuffer, Socket so, int nLen)
         {
             byte[] buf = new byte[nLen];
 
             Array.Copy(dataBuffer, buf, nLen);
             List<byte> tmp = new List<byte>();
+            List<byte> remain = _RemainBufDic.GetOrCreateValue(so);
+            tmp.AddRange(remain);
+            remain.Clear();
             tmp.AddRange(buf);
+            _PassBufList = _PassBufDic.GetOrCreateValue(so);
             ushort len = 0;
             while (true)
             {
                 if (tmp.Count < 16)
                 {
+                    remain.AddRange(tmp);
+                    return;
+                }
+                if (CheckMesHeadTag(tmp) && tmp.Count < BitConverter.ToUInt16(tmp.ToArray(), 10) + 8)
+                {
+                    remain.AddRange(tmp);
                     return;
                 }
                 int result = CheckMesFormat(tmp, out len);
@@ -47,7 +61,8 @@ namespace Network
                 }
                 else if (result == 0)
                 {
-                    _PassBufList = tmp.GetRange(8 + 6, len - 8);
+                    _PassBufList.Clear();
+                    _PassBufList.AddRange(tmp.GetRange(8 + 6, len - 8));
                     if (DealRevData != null)
                     {
                         DealRevData(_PassBufList, so);

@@ -33,7 +33,6 @@ namespace Network
         /// </summary>
         public Action<PacketFC,Socket> actionDealResp;
 
-        private byte[] result = new byte[4096];
         private Socket _ServerSocket;
         private Thread _ThreadAccept;
         private string _IP = string.Empty;
@@ -68,6 +67,7 @@ namespace Network
             try
             {
                 Socket socket = (Socket)obj;
+                byte[] result = new byte[4096];
                 while (true)
                 {
                     try
