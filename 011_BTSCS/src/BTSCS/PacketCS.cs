@@ -108,7 +108,7 @@ namespace BTSCS
 		public const ushort CMD_BON_CTRL74 = 126;
 		public const ushort RESP_BON_CTRL74 = 32894;
 		public const ushort CMD_SEND_BON_LAYER_STATUS74 = 127;
-		public const ushort RESP_SEND_BON_LAYER_STATUS74 = 32892;
+		public const ushort RESP_SEND_BON_LAYER_STATUS74 = 32895;
 		public const ushort CMD_SEND_BON_DISC_STATUS74 = 128;
 		public const ushort RESP_SEND_BON_DISC_STATUS74 = 32896;
 		/// <summary>
