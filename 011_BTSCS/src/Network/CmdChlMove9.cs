@@ -103,10 +103,11 @@ namespace Network
 
         private List<TALVABEX.Packet> _listStepPacket;
         private int _stepPacketIndex;
+        private bool _stepFailed;
         private List<TALVABEX.Packet> _listImagePacket;
         private int _imagePacketIndex;
         /// <summary>
-        /// Returns false after Continue has been sent. The Step and ChlImage stages each stay
+        /// Returns false after Continue has been sent, or when the step program could not be built. The Step and ChlImage stages each stay
         /// current until all of their packets have been sent.
         /// </summary>
         public override bool SendNextCmd()
@@ -139,6 +140,10 @@ namespace Network
             }
 
             SendCurrCmd(_currProgress);
+            if (_stepFailed)
+            {
+                return false;
+            }
 
             LastSendTime = DateTime.Now;
             ResendTimes = 0;
@@ -210,10 +215,20 @@ namespace Network
             StepInfoTS stepInfo = njob.StepInfoo;
             //预处理特殊代码
             if (!njob.PreSpecialCodeData(ref stepInfo, njob.TestInfoo, ref strErr))
+            {
+                LogFile.LogErr(strErr);
+                _stepFailed = true;
                 return;
+            }
 
             //写入新文件
             int nBytes = njob.WriteMidCodeData(ref njobBuf, ref stepInfo, njob.TestInfoo, ref strErr);
+            if (nBytes <= 0)
+            {
+                LogFile.LogErr(strErr);
+                _stepFailed = true;
+                return;
+            }
             List<Channel> LisChlSelect = new List<Channel>();
             LisChlSelect.Add(_targetChl);
             uint nPktCount = 0;

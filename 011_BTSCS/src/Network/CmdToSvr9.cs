@@ -314,10 +314,15 @@ namespace Network
             TALVABEX.StepInfoTS stepInfoTs = njob.StepInfoo;
             if (!njob.PreSpecialCodeData(ref stepInfoTs, njob.TestInfoo, ref errMessage))
             {
+                LogFile.LogErr(errMessage);
                 return;
             }
 
             int size = njob.WriteMidCodeData(ref buf, ref stepInfoTs, njob.TestInfoo, ref errMessage);
+            if (size <= 0)
+            {
+                LogFile.LogErr(errMessage);
+            }
 
             uint nPackIndex = 0;
             int index = 0;
