@@ -134,6 +134,12 @@ namespace Network
                 ResetStep();
             }
 
+            if (_stepPacketIndex >= _listStepPacket.Count)
+            {
+                LogFile.LogErr("CmdResetStep9.SendStep: no step packet to send");
+                return;
+            }
+
             SendNetWork.SendCmd(_listStepPacket[_stepPacketIndex]);
         }
 
@@ -155,10 +161,18 @@ namespace Network
             StepInfoTS stepInfo = njob.StepInfoo;
             //预处理特殊代码
             if (!njob.PreSpecialCodeData(ref stepInfo, njob.TestInfoo, ref strErr))
+            {
+                LogFile.LogErr(string.Format("CmdResetStep9.ResetStep PreSpecialCodeData:{0}", strErr));
                 return;
+            }
 
             //写入新文件
             int nBytes = njob.WriteMidCodeData(ref njobBuf, ref stepInfo, njob.TestInfoo, ref strErr);
+            if (nBytes <= 0)
+            {
+                LogFile.LogErr(string.Format("CmdResetStep9.ResetStep WriteMidCodeData:{0}", strErr));
+                return;
+            }
             uint nPktCount = 0;
 
             int nStepLen = 0;
