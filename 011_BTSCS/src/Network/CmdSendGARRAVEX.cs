@@ -219,6 +219,7 @@ namespace Network
             catch (Exception e)
             {
                 Common.LogFile.LogErr(e.ToString());
+                throw;
             }
         }
 

@@ -478,6 +478,7 @@ namespace Network
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
+                throw;
             }
         }
 
