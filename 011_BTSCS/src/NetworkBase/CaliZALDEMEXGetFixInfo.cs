@@ -62,8 +62,8 @@ namespace NetworkBase
         }
 
         /// <summary>
-        /// The Init methods allocate fresh arrays of the exact wire lengths before each encode or
-        /// decode of that section.
+        /// The Init methods allocate fresh arrays of the exact wire lengths before each decode of
+        /// that section.
         /// </summary>
         private void InitGuid()
         {
@@ -109,17 +109,21 @@ namespace NetworkBase
             EncodeHead(data);
             Network.Packet.EncodeValue(data, _result);
             Network.Packet.EncodeValue(data, infoType);
-            // The Init call replaces any arrays the caller filled, so the section is always sent
-            // as zero bytes of fixed length.
+            // Arrays the caller filled are sent as they are; any left null are sent as zero bytes
+            // of fixed length.
             if (infoType == 0x01)
             {
-                InitGuid();
+                GuidCode = GuidCode ?? new byte[16];
+                GUIDDate = GUIDDate ?? new byte[6];
                 Network.Packet.EncodeValue(data, GuidCode, false);
                 Network.Packet.EncodeValue(data, GUIDDate, false);
             }
             else if (infoType == 0x02)
             {
-                InitPSN();
+                PSN = PSN ?? new byte[12];
+                PSNDate = PSNDate ?? new byte[6];
+                efectiveDate = efectiveDate ?? new byte[6];
+                funcSet = funcSet ?? new byte[4];
                 Network.Packet.EncodeValue(data, PSN, false);
                 Network.Packet.EncodeValue(data, PSNDate, false);
                 Network.Packet.EncodeValue(data, efectiveDate, false);
@@ -128,20 +132,24 @@ namespace NetworkBase
             }
             else if (infoType == 0x03)
             {
-                InitCPN();
+                CPN = CPN ?? new byte[4];
+                CPN_PSN_Date = CPN_PSN_Date ?? new byte[6];
+                firstCaliTime = firstCaliTime ?? new byte[6];
                 Network.Packet.EncodeValue(data, CPN, false);
                 Network.Packet.EncodeValue(data, CPN_PSN_Date, false);
                 Network.Packet.EncodeValue(data, firstCaliTime, false);
             }
             else if (infoType == 0x04)
             {
-                InitMutiMeterSn();
+                BindMutiMeterSn = BindMutiMeterSn ?? new byte[24];
+                BindTime = BindTime ?? new byte[6];
                 Network.Packet.EncodeValue(data, BindMutiMeterSn, false);
                 Network.Packet.EncodeValue(data, BindTime, false);
             }
             else if (infoType == 0x05)
             {
-                InitBorrowInfo();
+                BorrowPerson = BorrowPerson ?? new byte[8];
+                BorrowTime = BorrowTime ?? new byte[6];
                 Network.Packet.EncodeValue(data, BorrowPerson, false);
                 Network.Packet.EncodeValue(data, BorrowTime, false);
             }
