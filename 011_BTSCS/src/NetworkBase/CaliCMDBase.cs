@@ -238,7 +238,7 @@ namespace NetworkBase
 
             // The version is read for both package kinds, unlike Encode, which writes it only for
             // package 1.
-            iIndex += DecodeVer(data, iIndex);
+            iIndex = DecodeVer(data, iIndex);
             return iIndex;
         }
     }
@@ -332,7 +332,7 @@ namespace NetworkBase
             iIndex += Packet.DecodeValue(data, iIndex, ref Chl, false);
             iIndex += Packet.DecodeValue(data, iIndex, ref Voltage, false);
             iIndex += Packet.DecodeValue(data, iIndex, ref PwrSrcType);
-            iIndex += DecodeVer(data, iIndex);
+            iIndex = DecodeVer(data, iIndex);
             return iIndex;
         }
     }
@@ -380,7 +380,7 @@ namespace NetworkBase
         {
             int iIndex = DecodeHead(data);
             iIndex += Packet.DecodeValue(data, iIndex, ref Voltage, false);
-            iIndex += DecodeVer(data, iIndex);
+            iIndex = DecodeVer(data, iIndex);
             return iIndex;
         }
     }
@@ -456,7 +456,7 @@ namespace NetworkBase
         {
             int iIndex = DecodeHead(data);
             iIndex += Packet.DecodeValue(data, iIndex, ref rangeIndexNum);
-            iIndex += DecodeVer(data, iIndex);
+            iIndex = DecodeVer(data, iIndex);
             return iIndex;
         }
     }
@@ -512,7 +512,7 @@ namespace NetworkBase
         {
             int iIndex = DecodeHead(data);
             iIndex += Packet.DecodeValue(data, iIndex, ref rangeIndexNum);
-            iIndex += DecodeVer(data, iIndex);
+            iIndex = DecodeVer(data, iIndex);
             return iIndex;
         }
     }
@@ -547,7 +547,7 @@ namespace NetworkBase
         public override int Decode(byte[] data)
         {
             int iIndex = DecodeHead(data);
-            iIndex += DecodeVer(data, iIndex);
+            iIndex = DecodeVer(data, iIndex);
             return iIndex;
         }
     }

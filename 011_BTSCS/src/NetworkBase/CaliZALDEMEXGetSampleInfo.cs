@@ -32,7 +32,7 @@ namespace NetworkBase
         {
             int index = DecodeHead(data);
             index += Network.Packet.DecodeValue(data, index, ref SampleType);
-            index += DecodeVer(data, index);
+            index = DecodeVer(data, index);
             return index;
         }
     }

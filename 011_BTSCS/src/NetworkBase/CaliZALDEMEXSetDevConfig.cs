@@ -136,7 +136,7 @@ namespace NetworkBase
                 index += Network.Packet.DecodeValue(data, index, ref ResistanceValue, false);
                 index += Network.Packet.DecodeValue(data, index, ref ZALDEMEXSampleType);
             }
-            index += DecodeVer(data, index);
+            index = DecodeVer(data, index);
             return index;
         }
     }

@@ -41,7 +41,7 @@ namespace NetworkBase
             num += Network.Packet.DecodeValue(data, num, ref SetValue, false);
             num += Network.Packet.DecodeValue(data, num, ref CurRangeType);
             num += Network.Packet.DecodeValue(data, num, ref SelectRangeByUser);
-            num += DecodeVer(data, num);
+            num = DecodeVer(data, num);
             return num;
         }
     }

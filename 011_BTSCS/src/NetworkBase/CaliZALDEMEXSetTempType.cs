@@ -34,7 +34,7 @@ namespace NetworkBase
         {
             var init= DecodeHead(data);
             init += Network.Packet.DecodeValue(data, init, ref TempType);
-            init += DecodeVer(data, init);
+            init = DecodeVer(data, init);
             return init;
         }
     }

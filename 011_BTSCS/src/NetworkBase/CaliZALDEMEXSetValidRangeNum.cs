@@ -38,7 +38,7 @@ namespace NetworkBase
             // 有效档位数
             index += Network.Packet.DecodeValue(data, index, ref VolRangeNum);
             index += Network.Packet.DecodeValue(data, index, ref CurRangeNum);
-            index += DecodeVer(data, index);
+            index = DecodeVer(data, index);
             return index;
         }
     }

@@ -47,7 +47,7 @@ namespace NetworkBase
             num += Network.Packet.DecodeValue(data, num, ref ZeroCaliType);
             num += Network.Packet.DecodeValue(data, num, ref CurRangeType);
             num += Network.Packet.DecodeValue(data, num, ref VolRangeType);
-            num += DecodeVer(data, num);
+            num = DecodeVer(data, num);
             return num;
         }
 
