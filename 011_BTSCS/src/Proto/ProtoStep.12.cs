@@ -333,7 +333,7 @@ namespace Proto
                 var jump = string.Empty;
                 startCap = SystemUnit.ToBaseValue(pro.CurrSurge.StartCap, Unit.UnitIndex.PCT).ToString();
                 endCap = SystemUnit.ToBaseValue(pro.CurrSurge.EndCap, Unit.UnitIndex.PCT).ToString();
-                jump = SystemUnit.ToBaseValue(pro.CurrSurge.RiseValue, Unit.UnitIndex.Volt).ToString();
+                jump = SystemUnit.ToBaseValue(pro.CurrSurge.RiseValue, Unit.UnitIndex.A).ToString();
 
                 if (stepItem.StepTypee == StepType.type.CV_Chg)
                 {
