@@ -523,8 +523,8 @@ namespace Proto
 
                 if (!string.IsNullOrWhiteSpace(stepItem.Telletia.Safe.V10.VoltL))
                 {
-                    voltUpLow.VoltH = FloatValue.CreateBuilder().SetValue((float)SystemUnit.ToDisplayValue(stepItem.Telletia.Safe.V10.VoltL, Unit.UnitIndex.Voltage)).Build();
-                    voltUpLow.OperatorConditionH = TCndOperator.LessThanOrEqualTo;
+                    voltUpLow.VoltL = FloatValue.CreateBuilder().SetValue((float)SystemUnit.ToDisplayValue(stepItem.Telletia.Safe.V10.VoltL, Unit.UnitIndex.Voltage)).Build();
+                    voltUpLow.OperatorConditionL = TCndOperator.LessThanOrEqualTo;
                 }
 
                 // Casting to UInt32 drops any fractional part of the converted time.
@@ -548,7 +548,7 @@ namespace Proto
                 if (!string.IsNullOrWhiteSpace(stepItem.Prt.prtPowerL))
                 {
                     powUpLow.PowL = FloatValue.CreateBuilder().SetValue((float)SystemUnit.ToDisplayValue(stepItem.Prt.prtPowerL, Unit.UnitIndex.Power)).Build();
-                    powUpLow.OperatorConditionH = TCndOperator.LessThanOrEqualTo;
+                    powUpLow.OperatorConditionL = TCndOperator.LessThanOrEqualTo;
                 }
 
                 build.PowUpLow = powUpLow.Build();
