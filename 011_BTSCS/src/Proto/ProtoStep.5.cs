@@ -136,8 +136,8 @@ namespace Proto
             {
                 var valuebuild = TProtoContinuous.CreateBuilder();
                 valuebuild.ChangeVal = (float)SystemUnit.ToDisplayValue(telletia.T1.DTF, Unit.UnitIndex.T);
-                valuebuild.AbnormalCnt = (uint)telletia.V1.ErrCount;
-                valuebuild.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue(telletia.V1.Time, Unit.UnitIndex.S))).Build();
+                valuebuild.AbnormalCnt = (uint)telletia.T1.ErrCount;
+                valuebuild.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue(telletia.T1.Time, Unit.UnitIndex.S))).Build();
                 buildN2User.T1 = valuebuild.Build();
             }
             if (telletia.T2 != null)
