@@ -137,9 +137,8 @@ namespace Proto
             {
                 var dt = TProtoDTdtSetting.CreateBuilder();
                 dt.TheDT = (float)SystemUnit.ToDisplayValue(prt.DTemp, UnitIndex.Temperature);
-                // Unlike the other time fields here, the interval goes through ToBaseValue rather
-                // than ToDisplayValue, so it reaches the device in the base time unit.
-                dt.Timedt = BTS.ToUInt32(SystemUnit.ToBaseValue(prt.DTime, UnitIndex.Time));
+                // Like the other time fields here, the interval goes through ToDisplayValue.
+                dt.Timedt = BTS.ToUInt32(SystemUnit.ToDisplayValue(prt.DTime, UnitIndex.Time));
 
                 build.Dtdt = dt.Build();
             }
