@@ -29,9 +29,12 @@ namespace Proto
                     builder2.DetalValue = (float) SystemUnit.ToDisplayValue(prt.Value, Unit.UnitIndex.V);
                     newBuilderForType.BiasDeviate = builder2.Build();
                     newBuilderForType.ErrCount = UInt32Value.CreateBuilder().SetValue((uint) prt.ErrCount).Build();
-                    // TimeInterval is parsed with double.Parse without a unit conversion, unlike
-                    // the other time fields, and throws on text that is not a number.
-                    newBuilderForType.TimeInterval = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(double.Parse(prt.TimeInterval))).Build();
+                    // TimeInterval is sent as stored, as FromProtoAdjacentVoltDrop reads it back;
+                    // a blank value leaves it unset.
+                    if (!string.IsNullOrWhiteSpace(prt.TimeInterval))
+                    {
+                        newBuilderForType.TimeInterval = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(double.Parse(prt.TimeInterval))).Build();
+                    }
                     build.AdjacentVoltDropList.Add(newBuilderForType.Build());
                 }
             }
