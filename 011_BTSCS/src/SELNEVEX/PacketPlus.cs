@@ -219,7 +219,7 @@ namespace SELNEVEX
         }
 
         /// <summary>
-        /// A one-byte Result of 0xFF means the real code is in _resultEx. Values up to 0xFF fit in
+        /// A one-byte Result of 0xFF means the real code is in _resultEx. Values below 0xFF fit in
         /// Result directly. For example, 300 is stored as Result 0xFF and _resultEx 300, while 5 is
         /// stored as Result 5 and _resultEx 0.
         /// </summary>
@@ -239,7 +239,7 @@ namespace SELNEVEX
             }
             set
             {
-                if (value <= 0xFF)
+                if (value < 0xFF)
                 {
                     Result = (byte)value;
                     _resultEx = 0;
