@@ -359,10 +359,6 @@ namespace TALVABEX
 
                 nIndex += EncodeDecodeBase.DecodeValue(data, nIndex, ref df.dwTestID);
                 nIndex += EncodeDecodeBase.DecodeValue(data, nIndex, ref df.dwTestDataSN);
-                // This reserved byte is read a second time after dwTestDataSN, but Encode writes
-                // nothing at that point, so the fields after it are read one byte later than they
-                // were written.
-                nIndex += EncodeDecodeBase.DecodeValue(data, nIndex, ref df.btReserved);
                 nIndex += EncodeDecodeBase.DecodeValue(data, nIndex, ref df.u64StepTime.dwS);
                 nIndex += EncodeDecodeBase.DecodeValue(data, nIndex, ref df.u64StepTime.dwNS);
 
