@@ -171,6 +171,26 @@ public class FlatFilesTests
     }
 
     [Fact]
+    public void TcpNega_TwoHandlers_BothGetTheData()
+    {
+        int port = FreePort();
+        TcpListener svr = new TcpListener(IPAddress.Loopback, port);
+        svr.Start();
+        TcpNega client = new TcpNega("127.0.0.1", port);
+        int n1 = 0, n2 = 0;
+        client.ClientAppEvent += msg => Interlocked.Increment(ref n1);
+        client.ClientAppEvent += msg => Interlocked.Increment(ref n2);
+        client.StartRecv();
+        using (TcpClient peer = svr.AcceptTcpClient())
+        {
+            peer.GetStream().Write(new byte[] { 1, 2, 3 }, 0, 3);
+            Assert.True(WaitFor(() => n1 == 1 && n2 == 1));
+            client.StopRecvThread();
+        }
+        svr.Stop();
+    }
+
+    [Fact]
     public void XlsxStreamWriter_ReportReadsBackWithNpoi()
     {
         string strFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
