@@ -191,6 +191,38 @@ public class FlatFilesTests
     }
 
     [Fact]
+    public void TcpServer_HeartbeatIsEchoedAsReceived()
+    {
+        int port = FreePort();
+        new TcpServer(port, 1, true).StartListen();
+        using (TcpClient peer = new TcpClient("127.0.0.1", port) { ReceiveTimeout = 5000 })
+        {
+            peer.GetStream().Write(new byte[] { 170, 85, 255, 1 }, 0, 4);
+            byte[] back = new byte[16];
+            Assert.Equal(4, peer.GetStream().Read(back, 0, back.Length));
+            Assert.Equal(new byte[] { 170, 85, 255, 1 }, back.Take(4).ToArray());
+        }
+    }
+
+    [Fact]
+    public void TcpServer_TextPacketThenClose_DeliveredOnceAndClientDropped()
+    {
+        int port = FreePort();
+        TcpServer server = new TcpServer(port, 1, false);
+        List<string> got = new List<string>();
+        TcpClient svrSide = null;
+        server.ClientStrAppEvent += (str, c) => { lock (got) { got.Add(str); svrSide = c; } };
+        server.StartListen();
+        using (TcpClient peer = new TcpClient("127.0.0.1", port))
+        {
+            peer.GetStream().Write(Encoding.ASCII.GetBytes("PRESS?#\r\n"), 0, 9);
+            Assert.True(WaitFor(() => { lock (got) return got.Count > 0; }));
+        }
+        Assert.True(WaitFor(() => { lock (TcpServer.clients) return !TcpServer.clients.Contains(svrSide); }, 3000));
+        lock (got) Assert.Equal(new[] { "PRESS?" }, got);
+    }
+
+    [Fact]
     public void XlsxStreamWriter_ReportReadsBackWithNpoi()
     {
         string strFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
