@@ -198,6 +198,13 @@ public class StepRuleTests
     }
 
     [Fact]
+    public void GetTimeFromDispaly_ShortFraction_CountsAsTenthsOfASecond()
+    {
+        Assert.Equal(1500, SystemUnit.GetTimeFromDispaly("00:00:01.5", Unit.UnitIndex.hhmmssms));
+        Assert.Equal(3723456, SystemUnit.GetTimeFromDispaly("01:02:03.456", Unit.UnitIndex.hhmmssms));
+    }
+
+    [Fact]
     public void EncodeBts80_FramesDecodeBackToSameItems()
     {
         Common.Step step = MakeChgStep("42000");
