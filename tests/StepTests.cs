@@ -280,6 +280,24 @@ public class StepRuleTests
     }
 
     [Fact]
+    public void TelletiaPrtClone_KeepsDelayJumpAndWiringSettings()
+    {
+        StepTelletiaPrtItem prt = new StepTelletiaPrtItem();
+        prt.CCCVChg.fristDelayEnable = prt.CCDChg.fristDelayEnable = "1";
+        prt.CCCVChg.delayStep = prt.CCDChg.delayStep = "500";
+        prt.CCCVChg.delayMainAux = prt.CCDChg.delayMainAux = "200";
+        prt.CCDChg.VoltJumpDiff = "30";
+        prt.Whole.VoltWiringPrt = "1000";
+        StepTelletiaPrtItem copy = prt.Clone();
+        Assert.Equal(new[] { "1", "500", "200" }, new[] { copy.CCCVChg.fristDelayEnable, copy.CCCVChg.delayStep, copy.CCCVChg.delayMainAux });
+        Assert.Equal(new[] { "1", "500", "200", "30" }, new[] { copy.CCDChg.fristDelayEnable, copy.CCDChg.delayStep, copy.CCDChg.delayMainAux, copy.CCDChg.VoltJumpDiff });
+        Assert.Equal("1000", copy.Whole.VoltWiringPrt);
+        List<ChangeInfoPrt> changes = new List<ChangeInfoPrt>();
+        prt.FindDifference(copy, ref changes);
+        Assert.Empty(changes);
+    }
+
+    [Fact]
     public void SmbusCondition_ConditionFileFrameDecodesBackItsGuidAndLength()
     {
         SmbusCnd cnd = new SmbusCnd() { ConditionType = ConditionStep.type.conditionFile, GUID = System.Guid.NewGuid() };
