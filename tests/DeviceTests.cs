@@ -447,6 +447,25 @@ public class DeviceTests
     }
 
     [Fact]
+    public void TempFollowRuleFromMessage_ExtraActionsLinkByGloIndex_NamedOnesByName()
+    {
+        var mb = Common.AdapterEnum.ProtocolTypes.ModbusTcp;
+        var writes = new List<Common.AdapterWriteElement>() {
+            new Common.AdapterWriteElement() { ProtoType = mb, Name = "Fan", GloIndex = 0 },
+            new Common.AdapterWriteElement() { ProtoType = mb, Name = "Heater", GloIndex = 1 } };
+        var rule = new Common.TempFollowSpecifyInfo();
+        Assert.True(rule.OtherConvertThis(new Common.ExternalAdapter.ATFSpecifyProtoInfo() { SpecifyStartGroup = new List<int>() { 1 } }, mb));
+        var item = new Common.AdapterTempFollowItem();
+        item.ListTempFollowSpecifyInfo.Add(rule);
+        Assert.True(item.SetExtraAction(mb, writes));
+        Assert.Same(writes[1], rule.ListExtraAction[0]);
+
+        rule.ListExtraAction[0] = new Common.AdapterWriteElement() { ProtoType = mb, Name = "Fan", GloIndex = 1 };
+        Assert.True(item.SetExtraAction(mb, writes));
+        Assert.Same(writes[0], rule.ListExtraAction[0]);
+    }
+
+    [Fact]
     public void GetChlModes_ListsTheModesOfOneChannelFromTheDeviceInfo()
     {
         Func<uint, byte[], string, SELNEVEX.TProtoChlMode.Builder> mode = (chl, guid, ver) => SELNEVEX.TProtoChlMode.CreateBuilder().SetRealChlID(chl)
