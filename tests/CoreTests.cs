@@ -65,6 +65,25 @@ public class CoreTests
     }
 
     [Fact]
+    public void FunCollectionsCheck_LaterFunctionWithoutName_ErrorsAreStillReported()
+    {
+        string emptyName = string.Format(Common.Resource.Resource1.empty, Common.Resource.Resource.FunName);
+        WriteFunCollection writeFuns = new WriteFunCollection();
+        writeFuns.ListWriteFunItem.Add(new WriteFunItems { FunName = "SetTemp" });
+        writeFuns.ListWriteFunItem.Add(new WriteFunItems { FunName = null });
+        List<AdapterErr> errs = new List<AdapterErr>();
+        Assert.True(writeFuns.CheckingParam(errs, new List<AdapterWriteElement>()));
+        Assert.Contains(errs, e => e.Err == emptyName);
+
+        ReadFunCollection readFuns = new ReadFunCollection();
+        readFuns.ListReadFunItem.Add(new ReadFunItems { FunName = "GetTemp" });
+        readFuns.ListReadFunItem.Add(new ReadFunItems { FunName = null });
+        errs.Clear();
+        Assert.True(readFuns.CheckingParam(errs));
+        Assert.Contains(errs, e => e.Err == emptyName);
+    }
+
+    [Fact]
     public void SecondPrt_EncodesAndDecodesBack_FieldsAfterTempErrCountKeepTheirValues()
     {
         SecondPrt prt = new SecondPrt { DV = 100, VoltErrCount = 3, DT = 5, TempErrCount = 4, TimeInterval = 60 };
