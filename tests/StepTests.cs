@@ -243,6 +243,18 @@ public class StepRuleTests
         Assert.Equal(60000, double.Parse(back.ListStep[1].Limit.limitTime));
     }
 
+    // A rest step of a data file's step table with the rest rise, drop and time set (bitmap 7 bits 11-13) decodes each into its own field.
+    [Fact]
+    public void WeltarenStep_RestVoltRiseDropAndTime_DecodeIntoTheirOwnFields()
+    {
+        var ws = new Common.Weltaren.WeltarenStep.WeltarenStep.weltaren_step_N29_9 { nCurStepID = 1, nType = (uint)StepType.type.rest,
+            dwBitMap7 = (1u << 11) | (1u << 12) | (1u << 13), nRestVoltH = 10, nRestVoltL = 20, nRestVoltTime = 30000 };
+        Common.Step step = new Common.Weltaren.WeltarenStep.WeltarenStep().ChangeFromWeltarenStep(
+            new List<Common.Weltaren.WeltarenStep.WeltarenStep.weltaren_step_N29_9> { ws }, 1000.0);
+        TelletiaPrtRest rest = Assert.Single(step.ListStep).Telletia.Rest;
+        Assert.Equal(new[] { "10", "20", "30000" }, new[] { rest.RestVoltRise, rest.RestVoltDrop, rest.RestVoltRiseDropTime });
+    }
+
     [Fact]
     public void MergeWholePrt_FillsBlanks_ResetOverwrites_SysSetRewritesGlobal()
     {
