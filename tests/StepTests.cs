@@ -255,6 +255,18 @@ public class StepRuleTests
         Assert.Equal(new[] { "10", "20", "30000" }, new[] { rest.RestVoltRise, rest.RestVoltDrop, rest.RestVoltRiseDropTime });
     }
 
+    // An old (version 8) CP step whose next record holds the power: the power goes into the power limit and the capacity limit stays.
+    [Fact]
+    public void WeltarenStepN8_CpStep_NextRecordGivesThePowerAndKeepsTheCapacity()
+    {
+        var cp = new Common.Weltaren.WeltarenStep.WeltarenStep.weltaren_step_N8 { btStepID = 1, btStepType = (byte)StepType.type.cp_chg, dwLimit4 = 5000 };
+        var next = new Common.Weltaren.WeltarenStep.WeltarenStep.weltaren_step_N8 { btStepType = 254, dwLimit1 = 700 };
+        var result = new Common.Weltaren.WeltarenStep.WeltarenStep().ChangeStep(cp, next);
+        Assert.Equal(5000, result.nConditionCapacity);
+        Assert.Equal(700, result.dwConditionPower);
+        Assert.Equal(8u | 32u, result.dwBitMap1);
+    }
+
     [Fact]
     public void MergeWholePrt_FillsBlanks_ResetOverwrites_SysSetRewritesGlobal()
     {
