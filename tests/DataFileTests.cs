@@ -269,6 +269,22 @@ public class DataFileTests
         }
     }
 
+    // Cycle statistics resumed on a cycle that holds a simulation step (charge-then-discharge, simulation not taken as discharge):
+    // the first incoming charge stays in that cycle, as it does when the steps are split in one go.
+    [Fact]
+    public void CycleStatistics_ResumedAfterSimStep_ChargeStaysInTheCycle()
+    {
+        var cnd = new NdcFile.CycleStatisticsCnd();
+        cnd.CycleMode.CycleMode = CycleMode.CC_DC;
+        Func<StepType.type, uint, NdcDefine.StepInfo> S = (t, id) => new NdcDefine.StepInfo { nStepID = id, nCycleID = 1, btStepType = (byte)t, wStartYear = 2026, btStartMonth = 1 };
+        var last = new CycleParam { CycleID = 1, RealCycleID = 1 };
+        last.ListStep.Add(new StepParam(S(StepType.type.cc_chg, 1), 1));
+        last.ListStep.Add(new StepParam(S(StepType.type.sim, 2), 2));
+        last.ListStep.Add(new StepParam(S(StepType.type.rest, 3), 3));
+        List<CycleParam> cycles = CycleParam.GetCycleFromLibStep(new List<NdcDefine.StepInfo> { S(StepType.type.rest, 3), S(StepType.type.cc_chg, 4) }, cnd, last);
+        Assert.Equal(4, Assert.Single(cycles).ListStep.Count);
+    }
+
     static DF.DF_DATA.Types.MapDfEntry.Builder NdfColumn(string strKey, Action<DF.DF_DATA.Types.VecV.Builder> fill)
     {
         var v = DF.DF_DATA.Types.VecV.CreateBuilder();
