@@ -411,6 +411,63 @@ public class StepFileTests
             File.Delete(path);
         }
     }
+
+    // a save that cannot write reports false instead of true
+    [Fact]
+    public void XmlSmbus_SaveIntoMissingFolderReportsFailure()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "smbus.xml");
+        Assert.False(XmlSMBUS.SaveFile(new SMBUS() { Path = path, Creator = "tester" }, "v3.1"));
+    }
+
+    // a FIRSTCYCCAP variable that is not uploaded (CycleId 0) leaves its step and the later steps loaded
+    [Fact]
+    public void XmlStepCLab_FirstCycleCapVariableNotUploadedKeepsAllSteps()
+    {
+        string model = "<StepInfoModel><StepNameType>1</StepNameType><StepId>{0}</StepId></StepInfoModel>";
+        string xml = "<StepXmlFile><VotalgeH>5</VotalgeH><VotalgeL>2</VotalgeL><CapaStr>1</CapaStr><LStepInfo>"
+            + string.Format(model, 1) + string.Format(model, 2) + "</LStepInfo><LCustomVariable><CustomVariable>"
+            + "<VarParaName>A1</VarParaName><VarParaValue>FIRSTCYCCAP</VarParaValue><StepId>1</StepId><CycleId>0</CycleId>"
+            + "</CustomVariable></LCustomVariable></StepXmlFile>";
+        Common.Step step = new Common.Step();
+        new XmlStepCLab().LoadXmlStepForC(xml, step);
+        Assert.Equal(new[] { 1, 2 }, step.ListStep.ConvertAll(s => s.StepID).ToArray());
+    }
+
+    // the current-rise error count of a CCCV charge step lands in the CCCV section
+    [Fact]
+    public void XmlAldetorStep_CccvCurrentRiseCountGoesToTheCccvSection()
+    {
+        System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+        doc.LoadXml("<Prt><ProtectConditionParams><P><NameCode>Count</NameCode><Value>3</Value></P></ProtectConditionParams></Prt>");
+        StepItem item = new StepItem(StepType.type.cccv_chg);
+        new XmlAldetorStep().LoadCCCVChgProtectCondition(doc.DocumentElement, item, XmlAldetorStep.AldetorStepPrtType.CurrentRiseAbnormalPoint);
+        Assert.Equal((byte)3, item.Telletia.CCCVChg.CurrRiseErrCount.Count[0]);
+    }
+
+    // loading a test info file twice keeps one moved channel, not two
+    [Fact]
+    public void XmlTestInfo_LoadedTwiceKeepsOneMovedChannel()
+    {
+        XmlTestInfo info = new XmlTestInfo();
+        info.ListMoveMaxSeqID.Add(7);
+        info.ListMoveChl.Add(new Channel() { ChlID = 2 });
+        info.ListMoveTestGuid.Add("g1");
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+        try
+        {
+            info.Save(path);
+            XmlTestInfo back = new XmlTestInfo();
+            Assert.True(back.LoadFile(path));
+            Assert.True(back.LoadFile(path));
+            Assert.Equal(2, Assert.Single(back.ListMoveChl).ChlID);
+            Assert.Equal(new[] { "g1" }, back.ListMoveTestGuid.ToArray());
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
 }
 
 public class SimFileTests
