@@ -276,6 +276,24 @@ namespace Tests
         }
 
         [Fact]
+        public void AnAu80PlcStatusKeepsTheBarcodesAndPressuresOfAFixtureOnItsOwnSlot()
+        {
+            // a plus PLC status of an AU80 line: hot and cold fixture 1, each with a status item, the hot one's barcode
+            // and location, the cold one's pressures, origin and temperature all belong to slot 0
+            var item = SELNEVEX.TProtoAUStatusItem.DefaultInstance;
+            var hot = SELNEVEX.TProtoAUStatus.CreateBuilder().SetFixLevel(1).AddStatus(item).AddBarCode(Google.ProtocolBuffers.ByteString.CopyFromUtf8("B1")).AddLocationAddr(5).Build();
+            var cold = SELNEVEX.TProtoAUStatus.CreateBuilder().SetFixLevel(1).AddStatus(item).AddSetPress(10f).AddRealPress(9f).AddFixComeFrom(2).AddTemp(25.5f).Build();
+            var proto = SELNEVEX.TPacketPlcStatus.CreateBuilder().SetPlcType(3).SetAU(SELNEVEX.TProtoPlcStatus_AU.CreateBuilder().AddFix(hot).AddColdFix(cold)).Build();
+            Common.Device dev = new Common.Device();
+            using (Client client = new NetworkTests.PortClient(0))
+                typeof(Client).GetMethod("SetPlcStatusAU80", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(client, new object[] { dev, proto });
+            Assert.Equal("B1", dev.PlcM2AUStatus.ListBarcode.Single().Single());
+            Assert.Equal(5, dev.PlcM2AUStatus.listBatteryLoc.Single());
+            Common.Device.PlcM2AUCool cool = dev.PlcM2AUStatus.ListCoolStatus.Single();
+            Assert.Equal(new[] { 100, 90, 2, 255 }, new[] { cool.PressSet, cool.Press, cool.ComeFrom, cool.ListTemp.Single() });
+        }
+
+        [Fact]
         public void ThePlcStatusReportFillsTheDevicesPlcViews()
         {
             using (TestServer.Server server = new TestServer.Server(0))
