@@ -134,6 +134,28 @@ namespace Tests
         }
 
         [Fact]
+        public void TheBusIndexCheckFailsAStepWhoseAuxChannelDbcHasNoSamplingPointOnTheChannel()
+        {
+            // a BTS83 step whose only DBC is an aux channel's (so it uses no bus index): aux_can_sampling_map holds no row
+            // of channel 2, so the check with bus index maps fails and says why
+            Common.MySqlHelper.DbName = "bts63"; Common.MySqlHelper.UserName = "BtsClient"; Common.MySqlHelper.Pwd = "<db-password>";
+            using (TestServer.Server server = new TestServer.Server(0))
+            using (Client client = TypeClient(server, Common.DevType.type.BTS83, out TestServer.Dev dev))
+            {
+                Common.Channel chl2 = client.LookForChl(Common.DevType.type.BTS83, 7, 0, 2);
+                Common.Step step = Steps();
+                var garravex = new Common.GARRAVEX { sendType = Common.GARRAVEX.Type.can, CanID = 1, IsAuxChl = true };
+                var msg = new Common.GARRAVEXMessage { nMessage_Id = 0x100, Name = "BMS" };
+                msg.vSignals.Add(new Common.GARRAVEXSignal { strName = "Volt", iLength = 16, ReadWrite = Common.GARRAVEX.ReadWrite.E_Read });
+                garravex.messages.Add(msg);
+                step.ListGarravex.Add(garravex);
+                string err = "";
+                Assert.False(client.CheckBusIndexMap(new List<Common.Channel> { chl2 }, step, true, ref err));
+                Assert.False(string.IsNullOrWhiteSpace(err));
+            }
+        }
+
+        [Fact]
         public void AStartWithBusIndexMapsGoesOutOnTheMappedChannelsOnly()
         {
             // a BTS83 step reading a CAN DBC on bus 1: bus_index_map (as schema.sql makes it) maps channel 2 to bus 3 and
