@@ -106,6 +106,28 @@ namespace Tests
         }
 
         [Fact]
+        public void ServerSocketKeepsAFrameThatArrivesInTwoReads()
+        {
+            int port = FreePort();
+            using (TcpClient client = new TcpClient())
+            using (ServerSocket server = new ServerSocket(port.ToString()))
+            {
+                List<string> got = new List<string>();
+                server.DealRevData = (data, so) => got.Add(Encoding.ASCII.GetString(data.ToArray()));
+                client.Connect("127.0.0.1", port);
+                NetworkStream stream = client.GetStream();
+                byte[] msg = Frame("first", 1, 1).Concat(Frame("second", 1, 1)).ToArray();
+                stream.Write(msg, 0, 10); // ends inside the first frame's head
+                Thread.Sleep(300);
+                stream.Write(msg, 10, 20); // ends inside the second frame
+                Thread.Sleep(300);
+                stream.Write(msg, 30, msg.Length - 30);
+                WaitFor(() => got.Count == 2);
+                Assert.Equal(new[] { "first", "second" }, got.ToArray());
+            }
+        }
+
+        [Fact]
         public void SocketUdpSendsAFrameAndJoinsTheSplitAnswer()
         {
             using (UdpClient peer = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
