@@ -135,6 +135,29 @@ namespace Tests
             File.Delete(CachePath(cnd, ".cnd"));
             File.Delete(simPath);
         }
+
+        [Fact]
+        public void DownloadStepGuidFileManagerCachesAllPackagesOfAFile()
+        {
+            Guid expr = Guid.NewGuid();
+            byte[] first = Enumerable.Range(0, 40).Select(i => (byte)i).ToArray(), second = { 7, 8, 9 };
+            File.Delete(CachePath(expr, ".step"));
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                server.GuidFiles[expr] = new List<TestServer.StoredPackage> { Packed(first), Packed(second) };
+                server.Start();
+                Channel chl = new Channel { SvrIP = "127.0.0.1", DevType = DevType.type.BTS76, DevID = 3, UnitID = 0, ChlID = 1 };
+                List<GuidFile> files = new List<GuidFile> { new GuidFile(expr, GuidFile.Type.STEP) };
+                GuidParent parent = new GuidParent();
+                using (DownloadStepGuidFileManager manager = OnServer(new DownloadStepGuidFileManager(files, parent, chl, 42), server.Port))
+                {
+                    Assert.True(parent.Finished.WaitOne(15000), "the download did not end");
+                    Assert.Equal(first.Concat(second).ToArray(), files[0].Data.ToArray());
+                    Assert.Equal(first.Concat(second).ToArray(), File.ReadAllBytes(CachePath(expr, ".step"))); // the cache holds the whole file
+                }
+            }
+            File.Delete(CachePath(expr, ".step"));
+        }
     
         /// <summary>The parent of a step-mode download: told to show the step after each round.</summary>
         private class StepParent : IStepDownloadStepGuidFile
