@@ -116,6 +116,43 @@ namespace Tests
             }
         }
 
+        /// <summary>A link whose timer fails on the worker thread's first pass.</summary>
+        private class FailOnceLink : OnLine
+        {
+            public int Timers;
+            public FailOnceLink(int port) : base("127.0.0.1", null, false) { _port = port.ToString(); threadSleep_ms = 50; }
+            protected override void OnTimer()
+            {
+                if (++Timers == 1)
+                    throw new InvalidOperationException("timer failed");
+            }
+            protected override void ResendCmd() { }
+            protected override void SendCmdHeartBeat() { }
+            protected override void OnReceive(byte[] data, int nLen) { }
+            protected override void OnConnectSuccess() { }
+            protected override void OnDisconnet() { }
+        }
+
+        [Fact]
+        public void TheLinkKeepsRunningAfterOnePassFails()
+        {
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                server.Start();
+                FailOnceLink link = new FailOnceLink(server.Port);
+                try
+                {
+                    link.Start();
+                    WaitFor(() => link.Timers >= 3);
+                    Assert.True(link.Timers >= 3, "the worker thread ended at the first failure");
+                }
+                finally
+                {
+                    link.Dispose();
+                }
+            }
+        }
+
         [Fact]
         public void TheClientStopsTheChosenChannelOnly()
         {
