@@ -90,4 +90,18 @@ public class CaliPacketTests
         }
         Assert.Null(Network.CaliPacketFactory.CreateZALDEMEXPrtclMsg(MilaviaEnum.CaliZALDEMEXPacketType.Invalid, 0));
     }
+
+    [Fact]
+    public void CaliZALDEMEXGetFixInfoResp_SendsTheGuidSectionItWasGiven()
+    {
+        byte[] guid = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16 };
+        byte[] date = { 24, 5, 17, 9, 30, 0 };
+        System.Collections.Generic.List<byte> data = new System.Collections.Generic.List<byte>();
+        new CaliZALDEMEXGetFixInfoResp { infoType = 1, GuidCode = guid, GUIDDate = date }.Encode(data);
+
+        CaliZALDEMEXGetFixInfoResp got = new CaliZALDEMEXGetFixInfoResp();
+        got.Decode(data.ToArray());
+        Assert.Equal(guid, got.GuidCode);
+        Assert.Equal(date, got.GUIDDate);
+    }
 }
