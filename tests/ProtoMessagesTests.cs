@@ -102,6 +102,27 @@ public class ProtoMessagesTests
     }
 
     [Fact]
+    public void StepProtectSendsEachLimitFromItsOwnSetting()
+    {
+        var item = new Common.StepItem { StepID = 1, StepTypee = Common.StepType.type.cc_chg };
+        item.Telletia.Safe.V10 = new Common.SecondGroupV10 { VoltH = "42000", VoltL = "25000", Time = "1000" };
+        item.Prt.prtPowerH = "5000";
+        item.Prt.prtPowerL = "1000";
+        item.Telletia.Safe.T1 = new Common.SecondGroupT1 { DTF = 10, ErrCount = 3, Time = 2000 };
+
+        var pro = Proto.ProtoStep.StepItemToProto(item, 0).StepProtect;
+
+        Assert.Equal(4.2, pro.GlobalVoltUpLow.VoltH.Value, 4);
+        Assert.Equal(2.5, pro.GlobalVoltUpLow.VoltL.Value, 4);
+        Assert.Equal(SELNEVEX.TCndOperator.GreaterThanOrEqualTo, pro.GlobalVoltUpLow.OperatorConditionH);
+        Assert.Equal(SELNEVEX.TCndOperator.LessThanOrEqualTo, pro.GlobalVoltUpLow.OperatorConditionL);
+        Assert.Equal(SELNEVEX.TCndOperator.GreaterThanOrEqualTo, pro.PowUpLow.OperatorConditionH);
+        Assert.Equal(SELNEVEX.TCndOperator.LessThanOrEqualTo, pro.PowUpLow.OperatorConditionL);
+        Assert.Equal(3u, pro.N2User.T1.AbnormalCnt);
+        Assert.Equal(2u, pro.N2User.T1.LiveTime.Value);
+    }
+
+    [Fact]
     public void StepItemGoesToItsProtoFormAndBack()
     {
         var item = new Common.StepItem { StepID = 1, StepTypee = Common.StepType.type.cc_chg };
