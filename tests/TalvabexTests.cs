@@ -144,6 +144,26 @@ public class TalvabexTests
     }
 
     [Fact]
+    public void SetChlStatus_WithADfRecord_DecodesBackItsFieldsAndSourceChannel()
+    {
+        PacketSetChlStatus sent = new PacketSetChlStatus();
+        sent.DfDataS.m_dfData.Add(new DFData() { btStepID = 2, dwTestDataSN = 77, fCurr = 1.5f, fVolt = 3.7f });
+        sent.DfDataS.m_dfData[0].u64StepTime.dwS = 120;
+        sent.MapSrcChl[1] = new Dictionary<byte, PackTestID>() { { 3, new PackTestID() { TestID = 4321 } } };
+        List<byte> data = new List<byte>();
+        sent.Encode(data);
+
+        PacketSetChlStatus back = new PacketSetChlStatus();
+        back.Decode(data.ToArray());
+        DFData df = Assert.Single(back.DfDataS.m_dfData);
+        Assert.Equal(77u, df.dwTestDataSN);
+        Assert.Equal(120u, df.u64StepTime.dwS);
+        Assert.Equal(1.5f, df.fCurr);
+        Assert.Equal(3.7f, df.fVolt);
+        Assert.Equal(4321u, back.MapSrcChl[1][3].TestID);
+    }
+
+    [Fact]
     public void TempBoxSegment_DecodesBackItsVarLengthAndCheckRange()
     {
         TempBoxVar var = new TempBoxVar() { VarID = 5 };
