@@ -107,7 +107,8 @@ namespace Network
         private List<TALVABEX.Packet> _listImagePacket;
         private int _imagePacketIndex;
         /// <summary>
-        /// Returns false after Continue has been sent, or when the step program could not be built. The Step and ChlImage stages each stay
+        /// Returns false after Continue has been sent, or when the step program could not be
+        /// built. The Step and ChlImage stages each stay
         /// current until all of their packets have been sent.
         /// </summary>
         public override bool SendNextCmd()
