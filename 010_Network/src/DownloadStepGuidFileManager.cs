@@ -1349,7 +1349,7 @@ namespace Network
             foreach (StepItem stepItem in step.ListStep)
             {
                 list.Add(stepItem);
-                if (stepItem.StepTypee == StepType.type.tSubFlow && stepItem.SubStep != null)
+                if (stepItem.StepTypee == StepType.type.SubStep && stepItem.SubStep != null)
                 {
                     list.AddRange(GetAllStepItems(stepItem.SubStep));
                 }
