@@ -40,8 +40,7 @@ namespace Common
                             " and unit_id = " + btUnitID.ToString() + " and chl_id = " + nChlID.ToString() +
                             " order by test_id desc limit 1";
             DataView dv = MySqlHelper.Execute(strSvrIP, strSql, false);
-            UInt32 testId = Sql.ParseUInt32(dv, 0, "test_id");
-            return testId;
+            return Sql.ParseUInt32(dv, 0, "test_id");
         }
 
         /// <summary>

@@ -48,8 +48,7 @@ namespace Common
         {
             // This is a deep copy made by serialization. Every type it reaches must stay
             // [Serializable], or Clone fails.
-            AdapterGloPrtItem pItem = Serializer.CloneObject<AdapterGloPrtItem>(this);
-            return pItem;
+            return Serializer.CloneObject<AdapterGloPrtItem>(this);
         }
 
     }
@@ -76,8 +75,7 @@ namespace Common
         /// <returns></returns>
         public AdapterGloProtect Clone()
         {
-            AdapterGloProtect pItem = Serializer.CloneObject<AdapterGloProtect>(this);
-            return pItem;
+            return Serializer.CloneObject<AdapterGloProtect>(this);
         }
         public bool HasPrt()
         {

@@ -237,8 +237,7 @@ namespace Common
 
         public GARRAVEXSignal Clone()
         {
-            var temp = Serializer.CloneObject(this);
-            return temp;
+            return Serializer.CloneObject(this);
         }
 
         /// <summary>
