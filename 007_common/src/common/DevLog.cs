@@ -99,7 +99,7 @@ namespace Common
 						// The code column is parsed in the given base: "2000000A" in base 16 gives
 						// 0x2000000A, "10" in base 10 gives 10. A row that fails to parse is
 						// logged and skipped by the catch below.
-						DevLogItem item = new DevLogItem((uint)Convert.ToUInt32(csvFile[rowIndex, 1], nLogFormatBase));
+						DevLogItem item = new DevLogItem(Convert.ToUInt32(csvFile[rowIndex, 1], nLogFormatBase));
 
 						// Only the hexadecimal file supplies a description in column 2.
 						if (nLogFormatBase == 16)

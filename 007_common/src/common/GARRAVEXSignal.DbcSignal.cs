@@ -468,7 +468,7 @@ namespace Common
                         int shiftbit = (int)list[i] % 8;
                         if (listData.Count > index)
                         {
-                            byte bVal = (byte)(listData[index] >> (int)shiftbit & 0x01);
+                            byte bVal = (byte)(listData[index] >> shiftbit & 0x01);
 
                             if (bVal != 0)
                             {
