@@ -666,14 +666,14 @@ namespace Common
                         dicMoveChl[chlKey] = new Tuple<Channel, Channel, uint>(newChl, moveChl, nMaxSeqID);
                     }
 
-                    string chlKey2 = string.Format("{0}-{1}", chl.ToString(), nTestID);
+                    string chainKey = string.Format("{0}-{1}", chl.ToString(), nTestID);
 
-                    while (dicMoveChl.ContainsKey(chlKey2))
+                    while (dicMoveChl.ContainsKey(chainKey))
                     {
-                        listChlTest.Insert(0, new Tuple<Channel, uint>(dicMoveChl[chlKey2].Item1, dicMoveChl[chlKey2].Item3));
-                        string chlKey2Bak = chlKey2;
-                        chlKey2 = string.Format("{0}-{1}", dicMoveChl[chlKey2].Item1.ToString(), dicMoveChl[chlKey2].Item1.TestID);
-                        if (chlKey2Bak == chlKey2)
+                        listChlTest.Insert(0, new Tuple<Channel, uint>(dicMoveChl[chainKey].Item1, dicMoveChl[chainKey].Item3));
+                        string prevChainKey = chainKey;
+                        chainKey = string.Format("{0}-{1}", dicMoveChl[chainKey].Item1.ToString(), dicMoveChl[chainKey].Item1.TestID);
+                        if (prevChainKey == chainKey)
                         {
                             // 避免相同的工步造成死循环
                             break;

@@ -893,20 +893,20 @@ namespace Common
 
                             if (item.DicMultiplexorValue != null)
                             {
-                                foreach (KeyValuePair<string, string> item1 in item.DicMultiplexorValue)
+                                foreach (KeyValuePair<string, string> multiplexorValue in item.DicMultiplexorValue)
                                 {
                                     // Each key in DicMultiplexorValue must name a signal in this
                                     // message whose type is Control.
-                                    int nIndex = vSignals.FindIndex(p => p.strName.Equals(item1.Key));
+                                    int nIndex = vSignals.FindIndex(p => p.strName.Equals(multiplexorValue.Key));
 
                                     if (nIndex == -1)
                                     {
-                                        string str = string.Format(Resource.ResourceN.MultiplexorValueNoExist, Name, item.strName, item1.Key);
+                                        string str = string.Format(Resource.ResourceN.MultiplexorValueNoExist, Name, item.strName, multiplexorValue.Key);
                                         strTemp.Add(str);
                                     }
                                     else if (vSignals[nIndex].CtrlType != GARRAVEX.CtrlSignalType.Control)
                                     {
-                                        string str = string.Format(Resource.ResourceN.MultiplexorValueNoCtrol, Name, item.strName, item1.Key);
+                                        string str = string.Format(Resource.ResourceN.MultiplexorValueNoCtrol, Name, item.strName, multiplexorValue.Key);
                                         strTemp.Add(str);
                                     }
                                 }

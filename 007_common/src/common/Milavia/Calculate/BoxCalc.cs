@@ -275,9 +275,9 @@ namespace Common.Milavia.Calculate
         {
             // The label has the form DevID_ChlID_range_type. For example, device 1, channel 3 at a
             // range shown as 5V gives "1_3_5V_" followed by the type text.
-            string val1 = GetRangeValstr(caliChl.Box, rangeIndex, byCaliType);
-            string val2 = CaliType.Text(CaliType.GetType(byCaliType));
-            return string.Format("{0}_{1}_{2}_{3}", caliChl.DevID, caliChl.ChlID, val1, val2);
+            string strRange = GetRangeValstr(caliChl.Box, rangeIndex, byCaliType);
+            string strCaliType = CaliType.Text(CaliType.GetType(byCaliType));
+            return string.Format("{0}_{1}_{2}_{3}", caliChl.DevID, caliChl.ChlID, strRange, strCaliType);
         }
 
         /// <summary>
