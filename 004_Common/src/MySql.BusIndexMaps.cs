@@ -498,9 +498,9 @@ namespace Common
             try
             {
                 uint newDevUid = ValueValidate.MakeDevUid((byte)newDevType, devID);
-                uint oldDecUid = ValueValidate.MakeDevUid((byte)oldDevType, devID);
+                uint oldDevUid = ValueValidate.MakeDevUid((byte)oldDevType, devID);
                 // The same type and ID produce the same uid, so there is nothing to move.
-                if (newDevUid == oldDecUid)
+                if (newDevUid == oldDevUid)
                 {
                     return;
                 }
@@ -534,8 +534,8 @@ namespace Common
                     }
                 }
 
-                LogFile.LogDebug(string.Format("查询旧设备{0}总线序号映射", oldDecUid));
-                List<BusIndexMap> listBusIndexMap = GetBusIndexMapFromSql(strSvrIP, new List<string>() { string.Format("dev_uid = {0}", oldDecUid) });
+                LogFile.LogDebug(string.Format("查询旧设备{0}总线序号映射", oldDevUid));
+                List<BusIndexMap> listBusIndexMap = GetBusIndexMapFromSql(strSvrIP, new List<string>() { string.Format("dev_uid = {0}", oldDevUid) });
 
                 // When the old device has no mappings, the new device is left with none, because
                 // its rows were already deleted above.
@@ -544,7 +544,7 @@ namespace Common
                     return;
                 }
 
-                LogFile.LogHit(string.Format("将旧设备{0}的总线序号映射迁移到新设备{1}", oldDecUid, newDevUid));
+                LogFile.LogHit(string.Format("将旧设备{0}的总线序号映射迁移到新设备{1}", oldDevUid, newDevUid));
                 List<string> listInsertBat = new List<string>();
                 int nCount = listBusIndexMap.Count;
                 for (int i = 0; i < nCount; ++i)
