@@ -7,7 +7,7 @@ namespace Common
 {
     /// <summary>
     /// 保存Step文件: the per-step sections that SaveSingleStep, SaveLimit and SaveCnd write and the
-    /// loaders in XmlStep.cs/XmlStep.7.cs read back (protection, simulation, pulse, slope, CV,
+    /// loaders in XmlStep.cs/XmlStep.LoadStep.cs read back (protection, simulation, pulse, slope, CV,
     /// control step, limit expressions, environment, BMS send signal).
     /// </summary>
     public partial class XmlStep : XmlBts
