@@ -842,7 +842,7 @@ namespace TALVABEX
             DecodeInstructions dInstructionInfo = new DecodeInstructions();
             for (int i = 0; i < mvcInstruction.Count(); i++)
             {
-                String str1 = "";
+                String strInstText = "";
                 tempValue = mvcInstruction[i];
                 WriteMessage(tempValue.ToString("x8"));
 
@@ -886,116 +886,116 @@ namespace TALVABEX
 
 
 
-                str1 = dInstructionInfo.getInstType(tempValue);
+                strInstText = dInstructionInfo.getInstType(tempValue);
                 if (dwShiftAddrModeMask <= 5)
                 {
                     if (dwInst == 0)
                     {
-                        str1 += "b";
+                        strInstText += "b";
                     }
                     else if (dwInst == 1)
                     {
-                        str1 += "w";
+                        strInstText += "w";
                     }
                     else if (dwInst == 2)
                     {
-                        str1 += "i";
+                        strInstText += "i";
                     }
                     else if (dwInst == 3)
                     {
-                        str1 += "d";
+                        strInstText += "d";
                     }
 
-                    str1 += " ";
-                    str1 += dInstructionInfo.getReg(dwDst);
-                    str1 += " ";
+                    strInstText += " ";
+                    strInstText += dInstructionInfo.getReg(dwDst);
+                    strInstText += " ";
 
                     if (dwShiftSrcAddrMask == 2 || dwShiftSrcAddrMask == 3)
                     {
-                        str1 += "[";
-                        str1 += dInstructionInfo.getReg(dwSrc);
-                        str1 += "]";
-                        str1 += "  offset  ";
+                        strInstText += "[";
+                        strInstText += dInstructionInfo.getReg(dwSrc);
+                        strInstText += "]";
+                        strInstText += "  offset  ";
                         if (dwSignMask > 0)
                         {
-                            str1 += "-";
+                            strInstText += "-";
                             // A negative 9-bit offset is shown as its magnitude by inverting and
                             // adding 1, the inverse of getComplement.
                             dwOffsetMask = ResverdByBit(dwOffsetMask, 9);
                             dwOffsetMask += 1;
                         }
-                        str1 += dwOffsetMask.ToString();
+                        strInstText += dwOffsetMask.ToString();
                     }
                     else if (dwShiftSrcAddrMask == 1)
                     {
-                        str1 += dInstructionInfo.getReg(dwSrc);
-                        str1 += " shift ";
-                        str1 += dwOffsetMask.ToString();
+                        strInstText += dInstructionInfo.getReg(dwSrc);
+                        strInstText += " shift ";
+                        strInstText += dwOffsetMask.ToString();
                     }
                     else if (dwShiftSrcAddrMask == 0)
                     {
-                        str1 += dInstructionInfo.getReg(dwSrc);
-                        str1 += " immed ";
-                        str1 += dwOffsetMask.ToString();
+                        strInstText += dInstructionInfo.getReg(dwSrc);
+                        strInstText += " immed ";
+                        strInstText += dwOffsetMask.ToString();
                     }
 
                 }
                 else if (dwShiftAddrModeMask == 6)
                 {
-                    str1 += " ";
+                    strInstText += " ";
                     if (dwShiftImmedSrcMask == 0)
                     {
-                        str1 += " IAx ";
-                        str1 += dwSegMask.ToString();
+                        strInstText += " IAx ";
+                        strInstText += dwSegMask.ToString();
                     }
                     else if (dwShiftImmedSrcMask == 1)
                     {
-                        str1 += " IAy ";
-                        str1 += dwSegMask.ToString();
+                        strInstText += " IAy ";
+                        strInstText += dwSegMask.ToString();
 
                     }
                     else if (dwShiftImmedSrcMask == 2)
                     {
-                        str1 += " IAx [";
-                        str1 += dwSegMask.ToString();
-                        str1 += "]";
+                        strInstText += " IAx [";
+                        strInstText += dwSegMask.ToString();
+                        strInstText += "]";
                     }
                     else if (dwShiftImmedSrcMask == 3)
                     {
-                        str1 += " IAy [";
-                        str1 += dwSegMask.ToString();
-                        str1 += "]";
+                        strInstText += " IAy [";
+                        strInstText += dwSegMask.ToString();
+                        strInstText += "]";
                     }
                     else if (dwShiftImmedSrcMask == 4)
                     {
-                        str1 += " [";
-                        str1 += dwSegMask.ToString();
-                        str1 += "]";
-                        str1 += " IAx ";
+                        strInstText += " [";
+                        strInstText += dwSegMask.ToString();
+                        strInstText += "]";
+                        strInstText += " IAx ";
                     }
                     else if (dwShiftImmedSrcMask == 5)
                     {
-                        str1 += " [";
-                        str1 += dwSegMask.ToString();
-                        str1 += "]";
-                        str1 += " IAy ";
+                        strInstText += " [";
+                        strInstText += dwSegMask.ToString();
+                        strInstText += "]";
+                        strInstText += " IAy ";
                     }
                     else if (dwShiftImmedSrcMask == 6)
                     {
-                        str1 += dInstructionInfo.ParseSTMLLDML(dwSegMask);
+                        strInstText += dInstructionInfo.ParseSTMLLDML(dwSegMask);
                     }
                     else if (dwShiftImmedSrcMask == 7)
                     {
-                        str1 += dInstructionInfo.ParseSTMLLDML(dwSegMask);
+                        strInstText += dInstructionInfo.ParseSTMLLDML(dwSegMask);
                     }
 
                 }
                 else if (dwShiftAddrModeMask == 7)
                 {
-                    str1 += " ";
+                    strInstText += " ";
                     if (dwShiftImmedSrcMask == 0 || dwShiftImmedSrcMask == 1)
                     {
-                        str1 += dwSegMask.ToString();
+                        strInstText += dwSegMask.ToString();
                     }
                     else
                     {
@@ -1003,19 +1003,19 @@ namespace TALVABEX
                         // the 25-bit value is negated the same way and shown with a minus sign.
                         if (dwSegMask != dwJLsrcMask)
                         {
-                            str1 += "-";
+                            strInstText += "-";
                             dwOffsetMask = ResverdByBit(dwJLsrcMask, 25);
                             dwOffsetMask += 1;
-                            str1 += dwOffsetMask.ToString();
+                            strInstText += dwOffsetMask.ToString();
                         }
                         else
                         {
-                            str1 += dwJLsrcMask.ToString();
+                            strInstText += dwJLsrcMask.ToString();
                         } 
                     }
                 }
 
-                WriteMessage(str1);
+                WriteMessage(strInstText);
             }
 
             str = "End- Decode";
