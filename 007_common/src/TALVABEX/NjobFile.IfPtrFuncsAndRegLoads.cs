@@ -34,8 +34,8 @@ namespace TALVABEX
 				{
 					throw (new Exception("IF-Param-Number Error!!!"));
 				}
-				bool b1 = false;
-				bool b2 = false;
+				bool bSrc1Cast = false;
+				bool bSrc2Cast = false;
 
 				uint dwParamVarID1 = m_hFunDemo.mFunParam.m_vcFuncParam[0];
 				uint dwParamVarID2 = m_hFunDemo.mFunParam.m_vcFuncParam[1];
@@ -77,7 +77,7 @@ namespace TALVABEX
 					CastWitdth(ref nSrc1Reg, dwVarType1, dwVarType2, ref mvcExcution);
 					// Records that the source register now holds a cast value rather than the
 					// variable's own width.
-					b1 = true;
+					bSrc1Cast = true;
 				}
 				//从数据表中是否存在ID，存在已有记录
 				nDesReg = varIDRefRegs.GetIDRefRegIndex(dwRetValID);
@@ -159,7 +159,7 @@ namespace TALVABEX
 				{
 					//寄存器转换为相应的类型值
 					CastWitdth(ref nSrc2Reg, dwVarType1, dwVarType3, ref vcCustomTemp);
-					b2 = true;
+					bSrc2Cast = true;
 				}
 				// Same encoding as the first move, but it targets the same destination register.
 				// Only one of the two moves executes at run time.
@@ -271,7 +271,7 @@ namespace TALVABEX
 
 				// Both source registers are freed whether or not they were cast. A 64-bit source
 				// frees its pair partner too.
-				if (b1)
+				if (bSrc1Cast)
 				{
 					ReMoveIDRefRegsByID(dwParamVarID3, mExcuteCodeS, nLoopIndex, ref mvcExcution);
 					if (dwVarType2 == (uint)TagValueType.BODOUBLE || dwVarType2 == (uint)TagValueType.BOINT64)
@@ -298,7 +298,7 @@ namespace TALVABEX
 					}
 				}
 
-				if (b2)
+				if (bSrc2Cast)
 				{
 					ReMoveIDRefRegsByID(dwParamVarID2, mExcuteCodeS, nLoopIndex, ref mvcExcution);
 					if (dwVarType3 == (uint)TagValueType.BODOUBLE || dwVarType3 == (uint)TagValueType.BOINT64)
