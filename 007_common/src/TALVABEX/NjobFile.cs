@@ -435,14 +435,14 @@ namespace TALVABEX
                             continue;
                         case 0x20200000:
                             binStream.BaseStream.Seek(iIDoffset, SeekOrigin.Begin);
-                            st_DCRPrm_ExCode val1 = new st_DCRPrm_ExCode(0);
-                            val1.Decode(129, binStream, ref strError);
+                            st_DCRPrm_ExCode dcrPrm = new st_DCRPrm_ExCode(0);
+                            dcrPrm.Decode(129, binStream, ref strError);
 
                             continue;
                         case 0x20100000:
                             binStream.BaseStream.Seek(iIDoffset, SeekOrigin.Begin);
-                            st_PulsePrmExCode val2 = new st_PulsePrmExCode(16);
-                            val2.Decode(binStream);
+                            st_PulsePrmExCode pulsePrm = new st_PulsePrmExCode(16);
+                            pulsePrm.Decode(binStream);
 
                             continue;
                         case 0x20300000:
@@ -479,9 +479,9 @@ namespace TALVABEX
                             binStream.BaseStream.Seek(iIDoffset, SeekOrigin.Begin);
                             for (int i2 = 0; i2 < 1; i2++)
                             {
-                                StopCondParamDemo val3 = new StopCondParamDemo();
-                                val3.Decode(binStream, eTrueVersion, ref strError);
-                                stepDemo.m_hStopCondParamsDemo.m_vcStopCondParamDemo[nStepPos++] = val3;
+                                StopCondParamDemo stopCondParam = new StopCondParamDemo();
+                                stopCondParam.Decode(binStream, eTrueVersion, ref strError);
+                                stepDemo.m_hStopCondParamsDemo.m_vcStopCondParamDemo[nStepPos++] = stopCondParam;
                             }
                             continue;
                         default:
