@@ -262,10 +262,10 @@ namespace Common
             {
                 // As on the save side, this only throws under the client debug flag. Otherwise the
                 // property is left as it was loaded.
-                var str2 = string.Format(Common.Resource.Resource1.SysConfLoadIniSysSetProcExcept, pinfo.Name);
-                LogFile.LogErr(str2);
+                var strErrMsg = string.Format(Common.Resource.Resource1.SysConfLoadIniSysSetProcExcept, pinfo.Name);
+                LogFile.LogErr(strErrMsg);
                 if (TestSimuIni.IsBTSClientDebug())
-                    throw new Exception(str2);
+                    throw new Exception(strErrMsg);
             }
         }
         #endregion
