@@ -719,7 +719,7 @@ namespace TALVABEX
                     {
                         uint IDLog = pStep.dwCtlParam;
                         System.Diagnostics.Trace.Assert(false, "出现变量ID");
-                        uint IDLogTemp = (uint)IDLog & 0xF00000;
+                        uint IDLogTemp = IDLog & 0xF00000;
                         dataType = (BTS.TagValueType)(byte)(IDLogTemp >> 20);
                     }
                 }
@@ -750,7 +750,7 @@ namespace TALVABEX
                     {
                         uint IDLog = pStep.dwCtlVolt;
                         System.Diagnostics.Trace.Assert(false, "出现变量ID");
-                        uint IDLogTemp = (uint)IDLog & 0xF00000;
+                        uint IDLogTemp = IDLog & 0xF00000;
                         dataType = (BTS.TagValueType)(byte)(IDLogTemp >> 20);
                     }
                 }
@@ -769,7 +769,7 @@ namespace TALVABEX
                     {
                         uint IDLog = pStep.dwCtlParam1;
                         System.Diagnostics.Trace.Assert(false, "出现变量ID");
-                        uint IDLogTemp = (uint)IDLog & 0xF00000;
+                        uint IDLogTemp = IDLog & 0xF00000;
                         dataType = (BTS.TagValueType)(byte)(IDLogTemp >> 20);
                     }
                 }

@@ -603,7 +603,7 @@ namespace TALVABEX
                 // This offset becomes the displacement from the chosen base register. It is always
                 // under 511 in magnitude here, so getComplement never hits its return-0 path on
                 // this route.
-                nOffsetAddr = (int)((uint)dwOffsetAddr - iRegAddr[nDestReg]);
+                nOffsetAddr = (int)(dwOffsetAddr - iRegAddr[nDestReg]);
                 uint dwValue = getComplement(nOffsetAddr);
                 dwExecuteCode |= dwValue;
                 mvcExcution.Add(dwExecuteCode);

@@ -569,7 +569,7 @@ namespace TALVABEX
             binStreamA.Write((byte)6);
             binStreamA.Write(padding, 0, padding.Length);
             binStreamA.Write((uint)nStreamPosTemp);
-            binStreamA.Write((uint)ndwTemp);
+            binStreamA.Write(ndwTemp);
             binStreamA.Seek((int)nStreamPos1, SeekOrigin.Begin);
              //更新步骤执行过程块指令包起始地址
             for (int i = 0; i < nStepCount; i++)
@@ -597,7 +597,7 @@ namespace TALVABEX
             binStreamA.Write((byte)7);
             binStreamA.Write(padding, 0, padding.Length);
             binStreamA.Write((uint)nStreamPos2);
-            binStreamA.Write((uint)ndwTemp);
+            binStreamA.Write(ndwTemp);
             binStreamA.Seek((int)nStreamPos1, SeekOrigin.Begin);
             
             //写步骤	------DBC数据节
@@ -685,7 +685,7 @@ namespace TALVABEX
             Common.Crc32 CrcVerify = new Common.Crc32();	
 	        // The CRC covers bytes 0 up to the file length, with the CRC field at offset 12 still
 	        // zero. Any later write into that range would invalidate it.
-	        CrcVerify.CalcCrc32(pData,(int)nWriteToFileLen);
+	        CrcVerify.CalcCrc32(pData,nWriteToFileLen);
             uint u3CalcValue = CrcVerify.Get();
 
             //upDate CRC

@@ -619,7 +619,7 @@ namespace TALVABEX
 
             for (int i = 0; i < nTransCnt; i++)
             {
-                hBinarys.Write((Single)fTransData[i]);
+                hBinarys.Write(fTransData[i]);
                 nCnt += 4;
             }
             // The CRC covers the floats serialized as 4-byte values in the writer's byte order, so

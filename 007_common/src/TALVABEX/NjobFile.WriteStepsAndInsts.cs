@@ -219,12 +219,12 @@ namespace TALVABEX
 
                 // nPos is this step's byte offset inside the A2 stream, not a word address.
                 binStreamA2.Write((uint)nPos);
-                binStreamA2.Write((uint)dwStepLen);
-                binStreamA2.Write((uint)dwExcutionsEntry);
-                binStreamA2.Write((uint)dwExcutionsListEntry);
+                binStreamA2.Write(dwStepLen);
+                binStreamA2.Write(dwExcutionsEntry);
+                binStreamA2.Write(dwExcutionsListEntry);
                 binStreamA2.Write((uint)0);
                 binStreamA2.Write((uint)0);
-                binStreamA2.Write((uint)dwStepCRC);
+                binStreamA2.Write(dwStepCRC);
 
                 // Seeking back to pos1, the end of the step record just written, lets the next
                 // step append after it and not after the rewritten entry.
@@ -793,7 +793,7 @@ namespace TALVABEX
             dwInst = 0;
             for (int i = 0; i < 14; ++i)
             {
-                dwValue |= (uint)(1 << (int)i);
+                dwValue |= (uint)(1 << i);
             }
             dwValue |= (uint)(1 << 14);
             dwInst = 0xDC000000;
@@ -812,7 +812,7 @@ namespace TALVABEX
             dwInst = 0;
             for (int i = 0; i < 14; ++i)
             {
-                dwValue |= (uint)(1 << (int)i);
+                dwValue |= (uint)(1 << i);
             }
             dwValue |= (uint)(1 << 14);
             dwInst = 0xD8000000;
@@ -824,7 +824,7 @@ namespace TALVABEX
             dwInst = 0;
             for (int i = 0; i < 14; ++i)
             {
-                dwValue |= (uint)(1 << (int)i);
+                dwValue |= (uint)(1 << i);
             }
             dwValue |= (uint)(36 << 20);
             dwInst = 0xD8000000;
@@ -916,7 +916,7 @@ namespace TALVABEX
             dwInst = 0;
             for (int i = 0; i < 14; ++i)
             {
-                dwValue |= (uint)(1 << (int)i);
+                dwValue |= (uint)(1 << i);
             }
             dwValue |= (uint)(1 << 14);
 
@@ -948,7 +948,7 @@ namespace TALVABEX
             dwInst = 0;
             for (int i = 0; i < 14; ++i)
             {
-                dwValue |= (uint)(1 << (int)i);
+                dwValue |= (uint)(1 << i);
             }
             dwValue |= (uint)(1 << 14);
             dwInst = 0xD8000000;
@@ -960,7 +960,7 @@ namespace TALVABEX
             dwInst = 0;
             for (int i = 0; i < 14; ++i)
             {
-                dwValue |= (uint)(1 << (int)i);
+                dwValue |= (uint)(1 << i);
             }
             dwValue |= (uint)(36 << 20);
             dwInst = 0xD8000000;
