@@ -507,7 +507,7 @@ namespace TALVABEX
         {
             // Runs at the start of every expression translation, so no register state or address
             // base carries over from one translated expression to the next.
-            for (int i = 0; i < 28; i++)
+            for (int i = 0; i < (int)eLowReg.REG_MAX; i++)
             {
                 ClearReg(i);
                 iRegAddr[i] = -1;
@@ -517,7 +517,7 @@ namespace TALVABEX
         //清除某个寄存器
         public void ClearReg(int nIndex)
         {
-            if (nIndex >= 0 && nIndex < 28)
+            if (nIndex >= 0 && nIndex < (int)eLowReg.REG_MAX)
             {
                 uint dwFlag = 0;
                 // Clears the register's busy bit and drops any address recorded as held by it.
@@ -547,7 +547,7 @@ namespace TALVABEX
             dwOffsetAddr = dwOffsetAddr * 4;
 
             int nDestReg = -1;
-            for (int i = 0; i < 28; i++)
+            for (int i = 0; i < (int)eLowReg.REG_MAX; i++)
             {
                 if (iRegAddr[i] >= 0)
                 {

@@ -564,7 +564,7 @@ namespace TALVABEX
 				return true;
 			}
 			//检测 大于0 不用处理，不检测就每次都要更新寄存器，为等于0重新加载
-			for (int i = 0; i < 28; i++)
+			for (int i = 0; i < (int)eLowReg.REG_MAX; i++)
 			{
 				if ((iRegAddr[i] >= 0) && (Math.Abs((Int64)dwTempID - iRegAddr[i]) < 511))
 				{
@@ -1055,7 +1055,7 @@ namespace TALVABEX
 			int offset = 0;
 			//检测变量地址是否在某个寄存器附近
 			int addrreg = -1;
-			for (int i = 0; i < 28; i++)
+			for (int i = 0; i < (int)eLowReg.REG_MAX; i++)
 			{
 				if ((iRegAddr[i] >= 0) && (Math.Abs((Int64)dwTempID - iRegAddr[i]) < 511))
 				{

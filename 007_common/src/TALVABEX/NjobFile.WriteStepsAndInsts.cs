@@ -834,7 +834,7 @@ namespace TALVABEX
 
             // This clears the converter's own register state, up to 28 registers, so the next
             // step's conversion starts fresh. It emits no instructions.
-            for (int i = 0; i < 28; ++i)
+            for (int i = 0; i < (int)eLowReg.REG_MAX; ++i)
             {
                 ClearReg(i);
             }
@@ -968,7 +968,7 @@ namespace TALVABEX
             dwInst |= dwValue;
             mvcExcution.Add(dwInst);
 
-            for (int i = 0; i < 28; ++i)
+            for (int i = 0; i < (int)eLowReg.REG_MAX; ++i)
             {
                 ClearReg(i);
             }
