@@ -232,20 +232,20 @@ namespace TALVABEX
                             break;
                         case 5:
                             {
-                                uint generated1 = 0;
-                                uint generated2 = 0;
+                                uint uWholePart = 0;
+                                uint uNanoPart = 0;
 
                                 // The (uint) cast truncates toward zero; a negative or fractional
                                 // minimum does not keep its sign or exact value in this pair.
-                                generated1 = (uint)m_NGParameters.m_vcNGParameterStS[l].fValueMin;
+                                uWholePart = (uint)m_NGParameters.m_vcNGParameterStS[l].fValueMin;
                                 // Splits the value into a whole part and a fraction stored in
                                 // billionths, e.g. 3.25 gives 3 and 250000000. The float product
                                 // can round, so the fractional part may differ slightly from the
                                 // exact decimal.
-                                generated2 = (uint)(
-                                    (m_NGParameters.m_vcNGParameterStS[l].fValueMin - generated1) * 
+                                uNanoPart = (uint)(
+                                    (m_NGParameters.m_vcNGParameterStS[l].fValueMin - uWholePart) * 
                                     1000 * 1000 * 1000);
-                                m_U32U32ConstVarS.AddU32U32ConstVarID(generated1, generated2);
+                                m_U32U32ConstVarS.AddU32U32ConstVarID(uWholePart, uNanoPart);
                             }
                             break;
                         default:
@@ -343,14 +343,14 @@ namespace TALVABEX
                                 break;
                             case 5:
                                 {
-                                    uint generated1 = 0;
-                                    uint generated2 = 0;
+                                    uint uWholePart = 0;
+                                    uint uNanoPart = 0;
 
-                                    generated1 = (uint)(m_NGParameters.m_vcNGParameterStS[l].fValueMax);
-                                    generated2 = (uint)(
-                                        (m_NGParameters.m_vcNGParameterStS[l].fValueMax - generated1) * 
+                                    uWholePart = (uint)(m_NGParameters.m_vcNGParameterStS[l].fValueMax);
+                                    uNanoPart = (uint)(
+                                        (m_NGParameters.m_vcNGParameterStS[l].fValueMax - uWholePart) * 
                                         1000 * 1000 * 1000);
-                                    m_U32U32ConstVarS.AddU32U32ConstVarID(generated1, generated2);
+                                    m_U32U32ConstVarS.AddU32U32ConstVarID(uWholePart, uNanoPart);
                                 }
                                 break;
                             default:
