@@ -388,14 +388,14 @@ namespace TALVABEX
             BinaryWriter binStreamA=new BinaryWriter(FileBinStream, Encoding.UTF8);
 
             //步骤执行代码区流
-            byte[] outIs = new byte[m_nExeStepLen];
-            BinaryWriter binStreamA1 = new BinaryWriter(new MemoryStream(outIs));
+            byte[] btStepCode = new byte[m_nExeStepLen];
+            BinaryWriter binStreamA1 = new BinaryWriter(new MemoryStream(btStepCode));
             //步骤执行详细区流
-            byte[] outIs1 = new byte[m_nExeStepLen];
-            BinaryWriter binStreamA2=new BinaryWriter(new MemoryStream(outIs1));
+            byte[] btStepDetail = new byte[m_nExeStepLen];
+            BinaryWriter binStreamA2=new BinaryWriter(new MemoryStream(btStepDetail));
             //步骤特殊区流
-            byte[] outIs2= new byte[m_nExeStepLen];
-            BinaryWriter binStreamA3=new BinaryWriter(new MemoryStream(outIs2));
+            byte[] btStepSpecial= new byte[m_nExeStepLen];
+            BinaryWriter binStreamA3=new BinaryWriter(new MemoryStream(btStepSpecial));
             //填充物
             byte[] padding = new byte[3];
             
@@ -528,7 +528,7 @@ namespace TALVABEX
                 ref lStepLength, ref nDataCnt,ref strError);
             // Only the lStepLength bytes actually produced are copied from the execution-code
             // buffer. The rest of the m_nExeStepLen scratch buffer is left out.
-            binStreamA.Write(outIs, 0, lStepLength);
+            binStreamA.Write(btStepCode, 0, lStepLength);
             ndwTemp = (uint)(binStreamA.BaseStream.Position - nStreamPos2);
             nAddSpaceTo16(binStreamA, ndwTemp);
             ndwTemp = (uint)(binStreamA.BaseStream.Position - nStreamPos2);
@@ -559,7 +559,7 @@ namespace TALVABEX
             //写步骤	------执行堆栈节
             long nStreamPosTemp;
             nStreamPosTemp = binStreamA.BaseStream.Position;
-            binStreamA.Write(outIs1, 0, nWriteStepLen);
+            binStreamA.Write(btStepDetail, 0, nWriteStepLen);
             ndwTemp = (uint)(binStreamA.BaseStream.Position - nStreamPosTemp);
             nAddSpaceTo16(binStreamA, ndwTemp);
             ndwTemp = (uint)(binStreamA.BaseStream.Position - nStreamPosTemp);
@@ -588,7 +588,7 @@ namespace TALVABEX
             nStreamPos2 = binStreamA.BaseStream.Position;
             // Only nDataCnt bytes of the special-area buffer are used. This is the part filled
             // through binStreamA3 while the steps were written.
-            binStreamA.Write(outIs2, 0, nDataCnt);
+            binStreamA.Write(btStepSpecial, 0, nDataCnt);
             ndwTemp = (uint)(binStreamA.BaseStream.Position - nStreamPos2);
             nAddSpaceTo16(binStreamA, ndwTemp);
             ndwTemp = (uint)(binStreamA.BaseStream.Position - nStreamPos2);
@@ -686,10 +686,10 @@ namespace TALVABEX
 	        // The CRC covers bytes 0 up to the file length, with the CRC field at offset 12 still
 	        // zero. Any later write into that range would invalidate it.
 	        CrcVerify.CalcCrc32(pData,nWriteToFileLen);
-            uint u3CalcValue = CrcVerify.Get();
+            uint uCrc32 = CrcVerify.Get();
 
             //upDate CRC
-            mFileProsAndIndex.dwCRC32 = u3CalcValue;
+            mFileProsAndIndex.dwCRC32 = uCrc32;
             
             //更新第一块中文件长度数据及后面的数据
             mFileProsAndIndex.dwFileLen = (uint)nStreamEndPos;
