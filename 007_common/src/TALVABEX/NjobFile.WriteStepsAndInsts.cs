@@ -14,7 +14,7 @@ namespace TALVABEX
         {
             long nPos = 0;
 
-            int nCount2 = 0;
+            int nStepCount = 0;
 
             bool bWriteExecution = false;
 
@@ -26,7 +26,7 @@ namespace TALVABEX
             ///////////////////////
             /// 计算出工步数量
             ///////////////////////
-            nCount2 = stepInfoExcutes.m_vcStep.Count();
+            nStepCount = stepInfoExcutes.m_vcStep.Count();
 
             ///////////////////////
             /// 数据区
@@ -42,7 +42,7 @@ namespace TALVABEX
 
             /////////////
             //A2缓冲区写入工步总数，写入自定义变量的入口点，写入工步对应的入口点[包括配置ID和列表ID]
-            binStreamA2.Write((uint)nCount2);
+            binStreamA2.Write((uint)nStepCount);
             binStreamA2.Write(dwCusInitEntry);
 
             // These are two reserved words in the A2 header after the step count and the
@@ -52,8 +52,8 @@ namespace TALVABEX
             // These placeholder entries are written first because each step's offset, length,
             // entry points and CRC are known only after its data is encoded. The second loop fills
             // them in place, using the positions saved in nStepTipPos.
-            long[] nStepTipPos = new long[nCount2];
-            for (int i = 0; i < nCount2; ++i)
+            long[] nStepTipPos = new long[nStepCount];
+            for (int i = 0; i < nStepCount; ++i)
             {
                 StepLineTips stepTips = new StepLineTips();
                 stepTips.btStepID = (byte)(i + 1);
@@ -66,7 +66,7 @@ namespace TALVABEX
             }
 
 
-            for (int i = 0; i < nCount2; ++i)//遍历
+            for (int i = 0; i < nStepCount; ++i)//遍历
             {
                 StepInfoT stepT = stepInfoTs.m_vcStep[i];
                 StepInfoExcute stepInfoExcuteTmp = stepInfoExcutes.m_vcStep[i];//取第i个工步
@@ -769,7 +769,7 @@ namespace TALVABEX
         //ExcuteCode转化为Inst写入FPGA缓冲区
         private uint WriteExcutionsToInsts(ExcuteCodeS m_excuteCodeS, ref BinaryWriter binStreamA1, bool bDecode, int nStepID)
         {
-            int nCount2 = 0;
+            int nInstCount = 0;
             uint dwTotalLen = 0;
 
             List<uint> mvcExcution = new List<uint>();
@@ -839,9 +839,9 @@ namespace TALVABEX
                 ClearReg(i);
             }
 
-            nCount2 = mvcExcution.Count;
+            nInstCount = mvcExcution.Count;
 
-            for (int i = 0; i < nCount2; ++i)
+            for (int i = 0; i < nInstCount; ++i)
             {
                 binStreamA1.Write(mvcExcution[i]);
                 dwTotalLen += 4;
@@ -892,7 +892,7 @@ namespace TALVABEX
         /// </summary>
         private uint WriteExcutionsListToInsts(ExcuteCodeSList m_excuteCodeSList, ref BinaryWriter binStreamA1)
         {
-            int nCount2 = 0;
+            int nInstCount = 0;
             uint dwTotalLen = 0;
 
             List<uint> mvcExcution = new List<uint>();
@@ -973,9 +973,9 @@ namespace TALVABEX
                 ClearReg(i);
             }
 
-            nCount2 = mvcExcution.Count;
+            nInstCount = mvcExcution.Count;
 
-            for (int i = 0; i < nCount2; ++i)
+            for (int i = 0; i < nInstCount; ++i)
             {
                 binStreamA1.Write(mvcExcution[i]);
                 dwTotalLen += 4;
