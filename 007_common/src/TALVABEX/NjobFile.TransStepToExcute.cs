@@ -720,10 +720,10 @@ namespace TALVABEX
                                     uint dwVarID = 0;
                                     if (pStepParamNames.Count > 0)
                                     {
-                                        int index1 = (int)stepInfo.m_vcStopParamS.m_vcStopCondParam[index].endCondOtherID;
-                                        if (index1 < pStepParamNames.Count)
+                                        int nParamIndex = (int)stepInfo.m_vcStopParamS.m_vcStopCondParam[index].endCondOtherID;
+                                        if (nParamIndex < pStepParamNames.Count)
                                         {
-                                            dwVarID = this.gGetVarIDByParamName(pStepParamNames[index1]);
+                                            dwVarID = this.gGetVarIDByParamName(pStepParamNames[nParamIndex]);
                                         }
                                         else
                                         {
@@ -766,10 +766,10 @@ namespace TALVABEX
                                         // For a variable-valued comparison, endCondValID follows
                                         // the same rule: a name index when in range, otherwise a
                                         // raw ID.
-                                        int index1 = (int)stepInfo.m_vcStopParamS.m_vcStopCondParam[index].endCondValID;
-                                        if (index1 < pStepParamNames.Count)
+                                        int nParamIndex = (int)stepInfo.m_vcStopParamS.m_vcStopCondParam[index].endCondValID;
+                                        if (nParamIndex < pStepParamNames.Count)
                                         {
-                                            dwVarID = this.gGetVarIDByParamName(pStepParamNames[index1]);
+                                            dwVarID = this.gGetVarIDByParamName(pStepParamNames[nParamIndex]);
                                         }
                                         else
                                         {
