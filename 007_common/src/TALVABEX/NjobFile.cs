@@ -99,8 +99,8 @@ namespace TALVABEX
             }
             if (File.Exists(fileName))
             {
-                TimeSpan t1 = DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, 0); //使用世界标准时计算从1970年1月1日0点0分0秒到现在的秒数
-                string filecode = Convert.ToInt64(t1.TotalSeconds).ToString();
+                TimeSpan tsSinceEpoch = DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, 0); //使用世界标准时计算从1970年1月1日0点0分0秒到现在的秒数
+                string filecode = Convert.ToInt64(tsSinceEpoch.TotalSeconds).ToString();
                 strOldPath = fileName + "_" + filecode;
                 System.IO.File.Move(fileName, strOldPath);
                 System.IO.File.Delete(fileName);
