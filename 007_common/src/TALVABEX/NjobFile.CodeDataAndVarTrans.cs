@@ -528,19 +528,19 @@ namespace TALVABEX
                                 MsgSubPackTAddS msgSubPackTAddS = m_MsgSubPackTAddS;
                                 ConstomVar constomVar = m_AddConstomVarS.m_vcConstomVar[j];
                                 ReversePolish rp = new ReversePolish();
-                                string tmpStr1 = new string(constomVar.m_vcchName).Trim('\0');
-                                string tmpStr2 = new string(constomVar.m_vcchExpStr);
+                                string strVarName = new string(constomVar.m_vcchName).Trim('\0');
+                                string strExpr = new string(constomVar.m_vcchExpStr);
                                 string strError = "";
                                 // The name buffer is a fixed-size char array, so trailing NULs are
                                 // trimmed first. An empty expression is skipped, and the rest is
                                 // parsed as "name=expr".
-                                tmpStr2 = tmpStr2.Trim('\0');
-                                if (tmpStr2.Length == 0)
+                                strExpr = strExpr.Trim('\0');
+                                if (strExpr.Length == 0)
                                 {
                                     continue;
                                 }
-                                tmpStr2 = tmpStr1 + "=" + tmpStr2;
-                                if (rp.ExplainVarToList(ref tmpStr2, ref m_AddConstomVarS, ref VarS, ref m_InterMediateVarS, ref fConstVarS, ref intConstVarS, ref u32ConstVarS, ref msgSubPackTAddS, ref strError) == false)
+                                strExpr = strVarName + "=" + strExpr;
+                                if (rp.ExplainVarToList(ref strExpr, ref m_AddConstomVarS, ref VarS, ref m_InterMediateVarS, ref fConstVarS, ref intConstVarS, ref u32ConstVarS, ref msgSubPackTAddS, ref strError) == false)
                                 {
                                     throw new Exception(strError);
                                 }
@@ -557,22 +557,22 @@ namespace TALVABEX
                             MsgSubPackTAddS msgSubPackTAddS = m_MsgSubPackTAddS;
                             ConstomVar constomVar = m_AddConstomVarS.m_vcConstomVar[j];
                             ReversePolish rp = new ReversePolish();
-                            string tmpStr1 = new string(constomVar.m_vcchName);
-                            string tmpStr2 = new string(constomVar.m_vcchExpStr);
+                            string strVarName = new string(constomVar.m_vcchName);
+                            string strExpr = new string(constomVar.m_vcchExpStr);
                             string strError = "";
                             // Function bodies are lists of statements separated by semicolons, and
                             // each statement is parsed separately. A parse failure throws with the
                             // parser's error text.
-                            string[] tmpTabArr = tmpStr2.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+                            string[] tmpTabArr = strExpr.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
                             for (int nIndex = 0; nIndex < tmpTabArr.Count(); nIndex++)
                             {
-                                tmpStr2 = tmpTabArr[nIndex];
-                                tmpStr2 = tmpStr2.Trim('\0');
-                                if (tmpStr2.Length == 0)
+                                strExpr = tmpTabArr[nIndex];
+                                strExpr = strExpr.Trim('\0');
+                                if (strExpr.Length == 0)
                                 {
                                     continue;
                                 }
-                                if (rp.ExplainVarToList(ref tmpStr2, ref m_AddConstomVarS, ref VarS, ref m_InterMediateVarS, ref fConstVarS, ref intConstVarS, ref u32ConstVarS, ref msgSubPackTAddS, ref strError) == false)
+                                if (rp.ExplainVarToList(ref strExpr, ref m_AddConstomVarS, ref VarS, ref m_InterMediateVarS, ref fConstVarS, ref intConstVarS, ref u32ConstVarS, ref msgSubPackTAddS, ref strError) == false)
                                 {
                                     throw new Exception(strError);
                                 }
