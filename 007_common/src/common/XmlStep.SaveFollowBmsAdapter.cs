@@ -190,9 +190,9 @@ namespace Common
                 SetAttribute(xmlDoc, nodeChl, XML_TIMEOUT_COUNT, para.Num.ToString());
 
                 // The reread count is written only for bus indexes from RS485_01 up to but not
-                // including STEP_VERSION17, so this range check depends on that enum ordering;
+                // including Smbus, so this range check depends on that enum ordering;
                 // other buses get no reread attribute.
-                if ((int)para.BusIndex >= (int)BusCommTime.BusType.Rs485_1 && (int)para.BusIndex < STEP_VERSION17)
+                if ((int)para.BusIndex >= (int)BusCommTime.BusType.Rs485_1 && (int)para.BusIndex < (int)BusCommTime.BusType.Smbus)
                 {
                     SetAttribute(xmlDoc, nodeChl, XML_REREAD_COUNT, para.Rs485RereadNum);
                 }

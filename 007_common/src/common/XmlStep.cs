@@ -492,8 +492,8 @@ namespace Common
                     commTime.SingleTimeOut = (uint)InnerTextInt64(nodeItem, XML_TIMEOUT);
                     commTime.Num = (uint)InnerTextInt64(nodeItem, XML_TIMEOUT_COUNT);
                     // The reread count applies only to bus indexes from 9 up to, but not
-                    // including, STEP_VERSION17.
-                    if ((int)commTime.BusIndex >= 9 && (int)commTime.BusIndex < STEP_VERSION17)
+                    // including, Smbus.
+                    if ((int)commTime.BusIndex >= 9 && (int)commTime.BusIndex < (int)BusCommTime.BusType.Smbus)
                     {
                         commTime.Rs485RereadNum = InnerTextStr(nodeItem, XML_REREAD_COUNT);
                     }
