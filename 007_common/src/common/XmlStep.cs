@@ -491,9 +491,9 @@ namespace Common
                     commTime.BusIndex = (BusCommTime.BusType)InnerTextInt64(nodeItem, XML_BUS_INDEX);
                     commTime.SingleTimeOut = (uint)InnerTextInt64(nodeItem, XML_TIMEOUT);
                     commTime.Num = (uint)InnerTextInt64(nodeItem, XML_TIMEOUT_COUNT);
-                    // The reread count applies only to bus indexes from 9 up to, but not
+                    // The reread count applies only to bus indexes from Rs485_1 up to, but not
                     // including, Smbus.
-                    if ((int)commTime.BusIndex >= 9 && (int)commTime.BusIndex < (int)BusCommTime.BusType.Smbus)
+                    if ((int)commTime.BusIndex >= (int)BusCommTime.BusType.Rs485_1 && (int)commTime.BusIndex < (int)BusCommTime.BusType.Smbus)
                     {
                         commTime.Rs485RereadNum = InnerTextStr(nodeItem, XML_REREAD_COUNT);
                     }
