@@ -539,8 +539,7 @@ namespace Common
         {
             // Every StartMode81 value gets the same fixed text, because the mode argument is never
             // read.
-            string txt = "mode";
-            return txt;
+            return "mode";
         }
 
         /// <summary>
