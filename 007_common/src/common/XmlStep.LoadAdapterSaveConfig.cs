@@ -616,8 +616,7 @@ namespace Common
                     return null;
                 }
 
-                AdapterRtDf stepAdpRtDf = LoadStepAdapterRtDf(nodeAdapterDfMap);
-                return stepAdpRtDf;
+                return LoadStepAdapterRtDf(nodeAdapterDfMap);
             }
             catch (Exception ex)
             {
