@@ -102,7 +102,7 @@ namespace Common
         /// This follows the same rule as the shortcut-map comparison, applied to channel colors.
         /// Entries are matched by type, and items are compared by their ToString text.
         /// </summary>
-        private bool bSamehlColorInfo(ChlColor chlColorInfo1, ChlColor chlColorInfo2)
+        private bool bSameChlColorInfo(ChlColor chlColorInfo1, ChlColor chlColorInfo2)
         {
             if (chlColorInfo1.DicChlColor.Count != chlColorInfo2.DicChlColor.Count)
             {
@@ -188,7 +188,7 @@ namespace Common
                 listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.DisplaySetting, SysSet.SysSetChangeInfo.ConfigName.DicRightMenuShortKey,
                     GetDicRightMenuShortKey(_dicRightMenuShortKey), GetDicRightMenuShortKey(sysConfigNew.DicRightMenuShortKey)));
             }
-            if (!bSamehlColorInfo(_chlColor, sysConfigNew.ChlColorInfo))
+            if (!bSameChlColorInfo(_chlColor, sysConfigNew.ChlColorInfo))
             {
                 listSysChangeInfo.Add(SysSet.SysSetChangeInfo.GetChangeInfoPrt(SysSet.SysSetChangeInfo.SetItem.DisplaySetting, SysSet.SysSetChangeInfo.ConfigName.ChlColorInfo,
                     GetChlColorInfo(_chlColor), GetChlColorInfo(sysConfigNew.ChlColorInfo)));
