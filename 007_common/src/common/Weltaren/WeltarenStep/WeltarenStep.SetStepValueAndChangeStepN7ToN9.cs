@@ -107,26 +107,20 @@ namespace Common.Weltaren.WeltarenStep
         /// </summary>
         private void SetStepValue(uint value, int nMapPos, ref uint nMap, ref uint nStepValue)
         {
-            uint value2 = value;
-            uint num = 1u;
-            nMap |= num << nMapPos;
-            nStepValue = value2;
+            nMap |= 1u << nMapPos;
+            nStepValue = value;
         }
 
         private void SetStepValue(int value, int nMapPos, ref uint nMap, ref int nStepValue)
         {
-            int value2 = value;
-            uint num = 1u;
-            nMap |= num << nMapPos;
-            nStepValue = value2;
+            nMap |= 1u << nMapPos;
+            nStepValue = value;
         }
 
         private void SetStepValue(byte value, int nMapPos, ref uint nMap, ref byte nStepValue)
         {
-            byte value2 = value;
-            uint num = 1u;
-            nMap |= num << nMapPos;
-            nStepValue = value2;
+            nMap |= 1u << nMapPos;
+            nStepValue = value;
         }
 
         private void SetStepValue(string strValue, int nMapPos, ref uint nMap, ref uint nStepValue)
@@ -136,10 +130,9 @@ namespace Common.Weltaren.WeltarenStep
             if (!string.IsNullOrWhiteSpace(strValue))
             {
                 long num = 0L;
-                uint num2 = 1u;
                 if (long.TryParse(strValue, out num))
                 {
-                    nMap |= num2 << nMapPos;
+                    nMap |= 1u << nMapPos;
                     // The value is parsed as a long and then narrowed without a check, so negative
                     // input or input above uint.MaxValue wraps. For example, "-1" is stored as
                     // 4294967295.
@@ -153,10 +146,9 @@ namespace Common.Weltaren.WeltarenStep
             if (!string.IsNullOrWhiteSpace(strValue))
             {
                 long num = 0L;
-                uint num2 = 1u;
                 if (long.TryParse(strValue, out num))
                 {
-                    nMap |= num2 << nMapPos;
+                    nMap |= 1u << nMapPos;
                     nStepValue = (int)num;
                 }
             }
@@ -167,13 +159,12 @@ namespace Common.Weltaren.WeltarenStep
             if (err != null)
             {
                 var num = 0u;
-                uint num2 = 1u;
                 if (!err.IsEmpty())
                 {
                     // Packs the three error counts one per byte, lowest byte first, with the top
                     // byte fixed at 1. For example, counts {2, 3, 4} give 0x01040302 = 17040386.
                     num = err.Count[0] + ((uint)err.Count[1] << 8) + ((uint)err.Count[2] << 16) + 16777216u;
-                    nMap |= num2 << nMapPos;
+                    nMap |= 1u << nMapPos;
                     nStepValue = num;
                 }
             }
@@ -184,10 +175,9 @@ namespace Common.Weltaren.WeltarenStep
             if (!string.IsNullOrWhiteSpace(strValue))
             {
                 double num = 0d;
-                uint num2 = 1u;
                 if (double.TryParse(strValue, out num))
                 {
-                    nMap |= num2 << nMapPos;
+                    nMap |= 1u << nMapPos;
                     // The text is multiplied by dScale before conversion. With a scale of 10000,
                     // "3.65" is stored as 36500.
                     nStepValue = BTS.ToUInt32(num * dScale);
@@ -200,10 +190,9 @@ namespace Common.Weltaren.WeltarenStep
             if (!string.IsNullOrWhiteSpace(strValue))
             {
                 double num = 0d;
-                uint num2 = 1u;
                 if (double.TryParse(strValue, out num))
                 {
-                    nMap |= num2 << nMapPos;
+                    nMap |= 1u << nMapPos;
                     nStepValue = BTS.ToInt32(num * dScale);
                 }
             }
@@ -214,10 +203,9 @@ namespace Common.Weltaren.WeltarenStep
             if (!string.IsNullOrWhiteSpace(strValue))
             {
                 byte b = 0;
-                uint num = 1u;
                 if (byte.TryParse(strValue, out b))
                 {
-                    nMap |= num << nMapPos;
+                    nMap |= 1u << nMapPos;
                     stepValue = b;
                 }
             }
@@ -228,10 +216,9 @@ namespace Common.Weltaren.WeltarenStep
             if (!string.IsNullOrWhiteSpace(strValue))
             {
                 ulong num = 0L;
-                uint num2 = 1u;
                 if (ulong.TryParse(strValue, out num))
                 {
-                    nMap |= num2 << nMapPos;
+                    nMap |= 1u << nMapPos;
                     nStepValue = num;
                 }
             }
@@ -242,10 +229,9 @@ namespace Common.Weltaren.WeltarenStep
             if (!string.IsNullOrWhiteSpace(strValue))
             {
                 double num = 0d;
-                uint num2 = 1u;
                 if (double.TryParse(strValue, out num))
                 {
-                    nMap |= num2 << nMapPos;
+                    nMap |= 1u << nMapPos;
                     nStepValue = BTS.ToInt64(num * dScale);
                 }
             }
@@ -256,8 +242,7 @@ namespace Common.Weltaren.WeltarenStep
             stepValue = new uint[5];
             if (value != null)
             {
-                uint num = 1u;
-                nMap |= num << nMapPos;
+                nMap |= 1u << nMapPos;
                 // The voltage section always fills five words: upper, lower, interval, compare and
                 // value. When value is null the array stays all zero and no bit is set.
                 stepValue[0] = BTS.ToUInt32(value.UpperF);
@@ -273,8 +258,7 @@ namespace Common.Weltaren.WeltarenStep
             stepValue = new uint[5];
             if (value != null)
             {
-                uint num = 1u;
-                nMap |= num << nMapPos;
+                nMap |= 1u << nMapPos;
                 // Upper and lower are each split into two 32-bit words, low word first. Value is
                 // scaled only when bCurr is true.
                 ulong num2 = BTS.ToUInt64(value.Upper * dScale);
@@ -299,8 +283,7 @@ namespace Common.Weltaren.WeltarenStep
             var list = new List<byte>();
             if (value != null)
             {
-                uint num = 1u;
-                nMap |= num << nMapPos;
+                nMap |= 1u << nMapPos;
                 EncodeDecodeBase.EncodeValue(list, (byte)value.ConditionType);
                 EncodeDecodeBase.EncodeValue(list, value.GUID.ToByteArray(), 0);
                 EncodeDecodeBase.EncodeValue(list, (ushort)value.Function, false);
@@ -329,8 +312,7 @@ namespace Common.Weltaren.WeltarenStep
         {
             if (!string.IsNullOrWhiteSpace(str))
             {
-                uint num = 1u;
-                nMap |= num << nMapPos;
+                nMap |= 1u << nMapPos;
                 // int.Parse throws on text that is not an integer, unlike the TryParse overloads.
                 // The upper 32 bits of the result are always zero.
                 long num2 = int.Parse(str);
@@ -344,8 +326,7 @@ namespace Common.Weltaren.WeltarenStep
             var list = new List<byte>();
             if (value != null)
             {
-                uint num = 1u;
-                nMap |= num << nMapPos;
+                nMap |= 1u << nMapPos;
                 EncodeDecodeBase.EncodeValue(list, value.Length, false);
                 EncodeDecodeBase.EncodeValue(list, value.Cycle, false);
                 foreach (PulseStepItem pulseStepItem in value.ListPulse)
@@ -371,8 +352,7 @@ namespace Common.Weltaren.WeltarenStep
             var list = new List<byte>();
             if (value != null)
             {
-                uint num = 1u;
-                nMap |= num << nMapPos;
+                nMap |= 1u << nMapPos;
                 value.Encode(list, dScale);
                 // The record data is padded with zeros to at least 27 bytes. Longer encodings are
                 // kept whole, so the length can exceed 27.
@@ -393,8 +373,7 @@ namespace Common.Weltaren.WeltarenStep
             var list = new List<byte>();
             if (value != null)
             {
-                uint num = 1u;
-                nMap |= num << nMapPos;
+                nMap |= 1u << nMapPos;
                 limitType = (byte)value.LimitExpressionType;
                 EncodeDecodeBase.EncodeValue(list, value.GUID.ToByteArray(), 0);
             }
@@ -408,8 +387,7 @@ namespace Common.Weltaren.WeltarenStep
             var list = new List<byte>();
             if (value != null)
             {
-                uint num = 1u;
-                nMap |= num << nMapPos;
+                nMap |= 1u << nMapPos;
                 list.AddRange(value);
             }
             // A null input gives an empty array, not a fixed-length one.
@@ -424,8 +402,7 @@ namespace Common.Weltaren.WeltarenStep
             // the error is logged and cndArray keeps its previous contents.
             if (list.Count == CONDITION80_LENGTH)
             {
-                uint num = 1u;
-                nMap |= num << nMapPos;
+                nMap |= 1u << nMapPos;
 
                 cndArray = list.ToArray();
             }
