@@ -898,10 +898,10 @@ namespace Common.Weltaren.WeltarenStep
                 return;
             }
 
-            uint n = 0x01;
+            uint nFlgPos = 0x01;
             // `<<` binds tighter than `&`, so this tests `nMap & (1 << nMapPos)`. For example,
             // nMapPos 3 gives mask 0x08, and nMap 0x0C passes while nMap 0x04 does not.
-            if ((nMap & n << nMapPos) != 0)
+            if ((nMap & nFlgPos << nMapPos) != 0)
             {
                 // A new object is built on each hit, so a previously held section is replaced
                 // rather than merged.

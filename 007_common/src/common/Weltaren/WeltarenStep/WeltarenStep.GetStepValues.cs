@@ -31,10 +31,10 @@ namespace Common.Weltaren.WeltarenStep
                 value = new TelletiaWaveSectionPrt();
                 // Each limit is two 32-bit words with the low word first, so stepValue needs at
                 // least five elements when the mask bit is set.
-                UInt64 value2 = (UInt64)stepValue[0] | ((UInt64)stepValue[1] << 32);
-                value.Upper = ((double)value2) / dScale;
-                value2 = (UInt64)stepValue[2] | ((UInt64)stepValue[3] << 32);
-                value.Low = ((double)value2) / dScale;
+                UInt64 rawLimit = (UInt64)stepValue[0] | ((UInt64)stepValue[1] << 32);
+                value.Upper = ((double)rawLimit) / dScale;
+                rawLimit = (UInt64)stepValue[2] | ((UInt64)stepValue[3] << 32);
+                value.Low = ((double)rawLimit) / dScale;
                 // A current value is divided by the scale; a voltage value is kept raw.
                 if (bCurr)
                 {

@@ -129,14 +129,14 @@ namespace Common.Weltaren.WeltarenStep
             // missing field is never flagged.
             if (!string.IsNullOrWhiteSpace(strValue))
             {
-                long num = 0L;
-                if (long.TryParse(strValue, out num))
+                long parsed = 0L;
+                if (long.TryParse(strValue, out parsed))
                 {
                     nMap |= 1u << nMapPos;
                     // The value is parsed as a long and then narrowed without a check, so negative
                     // input or input above uint.MaxValue wraps. For example, "-1" is stored as
                     // 4294967295.
-                    nStepValue = (uint)num;
+                    nStepValue = (uint)parsed;
                 }
             }
         }
@@ -145,11 +145,11 @@ namespace Common.Weltaren.WeltarenStep
         {
             if (!string.IsNullOrWhiteSpace(strValue))
             {
-                long num = 0L;
-                if (long.TryParse(strValue, out num))
+                long parsed = 0L;
+                if (long.TryParse(strValue, out parsed))
                 {
                     nMap |= 1u << nMapPos;
-                    nStepValue = (int)num;
+                    nStepValue = (int)parsed;
                 }
             }
         }
@@ -158,14 +158,14 @@ namespace Common.Weltaren.WeltarenStep
         {
             if (err != null)
             {
-                var num = 0u;
+                var packed = 0u;
                 if (!err.IsEmpty())
                 {
                     // Packs the three error counts one per byte, lowest byte first, with the top
                     // byte fixed at 1. For example, counts {2, 3, 4} give 0x01040302 = 17040386.
-                    num = err.Count[0] + ((uint)err.Count[1] << 8) + ((uint)err.Count[2] << 16) + 16777216u;
+                    packed = err.Count[0] + ((uint)err.Count[1] << 8) + ((uint)err.Count[2] << 16) + 16777216u;
                     nMap |= 1u << nMapPos;
-                    nStepValue = num;
+                    nStepValue = packed;
                 }
             }
         }
@@ -174,13 +174,13 @@ namespace Common.Weltaren.WeltarenStep
         {
             if (!string.IsNullOrWhiteSpace(strValue))
             {
-                double num = 0d;
-                if (double.TryParse(strValue, out num))
+                double parsed = 0d;
+                if (double.TryParse(strValue, out parsed))
                 {
                     nMap |= 1u << nMapPos;
                     // The text is multiplied by dScale before conversion. With a scale of 10000,
                     // "3.65" is stored as 36500.
-                    nStepValue = BTS.ToUInt32(num * dScale);
+                    nStepValue = BTS.ToUInt32(parsed * dScale);
                 }
             }
         }
@@ -189,11 +189,11 @@ namespace Common.Weltaren.WeltarenStep
         {
             if (!string.IsNullOrWhiteSpace(strValue))
             {
-                double num = 0d;
-                if (double.TryParse(strValue, out num))
+                double parsed = 0d;
+                if (double.TryParse(strValue, out parsed))
                 {
                     nMap |= 1u << nMapPos;
-                    nStepValue = BTS.ToInt32(num * dScale);
+                    nStepValue = BTS.ToInt32(parsed * dScale);
                 }
             }
         }
@@ -202,11 +202,11 @@ namespace Common.Weltaren.WeltarenStep
         {
             if (!string.IsNullOrWhiteSpace(strValue))
             {
-                byte b = 0;
-                if (byte.TryParse(strValue, out b))
+                byte parsed = 0;
+                if (byte.TryParse(strValue, out parsed))
                 {
                     nMap |= 1u << nMapPos;
-                    stepValue = b;
+                    stepValue = parsed;
                 }
             }
         }
@@ -215,11 +215,11 @@ namespace Common.Weltaren.WeltarenStep
         {
             if (!string.IsNullOrWhiteSpace(strValue))
             {
-                ulong num = 0L;
-                if (ulong.TryParse(strValue, out num))
+                ulong parsed = 0L;
+                if (ulong.TryParse(strValue, out parsed))
                 {
                     nMap |= 1u << nMapPos;
-                    nStepValue = num;
+                    nStepValue = parsed;
                 }
             }
         }
@@ -228,11 +228,11 @@ namespace Common.Weltaren.WeltarenStep
         {
             if (!string.IsNullOrWhiteSpace(strValue))
             {
-                double num = 0d;
-                if (double.TryParse(strValue, out num))
+                double parsed = 0d;
+                if (double.TryParse(strValue, out parsed))
                 {
                     nMap |= 1u << nMapPos;
-                    nStepValue = BTS.ToInt64(num * dScale);
+                    nStepValue = BTS.ToInt64(parsed * dScale);
                 }
             }
         }
@@ -261,12 +261,12 @@ namespace Common.Weltaren.WeltarenStep
                 nMap |= 1u << nMapPos;
                 // Upper and lower are each split into two 32-bit words, low word first. Value is
                 // scaled only when bCurr is true.
-                ulong num2 = BTS.ToUInt64(value.Upper * dScale);
-                stepValue[0] = (uint)num2;
-                stepValue[1] = (uint)(num2 >> 32);
-                ulong num3 = BTS.ToUInt64(value.Low * dScale);
-                stepValue[2] = (uint)num3;
-                stepValue[3] = (uint)(num3 >> 32);
+                ulong upper = BTS.ToUInt64(value.Upper * dScale);
+                stepValue[0] = (uint)upper;
+                stepValue[1] = (uint)(upper >> 32);
+                ulong lower = BTS.ToUInt64(value.Low * dScale);
+                stepValue[2] = (uint)lower;
+                stepValue[3] = (uint)(lower >> 32);
                 if (bCurr)
                 {
                     stepValue[4] = BTS.ToUInt32(value.Value * dScale);
@@ -315,9 +315,9 @@ namespace Common.Weltaren.WeltarenStep
                 nMap |= 1u << nMapPos;
                 // int.Parse throws on text that is not an integer, unlike the TryParse overloads.
                 // The upper 32 bits of the result are always zero.
-                long num2 = int.Parse(str);
-                long num3 = 0L;
-                stepValue = num2 + (num3 << 32);
+                long lowWord = int.Parse(str);
+                long highWord = 0L;
+                stepValue = lowWord + (highWord << 32);
             }
         }
 
