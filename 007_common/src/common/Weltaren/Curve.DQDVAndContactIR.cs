@@ -65,55 +65,55 @@ namespace Common.Weltaren
                     return 0.0;
                 }
 
-                double d = dq / dv;
+                double dQdV = dq / dv;
 
                 if (step != null)
                 {
                     Step.RateType rateType = XmlNdaxConfig.GetRateType(config, step);
-                    string min = XmlNdaxConfig.GetBatteryMass(config, step);
+                    string strBatteryMass = XmlNdaxConfig.GetBatteryMass(config, step);
 
-                    double curr = 1E-3;
+                    double dBatteryMass = 1E-3;
 
                     // These checks depend on the RateType order: mass kinds up to MultCapRateModeF, then
                     // length, area and volume. A type past SpecificCapCubeRateMode keeps the 1E-3 divisor.
                     if (rateType <= Step.RateType.MultCapRateModeF)
                     {
-                        curr = 1E-3;
-                        if (!string.IsNullOrWhiteSpace(min))
+                        dBatteryMass = 1E-3;
+                        if (!string.IsNullOrWhiteSpace(strBatteryMass))
                         {
-                            curr = SystemUnit.ToDisplayValue(min, Unit.UnitIndex.g);
+                            dBatteryMass = SystemUnit.ToDisplayValue(strBatteryMass, Unit.UnitIndex.g);
                         }
                     }
                     else if (rateType <= Step.RateType.SpecificCapLengthRateMode)
                     {
-                        curr = SystemUnit.ToBaseValue(1, Unit.UnitIndex.cm);
-                        if (!string.IsNullOrWhiteSpace(min))
+                        dBatteryMass = SystemUnit.ToBaseValue(1, Unit.UnitIndex.cm);
+                        if (!string.IsNullOrWhiteSpace(strBatteryMass))
                         {
-                            curr = SystemUnit.ToDisplayValue(min, Unit.UnitIndex.cm);
+                            dBatteryMass = SystemUnit.ToDisplayValue(strBatteryMass, Unit.UnitIndex.cm);
                         }
                     }
                     else if (rateType <= Step.RateType.SpecificCapSquareRateMode)
                     {
-                        curr = SystemUnit.ToBaseValue(1, Unit.UnitIndex.cm2);
-                        if (!string.IsNullOrWhiteSpace(min))
+                        dBatteryMass = SystemUnit.ToBaseValue(1, Unit.UnitIndex.cm2);
+                        if (!string.IsNullOrWhiteSpace(strBatteryMass))
                         {
-                            curr = SystemUnit.ToDisplayValue(min, Unit.UnitIndex.cm2);
+                            dBatteryMass = SystemUnit.ToDisplayValue(strBatteryMass, Unit.UnitIndex.cm2);
                         }
                     }
                     else if (rateType <= Step.RateType.SpecificCapCubeRateMode)
                     {
-                        curr = SystemUnit.ToBaseValue(1, Unit.UnitIndex.cm3);
-                        if (!string.IsNullOrWhiteSpace(min))
+                        dBatteryMass = SystemUnit.ToBaseValue(1, Unit.UnitIndex.cm3);
+                        if (!string.IsNullOrWhiteSpace(strBatteryMass))
                         {
-                            curr = SystemUnit.ToDisplayValue(min, Unit.UnitIndex.cm3);
+                            dBatteryMass = SystemUnit.ToDisplayValue(strBatteryMass, Unit.UnitIndex.cm3);
                         }
                     }
 
-                    return d / curr;
+                    return dQdV / dBatteryMass;
                 }
                 else
                 {
-                    return d;
+                    return dQdV;
                 }
             }
             catch (Exception ex)
@@ -181,8 +181,8 @@ namespace Common.Weltaren
                     // Uses the first aux key of type 1 or 2 that the dictionary yields.
                     foreach (System.Collections.Generic.KeyValuePair<long, string> key in fileNdc.DicFullPathAux)
                     {
-                        int idx = AuxKey.GetAuxType(key.Key);
-                        if (idx == 2 || idx == 1)
+                        int auxType = AuxKey.GetAuxType(key.Key);
+                        if (auxType == 2 || auxType == 1)
                         {
                             keyMax = key.Key;
                             break;
