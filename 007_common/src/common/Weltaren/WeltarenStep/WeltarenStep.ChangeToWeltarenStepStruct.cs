@@ -47,9 +47,7 @@ namespace Common.Weltaren.WeltarenStep
                 SetStepValue(stepItem.Prt.recordTime, 24, ref weltarenStep.dwBitMap1, ref weltarenStep.nIntervalTime);
                 SetStepValue(stepItem.Prt.recordVolt, 26, ref weltarenStep.dwBitMap1, ref weltarenStep.dwIntervalV);
                 SetStepValue(stepItem.Prt.recordCurr, 25, dCurScale, ref weltarenStep.dwBitMap1, ref weltarenStep.dwIntervalI);
-                // GUIDLENGTH is used here as a bit index in dwBitMap1, not as a length. Changing
-                // that constant would also move this bit and every other bit that uses it.
-                SetStepValue(stepItem.Prt.prtVoltL, GUIDLENGTH, ref weltarenStep.dwBitMap1, ref weltarenStep.dwLimitLowerV);
+                SetStepValue(stepItem.Prt.prtVoltL, 16, ref weltarenStep.dwBitMap1, ref weltarenStep.dwLimitLowerV);
                 SetStepValue(stepItem.Prt.prtVoltH, 15, ref weltarenStep.dwBitMap1, ref weltarenStep.dwLimitUpperV);
                 SetStepValue(stepItem.Prt.prtCurrL, 18, dCurScale, ref weltarenStep.dwBitMap1, ref weltarenStep.dwLimitLowerI);
                 SetStepValue(stepItem.Prt.prtCurrH, 17, dCurScale, ref weltarenStep.dwBitMap1, ref weltarenStep.dwLimitUpperI);
@@ -81,9 +79,7 @@ namespace Common.Weltaren.WeltarenStep
 
                 SetStepValue(stepItem.Prt.platVolt1, 28, ref weltarenStep.dwBitMap1, ref weltarenStep.dwPlatVol1);
                 SetStepValue(stepItem.Prt.platVolt2, 29, ref weltarenStep.dwBitMap1, ref weltarenStep.dwPlatVol2);
-                // EXPRESSION_NAME_LENGTH is used as a bit index here and again in dwBitMap3. Its
-                // value has to stay in step with the bit the receiver expects for this field.
-                SetStepValue(stepItem.Prt.platVolt3, EXPRESSION_NAME_LENGTH, ref weltarenStep.dwBitMap1, ref weltarenStep.dwPlatVol3);
+                SetStepValue(stepItem.Prt.platVolt3, 30, ref weltarenStep.dwBitMap1, ref weltarenStep.dwPlatVol3);
 
                 // 辅助通道限制时间, 保护参数
                 SetStepValue(stepItem.Limit.auxLimitTempH, 2, ref weltarenStep.dwBitMap2, ref weltarenStep.dwAuxConditionTempH);
@@ -97,11 +93,8 @@ namespace Common.Weltaren.WeltarenStep
                 SetStepValue(stepItem.Prt.auxPrtTempL, 9, ref weltarenStep.dwBitMap2, ref weltarenStep.dwAuxLimitLowerTemp);
                 SetStepValue(stepItem.Prt.auxPrtVoltH, 10, ref weltarenStep.dwBitMap2, ref weltarenStep.dwAuxLimitUpperV);
                 SetStepValue(stepItem.Prt.auxPrtVoltL, 11, ref weltarenStep.dwBitMap2, ref weltarenStep.dwAuxLimitLowerV);
-                // CONTROL_STEP_PARAM_LENGTH and GUIDLENGTH are used as bit indexes in dwBitMap2,
-                // next to the literal 17. They must not land on an index already taken in this
-                // bitmap.
-                SetStepValue(stepItem.Prt.auxRecordTime, CONTROL_STEP_PARAM_LENGTH, ref weltarenStep.dwBitMap2, ref weltarenStep.nAuxIntervalTime);
-                SetStepValue(stepItem.Prt.auxRecordVolt, GUIDLENGTH, ref weltarenStep.dwBitMap2, ref weltarenStep.dwAuxIntervalV);
+                SetStepValue(stepItem.Prt.auxRecordTime, 14, ref weltarenStep.dwBitMap2, ref weltarenStep.nAuxIntervalTime);
+                SetStepValue(stepItem.Prt.auxRecordVolt, 16, ref weltarenStep.dwBitMap2, ref weltarenStep.dwAuxIntervalV);
                 SetStepValue(stepItem.Prt.auxRecordTemp, 17, ref weltarenStep.dwBitMap2, ref weltarenStep.dwAuxIntervalTemp);
 
                 // 能量限制
@@ -141,7 +134,7 @@ namespace Common.Weltaren.WeltarenStep
                         SetStepValue(stepItem.Telletia.CCChg.prtCurrAbs, 6, dCurScale, ref weltarenStep.dwBitMap3, ref weltarenStep.dwTelletia_PrtCurAbs);
                         SetStepValue(stepItem.Telletia.CCChg.prtCurrPercent, 7, ref weltarenStep.dwBitMap3, ref weltarenStep.dwTelletia_PrtCurPerCentage);
 
-                        SetStepValue(stepItem.Telletia.CCChg.prtVoltDrop, EXPRESSION_NAME_LENGTH, ref weltarenStep.dwBitMap3, ref weltarenStep.dwTelletia_CCPrtVolAbs);
+                        SetStepValue(stepItem.Telletia.CCChg.prtVoltDrop, 30, ref weltarenStep.dwBitMap3, ref weltarenStep.dwTelletia_CCPrtVolAbs);
                         // The final false selects the voltage form of the bias setting. The
                         // current-bias calls under cv_chg and cccv_chg pass true instead, and both
                         // forms are given dCurScale.
@@ -164,7 +157,7 @@ namespace Common.Weltaren.WeltarenStep
                         SetStepValue(stepItem.Telletia.CCCVChg.prtCurrAbs, 6, dCurScale, ref weltarenStep.dwBitMap3, ref weltarenStep.dwTelletia_PrtCurAbs);
                         SetStepValue(stepItem.Telletia.CCCVChg.prtCurrPercent, 7, ref weltarenStep.dwBitMap3, ref weltarenStep.dwTelletia_PrtCurPerCentage);
 
-                        SetStepValue(stepItem.Telletia.CCCVChg.prtVoltDrop, EXPRESSION_NAME_LENGTH, ref weltarenStep.dwBitMap3, ref weltarenStep.dwTelletia_CCPrtVolAbs);
+                        SetStepValue(stepItem.Telletia.CCCVChg.prtVoltDrop, 30, ref weltarenStep.dwBitMap3, ref weltarenStep.dwTelletia_CCPrtVolAbs);
                         SetStepValue(stepItem.Telletia.CCCVChg.voltWaveBias1, 8, ref weltarenStep.dwBitMap3, out weltarenStep.dwTelletia_VolBiasSetting1, dCurScale, false);
                         SetStepValue(stepItem.Telletia.CCCVChg.voltWaveBias2, 9, ref weltarenStep.dwBitMap3, out weltarenStep.dwTelletia_VolBiasSetting2, dCurScale, false);
                         SetStepValue(stepItem.Telletia.CCCVChg.voltWaveBias3, 10, ref weltarenStep.dwBitMap3, out weltarenStep.dwTelletia_VolBiasSetting3, dCurScale, false);
@@ -179,9 +172,9 @@ namespace Common.Weltaren.WeltarenStep
                         // same bitmap is never used by the Whole group below. That keeps both the
                         // CV and the Whole fields addressable on one step.
                         SetStepValue(stepItem.Telletia.CVChg.prtCurrRise, 29, dCurScale, ref weltarenStep.dwBitMap3, ref weltarenStep.dwTelletia_CCPrtcurAbs);
-                        SetStepValue(stepItem.Telletia.CVChg.currWaveBias1, CONTROL_STEP_PARAM_LENGTH, ref weltarenStep.dwBitMap3, out weltarenStep.dwTelletia_CurBiasSetting1, dCurScale, true);
+                        SetStepValue(stepItem.Telletia.CVChg.currWaveBias1, 14, ref weltarenStep.dwBitMap3, out weltarenStep.dwTelletia_CurBiasSetting1, dCurScale, true);
                         SetStepValue(stepItem.Telletia.CVChg.currWaveBias2, 15, ref weltarenStep.dwBitMap3, out weltarenStep.dwTelletia_CurBiasSetting2, dCurScale, true);
-                        SetStepValue(stepItem.Telletia.CVChg.currWaveBias3, GUIDLENGTH, ref weltarenStep.dwBitMap3, out weltarenStep.dwTelletia_CurBiasSetting3, dCurScale, true);
+                        SetStepValue(stepItem.Telletia.CVChg.currWaveBias3, 16, ref weltarenStep.dwBitMap3, out weltarenStep.dwTelletia_CurBiasSetting3, dCurScale, true);
                         SetStepValue(stepItem.Telletia.CVChg.CurrRiseErrCount, 17, ref weltarenStep.dwBitMap3, ref weltarenStep.dwTelletia_CurRiseErrorCount);
                     }
                     if (stepItem.StepTypee == StepType.type.cccv_chg)
@@ -190,9 +183,9 @@ namespace Common.Weltaren.WeltarenStep
                         SetStepValue(stepItem.Telletia.CCCVChg.prtVoltPercent, 13, ref weltarenStep.dwBitMap3, ref weltarenStep.dwTelletia_PrtVolPerCentage);
 
                         SetStepValue(stepItem.Telletia.CCCVChg.prtCurrRise, 29, dCurScale, ref weltarenStep.dwBitMap3, ref weltarenStep.dwTelletia_CCPrtcurAbs);
-                        SetStepValue(stepItem.Telletia.CCCVChg.currWaveBias1, CONTROL_STEP_PARAM_LENGTH, ref weltarenStep.dwBitMap3, out weltarenStep.dwTelletia_CurBiasSetting1, dCurScale, true);
+                        SetStepValue(stepItem.Telletia.CCCVChg.currWaveBias1, 14, ref weltarenStep.dwBitMap3, out weltarenStep.dwTelletia_CurBiasSetting1, dCurScale, true);
                         SetStepValue(stepItem.Telletia.CCCVChg.currWaveBias2, 15, ref weltarenStep.dwBitMap3, out weltarenStep.dwTelletia_CurBiasSetting2, dCurScale, true);
-                        SetStepValue(stepItem.Telletia.CCCVChg.currWaveBias3, GUIDLENGTH, ref weltarenStep.dwBitMap3, out weltarenStep.dwTelletia_CurBiasSetting3, dCurScale, true);
+                        SetStepValue(stepItem.Telletia.CCCVChg.currWaveBias3, 16, ref weltarenStep.dwBitMap3, out weltarenStep.dwTelletia_CurBiasSetting3, dCurScale, true);
                         SetStepValue(stepItem.Telletia.CCCVChg.CurrRiseErrCount, 17, ref weltarenStep.dwBitMap3, ref weltarenStep.dwTelletia_CurRiseErrorCount);
                     }
                     if (stepItem.StepTypee == StepType.type.cc_dchg)
@@ -222,7 +215,7 @@ namespace Common.Weltaren.WeltarenStep
                     {
                         // This is the same field and bit as the CC voltage drop above. A cc_chg
                         // step never reaches this line, so the two writes do not collide.
-                        SetStepValue(stepItem.Telletia.Rest.prtVoltDrop, EXPRESSION_NAME_LENGTH, ref weltarenStep.dwBitMap3, ref weltarenStep.dwTelletia_CCPrtVolAbs);
+                        SetStepValue(stepItem.Telletia.Rest.prtVoltDrop, 30, ref weltarenStep.dwBitMap3, ref weltarenStep.dwTelletia_CCPrtVolAbs);
                     }
 
                     SetStepValue(stepItem.Telletia.Whole.poVoltH, 23, ref weltarenStep.dwBitMap3, ref weltarenStep.dwTelletia_POVolUpper);
@@ -354,9 +347,9 @@ namespace Common.Weltaren.WeltarenStep
                     weltarenStep.btChannelCount = stepItem.Telletia.Safe.TempChangeChlCount;
                     weltarenStep.bIsPopMachine2 = stepItem.Telletia.Safe.OpenNeedleBedWhenTempChange;
                     SetStepValue(stepItem.Telletia.Whole.prtVoltUpperBeginStep, 13, ref weltarenStep.dwBitMap6, ref weltarenStep.bPrtVoltUpperBeginStep);  // 电压上限数据保存起点
-                    SetStepValue(stepItem.Telletia.Whole.prtVoltLowerBeginStep, CONTROL_STEP_PARAM_LENGTH, ref weltarenStep.dwBitMap6, ref weltarenStep.bPrtVoltLowerBeginStep);  // 电压下限数据保存起点
+                    SetStepValue(stepItem.Telletia.Whole.prtVoltLowerBeginStep, 14, ref weltarenStep.dwBitMap6, ref weltarenStep.bPrtVoltLowerBeginStep);  // 电压下限数据保存起点
                     SetStepValue(stepItem.Telletia.Whole.cutoffVoltBeginStep, 15, ref weltarenStep.dwBitMap6, ref weltarenStep.bCutoffVoltBeginStep);        // 截止电压数据保存起点
-                    SetStepValue(stepItem.Telletia.Safe.prtVoltUpperFree, GUIDLENGTH, ref weltarenStep.dwBitMap6, ref weltarenStep.dPrtVoltUpperFree);    // 电压上限电压下降/上升值
+                    SetStepValue(stepItem.Telletia.Safe.prtVoltUpperFree, 16, ref weltarenStep.dwBitMap6, ref weltarenStep.dPrtVoltUpperFree);    // 电压上限电压下降/上升值
                     SetStepValue(stepItem.Telletia.Safe.prtVoltLowerFree, 17, ref weltarenStep.dwBitMap6, ref weltarenStep.dPrtVoltLowerFree);      // 电压下限电压下降/上升值
                     SetStepValue(stepItem.Telletia.Safe.auxPrtVoltUpperFree, 18, ref weltarenStep.dwBitMap6, ref weltarenStep.dAuxPrtVoltUpperFree);   // 辅助电压上限释放压降
                     SetStepValue(stepItem.Telletia.Safe.auxPrtVoltLowerFree, 19, ref weltarenStep.dwBitMap6, ref weltarenStep.dAuxPrtVoltLowerFree);   // 辅助电压下限定义压降

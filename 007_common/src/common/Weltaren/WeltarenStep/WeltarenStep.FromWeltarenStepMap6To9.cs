@@ -118,7 +118,7 @@ namespace Common.Weltaren.WeltarenStep
                 }
 
                 //下限PUt1电压继续工步使能
-                if (bit[CONTROL_STEP_PARAM_LENGTH])
+                if (bit[14])
                 {
                     stepItem.Telletia.Whole.prtVoltLowerBeginStep = weltarenStep.bPrtVoltLowerBeginStep.ToString();
                 }
@@ -130,7 +130,7 @@ namespace Common.Weltaren.WeltarenStep
                 }
 
                 //静置工步中变电压上限保护值
-                if (bit[GUIDLENGTH])
+                if (bit[16])
                 {
                     stepItem.Telletia.Safe.prtVoltUpperFree = weltarenStep.dPrtVoltUpperFree.ToString();
                 }
@@ -392,7 +392,7 @@ namespace Common.Weltaren.WeltarenStep
             }
 
             //保护内阻 差值
-            if (bit[GUIDLENGTH])
+            if (bit[16])
             {
                 // The IR value and its voltage difference share one bit. The main-aux difference
                 // has its own bit at 26.
