@@ -66,13 +66,13 @@ namespace Common.Weltaren.WeltarenStep
         public struct bts_limt
         {
             public Byte bIsUse;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 30)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = EXPRESSION_NAME_LENGTH)]
             public char[] szExpressionName;
 
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 100)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = EXPRESSION_LENGTH)]
             public char[] szExpression;
 
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
             public byte[] btExpressionGUID;
 
             public Byte btSafe;
@@ -85,11 +85,11 @@ namespace Common.Weltaren.WeltarenStep
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
         public struct bts_80CONDITION
         {
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 30)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = EXPRESSION_NAME_LENGTH)]
             public Byte[] szExpressionName;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 100)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = EXPRESSION_LENGTH)]
             public Byte[] szExpression;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
             public Byte[] btExpressionGUID;
             public Int32 bGUIGState;     /* 0 GUID不校验,1 GUID校验正确； 2 GUID校验失败 */
             public UInt32 dwGlobleVarID;    /* 数据中台表达式变量ID */

@@ -390,7 +390,7 @@ namespace Common.Weltaren.WeltarenStep
 
             //以下为sim工序文件查询参数
             //-----------------------------------
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
             public byte[] btSimGuid; //sim文件的唯一性GUID
             /// <summary>
             /// These three single-byte fields break the 32-bit rhythm. The int that follows starts
@@ -421,13 +421,13 @@ namespace Common.Weltaren.WeltarenStep
              1)	强制内部步骤终止结束工步
              2)	依据电压上限修改电压值。
              */
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 520)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
             public byte[] TPath;//当前执行的文件，从工步文件或者UBS文件双击放到此列表，此文件可以保存并一直更新
             /// <summary>
             /// TPath and TOldPath are fixed 520-byte buffers. A longer path must be cut to fit, and
             /// a shorter one is padded out to the full length.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 520)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
             public byte[] TOldPath;//用户输入进来的文件的副本，会生成保存在本地电脑，不需要做其他使用
 
             /// <summary>
@@ -447,21 +447,21 @@ namespace Common.Weltaren.WeltarenStep
             /// </summary>
             public uint dwPressureLower;        //气压驱动下限
             //控制量
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 14)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONTROL_STEP_PARAM_LENGTH)]
             public byte[] btControlValue;
             //80协议条件判断，为了兼容80协议新加的条件控制
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon1;
             /// <summary>
             /// Each 80-protocol condition is a raw 33-byte block. The five blocks are contiguous.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon2;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon3;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon4;//自定义A
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon5;//自定义B
             //工步条件判断过滤器是否使能
             public Int32 bGUIGState;
@@ -542,7 +542,7 @@ namespace Common.Weltaren.WeltarenStep
             /// </summary>
             public Byte limtcondtion1;
 
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
             public Byte[] limtcondtion1expre1;
 
             /// <summary>
@@ -551,7 +551,7 @@ namespace Common.Weltaren.WeltarenStep
             /// </summary>
             public Byte limtcondtion2;
 
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
             public Byte[] limtcondtion1expre2;
 
             //1通道限制温度

@@ -471,7 +471,7 @@ namespace Common.Weltaren.WeltarenStep
             public uint dwTelletia_CCPrtVolAbs;
 
             /// guid
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
             public byte[] btSimGuid;
 
             /// BYTE
@@ -499,11 +499,11 @@ namespace Common.Weltaren.WeltarenStep
             public long Sim_EndRow;
 
             /// char[520]
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 520)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
             public byte[] TPath;
 
             /// char[520]
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 520)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
             public byte[] TOldPath;
 
             /// uint32_t
@@ -525,27 +525,27 @@ namespace Common.Weltaren.WeltarenStep
             public uint dwPressureLower;
 
             /// BYTE[14]
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 14)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONTROL_STEP_PARAM_LENGTH)]
             public byte[] btControlValue;
 
             /// BYTE[33]
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon1;
 
             /// BYTE[33]
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon2;
 
             /// BYTE[33]
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon3;
 
             /// BYTE[33]
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon4;
 
             /// BYTE[33]
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon5;
 
             /// int
@@ -637,14 +637,14 @@ namespace Common.Weltaren.WeltarenStep
             public byte limtcondtion1;
 
             /// BYTE[16]
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
             public byte[] limtcondtion1expre1;
 
             /// BYTE
             public byte limtcondtion2;
 
             /// BYTE[16]
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
             public byte[] limtcondtion1expre2;
 
             /// uint32_t
@@ -687,19 +687,19 @@ namespace Common.Weltaren.WeltarenStep
             public StCtrlStep stCtrlStep;
 
             /// byte[30]
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 30)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = EXPRESSION_NAME_LENGTH)]
             public byte[] szExpressionName1;
 
             /// byte[100]
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 100)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = EXPRESSION_LENGTH)]
             public byte[] szExpression1;
 
             /// byte[30]
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 30)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = EXPRESSION_NAME_LENGTH)]
             public byte[] szExpressionName2;
 
             /// byte[100]
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 100)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = EXPRESSION_LENGTH)]
             public byte[] szExpression2;
 
             /// uint32_t

@@ -269,7 +269,7 @@ namespace Common.Weltaren.WeltarenStep
             /// 16 raw bytes, the size of a GUID. Converting them with new Guid(byte[]) needs an
             /// array of exactly 16 bytes.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
             public byte[] btSimGuid;
             /// <summary>
             /// A single byte. The value 0 selects time mode and 1 selects value mode.
@@ -290,9 +290,9 @@ namespace Common.Weltaren.WeltarenStep
             /// 520 bytes is enough for 260 two-byte characters. How the path is encoded is not set
             /// here, so decode it the same way it was written.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 520)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
             public byte[] TPath;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 520)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
             public byte[] TOldPath;
 
             public uint dwMainAuxDelayTime;
@@ -307,22 +307,22 @@ namespace Common.Weltaren.WeltarenStep
             /// 14 raw bytes. Like the other byte arrays, this one must be exactly its SizeConst
             /// long when marshalling.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 14)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONTROL_STEP_PARAM_LENGTH)]
             public byte[] btControlValue;
 
             /// <summary>
             /// Five 33-byte raw condition blocks, 165 bytes in total. They come before the
             /// structured St80StepConditon array and are separate from it.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon1;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon2;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon3;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon4;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon5;
             /// <summary>
             /// 4-byte Int32, not a bool. A 1-byte bool here would shift every later field.
@@ -383,10 +383,10 @@ namespace Common.Weltaren.WeltarenStep
             /// 16 bytes holding the right-hand expression for limit condition 1. The comment limits
             /// it to constants, named constants, time or state.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
             public byte[] limtcondtion1expre1;       //限制条件1的右值表达式(只允许常数,常量,时间,状态)
             public byte limtcondtion2;              //1写to,2写i,3写v,4写t,5写r,6写pulse16数组的索引号
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
             public byte[] limtcondtion1expre2;       //限制条件2的右值表达式(只允许常数,常量,时间,状态)
             //温度阈值
             public uint dPrtTemperatureUpper1;
@@ -407,13 +407,13 @@ namespace Common.Weltaren.WeltarenStep
             /// </summary>
             public StCtrlStep stCtrlStep;            //控制步次辅助条件和限制
             ////////////////以下增加自定义表达式的内容///////////////////
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 30)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = EXPRESSION_NAME_LENGTH)]
             public byte[] szExpressionName1;    //表达式1名    
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 100)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = EXPRESSION_LENGTH)]
             public byte[] szExpression1;        //表达式1字符串  
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 30)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = EXPRESSION_NAME_LENGTH)]
             public byte[] szExpressionName2;    //表达式2名         
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 100)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = EXPRESSION_LENGTH)]
             public byte[] szExpression2;        //表达式2字符串  
 
             ///////////以下是用于静置伏安容量估算的字段

@@ -234,7 +234,7 @@ namespace Common.Weltaren.WeltarenStep
             /// These 16 bytes are a raw byte buffer rather than a System.Guid, so any conversion to
             /// or from a Guid must keep the byte order the equipment expects.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
             public byte[] btSimGuid;
             /// <summary>
             /// These single-byte fields are packed back to back, and nTimeColume starts immediately
@@ -253,9 +253,9 @@ namespace Common.Weltaren.WeltarenStep
             /// code that fills them. CharSet.Ansi on the struct has no effect on byte arrays, so
             /// those callers must agree on the encoding and on any terminator.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 520)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
             public byte[] TPath;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 520)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
             public byte[] TOldPath;
             public uint dwMainAuxDelayTime;
             public uint dwStepDelayTime;
@@ -263,22 +263,22 @@ namespace Common.Weltaren.WeltarenStep
             public uint dwPressureDelayTime;
             public uint dwPressureUpper;
             public uint dwPressureLower;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 14)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONTROL_STEP_PARAM_LENGTH)]
             public byte[] btControlValue;
             /// <summary>
             /// The five 33-byte condition buffers are raw bytes, and St80StepConditon is a separate
             /// typed array that follows them. This struct does not link the two, so both are
             /// written as given.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon1;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon2;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon3;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon4;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon5;
             public int bGUIGState;
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5)]
@@ -318,10 +318,10 @@ namespace Common.Weltaren.WeltarenStep
             /// occupies 17 bytes.
             /// </summary>
             public byte limtcondtion1;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
             public byte[] limtcondtion1expre1;
             public byte limtcondtion2;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
             public byte[] limtcondtion1expre2;
             public uint dPrtTemperatureUpper1;
             public uint dPrtTemperatureLower1;
@@ -345,13 +345,13 @@ namespace Common.Weltaren.WeltarenStep
             /// Text longer than a buffer cannot be stored, and a shorter value must be padded by
             /// the writer to the full length.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 30)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = EXPRESSION_NAME_LENGTH)]
             public byte[] szExpressionName1;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 100)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = EXPRESSION_LENGTH)]
             public byte[] szExpression1;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 30)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = EXPRESSION_NAME_LENGTH)]
             public byte[] szExpressionName2;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 100)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = EXPRESSION_LENGTH)]
             public byte[] szExpression2;
             public uint dwNominalCapacity;
             public uint dwStablePressureTime;

@@ -693,7 +693,7 @@ namespace Common.Weltaren.WeltarenStep
             //---ATL步涉及到的参数
 
             //---SIM步涉及的参数
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
             public byte[] btSimGuid;
             public byte btSimMode;
             public byte btTimeUnit;
@@ -715,9 +715,9 @@ namespace Common.Weltaren.WeltarenStep
             /// Both path buffers are fixed at 520 bytes each, and marshaling needs arrays of
             /// exactly that length. A longer path has to be cut or rejected before it is copied in.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 520)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
             public byte[] TPath;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 520)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
             public byte[] TOldPath;
             //---SIM步涉及的参数
         }

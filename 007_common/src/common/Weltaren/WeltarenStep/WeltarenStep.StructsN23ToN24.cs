@@ -273,7 +273,7 @@ namespace Common.Weltaren.WeltarenStep
 			/// Sixteen raw bytes, the size of a GUID. Converting them with the Guid(byte[])
 			/// constructor needs exactly 16 bytes.
 			/// </summary>
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
 			public byte[] btSimGuid; //仿真表GUID
 			/// <summary>
 			/// Three single-byte fields follow one another, so nTimeColume starts 3 bytes later,
@@ -291,9 +291,9 @@ namespace Common.Weltaren.WeltarenStep
 			/// The path is a fixed 520-byte buffer, not a string. The text encoding and termination
 			/// are decided by whatever reads and writes it, so keep the buffer at full length.
 			/// </summary>
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 520)]
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
 			public byte[] TPath; //仿真表路径
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 520)]
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
 			public byte[] TOldPath; //旧仿真表路径
 			public uint dwMainAuxDelayTime; //主副通道延时 ms单位
 			public uint dwStepDelayTime; //工步切换延时
@@ -509,7 +509,7 @@ namespace Common.Weltaren.WeltarenStep
 			public uint dTelletia_Aux_TemJumpValue;
 			public uint dwTelletia_CCPrtcurAbs;      /**< 绝对偏差值 uA */
 			public uint dwTelletia_CCPrtVolAbs;  /**< 绝对偏差值 mV */
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
 			public byte[] btSimGuid; //仿真表GUID
 			public byte btSimMode; //仿真模式
 			public byte btTimeUnit; //时间单位
@@ -519,9 +519,9 @@ namespace Common.Weltaren.WeltarenStep
 			public uint dwSimMul; //倍率
 			public long Sim_StartRow; //起始行
 			public long Sim_EndRow; //终止行
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 520)]
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
 			public byte[] TPath; //仿真表路径
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 520)]
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
 			public byte[] TOldPath; //旧仿真表路径
 			public uint dwMainAuxDelayTime; //主副通道延时 ms单位
 			public uint dwStepDelayTime; //工步切换延时
@@ -533,7 +533,7 @@ namespace Common.Weltaren.WeltarenStep
 			/// These 14 bytes are the only addition at the end of this version. A record marshalled
 			/// with weltaren_step_N23 stops before them, so this field has no data from that version.
 			/// </summary>
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 14)]
+			[MarshalAs(UnmanagedType.ByValArray, SizeConst = CONTROL_STEP_PARAM_LENGTH)]
 			public byte[] btControlValue; // 输出控制值，14个字节
 		}
 	}

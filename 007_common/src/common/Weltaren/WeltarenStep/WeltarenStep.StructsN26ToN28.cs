@@ -235,7 +235,7 @@ namespace Common.Weltaren.WeltarenStep
             /// btSimGuid takes 16 raw bytes. It is followed by three single bytes, so nTimeColume
             /// starts 19 bytes after btSimGuid with no padding inserted.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
             public byte[] btSimGuid;
             public byte btSimMode;
             public byte btTimeUnit;
@@ -253,9 +253,9 @@ namespace Common.Weltaren.WeltarenStep
             /// TPath and TOldPath are fixed 520-byte buffers of raw bytes. Any text placed here
             /// must be encoded and padded or cut to exactly this length by the caller.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 520)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
             public byte[] TPath;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 520)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
             public byte[] TOldPath;
             public uint dwMainAuxDelayTime;
             public uint dwStepDelayTime;
@@ -268,17 +268,17 @@ namespace Common.Weltaren.WeltarenStep
             /// bytes, 165 bytes in total. These byte blocks again leave the following Int32 at an
             /// offset that depends only on the running sum.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 14)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONTROL_STEP_PARAM_LENGTH)]
             public byte[] btControlValue;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon1;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon2;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon3;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon4;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon5;
             public Int32 bGUIGState;
             /// <summary>
@@ -493,7 +493,7 @@ namespace Common.Weltaren.WeltarenStep
             public uint dTelletia_Aux_TemJumpValue;
             public uint dwTelletia_CCPrtcurAbs;
             public uint dwTelletia_CCPrtVolAbs;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
             public byte[] btSimGuid;
             public byte btSimMode;
             public byte btTimeUnit;
@@ -508,9 +508,9 @@ namespace Common.Weltaren.WeltarenStep
             /// From here to dwPressureConDelayTime the fields match weltaren_step_N26 exactly, including
             /// the 520-byte path buffers and the unaligned byte blocks.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 520)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
             public byte[] TPath;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 520)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
             public byte[] TOldPath;
             public uint dwMainAuxDelayTime;
             public uint dwStepDelayTime;
@@ -518,17 +518,17 @@ namespace Common.Weltaren.WeltarenStep
             public uint dwPressureDelayTime;
             public uint dwPressureUpper;
             public uint dwPressureLower;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 14)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONTROL_STEP_PARAM_LENGTH)]
             public byte[] btControlValue;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon1;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon2;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon3;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon4;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon5;
             public Int32 bGUIGState;
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5)]

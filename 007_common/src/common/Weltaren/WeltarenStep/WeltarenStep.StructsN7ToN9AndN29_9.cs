@@ -532,7 +532,7 @@ namespace Common.Weltaren.WeltarenStep
             /************484--512**************/
             /*******************512--528**********************/
             /************************SimCtrol1.00-需要524字节**********2023.12.08***********/     
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
             public byte[] btSimGuid;			/** Sim file guid.*/
             /// <summary>
             /// Three single-byte fields sit back to back, so the int that follows starts on an odd
@@ -551,9 +551,9 @@ namespace Common.Weltaren.WeltarenStep
             /// 520 bytes each; 260 UTF-16 characters fill exactly 520 bytes, so a path longer than
             /// that cannot fit and shorter ones must be padded.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 520)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
             public byte[] TPath;      //227
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 520)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = MAX_PATH)]
             public byte[] TOldPath;   //747截至
             //补充	 主辅通道写延时   //成功添加保存bug344
             public UInt32 dwMainAuxDelayTime;
@@ -565,22 +565,22 @@ namespace Common.Weltaren.WeltarenStep
             public UInt32 dwPressureUpper;		/** Pressure upper limit*/
             public UInt32 dwPressureLower;		/** Pressure lower limit*/
 
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 14)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONTROL_STEP_PARAM_LENGTH)]
             public byte[] btControlValue;    //增加五步步次条件  retain
 
             /// <summary>
             /// Five fixed 33-byte raw condition blocks, stored in addition to the structured
             /// St80StepConditon array below.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon1;         //五个终止控制条件
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon2;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon3;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon4;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = CONDITION80_LENGTH)]
             public byte[] bt80StepConditon5;
             public int bGUIGState;		    /*3.GUIG*/        //恒温恒压下降阶段设置，是否持续控压
             /// <summary>
@@ -641,10 +641,10 @@ namespace Common.Weltaren.WeltarenStep
             /// Each condition byte is followed by a 16-byte expression buffer.
             /// </summary>
             public Byte limtcondtion1;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]			/*1bit – dwDD22(64)*9*/
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]			/*1bit – dwDD22(64)*9*/
             public byte[] limtcondtion1expre1;
             public Byte limtcondtion2;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = GUIDLENGTH)]
             public byte[] limtcondtion1expre2;
             public Int32 dPrtTemperatureUpper1;				//这里的CellControl1在该二进制文件里没有配置这个参数的解析（SimpleC)
 
@@ -675,13 +675,13 @@ namespace Common.Weltaren.WeltarenStep
 
             // 公式解析   1357+22
             //应可配置 2个人工干预条件
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 30)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = EXPRESSION_NAME_LENGTH)]
             public byte[] szExpressionName1;   //s01 25
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 100)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = EXPRESSION_LENGTH)]
             public byte[] szExpression1;  //080
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 30)]  //
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = EXPRESSION_NAME_LENGTH)]  //
             public byte[] szExpressionName2; //s02       980  
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 100)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = EXPRESSION_LENGTH)]
             public byte[] szExpression2;			//1231
 
             public uint dwNominalCapacity;			//默认容量  截止1358
