@@ -457,8 +457,8 @@ namespace Common.Weltaren.WeltarenStep
                 }
                 // The expression GUID is a fixed 16-byte array, the size of a GUID.
                 step9.St80StepConditon[k].btExpressionGUID =
-                    new byte[16];
-                for (int i = 0; i < 16; i++)
+                    new byte[GUIDLENGTH];
+                for (int i = 0; i < GUIDLENGTH; i++)
                 {
                     step9.St80StepConditon[k].btExpressionGUID[i] =
                         step.St80StepConditon[k].btExpressionGUID[i];
