@@ -490,16 +490,16 @@ namespace Common.Weltaren
             {
                 get
                 {
-                    var chgvolt = 0d;
+                    var dchgVolt = 0d;
                     foreach (StepParam step in ListStep)
                     {
                         if (StepType.IsDisCharge(step.StepTypee))
                         {
-                            chgvolt = step.StartVolt;
+                            dchgVolt = step.StartVolt;
                             break;
                         }
                     }
-                    return chgvolt;
+                    return dchgVolt;
                 }
             }
 
@@ -548,16 +548,16 @@ namespace Common.Weltaren
                 // none.
                 get
                 {
-                    var chgvolt = 0d;
+                    var dchgVolt = 0d;
                     for (int i = ListStep.Count - 1; i >= 0; i--)
                     {
                         if (StepType.IsDisCharge(ListStep[i].StepTypee))
                         {
-                            chgvolt = ListStep[i].EndVolt;
+                            dchgVolt = ListStep[i].EndVolt;
                             break;
                         }
                     }
-                    return chgvolt;
+                    return dchgVolt;
                 }
             }
 
@@ -635,12 +635,12 @@ namespace Common.Weltaren
                 // Adds DChgTime from every step without filtering by type, just as ChgTime does.
                 get
                 {
-                    var chgTime = 0d;
+                    var dchgTime = 0d;
                     foreach (StepParam step in ListStep)
                     {
-                        chgTime += step.DChgTime;
+                        dchgTime += step.DChgTime;
                     }
-                    return chgTime;
+                    return dchgTime;
                 }
             }
 
