@@ -351,17 +351,17 @@ namespace TestCSharp
                             }
                             else
                             {
-                                string str1 = string.Empty;
-                                string str2 = string.Empty;
+                                string strAuxSizes = string.Empty;
+                                string strAuxNames = string.Empty;
                                 for (int i = 0; i < _ndc.GetAuxCount(); i++)
                                 {
                                     int id = _ndc.GetAuxID(i);
-                                    str1 += NdcDefine.NdcDataSize(_ndc.NdcVersion, _ndc.GetAuxKey(i)).ToString() + ",";
-                                    str2 += string.Format("Aux{0},", id);
+                                    strAuxSizes += NdcDefine.NdcDataSize(_ndc.NdcVersion, _ndc.GetAuxKey(i)).ToString() + ",";
+                                    strAuxNames += string.Format("Aux{0},", id);
                                 }
 
-                                txtSize.Text = str1.TrimEnd(',');
-                                toolTip1.SetToolTip(lblSize, str2.TrimEnd(','));
+                                txtSize.Text = strAuxSizes.TrimEnd(',');
+                                toolTip1.SetToolTip(lblSize, strAuxNames.TrimEnd(','));
                             }
 
                         }
@@ -388,22 +388,22 @@ namespace TestCSharp
                             }
                             else
                             {
-                                string strSize1 = string.Empty;
-                                string strSize2 = string.Empty;
+                                string strAuxSizes = string.Empty;
+                                string strAuxNames = string.Empty;
                                 for (int i = 0; i < _ndc.GetAuxCount(); i++)
                                 {
                                     int id = _ndc.GetAuxID(i);
-                                    strSize1 += _ndc.GetDataSize(_ndc.GetAuxKey(i)).ToString() + ",";
-                                    strSize2 += string.Format("Aux{0},", id);
+                                    strAuxSizes += _ndc.GetDataSize(_ndc.GetAuxKey(i)).ToString() + ",";
+                                    strAuxNames += string.Format("Aux{0},", id);
                                 }
                                 txtSize.Text = string.Format("{0}\\{1}\\{2}\\{3}\\{4}",
                                    _ndc.GetDataSize(AuxKey.GetKey(0, 0, 0, NdcDefine.NDC_DATA_TYPE.RUN_INFO)),
                                    _ndc.GetDataSize(AuxKey.GetKey(0, 0, 0, NdcDefine.NDC_DATA_TYPE.MAIN)),
-                                   strSize1.TrimEnd(','),
+                                   strAuxSizes.TrimEnd(','),
                                    _ndc.GetDataSize(AuxKey.GetKey(0, 0, 0, NdcDefine.NDC_DATA_TYPE.STEPLAYER)),
                                    _ndc.GetDataSize(AuxKey.GetKey(0, 0, 0, NdcDefine.NDC_DATA_TYPE.LOG)));
 
-                                toolTip1.SetToolTip(lblSize, "RunInfo,Main," + strSize2.TrimEnd(',') + ",Step,Log");
+                                toolTip1.SetToolTip(lblSize, "RunInfo,Main," + strAuxNames.TrimEnd(',') + ",Step,Log");
                             }
                           
                         }

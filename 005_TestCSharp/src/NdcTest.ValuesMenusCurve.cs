@@ -361,11 +361,11 @@ namespace TestCSharp
                     else if (_ndc.DataFlag() == 0x76)
                     {
                         UInt64 nValue = _ndc.TotalTime();
-                        UInt64 n1 = nValue&0xffffffff;
+                        UInt64 nLow = nValue&0xffffffff;
                         // Shows the full value, then its low 32 bits in decimal and its high 32
                         // bits in hex; 0x0000000500000064 is shown as "21474836580(100/0x5)".
-                        UInt64 n2 = ((nValue & 0xffffffff00000000) >> 32);
-                        return nValue+"(" + n1 + "/0x"+n2.ToString("X")+")";
+                        UInt64 nHigh = ((nValue & 0xffffffff00000000) >> 32);
+                        return nValue+"(" + nLow + "/0x"+nHigh.ToString("X")+")";
                     }
                     return _ndc.TotalTime();
                 case NdcDefine.DfDataValueType.ndcdata_logid:
