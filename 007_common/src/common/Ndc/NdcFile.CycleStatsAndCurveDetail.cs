@@ -631,7 +631,7 @@ namespace Common.Ndc
             listNdcFile.Add(new Tuple<NdcFile, uint, Channel>(this, DataCount(0, 0), new Channel()));
             
             nReaded = 0;
-            uint s = 0;
+            uint nDelivered = 0;
             double dLastTimeSeconds = dFirstTimeSeconds;
             for (int fileIdx = 0; fileIdx < listNdcFile.Count; fileIdx++)
             {
@@ -685,15 +685,15 @@ namespace Common.Ndc
                     }
                 }
 
-                // Files that end before nFirstSeqID are skipped. s counts how many records have
-                // already been delivered.
+                // Files that end before nFirstSeqID are skipped. nDelivered counts how many records
+                // have already been delivered.
                 if (p.Item2 >= nFirstSeqID)
                 {
-                    var nCurrRead = p.Item2 - nFirstSeqID - s + 1;
+                    var nCurrRead = p.Item2 - nFirstSeqID - nDelivered + 1;
                     // Limits this file's read so the total never goes past nDataCount.
-                    if (nFirstSeqID + nCurrRead + s > nFirstSeqID + nDataCount)
+                    if (nFirstSeqID + nCurrRead + nDelivered > nFirstSeqID + nDataCount)
                     {
-                        nCurrRead = nDataCount - s;
+                        nCurrRead = nDataCount - nDelivered;
                     }
 
                     var tmpNdcPath = Marshal.StringToHGlobalUni(p.Item1.FullFilePathMain);
@@ -817,18 +817,18 @@ namespace Common.Ndc
                             {
                                 if (p.Item1.DicPathAuxGARRAVEX.ContainsKey(key.Key))
                                 {
-                                    string s1 = p.Item1.DicPathAuxGARRAVEX[key.Key];
+                                    string strGarravexPath = p.Item1.DicPathAuxGARRAVEX[key.Key];
                                 
-                                    GetGarravexSignalCurveData((uint)nMaxCount, tBufNo,  s1, key.Value, dicDataGarravex, tmpBufData);
+                                    GetGarravexSignalCurveData((uint)nMaxCount, tBufNo,  strGarravexPath, key.Value, dicDataGarravex, tmpBufData);
                                 }
                             }
                             foreach (var key in dicSmbusPath)
                             {
                                 if (p.Item1.DicPathAuxGARRAVEX.ContainsKey(key.Key))
                                 {
-                                    string s1 = p.Item1.DicPathAuxGARRAVEX[key.Key];
+                                    string strGarravexPath = p.Item1.DicPathAuxGARRAVEX[key.Key];
                                 
-                                    GetSmbusCurveData((uint)nMaxCount, tBufNo, s1, key.Value, dicSmbusData, tmpBufData);
+                                    GetSmbusCurveData((uint)nMaxCount, tBufNo, strGarravexPath, key.Value, dicSmbusData, tmpBufData);
                                 }
                             }
                             
@@ -836,9 +836,9 @@ namespace Common.Ndc
                             {
                                 if (p.Item1.DicPathAuxGARRAVEX.ContainsKey(key.Key))
                                 {
-                                    string s1 = p.Item1.DicPathAuxGARRAVEX[key.Key];
+                                    string strGarravexPath = p.Item1.DicPathAuxGARRAVEX[key.Key];
                                 
-                                    GetCustomVarCurveData((uint)nMaxCount, tBufNo, s1, key.Value, dicGarravexData, tmpBufData);
+                                    GetCustomVarCurveData((uint)nMaxCount, tBufNo, strGarravexPath, key.Value, dicGarravexData, tmpBufData);
                                 }
                             }
 
@@ -846,23 +846,23 @@ namespace Common.Ndc
                             {
                                 if (p.Item1.DicPathAuxGARRAVEX.ContainsKey(key.Key))
                                 {
-                                    string s1 = p.Item1.DicPathAuxGARRAVEX[key.Key];
+                                    string strGarravexPath = p.Item1.DicPathAuxGARRAVEX[key.Key];
                                 
-                                    GetAdapterCurveData((uint)nMaxCount, tBufNo, s1, key.Value, dicAdapterData, tmpBufData);
+                                    GetAdapterCurveData((uint)nMaxCount, tBufNo, strGarravexPath, key.Value, dicAdapterData, tmpBufData);
                                 }
                             }
                         }
 
                         nMaxCount += 5000000;
-                        // s goes up by the requested length, not the returned count, so a short
-                        // read still counts toward nDataCount.
-                        s += tBufLength;
+                        // nDelivered goes up by the requested length, not the returned count, so a
+                        // short read still counts toward nDataCount.
+                        nDelivered += tBufLength;
                         gCHandleDataBuf.Free();
                     }
                     
                     gCHandle.Free();
                     
-                    if (s >= nDataCount)
+                    if (nDelivered >= nDataCount)
                     {
                         break;
                     }
