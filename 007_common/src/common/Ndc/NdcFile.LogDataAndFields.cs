@@ -180,35 +180,35 @@ namespace Common.Ndc
                 // here and the catch returns the unfiltered list.
                 if (bFilterRepeat && !NdcDefine.HasLogIndex(((NdcFile)file).RealNdcVersion))
                 {
-                    List<LogData> listDatas2 = new List<LogData>();
+                    List<LogData> listDistinct = new List<LogData>();
                     // Records are treated as duplicates when SeqID, Time and LogCode all match;
                     // only the first of each group is kept.
-                    var Query1 = from table in listDatas
-                                 group table by table.SeqID into newTable
-                                 select newTable;
+                    var groupsBySeqID = from table in listDatas
+                                        group table by table.SeqID into newTable
+                                        select newTable;
 
-                    foreach (var linq in Query1)
+                    foreach (var seqGroup in groupsBySeqID)
                     {
-                        var Query2 = from table in linq.ToList()
-                                     group table by table.Time into newTable
-                                     select newTable;
+                        var groupsByTime = from table in seqGroup.ToList()
+                                           group table by table.Time into newTable
+                                           select newTable;
 
-                        foreach (var linq1 in Query2)
+                        foreach (var timeGroup in groupsByTime)
                         {
-                            var Query3 = from table in linq1.ToList()
-                                         group table by table.LogCode into newTable
-                                         select newTable;
+                            var groupsByLogCode = from table in timeGroup.ToList()
+                                                  group table by table.LogCode into newTable
+                                                  select newTable;
 
-                            foreach (var linq2 in Query3)
+                            foreach (var logCodeGroup in groupsByLogCode)
                             {
-                                 listDatas2.Add(linq2.ToList()[0]);
+                                 listDistinct.Add(logCodeGroup.ToList()[0]);
                             }
                         }
                     }
                     
                     // Grouping loses the read order, so the kept records are sorted again by SeqID
                     // and then Time.
-                    listDatas = (from table in listDatas2 orderby table.SeqID ascending, table.Time ascending select table).ToList();
+                    listDatas = (from table in listDistinct orderby table.SeqID ascending, table.Time ascending select table).ToList();
                 }
 
 

@@ -930,32 +930,32 @@ namespace Common.Ndc
             else
             {
                 //合并整组日志
-                List<LogData> pLogData = new List<LogData>();
+                List<LogData> listDistinct = new List<LogData>();
                 // For non-Plus versions, logs with the same record number, time and log code are
                 // reduced to the first one, and the result is then sorted by record number and
                 // time. RealID values keep the positions from before this step, so gaps can
                 // appear.
-                var data = from table in listLogData
-                            group table by table.SeqID into newTable
-                            select newTable;
-                foreach (var item in data)
+                var groupsBySeqID = from table in listLogData
+                                     group table by table.SeqID into newTable
+                                     select newTable;
+                foreach (var seqGroup in groupsBySeqID)
                 {
-                    var data2 = from table in item.ToList()
-                                group table by table.Time into newTable
-                                select newTable;
-                    foreach (var item2 in data2)
+                    var groupsByTime = from table in seqGroup.ToList()
+                                       group table by table.Time into newTable
+                                       select newTable;
+                    foreach (var timeGroup in groupsByTime)
                     {
-                        var data3 = from table in item2.ToList()
-                                    group table by table.LogCode into newTable
-                                    select newTable;
+                        var groupsByLogCode = from table in timeGroup.ToList()
+                                              group table by table.LogCode into newTable
+                                              select newTable;
 
-                        foreach (var item3 in data3)
+                        foreach (var logCodeGroup in groupsByLogCode)
                         {
-                            pLogData.Add(item3.ToList()[0]);
+                            listDistinct.Add(logCodeGroup.ToList()[0]);
                         }
                     }
                 }
-                GetAllLogData = pLogData.OrderBy(table => table.SeqID).ThenBy(table => table.Time).ToList();
+                GetAllLogData = listDistinct.OrderBy(table => table.SeqID).ThenBy(table => table.Time).ToList();
             }
             return GetAllLogData;
 
