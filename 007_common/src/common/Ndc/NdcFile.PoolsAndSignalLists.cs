@@ -897,7 +897,7 @@ namespace Common.Ndc
         //ndc整组日志处理
         public static List<LogData> GetAllLogData(IBTSFile file) 
         {
-            List<LogData> GetAllLogData = new List<LogData>();
+            List<LogData> listAllLogData = new List<LogData>();
             NdcFile ndcfile = file as NdcFile;
             var listLogData = GetLogData(file,false);
             //拼接全部合并ndc文件
@@ -925,7 +925,7 @@ namespace Common.Ndc
             }           
             if (ndcfile != null && NdcDefine.IsPlus(ndcfile.RealNdcVersion))
             {
-                GetAllLogData = listLogData;
+                listAllLogData = listLogData;
             }
             else
             {
@@ -955,9 +955,9 @@ namespace Common.Ndc
                         }
                     }
                 }
-                GetAllLogData = listDistinct.OrderBy(table => table.SeqID).ThenBy(table => table.Time).ToList();
+                listAllLogData = listDistinct.OrderBy(table => table.SeqID).ThenBy(table => table.Time).ToList();
             }
-            return GetAllLogData;
+            return listAllLogData;
 
         }
     }
