@@ -57,10 +57,10 @@ namespace Common.Weltaren
             // found, 0 is returned in their place.
             double max = double.MinValue;
             double min = double.MaxValue;
-            bool tmpFlag = false;
-            MaxMinAuxValue(nSeqID, Unit.type.Press, ref max, ref min, ref tmpFlag);
-            GetCustomMaxMin(nSeqID, Unit.type.Press, ref max, ref min, ref tmpFlag);
-            return tmpFlag ? max : 0;
+            bool bFind = false;
+            MaxMinAuxValue(nSeqID, Unit.type.Press, ref max, ref min, ref bFind);
+            GetCustomMaxMin(nSeqID, Unit.type.Press, ref max, ref min, ref bFind);
+            return bFind ? max : 0;
         }
 
         /// <summary>
@@ -83,10 +83,10 @@ namespace Common.Weltaren
         {
             double max = double.MinValue;
             double min = double.MaxValue;
-            bool tmpFlag = false;
-            MaxMinAuxValue(nSeqID, Unit.type.Press, ref max, ref min, ref tmpFlag);
-            GetCustomMaxMin(nSeqID, Unit.type.Press, ref max, ref min, ref tmpFlag);
-            return tmpFlag ? min : 0;
+            bool bFind = false;
+            MaxMinAuxValue(nSeqID, Unit.type.Press, ref max, ref min, ref bFind);
+            GetCustomMaxMin(nSeqID, Unit.type.Press, ref max, ref min, ref bFind);
+            return bFind ? min : 0;
         }
 
         /// <summary>
@@ -109,12 +109,12 @@ namespace Common.Weltaren
         {
             double max = double.MinValue;
             double min = double.MaxValue;
-            bool tmpFlag = false;
-            MaxMinAuxValue(nSeqID, Unit.type.Press, ref max, ref min, ref tmpFlag);
-            GetCustomMaxMin(nSeqID, Unit.type.Press, ref max, ref min, ref tmpFlag);
+            bool bFind = false;
+            MaxMinAuxValue(nSeqID, Unit.type.Press, ref max, ref min, ref bFind);
+            GetCustomMaxMin(nSeqID, Unit.type.Press, ref max, ref min, ref bFind);
             // Math.Abs keeps the spread non-negative whichever way the two sources updated max and
             // min.
-            return tmpFlag ? Math.Abs(max - min) : 0;
+            return bFind ? Math.Abs(max - min) : 0;
         }
         /// <summary>
         /// 计算辅助压力极差(KPa)
@@ -166,10 +166,10 @@ namespace Common.Weltaren
         {
             double max = double.MinValue;
             double min = double.MaxValue;
-            bool tmpFlag = false;
-            MaxMinAuxValue(nSeqID, Unit.type.pa, ref max, ref min, ref tmpFlag);
-            GetCustomMaxMin(nSeqID, Unit.type.pa, ref max, ref min, ref tmpFlag);
-            return tmpFlag ? max : 0;
+            bool bFind = false;
+            MaxMinAuxValue(nSeqID, Unit.type.pa, ref max, ref min, ref bFind);
+            GetCustomMaxMin(nSeqID, Unit.type.pa, ref max, ref min, ref bFind);
+            return bFind ? max : 0;
         }
 
         /// <summary>
@@ -192,10 +192,10 @@ namespace Common.Weltaren
         {
             double max = double.MinValue;
             double min = double.MaxValue;
-            bool tmpFlag = false;
-            MaxMinAuxValue(nSeqID, Unit.type.pa, ref max, ref min, ref tmpFlag);
-            GetCustomMaxMin(nSeqID, Unit.type.pa, ref max, ref min, ref tmpFlag);
-            return tmpFlag ? min : 0;
+            bool bFind = false;
+            MaxMinAuxValue(nSeqID, Unit.type.pa, ref max, ref min, ref bFind);
+            GetCustomMaxMin(nSeqID, Unit.type.pa, ref max, ref min, ref bFind);
+            return bFind ? min : 0;
         }
 
         /// <summary>
@@ -218,10 +218,10 @@ namespace Common.Weltaren
         {
             double max = double.MinValue;
             double min = double.MaxValue;
-            bool tmpFlag = false;
-            MaxMinAuxValue(nSeqID, Unit.type.pa, ref max, ref min, ref tmpFlag);
-            GetCustomMaxMin(nSeqID, Unit.type.pa, ref max, ref min, ref tmpFlag);
-            return tmpFlag ? Math.Abs(max - min) : 0;
+            bool bFind = false;
+            MaxMinAuxValue(nSeqID, Unit.type.pa, ref max, ref min, ref bFind);
+            GetCustomMaxMin(nSeqID, Unit.type.pa, ref max, ref min, ref bFind);
+            return bFind ? Math.Abs(max - min) : 0;
         }
         /// <summary>
         /// 计算辅助压力极差(Pa)
@@ -273,10 +273,10 @@ namespace Common.Weltaren
         {
             double max = double.MinValue;
             double min = double.MaxValue;
-            bool tmpFlag = false;
-            MaxMinAuxValue(nSeqID, Unit.type.Humidity, ref max, ref min, ref tmpFlag);
-            GetCustomMaxMin(nSeqID, Unit.type.Humidity, ref max, ref min, ref tmpFlag);
-            return tmpFlag ? max : 0;
+            bool bFind = false;
+            MaxMinAuxValue(nSeqID, Unit.type.Humidity, ref max, ref min, ref bFind);
+            GetCustomMaxMin(nSeqID, Unit.type.Humidity, ref max, ref min, ref bFind);
+            return bFind ? max : 0;
         }
 
         /// <summary>
@@ -299,10 +299,10 @@ namespace Common.Weltaren
         {
             double max = double.MinValue;
             double min = double.MaxValue;
-            bool tmpFlag = false;
-            MaxMinAuxValue(nSeqID, Unit.type.Humidity, ref max, ref min, ref tmpFlag);
-            GetCustomMaxMin(nSeqID, Unit.type.Humidity, ref max, ref min, ref tmpFlag);
-            return tmpFlag ? min : 0;
+            bool bFind = false;
+            MaxMinAuxValue(nSeqID, Unit.type.Humidity, ref max, ref min, ref bFind);
+            GetCustomMaxMin(nSeqID, Unit.type.Humidity, ref max, ref min, ref bFind);
+            return bFind ? min : 0;
         }
 
         /// <summary>
@@ -325,10 +325,10 @@ namespace Common.Weltaren
         {
             double max = double.MinValue;
             double min = double.MaxValue;
-            bool tmpFlag = false;
-            MaxMinAuxValue(nSeqID, Unit.type.Humidity, ref max, ref min, ref tmpFlag);
-            GetCustomMaxMin(nSeqID, Unit.type.Humidity, ref max, ref min, ref tmpFlag);
-            return tmpFlag ? Math.Abs(max - min) : 0;
+            bool bFind = false;
+            MaxMinAuxValue(nSeqID, Unit.type.Humidity, ref max, ref min, ref bFind);
+            GetCustomMaxMin(nSeqID, Unit.type.Humidity, ref max, ref min, ref bFind);
+            return bFind ? Math.Abs(max - min) : 0;
         }
         /// <summary>
         /// 计算辅助湿度极差(%)
