@@ -219,8 +219,8 @@ namespace Common.Weltaren
                 var data = _fileReader.ReadBytes(totalLen);
                 // The count comes from the bytes actually read, so at end of file fewer than
                 // nCount records come back.
-                var c = data.Count() / len;
-                list = StructChange.BytesToStruct<T>(data, c);
+                var nReadCount = data.Count() / len;
+                list = StructChange.BytesToStruct<T>(data, nReadCount);
             }
             catch (Exception ex)
             {
@@ -293,24 +293,24 @@ namespace Common.Weltaren
                     if (_headInfo.piSim.nBegin + pos > (uint)FileSize)
                         break;
 
-                    var len = Marshal.SizeOf(typeof(WeltarenDefine.WeltarenSimHead));
+                    var headLen = Marshal.SizeOf(typeof(WeltarenDefine.WeltarenSimHead));
                     // A truncated entry ends the scan, but entries already read are still applied
                     // to the steps.
-                    if (_headInfo.piSim.nLen - pos < len)
+                    if (_headInfo.piSim.nLen - pos < headLen)
                     {
-                        LogFile.LogErr($"加载SIM信息失败，当前位置{pos},SIM数据块长度{_headInfo.piSim.nLen},头信息长度{len}");
+                        LogFile.LogErr($"加载SIM信息失败，当前位置{pos},SIM数据块长度{_headInfo.piSim.nLen},头信息长度{headLen}");
                         break;
                     }
-                    var simHead = (WeltarenDefine.WeltarenSimHead)StructChange.BytesToStruct(_fileReader.ReadBytes(len), typeof(WeltarenDefine.WeltarenSimHead));
-                    pos += len;
-                    var len2 = (int)(simHead.dwOffeset - len);
-                    if (_headInfo.piSim.nLen - pos < len2)
+                    var simHead = (WeltarenDefine.WeltarenSimHead)StructChange.BytesToStruct(_fileReader.ReadBytes(headLen), typeof(WeltarenDefine.WeltarenSimHead));
+                    pos += headLen;
+                    var dataLen = (int)(simHead.dwOffeset - headLen);
+                    if (_headInfo.piSim.nLen - pos < dataLen)
                     {
-                        LogFile.LogErr($"加载SIM信息失败，当前位置{pos},SIM数据块长度{_headInfo.piSim.nLen},SIM数据长度{len2}");
+                        LogFile.LogErr($"加载SIM信息失败，当前位置{pos},SIM数据块长度{_headInfo.piSim.nLen},SIM数据长度{dataLen}");
                         break;
                     }
-                    var simBuf = _fileReader.ReadBytes(len2);
-                    pos += len2;
+                    var simBuf = _fileReader.ReadBytes(dataLen);
+                    pos += dataLen;
                     var simKey = StrChg.BufToStr16(simHead.btGuid, false);
                     // A repeated GUID overwrites the earlier payload in the dictionary, while the
                     // list keeps both in file order.
@@ -398,23 +398,23 @@ namespace Common.Weltaren
                 // the header.
                 while (pos < _headInfo.piGUIDFile.nLen)
                 {
-                    var len = Marshal.SizeOf(typeof(WeltarenDefine.WeltarenSimHead));
-                    if (_headInfo.piGUIDFile.nLen - pos < len)
+                    var headLen = Marshal.SizeOf(typeof(WeltarenDefine.WeltarenSimHead));
+                    if (_headInfo.piGUIDFile.nLen - pos < headLen)
                     {
-                        LogFile.LogErr($"加载GUID文件信息失败，当前位置{pos},SIM数据块长度{_headInfo.piGUIDFile.nLen},头信息长度{len}");
+                        LogFile.LogErr($"加载GUID文件信息失败，当前位置{pos},SIM数据块长度{_headInfo.piGUIDFile.nLen},头信息长度{headLen}");
                         break;
                     }
 
-                    var guidHead = (WeltarenDefine.WeltarenSimHead)StructChange.BytesToStruct(_fileReader.ReadBytes(len), typeof(WeltarenDefine.WeltarenSimHead));
-                    pos += len;
-                    var len2 = (int)(guidHead.dwOffeset - len);
-                    if (_headInfo.piGUIDFile.nLen - pos < len2)
+                    var guidHead = (WeltarenDefine.WeltarenSimHead)StructChange.BytesToStruct(_fileReader.ReadBytes(headLen), typeof(WeltarenDefine.WeltarenSimHead));
+                    pos += headLen;
+                    var dataLen = (int)(guidHead.dwOffeset - headLen);
+                    if (_headInfo.piGUIDFile.nLen - pos < dataLen)
                     {
-                        LogFile.LogErr($"加载GUID文件信息失败，当前位置{pos},SIM数据块长度{_headInfo.piGUIDFile.nLen},SIM数据长度{len2}");
+                        LogFile.LogErr($"加载GUID文件信息失败，当前位置{pos},SIM数据块长度{_headInfo.piGUIDFile.nLen},SIM数据长度{dataLen}");
                         break;
                     }
-                    var buf = _fileReader.ReadBytes(len2);
-                    pos += len2;
+                    var buf = _fileReader.ReadBytes(dataLen);
+                    pos += dataLen;
                     var guidKey = StrChg.BufToStr16(guidHead.btGuid, false);
                     dicBuf[guidKey] = buf;
                 }
