@@ -266,7 +266,7 @@ namespace Common.Ndc
                 // - 1].
                 if (step.ListStep.Count < cnd.StepID)
                     return false;
-                var st = step.ListStep[(int)cnd.StepID - 1];
+                var st = step.ListStep[cnd.StepID - 1];
                 if (string.IsNullOrWhiteSpace(st.Limit.limitCurr))
                     return false;
 
@@ -288,7 +288,7 @@ namespace Common.Ndc
                 Seek(0, i);
                 if (!IsOK())
                     continue;
-                uint nStepID = (uint)StepID();
+                uint nStepID = StepID();
                 // nFirstStepSeqID marks where the current step starts, so NoRecord can count
                 // records within that step.
                 if (nStepID != nLastStepID)

@@ -1163,7 +1163,7 @@ namespace Common.Ndc
         {
             // Current strings are formatted with the current step range. That range is read after
             // the aux scan has moved the cursor.
-            return u.ToDisplayCurrStr(MaxAuxCurr(nSeqID).ToString(), (int)CurStepRange(), false);
+            return u.ToDisplayCurrStr(MaxAuxCurr(nSeqID).ToString(), CurStepRange(), false);
         }
         public double MinAuxCurr(UInt32 nSeqID)
         {
@@ -1180,7 +1180,7 @@ namespace Common.Ndc
         }
         public string MinAuxCurr(SystemUnit u, UInt32 nSeqID)
         {
-            return u.ToDisplayCurrStr(MinAuxCurr(nSeqID).ToString(), (int)CurStepRange(), false);
+            return u.ToDisplayCurrStr(MinAuxCurr(nSeqID).ToString(), CurStepRange(), false);
         }
         public double DiffAuxCurr(UInt32 nSeqID)
         {
@@ -1197,7 +1197,7 @@ namespace Common.Ndc
         }
         public string DiffAuxCurr(SystemUnit u, UInt32 nSeqID)
         {
-            return u.ToDisplayCurrStr(DiffAuxCurr(nSeqID).ToString(), (int)CurStepRange(), false);
+            return u.ToDisplayCurrStr(DiffAuxCurr(nSeqID).ToString(), CurStepRange(), false);
         }
         /// <summary>
         /// Example: channel readings of 1.0 and 3.0 give a total of 4.0, a count of 2, and an
@@ -1218,7 +1218,7 @@ namespace Common.Ndc
         }
         public string AvgAuxCurr(SystemUnit u, UInt32 nSeqID)
         {
-            return u.ToDisplayCurrStr(AvgAuxCurr(nSeqID).ToString(), (int)CurStepRange(), false);
+            return u.ToDisplayCurrStr(AvgAuxCurr(nSeqID).ToString(), CurStepRange(), false);
         }
         public double MaxAuxTemp(UInt32 nSeqID)
         {

@@ -285,7 +285,7 @@ namespace Common.Ndc
         private void GetAuxCurveData(uint nFirstSeqID, uint nMainDataCount, uint nTotalDataCount, string strPath, Tuple<List<string>, List<uint>, List<byte>> item, Dictionary<string, List<List<double>>> dicAuxData, IntPtr pBufDetail, NdcDefine.NdcVer currNdcVer)
         {
             uint nAllDataCount = nMainDataCount;
-            uint nEachDataSettingLen = (uint)nAllDataCount;
+            uint nEachDataSettingLen = nAllDataCount;
             IntPtr strFilePath = Marshal.StringToHGlobalUni(strPath);
             byte[] listAxisType = item.Item2.SelectMany(BitConverter.GetBytes).ToArray();
 
@@ -433,7 +433,7 @@ namespace Common.Ndc
         private void GetGarravexCurveData(uint nFirstSeqID, uint nMainDataCount, string strPath, int nCount, List<byte> listBuf, List<AxisType> listAxisType, Dictionary<AxisType, List<List<double>>> dicGarravexData, IntPtr pBufDetail)
         {
             uint nAllDataCount = nMainDataCount;
-            uint nEachDataSettingLen = (uint)nAllDataCount;
+            uint nEachDataSettingLen = nAllDataCount;
             IntPtr strFilePath = Marshal.StringToHGlobalUni(strPath);
             GCHandle hdlAuxParam = GCHandle.Alloc(listBuf.ToArray(), GCHandleType.Pinned);
             IntPtr ptrBuf = hdlAuxParam.AddrOfPinnedObject();
@@ -568,7 +568,7 @@ namespace Common.Ndc
         private void GetSmbusCurveData(uint nFirstSeqID, uint nMainDataCount, string strPath, Tuple<List<BitRegister>, List<AxisType>> item, Dictionary<AxisType, List<List<double>>> dicSmbusData, IntPtr pBufDetail)
         {
             uint nAllDataCount = nMainDataCount;
-            uint nEachDataSettingLen = (uint)nAllDataCount;
+            uint nEachDataSettingLen = nAllDataCount;
             IntPtr strFilePath = Marshal.StringToHGlobalUni(strPath);
 
             List<byte> listBuf = new List<byte>();

@@ -97,7 +97,7 @@ namespace Common.Ndc
                             // nStepCount is passed by ref, and the reader may lower it to the
                             // number of records it actually wrote. Only that many records are
                             // parsed.
-                            result = GetStepList(tmpNdcPath, (byte)cnd.IsCumnlate, tmpBuf, ref nStepCount, maxSeqID,
+                            result = GetStepList(tmpNdcPath, cnd.IsCumnlate, tmpBuf, ref nStepCount, maxSeqID,
                                 listNdcFile[fileIdx1].Item2);
                             
                         }
@@ -162,7 +162,7 @@ namespace Common.Ndc
         public static List<NdcDefine.StepInfo> BytesToStruct(byte[] bytes, int structCount)
         {
             List<NdcDefine.StepInfo>  list = new List<NdcDefine.StepInfo>();
-            list.Capacity = (int) structCount;
+            list.Capacity = structCount;
             
             Type type = typeof(NdcDefine.StepInfo);
             int size = Marshal.SizeOf(type);
@@ -723,7 +723,7 @@ namespace Common.Ndc
                         {
                             // The last batch takes the remainder. Example: 12,000,000 records give
                             // batches of 5,000,000, then 5,000,000, then 2,000,000.
-                            getCount = (uint) nCurrRead % 5000000;
+                            getCount = nCurrRead % 5000000;
                         }
 
                         var tBufLength = getCount;
@@ -809,7 +809,7 @@ namespace Common.Ndc
                                     // Aux, GARRAVEX, SMBUS, custom-variable and adapter values are read
                                     // over the same range, using tmpBufData, which still holds
                                     // this batch's main columns.
-                                    GetAuxCurveData((uint)nMaxCount, tBufNo, tBufLength, fileName, key.Value, dicStr, tmpBufData, p.Item1.RealNdcVersion);
+                                    GetAuxCurveData(nMaxCount, tBufNo, tBufLength, fileName, key.Value, dicStr, tmpBufData, p.Item1.RealNdcVersion);
                                 }
                             }
 
@@ -819,7 +819,7 @@ namespace Common.Ndc
                                 {
                                     string strGarravexPath = p.Item1.DicPathAuxGARRAVEX[key.Key];
                                 
-                                    GetGarravexSignalCurveData((uint)nMaxCount, tBufNo,  strGarravexPath, key.Value, dicDataGarravex, tmpBufData);
+                                    GetGarravexSignalCurveData(nMaxCount, tBufNo,  strGarravexPath, key.Value, dicDataGarravex, tmpBufData);
                                 }
                             }
                             foreach (var key in dicSmbusPath)
@@ -828,7 +828,7 @@ namespace Common.Ndc
                                 {
                                     string strGarravexPath = p.Item1.DicPathAuxGARRAVEX[key.Key];
                                 
-                                    GetSmbusCurveData((uint)nMaxCount, tBufNo, strGarravexPath, key.Value, dicSmbusData, tmpBufData);
+                                    GetSmbusCurveData(nMaxCount, tBufNo, strGarravexPath, key.Value, dicSmbusData, tmpBufData);
                                 }
                             }
                             
@@ -838,7 +838,7 @@ namespace Common.Ndc
                                 {
                                     string strGarravexPath = p.Item1.DicPathAuxGARRAVEX[key.Key];
                                 
-                                    GetCustomVarCurveData((uint)nMaxCount, tBufNo, strGarravexPath, key.Value, dicGarravexData, tmpBufData);
+                                    GetCustomVarCurveData(nMaxCount, tBufNo, strGarravexPath, key.Value, dicGarravexData, tmpBufData);
                                 }
                             }
 
@@ -848,7 +848,7 @@ namespace Common.Ndc
                                 {
                                     string strGarravexPath = p.Item1.DicPathAuxGARRAVEX[key.Key];
                                 
-                                    GetAdapterCurveData((uint)nMaxCount, tBufNo, strGarravexPath, key.Value, dicAdapterData, tmpBufData);
+                                    GetAdapterCurveData(nMaxCount, tBufNo, strGarravexPath, key.Value, dicAdapterData, tmpBufData);
                                 }
                             }
                         }

@@ -298,9 +298,9 @@ public partial class NdcFile:IDisposable, IBTSFile, IPool
                                 // The non-plus continuation file stores aux data by AuxID. The
                                 // requested id is matched as RealChlID + 1, so channel 0 answers
                                 // to id 1.
-                                if ((int)ac.RealChlID + 1 == nAuxId)
+                                if (ac.RealChlID + 1 == nAuxId)
                                 {
-                                    nAuxId = (int)ac.AuxID;
+                                    nAuxId = ac.AuxID;
                                     break;
                                 }
                             }
@@ -486,7 +486,7 @@ public partial class NdcFile:IDisposable, IBTSFile, IPool
         List<int> listAuxId = new List<int>();
         foreach(var item in dicCurrAux)
         {
-            int nAuxId = (int)AuxKey.GetAuxID(item.Key);
+            int nAuxId = AuxKey.GetAuxID(item.Key);
             int nAuxTp = AuxKey.GetAuxType(item.Key);
             int nAuxTpId = AuxKey.GetAuxTypeID(item.Key);
             if (nAuxTp == AuxKey.GetAuxType(nAuxKey) && nAuxTpId == AuxKey.GetAuxTypeID(nAuxKey))
@@ -494,7 +494,7 @@ public partial class NdcFile:IDisposable, IBTSFile, IPool
                 listAuxId.Add(nAuxId);
             }
         }
-        int NewAuxId = (int)AuxKey.GetAuxID(nAuxKey);
+        int NewAuxId = AuxKey.GetAuxID(nAuxKey);
         int currIndex = listAuxId.IndexOf(NewAuxId);
         // The mapping relies on both dictionaries listing matching aux channels in the same order.
         // If the position has no counterpart, the key passes through unchanged.

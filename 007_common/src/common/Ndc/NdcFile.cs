@@ -183,7 +183,7 @@ namespace Common.Ndc
                     }
                     else
                     {
-                        nSize += (uint)ValueType.GetSize(df.ValueType);  //当前df参数大小
+                        nSize += ValueType.GetSize(df.ValueType);  //当前df参数大小
                         uDfPos = (uint)df.DfPos;
                     }
 
@@ -1018,7 +1018,7 @@ namespace Common.Ndc
                     int nGetState = 0;
                     using (FuncTime func = new FuncTime($"工步信息{listNdcFile[i].Item1.FullFilePathMain}", 1000, true))
                     {
-                        nGetState = (int)GetStepList(zNDCPath, cnd.IsCumnlate, pStepBuf, ref nStepCount, /*--dwFirstSeqID统一从1开始*/1, listNdcFile[i].Item2);
+                        nGetState = GetStepList(zNDCPath, cnd.IsCumnlate, pStepBuf, ref nStepCount, /*--dwFirstSeqID统一从1开始*/1, listNdcFile[i].Item2);
                     }
                     pSteps.Free();
 
