@@ -861,7 +861,7 @@ namespace Common.Weltaren
             // The 31457280-byte budget (30 MiB) is split evenly across all position keys, so each
             // key's pool gets the same share. An empty DicDataPos would make this a division by
             // zero.
-            int nSize = (int)DicDataPos.Count();
+            int nSize = DicDataPos.Count();
             int nCount = 31457280 / nSize;
             return nCount;
         }

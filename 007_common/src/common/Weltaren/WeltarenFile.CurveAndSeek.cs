@@ -92,7 +92,7 @@ namespace Common.Weltaren
                                     string key = string.Format("{0}-{1}", curveData.Line.AuxDataType, nAuxKey);
                                     
                                     
-                                    AxisType axisType = AuxDataType.TypeToAxisType9(curveData.Line.AuxDataType, (int)nAuxKey);
+                                    AxisType axisType = AuxDataType.TypeToAxisType9(curveData.Line.AuxDataType, nAuxKey);
                                     curveData.ListAuxDataKey.Add(new Tuple<long, AuxDataType.type>(nAuxKey, curveData.Line.AuxDataType));
                                     // In this branch the target is the per-key list in DicData,
                                     // not ListData. This keeps each expanded channel separate

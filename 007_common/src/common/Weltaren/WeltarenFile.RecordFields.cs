@@ -21,7 +21,7 @@ namespace Common.Weltaren
                 switch (_weltarenVer)
                 {
                     case FileVer.Ver9021:
-                        return (byte)_tmpDf9021.Value.btAuxChlIndex;
+                        return _tmpDf9021.Value.btAuxChlIndex;
                     case FileVer.Ver9022:
                         // 9022 records expose no auxiliary channel ID, so 0 is returned for that
                         // format.

@@ -204,7 +204,7 @@ namespace Common.Weltaren
                     var gcLogPos = GCHandle.Alloc(arrayLogPos, GCHandleType.Pinned);
                     IntPtr pLogPosBuf = gcLogPos.AddrOfPinnedObject();
 
-                    int ret = GetWeltarenDataInfo(pFilePath, pStepBuf, ref nStepCount, pMainPosBuf, pAuxPosBuf, (uint)nLastSeq, (uint)listAuxID.Count, pLogPosBuf, ref nLogCount, pCustomDf);
+                    int ret = GetWeltarenDataInfo(pFilePath, pStepBuf, ref nStepCount, pMainPosBuf, pAuxPosBuf, nLastSeq, (uint)listAuxID.Count, pLogPosBuf, ref nLogCount, pCustomDf);
                     if (gcAuxPos.IsAllocated) gcAuxPos.Free();
                     if (gcCustomDf.IsAllocated) gcCustomDf.Free();
                     if (ret == 0)
@@ -341,7 +341,7 @@ namespace Common.Weltaren
                 {
                     nAxisType = (int)(t),
                     btValueType = (byte)(dfParam.ValueType),
-                    nPos = (Int32)dfParam.DfPos,
+                    nPos = dfParam.DfPos,
                 };
             }
         }
