@@ -103,7 +103,7 @@ namespace TestCSharp
                     }
 
                     StylesTable tab = ((XSSFWorkbook)wb).GetStylesSource();
-                    XSSFCellStyle dateTimeStyle = (XSSFCellStyle)tab.CreateCellStyle();
+                    XSSFCellStyle dateTimeStyle = tab.CreateCellStyle();
                     IDataFormat dataFormat = wb.CreateDataFormat();
                     dateTimeStyle.DataFormat = dataFormat.GetFormat("yyyy-mm-dd hh:mm:ss");
                     // PutStyle returns the style's index in the styles table. That index is
@@ -111,21 +111,21 @@ namespace TestCSharp
                     // be registered before the save streams the rows.
                     _DateTimeStyle = (uint)tab.PutStyle(dateTimeStyle);
 
-                    XSSFCellStyle tmpStyle1 = (XSSFCellStyle)tab.CreateCellStyle();
+                    XSSFCellStyle tmpStyle1 = tab.CreateCellStyle();
                     // PutNumberFormat returns the new format id, which becomes the style's
                     // DataFormat, so volt-like columns show 5 decimals.
                     tmpStyle1.DataFormat = (short)tab.PutNumberFormat("0.00000");
                     _DoubleStyle1 = (uint)tab.PutStyle(tmpStyle1);
 
                     StylesTable tab2 = ((XSSFWorkbook)wb).GetStylesSource();
-                    XSSFCellStyle tmpStyle2 = (XSSFCellStyle)tab2.CreateCellStyle();
+                    XSSFCellStyle tmpStyle2 = tab2.CreateCellStyle();
                     // Built-in "0.00" needs no new number format entry. It is the same styles
                     // table as tab, fetched again.
                     tmpStyle2.SetDataFormat(HSSFDataFormat.GetBuiltinFormat("0.00"));
                     _DoubleStyle2 = (uint)tab2.PutStyle(tmpStyle2);
 
                     //表头样式
-                    XSSFCellStyle headStyle = (XSSFCellStyle)tab.CreateCellStyle();
+                    XSSFCellStyle headStyle = tab.CreateCellStyle();
 
                     //单元格文本位置
                     headStyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
@@ -144,7 +144,7 @@ namespace TestCSharp
 
                     //字体类型
                     font.FontName = "宋体";
-                    font.Color = (short)NPOI.HSSF.Util.HSSFColor.Red.Index;
+                    font.Color = NPOI.HSSF.Util.HSSFColor.Red.Index;
                     //把字体应用到当前样式
                     headStyle.SetFont(font);
                     // Header style index is used for every cell of row 0 written in
