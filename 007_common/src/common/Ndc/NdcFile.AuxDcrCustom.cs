@@ -711,8 +711,7 @@ namespace Common.Ndc
                 case AuxDataType.DataType.Thickness:
                 case AuxDataType.DataType.Flow:
                 case AuxDataType.DataType.IR:
-                    ushort uValue = (ushort)value;
-                    return uValue;
+                    return (ushort)value;
                 default:
                     return value;
             }
