@@ -862,8 +862,7 @@ namespace Common.Weltaren
             // key's pool gets the same share. An empty DicDataPos would make this a division by
             // zero.
             int nSize = DicDataPos.Count();
-            int nCount = 31457280 / nSize;
-            return nCount;
+            return 31457280 / nSize;
         }
 
         /// <summary>

@@ -244,15 +244,13 @@ namespace Common.Weltaren
                     // 9-series files use a record size taken from the file (_dfSize9022) instead
                     // of the fixed WeltarenData29 struct size.
                     var len = (int)(nCount * _dfSize9022);
-                    var data = _fileReader.ReadBytes(len);
-                    return data;
+                    return _fileReader.ReadBytes(len);
                 }
                 else
                 {
                     var len = Marshal.SizeOf(typeof(WeltarenData29));
                     var totalLen = nCount * len;
-                    var data = _fileReader.ReadBytes(totalLen);
-                    return data;
+                    return _fileReader.ReadBytes(totalLen);
                 }
             }
             catch (Exception ex)

@@ -591,8 +591,7 @@ namespace Common.Weltaren
             var gcBufData = GCHandle.Alloc(arrayData, GCHandleType.Pinned);
             IntPtr pBufData = gcBufData.AddrOfPinnedObject();
 
-            UInt32 dataCnt = nDataCount;
-            uint curCount = dataCnt;
+            uint curCount = nDataCount;
             int ret = GetWeltarenData(pFilePath, pBufDType, (uint)(listPair.Count), pBufData, nFirstSeqID, ref curCount, (ulong)(nLastStepTotalTime), pCustomDf);
             if (ret == 0)
             {
