@@ -238,7 +238,8 @@ namespace Common.Ndc
                         // For these four step types the charge and discharge times are added
                         // across the split. For all other types the later part's value is used as
                         // it stands.
-                        if (lastStep.btStepType == 17 || lastStep.btStepType == 16 || lastStep.btStepType == 25 || lastStep.btStepType == 30)
+                        if (lastStep.btStepType == (byte)Common.StepType.type.sim || lastStep.btStepType == (byte)Common.StepType.type.pulse ||
+                            lastStep.btStepType == (byte)Common.StepType.type.Slope || lastStep.btStepType == (byte)Common.StepType.type.cv)
                         {
                             lastStep.nChgTime = NdcDefine.Add(lastStep.nChgTime, firstStepTmp.nChgTime);
                             lastStep.nDChgTime = NdcDefine.Add(lastStep.nDChgTime, firstStepTmp.nDChgTime);
