@@ -39,7 +39,7 @@ namespace Common.Ndc
             head.btTimeZoneMin = (SByte)(_timeZoneAllMin % 60);
             // Flag 7 marks the step file header. The log file uses 9, auxiliary data files use 5,
             // the aux index head uses 3 and aux index entries use 4.
-            head.wFlag = 7;
+            head.wFlag = (ushort)NdcDefine.NdcFlag.CAP_STEP_HEAD;
             SetVersion(ref head, strVersion);
             SetTestGuid(ref head, strTestGuid);
 
@@ -155,7 +155,7 @@ namespace Common.Ndc
                     head.wVersion = (ushort)_ndcVersion;
                     head.btTimeZone = _timeZone;
                     head.btTimeZoneMin = (SByte)(_timeZoneAllMin % 60);
-                    head.wFlag = 5;
+                    head.wFlag = (ushort)NdcDefine.NdcFlag.AUX_HEAD;
                     SetVersion(ref head, strVersion);
                     SetTestGuid(ref head, strTestGuid);
 
@@ -389,7 +389,7 @@ namespace Common.Ndc
                 // the values it was read with.
                 if (nCount <= 0)
                 {
-                    auxHead.wFlag = 3;
+                    auxHead.wFlag = (ushort)NdcDefine.NdcFlag.AUX_INDEX_HEAD;
                     auxHead.wVersion = (ushort)this._ndcVersion;
                 }
                 bool bNeedWrite = false;
@@ -400,7 +400,7 @@ namespace Common.Ndc
                     if (!_dicPathAux.ContainsKey((long)auxChl.AuxID))
                     {
                         NdcDefine.NdcAuxIndex auxIndex = new NdcDefine.NdcAuxIndex();
-                        auxIndex.wFlag = 4;
+                        auxIndex.wFlag = (ushort)NdcDefine.NdcFlag.AUX_INDEX_DATA;
                         // Fixed 500-byte name field. The converted path must fit, or CopyTo throws
                         // and the catch block logs it.
                         auxIndex.szFileName = new byte[500];
@@ -432,7 +432,7 @@ namespace Common.Ndc
                         head.wVersion = (ushort)_ndcVersion;
                         head.btTimeZone = _timeZone;
                         head.btTimeZoneMin = (SByte)(_timeZoneAllMin % 60);
-                        head.wFlag = 5;
+                        head.wFlag = (ushort)NdcDefine.NdcFlag.AUX_HEAD;
                         theMyWriter.Seek(0, SeekOrigin.Begin);
                         theMyWriter.Write(StructChange.StructToBytes(head));
 
@@ -492,7 +492,7 @@ namespace Common.Ndc
             head.wVersion = (ushort)_ndcVersion;
             head.btTimeZone = _timeZone;
             head.btTimeZoneMin = (SByte)(_timeZoneAllMin % 60);
-            head.wFlag = 9;
+            head.wFlag = (ushort)NdcDefine.NdcFlag.LOG_HEAD;
             SetVersion(ref head, strVersion);
             SetTestGuid(ref head, strTestGuid);
 

@@ -28,7 +28,7 @@ namespace Common.Ndc
 			for (int Count = 0; Count < nBlockCount; Count++)
 			{
 				// generate log curve flag
-				ndcBuf[Count].wFlag = 10;
+				ndcBuf[Count].wFlag = (ushort)NdcDefine.Flag.LogLayer;
 
 				// Each record is serialized on its own so its CRC covers only that record; the CRC
 				// object is reset per record for the same reason.
@@ -60,7 +60,7 @@ namespace Common.Ndc
 			{
 				// The flag is set on the caller's array itself, so ndcBuf keeps wFlag 10 after the
 				// call.
-				ndcBuf[Count].wFlag = 10;
+				ndcBuf[Count].wFlag = (ushort)NdcDefine.Flag.LogLayer;
 
 				byte[] buffer = StructChange.StructToBytes(ndcBuf[Count]);
 				crc32.Reset();
@@ -84,7 +84,7 @@ namespace Common.Ndc
 			Crc32 crc32 = new Crc32();
 			for (int Count = 0; Count < nBlockCount; Count++)
 			{
-				ndcBuf[Count].wFlag = 10;
+				ndcBuf[Count].wFlag = (ushort)NdcDefine.Flag.LogLayer;
 
 				byte[] buffer = StructChange.StructToBytes(ndcBuf[Count]);
 				crc32.Reset();
@@ -731,9 +731,9 @@ namespace Common.Ndc
             }
 
             //文件类型
-            if (NdcHead.wFlag != 1
-                && NdcHead.wFlag != 5
-                && NdcHead.wFlag != 9
+            if (NdcHead.wFlag != (int)NdcDefine.NdcFlag.MAIN_HEAD
+                && NdcHead.wFlag != (int)NdcDefine.NdcFlag.AUX_HEAD
+                && NdcHead.wFlag != (int)NdcDefine.NdcFlag.LOG_HEAD
                 && !NdcDefine.IsPlus(this._realNdcVersion))
             {
                 _errCode = string.Format(Common.Resource.Resource1.undefineNdcVerType, NdcHead.wFlag, NdcHead.wVersion);
@@ -746,7 +746,7 @@ namespace Common.Ndc
             }
 
             //主文件类型判断
-            if (NdcHead.wFlag != 1)
+            if (NdcHead.wFlag != (int)NdcDefine.NdcFlag.MAIN_HEAD)
             {
                 _errCode = string.Format(Common.Resource.Resource1.undefineNdcType, NdcHead.wFlag);
 
@@ -877,8 +877,8 @@ namespace Common.Ndc
             }
 
             //文件类型
-            if (NdcHead9.wFlag != 1
-                && NdcHead9.wFlag != 9
+            if (NdcHead9.wFlag != (int)NdcDefine.NdcFlag.MAIN_HEAD
+                && NdcHead9.wFlag != (int)NdcDefine.NdcFlag.LOG_HEAD
                 && !NdcDefine.IsPlus(this._realNdcVersion))
             {
                 _errCode = string.Format(Common.Resource.Resource1.undefineNdcVerType, NdcHead9.wFlag, NdcHead9.wVersion);
@@ -891,7 +891,7 @@ namespace Common.Ndc
             }
 
             //主文件类型判断
-            if (NdcHead9.wFlag != 1)
+            if (NdcHead9.wFlag != (int)NdcDefine.NdcFlag.MAIN_HEAD)
             {
                 _errCode = string.Format(Common.Resource.Resource1.undefineNdcType, NdcHead9.wFlag);
 
@@ -1159,7 +1159,7 @@ namespace Common.Ndc
                     return false;
                 }
 
-				if (NdcHead.wFlag != 7)
+				if (NdcHead.wFlag != (int)NdcDefine.NdcFlag.CAP_STEP_HEAD)
 				{
 					_errCode = string.Format(Common.Resource.Resource1.undefineNdcStepFileType, NdcHead.wFlag);
 					LogFile.LogErr(_errCode);
@@ -1202,7 +1202,7 @@ namespace Common.Ndc
 				}
 
 				// Log files must have flag 9; any other flag closes the log stream and fails.
-				if (NdcHead.wFlag != 9)
+				if (NdcHead.wFlag != (int)NdcDefine.NdcFlag.LOG_HEAD)
 				{
 					_errCode = string.Format(Common.Resource.Resource1.undefineNdcLogFileType, NdcHead.wFlag);
 					LogFile.LogErr(_errCode);

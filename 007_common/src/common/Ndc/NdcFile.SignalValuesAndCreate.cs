@@ -1402,9 +1402,8 @@ namespace Common.Ndc
             ndcHead.wVersion = (ushort)_ndcVersion;
             ndcHead.btTimeZone = _timeZone;
             ndcHead.btTimeZoneMin = (sbyte)(_timeZoneAllMin % 60);
-            // Run-info uses a literal flag of 18 instead of a named NdcFlag value, and does not
-            // set _mainFileDataFlag.
-            ndcHead.wFlag = 18;
+            // Run-info writes its own flag, RUN_INFO (18), and does not set _mainFileDataFlag.
+            ndcHead.wFlag = (ushort)NdcDefine.NdcFlag.RUN_INFO;
             SetVersion(ref ndcHead, strVersion);
             SetTestGuid(ref ndcHead, strTestGuid);
             WriteNdcHead(_dicFileWriter[key], ndcHead);

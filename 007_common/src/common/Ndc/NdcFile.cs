@@ -761,7 +761,7 @@ namespace Common.Ndc
                 for (int i = 0; i < nCountPhystricalBlock; i++)
                 {
                     NdcDefine.NdcLogV15 log = new NdcDefine.NdcLogV15();
-                    log.wFlag = 10;    //标记字段
+                    log.wFlag = (ushort)NdcDefine.Flag.LogLayer;    //标记字段
                     // The array is always sized to full capacity, even for the last block.
                     // Marshalling a fixed-size struct needs an array of the declared length, and
                     // unused slots are left at default values.
@@ -825,7 +825,7 @@ namespace Common.Ndc
             h.wVersion = (ushort)_ndcVersion;    // 生成的NDC版本直接使用_ndcVersion的值
             h.btTimeZone = _timeZone;
             h.btTimeZoneMin = (sbyte)(_timeZoneAllMin % 60);
-            h.wFlag = 9;    //标记字段
+            h.wFlag = (ushort)NdcDefine.NdcFlag.LOG_HEAD;    //标记字段
 
             // For the log file this field holds the record size of WeltarenLog9, not a data-record
             // size.
