@@ -29,7 +29,7 @@ namespace Common.Ndc
             listNdcFile.Add(new Tuple<NdcFile, uint, Channel>(this, 0, new Channel()));
             
             uint maxSeqID = (uint)1;
-            int fileIdx = 0;
+            int resumeFileIdx = 0;
             if (lastReadCycle != null && lastReadCycle.ListStep != null && lastReadCycle.ListStep.Count > 0)
             {
                 // The resume point is a global sequence ID and must be converted to a file index
@@ -46,7 +46,7 @@ namespace Common.Ndc
                     // ends on this file, whose count is 0.
                     for (int i = 0; i < listNdcFile.Count; i++)
                     {
-                        fileIdx = i;
+                        resumeFileIdx = i;
                         newMaxSeqID = maxSeqID - nOffset;
                         if (maxSeqID < nOffset + listNdcFile[i].Item2)
                         {
@@ -65,21 +65,21 @@ namespace Common.Ndc
             }
             
             uint nSeqAdd = 0;
-            for (int fileIdx1 = 0; fileIdx1 < listNdcFile.Count; fileIdx1++)
+            for (int fileIdx = 0; fileIdx < listNdcFile.Count; fileIdx++)
             {
                 // Files before the resume file are skipped, but their counts are still added to
                 // nSeqAdd at the bottom of the loop so the offsets stay correct.
-                if (fileIdx1 >= fileIdx)
+                if (fileIdx >= resumeFileIdx)
                 {
-                    if (fileIdx1 > fileIdx)
+                    if (fileIdx > resumeFileIdx)
                     {
                         // Only the resume file starts partway through. Every later file is read
                         // from its first record.
                         maxSeqID = (uint) 1; 
                     }
-                    var tmpNdcPath = Marshal.StringToHGlobalUni(listNdcFile[fileIdx1].Item1.FullFilePathMain);
+                    var tmpNdcPath = Marshal.StringToHGlobalUni(listNdcFile[fileIdx].Item1.FullFilePathMain);
                     uint nStepCount = 0;
-                    using (new FuncTime("工步数量" + listNdcFile[fileIdx1].Item1.FullFilePathMain, 1000, true))
+                    using (new FuncTime("工步数量" + listNdcFile[fileIdx].Item1.FullFilePathMain, 1000, true))
                     {
                         nStepCount = (uint)GetStepCount(tmpNdcPath, maxSeqID);
                     }
@@ -92,13 +92,13 @@ namespace Common.Ndc
                         GCHandle gCHandle = GCHandle.Alloc(rawdatas, GCHandleType.Pinned);
                         IntPtr tmpBuf = gCHandle.AddrOfPinnedObject();
                         int result = 0;
-                        using (new FuncTime("工步信息" + listNdcFile[fileIdx1].Item1.FullFilePathMain, 1000, true))
+                        using (new FuncTime("工步信息" + listNdcFile[fileIdx].Item1.FullFilePathMain, 1000, true))
                         {
                             // nStepCount is passed by ref, and the reader may lower it to the
                             // number of records it actually wrote. Only that many records are
                             // parsed.
                             result = GetStepList(tmpNdcPath, cnd.IsCumnlate, tmpBuf, ref nStepCount, maxSeqID,
-                                listNdcFile[fileIdx1].Item2);
+                                listNdcFile[fileIdx].Item2);
                             
                         }
                         
@@ -108,7 +108,7 @@ namespace Common.Ndc
                             List<NdcDefine.StepInfo> listStepTmp = BytesToStruct(rawdatas, (int)nStepCount);
                             // The first list that yields steps becomes the base. Its sequence IDs
                             // still need the offset of any files skipped before it.
-                            if (fileIdx1 == 0 || listStep.Count == 0)
+                            if (fileIdx == 0 || listStep.Count == 0)
                             {
                                 listStep = listStepTmp;
                                 if (nSeqAdd != 0)
@@ -133,7 +133,7 @@ namespace Common.Ndc
                 }
                 // Added even for skipped files and failed reads, so the offsets always follow the
                 // file order.
-                nSeqAdd += listNdcFile[fileIdx1].Item2;
+                nSeqAdd += listNdcFile[fileIdx].Item2;
             }
             
             // If no file gives any steps, an empty list is returned and _listCycle is left

@@ -84,27 +84,27 @@ namespace Common.Ndc
 
                         logData.Time = logTime;
 
-                        List<byte> v = new List<byte>();
+                        List<byte> listReuse = new List<byte>();
                         // The value is stored as a double holding raw bits; the first four bytes
                         // are read back as a float.
                         byte[] pValue = BitConverter.GetBytes(LData_Ceng.ListData[i]);
                         logData.Value1 = BitConverter.ToSingle(pValue, 0);
                         // Only the first four bytes of each value go into ListReuse, giving 20
                         // bytes for the five values.
-                        v.AddRange(pValue.ToList().GetRange(0, 4));
+                        listReuse.AddRange(pValue.ToList().GetRange(0, 4));
                         pValue = BitConverter.GetBytes(LData_Deng.ListData[i]);
                         logData.Value2 = BitConverter.ToSingle(pValue, 0);
-                        v.AddRange(pValue.ToList().GetRange(0, 4));
+                        listReuse.AddRange(pValue.ToList().GetRange(0, 4));
                         pValue = BitConverter.GetBytes(LData_Volt.ListData[i]);
                         logData.Value3 = BitConverter.ToSingle(pValue, 0);
-                        v.AddRange(pValue.ToList().GetRange(0, 4));
+                        listReuse.AddRange(pValue.ToList().GetRange(0, 4));
                         pValue = BitConverter.GetBytes(LData_Curr.ListData[i]);
                         logData.Value4 = BitConverter.ToSingle(pValue, 0);
-                        v.AddRange(pValue.ToList().GetRange(0, 4));
+                        listReuse.AddRange(pValue.ToList().GetRange(0, 4));
                         pValue = BitConverter.GetBytes(LData_TimeStamp.ListData[i]);
                         logData.Value5 = BitConverter.ToSingle(pValue, 0);
-                        v.AddRange(pValue.ToList().GetRange(0, 4));
-                        logData.ListReuse = v;
+                        listReuse.AddRange(pValue.ToList().GetRange(0, 4));
+                        logData.ListReuse = listReuse;
                         logData.LogIndex = BTS.ToUInt32(LData_LogIndex.ListData[i]);
                         logData.NdcVersion = ((NdcFile)file).RealNdcVersion;
                     }
@@ -164,12 +164,12 @@ namespace Common.Ndc
 
                             // ListReuse keeps the order CCap, DCap, CEng, DEng; readers of these
                             // bytes depend on that order.
-                            List<byte> v = new List<byte>();
-                            EncodeDecodeBase.EncodeValue(v, logData.CCap, false);
-                            EncodeDecodeBase.EncodeValue(v, logData.DCap, false);
-                            EncodeDecodeBase.EncodeValue(v, logData.CEng, false);
-                            EncodeDecodeBase.EncodeValue(v, logData.DEng, false);
-                            logData.ListReuse = v;
+                            List<byte> listReuse = new List<byte>();
+                            EncodeDecodeBase.EncodeValue(listReuse, logData.CCap, false);
+                            EncodeDecodeBase.EncodeValue(listReuse, logData.DCap, false);
+                            EncodeDecodeBase.EncodeValue(listReuse, logData.CEng, false);
+                            EncodeDecodeBase.EncodeValue(listReuse, logData.DEng, false);
+                            logData.ListReuse = listReuse;
                         }
                     }
 

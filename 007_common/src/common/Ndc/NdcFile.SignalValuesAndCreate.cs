@@ -616,16 +616,16 @@ namespace Common.Ndc
                 {
                     return new List<Tuple<AxisType, string[], DfParam>>();
                 }
-                var sr = new List<Tuple<AxisType, string[], DfParam>>();
+                var listVarParam = new List<Tuple<AxisType, string[], DfParam>>();
                 foreach (var item in _dicDfParam9)
                 {
                     if ((int)item.Key >= 400000 && (int)item.Key <= 499998)
                     {
-                        var temp = new[] { "VarParam", item.Value.GetGlobalIDAuxIDStr(), item.Value.Name };
-                        sr.Add(new Tuple<AxisType, string[], DfParam>(item.Key, temp, item.Value));
+                        var strTypes = new[] { "VarParam", item.Value.GetGlobalIDAuxIDStr(), item.Value.Name };
+                        listVarParam.Add(new Tuple<AxisType, string[], DfParam>(item.Key, strTypes, item.Value));
                     }
                 }
-                return sr;
+                return listVarParam;
             }
             catch (Exception ex)
             {
