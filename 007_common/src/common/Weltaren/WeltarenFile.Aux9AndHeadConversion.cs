@@ -204,7 +204,7 @@ namespace Common.Weltaren
 
                 DataFlag.AuxDataParam9 ret = new DataFlag.AuxDataParam9();
 
-                List<AuxDataType.type> ss = new List<AuxDataType.type>()
+                List<AuxDataType.type> listAuxTypes = new List<AuxDataType.type>()
                 {
                     AuxDataType.type.Aux9s_U,
                     AuxDataType.type.Aux9s_T
@@ -248,7 +248,7 @@ namespace Common.Weltaren
                         item = dicID[nAuxID];
                         item.AuxID = nAuxID;
 
-                        foreach (AuxDataType.type t in ss)
+                        foreach (AuxDataType.type t in listAuxTypes)
                         {
                             Curve.AxisType ct = AuxDataType.TypeToAxisType9(t, nAuxID);
                             if (!_dicAuxData9.ContainsKey(ct)) continue;
@@ -278,7 +278,7 @@ namespace Common.Weltaren
                     ret.ListAuxParam.Add(dicID[id]);
                 }
 
-                foreach (AuxDataType.type type in ss)
+                foreach (AuxDataType.type type in listAuxTypes)
                 {
                     if (!dicGroupByType.ContainsKey(type)) continue;
 
