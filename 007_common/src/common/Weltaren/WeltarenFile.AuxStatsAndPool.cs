@@ -747,16 +747,16 @@ namespace Common.Weltaren
             }
 
             WeltarenDataPool tmpPool = _dicWeltarenDataPool[nAuxKey];
-            uint nPos1 = DicDataPosRange[nAuxKey].Item1;
-            uint nPos2 = DicDataPosRange[nAuxKey].Item2;
+            uint nFirstPos = DicDataPosRange[nAuxKey].Item1;
+            uint nLastPos = DicDataPosRange[nAuxKey].Item2;
 
             // The start offset must lie inside the range recorded for this key, or nothing is
             // loaded.
-            if (nPos < nPos1)
+            if (nPos < nFirstPos)
             {
                 return false;
             }
-            if (nPos > nPos2)
+            if (nPos > nLastPos)
             {
                 return false;
             }
@@ -767,34 +767,34 @@ namespace Common.Weltaren
             // the pool is filled. A version not listed here reports failure.
             switch (WeltarenVer)
             {
-                case FileVer.Ver1: tmpPool.Data1 = ReadWeltarenData<WeltarenData1>(nMaxPoolSize, nPos, nPos2); break;
-                case FileVer.Ver2: tmpPool.Data2 = ReadWeltarenData<WeltarenData2>(nMaxPoolSize, nPos, nPos2); break;
+                case FileVer.Ver1: tmpPool.Data1 = ReadWeltarenData<WeltarenData1>(nMaxPoolSize, nPos, nLastPos); break;
+                case FileVer.Ver2: tmpPool.Data2 = ReadWeltarenData<WeltarenData2>(nMaxPoolSize, nPos, nLastPos); break;
                 case FileVer.Ver3:
-                case FileVer.Ver4: tmpPool.Data3 = ReadWeltarenData<WeltarenData3>(nMaxPoolSize, nPos, nPos2); break;
+                case FileVer.Ver4: tmpPool.Data3 = ReadWeltarenData<WeltarenData3>(nMaxPoolSize, nPos, nLastPos); break;
                 case FileVer.Ver5:
                 case FileVer.Ver6:
                 case FileVer.Ver7:
-                case FileVer.Ver8: tmpPool.Data5 = ReadWeltarenData<WeltarenData5>(nMaxPoolSize, nPos, nPos2); break;
-                case FileVer.Ver9: tmpPool.Data9 = ReadWeltarenData<WeltarenData9>(nMaxPoolSize, nPos, nPos2); break;
-                case FileVer.Ver10: tmpPool.Data10 = ReadWeltarenData<WeltarenData10>(nMaxPoolSize, nPos, nPos2); break;
+                case FileVer.Ver8: tmpPool.Data5 = ReadWeltarenData<WeltarenData5>(nMaxPoolSize, nPos, nLastPos); break;
+                case FileVer.Ver9: tmpPool.Data9 = ReadWeltarenData<WeltarenData9>(nMaxPoolSize, nPos, nLastPos); break;
+                case FileVer.Ver10: tmpPool.Data10 = ReadWeltarenData<WeltarenData10>(nMaxPoolSize, nPos, nLastPos); break;
                 case FileVer.Ver11:
                 case FileVer.Ver12:
                 case FileVer.Ver13:
                 case FileVer.Ver15:
-                case FileVer.Ver18: tmpPool.Data11 = ReadWeltarenData<WeltarenData11>(nMaxPoolSize, nPos, nPos2); break;
+                case FileVer.Ver18: tmpPool.Data11 = ReadWeltarenData<WeltarenData11>(nMaxPoolSize, nPos, nLastPos); break;
                 case FileVer.Ver14:
                 case FileVer.Ver16:
                 case FileVer.Ver17:
                 case FileVer.Ver20:
                 case FileVer.Ver22:
                 case FileVer.Ver23:
-                case FileVer.Ver24: tmpPool.Data14 = ReadWeltarenData<WeltarenData14>(nMaxPoolSize, nPos, nPos2); break;
-                case FileVer.Ver19: tmpPool.Data19 = ReadWeltarenData<WeltarenData19>(nMaxPoolSize, nPos, nPos2); break;
+                case FileVer.Ver24: tmpPool.Data14 = ReadWeltarenData<WeltarenData14>(nMaxPoolSize, nPos, nLastPos); break;
+                case FileVer.Ver19: tmpPool.Data19 = ReadWeltarenData<WeltarenData19>(nMaxPoolSize, nPos, nLastPos); break;
                 case FileVer.Ver25:
-                case FileVer.Ver27: tmpPool.Data25 = ReadWeltarenData<WeltarenData25>(nMaxPoolSize, nPos, nPos2); break;
+                case FileVer.Ver27: tmpPool.Data25 = ReadWeltarenData<WeltarenData25>(nMaxPoolSize, nPos, nLastPos); break;
                 case FileVer.Ver26:
                 case FileVer.Ver28:
-                case FileVer.Ver29: tmpPool.Data29 = ReadWeltarenData<WeltarenData29>(nMaxPoolSize, nPos, nPos2); break;
+                case FileVer.Ver29: tmpPool.Data29 = ReadWeltarenData<WeltarenData29>(nMaxPoolSize, nPos, nLastPos); break;
                 default:
                     return false;
             }
@@ -809,19 +809,20 @@ namespace Common.Weltaren
         /// <param name="nReadSize">读取数据长度</param>
         /// <param name="nPos">读取偏移位置</param>
         /// <returns></returns>
-        private T[] ReadWeltarenData<T>(int nReadSize, uint nPos, uint nPos2)
+        private T[] ReadWeltarenData<T>(int nReadSize, uint nPos, uint nLastPos)
         {
             // Record size comes from the marshalled layout of T, so every read length and record
             // count below is a whole multiple of that struct size.
             int nSize = Marshal.SizeOf(typeof(T));
             //调整读取长度
             nReadSize = nReadSize / nSize * nSize;
-            // nPos2 is the offset of the last record in this key's range, not the end of the data,
-            // so one record size is added to reach the end of that record. Example: with nPos =
-            // 1000, nPos2 = 1400 and nSize = 100, at most 500 bytes (five records) are read.
-            if (nReadSize > nPos2 + nSize - nPos)
+            // nLastPos is the offset of the last record in this key's range, not the end of the
+            // data, so one record size is added to reach the end of that record. Example: with
+            // nPos = 1000, nLastPos = 1400 and nSize = 100, at most 500 bytes (five records) are
+            // read.
+            if (nReadSize > nLastPos + nSize - nPos)
             {
-                nReadSize = (int)(nPos2 + nSize - nPos);
+                nReadSize = (int)(nLastPos + nSize - nPos);
             }
 
             _fileReader.Seek(nPos, SeekOrigin.Begin);
