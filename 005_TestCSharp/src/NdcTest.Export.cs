@@ -111,18 +111,18 @@ namespace TestCSharp
                     // be registered before the save streams the rows.
                     _DateTimeStyle = (uint)tab.PutStyle(dateTimeStyle);
 
-                    XSSFCellStyle tmpStyle1 = tab.CreateCellStyle();
+                    XSSFCellStyle fiveDecimalStyle = tab.CreateCellStyle();
                     // PutNumberFormat returns the new format id, which becomes the style's
                     // DataFormat, so volt-like columns show 5 decimals.
-                    tmpStyle1.DataFormat = (short)tab.PutNumberFormat("0.00000");
-                    _DoubleStyle1 = (uint)tab.PutStyle(tmpStyle1);
+                    fiveDecimalStyle.DataFormat = (short)tab.PutNumberFormat("0.00000");
+                    _FiveDecimalStyle = (uint)tab.PutStyle(fiveDecimalStyle);
 
                     StylesTable tab2 = ((XSSFWorkbook)wb).GetStylesSource();
-                    XSSFCellStyle tmpStyle2 = tab2.CreateCellStyle();
+                    XSSFCellStyle twoDecimalStyle = tab2.CreateCellStyle();
                     // Built-in "0.00" needs no new number format entry. It is the same styles
                     // table as tab, fetched again.
-                    tmpStyle2.SetDataFormat(HSSFDataFormat.GetBuiltinFormat("0.00"));
-                    _DoubleStyle2 = (uint)tab2.PutStyle(tmpStyle2);
+                    twoDecimalStyle.SetDataFormat(HSSFDataFormat.GetBuiltinFormat("0.00"));
+                    _TwoDecimalStyle = (uint)tab2.PutStyle(twoDecimalStyle);
 
                     //表头样式
                     XSSFCellStyle headStyle = tab.CreateCellStyle();
@@ -361,9 +361,9 @@ namespace TestCSharp
                     cell = GetCellValue(SystemUnit.ToDisplayValue(_exportNdc.Curr() / dStepRange, Unit.UnitIndex.A));
                     // Only current, voltage and time override the style. Other cells keep whatever
                     // style index the scratch cell carries.
-                    AddCell(e.stream, i, nCurrCell++, cell.v, cell.t, _DoubleStyle1);
+                    AddCell(e.stream, i, nCurrCell++, cell.v, cell.t, _FiveDecimalStyle);
                     cell = GetCellValue((double)SystemUnit.ToDisplayValue((float)_exportNdc.Volt(), Unit.UnitIndex.V));
-                    AddCell(e.stream, i, nCurrCell++, cell.v, cell.t, _DoubleStyle2);
+                    AddCell(e.stream, i, nCurrCell++, cell.v, cell.t, _TwoDecimalStyle);
                     cell = GetCellValue(SystemUnit.ToDisplayValue(_exportNdc.CCap() / dStepRange, Unit.UnitIndex.Ah));
                     AddCell(e.stream, i, nCurrCell++, cell.v, cell.t, cell.s);
                     cell = GetCellValue(SystemUnit.ToDisplayValue(_exportNdc.CEng() / dStepRange, Unit.UnitIndex.Wh));

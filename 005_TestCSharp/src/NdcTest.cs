@@ -40,8 +40,8 @@ namespace TestCSharp
         // 导出Excel用
         private NdcFile _exportNdc = null;
         private uint _DateTimeStyle = 0;
-        private uint _DoubleStyle1 = 0;
-        private uint _DoubleStyle2 = 0;
+        private uint _FiveDecimalStyle = 0;
+        private uint _TwoDecimalStyle = 0;
         private uint _headStyle = 0;
         private Thread _threadExportSimple;
         private XSSFCell _cell = null;
