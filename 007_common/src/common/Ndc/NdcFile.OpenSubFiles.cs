@@ -724,14 +724,14 @@ namespace Common.Ndc
                         // For a stand-alone GARRAVEX file, the number follows the last "GARRAVEX" in its
                         // name.
                         int index = strGARRAVEXName.LastIndexOf("GARRAVEX");
-                        string strFreeID = strGARRAVEXName.Substring(index + 3);
-                        int nFreeID = 0;
-                        if (!int.TryParse(strFreeID, out nFreeID))
+                        string strChlID = strGARRAVEXName.Substring(index + 3);
+                        int nChlID = 0;
+                        if (!int.TryParse(strChlID, out nChlID))
                         {
                             _errCode = string.Format(Resource.Resource1.FileNameFormatErr, FullFilePathMain);
                             return false;
                         }
-                        var nKey = AuxKey.GetGARRAVEXKey(nFreeID);
+                        var nKey = AuxKey.GetGARRAVEXKey(nChlID);
                         var fileStream = new FileStream(FullFilePathMain, FileMode.Open,
                             FileAccess.Read, FileShare.ReadWrite);
                         var fileReader = new MyBinaryReader(fileStream);
