@@ -640,10 +640,10 @@ namespace Common.Weltaren
                         if (AuxKey.IsAuxData(p.Key))
                         {
                             //同一类型的辅助数据，单位列表里都有2个，需要全部列出来
-                            DataFlag.type type1 = AuxDataFlag(p.Key);
-                            if (AuxDataType.DicAuxDatas.ContainsKey(type1))
+                            DataFlag.type auxDataFlag = AuxDataFlag(p.Key);
+                            if (AuxDataType.DicAuxDatas.ContainsKey(auxDataFlag))
                             {
-                                List<AuxDataType.type> list = AuxDataType.DicAuxDatas[type1];
+                                List<AuxDataType.type> list = AuxDataType.DicAuxDatas[auxDataFlag];
                                 foreach (AuxDataType.type t in list)
                                 {
                                     if (aUnitType == AuxDataType.UnitType(t))
