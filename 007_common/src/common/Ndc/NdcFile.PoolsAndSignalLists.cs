@@ -721,7 +721,7 @@ namespace Common.Ndc
         }
         public List<Tuple<AxisType, string[], CustomVar>> GetAllCustomVar()
         {
-            List<Tuple<AxisType, string[], CustomVar>> GetAllCustomVar = new List<Tuple<AxisType, string[], CustomVar>>();
+            List<Tuple<AxisType, string[], CustomVar>> listAllCustomVar = new List<Tuple<AxisType, string[], CustomVar>>();
             try
             {
                 int i = 0;
@@ -729,15 +729,15 @@ namespace Common.Ndc
                 {
                     string[] strTypes = new string[] { "Var", cusVar.Name };
                     AxisType type = AxisType.RightClickCustomVar1 + i;
-                    GetAllCustomVar.Add(new Tuple<AxisType, string[], CustomVar>(type, strTypes, cusVar));
+                    listAllCustomVar.Add(new Tuple<AxisType, string[], CustomVar>(type, strTypes, cusVar));
                     i++;
                 }
-                return GetAllCustomVar;
+                return listAllCustomVar;
             }
             catch (System.Exception e)
             {
                 LogFile.LogErr(e.ToString());
-                return GetAllCustomVar;
+                return listAllCustomVar;
             }
         }
         public Tuple<AxisType, string[], CustomVar> GetTupleCustomVar(List<Tuple<AxisType, string[], CustomVar>> listAllCustomVar, string strVarName)
@@ -827,7 +827,7 @@ namespace Common.Ndc
         }
         public List<Tuple<AxisType, string[], AdapterRtDfItem>> GetAllAdapter()
         {
-            List<Tuple<AxisType, string[], AdapterRtDfItem>> GetAllAdapter = new List<Tuple<AxisType, string[], AdapterRtDfItem>>();
+            List<Tuple<AxisType, string[], AdapterRtDfItem>> listAllAdapter = new List<Tuple<AxisType, string[], AdapterRtDfItem>>();
             try
             {
                 int i = 0;
@@ -837,16 +837,16 @@ namespace Common.Ndc
                 {
                     string[] strTypes = new string[] { "Adapter", buttonTx.Name };
                     AxisType type = AxisType.RightClickAdapter1 + i;
-                    GetAllAdapter.Add(new Tuple<AxisType, string[], AdapterRtDfItem>(type, strTypes, buttonTx));
+                    listAllAdapter.Add(new Tuple<AxisType, string[], AdapterRtDfItem>(type, strTypes, buttonTx));
                     i++;
                 }
 
-                return GetAllAdapter;
+                return listAllAdapter;
             }
             catch (System.Exception e)
             {
                 LogFile.LogErr(e.ToString());
-                return GetAllAdapter;
+                return listAllAdapter;
             }
         }
         public Tuple<AxisType, string[], AdapterRtDfItem> GetTupleAdapterDfItem(List<Tuple<AxisType, string[], AdapterRtDfItem>> listAdapterRtDfItem, string strName)
