@@ -15,7 +15,7 @@ namespace Common
 				// rather than reported. The current limit is compared without scaling against the
 				// given percentage of the current range. For example, with a range of 10 and a
 				// PrtRange of 110, any magnitude above 11 fails.
-				if (Math.Abs(num) > dCurrRange * (double)sysSet.PrtRange / 100.0)
+				if (Math.Abs(num) > dCurrRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.currHOutofRange);
 				}
@@ -47,7 +47,7 @@ namespace Common
 			if (!string.IsNullOrWhiteSpace(this._prt.prtCurrL))
 			{
 				double.TryParse(this._prt.prtCurrL, out num6);
-				if (Math.Abs(num6) > dCurrRange * (double)sysSet.PrtRange / 100.0)
+				if (Math.Abs(num6) > dCurrRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.currLOutofRange);
 				}
@@ -90,7 +90,7 @@ namespace Common
 				// same number is used for both the range check and the global bounds. With
 				// nVoltRange 5 and PrtRange 110, the limit is 5.5.
 				num /= 10000.0;
-				if (Math.Abs(num) > (double)nVoltRange * (double)sysSet.PrtRange / 100.0)
+				if (Math.Abs(num) > (double)nVoltRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.voltHOutofRange);
 				}
@@ -120,7 +120,7 @@ namespace Common
 				num6 /= 10000.0;
 				// Like the upper voltage, the lower voltage is checked against the magnitude only,
 				// so a negative setting passes the range test if its absolute value fits.
-				if (Math.Abs(num6) > (double)nVoltRange * (double)sysSet.PrtRange / 100.0)
+				if (Math.Abs(num6) > (double)nVoltRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.voltLOutofRange);
 				}
@@ -154,7 +154,7 @@ namespace Common
 			{
 				double.TryParse(this._prt.prtEndVoltH, out num);
 				num /= 10000.0;
-				if (Math.Abs(num) > (double)nVoltRange * (double)sysSet.PrtRange / 100.0)
+				if (Math.Abs(num) > (double)nVoltRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.outofRange, Resource.Resource.endVoltH));
 				}
@@ -164,7 +164,7 @@ namespace Common
 			{
 				double.TryParse(this._prt.prtEndVoltL, out num6);
 				num6 /= 10000.0;
-				if (Math.Abs(num6) > (double)nVoltRange * (double)sysSet.PrtRange / 100.0)
+				if (Math.Abs(num6) > (double)nVoltRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.outofRange, Resource.Resource.endVoltL));
 				}
@@ -239,7 +239,7 @@ namespace Common
 					double.TryParse(this._prt.DTime, out num18);
 					// The time must be above zero and at most 300 seconds, converted to base
 					// units, so that it is compared in the same units as the stored text.
-					if (num18 <= 0.0 || num18 > (double)SystemUnit.ToBaseValue(300f, Unit.UnitIndex.s))
+					if (num18 <= 0.0 || num18 > SystemUnit.ToBaseValue(300f, Unit.UnitIndex.s))
 					{
 						this._listCheckErr.Add(Resource.Resource.dtdtTimeErr);
 					}
@@ -415,7 +415,7 @@ namespace Common
 			{
 				// bAux is tested inside the block, so when it is false the range checks add
 				// nothing. The global-bound and order checks still run.
-				if (bAux && Math.Abs(num) > (double)nAuxVoltRange * (double)sysSet.PrtRange / 100.0)
+				if (bAux && Math.Abs(num) > (double)nAuxVoltRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.auxVoltHOutofRange);
 				}
@@ -446,7 +446,7 @@ namespace Common
 			}
 			if (nAuxVoltRange != 0 && !string.IsNullOrWhiteSpace(this._prt.auxPrtVoltL))
 			{
-				if (bAux && Math.Abs(num4) > (double)nAuxVoltRange * (double)sysSet.PrtRange / 100.0)
+				if (bAux && Math.Abs(num4) > (double)nAuxVoltRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.auxVoltLOutofRange);
 				}
@@ -485,7 +485,7 @@ namespace Common
 			}
 			if (nAuxTempRange != 0 && !string.IsNullOrWhiteSpace(this._prt.auxPrtTempH))
 			{
-				if (bAux && Math.Abs(num) > (double)nAuxTempRange * (double)sysSet.PrtRange / 100.0)
+				if (bAux && Math.Abs(num) > (double)nAuxTempRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.auxTempHOutofRange);
 				}
@@ -516,7 +516,7 @@ namespace Common
 			}
 			if (nAuxTempRange != 0 && !string.IsNullOrWhiteSpace(this._prt.auxPrtTempL))
 			{
-				if (bAux && Math.Abs(num4) > (double)nAuxTempRange * (double)sysSet.PrtRange / 100.0)
+				if (bAux && Math.Abs(num4) > (double)nAuxTempRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.auxTempLOutofRange);
 				}
@@ -537,7 +537,7 @@ namespace Common
 			// below still applies.
 			if (nAuxTempRange != 0 && !string.IsNullOrWhiteSpace(this._prt.auxTempContinueH))
 			{
-				if (bAux && Math.Abs(num) > (double)nAuxTempRange * (double)sysSet.PrtRange / 100.0)
+				if (bAux && Math.Abs(num) > (double)nAuxTempRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.tempContinueHOutofRange);
 				}
@@ -550,7 +550,7 @@ namespace Common
 			}
 			if (nAuxTempRange != 0 && !string.IsNullOrWhiteSpace(this._prt.auxTempContinueL))
 			{
-				if (bAux && Math.Abs(num4) > (double)nAuxTempRange * (double)sysSet.PrtRange / 100.0)
+				if (bAux && Math.Abs(num4) > (double)nAuxTempRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.tempContinueLOutofRange);
 				}

@@ -84,10 +84,10 @@ namespace Common
                 }
                 // Name and remark are fixed 20-byte fields in the system default code page.
                 // Padding NULs are removed after the trim.
-                msg.Name = Encoding.Default.GetString(EncodeDecodeBase.DecodeBuf(listBuf, ref nPos, (Int32)0x14));
+                msg.Name = Encoding.Default.GetString(EncodeDecodeBase.DecodeBuf(listBuf, ref nPos, 0x14));
                 msg.Name = msg.Name.Trim();
                 msg.Name = msg.Name.Replace("\0", "");
-                garravex.Remark = Encoding.Default.GetString(EncodeDecodeBase.DecodeBuf(listBuf, ref nPos, (Int32)0x14));
+                garravex.Remark = Encoding.Default.GetString(EncodeDecodeBase.DecodeBuf(listBuf, ref nPos, 0x14));
                 garravex.Remark = garravex.Remark.Trim();
                 garravex.Remark = garravex.Remark.Replace("\0", "");
                 // The fixed part of this record is 68 bytes. When the declared length exceeds the
