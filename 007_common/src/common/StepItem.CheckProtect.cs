@@ -7,15 +7,15 @@ namespace Common
 	{
 		private void CheckProtect(double dCurrRange, int nVoltRange, SystemSet sysSet, Device dev)
 		{
-			double num = 0.0;
+			double dUpper = 0.0;
 			if (!string.IsNullOrWhiteSpace(this._prt.prtCurrH))
 			{
-				double.TryParse(this._prt.prtCurrH, out num);
+				double.TryParse(this._prt.prtCurrH, out dUpper);
 				// A parse failure leaves the value at 0, so unparseable text is checked as 0
 				// rather than reported. The current limit is compared without scaling against the
 				// given percentage of the current range. For example, with a range of 10 and a
 				// PrtRange of 110, any magnitude above 11 fails.
-				if (Math.Abs(num) > dCurrRange * sysSet.PrtRange / 100.0)
+				if (Math.Abs(dUpper) > dCurrRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.currHOutofRange);
 				}
@@ -24,49 +24,49 @@ namespace Common
 					// The device-range check uses the raw value, but the global bounds are stored
 					// in display units. The value is therefore converted to amperes before it is
 					// compared with them.
-					double num2 = SystemUnit.ToDisplayValue(num, Unit.UnitIndex.A);
-					double num3;
-					double.TryParse(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtCurrH], out num3);
-					if (num2 > num3)
+					double dUpperDisplay = SystemUnit.ToDisplayValue(dUpper, Unit.UnitIndex.A);
+					double dGlobalMax;
+					double.TryParse(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtCurrH], out dGlobalMax);
+					if (dUpperDisplay > dGlobalMax)
 					{
 						this._listCheckErr.Add(Resource.Resource.currHOutofMaxLimit);
 					}
 				}
 				if (sysSet.DicStepGlobelParamMin.ContainsKey(StepGlobelParamSet.PrtCurrH) && !string.IsNullOrWhiteSpace(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtCurrH]))
 				{
-					double num4 = SystemUnit.ToDisplayValue(num, Unit.UnitIndex.A);
-					double num5;
-					double.TryParse(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtCurrH], out num5);
-					if (num4 < num5)
+					double dUpperDisplay = SystemUnit.ToDisplayValue(dUpper, Unit.UnitIndex.A);
+					double dGlobalMin;
+					double.TryParse(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtCurrH], out dGlobalMin);
+					if (dUpperDisplay < dGlobalMin)
 					{
 						this._listCheckErr.Add(Resource.Resource.currHOutofMinLimit);
 					}
 				}
 			}
-			double num6 = 0.0;
+			double dLower = 0.0;
 			if (!string.IsNullOrWhiteSpace(this._prt.prtCurrL))
 			{
-				double.TryParse(this._prt.prtCurrL, out num6);
-				if (Math.Abs(num6) > dCurrRange * sysSet.PrtRange / 100.0)
+				double.TryParse(this._prt.prtCurrL, out dLower);
+				if (Math.Abs(dLower) > dCurrRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.currLOutofRange);
 				}
 				if (sysSet.DicStepGlobelParamMax.ContainsKey(StepGlobelParamSet.PrtCurrL) && !string.IsNullOrWhiteSpace(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtCurrL]))
 				{
-					double num7 = SystemUnit.ToDisplayValue(num6, Unit.UnitIndex.A);
-					double num8;
-					double.TryParse(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtCurrL], out num8);
-					if (num7 > num8)
+					double dLowerDisplay = SystemUnit.ToDisplayValue(dLower, Unit.UnitIndex.A);
+					double dGlobalMax;
+					double.TryParse(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtCurrL], out dGlobalMax);
+					if (dLowerDisplay > dGlobalMax)
 					{
 						this._listCheckErr.Add(Resource.Resource.currLOutofMaxLimit);
 					}
 				}
 				if (sysSet.DicStepGlobelParamMin.ContainsKey(StepGlobelParamSet.PrtCurrL) && !string.IsNullOrWhiteSpace(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtCurrL]))
 				{
-					double num9 = SystemUnit.ToDisplayValue(num6, Unit.UnitIndex.A);
-					double num10;
-					double.TryParse(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtCurrL], out num10);
-					if (num9 < num10)
+					double dLowerDisplay = SystemUnit.ToDisplayValue(dLower, Unit.UnitIndex.A);
+					double dGlobalMin;
+					double.TryParse(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtCurrL], out dGlobalMin);
+					if (dLowerDisplay < dGlobalMin)
 					{
 						this._listCheckErr.Add(Resource.Resource.currLOutofMinLimit);
 					}
@@ -75,103 +75,103 @@ namespace Common
 			// This reuses the values parsed above, which stay 0 when a field is blank. The blank
 			// checks guard against that. Equal upper and lower limits are also rejected, because
 			// the upper limit must be strictly larger.
-			if (!string.IsNullOrWhiteSpace(this._prt.prtCurrH) && !string.IsNullOrWhiteSpace(this._prt.prtCurrL) && num <= num6)
+			if (!string.IsNullOrWhiteSpace(this._prt.prtCurrH) && !string.IsNullOrWhiteSpace(this._prt.prtCurrL) && dUpper <= dLower)
 			{
 				this._listCheckErr.Add(Resource.Resource.CurrUpperLargeThanLower);
 			}
-			// num and num6 are shared by every pair of checks. Each pair resets them before
+			// dUpper and dLower are shared by every pair of checks. Each pair resets them before
 			// parsing, so a blank field never inherits the previous pair's value. Each comparison
 			// must stay before the next reset.
-			num = 0.0;
+			dUpper = 0.0;
 			if (!string.IsNullOrWhiteSpace(this._prt.prtVoltH))
 			{
-				double.TryParse(this._prt.prtVoltH, out num);
+				double.TryParse(this._prt.prtVoltH, out dUpper);
 				// Voltage text is stored scaled by 10000, so "42000" means 4.2. After scaling, the
 				// same number is used for both the range check and the global bounds. With
 				// nVoltRange 5 and PrtRange 110, the limit is 5.5.
-				num /= 10000.0;
-				if (Math.Abs(num) > (double)nVoltRange * sysSet.PrtRange / 100.0)
+				dUpper /= 10000.0;
+				if (Math.Abs(dUpper) > (double)nVoltRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.voltHOutofRange);
 				}
 				if (sysSet.DicStepGlobelParamMax.ContainsKey(StepGlobelParamSet.PrtVoltH) && !string.IsNullOrWhiteSpace(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtVoltH]))
 				{
-					double num11;
-					double.TryParse(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtVoltH], out num11);
-					if (num > num11)
+					double dGlobalMax;
+					double.TryParse(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtVoltH], out dGlobalMax);
+					if (dUpper > dGlobalMax)
 					{
 						this._listCheckErr.Add(Resource.Resource.voltHOutofMaxLimit);
 					}
 				}
 				if (sysSet.DicStepGlobelParamMin.ContainsKey(StepGlobelParamSet.PrtVoltH) && !string.IsNullOrWhiteSpace(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtVoltH]))
 				{
-					double num12;
-					double.TryParse(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtVoltH], out num12);
-					if (num < num12)
+					double dGlobalMin;
+					double.TryParse(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtVoltH], out dGlobalMin);
+					if (dUpper < dGlobalMin)
 					{
 						this._listCheckErr.Add(Resource.Resource.voltHOutofMinLimit);
 					}
 				}
 			}
-			num6 = 0.0;
+			dLower = 0.0;
 			if (!string.IsNullOrWhiteSpace(this._prt.prtVoltL))
 			{
-				double.TryParse(this._prt.prtVoltL, out num6);
-				num6 /= 10000.0;
+				double.TryParse(this._prt.prtVoltL, out dLower);
+				dLower /= 10000.0;
 				// Like the upper voltage, the lower voltage is checked against the magnitude only,
 				// so a negative setting passes the range test if its absolute value fits.
-				if (Math.Abs(num6) > (double)nVoltRange * sysSet.PrtRange / 100.0)
+				if (Math.Abs(dLower) > (double)nVoltRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.voltLOutofRange);
 				}
 				if (sysSet.DicStepGlobelParamMax.ContainsKey(StepGlobelParamSet.PrtVoltL) && !string.IsNullOrWhiteSpace(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtVoltL]))
 				{
-					double num13;
-					double.TryParse(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtVoltL], out num13);
-					if (num6 > num13)
+					double dGlobalMax;
+					double.TryParse(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtVoltL], out dGlobalMax);
+					if (dLower > dGlobalMax)
 					{
 						this._listCheckErr.Add(Resource.Resource.voltLOutofMaxLimit);
 					}
 				}
 				if (sysSet.DicStepGlobelParamMin.ContainsKey(StepGlobelParamSet.PrtVoltL) && !string.IsNullOrWhiteSpace(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtVoltL]))
 				{
-					double num14;
-					double.TryParse(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtVoltL], out num14);
-					if (num6 < num14)
+					double dGlobalMin;
+					double.TryParse(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtVoltL], out dGlobalMin);
+					if (dLower < dGlobalMin)
 					{
 						this._listCheckErr.Add(Resource.Resource.voltLOutofMinLimit);
 					}
 				}
 			}
-			if (!string.IsNullOrWhiteSpace(this._prt.prtVoltH) && !string.IsNullOrWhiteSpace(this._prt.prtVoltL) && num <= num6)
+			if (!string.IsNullOrWhiteSpace(this._prt.prtVoltH) && !string.IsNullOrWhiteSpace(this._prt.prtVoltL) && dUpper <= dLower)
 			{
 				this._listCheckErr.Add(Resource.Resource.VoltUpperLargeThanLower);
 			}
 			// End voltages are checked only against the device range, not against the global
 			// bounds.
-			num = 0.0;
+			dUpper = 0.0;
 			if (!string.IsNullOrWhiteSpace(this._prt.prtEndVoltH))
 			{
-				double.TryParse(this._prt.prtEndVoltH, out num);
-				num /= 10000.0;
-				if (Math.Abs(num) > (double)nVoltRange * sysSet.PrtRange / 100.0)
+				double.TryParse(this._prt.prtEndVoltH, out dUpper);
+				dUpper /= 10000.0;
+				if (Math.Abs(dUpper) > (double)nVoltRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.outofRange, Resource.Resource.endVoltH));
 				}
 			}
-			num6 = 0.0;
+			dLower = 0.0;
 			if (!string.IsNullOrWhiteSpace(this._prt.prtEndVoltL))
 			{
-				double.TryParse(this._prt.prtEndVoltL, out num6);
-				num6 /= 10000.0;
-				if (Math.Abs(num6) > (double)nVoltRange * sysSet.PrtRange / 100.0)
+				double.TryParse(this._prt.prtEndVoltL, out dLower);
+				dLower /= 10000.0;
+				if (Math.Abs(dLower) > (double)nVoltRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.outofRange, Resource.Resource.endVoltL));
 				}
 			}
-			// num and num6 are still zero here if the matching field was blank. The condition
+			// dUpper and dLower are still zero here if the matching field was blank. The condition
 			// therefore requires both fields to be set before it compares them.
-			if (!string.IsNullOrWhiteSpace(this._prt.prtEndVoltH) && !string.IsNullOrWhiteSpace(this._prt.prtEndVoltL) && num <= num6)
+			if (!string.IsNullOrWhiteSpace(this._prt.prtEndVoltH) && !string.IsNullOrWhiteSpace(this._prt.prtEndVoltL) && dUpper <= dLower)
 			{
 				this._listCheckErr.Add(string.Format(Resource.Resource2.largeThan, Resource.Resource.endVoltH, Resource.Resource.endVoltL));
 			}
@@ -179,9 +179,9 @@ namespace Common
 			// rejected.
 			if (!string.IsNullOrWhiteSpace(this._prt.prtCapH) && !string.IsNullOrWhiteSpace(this._prt.prtCapL))
 			{
-				double.TryParse(this._prt.prtCapH, out num);
-				double.TryParse(this._prt.prtCapL, out num6);
-				if (num <= num6)
+				double.TryParse(this._prt.prtCapH, out dUpper);
+				double.TryParse(this._prt.prtCapL, out dLower);
+				if (dUpper <= dLower)
 				{
 					this._listCheckErr.Add(Resource.Resource.CapUpperLargeThanLower);
 				}
@@ -191,13 +191,13 @@ namespace Common
 			// when the nominal capacity, the upper limit or the global setting is blank.
 			if (!string.IsNullOrWhiteSpace(this._multCap) && !string.IsNullOrWhiteSpace(this._prt.prtCapH) && sysSet.DicStepGlobelParamMax.ContainsKey(StepGlobelParamSet.CapHOfNominalCap) && !string.IsNullOrWhiteSpace(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.CapHOfNominalCap]))
 			{
-				double.TryParse(this._prt.prtCapH, out num);
-				double num15;
-				double.TryParse(this._multCap, out num15);
-				double num16;
-				double.TryParse(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.CapHOfNominalCap], out num16);
-				double num17 = num15 * num16 / 100.0;
-				if (num > num17)
+				double.TryParse(this._prt.prtCapH, out dUpper);
+				double dNominalCap;
+				double.TryParse(this._multCap, out dNominalCap);
+				double dCapHPercent;
+				double.TryParse(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.CapHOfNominalCap], out dCapHPercent);
+				double dCapHLimit = dNominalCap * dCapHPercent / 100.0;
+				if (dUpper > dCapHLimit)
 				{
 					this._listCheckErr.Add(Resource.Resource.CapHOutOfMaxLimit);
 				}
@@ -235,11 +235,11 @@ namespace Common
 				}
 				else
 				{
-					double num18 = 0.0;
-					double.TryParse(this._prt.DTime, out num18);
+					double dTime = 0.0;
+					double.TryParse(this._prt.DTime, out dTime);
 					// The time must be above zero and at most 300 seconds, converted to base
 					// units, so that it is compared in the same units as the stored text.
-					if (num18 <= 0.0 || num18 > SystemUnit.ToBaseValue(300f, Unit.UnitIndex.s))
+					if (dTime <= 0.0 || dTime > SystemUnit.ToBaseValue(300f, Unit.UnitIndex.s))
 					{
 						this._listCheckErr.Add(Resource.Resource.dtdtTimeErr);
 					}
@@ -247,39 +247,39 @@ namespace Common
 			}
 			if (!string.IsNullOrWhiteSpace(this._prt.TempBoxTempH) && !string.IsNullOrWhiteSpace(this._prt.TempBoxTempL))
 			{
-				double.TryParse(this._prt.TempBoxTempH, out num);
-				double.TryParse(this._prt.TempBoxTempL, out num6);
-				if (num <= num6)
+				double.TryParse(this._prt.TempBoxTempH, out dUpper);
+				double.TryParse(this._prt.TempBoxTempL, out dLower);
+				if (dUpper <= dLower)
 				{
 					this._listCheckErr.Add(Resource.Resource.TempBoxTempLargeThanLower);
 				}
 			}
 			if (!string.IsNullOrWhiteSpace(this._prt.TempBoxPressH) && !string.IsNullOrWhiteSpace(this._prt.TempBoxPressL))
 			{
-				double.TryParse(this._prt.TempBoxPressH, out num);
-				double.TryParse(this._prt.TempBoxPressL, out num6);
-				if (num <= num6)
+				double.TryParse(this._prt.TempBoxPressH, out dUpper);
+				double.TryParse(this._prt.TempBoxPressL, out dLower);
+				if (dUpper <= dLower)
 				{
 					this._listCheckErr.Add(Resource.Resource.TempBoxPressLargeThanLower);
 				}
 			}
 			if (!string.IsNullOrWhiteSpace(this._prt.prtBfgsVolt))
 			{
-				double.TryParse(this._prt.prtBfgsVolt, out num);
-				num /= 10000.0;
+				double.TryParse(this._prt.prtBfgsVolt, out dUpper);
+				dUpper /= 10000.0;
 				// The bound is Int32.MaxValue applied after scaling by 10000. The raw text may
 				// therefore be up to 10000 times larger before this check fails.
-				if (num > 2147483647.0)
+				if (dUpper > 2147483647.0)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.tooLarge, Resource.Resource.prtBfgsVolt));
 				}
 			}
 			if (!string.IsNullOrWhiteSpace(this._prt.prtBfgsTime))
 			{
-				double.TryParse(this._prt.prtBfgsTime, out num);
+				double.TryParse(this._prt.prtBfgsTime, out dUpper);
 				// Time and other unscaled fields are compared directly with Int32.MaxValue. Values
 				// below zero pass this check.
-				if (num > 2147483647.0)
+				if (dUpper > 2147483647.0)
 				{
 					// This reports the prtBfgsVolt label, the same label used for the voltage
 					// field above.
@@ -288,79 +288,79 @@ namespace Common
 			}
 			if (!string.IsNullOrWhiteSpace(this._prt.CycleIRDiffVolt))
 			{
-				double.TryParse(this._prt.CycleIRDiffVolt, out num);
-				num /= 10000.0;
+				double.TryParse(this._prt.CycleIRDiffVolt, out dUpper);
+				dUpper /= 10000.0;
 				// All three cycle IR fields report the same cycleIR label, so the message does not
 				// say which one overflowed.
-				if (num > 2147483647.0)
+				if (dUpper > 2147483647.0)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.tooLarge, Resource.Resource.cycleIR));
 				}
 			}
 			if (!string.IsNullOrWhiteSpace(this._prt.CycleIRMainAuxDiffVolt))
 			{
-				double.TryParse(this._prt.CycleIRMainAuxDiffVolt, out num);
-				num /= 10000.0;
-				if (num > 2147483647.0)
+				double.TryParse(this._prt.CycleIRMainAuxDiffVolt, out dUpper);
+				dUpper /= 10000.0;
+				if (dUpper > 2147483647.0)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.tooLarge, Resource.Resource.cycleIR));
 				}
 			}
 			if (!string.IsNullOrWhiteSpace(this._prt.CycleIR))
 			{
-				double.TryParse(this._prt.CycleIR, out num);
-				if (num > 2147483647.0)
+				double.TryParse(this._prt.CycleIR, out dUpper);
+				if (dUpper > 2147483647.0)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.tooLarge, Resource.Resource.cycleIR));
 				}
 			}
 			if (!string.IsNullOrWhiteSpace(this._prt.delayTime))
 			{
-				double.TryParse(this._prt.delayTime, out num);
-				if (num > 2147483647.0)
+				double.TryParse(this._prt.delayTime, out dUpper);
+				if (dUpper > 2147483647.0)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.tooLarge, Resource.Resource.delayTime));
 				}
 			}
 			if (!string.IsNullOrWhiteSpace(this._prt.delayMainAux))
 			{
-				double.TryParse(this._prt.delayMainAux, out num);
-				if (num > 2147483647.0)
+				double.TryParse(this._prt.delayMainAux, out dUpper);
+				if (dUpper > 2147483647.0)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.tooLarge, Resource.Resource.delayMainAux));
 				}
 			}
 			if (!string.IsNullOrWhiteSpace(this._prt.delayStep))
 			{
-				double.TryParse(this._prt.delayStep, out num);
-				if (num > 2147483647.0)
+				double.TryParse(this._prt.delayStep, out dUpper);
+				if (dUpper > 2147483647.0)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.tooLarge, Resource.Resource.delayStep));
 				}
 			}
 			if (!string.IsNullOrWhiteSpace(this._prt.delayContinue))
 			{
-				double.TryParse(this._prt.delayContinue, out num);
-				if (num > 2147483647.0)
+				double.TryParse(this._prt.delayContinue, out dUpper);
+				if (dUpper > 2147483647.0)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.tooLarge, Resource.Resource.delayContinue));
 				}
 			}
 			if (!string.IsNullOrWhiteSpace(this._limit.FormationPressure))
 			{
-				double.TryParse(this._limit.FormationPressure, out num);
-				if (num > 2147483647.0)
+				double.TryParse(this._limit.FormationPressure, out dUpper);
+				if (dUpper > 2147483647.0)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.tooLarge, Resource.Resource.press));
 				}
 			}
 			if (!string.IsNullOrWhiteSpace(this._prt.prtPowerH) && !string.IsNullOrWhiteSpace(this._prt.prtPowerL))
 			{
-				double.TryParse(this._prt.prtPowerH, out num);
-				double.TryParse(this._prt.prtPowerL, out num6);
+				double.TryParse(this._prt.prtPowerH, out dUpper);
+				double.TryParse(this._prt.prtPowerL, out dLower);
 				// Unlike the other pairs, equal power limits are accepted. Only an upper limit
 				// below the lower limit is reported.
-				if (num < num6)
+				if (dUpper < dLower)
 				{
 					this._listCheckErr.Add(Resource.Resource.PowUpperLargeThanLower);
 				}
@@ -383,27 +383,27 @@ namespace Common
 		/// </summary>
 		private void CheckAuxProtect(int nAuxVoltRange, int nAuxTempRange, SystemSet sysSet, bool bAux)
 		{
-			double num = 0.0;
+			double dUpper = 0.0;
 			if (!string.IsNullOrWhiteSpace(this._prt.auxPrtVoltH))
 			{
-				double.TryParse(this._prt.auxPrtVoltH, out num);
+				double.TryParse(this._prt.auxPrtVoltH, out dUpper);
 				// The auxiliary voltage uses the same scaling as the main voltage, so "36000"
 				// means 3.6.
-				num /= 10000.0;
+				dUpper /= 10000.0;
 				if (sysSet.DicStepGlobelParamMax.ContainsKey(StepGlobelParamSet.PrtAuxVoltH) && !string.IsNullOrWhiteSpace(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtAuxVoltH]))
 				{
-					double num2;
-					double.TryParse(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtAuxVoltH], out num2);
-					if (num > num2)
+					double dGlobalMax;
+					double.TryParse(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtAuxVoltH], out dGlobalMax);
+					if (dUpper > dGlobalMax)
 					{
 						this._listCheckErr.Add(Resource.Resource.AuxVoltHOutofMaxLimit);
 					}
 				}
 				if (sysSet.DicStepGlobelParamMin.ContainsKey(StepGlobelParamSet.PrtAuxVoltH) && !string.IsNullOrWhiteSpace(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtAuxVoltH]))
 				{
-					double num3;
-					double.TryParse(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtAuxVoltH], out num3);
-					if (num < num3)
+					double dGlobalMin;
+					double.TryParse(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtAuxVoltH], out dGlobalMin);
+					if (dUpper < dGlobalMin)
 					{
 						this._listCheckErr.Add(Resource.Resource.AuxVoltHOutofMinLimit);
 					}
@@ -415,30 +415,30 @@ namespace Common
 			{
 				// bAux is tested inside the block, so when it is false the range checks add
 				// nothing. The global-bound and order checks still run.
-				if (bAux && Math.Abs(num) > (double)nAuxVoltRange * sysSet.PrtRange / 100.0)
+				if (bAux && Math.Abs(dUpper) > (double)nAuxVoltRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.auxVoltHOutofRange);
 				}
 			}
-			double num4 = 0.0;
+			double dLower = 0.0;
 			if (!string.IsNullOrWhiteSpace(this._prt.auxPrtVoltL))
 			{
-				double.TryParse(this._prt.auxPrtVoltL, out num4);
-				num4 /= 10000.0;
+				double.TryParse(this._prt.auxPrtVoltL, out dLower);
+				dLower /= 10000.0;
 				if (sysSet.DicStepGlobelParamMax.ContainsKey(StepGlobelParamSet.PrtAuxVoltL) && !string.IsNullOrWhiteSpace(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtAuxVoltL]))
 				{
-					double num5;
-					double.TryParse(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtAuxVoltL], out num5);
-					if (num4 > num5)
+					double dGlobalMax;
+					double.TryParse(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtAuxVoltL], out dGlobalMax);
+					if (dLower > dGlobalMax)
 					{
 						this._listCheckErr.Add(Resource.Resource.AuxVoltLOutofMaxLimit);
 					}
 				}
 				if (sysSet.DicStepGlobelParamMin.ContainsKey(StepGlobelParamSet.PrtAuxVoltL) && !string.IsNullOrWhiteSpace(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtAuxVoltL]))
 				{
-					double num6;
-					double.TryParse(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtAuxVoltL], out num6);
-					if (num4 < num6)
+					double dGlobalMin;
+					double.TryParse(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtAuxVoltL], out dGlobalMin);
+					if (dLower < dGlobalMin)
 					{
 						this._listCheckErr.Add(Resource.Resource.AuxVoltLOutofMinLimit);
 					}
@@ -446,38 +446,38 @@ namespace Common
 			}
 			if (nAuxVoltRange != 0 && !string.IsNullOrWhiteSpace(this._prt.auxPrtVoltL))
 			{
-				if (bAux && Math.Abs(num4) > (double)nAuxVoltRange * sysSet.PrtRange / 100.0)
+				if (bAux && Math.Abs(dLower) > (double)nAuxVoltRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.auxVoltLOutofRange);
 				}
 			}
 			// The upper auxiliary voltage must be strictly above the lower one. This check runs
 			// whether or not bAux is set.
-			if (!string.IsNullOrWhiteSpace(this._prt.auxPrtVoltH) && !string.IsNullOrWhiteSpace(this._prt.auxPrtVoltL) && num <= num4)
+			if (!string.IsNullOrWhiteSpace(this._prt.auxPrtVoltH) && !string.IsNullOrWhiteSpace(this._prt.auxPrtVoltL) && dUpper <= dLower)
 			{
 				this._listCheckErr.Add(Resource.Resource.auxVoltUpperLargeThanLower);
 			}
-			num = 0.0;
+			dUpper = 0.0;
 			if (!string.IsNullOrWhiteSpace(this._prt.auxPrtTempH))
 			{
-				double.TryParse(this._prt.auxPrtTempH, out num);
+				double.TryParse(this._prt.auxPrtTempH, out dUpper);
 				// Temperature text is stored in tenths, so "455" means 45.5. The global bounds and
 				// the temperature range are compared after this scaling.
-				num /= 10.0;
+				dUpper /= 10.0;
 				if (sysSet.DicStepGlobelParamMax.ContainsKey(StepGlobelParamSet.PrtAuxTempH) && !string.IsNullOrWhiteSpace(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtAuxTempH]))
 				{
-					double num7;
-					double.TryParse(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtAuxTempH], out num7);
-					if (num > num7)
+					double dGlobalMax;
+					double.TryParse(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtAuxTempH], out dGlobalMax);
+					if (dUpper > dGlobalMax)
 					{
 						this._listCheckErr.Add(Resource.Resource.AuxTempHOutofMaxLimit);
 					}
 				}
 				if (sysSet.DicStepGlobelParamMin.ContainsKey(StepGlobelParamSet.PrtAuxTempH) && !string.IsNullOrWhiteSpace(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtAuxTempH]))
 				{
-					double num8;
-					double.TryParse(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtAuxTempH], out num8);
-					if (num < num8)
+					double dGlobalMin;
+					double.TryParse(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtAuxTempH], out dGlobalMin);
+					if (dUpper < dGlobalMin)
 					{
 						this._listCheckErr.Add(Resource.Resource.AuxTempHOutofMinLimit);
 					}
@@ -485,30 +485,30 @@ namespace Common
 			}
 			if (nAuxTempRange != 0 && !string.IsNullOrWhiteSpace(this._prt.auxPrtTempH))
 			{
-				if (bAux && Math.Abs(num) > (double)nAuxTempRange * sysSet.PrtRange / 100.0)
+				if (bAux && Math.Abs(dUpper) > (double)nAuxTempRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.auxTempHOutofRange);
 				}
 			}
-			num4 = 0.0;
+			dLower = 0.0;
 			if (!string.IsNullOrWhiteSpace(this._prt.auxPrtTempL))
 			{
-				double.TryParse(this._prt.auxPrtTempL, out num4);
-				num4 /= 10.0;
+				double.TryParse(this._prt.auxPrtTempL, out dLower);
+				dLower /= 10.0;
 				if (sysSet.DicStepGlobelParamMax.ContainsKey(StepGlobelParamSet.PrtAuxTempL) && !string.IsNullOrWhiteSpace(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtAuxTempL]))
 				{
-					double num9;
-					double.TryParse(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtAuxTempL], out num9);
-					if (num4 > num9)
+					double dGlobalMax;
+					double.TryParse(sysSet.DicStepGlobelParamMax[StepGlobelParamSet.PrtAuxTempL], out dGlobalMax);
+					if (dLower > dGlobalMax)
 					{
 						this._listCheckErr.Add(Resource.Resource.AuxTempLOutofMaxLimit);
 					}
 				}
 				if (sysSet.DicStepGlobelParamMin.ContainsKey(StepGlobelParamSet.PrtAuxTempL) && !string.IsNullOrWhiteSpace(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtAuxTempL]))
 				{
-					double num10;
-					double.TryParse(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtAuxTempL], out num10);
-					if (num4 < num10)
+					double dGlobalMin;
+					double.TryParse(sysSet.DicStepGlobelParamMin[StepGlobelParamSet.PrtAuxTempL], out dGlobalMin);
+					if (dLower < dGlobalMin)
 					{
 						this._listCheckErr.Add(Resource.Resource.AuxTempLOutofMinLimit);
 					}
@@ -516,46 +516,46 @@ namespace Common
 			}
 			if (nAuxTempRange != 0 && !string.IsNullOrWhiteSpace(this._prt.auxPrtTempL))
 			{
-				if (bAux && Math.Abs(num4) > (double)nAuxTempRange * sysSet.PrtRange / 100.0)
+				if (bAux && Math.Abs(dLower) > (double)nAuxTempRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.auxTempLOutofRange);
 				}
 			}
-			if (!string.IsNullOrWhiteSpace(this._prt.auxPrtTempH) && !string.IsNullOrWhiteSpace(this._prt.auxPrtTempL) && num <= num4)
+			if (!string.IsNullOrWhiteSpace(this._prt.auxPrtTempH) && !string.IsNullOrWhiteSpace(this._prt.auxPrtTempL) && dUpper <= dLower)
 			{
 				this._listCheckErr.Add(Resource.Resource.auxTempUpperLargeThanLower);
 			}
 			// Continuous-temperature limits have no global bounds. Parsing happens outside the
 			// range check so that the order check at the end sees the scaled values.
-			num = 0.0;
+			dUpper = 0.0;
 			if (!string.IsNullOrWhiteSpace(this._prt.auxTempContinueH))
 			{
-				double.TryParse(this._prt.auxTempContinueH, out num);
-				num /= 10.0;
+				double.TryParse(this._prt.auxTempContinueH, out dUpper);
+				dUpper /= 10.0;
 			}
 			// This is skipped entirely when nAuxTempRange is 0 or bAux is false. The order check
 			// below still applies.
 			if (nAuxTempRange != 0 && !string.IsNullOrWhiteSpace(this._prt.auxTempContinueH))
 			{
-				if (bAux && Math.Abs(num) > (double)nAuxTempRange * sysSet.PrtRange / 100.0)
+				if (bAux && Math.Abs(dUpper) > (double)nAuxTempRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.tempContinueHOutofRange);
 				}
 			}
-			num4 = 0.0;
+			dLower = 0.0;
 			if (!string.IsNullOrWhiteSpace(this._prt.auxTempContinueL))
 			{
-				double.TryParse(this._prt.auxTempContinueL, out num4);
-				num4 /= 10.0;
+				double.TryParse(this._prt.auxTempContinueL, out dLower);
+				dLower /= 10.0;
 			}
 			if (nAuxTempRange != 0 && !string.IsNullOrWhiteSpace(this._prt.auxTempContinueL))
 			{
-				if (bAux && Math.Abs(num4) > (double)nAuxTempRange * sysSet.PrtRange / 100.0)
+				if (bAux && Math.Abs(dLower) > (double)nAuxTempRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.tempContinueLOutofRange);
 				}
 			}
-			if (!string.IsNullOrWhiteSpace(this._prt.auxTempContinueH) && !string.IsNullOrWhiteSpace(this._prt.auxTempContinueL) && num <= num4)
+			if (!string.IsNullOrWhiteSpace(this._prt.auxTempContinueH) && !string.IsNullOrWhiteSpace(this._prt.auxTempContinueL) && dUpper <= dLower)
 			{
 				// Equal continuous-temperature limits are rejected, the same as for the other
 				// limit pairs.
@@ -569,34 +569,34 @@ namespace Common
 		/// </summary>
 		private void CheckPlatVolt(int nVoltRange)
 		{
-			double num = 0.0;
+			double dPlatVolt1 = 0.0;
 			if (!string.IsNullOrWhiteSpace(this._prt.platVolt1))
 			{
-				double.TryParse(this._prt.platVolt1, out num);
-				num /= 10000.0;
+				double.TryParse(this._prt.platVolt1, out dPlatVolt1);
+				dPlatVolt1 /= 10000.0;
 				// Unlike the protection limits, this uses the whole range with no PrtRange
 				// percentage. With a range of 5, the value 5.0 passes and 5.0001 fails.
-				if (Math.Abs(num) > (double)nVoltRange)
+				if (Math.Abs(dPlatVolt1) > (double)nVoltRange)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.platVoltLargeThanRange, 1));
 				}
 			}
-			double num2 = 0.0;
+			double dPlatVolt2 = 0.0;
 			if (!string.IsNullOrWhiteSpace(this._prt.platVolt2))
 			{
-				double.TryParse(this._prt.platVolt2, out num2);
-				num2 /= 10000.0;
-				if (Math.Abs(num2) > (double)nVoltRange)
+				double.TryParse(this._prt.platVolt2, out dPlatVolt2);
+				dPlatVolt2 /= 10000.0;
+				if (Math.Abs(dPlatVolt2) > (double)nVoltRange)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.platVoltLargeThanRange, 2));
 				}
 			}
-			double num3 = 0.0;
+			double dPlatVolt3 = 0.0;
 			if (!string.IsNullOrWhiteSpace(this._prt.platVolt3))
 			{
-				double.TryParse(this._prt.platVolt3, out num3);
-				num3 /= 10000.0;
-				if (Math.Abs(num3) > (double)nVoltRange)
+				double.TryParse(this._prt.platVolt3, out dPlatVolt3);
+				dPlatVolt3 /= 10000.0;
+				if (Math.Abs(dPlatVolt3) > (double)nVoltRange)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.platVoltLargeThanRange, 3));
 				}
@@ -604,15 +604,15 @@ namespace Common
 			// Each pair is compared on its own, so when plateau 2 is blank, plateaus 1 and 3 are
 			// still ordered against each other. A pair may report two errors when several values
 			// are out of order.
-			if (!string.IsNullOrWhiteSpace(this._prt.platVolt1) && !string.IsNullOrWhiteSpace(this._prt.platVolt2) && num <= num2)
+			if (!string.IsNullOrWhiteSpace(this._prt.platVolt1) && !string.IsNullOrWhiteSpace(this._prt.platVolt2) && dPlatVolt1 <= dPlatVolt2)
 			{
 				this._listCheckErr.Add(string.Format(Resource.Resource2.platVoltLargeThan, 1, 2));
 			}
-			if (!string.IsNullOrWhiteSpace(this._prt.platVolt1) && !string.IsNullOrWhiteSpace(this._prt.platVolt3) && num <= num3)
+			if (!string.IsNullOrWhiteSpace(this._prt.platVolt1) && !string.IsNullOrWhiteSpace(this._prt.platVolt3) && dPlatVolt1 <= dPlatVolt3)
 			{
 				this._listCheckErr.Add(string.Format(Resource.Resource2.platVoltLargeThan, 1, 3));
 			}
-			if (!string.IsNullOrWhiteSpace(this._prt.platVolt2) && !string.IsNullOrWhiteSpace(this._prt.platVolt3) && num2 <= num3)
+			if (!string.IsNullOrWhiteSpace(this._prt.platVolt2) && !string.IsNullOrWhiteSpace(this._prt.platVolt3) && dPlatVolt2 <= dPlatVolt3)
 			{
 				this._listCheckErr.Add(string.Format(Resource.Resource2.platVoltLargeThan, 2, 3));
 			}
