@@ -290,17 +290,17 @@ namespace Common
             // that read shifts the following value by one byte.
             if (bits[5])
             {
-                byte fz = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
+                byte skippedByte = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 _prt.CycleCCapChange = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos, false).ToString();
             }
             if (bits[6])
             {
-                byte fz = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
+                byte skippedByte = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 _prt.CycleDCapChange = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos, false).ToString();
             }
             if (bits[7])
             {
-                byte fz = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
+                byte skippedByte = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 _prt.CycleEndCCap = EncodeDecodeBase.DecodeUInt64(listBuf, ref iPos, false).ToString();
             }
             if (bits[8])
@@ -343,13 +343,13 @@ namespace Common
             }
             if (bits[11])
             {
-                byte cy = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
-                _prt.CycleCapEnable = new CycleCapEnableType() { T = (CycleCapEnableType.Type)cy };
+                byte enableType = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
+                _prt.CycleCapEnable = new CycleCapEnableType() { T = (CycleCapEnableType.Type)enableType };
             }
             if (bits[12])
             {
-                byte cy = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
-                _prt.CapCountEnable = new CapCountEnableType() { T = (CapCountEnableType.Type)cy };
+                byte enableType = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
+                _prt.CapCountEnable = new CapCountEnableType() { T = (CapCountEnableType.Type)enableType };
             }
             // This is a fixed 50-byte field, whatever the text length. It is decoded with
             // Encoding.Default, the system ANSI code page, so the result depends on the machine's
@@ -369,9 +369,9 @@ namespace Common
                 _limit.SlopeValue.SlopeType = (SlopeStep.type)EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 // The count byte is followed by that many 20-byte items. The slope type picks amps
                 // or volts for the start and end values, and the layout is the same either way.
-                byte num = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
+                byte itemCount = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
 
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < itemCount; i++)
                 {
                     SlopeStepItem item = new SlopeStepItem();
 
@@ -424,10 +424,10 @@ namespace Common
             // error-count byte and a 4-byte time.
             if (bits[17])
             {
-                byte num = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
+                byte itemCount = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 var list = new List<TelletiaWaveSectionPrt>();
 
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < itemCount; i++)
                 {
                     TelletiaWaveSectionPrt telletiaTmp = new TelletiaWaveSectionPrt();
 
@@ -498,9 +498,9 @@ namespace Common
             if (bits[26])
             {
                 _limit.BmsCommTime = new BmsCommTimeParam();
-                int num = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
+                int itemCount = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
 
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < itemCount; i++)
                 {
                     BusCommTime item = new BusCommTime();
 
@@ -518,7 +518,7 @@ namespace Common
             if (bits[27])
             {
                 _limit.followValue = new FollowStep();
-                byte fz = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
+                byte skippedByte = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 _limit.followValue.FolType = (FollowStep.FollowType)EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 bool bf = true;
                 // CurrentVolt matches both this block and the volt block below. Its layout is the
@@ -531,8 +531,8 @@ namespace Common
                     // a second read after the volt item.
                     if (bf)
                     {
-                        var vv = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
-                        _limit.followValue.SigType = (FollowStep.SignalType)vv;
+                        var signalType = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
+                        _limit.followValue.SigType = (FollowStep.SignalType)signalType;
                         bf = false;
                     }
                 }
@@ -541,8 +541,8 @@ namespace Common
                     DecodeFollowStepItem(FollowStep.FollowType.Power, listBuf, ref iPos);
                     if (bf)
                     {
-                        var vv = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
-                        _limit.followValue.SigType = (FollowStep.SignalType)vv;
+                        var signalType = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
+                        _limit.followValue.SigType = (FollowStep.SignalType)signalType;
                         bf = false;
                     }
                 }
@@ -552,8 +552,8 @@ namespace Common
                     DecodeFollowStepItem(FollowStep.FollowType.Volt, listBuf, ref iPos);
                     if (bf)
                     {
-                        var vv = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
-                        _limit.followValue.SigType = (FollowStep.SignalType)vv;
+                        var signalType = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
+                        _limit.followValue.SigType = (FollowStep.SignalType)signalType;
                         bf = false;
                     }
                 }

@@ -20,9 +20,9 @@ namespace Common
         {
             // BitArray index i is bit i of iMap, counted from the least significant bit, on a
             // little-endian host, because BitConverter.GetBytes uses the machine byte order. For
-            // example, iMap = 0x9 tests true at vn[0] and vn[3] only.
-            var vn = new System.Collections.BitArray(BitConverter.GetBytes(iMap));
-            if (vn[0])
+            // example, iMap = 0x9 tests true at map[0] and map[3] only.
+            var map = new System.Collections.BitArray(BitConverter.GetBytes(iMap));
+            if (map[0])
             {
                 //字段数据类型
                 byte vColumnType = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
@@ -39,7 +39,7 @@ namespace Common
             }
             // Scalar fields (bits 0-2, 6, 7, 12, 13, 29, 30) share one layout: a column-type byte,
             // then a value. The byte is discarded but must still be read to move past it.
-            if (vn[1])
+            if (map[1])
             {
                 //字段数据类型
                 byte vColumnType = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
@@ -53,7 +53,7 @@ namespace Common
                 else if (_stepType == StepType.type.cccv_chg)
                     _telletia.CCCVChg.prtTelletiaVoltH = strTemp;
             }
-            if (vn[2])
+            if (map[2])
             {
                 //字段数据类型
                 byte vColumnType = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
@@ -68,7 +68,7 @@ namespace Common
             // Rise-speed sections have no leading type byte. Their layout is float low, float
             // upper, uint interval, uint compare, float value, which is 20 bytes. The uint is cast
             // to CompareType without a range check, so an undefined number is kept as is.
-            if (vn[3])
+            if (map[3])
             {
                 var vRiseCCChg = new TelletiaVoltSectionPrt();
                 vRiseCCChg.LowF = EncodeDecodeBase.DecodeFloat(listBuf, ref iPos,false);
@@ -81,7 +81,7 @@ namespace Common
                 else if (_stepType == StepType.type.cccv_chg)
                     _telletia.CCCVChg.chgVoltRiseSpeed1 = vRiseCCChg;
             }
-            if (vn[4])
+            if (map[4])
             {
                 var vRiseCCChg = new TelletiaVoltSectionPrt();
                 vRiseCCChg.LowF = EncodeDecodeBase.DecodeFloat(listBuf, ref iPos,false);
@@ -94,7 +94,7 @@ namespace Common
                 else if (_stepType == StepType.type.cccv_chg)
                     _telletia.CCCVChg.chgVoltRiseSpeed2 = vRiseCCChg;
             }
-            if (vn[5])
+            if (map[5])
             {
                 var vRiseCCChg = new TelletiaVoltSectionPrt();
                 vRiseCCChg.LowF = EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false);
@@ -107,7 +107,7 @@ namespace Common
                 else if (_stepType == StepType.type.cccv_chg)
                     _telletia.CCCVChg.chgVoltRiseSpeed3 = vRiseCCChg;
             }
-            if (vn[6])
+            if (map[6])
             {
                 //字段数据类型
                 byte vColumnType = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
@@ -123,7 +123,7 @@ namespace Common
                 else if (_stepType == StepType.type.cc_dchg)
                     _telletia.CCDChg.prtCurrAbs = strTemp;
             }
-            if (vn[7])
+            if (map[7])
             {
                 //字段数据类型
                 byte vColumnType = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
@@ -142,7 +142,7 @@ namespace Common
             // Wave sections read double low, double upper and float value, then one trailing byte
             // that is discarded. Here the extra byte comes after the values, not before them as in
             // the scalar fields, so 21 bytes are consumed in all.
-            if (vn[8])
+            if (map[8])
             {
                 var vWaveCCChg = new TelletiaWaveSectionPrt();
                 vWaveCCChg.Low = EncodeDecodeBase.DecodeDouble(listBuf, ref iPos,false);
@@ -156,7 +156,7 @@ namespace Common
                 else if (_stepType == StepType.type.cc_dchg)
                     _telletia.CCDChg.voltWaveBias1 = vWaveCCChg;
             }
-            if (vn[9])
+            if (map[9])
             {
                 var vWaveCCChg = new TelletiaWaveSectionPrt();
                 vWaveCCChg.Low = EncodeDecodeBase.DecodeDouble(listBuf, ref iPos,false);
@@ -170,7 +170,7 @@ namespace Common
                 else if (_stepType == StepType.type.cc_dchg)
                     _telletia.CCDChg.voltWaveBias2 = vWaveCCChg;
             }
-            if (vn[10])
+            if (map[10])
             {
                 var vWaveCCChg = new TelletiaWaveSectionPrt();
                 vWaveCCChg.Low = EncodeDecodeBase.DecodeDouble(listBuf, ref iPos, false);
@@ -187,7 +187,7 @@ namespace Common
 
             // Error-count fields have one discarded byte, then ErrorCount reads its own layout and
             // advances iPos by whatever it consumes.
-            if (vn[11])
+            if (map[11])
             {
                 EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 var vCntCCChg = new ErrorCount();
@@ -197,7 +197,7 @@ namespace Common
                 else if (_stepType == StepType.type.cccv_chg)
                     _telletia.CCCVChg.VoltDropErrCount = vCntCCChg;
             }
-            if (vn[12])
+            if (map[12])
             {
                 //字段数据类型
                 byte vColumnType = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
@@ -211,7 +211,7 @@ namespace Common
                 else if (_stepType == StepType.type.cccv_chg)
                     _telletia.CCCVChg.prtVoltAbs = strTemp;
             }
-            if (vn[13])
+            if (map[13])
             {
                 //字段数据类型
                 byte vColumnType = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
@@ -223,7 +223,7 @@ namespace Common
                 else if (_stepType == StepType.type.cccv_chg)
                     _telletia.CCCVChg.prtVoltPercent = strTemp;
             }
-            if (vn[14])
+            if (map[14])
             {
                 // Bits 14 to 16 are current wave checks. They use the same 21-byte layout as the
                 // voltage wave checks, but are kept only for CV and CCCV charge steps.
@@ -237,7 +237,7 @@ namespace Common
                 else if (_stepType == StepType.type.cccv_chg)
                     _telletia.CCCVChg.currWaveBias1 = vWaveCVChg;
             }
-            if (vn[15])
+            if (map[15])
             {
                 var vWaveCVChg = new TelletiaWaveSectionPrt();
                 vWaveCVChg.Low = EncodeDecodeBase.DecodeDouble(listBuf, ref iPos, false);
@@ -249,7 +249,7 @@ namespace Common
                 else if (_stepType == StepType.type.cccv_chg)
                     _telletia.CCCVChg.currWaveBias2 = vWaveCVChg;
             }
-            if (vn[16])
+            if (map[16])
             {
                 var vWaveCVChg = new TelletiaWaveSectionPrt();
                 vWaveCVChg.Low = EncodeDecodeBase.DecodeDouble(listBuf, ref iPos, false);
@@ -263,7 +263,7 @@ namespace Common
             }
             // Bit 17 is the current-rise error counter for CV and CCCV charge steps. Bit 11 holds
             // the voltage-drop counter for CC and CCCV charge steps.
-            if (vn[17])
+            if (map[17])
             {
                 EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 var vCntCVChg = new ErrorCount();
@@ -275,7 +275,7 @@ namespace Common
             }
             // Bits 18 to 21 always write to the discharge settings, whatever the current step type
             // is. They are not filtered the way the earlier bits are.
-            if (vn[18])
+            if (map[18])
             {
                 EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 _telletia.CCDChg.VoltRiseErrCount = new ErrorCount();
@@ -283,7 +283,7 @@ namespace Common
             }
             // Voltage-descend sections use the same 20-byte layout as the rise-speed sections.
             // Here they are built directly on CCDChg rather than in a local variable.
-            if (vn[19])
+            if (map[19])
             {
                 _telletia.CCDChg.dchgVoltDescend1 = new TelletiaVoltSectionPrt();
                 _telletia.CCDChg.dchgVoltDescend1.LowF = EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false);
@@ -292,7 +292,7 @@ namespace Common
                 _telletia.CCDChg.dchgVoltDescend1.Compare = (TelletiaVoltSectionPrt.CompareType)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
                 _telletia.CCDChg.dchgVoltDescend1.ValueF = EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false);
             }
-            if (vn[20])
+            if (map[20])
             {
                 _telletia.CCDChg.dchgVoltDescend2 = new TelletiaVoltSectionPrt();
                 _telletia.CCDChg.dchgVoltDescend2.LowF = EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false);
@@ -301,7 +301,7 @@ namespace Common
                 _telletia.CCDChg.dchgVoltDescend2.Compare = (TelletiaVoltSectionPrt.CompareType)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
                 _telletia.CCDChg.dchgVoltDescend2.ValueF = EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false);
             }
-            if (vn[21])
+            if (map[21])
             {
                 _telletia.CCDChg.dchgVoltDescend3 = new TelletiaVoltSectionPrt();
                 _telletia.CCDChg.dchgVoltDescend3.LowF = EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false);
@@ -312,19 +312,19 @@ namespace Common
             }
             // Bits 22 and 26 go to _prt, not _telletia. They are stored no matter what the step
             // type is.
-            if (vn[22])
+            if (map[22])
             {
                 EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 _prt.voltJumpValue = System.Convert.ToSingle(EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false)).ToString();
             }
             // Bits 23 and 24 are whole-step voltage limits. They are stored no matter what the
             // step type is.
-            if (vn[23])
+            if (map[23])
             {
                 EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 _telletia.Whole.poVoltH = System.Convert.ToSingle(EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false)).ToString();
             }
-            if (vn[24])
+            if (map[24])
             {
                 EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 _telletia.Whole.poVoltL = System.Convert.ToSingle(EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false)).ToString();
@@ -334,7 +334,7 @@ namespace Common
             // 7200 = 1, stored as "1". Because 3600.0 is a double, the division is done in
             // floating point and does not truncate. With nStandardCap 0, the result is Infinity
             // for a nonzero value and NaN for 0, and that text is what gets stored.
-            if (vn[25])
+            if (map[25])
             {
                 EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 double vOriValue = EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false);
@@ -342,26 +342,26 @@ namespace Common
                 _telletia.Whole.capMult = vOriValue.ToString();
                 
             }
-            if (vn[26])
+            if (map[26])
             {
                 EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 _prt.voltInspect = System.Convert.ToSingle(EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false)).ToString();
             }
-            if (vn[27])
+            if (map[27])
             {
                 EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 double vOriValue = EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false);
                 vOriValue = vOriValue / (3600.0 * nStandardCap);
                 _telletia.Whole.capMultH = vOriValue.ToString();
             }
-            if (vn[28])
+            if (map[28])
             {
                 EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 double vOriValue = EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false);
                 vOriValue = vOriValue / (3600.0 * nStandardCap);
                 _telletia.Whole.capMultL = vOriValue.ToString();
             }
-            if (vn[29])
+            if (map[29])
             {
                 //字段数据类型
                 byte vColumnType = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
@@ -377,7 +377,7 @@ namespace Common
             // The same value is stored as a voltage drop for charge steps, a voltage rise for
             // discharge, and a drop under Rest for rest, control and general steps. Any step type
             // value above 31 also counts as a general step.
-            if (vn[30])
+            if (map[30])
             {
                 //字段数据类型
                 byte vColumnType = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);

@@ -132,15 +132,16 @@ namespace Common
             }
             if (sq[12])
             {
-                // Both floats are always read, whatever m holds, so the stream length is fixed; m
-                // only chooses which of them are kept. Bit 0 keeps the low value, bit 1 the high
-                // one, and a value whose bit is clear leaves the earlier setting unchanged.
-                byte m = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
+                // Both floats are always read, whatever boundFlags holds, so the stream length is
+                // fixed; boundFlags only chooses which of them are kept. Bit 0 keeps the low value,
+                // bit 1 the high one, and a value whose bit is clear leaves the earlier setting
+                // unchanged.
+                byte boundFlags = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 float auxtemplc = EncodeDecodeBase.DecodeFloat(listBuf, ref iPos);
                 float auxtemphc = EncodeDecodeBase.DecodeFloat(listBuf, ref iPos);
-                if ((m & 0x01) != 0)
+                if ((boundFlags & 0x01) != 0)
                     _prt.auxTempContinueL = auxtemplc.ToString();
-                if ((m & 0x02) != 0)
+                if ((boundFlags & 0x02) != 0)
                     _prt.auxTempContinueH = auxtemphc.ToString();
             }
             if (sq[13])
@@ -386,38 +387,38 @@ namespace Common
                 byte cnt = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 for (int i = 0; i < cnt; i++)
                 {
-                    TelletiaCurrSectionPrt tm = new TelletiaCurrSectionPrt();
-                    tm.Low = EncodeDecodeBase.DecodeFloat(listBuf, ref iPos);
-                    tm.Upper = EncodeDecodeBase.DecodeFloat(listBuf, ref iPos);
-                    tm.Interval = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos);
+                    TelletiaCurrSectionPrt currRiseSpeed = new TelletiaCurrSectionPrt();
+                    currRiseSpeed.Low = EncodeDecodeBase.DecodeFloat(listBuf, ref iPos);
+                    currRiseSpeed.Upper = EncodeDecodeBase.DecodeFloat(listBuf, ref iPos);
+                    currRiseSpeed.Interval = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos);
                     // The int is cast straight to CompareType, so a number with no matching member
                     // is kept as that raw value.
-                    tm.Compare = (TelletiaCurrSectionPrt.CompareType)EncodeDecodeBase.DecodeInt32(listBuf, ref iPos);
-                    tm.Value = EncodeDecodeBase.DecodeFloat(listBuf, ref iPos);
+                    currRiseSpeed.Compare = (TelletiaCurrSectionPrt.CompareType)EncodeDecodeBase.DecodeInt32(listBuf, ref iPos);
+                    currRiseSpeed.Value = EncodeDecodeBase.DecodeFloat(listBuf, ref iPos);
                     // Entries are appended, so ListCurrRiseSpeed keeps whatever it held before
                     // this call, and they go to CVChg whatever the step type is.
-                    _telletia.CVChg.ListCurrRiseSpeed.Add(tm);
+                    _telletia.CVChg.ListCurrRiseSpeed.Add(currRiseSpeed);
                 }
             }
             if (sq2[21])
             {
-                byte m = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
+                byte usingTempRange = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 // Only exactly 1 turns the flag on; any other byte value turns it off.
-                _telletia.Whole.UsingTempRange = m == 1;
+                _telletia.Whole.UsingTempRange = usingTempRange == 1;
             }
             if (sq2[22])
             {
-                byte m = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
+                byte prtCurrSafe = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 // Unlike the T4 and P2 routing, this branch tests StepTypee, and a step type not
                 // listed here reads the byte but stores nothing.
                 if (StepTypee == StepType.type.cc_chg)
-                    _telletia.CCChg.PrtCurrSafe = m.ToString();
+                    _telletia.CCChg.PrtCurrSafe = prtCurrSafe.ToString();
                 else if (StepTypee == StepType.type.cc_dchg)
-                    _telletia.CCDChg.PrtCurrSafe = m.ToString();
+                    _telletia.CCDChg.PrtCurrSafe = prtCurrSafe.ToString();
                 else if (StepTypee == StepType.type.cccv_chg)
-                    _telletia.CCCVChg.PrtCurrSafe = m.ToString();
+                    _telletia.CCCVChg.PrtCurrSafe = prtCurrSafe.ToString();
                 else if (StepTypee == StepType.type.cv_chg)
-                    _telletia.CVChg.PrtCurrSafe = m.ToString();
+                    _telletia.CVChg.PrtCurrSafe = prtCurrSafe.ToString();
             }
             if (sq2[23])
             {

@@ -186,8 +186,8 @@ namespace Common
                 EncodeDecodeBase.EncodeValue(listBuf, (byte)_limit.SlopeValue.SlopeType);
                 // The slope item count is sent as one byte, and the same number of items follows
                 // it.
-                var num = (byte)_limit.SlopeValue.ListSlopeItem.Count();
-                EncodeDecodeBase.EncodeValue(listBuf, num);
+                var itemCount = (byte)_limit.SlopeValue.ListSlopeItem.Count();
+                EncodeDecodeBase.EncodeValue(listBuf, itemCount);
                 foreach (SlopeStepItem item in _limit.SlopeValue.ListSlopeItem)
                 {
                     // Current ramps are converted to amperes and voltage ramps to volts. Time and

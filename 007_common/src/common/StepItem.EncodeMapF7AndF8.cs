@@ -390,30 +390,30 @@ namespace Common
             }
 
             // Bit 12 is set when either bound is given, and both float slots are always written.
-            // Byte byt1 tells which bounds are real: 0x01 means the low bound, 0x02 means the high
-            // bound. For example, only the high bound at 60 gives byte 0x02, then 0.0f, then
-            // 60.0f.
+            // Byte boundFlags tells which bounds are real: 0x01 means the low bound, 0x02 means
+            // the high bound. For example, only the high bound at 60 gives byte 0x02, then 0.0f,
+            // then 60.0f.
             if (!string.IsNullOrWhiteSpace(_prt.auxTempContinueL) || !string.IsNullOrWhiteSpace(_prt.auxTempContinueH))
             {
                 bytBits[12] = true;
-                byte byt1 = 0;
-                float float1 = 0;
-                float float2 = 0;
+                byte boundFlags = 0;
+                float auxTempL = 0;
+                float auxTempH = 0;
                 if (!string.IsNullOrWhiteSpace(_prt.auxTempContinueL))
                 {
-                    byt1 = (byte)(byt1 | 0x01);
-                    float1 = float.Parse(_prt.auxTempContinueL);
+                    boundFlags = (byte)(boundFlags | 0x01);
+                    auxTempL = float.Parse(_prt.auxTempContinueL);
                 }
                 if (!string.IsNullOrWhiteSpace(_prt.auxTempContinueH))
                 {
-                    byt1 = (byte)(byt1 | 0x02);
-                    float2 = float.Parse(_prt.auxTempContinueH);
+                    boundFlags = (byte)(boundFlags | 0x02);
+                    auxTempH = float.Parse(_prt.auxTempContinueH);
                 }
                 // The flag byte goes through the overload without the false argument, as the V5
                 // map does.
-                EncodeDecodeBase.EncodeValue(listBuf, byt1);
-                EncodeDecodeBase.EncodeValue(listBuf, float1, false);
-                EncodeDecodeBase.EncodeValue(listBuf, float2, false);
+                EncodeDecodeBase.EncodeValue(listBuf, boundFlags);
+                EncodeDecodeBase.EncodeValue(listBuf, auxTempL, false);
+                EncodeDecodeBase.EncodeValue(listBuf, auxTempH, false);
             }
 
             // Bits 13 to 30 cover five groups (FTL, FTR, FTU, FTD) with a repeating pattern. Items
