@@ -144,8 +144,7 @@ namespace Common
                     //这个if兼容，我们把项目加字段，老项目直接覆盖
                     if (itemSize >= 12)
                     {
-                        SectionPrt sectionPrt = DecodeSectionPrtVoltSpeed(listBuf, ref iPos);
-                        listSectionPrt.Add(sectionPrt);
+                        listSectionPrt.Add(DecodeSectionPrtVoltSpeed(listBuf, ref iPos));
                     }
                 }
 
@@ -305,8 +304,7 @@ namespace Common
                     ChgDchgSigLimit sigLimit = new ChgDchgSigLimit();
                     sigLimit.LimitType = (FollowStep.FollowType)EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                     sigLimit.LimitMode = (ChgDchgSigLimit.LimitModes)EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
-                    ushort globalIndex = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos);
-                    sigLimit.SigGlobal = globalIndex;
+                    sigLimit.SigGlobal = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos);
                     // The unit index is one-based in the buffer and stored zero-based, so a 0 byte
                     // becomes -1.
                     sigLimit.UnitIndex = EncodeDecodeBase.DecodeByte(listBuf, ref iPos) - 1; //章台具体到子电池的索引
@@ -326,8 +324,7 @@ namespace Common
                 // Two bytes in front of the duration are read and dropped.
                 EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
                 EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
-                uint duration = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos);
-                _limit.StepMinDuration = duration.ToString();
+                _limit.StepMinDuration = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos).ToString();
             }
 
             if (barr[26])

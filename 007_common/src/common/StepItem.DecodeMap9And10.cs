@@ -331,8 +331,7 @@ namespace Common
                 {
                     SignalLimit sig = new SignalLimit();
                     sig.LimitType = (FollowStep.FollowType)EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
-                    UInt16 ret = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos, false);
-                    sig.SigGlobal = ret;
+                    sig.SigGlobal = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos, false);
                     // The unit is sent 1-based and stored 0-based. A wire value of 0 becomes -1.
                     sig.UnitIndex = EncodeDecodeBase.DecodeByte(listBuf, ref iPos) - 1;
                     sig.AbsCmp = EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
@@ -356,8 +355,7 @@ namespace Common
             // locale. The NUL padding is trimmed from both ends.
             if (bits[13])
             {
-                byte[] ret = EncodeDecodeBase.DecodeBuf(listBuf, ref iPos, 50);
-                _prt.Remark = Encoding.Default.GetString(ret).Trim('\0');
+                _prt.Remark = Encoding.Default.GetString(EncodeDecodeBase.DecodeBuf(listBuf, ref iPos, 50)).Trim('\0');
             }
             if (bits[14])
             {
@@ -505,8 +503,7 @@ namespace Common
                     BusCommTime item = new BusCommTime();
 
                     item.BusIndex = (BusCommTime.BusType)EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
-                    UInt32 single = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
-                    item.SingleTimeOut = single;
+                    item.SingleTimeOut = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
                     item.Num = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos, false);
                     item.Rs485RereadNum = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos, false).ToString();
 
@@ -606,8 +603,7 @@ namespace Common
         protected void DecodeFollowStepItem(FollowStep.FollowType t, List<byte> listBuf, ref int iPos)
         {
             FollowStep.FollowStepItem item = new FollowStep.FollowStepItem();
-            UInt16 globalId = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos, false);
-            item.SigGlobal = globalId;
+            item.SigGlobal = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos, false);
 
             var temp = EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false);
             // Round-tripping through the float's shortest text keeps the displayed value. For

@@ -86,8 +86,7 @@ namespace Common
 				{
 					SignalLimit item = new SignalLimit();
 					item.LimitType = (FollowStep.FollowType)EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
-					ushort wValue = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos, false);
-					item.SigGlobal = wValue;
+					item.SigGlobal = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos, false);
 					// The wire index is one-based and the stored UnitIndex is zero-based; a wire
 					// value of 0 gives -1.
 					item.UnitIndex = EncodeDecodeBase.DecodeByte(listBuf, ref iPos) - 1;		// mark-V4.0.0
@@ -109,8 +108,7 @@ namespace Common
 			}
 			if (bitMap[13])
 			{
-				byte[] remarkBuf = EncodeDecodeBase.DecodeBuf(listBuf, ref iPos, 50);
-				_prt.Remark = Encoding.Default.GetString(remarkBuf).Trim('\0');
+				_prt.Remark = Encoding.Default.GetString(EncodeDecodeBase.DecodeBuf(listBuf, ref iPos, 50)).Trim('\0');
 			}
 			// 爬坡步进功能协议信息
 			if (bitMap[14])
@@ -253,8 +251,7 @@ namespace Common
 					// 总线编号
 					item.BusIndex = (BusCommTime.BusType)EncodeDecodeBase.DecodeByte(listBuf, ref iPos);
 					// 单次通讯等待时间
-					var wSingleTime = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
-					item.SingleTimeOut = wSingleTime;
+					item.SingleTimeOut = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
 					//多包总接收次数
 					item.Num = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos, false);
 					// 485重发次数

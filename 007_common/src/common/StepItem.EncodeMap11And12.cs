@@ -190,8 +190,7 @@ namespace Common
                     EncodeDecodeBase.EncodeValue(listBuf, (byte)sectioCount);
                     for (var i = 0; i < sectioCount; i++)
                     {
-                        var prtItem = list[i];
-                        EncodeSectionPrtVoltSpeed(listBuf, prtItem);
+                        EncodeSectionPrtVoltSpeed(listBuf, list[i]);
                     }
                 }
             }

@@ -779,8 +779,7 @@ namespace Common
         /// </summary>
         protected void EncodeOperator(List<byte> listBuf, CompareBase.compareType t)
         {
-            byte b = (byte)t;
-            EncodeDecodeBase.EncodeValue(listBuf, b);
+            EncodeDecodeBase.EncodeValue(listBuf, (byte)t);
         }
 
     }
