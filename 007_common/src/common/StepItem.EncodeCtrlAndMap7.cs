@@ -134,8 +134,8 @@ namespace Common
             {
                 // The remark names the step by ID and type text and is passed to the adapter
                 // function encoder.
-                string remarkee = string.Format("工步{0}({1})", StepID, StepType.Text(StepTypee));
-                _limit.ctrlValue.AdapterCtrlFun.Encode(listCtrl, remarkee);
+                string remark = string.Format("工步{0}({1})", StepID, StepType.Text(StepTypee));
+                _limit.ctrlValue.AdapterCtrlFun.Encode(listCtrl, remark);
             }
             else if (_limit.ctrlValue.ControlType == ControlStep.CtrlType.VacuumCtrl)
             {

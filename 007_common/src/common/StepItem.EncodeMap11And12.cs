@@ -181,14 +181,14 @@ namespace Common
                 if (list != null && list.Count > 0)
                 {
                     bit[13] = true;
-                    var sectioCount = list.Count;
+                    var sectionCount = list.Count;
                     // Block length counts itself and the count byte: each section adds 12 bytes
                     // (three floats), so 3 sections give 3*12+2 = 38. The cast to byte wraps
                     // silently past 255, which is reached at 22 sections.
-                    var len = (byte)(sectioCount * 12 + 2);
+                    var len = (byte)(sectionCount * 12 + 2);
                     EncodeDecodeBase.EncodeValue(listBuf, len);
-                    EncodeDecodeBase.EncodeValue(listBuf, (byte)sectioCount);
-                    for (var i = 0; i < sectioCount; i++)
+                    EncodeDecodeBase.EncodeValue(listBuf, (byte)sectionCount);
+                    for (var i = 0; i < sectionCount; i++)
                     {
                         EncodeSectionPrtVoltSpeed(listBuf, list[i]);
                     }

@@ -52,11 +52,11 @@ namespace Common
                 // range.
                 bArray[7] = true;
 
-                int currrangecat = 0;
-                Common.EncodeDecodeBase.EncodeValue(listBuf, currrangecat, false);
+                int currRangeCategory = 0;
+                Common.EncodeDecodeBase.EncodeValue(listBuf, currRangeCategory, false);
 
-                int baseCurrrange = Common.Unit.GetBaseCurrRange(double.Parse(_prt.CurrRange), _limit.Is10000Accuracy);
-                Common.EncodeDecodeBase.EncodeValue(listBuf,baseCurrrange, false);
+                int baseCurrRange = Common.Unit.GetBaseCurrRange(double.Parse(_prt.CurrRange), _limit.Is10000Accuracy);
+                Common.EncodeDecodeBase.EncodeValue(listBuf,baseCurrRange, false);
             }
 
             if (!String.IsNullOrWhiteSpace(_other.auxCVVolt))
