@@ -87,9 +87,9 @@ namespace Common
                     {
                         for (int i = 0; i < item.Limit.BmsLimit.ListSigLimit.Count; i++)
                         {
-                            var item2 = item.Limit.BmsLimit.ListSigLimit[i];
-                            string strSig = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, item2.SigName);
-                            item2.SigName = strSig;
+                            var sigLimit = item.Limit.BmsLimit.ListSigLimit[i];
+                            string strSig = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, sigLimit.SigName);
+                            sigLimit.SigName = strSig;
                         }
                     }
                     //限制判定 - 充放电限制
@@ -97,9 +97,9 @@ namespace Common
                     {
                         for (int i = 0; i < item.Limit.SignalLimit.ListSigLimit.Count; i++)
                         {
-                            var item2 = item.Limit.SignalLimit.ListSigLimit[i];
-                            string strSig = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, item2.SigName);
-                            item2.SigName = strSig;
+                            var sigLimit = item.Limit.SignalLimit.ListSigLimit[i];
+                            string strSig = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, sigLimit.SigName);
+                            sigLimit.SigName = strSig;
                         }
                     }
                     //限制判定 - BMS参数限制
@@ -107,32 +107,32 @@ namespace Common
                     {
                         for (int i = 0; i < item.Limit.BmsPrtValue.ListPrtSet.Count; i++)
                         {
-                            var item3 = item.Limit.BmsPrtValue.ListPrtSet[i];
+                            var prtParam = item.Limit.BmsPrtValue.ListPrtSet[i];
                             // In BMS parameter settings, BusIndex 1..8 stands for a physical CAN
                             // bus and 9..16 for a physical RS485 bus. Values outside both ranges
                             // are left as they are.
-                            if ((byte)item3.BusIndex > 0 && (byte)item3.BusIndex <= 8)
+                            if ((byte)prtParam.BusIndex > 0 && (byte)prtParam.BusIndex <= 8)
                             {
                                 int nIndex = -1;
                                 // When both keys are present, the Bin list is used and the Garravex
                                 // list is ignored.
                                 if (dicBusIndexMap.ContainsKey(GARRAVEX.Type.Bin))
                                 {
-                                    nIndex = dicBusIndexMap[GARRAVEX.Type.Bin].IndexOf((byte)item3.BusIndex);
+                                    nIndex = dicBusIndexMap[GARRAVEX.Type.Bin].IndexOf((byte)prtParam.BusIndex);
                                 }
                                 else if (dicBusIndexMap.ContainsKey(GARRAVEX.Type.Garravex))
                                 {
-                                    nIndex = dicBusIndexMap[GARRAVEX.Type.Garravex].IndexOf((byte)item3.BusIndex);
+                                    nIndex = dicBusIndexMap[GARRAVEX.Type.Garravex].IndexOf((byte)prtParam.BusIndex);
                                 }
                                 if (nIndex != -1)
                                 {
                                     // The new value is the channel CAN number taken from the same
                                     // position as the physical bus. For example, Bin = {2, 4} with
                                     // listCanBusIndexMap = {7, 8} turns BusIndex 4 into 8.
-                                    item3.BusIndex = (BmsPrtParam.IdType)(0 + listCanBusIndexMap[nIndex]);
+                                    prtParam.BusIndex = (BmsPrtParam.IdType)(0 + listCanBusIndexMap[nIndex]);
                                 }
                             }
-                            else if ((byte)item3.BusIndex >= 9 && (byte)item3.BusIndex <= 16)
+                            else if ((byte)prtParam.BusIndex >= 9 && (byte)prtParam.BusIndex <= 16)
                             {
                                 int nIndex = -1;
                                 if (dicBusIndexMap.ContainsKey(GARRAVEX.Type.Rs485))
@@ -140,18 +140,18 @@ namespace Common
                                     // The RS485 range is shifted back to a physical number
                                     // starting at 1 before the lookup. For example, BusIndex 10 is
                                     // looked up as RS485 bus 2.
-                                    nIndex = dicBusIndexMap[GARRAVEX.Type.Rs485].IndexOf((byte)(((byte)item3.BusIndex - 9) + 1));
+                                    nIndex = dicBusIndexMap[GARRAVEX.Type.Rs485].IndexOf((byte)(((byte)prtParam.BusIndex - 9) + 1));
                                 }
                                 else if (dicBusIndexMap.ContainsKey(GARRAVEX.Type.Rs485Bin))
                                 {
                                     //BIN
-                                    nIndex = dicBusIndexMap[GARRAVEX.Type.Rs485Bin].IndexOf((byte)(((byte)item3.BusIndex - 9) + 1));
+                                    nIndex = dicBusIndexMap[GARRAVEX.Type.Rs485Bin].IndexOf((byte)(((byte)prtParam.BusIndex - 9) + 1));
                                 }
                                 if (nIndex != -1)
                                 {
                                     // The offset of 8 puts the mapped value back into the RS485
                                     // part of the BusIndex numbering.
-                                    item3.BusIndex = (BmsPrtParam.IdType)(8 + listRs485BusIndexMap[nIndex]);
+                                    prtParam.BusIndex = (BmsPrtParam.IdType)(8 + listRs485BusIndexMap[nIndex]);
                                 }
                             }
                         }
@@ -541,10 +541,10 @@ namespace Common
                     {
                         for (int i = 0; i < item.Limit.BmsLimit.ListSigLimit.Count; i++)
                         {
-                            var item2 = item.Limit.BmsLimit.ListSigLimit[i];
-                            if (item2.SigName.StartsWith(strOldPre))
+                            var sigLimit = item.Limit.BmsLimit.ListSigLimit[i];
+                            if (sigLimit.SigName.StartsWith(strOldPre))
                             {
-                                item2.SigName = strNewPre + item2.SigName.Substring(strOldPre.Length);
+                                sigLimit.SigName = strNewPre + sigLimit.SigName.Substring(strOldPre.Length);
                             }
                         }
                     }
@@ -553,10 +553,10 @@ namespace Common
                     {
                         for (int i = 0; i < item.Limit.SignalLimit.ListSigLimit.Count; i++)
                         {
-                            var item2 = item.Limit.SignalLimit.ListSigLimit[i];
-                            if (item2.SigName.StartsWith(strOldPre))
+                            var sigLimit = item.Limit.SignalLimit.ListSigLimit[i];
+                            if (sigLimit.SigName.StartsWith(strOldPre))
                             {
-                                item2.SigName = strNewPre + item2.SigName.Substring(strOldPre.Length);
+                                sigLimit.SigName = strNewPre + sigLimit.SigName.Substring(strOldPre.Length);
                             }
                         }
                     }
@@ -566,12 +566,12 @@ namespace Common
                     {
                         for (int i = 0; i < item.Limit.BmsPrtValue.ListPrtSet.Count; i++)
                         {
-                            var item3 = item.Limit.BmsPrtValue.ListPrtSet[i];
+                            var prtParam = item.Limit.BmsPrtValue.ListPrtSet[i];
                             // Parameter settings store the bus number rather than a prefix, so
                             // they are compared by value, truncated to a byte.
-                            if ((byte)item3.BusIndex == (byte)oldCanId)
+                            if ((byte)prtParam.BusIndex == (byte)oldCanId)
                             {
-                                item3.BusIndex = (BmsPrtParam.IdType)(byte)garravex.CanID;
+                                prtParam.BusIndex = (BmsPrtParam.IdType)(byte)garravex.CanID;
                             }
                         }
                         // Re-encoding follows the rewrite of all of this step's settings.
@@ -809,10 +809,10 @@ namespace Common
                     {
                         for (int m = 0; m < item.Limit.BmsLimit.ListSigLimit.Count; m++)
                         {
-                            var item2 = item.Limit.BmsLimit.ListSigLimit[m];
+                            var sigLimit = item.Limit.BmsLimit.ListSigLimit[m];
                             // The index is stepped back after each removal so that the shifted
                             // element is checked too.
-                            if (listSamplingSigName.Contains(item2.SigName))
+                            if (listSamplingSigName.Contains(sigLimit.SigName))
                             {
                                 item.Limit.BmsLimit.ListSigLimit.RemoveAt(m);
                                 m--;
@@ -824,8 +824,8 @@ namespace Common
                     {
                         for (int m = 0; m < item.Limit.SignalLimit.ListSigLimit.Count; m++)
                         {
-                            var item2 = item.Limit.SignalLimit.ListSigLimit[m];
-                            if (listSamplingSigName.Contains(item2.SigName))
+                            var sigLimit = item.Limit.SignalLimit.ListSigLimit[m];
+                            if (listSamplingSigName.Contains(sigLimit.SigName))
                             {
                                 item.Limit.SignalLimit.ListSigLimit.RemoveAt(m);
                                 m--;
@@ -837,10 +837,10 @@ namespace Common
                     {
                         for (int m = 0; m < item.Limit.BmsPrtValue.ListPrtSet.Count; m++)
                         {
-                            var item3 = item.Limit.BmsPrtValue.ListPrtSet[m];
+                            var prtParam = item.Limit.BmsPrtValue.ListPrtSet[m];
                             // Settings whose bus number belongs to one of the auxiliary DBCs are
                             // removed.
-                            if (listCanIdIndex.Contains((byte)item3.BusIndex))
+                            if (listCanIdIndex.Contains((byte)prtParam.BusIndex))
                             {
                                 item.Limit.BmsPrtValue.ListPrtSet.RemoveAt(m);
                                 m--;
@@ -977,8 +977,8 @@ namespace Common
                     {
                         for (int m = 0; m < item.Limit.BmsLimit.ListSigLimit.Count; m++)
                         {
-                            var item2 = item.Limit.BmsLimit.ListSigLimit[m];
-                            if (listSamplingSigName.Contains(item2.SigName))
+                            var sigLimit = item.Limit.BmsLimit.ListSigLimit[m];
+                            if (listSamplingSigName.Contains(sigLimit.SigName))
                             {
                                 item.Limit.BmsLimit.ListSigLimit.RemoveAt(m);
                                 m--;
@@ -990,8 +990,8 @@ namespace Common
                     {
                         for (int m = 0; m < item.Limit.SignalLimit.ListSigLimit.Count; m++)
                         {
-                            var item2 = item.Limit.SignalLimit.ListSigLimit[m];
-                            if (listSamplingSigName.Contains(item2.SigName))
+                            var sigLimit = item.Limit.SignalLimit.ListSigLimit[m];
+                            if (listSamplingSigName.Contains(sigLimit.SigName))
                             {
                                 item.Limit.SignalLimit.ListSigLimit.RemoveAt(m);
                                 m--;
