@@ -660,32 +660,32 @@ namespace Common
         {
             // Plateau voltages are scaled by 10000 and checked against the full nVoltRange,
             // without the PrtRange percentage.
-            double dValue1 = 0;
+            double dPlatVolt1 = 0;
             if (!string.IsNullOrWhiteSpace(_wholePrt.platVolt1))
             {
-                double.TryParse(_wholePrt.platVolt1, out dValue1);
-                dValue1 = dValue1 / 10000;
-                if (Math.Abs(dValue1) > nVoltRange)
+                double.TryParse(_wholePrt.platVolt1, out dPlatVolt1);
+                dPlatVolt1 = dPlatVolt1 / 10000;
+                if (Math.Abs(dPlatVolt1) > nVoltRange)
                 {
                     _listCheckErr.Add(new StepErr(string.Format(Common.Resource.Resource1.platVoltLargeThanRange, 1)));
                 }
             }
-            double dValue2 = 0;
+            double dPlatVolt2 = 0;
             if (!string.IsNullOrWhiteSpace(_wholePrt.platVolt2))
             {
-                double.TryParse(_wholePrt.platVolt2, out dValue2);
-                dValue2 = dValue2 / 10000;
-                if (Math.Abs(dValue2) > nVoltRange)
+                double.TryParse(_wholePrt.platVolt2, out dPlatVolt2);
+                dPlatVolt2 = dPlatVolt2 / 10000;
+                if (Math.Abs(dPlatVolt2) > nVoltRange)
                 {
                     _listCheckErr.Add(new StepErr(string.Format(Common.Resource.Resource1.platVoltLargeThanRange, 2)));
                 }
             }
-            double dValue3 = 0;
+            double dPlatVolt3 = 0;
             if (!string.IsNullOrWhiteSpace(_wholePrt.platVolt3))
             {
-                double.TryParse(_wholePrt.platVolt3, out dValue3);
-                dValue3 = dValue3 / 10000;
-                if (Math.Abs(dValue3) > nVoltRange)
+                double.TryParse(_wholePrt.platVolt3, out dPlatVolt3);
+                dPlatVolt3 = dPlatVolt3 / 10000;
+                if (Math.Abs(dPlatVolt3) > nVoltRange)
                 {
                     _listCheckErr.Add(new StepErr(string.Format(Common.Resource.Resource1.platVoltLargeThanRange, 3)));
                 }
@@ -693,15 +693,15 @@ namespace Common
             // Plateau voltages must strictly decrease: 1 above 2 above 3. Each pair is compared
             // only when both values are set, so a missing middle value still leaves 1 checked
             // against 3.
-            if (!string.IsNullOrWhiteSpace(_wholePrt.platVolt1) && !string.IsNullOrWhiteSpace(_wholePrt.platVolt2) && dValue1 <= dValue2)
+            if (!string.IsNullOrWhiteSpace(_wholePrt.platVolt1) && !string.IsNullOrWhiteSpace(_wholePrt.platVolt2) && dPlatVolt1 <= dPlatVolt2)
             {
                 _listCheckErr.Add(new StepErr(string.Format(Common.Resource.Resource2.platVoltLargeThan, 1, 2)));
             }
-            if (!string.IsNullOrWhiteSpace(_wholePrt.platVolt1) && !string.IsNullOrWhiteSpace(_wholePrt.platVolt3) && dValue1 <= dValue3)
+            if (!string.IsNullOrWhiteSpace(_wholePrt.platVolt1) && !string.IsNullOrWhiteSpace(_wholePrt.platVolt3) && dPlatVolt1 <= dPlatVolt3)
             {
                 _listCheckErr.Add(new StepErr(string.Format(Common.Resource.Resource2.platVoltLargeThan, 1, 3)));
             }
-            if (!string.IsNullOrWhiteSpace(_wholePrt.platVolt2) && !string.IsNullOrWhiteSpace(_wholePrt.platVolt3) && dValue2 <= dValue3)
+            if (!string.IsNullOrWhiteSpace(_wholePrt.platVolt2) && !string.IsNullOrWhiteSpace(_wholePrt.platVolt3) && dPlatVolt2 <= dPlatVolt3)
             {
                 _listCheckErr.Add(new StepErr(string.Format(Common.Resource.Resource2.platVoltLargeThan, 2, 3)));
             }
