@@ -500,20 +500,20 @@ namespace Common
                     {
                         return 1;
                     }
-                    string sStd = StepFileName;
-                    int st = sStd.IndexOf("-");
-                    if (st > 0)
+                    string strName = StepFileName;
+                    int iHyphen = strName.IndexOf("-");
+                    if (iHyphen > 0)
                     {
-                        sStd = sStd.Substring(st + 1);
-                        int st1 = sStd.IndexOf("-", 0);
-                        if (st1 > 0)
+                        strName = strName.Substring(iHyphen + 1);
+                        int iNextHyphen = strName.IndexOf("-", 0);
+                        if (iNextHyphen > 0)
                         {
-                            string sTmpStd = sStd.Substring(0, st1);
-                            int in_std = 0;
-                            if (int.TryParse(sTmpStd, out in_std))
+                            string strCap = strName.Substring(0, iNextHyphen);
+                            int nCap = 0;
+                            if (int.TryParse(strCap, out nCap))
                             {
-                                if(in_std>0)
-                                return in_std;
+                                if(nCap>0)
+                                return nCap;
                             }
                         }
                     }
