@@ -80,7 +80,7 @@ namespace Common
         /// </summary>
         public int GetLgCCDCCycleCount()
         {
-            int val = 1;
+            int cycleCount = 1;
             try
             {
                 List<BoTree<StepItem>> listStep = new List<BoTree<StepItem>>();
@@ -102,7 +102,7 @@ namespace Common
                     {
                         if (needMulti)
                         {
-                            val++;
+                            cycleCount++;
                         }
                         needMulti = false;
                     }
@@ -116,7 +116,7 @@ namespace Common
             {
                 LogFile.LogErr(ex.ToString());
             }
-            return val;
+            return cycleCount;
 
         }
 
@@ -126,7 +126,7 @@ namespace Common
         /// </summary>
         public int GetLgDCCCCycleCount()
         {
-            int val = 1;
+            int cycleCount = 1;
             try
             {
                 List<BoTree<StepItem>> listStep = new List<BoTree<StepItem>>();
@@ -146,7 +146,7 @@ namespace Common
                     {
                         if (needMulti)
                         {
-                            val++;
+                            cycleCount++;
                         }
                         needMulti = false;
                     }
@@ -160,7 +160,7 @@ namespace Common
             {
                 LogFile.LogErr(ex.ToString());
             }
-            return val;
+            return cycleCount;
         }
 
         /// <summary>
@@ -170,17 +170,17 @@ namespace Common
         /// </summary>
         private int GetLgCCDCCycleCount(BoTree<StepItem> treeStep)
         {
-            int val = treeStep.Data.Limit.cycleCountInt;
+            int cycleCount = treeStep.Data.Limit.cycleCountInt;
             if (treeStep.Nodes.Count > 0)
             {
-                int op = 0;
+                int childCycleSum = 0;
                 foreach (BoTree<StepItem> boTree in treeStep.Nodes)
                 {
-                    op += GetLgCCDCCycleCount(boTree);
+                    childCycleSum += GetLgCCDCCycleCount(boTree);
                 }
-                val = val * op;
+                cycleCount = cycleCount * childCycleSum;
             }
-            return val;
+            return cycleCount;
         }
 
         /// <summary>
@@ -927,8 +927,8 @@ namespace Common
                 List<AuxCanIndexMap> listMapAux = stepCheckCnd.ListAuxGarravexMap;
                 if (listMapBus != null && listMapBus.Count > 0)
                 {
-                    int op = listMapBus.Count;
-                    for (int i = 0; i < op; i++)
+                    int mapCount = listMapBus.Count;
+                    for (int i = 0; i < mapCount; i++)
                     {
                         BusIndexMap busMap = listMapBus[i];
                         string err = string.Empty;
@@ -943,8 +943,8 @@ namespace Common
                 }
                 if (listMapAdapter != null && listMapAdapter.Count > 0)
                 {
-                    int op = listMapAdapter.Count;
-                    for (int i = 0; i < op; i++)
+                    int mapCount = listMapAdapter.Count;
+                    for (int i = 0; i < mapCount; i++)
                     {
                         AdapterMapItem adpMap = listMapAdapter[i];
                         string err = string.Empty;
@@ -959,8 +959,8 @@ namespace Common
                 }
                 if (listMapAux != null && listMapAux.Count > 0)
                 {
-                    int op = listMapAux.Count;
-                    for (int i = 0; i < op; i++)
+                    int mapCount = listMapAux.Count;
+                    for (int i = 0; i < mapCount; i++)
                     {
                         AuxCanIndexMap auxMap = listMapAux[i];
                         string err = string.Empty;
