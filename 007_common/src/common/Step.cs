@@ -1088,10 +1088,10 @@ namespace Common
                     {
                         // A current range set on the step itself overrides the device range.
                         // float.Parse throws an exception if that text is not a number.
-                        float fCurrRange2 = BTS.ToFloat(Unit.GetCurrRange(fCurrRange));
+                        float fStepCurrRange = BTS.ToFloat(Unit.GetCurrRange(fCurrRange));
                         if (!string.IsNullOrWhiteSpace(stepItem.Prt.CurrRange))
                         {
-                            fCurrRange2 = float.Parse(stepItem.Prt.CurrRange);
+                            fStepCurrRange = float.Parse(stepItem.Prt.CurrRange);
                         }
                         if (stepItem.StepTypee == StepType.type.cc_chg)
                         {
@@ -1099,21 +1099,21 @@ namespace Common
                             // limit yet, so values the user entered are kept.
                             if (string.IsNullOrWhiteSpace(stepItem.Telletia.CCChg.prtCurrAbs))
                             {
-                                stepItem.Telletia.CCChg.prtCurrAbs = ((fCurrRange2 * dCurrAbsDefault)).ToString();
+                                stepItem.Telletia.CCChg.prtCurrAbs = ((fStepCurrRange * dCurrAbsDefault)).ToString();
                             }
                         }
                         else if (stepItem.StepTypee == StepType.type.cc_dchg)
                         {
                             if (string.IsNullOrWhiteSpace(stepItem.Telletia.CCDChg.prtCurrAbs))
                             {
-                                stepItem.Telletia.CCDChg.prtCurrAbs = ((fCurrRange2 * dCurrAbsDefault)).ToString();
+                                stepItem.Telletia.CCDChg.prtCurrAbs = ((fStepCurrRange * dCurrAbsDefault)).ToString();
                             }
                         }
                         else if (stepItem.StepTypee == StepType.type.cccv_chg)
                         {
                             if (string.IsNullOrWhiteSpace(stepItem.Telletia.CCCVChg.prtCurrAbs))
                             {
-                                stepItem.Telletia.CCCVChg.prtCurrAbs = ((fCurrRange2 * dCurrAbsDefault)).ToString();
+                                stepItem.Telletia.CCCVChg.prtCurrAbs = ((fStepCurrRange * dCurrAbsDefault)).ToString();
                             }
                         }
                     }
