@@ -56,10 +56,10 @@ namespace Common
                             // The device reports its adapter GUID as raw bytes. The Guid
                             // constructor needs exactly 16 of them, and any other count throws
                             // into the outer catch, which makes the whole check return false.
-                            var gui = new Guid(dev.AdapterGuid.ToArray());
+                            var devAdapterGuid = new Guid(dev.AdapterGuid.ToArray());
                             // This compares against the Guid's default string form, so the stored
                             // adapter GUID must be held in that same form to match.
-                            if (_adapter == null || !_adapter.GUID.Equals(gui.ToString()))
+                            if (_adapter == null || !_adapter.GUID.Equals(devAdapterGuid.ToString()))
                             {
                                 //不一致
                                 var err = new StepErr();
