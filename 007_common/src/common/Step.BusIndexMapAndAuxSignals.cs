@@ -35,18 +35,15 @@ namespace Common
                         if (item.Limit.followValue == null) { continue; }
                         if (item.Limit.followValue.HasCurrFollow)
                         {
-                            string strSig = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, item.Limit.followValue.CurrFollow.SigName);
-                            item.Limit.followValue.CurrFollow.SigName = strSig;
+                            item.Limit.followValue.CurrFollow.SigName = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, item.Limit.followValue.CurrFollow.SigName);
                         }
                         if (item.Limit.followValue.HasPowerFollow)
                         {
-                            string strSig = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, item.Limit.followValue.PowerFollow.SigName);
-                            item.Limit.followValue.PowerFollow.SigName = strSig;
+                            item.Limit.followValue.PowerFollow.SigName = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, item.Limit.followValue.PowerFollow.SigName);
                         }
                         if (item.Limit.followValue.HasVoltFollow)
                         {
-                            string strSig = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, item.Limit.followValue.VoltFollow.SigName);
-                            item.Limit.followValue.VoltFollow.SigName = strSig;
+                            item.Limit.followValue.VoltFollow.SigName = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, item.Limit.followValue.VoltFollow.SigName);
                         }
                     }
 
@@ -88,8 +85,7 @@ namespace Common
                         for (int i = 0; i < item.Limit.BmsLimit.ListSigLimit.Count; i++)
                         {
                             var sigLimit = item.Limit.BmsLimit.ListSigLimit[i];
-                            string strSig = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, sigLimit.SigName);
-                            sigLimit.SigName = strSig;
+                            sigLimit.SigName = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, sigLimit.SigName);
                         }
                     }
                     //限制判定 - 充放电限制
@@ -98,8 +94,7 @@ namespace Common
                         for (int i = 0; i < item.Limit.SignalLimit.ListSigLimit.Count; i++)
                         {
                             var sigLimit = item.Limit.SignalLimit.ListSigLimit[i];
-                            string strSig = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, sigLimit.SigName);
-                            sigLimit.SigName = strSig;
+                            sigLimit.SigName = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, sigLimit.SigName);
                         }
                     }
                     //限制判定 - BMS参数限制
@@ -169,8 +164,7 @@ namespace Common
                             if (cnd.ConditionType == ConditionStep.type.BmsSendWriteSignal &&
                                     cnd.BmsSendSignal != null && !string.IsNullOrWhiteSpace(cnd.BmsSendSignal.SignalName))
                             {
-                                string strSig = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, cnd.BmsSendSignal.SignalName);
-                                cnd.BmsSendSignal.SignalName = strSig;
+                                cnd.BmsSendSignal.SignalName = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, cnd.BmsSendSignal.SignalName);
                             }
                         }
                     }
@@ -183,14 +177,12 @@ namespace Common
                             DBCcndStep cnd = item.Limit.ListGARRAVEX[i];
                             // DBCsignal is remapped for every condition. BmsSendSignal is remapped
                             // only for write-signal conditions that have a name.
-                            string strSig = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, cnd.DBCsignal);
-                            cnd.DBCsignal = strSig;
+                            cnd.DBCsignal = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, cnd.DBCsignal);
 
                             if (cnd.ConditionType == ConditionStep.type.BmsSendWriteSignal &&
                                     cnd.BmsSendSignal != null && !string.IsNullOrWhiteSpace(cnd.BmsSendSignal.SignalName))
                             {
-                                string strBmsSendSig = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, cnd.BmsSendSignal.SignalName);
-                                cnd.BmsSendSignal.SignalName = strBmsSendSig;
+                                cnd.BmsSendSignal.SignalName = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, cnd.BmsSendSignal.SignalName);
                             }
                         }
                     }
@@ -204,8 +196,7 @@ namespace Common
                             if (cnd.ConditionType == ConditionStep.type.BmsSendWriteSignal &&
                                     cnd.BmsSendSignal != null && !string.IsNullOrWhiteSpace(cnd.BmsSendSignal.SignalName))
                             {
-                                string strSig = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, cnd.BmsSendSignal.SignalName);
-                                cnd.BmsSendSignal.SignalName = strSig;
+                                cnd.BmsSendSignal.SignalName = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, cnd.BmsSendSignal.SignalName);
                             }
                         }
                     }
@@ -348,8 +339,7 @@ namespace Common
                             GarravexJoinItem item = cusItem.JoinInfo.ListJoinItem[i];
                             if (item.JoinType == BmsEnum.JoinTypes.Signal)
                             {
-                                string strSig = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, item.JoinContent);
-                                cusItem.JoinInfo.ListJoinItem[i].JoinContent = strSig;
+                                cusItem.JoinInfo.ListJoinItem[i].JoinContent = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, item.JoinContent);
                             }
                         }
                     }
@@ -359,8 +349,7 @@ namespace Common
                         nSignCnt = cusItem.ListSignalStr.Count;
                         for (int i = 0; i < nSignCnt; i++)
                         {
-                            string strSig = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, cusItem.ListSignalStr[i]);
-                            cusItem.ListSignalStr[i] = strSig;
+                            cusItem.ListSignalStr[i] = SetSignalNameBusIndex(dicBusIndexMap, listCanBusIndexMap, listRs485BusIndexMap, cusItem.ListSignalStr[i]);
                         }
                     }
                 }
