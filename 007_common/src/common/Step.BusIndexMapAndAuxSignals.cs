@@ -330,7 +330,7 @@ namespace Common
                     int nSignCnt = 0;
                     // Type 6 keeps its signals inside JoinInfo. Only the items of type Signal are
                     // names to remap; other join items are left as they are.
-                    if (cusItem.CusType == 6 && //联合变量
+                    if (cusItem.CusType == (byte)CustomVar.CustomType.Join && //联合变量
                         cusItem.JoinInfo != null && cusItem.JoinInfo.HasValue())
                     {
                         nSignCnt = cusItem.JoinInfo.ListJoinItem.Count;

@@ -465,7 +465,7 @@ namespace Common
                     // Type 6 custom variables take their signals from join items, and only joins
                     // of type Signal are checked. All other custom variables are checked through
                     // ListSignalStr.
-                    if (cusVar.CusType == 6)//DC V/I
+                    if (cusVar.CusType == (byte)CustomVar.CustomType.Join)//DC V/I
                     {
                         foreach (GarravexJoinItem joinItem in cusVar.JoinInfo.ListJoinItem)
                         {
