@@ -11,7 +11,7 @@ namespace Common
         /// </summary>
         private void MergeTelletiaRest(StepTelletiaPrtItem wholePrt, StepItem stepItem, bool isFirstStep = true)
         {
-            if (stepItem.StepTypee == StepType.type.rest || stepItem.StepTypee == StepType.type.ctrl || (int)stepItem.StepTypee > 31)
+            if (stepItem.StepTypee == StepType.type.rest || stepItem.StepTypee == StepType.type.ctrl || (int)stepItem.StepTypee > (int)StepType.type.MAX)
             {
                 if (!string.IsNullOrWhiteSpace(wholePrt.Rest.voltInspect) && string.IsNullOrWhiteSpace(stepItem.Prt.voltInspect))
                 {
@@ -92,7 +92,7 @@ namespace Common
                 // Of the step kinds admitted above, only steps that are not ctrl and whose type
                 // value is below 31 receive the pressure value. Steps with type values above 31
                 // never get it here.
-                if (!string.IsNullOrWhiteSpace(wholePrt.Rest.P2Press) && string.IsNullOrWhiteSpace(stepItem.Telletia.Rest.P2Press) && stepItem.StepTypee != StepType.type.ctrl && (int)stepItem.StepTypee < 31)
+                if (!string.IsNullOrWhiteSpace(wholePrt.Rest.P2Press) && string.IsNullOrWhiteSpace(stepItem.Telletia.Rest.P2Press) && stepItem.StepTypee != StepType.type.ctrl && (int)stepItem.StepTypee < (int)StepType.type.MAX)
                 {
                     stepItem.Telletia.Rest.P2Press = wholePrt.Rest.P2Press;
                 }

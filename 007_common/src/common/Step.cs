@@ -651,7 +651,7 @@ namespace Common
                 // Step types above 31 are sent to the channel as a plain control step, because the
                 // frame's type byte only recognises the basic types.
                 StepType.type endType = step.StepTypee;
-                if ((int)step.StepTypee > 31)
+                if ((int)step.StepTypee > (int)StepType.type.MAX)
                 {
                     endType = StepType.type.ctrl;
                 }
@@ -696,7 +696,7 @@ namespace Common
             foreach (StepItem step in _listStep)
             {
                 StepType.type endType = step.StepTypee;
-                if ((int)step.StepTypee > 31)
+                if ((int)step.StepTypee > (int)StepType.type.MAX)
                 {
                     endType = StepType.type.ctrl;
                 }
@@ -783,7 +783,7 @@ namespace Common
                 }
                 // Only ordinary step types move the display counter forward. Control steps and
                 // types 31 and above share the display number of the next visible step.
-                if (step.StepTypee != StepType.type.ctrl && (int)step.StepTypee < 31)
+                if (step.StepTypee != StepType.type.ctrl && (int)step.StepTypee < (int)StepType.type.MAX)
                 {
                     displayStepID++;
                 }
@@ -857,7 +857,7 @@ namespace Common
                         iStartStepID -= iCtrlCount;
                     }
 
-                    if (item.StepType == (int)StepType.type.SubStep || item.StepType == (int)StepType.type.ctrl || item.StepType > 31)
+                    if (item.StepType == (int)StepType.type.SubStep || item.StepType == (int)StepType.type.ctrl || item.StepType > (int)StepType.type.MAX)
                     {
                         iCtrlCount++;
                     }
