@@ -737,7 +737,7 @@ namespace Common
                 }
                 // Device types 25 and above use the F encoding. That layout is one byte longer
                 // because its step ID field is 16 bits instead of 8.
-                if ((int)dev.DevType >= 25)
+                if ((int)dev.DevType >= (int)DevType.type.BTS83)
                 {
                     step.EncodeF(listStepData, listBitMap, fCurrRange, StandardCap, dev, sysSet);
                 }
@@ -749,7 +749,7 @@ namespace Common
                 // Older devices have a 10-byte overhead because the actual step ID takes a single
                 // byte. Any step ID above 255 is truncated when it is cast to byte below.
                 int length = listStepData.Count + listBitMap.Count * 4 + 10;
-                if ((int)dev.DevType >= 25)
+                if ((int)dev.DevType >= (int)DevType.type.BTS83)
                 {
                     length = listStepData.Count + listBitMap.Count * 4 + 11;
                 }
@@ -757,7 +757,7 @@ namespace Common
                 // The display ID counts only the visible steps, while the ID written after it is
                 // the actual position in the list.
                 EncodeDecodeBase.EncodeValue(listStepTotalData, (UInt16)displayStepID, false);
-                if ((int)dev.DevType >= 25)
+                if ((int)dev.DevType >= (int)DevType.type.BTS83)
                 {
                     EncodeDecodeBase.EncodeValue(listStepTotalData, (Int16)step.StepID, false);
                 }
@@ -816,7 +816,7 @@ namespace Common
                     StepItem on = new StepItem();
                     // Older device types store the ID in a single byte, so only the low byte is
                     // kept for them. Device types 25 and above keep the full 16-bit ID.
-                    on.StepID = (int)devType >= 25 ? (int)item.StepID : (byte)item.StepID;
+                    on.StepID = (int)devType >= (int)DevType.type.BTS83 ? (int)item.StepID : (byte)item.StepID;
                     on.StepTypee = (StepType.type)item.StepType;
 
                     List<uint> listBitMap = new List<uint>();
@@ -840,7 +840,7 @@ namespace Common
                     }
 
                     int indexData = 0;
-                    if ((int)devType >= 25)
+                    if ((int)devType >= (int)DevType.type.BTS83)
                     {
                         on.DecodeF(listData, listBitMap, ref indexData, fCurrRange, StandardCap, devType);
                     }
