@@ -632,7 +632,7 @@ namespace Common
                         iStepIndex++;
                         continue;
                     }
-                    string strTmp = strSubStepGroup + iStepIndex.ToString();
+                    string strStepLabel = strSubStepGroup + iStepIndex.ToString();
                     //控制
                     if (step.StepTypee == StepType.type.ctrl || step.StepTypee == StepType.type.AdapterCustomParam
                         || step.StepTypee == StepType.type.AdapterFunParam)
@@ -651,8 +651,8 @@ namespace Common
                                 {
                                     // Item numbers and PlcIndex are shown one-based in the
                                     // message.
-                                    string strEorr = String.Format(Resource.Resource1.ExtDevCustomSetParamNotExistAction, j + 1, item.PlcIndex + 1);
-                                    listErr.Add(new Tuple<string, string>(strTmp, strEorr));
+                                    string strError = String.Format(Resource.Resource1.ExtDevCustomSetParamNotExistAction, j + 1, item.PlcIndex + 1);
+                                    listErr.Add(new Tuple<string, string>(strStepLabel, strError));
                                 }
                             }
 
@@ -671,8 +671,8 @@ namespace Common
                                 // same name exists on the adapter.
                                 if (adapter.WriteFuns.ListWriteFunItem.FindIndex(p => p.FunName.Equals(AdapterCtrlItem.WriteFun.FunName)) == -1)
                                 {
-                                    string strEorr = String.Format(Resource.Resource1.ExtDevParamFunNameNotExist, AdapterCtrlItem.WriteFun.FunName);
-                                    listErr.Add(new Tuple<string, string>(strTmp, strEorr));
+                                    string strError = String.Format(Resource.Resource1.ExtDevParamFunNameNotExist, AdapterCtrlItem.WriteFun.FunName);
+                                    listErr.Add(new Tuple<string, string>(strStepLabel, strError));
                                 }
                             }
                         }
@@ -697,7 +697,7 @@ namespace Common
                                             // Error numbers for conditions and functions are
                                             // one-based, j + 1 and k + 1.
                                             string strAdd = String.Format(Resource.Resource2.AdapterCndNotExist, j + 1, sig.Name);
-                                            listErr.Add(new Tuple<string, string>(strTmp, strAdd));
+                                            listErr.Add(new Tuple<string, string>(strStepLabel, strAdd));
                                         }
                                     }
                                 }
@@ -707,8 +707,8 @@ namespace Common
                                 // This check is skipped when the adapter has no read functions.
                                 if (cnd.ConvertFunCnd != null && adapter.ReadFuns != null && adapter.ReadFuns.ListReadFunItem.FindIndex(p => p.FunName.Equals(cnd.ConvertFunCnd.ReadFun.FunName)) == -1)
                                 {
-                                    string strEorr = String.Format(Resource.Resource2.IfCndExtParamJudgeFunNameNotExist, j + 1, cnd.ConvertFunCnd.ReadFun.FunName);
-                                    listErr.Add(new Tuple<string, string>(strTmp, strEorr));
+                                    string strError = String.Format(Resource.Resource2.IfCndExtParamJudgeFunNameNotExist, j + 1, cnd.ConvertFunCnd.ReadFun.FunName);
+                                    listErr.Add(new Tuple<string, string>(strStepLabel, strError));
                                 }
                             }
                             else if (cnd.ConditionType == ConditionStep.type.AdapterParamSet)
@@ -720,8 +720,8 @@ namespace Common
                                         AdapterCtrlFunItem adapterCtrlItem = cnd.AdapterParamSetCnd.AdapterCtrlFun.ListCtrlFunItem[k];
                                         if (adapter.WriteFuns.ListWriteFunItem.FindIndex(p => p.FunName.Equals(adapterCtrlItem.WriteFun.FunName)) == -1)
                                         {
-                                            string strEorr = String.Format(Resource.ResourceN.IfCndExtParamSetFunNameNotExist, j + 1, k + 1, adapterCtrlItem.WriteFun.FunName);
-                                            listErr.Add(new Tuple<string, string>(strTmp, strEorr));
+                                            string strError = String.Format(Resource.ResourceN.IfCndExtParamSetFunNameNotExist, j + 1, k + 1, adapterCtrlItem.WriteFun.FunName);
+                                            listErr.Add(new Tuple<string, string>(strStepLabel, strError));
                                         }
                                     }
                                 }
@@ -744,8 +744,8 @@ namespace Common
                                         AdapterCtrlFunItem adapterCtrlItem = garravexCnd.AdapterParamSet.AdapterCtrlFun.ListCtrlFunItem[k];
                                         if (adapter.WriteFuns.ListWriteFunItem.FindIndex(p => p.FunName.Equals(adapterCtrlItem.WriteFun.FunName)) == -1)
                                         {
-                                            string strEorr = String.Format(Resource.ResourceN.GarravexCndFunNameNotExist, j + 1, k + 1, adapterCtrlItem.WriteFun.FunName);
-                                            listErr.Add(new Tuple<string, string>(strTmp, strEorr));
+                                            string strError = String.Format(Resource.ResourceN.GarravexCndFunNameNotExist, j + 1, k + 1, adapterCtrlItem.WriteFun.FunName);
+                                            listErr.Add(new Tuple<string, string>(strStepLabel, strError));
                                         }
                                     }
                                 }
@@ -767,8 +767,8 @@ namespace Common
                                         AdapterCtrlFunItem adapterCtrlItem = cnd.AdapterParamSet.AdapterCtrlFun.ListCtrlFunItem[k];
                                         if (adapter.WriteFuns.ListWriteFunItem.FindIndex(p => p.FunName.Equals(adapterCtrlItem.WriteFun.FunName)) == -1)
                                         {
-                                            string strEorr = String.Format(Resource.ResourceN.SmbusCndFunNameNotExist, j + 1, k + 1, adapterCtrlItem.WriteFun.FunName);
-                                            listErr.Add(new Tuple<string, string>(strTmp, strEorr));
+                                            string strError = String.Format(Resource.ResourceN.SmbusCndFunNameNotExist, j + 1, k + 1, adapterCtrlItem.WriteFun.FunName);
+                                            listErr.Add(new Tuple<string, string>(strStepLabel, strError));
                                         }
                                     }
                                 }
