@@ -332,14 +332,14 @@ namespace Common
                     // needed. Its name must begin with C or R and have an underscore at position 1
                     // to 3, or nothing is moved.
                     CustomVar varTmp = CusVarGroup.ListCusGroup.Last();
-                    String strTmp = varTmp.Name.Substring(0, 1);
-                    int iIndexTmp = varTmp.Name.IndexOf('_');
-                    if (iIndexTmp == -1 || iIndexTmp > 3)
+                    String strFirstLetter = varTmp.Name.Substring(0, 1);
+                    int iUnderscore = varTmp.Name.IndexOf('_');
+                    if (iUnderscore == -1 || iUnderscore > 3)
                     {
                         return;
                     }
 
-                    if (!(strTmp.Equals("C") || strTmp.Equals("R")))
+                    if (!(strFirstLetter.Equals("C") || strFirstLetter.Equals("R")))
                     {
                         return;
                     }
