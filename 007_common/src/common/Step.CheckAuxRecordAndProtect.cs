@@ -353,11 +353,11 @@ namespace Common
                 }
                 else
                 {
-                    double tmpValue = 0;
-                    double.TryParse(_wholePrt.DTime, out tmpValue);
+                    double dDTime = 0;
+                    double.TryParse(_wholePrt.DTime, out dDTime);
                     // DTime must be above 0 and no more than 300 s, converted to base units. An
                     // unparseable DTime reads as 0 and fails this check.
-                    if (tmpValue <= 0 || tmpValue > SystemUnit.ToBaseValue(300, Unit.UnitIndex.s))//最多300s
+                    if (dDTime <= 0 || dDTime > SystemUnit.ToBaseValue(300, Unit.UnitIndex.s))//最多300s
                     {
                         _listCheckErr.Add(new StepErr(Common.Resource.Resource.dtdtTimeErr));
                     }
