@@ -8,7 +8,7 @@ using static Tests.NetworkTests;
 
 namespace Tests
 {
-    /// <summary>The start sequences the Client picks by device type (Client.14.cs SendStartStep), against the stand-in.</summary>
+    /// <summary>The start sequences the Client picks by device type (Client.RtData82StartStep.cs SendStartStep), against the stand-in.</summary>
     public class NetworkStartTests
     {
         /// <summary>

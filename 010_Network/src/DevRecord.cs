@@ -7,7 +7,7 @@ namespace Network
     {
         public enum RecordPlcType
         {
-            // 2 (MTW80) 与 3 (AU80) 由 Client.9 的解析使用; 3PT 的编号无出处 (推测)
+            // 2 (MTW80) 与 3 (AU80) 由 Client.WholeMapPlcStatus80 的解析使用; 3PT 的编号无出处 (推测)
             PLC_TYPE_3PT = 1,
         }
     }

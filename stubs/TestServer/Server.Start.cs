@@ -1,4 +1,4 @@
-// The stand-in's answers to the start sequences the Client picks by device type (Client.14.cs SendStartStep):
+// The stand-in's answers to the start sequences the Client picks by device type (Client.RtData82StartStep.cs SendStartStep):
 // the step files of the 78/79 (binary, 70 layout), 80 (binary, channel list), 81 (proto 0xc4) and 82 forms,
 // the remark (0xc6), the signal packets (0xe6: DBCs, SMBus and custom variables, kept on the Dev), the 80 start,
 // the 83 start with its test IDs and its start confirmation; the plus (BTS85) sequence with its own live data;

@@ -59,7 +59,7 @@ namespace Common
             // 1888 and 2048 are the decimal values of 0x760 and 0x800
             ABC = Server760, Ver_1888 = Server760, Sv_1888 = Server760,
             V2048 = Server800, Ver_2048 = Server800, Svr2600 = Server800, BTS803 = Server800, Version_864 = Server800, BTSSERVER_SOFTWARE_VERSION = Server800,
-            Ver_AbnormalPlus = Server800, // PLUS 心跳存储 (同 Client.5 的 "> 1888" 门槛, 推测)
+            Ver_AbnormalPlus = Server800, // PLUS 心跳存储 (同 Client.TftpBmsEventsFeatures 的 "> 1888" 门槛, 推测)
         };
         public static bool Is80Svr(ServerVersion ver)
         {

@@ -9,7 +9,7 @@ namespace SELNEVEX {
 
   // The PLC status containers of TPacketPlcStatus (MTW, AU with its hot and cold fixtures, and Air kinds); their descriptors stand
   // in CommandProto beside TProtoMTWStatus, TProtoAUStatus and TProtoAirStatus. No holder gave their
-  // schema: the fields and numbers follow the callers (Client.9 and Client.10) and are guesses.
+  // schema: the fields and numbers follow the callers (Client.WholeMapPlcStatus80 and Client.PlcStatus3PTPlusResp) and are guesses.
   #region Messages
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class TProtoPlcStatus_MTW : pb::GeneratedMessage<TProtoPlcStatus_MTW, TProtoPlcStatus_MTW.Builder>, global::SELNEVEX.ProtoInterface {
