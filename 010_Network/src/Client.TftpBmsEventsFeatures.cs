@@ -701,7 +701,7 @@ namespace Network
             {
                 // Any server version above 1888 supports the feature regardless of build date.
                 // Versions at or below 1888 fall back to the build-date check.
-                if ((int)SvrVersion > 1888)
+                if (SvrVersion > Common.Version.ServerVersion.Ver_1888)
                 {
                     return true;
                 }
@@ -721,7 +721,7 @@ namespace Network
         {
             get
             {
-                if ((int)SvrVersion > 1888)
+                if (SvrVersion > Common.Version.ServerVersion.Ver_1888)
                 {
                     return true;
                 }
@@ -744,7 +744,7 @@ namespace Network
         {
             get
             {
-                if ((int)SvrVersion > 1888)
+                if (SvrVersion > Common.Version.ServerVersion.Ver_1888)
                 {
                     return true;
                 }
@@ -767,7 +767,7 @@ namespace Network
         {
             get
             {
-                if ((int)SvrVersion > 1888)
+                if (SvrVersion > Common.Version.ServerVersion.Ver_1888)
                 {
                     return true;
                 }
@@ -790,7 +790,7 @@ namespace Network
         {
             get
             {
-                if ((int)SvrVersion > 1888)
+                if (SvrVersion > Common.Version.ServerVersion.Ver_1888)
                 {
                     return true;
                 }
@@ -815,11 +815,11 @@ namespace Network
                     // Versions below 1888 never support this. Version 1888 uses its own later
                     // cutoff. Every higher version uses the earlier cutoff below, so the order of
                     // these checks matters.
-                    if ((int)SvrVersion < 1888)
+                    if (SvrVersion < Common.Version.ServerVersion.Ver_1888)
                     {
                         return false;
                     }
-                    if ((int)SvrVersion == 1888)
+                    if (SvrVersion == Common.Version.ServerVersion.Ver_1888)
                     {
                         DateTime dt1888 = new DateTime(2020, 3, 31);
                         return (SvrData - dt1888).TotalDays >= 0;
@@ -842,7 +842,7 @@ namespace Network
                 {
                     // Versions below 1888 are rejected before the date is checked. Version 1888
                     // and every higher version share a single cutoff.
-                    if ((int)SvrVersion < 1888)
+                    if (SvrVersion < Common.Version.ServerVersion.Ver_1888)
                     {
                         return false;
                     }
@@ -863,7 +863,7 @@ namespace Network
                 try
                 {
                     // Same rule as AllowUpgradeSmbus, with its own cutoff.
-                    if ((int)SvrVersion < 1888)
+                    if (SvrVersion < Common.Version.ServerVersion.Ver_1888)
                     {
                         return false;
                     }
@@ -884,7 +884,7 @@ namespace Network
                 try
                 {
                     // Same rule as AllowUpgradeSmbus, with its own cutoff.
-                    if ((int)SvrVersion < 1888)
+                    if (SvrVersion < Common.Version.ServerVersion.Ver_1888)
                     {
                         return false;
                     }
@@ -906,7 +906,7 @@ namespace Network
                 {
                     // This needs version 2048 or higher as well as a build on or after the cutoff.
                     // Both conditions must hold.
-                    if ((int)SvrVersion < 2048)
+                    if (SvrVersion < Common.Version.ServerVersion.Ver_2048)
                     {
                         return false;
                     }
@@ -927,7 +927,7 @@ namespace Network
                 try
                 {
                     // Same rule as Allow256Garvimex, with its own cutoff.
-                    if ((int)SvrVersion < 2048)
+                    if (SvrVersion < Common.Version.ServerVersion.Ver_2048)
                     {
                         return false;
                     }
@@ -984,16 +984,16 @@ namespace Network
                     // Versions above 2048 always support this, and 2048 and 1888 each have their
                     // own cutoff. Every other version, including those between 1888 and 2048,
                     // returns false.
-                    if ((int)SvrVersion > 2048)
+                    if (SvrVersion > Common.Version.ServerVersion.Ver_2048)
                     {
                         return true;
                     }
-                    if ((int)SvrVersion == 2048)
+                    if (SvrVersion == Common.Version.ServerVersion.Ver_2048)
                     {
                         DateTime dt2048 = new DateTime(2020, 6, 9);
                         return (SvrData - dt2048).TotalDays >= 0;
                     }
-                    if ((int)SvrVersion == 1888)
+                    if (SvrVersion == Common.Version.ServerVersion.Ver_1888)
                     {
                         DateTime dt1888 = new DateTime(2020, 6, 15);
                         return (SvrData - dt1888).TotalDays >= 0;
@@ -1014,7 +1014,7 @@ namespace Network
                 try
                 {
                     // Same rule as AllowUpgradeSmbus, with its own cutoff.
-                    if ((int)SvrVersion < 1888)
+                    if (SvrVersion < Common.Version.ServerVersion.Ver_1888)
                     {
                         return false;
                     }
