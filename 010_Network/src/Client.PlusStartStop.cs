@@ -95,12 +95,12 @@ namespace Network
             }
 
             var listType = new List<CmdToSvr.CmdType> { CmdToSvr.CmdType.Recvcheck, CmdToSvr.CmdType.FetchAux };
-            var cmd2 = GetLastCmd((Common.DevType.type)pkt.DevType, pkt.DevID);
+            var lastCmd = GetLastCmd((Common.DevType.type)pkt.DevType, pkt.DevID);
 
-            if (cmd2 is CmdStart85 && pkt.SubFlagg == SELNEVEX.PacketPlus.SubFlag.FromServer)
+            if (lastCmd is CmdStart85 && pkt.SubFlagg == SELNEVEX.PacketPlus.SubFlag.FromServer)
             {
                 var info = SELNEVEX.TRespStartInfo.ParseFrom(pkt.ProtoBuf);
-                CmdStart85 cmd85 = (CmdStart85)cmd2;
+                CmdStart85 cmd85 = (CmdStart85)lastCmd;
 
                 if (ResultSuccess(pkt.ResultEx) && info.ChAndStepList.Count > 0 && info.ChAndStepList[0].IsExist!= 0)
                 {
@@ -110,7 +110,7 @@ namespace Network
 
             // The next queued command is sent whatever the result; ResultEx is passed along.
             // Failure is reported afterwards, using the command that SendNextCmd returns.
-            var cmdx = SendNextCmd((Common.DevType.type)pkt.DevType, pkt.DevID, listType, pkt.ResultEx);
+            var nextCmd = SendNextCmd((Common.DevType.type)pkt.DevType, pkt.DevID, listType, pkt.ResultEx);
             if (!ResultSuccess(pkt.ResultEx))
             {
                 LogErr(string.Format("{0}-{1}发送启动通道信息回应:{2}", (Common.DevType.type)pkt.DevType,
@@ -118,8 +118,8 @@ namespace Network
 
                 // Channel-info and remark failures both report failedSendChlInfo with the
                 // channels, step and parent of the command returned by SendNextCmd.
-                base.SendMsgToParent(cmdx, pkt, NetEvent.type.failedSendChlInfo,
-                                    pkt.ResultEx, GetStartChl(cmdx), GetStartStep(cmdx), GetStartParent(cmdx));
+                base.SendMsgToParent(nextCmd, pkt, NetEvent.type.failedSendChlInfo,
+                                    pkt.ResultEx, GetStartChl(nextCmd), GetStartStep(nextCmd), GetStartParent(nextCmd));
                 return;
             }
         }
@@ -294,14 +294,14 @@ namespace Network
             // Only Recvcheck and FetchAux are eligible to go next after the start reply. The step,
             // GARRAVEX, remark and global-protection replies also allow GlobalPrt and UpgradeAndMove.
             var listType = new List<CmdToSvr.CmdType> { CmdToSvr.CmdType.Recvcheck, CmdToSvr.CmdType.FetchAux};
-            var cmdx = SendNextCmd((Common.DevType.type)pkt.DevType, pkt.DevID, listType, pkt.ResultEx);
+            var nextCmd = SendNextCmd((Common.DevType.type)pkt.DevType, pkt.DevID, listType, pkt.ResultEx);
             if (!ResultSuccess(pkt.ResultEx))
             {
                 LogErr(string.Format("{0}-{1}发送启动信息回应:{2}", (Common.DevType.type)pkt.DevType,
                     pkt.DevID, pkt.ResultStr));
 
-                base.SendMsgToParent(cmdx, pkt, NetEvent.type.failedSendStart,
-                                    pkt.ResultEx, GetStartChl(cmdx), GetStartStep(cmdx), GetStartParent(cmdx));
+                base.SendMsgToParent(nextCmd, pkt, NetEvent.type.failedSendStart,
+                                    pkt.ResultEx, GetStartChl(nextCmd), GetStartStep(nextCmd), GetStartParent(nextCmd));
                 return;
             }
         }
@@ -470,7 +470,7 @@ namespace Network
 
             var listType = new List<CmdToSvr.CmdType> { CmdToSvr.CmdType.Recvcheck, CmdToSvr.CmdType.FetchAux, 
                 CmdToSvr.CmdType.GlobalPrt, CmdToSvr.CmdType.UpgradeAndMove};
-            var cmdx = SendNextCmd((Common.DevType.type)pkt.DevType, pkt.DevID, listType, pkt.ResultEx);
+            var nextCmd = SendNextCmd((Common.DevType.type)pkt.DevType, pkt.DevID, listType, pkt.ResultEx);
             if (!ResultSuccess(pkt.ResultEx))
             {
                 LogErr(string.Format("{0}-{1}发送全局保护回应:{2}", (Common.DevType.type)pkt.DevType,
@@ -478,8 +478,8 @@ namespace Network
 
                 // A global protection failure is reported as failedSendStep, the same event as a
                 // step send failure.
-                base.SendMsgToParent(cmdx, pkt, NetEvent.type.failedSendStep,
-                                    pkt.ResultEx, GetStartChl(cmdx), GetStartStep(cmdx), GetStartParent(cmdx));
+                base.SendMsgToParent(nextCmd, pkt, NetEvent.type.failedSendStep,
+                                    pkt.ResultEx, GetStartChl(nextCmd), GetStartStep(nextCmd), GetStartParent(nextCmd));
                 return;
             }
         }
