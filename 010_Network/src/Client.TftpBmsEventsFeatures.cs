@@ -98,7 +98,7 @@ namespace Network
                 for (int i = 0; i < cmd.ListCmd.Count; i++)
                 {
                     SendCmd(cmd.ListCmd[i]);//分包发送bms数据
-                    LogHit($"设备{(DevType.type)listChl[0].DevType}-{listChl[0].DevID}发送BMS数据帧命令{i + 1}");
+                    LogHit($"设备{listChl[0].DevType}-{listChl[0].DevID}发送BMS数据帧命令{i + 1}");
                 }
             }
             catch (Exception ex)
@@ -128,7 +128,7 @@ namespace Network
                 for (int i = 0; i < cmd.ListCmd.Count; i++)
                 {
                     SendCmd(cmd.ListCmd[i]);//分包发送bms数据
-                    LogHit($"设备{(DevType.type)listChl[0].DevType}-{listChl[0].DevID}发送停止发送BMS数据帧命令{i + 1}");
+                    LogHit($"设备{listChl[0].DevType}-{listChl[0].DevID}发送停止发送BMS数据帧命令{i + 1}");
                 }
             }
             catch (Exception ex)
