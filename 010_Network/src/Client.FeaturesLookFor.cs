@@ -378,20 +378,20 @@ namespace Network
         {
             // Devices come back in ascending UID order. unknown means every type. A failed
             // enumeration returns whatever was collected so far.
-            List<Common.Device> listNull = new List<Common.Device>();
+            List<Common.Device> listDev = new List<Common.Device>();
             try
             {
                 // 字典类型forreach的话，遍历顺序是乱的，这里需要重新排序
-                foreach (KeyValuePair<uint, Device> newtable in _dicDev.OrderBy(table => table.Key))
+                foreach (KeyValuePair<uint, Device> pairDev in _dicDev.OrderBy(table => table.Key))
                 {
                     // unknown acts as a wildcard here. Any other value must match DevType exactly.
                     if (devType == DevType.type.unknown)
                     {
-                        listNull.Add(newtable.Value);
+                        listDev.Add(pairDev.Value);
                     }
-                    else if (devType == newtable.Value.DevType)
+                    else if (devType == pairDev.Value.DevType)
                     {
-                        listNull.Add(newtable.Value);
+                        listDev.Add(pairDev.Value);
                     }
                 }
             }
@@ -403,7 +403,7 @@ namespace Network
                 LogErr(string.Format("查找所有设备异常:{0}", ex.ToString()));
             }
 
-            return listNull;
+            return listDev;
         }
 
         /// <summary>
@@ -417,9 +417,9 @@ namespace Network
                 {
                     // ToList snapshots the matches first, so removing from _listChl doesn't
                     // disturb the enumeration.
-                    foreach (Channel newtable in _listChl.Where(table => table.DevType == devType && table.DevID == sDevID).ToList())
+                    foreach (Channel chl in _listChl.Where(table => table.DevType == devType && table.DevID == sDevID).ToList())
                     {
-                        _listChl.Remove(newtable);
+                        _listChl.Remove(chl);
                     }
                 }
 
@@ -465,7 +465,7 @@ namespace Network
         /// </summary>
         public List<int> LookForAllDevID(Common.DevType.type devType = DevType.type.unknown)
         {
-            List<int> listNull = new List<int>();
+            List<int> listDevID = new List<int>();
             try
             {
                 // For unknown_2 the IDs are the combined-unit keys from _dicCombMap, in dictionary
@@ -474,17 +474,17 @@ namespace Network
                 if (devType == DevType.type.unknown_2)
                 {
                     // 二级单元
-                    foreach (KeyValuePair<int, List<CombMap>> table in _dicCombMap)
+                    foreach (KeyValuePair<int, List<CombMap>> pairComb in _dicCombMap)
                     {
                         // 字典类型forreach的话，遍历顺序是乱的，这里不需要重新排序
-                        listNull.Add(table.Key);
+                        listDevID.Add(pairComb.Key);
                     }
                 }
                 else
                 {
-                    foreach (Device table in LookForAllDev(devType))
+                    foreach (Device dev in LookForAllDev(devType))
                     {
-                        listNull.Add(table.DevID);
+                        listDevID.Add(dev.DevID);
                     }
                 }
             }
@@ -496,7 +496,7 @@ namespace Network
                 LogErr(string.Format("查找所有设备异常:{0}", ex.ToString()));
             }
 
-            return listNull;
+            return listDevID;
         }
 
         /// <summary>
@@ -529,7 +529,7 @@ namespace Network
         /// </summary>
         public List<Device> LookForOnlineDev(DevType.type devType)
         {
-            List<Device> listNull = new List<Device>();
+            List<Device> listDev = new List<Device>();
             try
             {
                 // Keeping only the channel with RealChlID 1 gives one entry per device. Each entry
@@ -537,17 +537,17 @@ namespace Network
                 if (devType == DevType.type.unknown)
                 {
                     // 避免重复
-                    foreach (Channel newtable in ListAllChl.Where(table => table.RealChlID == 1).ToList())
+                    foreach (Channel chl in ListAllChl.Where(table => table.RealChlID == 1).ToList())
                     {
-                        listNull.Add((Device)newtable);
+                        listDev.Add((Device)chl);
                     }
                 }
                 else
                 {
                     // 避免重复
-                    foreach (Channel newtable in ListAllChl.Where(table => table.DevType == devType && table.RealChlID == 1).ToList())
+                    foreach (Channel chl in ListAllChl.Where(table => table.DevType == devType && table.RealChlID == 1).ToList())
                     {
-                        listNull.Add((Device)newtable);
+                        listDev.Add((Device)chl);
                     }
                 }
             }
@@ -559,7 +559,7 @@ namespace Network
                 LogErr(string.Format("查找在线设备异常:{0}", ex.ToString()));
             }
 
-            return listNull;
+            return listDev;
         }
 
         /// <summary>
@@ -578,20 +578,20 @@ namespace Network
                     {
                         CombMap combmap = listCombMap[0];
                         // 是划分单元内的
-                        Channel newTableChl = LookForChl((Common.DevType.type)combmap.DevType, combmap.RealDevID, combmap.RealUnitID, combmap.RealChlID);
-                        if (newTableChl == null)
+                        Channel realChl = LookForChl((Common.DevType.type)combmap.DevType, combmap.RealDevID, combmap.RealUnitID, combmap.RealChlID);
+                        if (realChl == null)
                         {
                             // 找不到真实通道时，造一个空通道出来
-                            newTableChl = GetNullRealChl(combmap);
+                            realChl = GetNullRealChl(combmap);
                         }
                         else
                         {
                             // 设置通道类型为二级单元
-                            newTableChl.CombUnitID = (int)combmap.CombUnitID;
-                            newTableChl.CombChlID = (int)combmap.CombChlID;
+                            realChl.CombUnitID = (int)combmap.CombUnitID;
+                            realChl.CombChlID = (int)combmap.CombChlID;
                         }
 
-                        return newTableChl;
+                        return realChl;
                     }
                 }
                 else
@@ -663,7 +663,7 @@ namespace Network
         /// </summary>
         public List<Common.Channel> LookForChls(DevType.type devType, ushort sDevID)
         {
-            List<Channel> listNull = new List<Channel>();
+            List<Channel> listChl = new List<Channel>();
             try
             {
                 // For combined units the result follows the _dicCombMap order, and every mapping
@@ -671,20 +671,20 @@ namespace Network
                 if (devType == DevType.type.unknown_2)
                 {
                     // 二级单元
-                    foreach (CombMap num in LookForCombMap(sDevID))
+                    foreach (CombMap combmap in LookForCombMap(sDevID))
                     {
-                        Channel newTableChl = LookForChl((DevType.type)num.DevType, num.RealDevID, num.RealUnitID, num.RealChlID);
-                        if (newTableChl != null)
+                        Channel realChl = LookForChl((DevType.type)combmap.DevType, combmap.RealDevID, combmap.RealUnitID, combmap.RealChlID);
+                        if (realChl != null)
                         {
-                            newTableChl.CombUnitID = (int)num.CombUnitID;
-                            newTableChl.CombChlID = (int)num.CombChlID;
+                            realChl.CombUnitID = (int)combmap.CombUnitID;
+                            realChl.CombChlID = (int)combmap.CombChlID;
                         }
                         else
                         {
-                            newTableChl = GetNullRealChl(num);
+                            realChl = GetNullRealChl(combmap);
                         }
 
-                        listNull.Add(newTableChl);
+                        listChl.Add(realChl);
                     }
                 }
                 else
@@ -694,7 +694,7 @@ namespace Network
                     {
                         // This is the stored list itself, not a copy. Changes made by the caller
                         // alter _dicChlInDev.
-                        listNull = _dicChlInDev[uiUID];
+                        listChl = _dicChlInDev[uiUID];
                     }
                 }
             }
@@ -706,7 +706,7 @@ namespace Network
                 LogErr(string.Format("查找所有通道异常:{0}", ex.ToString()));
             }
 
-            return listNull;
+            return listChl;
         }
 
         /// <summary>
@@ -714,18 +714,18 @@ namespace Network
         /// </summary>
         public List<Common.Channel> LookForAllChls(Common.DevType.type devType = DevType.type.unknown)
         {
-            List<Channel> listNull = new List<Channel>();
+            List<Channel> listChl = new List<Channel>();
             try
             {
                 // unknown returns only online channels. A specific type returns every non-Device
                 // channel of that type, whether online or not.
                 if (devType == Common.DevType.type.unknown)
                 {
-                    listNull = _listChl.Where(table => table.IsOnline == true).ToList();
+                    listChl = _listChl.Where(table => table.IsOnline == true).ToList();
                 }
                 else
                 {
-                    listNull = _listChl.Where(table => table.ChlType != Common.ChlType.type.Device && table.DevType == devType).ToList();
+                    listChl = _listChl.Where(table => table.ChlType != Common.ChlType.type.Device && table.DevType == devType).ToList();
                 }
             }
             catch (InvalidOperationException)
@@ -736,7 +736,7 @@ namespace Network
                 LogErr(string.Format("查找所有通道异常2:{0}", ex.ToString()));
             }
 
-            return listNull;
+            return listChl;
         }
 
         /// <summary>
@@ -744,7 +744,7 @@ namespace Network
         /// </summary>
         public List<Channel> LookForChls(DevType.type devType, ushort sDevID, byte btUnitID)
         {
-            List<Channel> listNull = new List<Channel>();
+            List<Channel> listChl = new List<Channel>();
             try
             {
                 // Only mappings whose combined unit matches btUnitID are resolved. Missing real
@@ -754,18 +754,18 @@ namespace Network
                     // 二级单元
                     foreach (CombMap combmap in LookForCombMap(sDevID).Where(table => table.CombUnitID == btUnitID).ToList())
                     {
-                        Channel newTableChl = LookForChl((Common.DevType.type)combmap.DevType, combmap.RealDevID, combmap.RealUnitID, combmap.RealChlID);
-                        if (newTableChl != null)
+                        Channel realChl = LookForChl((Common.DevType.type)combmap.DevType, combmap.RealDevID, combmap.RealUnitID, combmap.RealChlID);
+                        if (realChl != null)
                         {
-                            newTableChl.CombUnitID = (int)combmap.CombUnitID;
-                            newTableChl.CombChlID = (int)combmap.CombChlID;
+                            realChl.CombUnitID = (int)combmap.CombUnitID;
+                            realChl.CombChlID = (int)combmap.CombChlID;
                         }
                         else
                         {
-                            newTableChl = GetNullRealChl(combmap);
+                            realChl = GetNullRealChl(combmap);
                         }
 
-                        listNull.Add(newTableChl);
+                        listChl.Add(realChl);
                     }
                 }
                 else
@@ -773,7 +773,7 @@ namespace Network
                     uint uiUID = ValueValidate.MakeDevUid((byte)devType, sDevID);
                     if (_dicChlInDev.ContainsKey(uiUID))
                     {
-                        listNull = _dicChlInDev[uiUID].Where(table => table.UnitID == btUnitID).ToList();
+                        listChl = _dicChlInDev[uiUID].Where(table => table.UnitID == btUnitID).ToList();
                     }
                 }
             }
@@ -785,7 +785,7 @@ namespace Network
                 LogErr(string.Format("查找单元内所有通道异常:{0}", ex.ToString()));
             }
 
-            return listNull;
+            return listChl;
         }
 
         /// <summary>
@@ -793,12 +793,12 @@ namespace Network
         /// </summary>
         public List<Common.Channel> LookForChlsByZaldemexID(DevType.type devType, ushort sDevID, int nZaldemexID)
         {
-            List<Channel> listNull = new List<Channel>();
+            List<Channel> listChl = new List<Channel>();
             try
             {
                 // Lower unit nZaldemexID owns real channels (nZaldemexID-1)*8 up to nZaldemexID*8-1, e.g. 2 gives
                 // 8..15. Device-type entries are left out.
-                listNull = _listChl.Where(table => table.DevType == devType && table.DevID == sDevID && (table.RealChlID >= (nZaldemexID - 1) * 8 && table.RealChlID < nZaldemexID * 8) && table.ChlType != Common.ChlType.type.Device).ToList();
+                listChl = _listChl.Where(table => table.DevType == devType && table.DevID == sDevID && (table.RealChlID >= (nZaldemexID - 1) * 8 && table.RealChlID < nZaldemexID * 8) && table.ChlType != Common.ChlType.type.Device).ToList();
             }
             catch (InvalidOperationException)
             {
@@ -808,7 +808,7 @@ namespace Network
                 LogErr(string.Format("查找下位机异常:{0}", ex.ToString()));
             }
 
-            return listNull;
+            return listChl;
         }
 
         /// <summary>
@@ -816,19 +816,19 @@ namespace Network
         /// </summary>
         public List<Common.Channel> LookForChlsByAuxZaldemexID(DevType.type devType, ushort sDevID, int nZaldemexID)
         {
-            List<Channel> listNull = new List<Channel>();
+            List<Channel> listMatchChl = new List<Channel>();
             try
             {
                 List<Channel> listChl = LookForChls(devType, sDevID);
-                foreach (Channel newTableChl in listChl)
+                foreach (Channel chl in listChl)
                 {
-                    foreach (AuxChl table in newTableChl.ListAuxChl)
+                    foreach (AuxChl auxChl in chl.ListAuxChl)
                     {
                         // A channel is added once, at its first auxiliary channel inside the
                         // unit's 8-channel range. The break prevents duplicates.
-                        if (table.RealChlID >= (nZaldemexID - 1) * 8 && table.RealChlID < nZaldemexID * 8)
+                        if (auxChl.RealChlID >= (nZaldemexID - 1) * 8 && auxChl.RealChlID < nZaldemexID * 8)
                         {
-                            listNull.Add(newTableChl);
+                            listMatchChl.Add(chl);
                             break;
                         }
                     }
@@ -842,7 +842,7 @@ namespace Network
                 LogErr(string.Format("查找辅助通道下位机异常:{0}", ex.ToString()));
             }
 
-            return listNull;
+            return listMatchChl;
         }
 
         /// <summary>
@@ -850,11 +850,11 @@ namespace Network
         /// </summary>
         public List<Channel> LookForSelectedChl()
         {
-            List<Channel> listNull = new List<Channel>();
+            List<Channel> listChl = new List<Channel>();
             try
             {
                 // Device-type entries are excluded, so only real channels count as selected.
-                listNull = _listChl.Where(table => table.IsSelect == true && table.ChlType != Common.ChlType.type.Device).ToList();
+                listChl = _listChl.Where(table => table.IsSelect == true && table.ChlType != Common.ChlType.type.Device).ToList();
             }
             catch (InvalidOperationException)
             {
@@ -864,7 +864,7 @@ namespace Network
                 LogErr(string.Format("查找选中通道异常:{0}", ex.ToString()));
             }
 
-            return listNull;
+            return listChl;
         }
 
         /// <summary>
@@ -874,11 +874,11 @@ namespace Network
         {
             try
             {
-                List<Channel> listNull = _listChl.Where(table => table.IsMouseIn == true && table.ChlType != Common.ChlType.type.Device).ToList();
+                List<Channel> listMouseInChl = _listChl.Where(table => table.IsMouseIn == true && table.ChlType != Common.ChlType.type.Device).ToList();
                 // When several channels report the mouse, the first in _listChl order wins.
-                if (listNull.Count > 0)
+                if (listMouseInChl.Count > 0)
                 {
-                    return listNull[0];
+                    return listMouseInChl[0];
                 }
             }
             catch (InvalidOperationException)
@@ -951,10 +951,10 @@ namespace Network
                 // When no entry exists for this auxID, an empty one is added and bRequery is set
                 // so its details get requested. Later calls then return the same object instead of
                 // creating another.
-                List<VirtualAuxChl> listNull = chl.ListVirtualAuxChl.Where(table => table.AuxID == nAuxID).ToList();
-                if (listNull.Count > 0)
+                List<VirtualAuxChl> listVirtualAuxChl = chl.ListVirtualAuxChl.Where(table => table.AuxID == nAuxID).ToList();
+                if (listVirtualAuxChl.Count > 0)
                 {
-                    return listNull[0];
+                    return listVirtualAuxChl[0];
                 }
 
                 chl.bRequery = true;  // 请求虚拟辅助通道信息
@@ -993,10 +993,10 @@ namespace Network
 
                 // Same placeholder-and-requery pattern as LookForVirtualAuxChl, using the CLab
                 // list.
-                List<CLabVirtualAuxChl> listNull = chl.ListCLabVirtualAuxChl.Where(table => table.AuxID == nAuxID).ToList();
-                if (listNull.Count > 0)
+                List<CLabVirtualAuxChl> listVirtualAuxChl = chl.ListCLabVirtualAuxChl.Where(table => table.AuxID == nAuxID).ToList();
+                if (listVirtualAuxChl.Count > 0)
                 {
-                    return listNull[0];
+                    return listVirtualAuxChl[0];
                 }
 
                 chl.bRequery = true;  // 请求辅助通道信息
@@ -1026,14 +1026,14 @@ namespace Network
         /// </summary>
         private List<List<Channel>> SplitByDevType(List<Channel> listChl)
         {
-            List<List<Channel>> listNull = new List<List<Channel>>();
+            List<List<Channel>> listGroup = new List<List<Channel>>();
             try
             {
                 // Groups keep first-seen order of DevType. Within a group, channels stay in input
                 // order.
-                foreach (IGrouping<DevType.type, Channel> newtable in listChl.GroupBy(table => table.DevType).Select(newtable => newtable))
+                foreach (IGrouping<DevType.type, Channel> group in listChl.GroupBy(table => table.DevType).Select(group => group))
                 {
-                    listNull.Add(newtable.ToList());
+                    listGroup.Add(group.ToList());
                 }
             }
             catch (Exception ex)
@@ -1041,7 +1041,7 @@ namespace Network
                 LogErr(string.Format("拆分设备类型异常:{0}", ex.ToString()));
             }
 
-            return listNull;
+            return listGroup;
         }
 
         /// <summary>
@@ -1051,15 +1051,15 @@ namespace Network
         {
             // Grouping by type first keeps equal DevIDs of different device types in separate
             // groups.
-            List<List<Channel>> listCHNull = SplitByDevType(listChl);
-            List<List<Channel>> listNull = new List<List<Channel>>();
+            List<List<Channel>> listTypeGroup = SplitByDevType(listChl);
+            List<List<Channel>> listGroup = new List<List<Channel>>();
             try
             {
-                foreach (List<Channel> table in listCHNull)
+                foreach (List<Channel> typeGroup in listTypeGroup)
                 {
-                    foreach (IGrouping<ushort, Channel> newtable in table.GroupBy(newtable => newtable.DevID).Select(newtable => newtable))
+                    foreach (IGrouping<ushort, Channel> group in typeGroup.GroupBy(chl => chl.DevID).Select(group => group))
                     {
-                        listNull.Add(newtable.ToList());
+                        listGroup.Add(group.ToList());
                     }
                 }
             }
@@ -1068,7 +1068,7 @@ namespace Network
                 LogErr(string.Format("拆分设备号异常:{0}", ex.ToString()));
             }
 
-            return listNull;
+            return listGroup;
         }
 
         /// <summary>
@@ -1076,13 +1076,13 @@ namespace Network
         /// </summary>
         private List<List<Channel>> SplitByUnit(List<Channel> listChl)
         {
-            List<List<Channel>> listNull = new List<List<Channel>>();
+            List<List<Channel>> listGroup = new List<List<Channel>>();
             try
             {
                 // Groups by UnitID alone, so the input should already come from a single device.
-                foreach (IGrouping<byte, Channel> newtable in listChl.GroupBy(table => table.UnitID).Select(newtable => newtable))
+                foreach (IGrouping<byte, Channel> group in listChl.GroupBy(table => table.UnitID).Select(group => group))
                 {
-                    listNull.Add(newtable.ToList());
+                    listGroup.Add(group.ToList());
                 }
             }
             catch (Exception ex)
@@ -1090,7 +1090,7 @@ namespace Network
                 LogErr(string.Format("拆分单元号异常:{0}", ex.ToString()));
             }
 
-            return listNull;
+            return listGroup;
         }
 
         /// <summary>
@@ -1105,9 +1105,9 @@ namespace Network
             ulong ulHex = 0;
             try
             {
-                foreach (Channel table in listChl.Where(table => table.IsOnline == true || (bAllowStopWhenPause && table.IsPause == true)).ToList())
+                foreach (Channel chl in listChl.Where(table => table.IsOnline == true || (bAllowStopWhenPause && table.IsPause == true)).ToList())
                 {
-                    ulHex = ulHex | (ulValue << (table.ChlID - 1));
+                    ulHex = ulHex | (ulValue << (chl.ChlID - 1));
                 }
             }
             catch (Exception ex)
@@ -1130,9 +1130,9 @@ namespace Network
                 // A channel is included only if its work type allows jumping, it and its auxiliary
                 // channels are online, and it isn't calibrating. The bits are laid out as in
                 // GetStopChl.
-                foreach (Channel table in listChl.Where(table => WorkType.AllowJump(table.WorkTypee) && table.IsOnline && table.IsAuxOnline && !table.IsCaling).ToList())
+                foreach (Channel chl in listChl.Where(table => WorkType.AllowJump(table.WorkTypee) && table.IsOnline && table.IsAuxOnline && !table.IsCaling).ToList())
                 {
-                    ulHex = ulHex | (ulValue << (table.ChlID - 1));
+                    ulHex = ulHex | (ulValue << (chl.ChlID - 1));
                 }
             }
             catch (Exception ex)
