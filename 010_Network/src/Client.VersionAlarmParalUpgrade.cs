@@ -43,9 +43,9 @@ namespace Network
             CmdToSvr cmd = SendNextCmd((Common.DevType.type)p.DevType, p.DevID, CmdToSvr.CmdType.GetGarvimexSn, 0);
             if (cmd is CmdGetGarvimexSn)
             {
-                CmdGetGarvimexSn temp = (CmdGetGarvimexSn)cmd;
+                CmdGetGarvimexSn cmdGetSn = (CmdGetGarvimexSn)cmd;
                 //传送给桌面客户端
-                SendMsgToParent(cmd, p, NetEvent.type.GetGarvimexSn, p.SN, temp.Parent);
+                SendMsgToParent(cmd, p, NetEvent.type.GetGarvimexSn, p.SN, cmdGetSn.Parent);
             }
             else
             {
@@ -91,9 +91,9 @@ namespace Network
             CmdToSvr cmd = SendNextCmd((Common.DevType.type)p.DevType, p.DevID, CmdToSvr.CmdType.GetGarvimexVer, 0);
             if (cmd is CmdGetGarvimexVer)
             {
-                CmdGetGarvimexVer temp = (CmdGetGarvimexVer)cmd;
+                CmdGetGarvimexVer cmdGetVer = (CmdGetGarvimexVer)cmd;
                 //传送给桌面客户端
-                SendMsgToParent(cmd, p, NetEvent.type.GetGarvimexVer, p.Ver, temp.Parent);
+                SendMsgToParent(cmd, p, NetEvent.type.GetGarvimexVer, p.Ver, cmdGetVer.Parent);
             }
             else
             {
@@ -138,9 +138,9 @@ namespace Network
             CmdToSvr cmd = SendNextCmd((Common.DevType.type)p.DevType, p.DevID, CmdToSvr.CmdType.GetZaldemexVer, 0);
             if(cmd is CmdGetZaldemexVer)
             {
-                CmdGetZaldemexVer temp = (CmdGetZaldemexVer)cmd;
+                CmdGetZaldemexVer cmdGetVer = (CmdGetZaldemexVer)cmd;
             //传送给桌面客户端
-                SendMsgToParent(cmd, p, NetEvent.type.GetZaldemexVer, p.Ver, temp.Parent, p.UnitID);
+                SendMsgToParent(cmd, p, NetEvent.type.GetZaldemexVer, p.Ver, cmdGetVer.Parent, p.UnitID);
             }
             else{
             //传送给桌面客户端
@@ -375,15 +375,15 @@ namespace Network
             // A reply with no matching queued get-alarm command changes nothing and is dropped.
             if(cmd is CmdGetAlarm)
             {
-                CmdGetAlarm temp = (CmdGetAlarm)cmd;
+                CmdGetAlarm cmdGetAlarm = (CmdGetAlarm)cmd;
                 // When all alarms are cleared, every channel the device reported is freed and
                 // written back in one set command; nothing is sent if the device reported no
                 // channels.
-                if (temp.IsClearAllAlarm)//清除所有报警
+                if (cmdGetAlarm.IsClearAllAlarm)//清除所有报警
                 {
-                    foreach (var table in p.ListChl)
+                    foreach (var alarmChl in p.ListChl)
                     {
-                        table.FreeAlarm();                  
+                        alarmChl.FreeAlarm();                  
                     }
                     if (p.ListChl.Count > 0)
                     {
@@ -393,7 +393,7 @@ namespace Network
                 else//操作部分通道报警功能
                 {
                     List<AlarmChl> alarmChlList = new List<AlarmChl>();
-                    foreach (var chl in temp.ListChl)
+                    foreach (var chl in cmdGetAlarm.ListChl)
                     {
                         // Only requested channels on this device are handled, since the request
                         // list can hold channels of other devices.
@@ -464,11 +464,11 @@ namespace Network
             // parallel group; a group with a single channel is not parallel and is skipped.
             foreach (var group in p.ListParalChl.GroupBy(table => table.InsetTime).Select(newtable => newtable))
             {
-                List<PacketGetParalResp.ParalUnitChl> temp = group.ToList();
-                if (temp.Count > 1)//并联通道数量大于1
+                List<PacketGetParalResp.ParalUnitChl> listParalChl = group.ToList();
+                if (listParalChl.Count > 1)//并联通道数量大于1
                 {
                     Common.Channel mainChl = null;
-                    for (int i = 0; i < temp.Count; i++)
+                    for (int i = 0; i < listParalChl.Count; i++)
                     {
                         // The first channel of each group is taken as the parallel main channel,
                         // so the order the device reports within a group decides which channel is
@@ -477,7 +477,7 @@ namespace Network
                         {
                             //根据设备编号、单元号
                             // 通道号查找对应c通道
-                            mainChl = LookForChl((Common.DevType.type)p.DevType, p.DevID, temp[i].UnitID, temp[i].ChlID);
+                            mainChl = LookForChl((Common.DevType.type)p.DevType, p.DevID, listParalChl[i].UnitID, listParalChl[i].ChlID);
                             if (mainChl == null)
                             {
                                 // If the main channel is not found locally, the whole group is
@@ -497,7 +497,7 @@ namespace Network
                         else
                         {
 
-                            Common.Channel childChl = LookForChl((Common.DevType.type)p.DevType, p.DevID, temp[i].UnitID, temp[i].ChlID);
+                            Common.Channel childChl = LookForChl((Common.DevType.type)p.DevType, p.DevID, listParalChl[i].UnitID, listParalChl[i].ChlID);
                             if (childChl != null)
                             {
                                 childChl.ParallMainChl = mainChl;
