@@ -109,11 +109,11 @@ namespace Proto
                 {
                     if (item.PlcCnd != null)
                     {
-                        SELNEVEX.TProtoAutoPlcCondition.Builder temp = SELNEVEX.TProtoAutoPlcCondition.CreateBuilder();
-                        temp.StatusType = item.PlcCnd.plcType;
-                        temp.AndOrNot = item.PlcCnd.AndOrNot;
-                        temp.AddRangeIndex(item.PlcCnd.listIndex);
-                        proCnd.AutoPlcCond = temp.Build();
+                        SELNEVEX.TProtoAutoPlcCondition.Builder plcCond = SELNEVEX.TProtoAutoPlcCondition.CreateBuilder();
+                        plcCond.StatusType = item.PlcCnd.plcType;
+                        plcCond.AndOrNot = item.PlcCnd.AndOrNot;
+                        plcCond.AddRangeIndex(item.PlcCnd.listIndex);
+                        proCnd.AutoPlcCond = plcCond.Build();
                         proCnd.CmpDataF = item.PlcCnd.Value;
                     }
                 }

@@ -118,35 +118,35 @@ namespace Proto
             int i = 0;
             foreach (var interval in pro.VolDescendAbnormalList)
             {
-                var t = BTS.ToUInt32(SystemUnit.ToBaseValue(interval, Unit.UnitIndex.Sec));
+                var timeInterval = BTS.ToUInt32(SystemUnit.ToBaseValue(interval, Unit.UnitIndex.Sec));
                 if (stepItem.StepTypee == StepType.type.CC_Chg)
                 {
                     if (i == 0 && stepItem.Telletia.CCChg.voltWaveBias1 != null)
                     {
-                        stepItem.Telletia.CCChg.voltWaveBias1.TimeInterval = t.ToString();
+                        stepItem.Telletia.CCChg.voltWaveBias1.TimeInterval = timeInterval.ToString();
                     }
                     if (i == 1 && stepItem.Telletia.CCChg.voltWaveBias2 != null)
                     {
-                        stepItem.Telletia.CCChg.voltWaveBias2.TimeInterval = t.ToString();
+                        stepItem.Telletia.CCChg.voltWaveBias2.TimeInterval = timeInterval.ToString();
                     }
                     if (i == 2 && stepItem.Telletia.CCChg.voltWaveBias3 != null)
                     {
-                        stepItem.Telletia.CCChg.voltWaveBias3.TimeInterval = t.ToString();
+                        stepItem.Telletia.CCChg.voltWaveBias3.TimeInterval = timeInterval.ToString();
                     }
                 }
                 else if (stepItem.StepTypee == StepType.type.CCCV_Chg)
                 {
                     if (i == 0 && stepItem.Telletia.CCCVChg.voltWaveBias1 != null)
                     {
-                        stepItem.Telletia.CCCVChg.voltWaveBias1.TimeInterval = t.ToString();
+                        stepItem.Telletia.CCCVChg.voltWaveBias1.TimeInterval = timeInterval.ToString();
                     }
                     if (i == 1 && stepItem.Telletia.CCCVChg.voltWaveBias2 != null)
                     {
-                        stepItem.Telletia.CCCVChg.voltWaveBias2.TimeInterval = t.ToString();
+                        stepItem.Telletia.CCCVChg.voltWaveBias2.TimeInterval = timeInterval.ToString();
                     }
                     if (i == 2 && stepItem.Telletia.CCCVChg.voltWaveBias3 != null)
                     {
-                        stepItem.Telletia.CCCVChg.voltWaveBias3.TimeInterval = t.ToString();
+                        stepItem.Telletia.CCCVChg.voltWaveBias3.TimeInterval = timeInterval.ToString();
                     }
                 }
                 i++;
@@ -154,20 +154,20 @@ namespace Proto
             i = 0;
             foreach (var interval in pro.VolRiseAbnormalList)
             {
-                var t = BTS.ToUInt32(SystemUnit.ToBaseValue(interval, Unit.UnitIndex.Sec));
+                var timeInterval = BTS.ToUInt32(SystemUnit.ToBaseValue(interval, Unit.UnitIndex.Sec));
                 if (stepItem.StepTypee == StepType.type.CV_Chg)
                 {
                     if (i == 0 && stepItem.Telletia.CVChg.currWaveBias1 != null)
                     {
-                        stepItem.Telletia.CVChg.currWaveBias1.TimeInterval = t.ToString();
+                        stepItem.Telletia.CVChg.currWaveBias1.TimeInterval = timeInterval.ToString();
                     }
                     if (i == 1 && stepItem.Telletia.CVChg.currWaveBias2 != null)
                     {
-                        stepItem.Telletia.CVChg.currWaveBias2.TimeInterval = t.ToString();
+                        stepItem.Telletia.CVChg.currWaveBias2.TimeInterval = timeInterval.ToString();
                     }
                     if (i == 2 && stepItem.Telletia.CVChg.currWaveBias3 != null)
                     {
-                        stepItem.Telletia.CVChg.currWaveBias3.TimeInterval = t.ToString();
+                        stepItem.Telletia.CVChg.currWaveBias3.TimeInterval = timeInterval.ToString();
                     }
                 }
                 i++;
@@ -175,35 +175,35 @@ namespace Proto
             i = 0;
             foreach (var interval in pro.CurRiseAbnormalList)
             {
-                var t = BTS.ToUInt32(SystemUnit.ToBaseValue(interval, Unit.UnitIndex.Sec));
+                var timeInterval = BTS.ToUInt32(SystemUnit.ToBaseValue(interval, Unit.UnitIndex.Sec));
                 if (stepItem.StepTypee == StepType.type.CV_Chg)
                 {
                     if (i == 0 && stepItem.Telletia.CVChg.currWaveBias1 != null)
                     {
-                        stepItem.Telletia.CVChg.currWaveBias1.TimeInterval = t.ToString();
+                        stepItem.Telletia.CVChg.currWaveBias1.TimeInterval = timeInterval.ToString();
                     }
                     if (i == 1 && stepItem.Telletia.CVChg.currWaveBias2 != null)
                     {
-                        stepItem.Telletia.CVChg.currWaveBias2.TimeInterval = t.ToString();
+                        stepItem.Telletia.CVChg.currWaveBias2.TimeInterval = timeInterval.ToString();
                     }
                     if (i == 2 && stepItem.Telletia.CVChg.currWaveBias3 != null)
                     {
-                        stepItem.Telletia.CVChg.currWaveBias3.TimeInterval = t.ToString();
+                        stepItem.Telletia.CVChg.currWaveBias3.TimeInterval = timeInterval.ToString();
                     }
                 }
                 else if (stepItem.StepTypee == StepType.type.CCCV_Chg)
                 {
                     if (i == 0 && stepItem.Telletia.CCCVChg.currWaveBias1 != null)
                     {
-                        stepItem.Telletia.CCCVChg.currWaveBias1.TimeInterval = t.ToString();
+                        stepItem.Telletia.CCCVChg.currWaveBias1.TimeInterval = timeInterval.ToString();
                     }
                     if (i == 1 && stepItem.Telletia.CCCVChg.currWaveBias2 != null)
                     {
-                        stepItem.Telletia.CCCVChg.currWaveBias2.TimeInterval = t.ToString();
+                        stepItem.Telletia.CCCVChg.currWaveBias2.TimeInterval = timeInterval.ToString();
                     }
                     if (i == 2 && stepItem.Telletia.CCCVChg.currWaveBias3 != null)
                     {
-                        stepItem.Telletia.CCCVChg.currWaveBias3.TimeInterval = t.ToString();
+                        stepItem.Telletia.CCCVChg.currWaveBias3.TimeInterval = timeInterval.ToString();
                     }
                 }
                 i++;

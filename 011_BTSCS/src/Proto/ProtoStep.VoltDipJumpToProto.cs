@@ -245,16 +245,16 @@ namespace Proto
                     {
                         result = 1;
                     }
-                    TProtoBMSCommTime.Builder t = TProtoBMSCommTime.CreateBuilder();
+                    TProtoBMSCommTime.Builder busCommTime = TProtoBMSCommTime.CreateBuilder();
                     // Every entry carries the total number of configured buses, not its own
                     // position, so the device can tell how many entries to expect.
-                    t.BusesCount = UInt32Value.CreateBuilder().SetValue((uint) stepItem.Limit.BmsCommTime.ListBusCommTime.Count).Build();
-                    t.BusesIndex = (uint) commTime.BusIndex;
-                    t.SingleTimeOut = commTime.SingleTimeOut;
-                    t.TimeOutNum = commTime.Num;
-                    t.Rs485ReadNum = result;
+                    busCommTime.BusesCount = UInt32Value.CreateBuilder().SetValue((uint) stepItem.Limit.BmsCommTime.ListBusCommTime.Count).Build();
+                    busCommTime.BusesIndex = (uint) commTime.BusIndex;
+                    busCommTime.SingleTimeOut = commTime.SingleTimeOut;
+                    busCommTime.TimeOutNum = commTime.Num;
+                    busCommTime.Rs485ReadNum = result;
 
-                    build.BusCommTimeList.Add(t.Build());
+                    build.BusCommTimeList.Add(busCommTime.Build());
                 }
             }
         }
@@ -269,18 +269,18 @@ namespace Proto
             {
                 foreach (ChgDchgSigLimit limit in stepItem.Limit.SignalLimit.ListSigLimit)
                 {
-                    TProtoBmsChgDchgSignalLimit.Builder t = TProtoBmsChgDchgSignalLimit.CreateBuilder();
-                    t.LimitType = (uint) limit.LimitType;
-                    t.LimitMode = (uint) limit.LimitMode;
-                    t.GARRAVEXGlobalID = limit.SigGlobal;
+                    TProtoBmsChgDchgSignalLimit.Builder signalLimit = TProtoBmsChgDchgSignalLimit.CreateBuilder();
+                    signalLimit.LimitType = (uint) limit.LimitType;
+                    signalLimit.LimitMode = (uint) limit.LimitMode;
+                    signalLimit.GARRAVEXGlobalID = limit.SigGlobal;
                     // The message unit is sent one higher than the local UnitIndex, so a local
                     // index of 0 goes out as 1.
-                    t.MsgUnit = (uint) (limit.UnitIndex + 1);
-                    t.IsAbs = (uint) limit.AbsCmp;
-                    t.SignalName = limit.SigName;
-                    t.SignalUnit = limit.SigUnit;
+                    signalLimit.MsgUnit = (uint) (limit.UnitIndex + 1);
+                    signalLimit.IsAbs = (uint) limit.AbsCmp;
+                    signalLimit.SignalName = limit.SigName;
+                    signalLimit.SignalUnit = limit.SigUnit;
 
-                    build.SignalLimitList.Add(t.Build());
+                    build.SignalLimitList.Add(signalLimit.Build());
                 }
             }
         }
@@ -297,12 +297,12 @@ namespace Proto
                
                 if (!string.IsNullOrWhiteSpace(stepItem.Limit.StepMinDuration))
                 {
-                    TProtoStepMinDuration.Builder t = TProtoStepMinDuration.CreateBuilder();
+                    TProtoStepMinDuration.Builder minDuration = TProtoStepMinDuration.CreateBuilder();
                     // Type is always 0 here.
-                    t.Type = 0;
+                    minDuration.Type = 0;
                     // The duration is converted to seconds before it is narrowed to uint.
-                    t.Time = BTS.ToUInt32(SystemUnit.ToDisplayValue(stepItem.Limit.StepMinDuration, Unit.UnitIndex.S));
-                    build.StepMinDuration = t.Build();
+                    minDuration.Time = BTS.ToUInt32(SystemUnit.ToDisplayValue(stepItem.Limit.StepMinDuration, Unit.UnitIndex.S));
+                    build.StepMinDuration = minDuration.Build();
                 }
             }
         }

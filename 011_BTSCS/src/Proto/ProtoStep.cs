@@ -399,11 +399,11 @@ namespace Proto
             }
             if (!string.IsNullOrWhiteSpace(stepItem.Prt.SwitchAuxElectrode))
             {
-                uint temp = 0;
+                uint switchAuxElectrode = 0;
                 // An unparseable value is still sent, as 0, because the field is set even when
                 // TryParse fails.
-                uint.TryParse(stepItem.Prt.SwitchAuxElectrode, out temp);
-                builder.SwitchAuxElectrode = UInt32Value.CreateBuilder().SetValue(temp).Build();
+                uint.TryParse(stepItem.Prt.SwitchAuxElectrode, out switchAuxElectrode);
+                builder.SwitchAuxElectrode = UInt32Value.CreateBuilder().SetValue(switchAuxElectrode).Build();
             }
             if (stepItem.Limit.WaterCooler != null)
             {
