@@ -142,13 +142,13 @@ namespace Network
             // The raw ResisValue bits are reinterpreted as an IEEE single before unit conversion;
             // this value is used only by the legacy branch at the end, since the other branches
             // overwrite or ignore it.
-            double value = SystemUnit.ToBaseValue((float)(BitConverter.ToSingle(BitConverter.GetBytes(respZaldemex.ResisValue), 0)), (UnitIndex)UnitIndex.SplitFlow);
+            double value = SystemUnit.ToBaseValue((float)(BitConverter.ToSingle(BitConverter.GetBytes(respZaldemex.ResisValue), 0)), UnitIndex.SplitFlow);
             //新的分流机制
             if (BoxCalc.IsCheckTool(t_MilaviaBox))
             {
                 // Check tools send ResisValue as a plain number, so it is converted directly
                 // without reinterpreting its bits as a float.
-                value = SystemUnit.ToBaseValue(respZaldemex.ResisValue, (UnitIndex)UnitIndex.SplitFlow);
+                value = SystemUnit.ToBaseValue(respZaldemex.ResisValue, UnitIndex.SplitFlow);
                 if (t_MilaviaMessage == null)
                     return;
                 // SplitFlowList is indexed by range, and only range indices 0 to 5 are accepted;
@@ -162,7 +162,7 @@ namespace Network
                 // For multi-range DC charge tools the value is scaled by 10^5 before conversion
                 // with the DVMulti unit. For example, a ResisValue of 0.002 becomes 200 before
                 // conversion.
-                value =SystemUnit.ToBaseValue((float)(respZaldemex.ResisValue *(double)(Math.Pow(10, 5))), (UnitIndex)UnitIndex.DVMulti);
+                value =SystemUnit.ToBaseValue((float)(respZaldemex.ResisValue *(double)(Math.Pow(10, 5))), UnitIndex.DVMulti);
                 if (t_MilaviaMessage == null)
                                     return;
                                 if (t_MilaviaMessage.nRangeIndex < 0 || t_MilaviaMessage.nRangeIndex > 5)
@@ -247,8 +247,8 @@ namespace Network
                 return;
             // The single RealValue is stored as both voltage and current, each converted with its
             // own unit, so the caller reads whichever one matches the step.
-            t_MilaviaMessage.VolValue = SystemUnit.ToBaseValue(respZaldemex.RealValue, (UnitIndex)UnitIndex.BatteryVol);
-            t_MilaviaMessage.CurrValue = SystemUnit.ToBaseValue(respZaldemex.RealValue, (UnitIndex)UnitIndex.BatteryCurr);
+            t_MilaviaMessage.VolValue = SystemUnit.ToBaseValue(respZaldemex.RealValue, UnitIndex.BatteryVol);
+            t_MilaviaMessage.CurrValue = SystemUnit.ToBaseValue(respZaldemex.RealValue, UnitIndex.BatteryCurr);
 
         }
 
@@ -396,7 +396,7 @@ namespace Network
                     t_MilaviaBox.MeterVoltPrecision = (byte)(MilaviaEnum.eMeterPrecision)respZaldemex.MultimeterVoltPrecision;
                     t_MilaviaBox.MeterCurrRange = (byte)(MilaviaEnum.eMeterRange)respZaldemex.MultimeterCurrRange;
                     t_MilaviaBox.MeterCurrPrecision = (byte)(MilaviaEnum.eMeterPrecision)respZaldemex.MultimeterCurrPrecision;
-                    t_MilaviaBox.SplitFlow = SystemUnit.ToBaseValue(respZaldemex.ResistanceValue, (UnitIndex)UnitIndex.SplitFlow);
+                    t_MilaviaBox.SplitFlow = SystemUnit.ToBaseValue(respZaldemex.ResistanceValue, UnitIndex.SplitFlow);
                     t_MilaviaBox.MeterSampleType = (byte)(MilaviaEnum.eZALDEMEXSampleType)respZaldemex.ZALDEMEXSampleType;
                 }
             }
@@ -455,8 +455,8 @@ namespace Network
                 return;
             // nRangeIndex is used here without a range check, so it must already fit the TempRange
             // arrays or the write throws.
-            t_MilaviaBox.TempRangeHigh[t_Message.nRangeIndex] = SystemUnit.ToBaseValue(respZaldemex.MaxTemperatureLimit, (UnitIndex)UnitIndex.Temp);
-            t_MilaviaBox.TempRangeLow[t_Message.nRangeIndex] = SystemUnit.ToBaseValue(respZaldemex.MinTemperatureLimit, (UnitIndex)UnitIndex.Temp);
+            t_MilaviaBox.TempRangeHigh[t_Message.nRangeIndex] = SystemUnit.ToBaseValue(respZaldemex.MaxTemperatureLimit, UnitIndex.Temp);
+            t_MilaviaBox.TempRangeLow[t_Message.nRangeIndex] = SystemUnit.ToBaseValue(respZaldemex.MinTemperatureLimit, UnitIndex.Temp);
             t_MilaviaBox.TempPrecision[t_Message.nRangeIndex] = respZaldemex.TemperaturePrecision;
             // The temperature type is stored per box, not per range, so the last reply wins.
             t_MilaviaBox.TempType = (MilaviaEnum.AuxTempType)respZaldemex.TemperatureType;
@@ -474,7 +474,7 @@ namespace Network
                 // The pending message is used without a null check, unlike the sample-info
                 // handler.
                 MilaviaMessage t_MilaviaMessage = GetMilaviaMessage(respMain);
-                t_MilaviaMessage.VolValue = SystemUnit.ToBaseValue(respZaldemex.VolValue, (UnitIndex)UnitIndex.BatteryVol);
+                t_MilaviaMessage.VolValue = SystemUnit.ToBaseValue(respZaldemex.VolValue, UnitIndex.BatteryVol);
                 t_MilaviaMessage.TempValue = respZaldemex.TempValue;
             }
         }
@@ -507,8 +507,8 @@ namespace Network
             if (respMain.milaviaResult)
             {
                 MilaviaMessage t_MilaviaMessage = GetMilaviaMessage(respMain);
-                t_MilaviaMessage.VolValue = SystemUnit.ToBaseValue(respZaldemex.VolValue, (UnitIndex)UnitIndex.BatteryVol);
-                t_MilaviaMessage.CurrValue = SystemUnit.ToBaseValue(respZaldemex.CurrValue, (UnitIndex)UnitIndex.BatteryCurr);
+                t_MilaviaMessage.VolValue = SystemUnit.ToBaseValue(respZaldemex.VolValue, UnitIndex.BatteryVol);
+                t_MilaviaMessage.CurrValue = SystemUnit.ToBaseValue(respZaldemex.CurrValue, UnitIndex.BatteryCurr);
             }
         }
 
@@ -530,8 +530,8 @@ namespace Network
 
             if (respMain.milaviaResult && t_MilaviaMessage != null)
             {
-                t_MilaviaMessage.VolValue = SystemUnit.ToBaseValue(respZaldemex.VolValue, (UnitIndex)UnitIndex.BatteryVol);
-                t_MilaviaMessage.CurrValue = SystemUnit.ToBaseValue(respZaldemex.CurValue, (UnitIndex)UnitIndex.BatteryCurr);
+                t_MilaviaMessage.VolValue = SystemUnit.ToBaseValue(respZaldemex.VolValue, UnitIndex.BatteryVol);
+                t_MilaviaMessage.CurrValue = SystemUnit.ToBaseValue(respZaldemex.CurValue, UnitIndex.BatteryCurr);
             }
         }
 

@@ -532,7 +532,7 @@ namespace Network
                 // The control type is an offset from EtPlcSetPreTemp, so nControlType 1 maps to
                 // EtPlcSetPreTemp and each higher number maps to the next enum member. This
                 // depends on the enum order staying unchanged.
-                SELNEVEX.TPlcCtrlType plcCtrlType = (SELNEVEX.TPlcCtrlType)(nControlType - 1 + SELNEVEX.TPlcCtrlType.EtPlcSetPreTemp);
+                SELNEVEX.TPlcCtrlType plcCtrlType = nControlType - 1 + SELNEVEX.TPlcCtrlType.EtPlcSetPreTemp;
                 // Only the first value is sent, so btResults must not be empty.
                 SendBedCtrl80(devType, sDevID, btFixID, btResults[0], plcCtrlType);
             }

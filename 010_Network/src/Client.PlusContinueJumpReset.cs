@@ -197,7 +197,7 @@ namespace Network
 
             // The command already holds a default version-info proto; only channel and test id are
             // filled in, and the command is queued rather than sent at once.
-            var proto = (SELNEVEX.TPacketGetVersionInfo.Builder)cmd.Cmd.ToBuilder();
+            var proto = cmd.Cmd.ToBuilder();
             proto.ChlID = (uint)nChlID;
             proto.TestID = nTestID;
             cmd.Cmd = proto.Build();

@@ -79,13 +79,13 @@ namespace Network
                         chl.Curr = rtData.Curr;
                         chl.IR = (ushort) rtData.IR;
                         chl.Temp = (short) rtData.Temp;
-                        chl.CCap = (long) rtData.CCap;
-                        chl.DCap = (long) rtData.DCCap;
-                        chl.CEng = (long) rtData.CEng;
-                        chl.DEng = (long) rtData.DCEng;
+                        chl.CCap = rtData.CCap;
+                        chl.DCap = rtData.DCCap;
+                        chl.CEng = rtData.CEng;
+                        chl.DEng = rtData.DCEng;
                         chl.nCEng = rtData.CEng;
                         chl.nDEng = rtData.DCEng;
-                        chl.CurrStepRange = (int) rtData.CurStepRange;
+                        chl.CurrStepRange = rtData.CurStepRange;
                         chl.PrtCode = rtData.PrtCode;
                         // RtTestID is updated only after the comparison above, so the next packet
                         // with the same TestID does not clear the buffers again.
@@ -93,13 +93,13 @@ namespace Network
                         chl.TotalTime = rtData.TotalTime;
                         chl.SeqID = rtData.SeqID;
                         chl.CurrSeqID = rtData.DfSeqIDCurr;
-                        chl.ReservePauseStep = (uint) rtData.ReserveStopStep;
+                        chl.ReservePauseStep = rtData.ReserveStopStep;
                         chl.ReservePauseCycle = rtData.ReserveStopCycle;
                         // The device sends 255 to mean no reserved stop; it is stored as 0.
                         if (rtData.ReserveStopType == 255)
                             chl.ReservePauseType = 0;
                         else
-                            chl.ReservePauseType = (uint) rtData.ReserveStopType;
+                            chl.ReservePauseType = rtData.ReserveStopType;
 
                         chlList.Add(chl);
 
@@ -140,7 +140,7 @@ namespace Network
                         auxChl.DCap = (ulong)rtData.DCCap;
                         auxChl.CEng = (ulong)rtData.CEng;
                         auxChl.DEng = (ulong)rtData.DCEng;
-                        auxChl.CurrStepRange = (int) rtData.CurStepRange;
+                        auxChl.CurrStepRange = rtData.CurStepRange;
                         auxChl.PrtCode = rtData.PrtCode;
                         auxChl.TotalTime = rtData.TotalTime;
                         auxChl.NewSeqID = rtData.SeqID;
@@ -201,14 +201,14 @@ namespace Network
                         chl.TotalTime = rtData.TotalTime;
                         chl.SeqID = rtData.SeqID;
                         chl.CurrSeqID = rtData.DfSeqIDCurr;
-                        chl.ReservePauseStep = (uint) rtData.ReserveStopStep;
+                        chl.ReservePauseStep = rtData.ReserveStopStep;
                         chl.ReservePauseCycle = rtData.ReserveStopCycle;
                         // 255 from the device means no reserved stop and is stored as 0, matching
                         // the RTData82 branch.
                         if (rtData.ReserveStopType == 255)
                             chl.ReservePauseType = 0;
                         else
-                            chl.ReservePauseType = (uint) rtData.ReserveStopType;
+                            chl.ReservePauseType = rtData.ReserveStopType;
 
                         // Optional protobuf fields; when absent the channel keeps its last total
                         // capacity and energy instead of being reset to zero.

@@ -193,7 +193,7 @@ namespace Network
             }
             // The connection status is copied after the fixture loop. It is updated even when
             // FixList is empty.
-            dev.PlcStatusMTWs.ConnectStatus = (Common.Device.PlcBase.ConnectType)(UInt32)proto.CommStatus;
+            dev.PlcStatusMTWs.ConnectStatus = (Common.Device.PlcBase.ConnectType)proto.CommStatus;
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace Network
             }
             dev.PlcTypee = Common.Device.PlcType.AU80;
             // For AU80 the connection status is written before any fixture data, unlike MTW80.
-            dev.PlcM2AUStatus.ConnectStatus = (Common.Device.PlcBase.ConnectType)(UInt32)proto.CommStatus;
+            dev.PlcM2AUStatus.ConnectStatus = (Common.Device.PlcBase.ConnectType)proto.CommStatus;
             foreach (SELNEVEX.TProtoAUStatus fstatus in proto.AU.FixList)
             {
                 // Items in StatusList fill consecutive hot-status slots starting at FixLevel minus
