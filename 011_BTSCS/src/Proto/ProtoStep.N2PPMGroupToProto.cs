@@ -127,7 +127,7 @@ namespace Proto
                 var combbuild = TProtoSuperDiff.CreateBuilder();
                 combbuild.VolAbs = FloatValue.CreateBuilder().SetValue((float)SystemUnit.ToDisplayValue(telletia.V7.VoltDiffAbsF, Unit.UnitIndex.V)).Build();
                 // The stored percentage is sent as a fraction, so 5 becomes 0.05.
-                combbuild.VolPer = FloatValue.CreateBuilder().SetValue(((float)telletia.V7.VoltDiffPercentF) / 100).Build();
+                combbuild.VolPer = FloatValue.CreateBuilder().SetValue(telletia.V7.VoltDiffPercentF / 100).Build();
                 combbuild.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue(telletia.V7.Time, Unit.UnitIndex.S))).Build();
                 buildN2User.V7 = combbuild.Build();
             }

@@ -358,7 +358,7 @@ namespace Proto
                     // Slope types share the pulse-type field and are offset by 11 on the wire. The
                     // cast binds before the subtraction, so the enum is built from PulseType and
                     // then shifted down; for example, a PulseType of 12 becomes slope type 1.
-                    tSlope.SlopeType = (SlopeStep.type)(int)pro.Pulse.PulseType - (int)11;
+                    tSlope.SlopeType = (SlopeStep.type)(int)pro.Pulse.PulseType - 11;
                     foreach (var item in pro.Pulse.PulseContList)
                     {
                         SlopeStepItem tSlopeItem = new SlopeStepItem();
