@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using Common;
 using Xunit;
 
-// 001_DataMonitor, started as its Program starts it, against the test server's stand-in on
+// DataMonitor, started as its Program starts it, against the test server's stand-in on
 // 127.0.0.1:8001 (the port the Client uses); dialogs are answered by a timer.
 public class DataMonitorTests : IDisposable
 {

@@ -8,7 +8,7 @@ using GARRAVEX.Net;
 using Newtonsoft.Json;
 using Xunit;
 
-// 006_GARRAVEXNet: signal definitions to protobuf items and back; SaveProto against MariaDB on
+// GARRAVEX.Net: signal definitions to protobuf items and back; SaveProto against MariaDB on
 // 127.0.0.1:3306 (stubs/mysql/setup.sh).
 public class GarravexTests
 {

@@ -7,7 +7,7 @@ using MongoDB.Bson;
 using MongoDB.Driver;
 using Xunit;
 
-// 004_Common against MariaDB on 127.0.0.1:3306 (stubs/mysql/setup.sh).
+// Common against MariaDB on 127.0.0.1:3306 (stubs/mysql/setup.sh).
 public class MySqlTests
 {
     const string IP = "127.0.0.1", User = "BtsClient", Pwd = "<db-password>";

@@ -10,7 +10,7 @@ using Common.Ndc;
 using Common.Weltaren;
 using Xunit;
 
-// 005_TestCSharp: the data-file tool (NdcTest) on files the tests write with the library's NdcFile.
+// TestCSharp: the data-file tool (NdcTest) on files the tests write with the library's NdcFile.
 public class NdcToolTests
 {
     static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);

@@ -12,7 +12,7 @@ using GuidFile = Common.Weltaren.WeltarenFile.GuidFile;
 
 namespace Tests
 {
-    /// <summary>The download jobs of 010_Network against the stand-in server.</summary>
+    /// <summary>The download jobs of Network against the stand-in server.</summary>
     public class NetworkDownTests
     {
         private class PortDownloadClient80 : DownloadClient80

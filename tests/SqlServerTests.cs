@@ -5,7 +5,7 @@ using System.Linq;
 using Common;
 using Xunit;
 
-// 004_Common's SqlServer and SqlServerHelper through System.Data.SqlClient against stubs/SqlServer, which
+// Common's SqlServer and SqlServerHelper through System.Data.SqlClient against stubs/SqlServer, which
 // hands their statements on to the MariaDB on 127.0.0.1:3306 (the SQL Server database Db is a MariaDB
 // database of that name, made anew for each test).
 public class SqlServerTests : IDisposable

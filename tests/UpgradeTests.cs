@@ -11,7 +11,7 @@ using TorteNix;
 using Xunit;
 using static Common.Version;
 
-// 002_TorteNix, the server upgrade: its state file, the install-path check, the old server's online devices, and the
+// TorteNix, the server upgrade: its state file, the install-path check, the old server's online devices, and the
 // run from the program's start: the old server's database is bts63 on 127.0.0.1:8010 (config.ini's default PORT), the
 // new one bts63 on 3306 (stubs/mysql/setup.sh starts both), the test server the stand-in.
 public class UpgradeTests

@@ -1,5 +1,5 @@
 // Stand-in for kafka-net (KafkaNet, KafkaNet.Model, KafkaNet.Protocol, KafkaNet.Common): only the members
-// that 007_common/src/common/KafkaHelper.cs calls. Records go to and come from a broker over one TCP line
+// that Common/src/common/KafkaHelper.cs calls. Records go to and come from a broker over one TCP line
 // protocol (see KafkaBrokerStandIn.cs), not the Kafka wire protocol.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for MQTTnet 4.x (see MQTTnet.csproj): the client side that 007_common's MQTTHelper calls
+// Stand-in for MQTTnet 4.x (see MQTTnet.csproj): the client side that Common's MQTTHelper calls
 // (MqttFactory, MqttClient and its extension methods, options, messages, event args, QoS levels).
 using System;
 using System.Collections.Concurrent;

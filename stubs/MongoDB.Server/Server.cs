@@ -1,6 +1,6 @@
 // Stands in for a MongoDB server (a standalone mongod; none runs here). It keeps the documents of each
 // collection in memory and answers, over the MongoDB wire protocol (OP_QUERY for the handshake, OP_MSG
-// after it), the commands that 004_Common's MongoHelper and MongoDbHelper send through the real
+// after it), the commands that Common's MongoHelper and MongoDbHelper send through the real
 // MongoDB.Driver: hello, insert, find (filter, sort, skip, limit), aggregate ($match/$group count),
 // count, update (operators, replacement, upsert), delete, createIndexes (unique keys are kept),
 // listIndexes, listCollections, drop.

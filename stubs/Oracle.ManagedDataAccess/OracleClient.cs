@@ -1,5 +1,5 @@
 // Stands in for Oracle.ManagedDataAccess.Client (Oracle's managed ADO.NET provider), with the members
-// that 004_Common's OracleHelper calls. An Oracle connect descriptor names HOST, PORT and SERVICE_NAME:
+// that Common's OracleHelper calls. An Oracle connect descriptor names HOST, PORT and SERVICE_NAME:
 // here they name a MariaDB server and database, and the session runs in MariaDB's Oracle mode, so
 // Oracle SQL and PL/SQL blocks (DECLARE ... BEGIN ... END, EXECUTE IMMEDIATE) run as they are.
 using System;

@@ -1,5 +1,5 @@
 /*
- * Stands in for SendMail.dll (native, Windows), the alert sender that 001_DataMonitor calls after each
+ * Stands in for SendMail.dll (native, Windows), the alert sender that DataMonitor calls after each
  * check round and for offline notices: SendMail(title, message, filePath, nMode), SendSms(message, nMode),
  * SendPhone(message, nMode), SendWebChat(message, nMode); ANSI strings (UTF-8 under Mono), cdecl.
  * Every call is recorded as one line in SendMail.log beside this library (time, kind, mode, text, file;

@@ -1,6 +1,6 @@
 // Stands in for a Microsoft SQL Server (none runs here). A TDS 7.x listener on 127.0.0.1 that
 // System.Data.SqlClient logs in to without encryption (PRELOGIN answers "encryption not supported"),
-// and that hands the statements 004_Common's SqlServer and SqlServerHelper send on to the MariaDB on
+// and that hands the statements Common's SqlServer and SqlServerHelper send on to the MariaDB on
 // 127.0.0.1:3306, a MariaDB database for each SQL Server database, logged in with the LOGIN7's user
 // and password. It answers the messages those calls send: LOGIN7, SQL batches, the parameterised RPC
 // (sp_executesql), and SqlBulkCopy's INSERT BULK batch with its BULKLOAD rows; with the rows

@@ -1,4 +1,4 @@
-// Part of the SQL Server stand-in (Server.cs): maps the T-SQL that 004_Common's SqlServer and
+// Part of the SQL Server stand-in (Server.cs): maps the T-SQL that Common's SqlServer and
 // SqlServerHelper send to MariaDB's dialect. [name] becomes `name`, the dbo schema goes (db.dbo.t and
 // db..t are MariaDB's db.t), master.dbo.sysdatabases and sys.tables become views of
 // information_schema, SELECT TOP n becomes LIMIT n, and SqlBulkCopy's first query (@@trancount,

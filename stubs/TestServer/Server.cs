@@ -1,6 +1,6 @@
-// Stands in for the test server that the clients of 010_Network connect to (TCP 8001; the 9-series'
+// Stands in for the test server that the clients of Network connect to (TCP 8001; the 9-series'
 // 8002: Server9.cs): it is not rebuilt. It listens on 127.0.0.1, cuts the byte stream into the packets of
-// 011_BTSCS (8 x 0xFF, devID, unitID, length, cmd ... checksum, 0x5A), decodes them with the
+// BTSCS (8 x 0xFF, devID, unitID, length, cmd ... checksum, 0x5A), decodes them with the
 // project's own packet classes and answers from the device table it keeps; the running channels'
 // live data go to the clients that selected their device.
 using System;

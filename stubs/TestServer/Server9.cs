@@ -1,5 +1,5 @@
-// Stands in for the 9-series port of the test server (TCP 8002), which Client9 (010_Network) connects
-// to: it is not rebuilt. The 9-series packets of 011_BTSCS (TALVABEX: 0x55555555, version, 32-bit
+// Stands in for the 9-series port of the test server (TCP 8002), which Client9 (Network) connects
+// to: it is not rebuilt. The 9-series packets of BTSCS (TALVABEX: 0x55555555, version, 32-bit
 // length at offset 8, ... cmd at offset 28 ..., CRC32, 0xAAAAAAAA) are framed otherwise than the ones
 // Server.cs cuts, so this is a server of its own. It listens on 127.0.0.1, decodes each packet with the
 // project's own classes and answers from its device table (middle units of one unit each, by device);

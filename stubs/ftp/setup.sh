@@ -1,5 +1,5 @@
 #!/bin/bash
-# Stand-in FTP host for 004_Common's FtpHelper: Debian's vsftpd on 127.0.0.1:2121 when it is not
+# Stand-in FTP host for Common's FtpHelper: Debian's vsftpd on 127.0.0.1:2121 when it is not
 # running, anonymous login (any password) with upload, mkdir, rename and delete in /data.
 # Usage: bash stubs/ftp/setup.sh   (vsftpd is installed by .ci/run)
 set -e

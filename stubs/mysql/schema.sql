@@ -1,6 +1,6 @@
 -- Stand-in for the test server's database bts63 (MariaDB): the tables that the queries of
 -- 001, 002, 004, 005, 009 and 010 use, with the columns they use. Where the code itself creates a
--- table (002_TorteNix CopyTestDataDemo/CopyBaseInfoDemo, 004 Common.MySql, 005 NdcToMysqlWnd), its
+-- table (TorteNix CopyTestDataDemo/CopyBaseInfoDemo, 004 Common.MySql, 005 NdcToMysqlWnd), its
 -- columns are taken from there;
 -- test and test_temp hold both the test_temp columns and the h_test ones that inserts into test name.
 -- The tables of the month 202612 are an old server's history tables of that month (a test's

@@ -1,5 +1,5 @@
 /*
- * Stands in for user32.dll (Windows) under Mono on X11: the window calls TransPenet (003_CommonCtrl)
+ * Stands in for user32.dll (Windows) under Mono on X11: the window calls TransPenet (CommonCtrl)
  * makes for its see-through overlay. Common.dll.config maps "user32"/"user32.dll" here.
  *   GetWindowLong/SetWindowLong: keep each window's long values (e.g. GWL_EXSTYLE) in a table.
  *   SetLayeredWindowAttributes: LWA_ALPHA sets the top-level X window's _NET_WM_WINDOW_OPACITY;

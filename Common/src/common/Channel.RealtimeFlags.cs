@@ -3,7 +3,7 @@ using System;
 namespace Common
 {
     /// <summary>
-    /// 实时数据写入通道时使用的标记与数值 (010_Network 的客户端写入)
+    /// 实时数据写入通道时使用的标记与数值 (Network 的客户端写入)
     /// </summary>
     public partial class Channel
     {
