@@ -67,7 +67,7 @@ namespace BTSCS
     {
         public PacketGetAlarm()
         {
-            CmdEx = (ushort)PacketCS.CMD_GET_ALARM;
+            CmdEx = PacketCS.CMD_GET_ALARM;
         }
     }
 
@@ -83,7 +83,7 @@ namespace BTSCS
 
         public PacketGetAlarmResp()
         {
-            CmdEx = (ushort)PacketCS.RESP_GET_ALARM;
+            CmdEx = PacketCS.RESP_GET_ALARM;
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace BTSCS
 
         public PacketSetAlarm()
         {
-            CmdEx = (ushort)PacketCS.CMD_SET_ALARM;
+            CmdEx = PacketCS.CMD_SET_ALARM;
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace BTSCS
 
         public PacketSetAlarmResp()
         {
-            CmdEx = (ushort)PacketCS.RESP_SET_ALARM;
+            CmdEx = PacketCS.RESP_SET_ALARM;
         }
 
         public override void Encode(List<byte> data)

@@ -22,7 +22,7 @@ namespace BTSCS
 
         public PacketBonCtrl74()
         {
-            CmdEx = (ushort)PacketCS.CMD_BON_CTRL74;
+            CmdEx = PacketCS.CMD_BON_CTRL74;
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace BTSCS
 
         public PacketBonCtrl74Resp()
         {
-            CmdEx = (ushort)PacketCS.RESP_BON_CTRL74;
+            CmdEx = PacketCS.RESP_BON_CTRL74;
         }
 
         public override void Encode(List<byte> data)
@@ -101,7 +101,7 @@ namespace BTSCS
 
         public PacketBonDiskCtrl78()
         {
-            CmdEx = (ushort)PacketCS.CMD_BON_DISK_CTRL78;
+            CmdEx = PacketCS.CMD_BON_DISK_CTRL78;
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace BTSCS
     {
         public PacketBonDiskCtrl78Resp()
         {
-            CmdEx = (ushort)PacketCS.RESP_BON_DISK_CTRL78;
+            CmdEx = PacketCS.RESP_BON_DISK_CTRL78;
         }
     }
 
@@ -155,7 +155,7 @@ namespace BTSCS
 
         public PacketBonDiskStatus78()
         {
-            CmdEx = (ushort)PacketCS.CMD_BON_DISK_STATUS78;
+            CmdEx = PacketCS.CMD_BON_DISK_STATUS78;
         }
 
         public override void Encode(List<byte> data)
@@ -244,7 +244,7 @@ namespace BTSCS
 
         public PacketBonStatus78()
         {
-            CmdEx = (ushort)PacketCS.CMD_BON_STATUS78;
+            CmdEx = PacketCS.CMD_BON_STATUS78;
         }
 
         /// <summary>

@@ -125,7 +125,7 @@ namespace BTSCS
 
         public PacketSetCombMap()
         {
-            CmdEx = (ushort)PacketCS.CMD_SET_COMBMAP;
+            CmdEx = PacketCS.CMD_SET_COMBMAP;
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace BTSCS
     {
         public PacketSetCombMapResp()
         {
-            CmdEx = (ushort)PacketCS.RESP_SET_COMBMAP;
+            CmdEx = PacketCS.RESP_SET_COMBMAP;
         }
 
         /// <summary>
@@ -215,7 +215,7 @@ namespace BTSCS
 
         public PacketGetCombMap()
         {
-            CmdEx = (ushort)PacketCS.CMD_GET_COMBMAP;
+            CmdEx = PacketCS.CMD_GET_COMBMAP;
         }
 
         /// <summary>
@@ -273,7 +273,7 @@ namespace BTSCS
 
         public PacketGetCombMapResp()
         {
-            CmdEx = (ushort)PacketCS.RESP_GET_COMBMAP;
+            CmdEx = PacketCS.RESP_GET_COMBMAP;
         }
 
         /// <summary>
@@ -327,7 +327,7 @@ namespace BTSCS
 
         public PacketDelCombMap()
         {
-            CmdEx = (ushort)PacketCS.CMD_DEL_COMBMAP;
+            CmdEx = PacketCS.CMD_DEL_COMBMAP;
         }
 
         /// <summary>
@@ -370,7 +370,7 @@ namespace BTSCS
     {
         public PacketDelCombMapResp()
         {
-            CmdEx = (ushort)PacketCS.RESP_DEL_COMBMAP;
+            CmdEx = PacketCS.RESP_DEL_COMBMAP;
         }
 
         public override void Encode(List<byte> data)
@@ -398,7 +398,7 @@ namespace BTSCS
     {
         public PacketGetAllCombDev()
         {
-            CmdEx = (ushort)PacketCS.CMD_GET_ALL_COMB_DEV;
+            CmdEx = PacketCS.CMD_GET_ALL_COMB_DEV;
         }
 
         /// <summary>
@@ -433,7 +433,7 @@ namespace BTSCS
         }
         public PacketGetAllCombDevResp()
         {
-            CmdEx = (ushort)PacketCS.RESP_GET_ALL_COMB_DEV;
+            CmdEx = PacketCS.RESP_GET_ALL_COMB_DEV;
         }
 
         /// <summary>
@@ -490,7 +490,7 @@ namespace BTSCS
 
         public PacketSetChlMapDb()
         {
-            CmdEx = (ushort)PacketCS.CMD_SET_CHLMAP_DB;
+            CmdEx = PacketCS.CMD_SET_CHLMAP_DB;
         }
 
         /// <summary>
@@ -590,7 +590,7 @@ namespace BTSCS
     {
         public PacketSetChlMapDbResp()
         {
-            CmdEx = (ushort)PacketCS.RESP_SET_CHLMAP_DB;
+            CmdEx = PacketCS.RESP_SET_CHLMAP_DB;
         }
     }
     #endregion

@@ -14,7 +14,7 @@ namespace BTSCS
         /// </summary>
         public PacketDeleteOfflineDev()
         {
-            CmdEx = (ushort)PacketCS.CMD_DEL_OFFLINE_DEV;
+            CmdEx = PacketCS.CMD_DEL_OFFLINE_DEV;
         }
     }
 
@@ -28,7 +28,7 @@ namespace BTSCS
         /// </summary>
         public PacketDeleteOfflineDevResp()
         {
-            CmdEx = (ushort)PacketCS.RESP_DEL_OFFLINE_DEV;
+            CmdEx = PacketCS.RESP_DEL_OFFLINE_DEV;
         }
     }
 }

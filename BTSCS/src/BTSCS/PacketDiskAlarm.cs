@@ -30,7 +30,7 @@ namespace BTSCS
 
         public PacketDiskAlarm()
         {
-            CmdEx = (ushort)PacketCS.CMD_DISK_ALARM;
+            CmdEx = PacketCS.CMD_DISK_ALARM;
         }
 
         public override void Encode(List<byte> data)

@@ -10,7 +10,7 @@ namespace BTSCS
     {
         public PacketGetChlView()
         {
-            CmdEx = (ushort)PacketCS.CMD_GET_CHLVIEW;
+            CmdEx = PacketCS.CMD_GET_CHLVIEW;
         }
     }
 
@@ -39,7 +39,7 @@ namespace BTSCS
 
         public PacketGetChlViewResp()
         {
-            CmdEx = (ushort)PacketCS.RESP_GET_CHLVIEW;
+            CmdEx = PacketCS.RESP_GET_CHLVIEW;
         }
 
         public override void Encode(List<byte> data)

@@ -94,7 +94,7 @@ namespace BTSCS
 
         public PacketGetIPResp()
         {
-            CmdEx = (ushort)PacketCS.RESP_GET_IP;
+            CmdEx = PacketCS.RESP_GET_IP;
         }
 
         /// <summary>

@@ -68,7 +68,7 @@ namespace BTSCS
 
         public PacketGetParalResp()
         {
-            CmdEx = (ushort)PacketCS.RESP_GET_PARAL;
+            CmdEx = PacketCS.RESP_GET_PARAL;
         }
 
         public override void Encode(List<byte> data)

@@ -20,7 +20,7 @@ namespace BTSCS
 
         public PacketLight()
         {
-            CmdEx = (ushort)PacketCS.CMD_LIGHT;
+            CmdEx = PacketCS.CMD_LIGHT;
         }
 
         public override void Encode(List<byte> data)

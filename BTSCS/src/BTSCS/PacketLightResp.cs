@@ -19,7 +19,7 @@ namespace BTSCS
 
         public PacketLightResp()
         {
-            CmdEx = (ushort)PacketCS.RESP_LIGHT;
+            CmdEx = PacketCS.RESP_LIGHT;
         }
 
         public override void Encode(List<byte> data)

@@ -13,7 +13,7 @@ namespace BTSCS
         /// </summary>
         public PacketRestartGarvimex()
         {
-            CmdEx = (ushort)PacketCS.CMD_RESTART_GARVIMEX;
+            CmdEx = PacketCS.CMD_RESTART_GARVIMEX;
         }
     }
 
@@ -27,7 +27,7 @@ namespace BTSCS
         /// </summary>
         public PacketRestartGarvimexResp()
         {
-            CmdEx = (ushort)PacketCS.RESP_RESTART_GARVIMEX;
+            CmdEx = PacketCS.RESP_RESTART_GARVIMEX;
         }
     }
 }

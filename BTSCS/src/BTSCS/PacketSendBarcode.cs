@@ -184,7 +184,7 @@ namespace BTSCS
 
         public PacketSendBarcode()
         {
-            CmdEx = (ushort)PacketCS.CMD_SEND_BARCODE;
+            CmdEx = PacketCS.CMD_SEND_BARCODE;
         }
 
         public override void Encode(List<byte> data)
@@ -227,7 +227,7 @@ namespace BTSCS
     {
         public PacketSendBarcodeResp()
         {
-            CmdEx = (ushort)PacketCS.RESP_SEND_BARCODE;
+            CmdEx = PacketCS.RESP_SEND_BARCODE;
         }
     }
 }

@@ -52,7 +52,7 @@ namespace BTSCS
 
         public PacketSendBarcode760()
         {
-            CmdEx = (ushort)PacketCS.CMD_SEND_BARCODE760;
+            CmdEx = PacketCS.CMD_SEND_BARCODE760;
         }
 
         public override void Encode(List<byte> data)
@@ -130,7 +130,7 @@ namespace BTSCS
 
         public PacketSendBarcode760Resp()
         {
-            CmdEx = (ushort)PacketCS.RESP_SEND_BARCODE760;
+            CmdEx = PacketCS.RESP_SEND_BARCODE760;
         }
 
         public override void Encode(List<byte> data)

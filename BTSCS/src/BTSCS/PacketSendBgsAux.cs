@@ -60,7 +60,7 @@ namespace BTSCS
 
         public PacketSendBgsAux()
         {
-            CmdEx = (ushort)PacketCS.CMD_SEND_BGSAUX;
+            CmdEx = PacketCS.CMD_SEND_BGSAUX;
         }
 
         public override void Encode(List<byte> data)
@@ -113,7 +113,7 @@ namespace BTSCS
 
         public PacketSendBgsAuxResp()
         {
-            CmdEx = (ushort)PacketCS.RESP_SEND_BGSAUX;
+            CmdEx = PacketCS.RESP_SEND_BGSAUX;
         }
 
         public override void Encode(List<byte> data)

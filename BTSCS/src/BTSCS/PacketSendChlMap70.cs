@@ -103,7 +103,7 @@ namespace BTSCS
         /// The acknowledgement carries only device type and guid.
         /// </summary>
         public PacketSendChlMap70Resp()
-        { CmdEx = (ushort)PacketCS.RESP_SEND_CHLMAP70; }
+        { CmdEx = PacketCS.RESP_SEND_CHLMAP70; }
 
         public override void Encode(List<byte> data)
         {

@@ -102,7 +102,7 @@ namespace BTSCS
         PacketSendGarvimexFile.CmdType _cmdType;
 
         public PacketSendGarvimexFileResp()
-        { CmdEx = (ushort)PacketCS.RESP_SEND_GARVIMEX_FILE; }
+        { CmdEx = PacketCS.RESP_SEND_GARVIMEX_FILE; }
 
         public override void Encode(List<byte> data)
         {

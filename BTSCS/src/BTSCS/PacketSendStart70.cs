@@ -112,7 +112,7 @@ namespace BTSCS
         /// The response echoes the channel and adds a one-byte test id.
         /// </summary>
         public PacketSendStart70Resp()
-        { CmdEx = (ushort)PacketCS.RESP_SEND_START70; }
+        { CmdEx = PacketCS.RESP_SEND_START70; }
 
         public override void Encode(List<byte> data)
         {
@@ -246,7 +246,7 @@ namespace BTSCS
         /// and TestID are not sent and not filled by Decode.
         /// </summary>
         public PacketSendStart80Resp()
-        { CmdEx = (ushort)PacketCS.RESP_SEND_START80; }
+        { CmdEx = PacketCS.RESP_SEND_START80; }
 
         public override void Encode(List<byte> data)
         {
@@ -299,7 +299,7 @@ namespace BTSCS
         }
 
         public PacketSendTestIDResp()
-        { CmdEx = (ushort)PacketCS.RESP_START_TESTID; }
+        { CmdEx = PacketCS.RESP_START_TESTID; }
 
         public override void Encode(List<byte> data)
         {

@@ -91,7 +91,7 @@ namespace BTSCS
         /// reply to the chunk.
         /// </summary>
         public PacketSendStep76Resp()
-        { CmdEx = (ushort)PacketCS.RESP_SEND_STEP76; }
+        { CmdEx = PacketCS.RESP_SEND_STEP76; }
 
         public override void Encode(List<byte> data)
         {
@@ -135,7 +135,7 @@ namespace BTSCS
     // 工步下载新响应
     public class PacketSendStep78Resp : PacketSendStep76Resp
     {
-        public PacketSendStep78Resp() { CmdEx = (ushort)PacketCS.RESP_SEND_STEP78; }
+        public PacketSendStep78Resp() { CmdEx = PacketCS.RESP_SEND_STEP78; }
     }
     // 工步下载新命令78，改联机号大小
     public class PacketSendStep79 : PacketSendStep78
@@ -148,7 +148,7 @@ namespace BTSCS
     // 工步下载新响应78，改联机号大小
     public class PacketSendStep79Resp : PacketSendStep78Resp
     {
-        public PacketSendStep79Resp() { CmdEx = (ushort)PacketCS.RESP_SEND_STEP79; }
+        public PacketSendStep79Resp() { CmdEx = PacketCS.RESP_SEND_STEP79; }
     }
     // 工步下载新命令80，改联机号大小
     public class PacketSendStep80 : PacketSendStep79
@@ -249,7 +249,7 @@ namespace BTSCS
     public class PacketSendStep80Resp : PacketSendStep79Resp
     {
         public PacketSendStep80Resp()
-        { CmdEx = (ushort)PacketCS.RESP_SEND_STEP80; }
+        { CmdEx = PacketCS.RESP_SEND_STEP80; }
 
         /// <summary>
         /// Echoes the channel list in the same form as the command, followed by end flag and index.

@@ -9,7 +9,7 @@ namespace BTSCS
     {
         public PacketSetRtc()
         {
-            CmdEx = (ushort)PacketCS.CMD_SET_RTC;
+            CmdEx = PacketCS.CMD_SET_RTC;
         }
 
         public override void Encode(List<byte> data)
@@ -35,7 +35,7 @@ namespace BTSCS
     {
         public PacketSetRtcResp()
         {
-            CmdEx = (ushort)PacketCS.RESP_SET_RTC;
+            CmdEx = PacketCS.RESP_SET_RTC;
         }
         
         public override void Encode(List<byte> data)

@@ -54,7 +54,7 @@ namespace BTSCS
 
         public PacketUpdateGarvimex()
         {
-            CmdEx = (ushort)PacketCS.CMD_UPDATE_GARVIMEX;
+            CmdEx = PacketCS.CMD_UPDATE_GARVIMEX;
         }
 
         public override void Encode(List<byte> data)
@@ -168,7 +168,7 @@ namespace BTSCS
 
         public PacketUpdateGarvimexResp()
         {
-            CmdEx = (ushort)PacketCS.RESP_UPDATE_GARVIMEX;
+            CmdEx = PacketCS.RESP_UPDATE_GARVIMEX;
         }
 
         public override void Encode(List<byte> data)

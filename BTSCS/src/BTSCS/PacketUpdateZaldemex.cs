@@ -52,7 +52,7 @@ namespace BTSCS
 
         public PacketUpdateZaldemex()
         {
-            CmdEx = (ushort)PacketCS.CMD_UPDATE_ZALDEMEX;
+            CmdEx = PacketCS.CMD_UPDATE_ZALDEMEX;
         }
 
         public override void Encode(List<byte> data)
@@ -165,7 +165,7 @@ namespace BTSCS
 
         public PacketUpdateZaldemexResp()
         {
-            CmdEx = (ushort)PacketCS.RESP_UPDATE_ZALDEMEX;
+            CmdEx = PacketCS.RESP_UPDATE_ZALDEMEX;
         }
 
         public override void Encode(List<byte> data)

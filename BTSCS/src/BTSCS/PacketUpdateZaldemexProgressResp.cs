@@ -33,7 +33,7 @@ namespace BTSCS
 
         public PacketUpdateZaldemexProgressResp()
         {
-            CmdEx = (ushort)PacketCS.RESP_UPDATE_ZALDEMEX_PROGRESS;
+            CmdEx = PacketCS.RESP_UPDATE_ZALDEMEX_PROGRESS;
         }
 
         public override void Encode(List<byte> data)

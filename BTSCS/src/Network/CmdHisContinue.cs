@@ -102,7 +102,7 @@ namespace Network
         {
             if ((int)_currProgress >= (int)Progress.Continue)
                 return false;
-            if ((int)_currProgress == (int)Progress.ClearFlag)
+            if (_currProgress == (int)Progress.ClearFlag)
             {
                 // Gives the clear-flag command time to take effect before history data follows.
                 System.Threading.Thread.Sleep(100);

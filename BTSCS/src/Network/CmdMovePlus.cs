@@ -140,7 +140,7 @@ namespace Network
             else if (progress == Progress.CopyMap)
                 SendCopyMap();
             else if (progress == Progress.GetMap)
-                SendNetWork.UpdateDevice((byte)((Common.ChlBase)_moveFromChl).DevType, ((Common.ChlBase)_moveFromChl).DevID);
+                SendNetWork.UpdateDevice((byte)_moveFromChl.DevType, _moveFromChl.DevID);
             else if (progress == Progress.SetMove)
                 SendMove();
             else if (progress == Progress.SetContinue)
@@ -192,12 +192,12 @@ namespace Network
             move.SrcCh = (uint)_moveFromChl.ChlID;
             move.DstCh = (uint)_moveToChl.ChlID;
             move.SrcDevType = (uint)_moveFromChl.DevType;
-            move.SrcDevID = (uint)_moveFromChl.DevID;
-            move.SrcUnitID = (uint)_moveFromChl.UnitID;
+            move.SrcDevID = _moveFromChl.DevID;
+            move.SrcUnitID = _moveFromChl.UnitID;
             move.SrcMapChlID = (uint)_moveFromChl.ChlID;
             SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Common.DevType.enCmdIDPlus.SEND_MOVE, move.Build());
             packet.DevType = (byte)_moveToChl.DevType;
-            packet.DevID = (ushort)_moveToChl.DevID;
+            packet.DevID = _moveToChl.DevID;
             SendNetWork.SendCmd(packet);
         }
         /// <summary>
@@ -217,7 +217,7 @@ namespace Network
             LogFile.LogHit(String.Format("发送特殊接续指令,GUID:{0},通道:{1},接续类型:{2}", StrChg.BufToStr16(_guid, false), _moveToChl.ToString(), (SELNEVEX.TResumType)RecoverInfo.Type));
             SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Common.DevType.enCmdIDPlus.SEND_CONTINUE, RecoverInfo.Build());
             packet.DevType = (byte)_moveToChl.DevType;
-            packet.DevID = (ushort)_moveToChl.DevID;
+            packet.DevID = _moveToChl.DevID;
             SendNetWork.SendCmd(packet);
         }
 

@@ -199,9 +199,9 @@ namespace Network
 
             PacketProto packet = new PacketProto((ushort)ProtocModify83.Types.ClsCmd.CLS_CMD, ProtocModify83.DefaultInstance);
             ProtocModify83.Builder modify = ((ProtocModify83)packet.Proto).ToBuilder();
-            modify.DevType = (int)DevType;
-            modify.DevID = (int)DevID;
-            modify.UnitID = (int)UnitID;
+            modify.DevType = DevType;
+            modify.DevID = DevID;
+            modify.UnitID = UnitID;
             modify.ChlID = btChlID;
             modify.Guid = Google.ProtocolBuffers.ByteString.CopyFrom(_guid);
             modify.StepID = _step.StartStepID;

@@ -128,7 +128,7 @@ namespace Network
             // longer than that, no trimming happens.
             while (listBuf.Count < 200)
             {
-                listBuf.Add((byte)0);
+                listBuf.Add(0);
             }
         }
         #endregion

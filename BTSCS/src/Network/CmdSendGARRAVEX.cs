@@ -273,8 +273,8 @@ namespace Network
             {
                 // 为新创建的协议赋值
                 build.DevType = (int)_listChl[0].DevType;
-                build.DevID = (int)_listChl[0].DevID;
-                build.UnitID = (int)_listChl[0].UnitID;
+                build.DevID = _listChl[0].DevID;
+                build.UnitID = _listChl[0].UnitID;
                 // CanID starts at zero; callers then set it to the item count or add to it.
                 build.CanID = 0;
                 build.RealChl = _listChl[0].RealChlID;
@@ -399,8 +399,8 @@ namespace Network
                 PacketProto packetProto = new PacketProto(233, ProtocSendGARRAVEX.DefaultInstance);
                 ProtocSendGARRAVEX.Builder protocBuf = new ProtocSendGARRAVEX.Builder();
                 protocBuf.DevType = (int)_listChl[0].DevType;
-                protocBuf.DevID = (int)_listChl[0].DevID;
-                protocBuf.UnitID = (int)_listChl[0].UnitID;
+                protocBuf.DevID = _listChl[0].DevID;
+                protocBuf.UnitID = _listChl[0].UnitID;
                 protocBuf.CanID = nCanID;
                 protocBuf.RealChl = _listChl[0].RealChlID;
                 protocBuf.SnedType = (uint)t;

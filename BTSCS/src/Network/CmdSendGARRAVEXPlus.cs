@@ -116,7 +116,7 @@ namespace Network
                 // first channel's identity is stored in the database, even when several channels
                 // are passed in.
                 builder.RealChl = _listChl[0].RealChlID;
-                builder.SnedType = (uint)1;
+                builder.SnedType = 1;
 
                 this.EncodeGARRAVEXItem(listGarravexNoEmptyCan, ref listBufGARRAVEX, ref nAllcount);
                 this.EncodeGARRAVEXItem(listGarravexNoEmptyRs485, ref listBufGARRAVEX2, ref nAllcount);

@@ -261,7 +261,7 @@ namespace Network
                 }
                 // Any non-zero time unit multiplies time by 1000, while the time-change byte below
                 // always stays 0. A time of 1.5 in that unit is therefore sent as 1500.
-                if (sim.GetTimeUnit() != (int)0)
+                if (sim.GetTimeUnit() != 0)
                 {
                     chgItem.TimeData = item.TimeData * 1000;
                 }
@@ -328,7 +328,7 @@ namespace Network
                 }
                 else if (btIndexType == 4)
                 {
-                    EncodeDecodeBase.EncodeValue(listBuf, (Int32)(i + 1), false);
+                    EncodeDecodeBase.EncodeValue(listBuf, i + 1, false);
                 }
 
                 if (btTimeType == 2)
@@ -508,7 +508,7 @@ namespace Network
                 PacketProto pro = new PacketProto(0xc6, ProtocSetStepGlobal.DefaultInstance);
                 ProtocRemark.Builder builder = ProtocRemark.CreateBuilder();
                 builder.DevType = DevType;
-                builder.DevID = (int)DevID;
+                builder.DevID = DevID;
                 builder.UnitID = UnitID;
                 // Encoding.Default follows the machine's ANSI code page, so the remark bytes
                 // depend on system locale. The start packet itself uses UTF-8.

@@ -29,8 +29,8 @@ namespace Network
             List<ProtocSetStep81.Builder> listBuild = new List<ProtocSetStep81.Builder>();
             ProtocSetStep81.Builder ps = new ProtocSetStep81.Builder();
             listBuild.Add(ps);
-            ps.DevType = (int)DevType;
-            ps.DevID = (int)DevID;
+            ps.DevType = DevType;
+            ps.DevID = DevID;
             ps.UnitID = UnitID;
             ps.Guid = Google.ProtocolBuffers.ByteString.CopyFrom(Guid);
             StartChlInfo chl = new StartChlInfo.Builder { UnitID = UnitID, ChlID = ChannelID }.Build();
@@ -49,8 +49,8 @@ namespace Network
                     listStepBuf.Clear();
                     ps = new ProtocSetStep81.Builder();
                     listBuild.Add(ps);
-                    ps.DevType = (int)DevType;
-                    ps.DevID = (int)DevID;
+                    ps.DevType = DevType;
+                    ps.DevID = DevID;
                     ps.UnitID = UnitID;
                     ps.Guid = Google.ProtocolBuffers.ByteString.CopyFrom(Guid);
                     ps.AddStartChlInfo(chl);

@@ -63,7 +63,7 @@ namespace Network
                 };
                 proto.AddStartChlInfo(chlInfo.Build());
             }
-            proto.StepCount = (int)(_step.ListStep.Count);
+            proto.StepCount = _step.ListStep.Count;
             int packetDataLen = 0;
             List<byte> nDatasSum = new List<byte>();
             // Packets are split at 1000 bytes, or at 3500 bytes for DevType 25 and above.
@@ -112,7 +112,7 @@ namespace Network
                         };
                         proto.AddStartChlInfo(chlInfo.Build());
                     }
-                    proto.StepCount = (int)(_step.ListStep.Count);
+                    proto.StepCount = _step.ListStep.Count;
                 }
                 // Every packet is marked 1, meaning more follow. Only the last packet is set to 2
                 // after the loop.
@@ -617,7 +617,7 @@ namespace Network
                     ChlID = 1UL << (startChl.ChlID - 1)
                 }.Build();
                 proto.AddStartChlInfo(chlInfo);
-                proto.StepCount = (int)(_step.ListStep.Count);
+                proto.StepCount = _step.ListStep.Count;
                 List<byte> nDatasSum = new List<byte>();
                 for (int i = 0; i < listBuf.Count; ++i)
                 {
@@ -637,7 +637,7 @@ namespace Network
                             ChlID = 1UL << (startChl.ChlID - 1)
                         }.Build();
                         proto.AddStartChlInfo(chlInfo);
-                        proto.StepCount = (int)(_step.ListStep.Count);
+                        proto.StepCount = _step.ListStep.Count;
                     }
                     proto.EndFlag = 1;
                     nDatasSum.AddRange(listBuf[i]);
@@ -697,7 +697,7 @@ namespace Network
             }
             while (listBuf.Count < 200)
             {
-                listBuf.Add((byte)0);
+                listBuf.Add(0);
             }
         }
 

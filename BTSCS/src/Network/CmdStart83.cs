@@ -49,16 +49,16 @@ namespace Network
         {
             PacketProto packet = new PacketProto((ushort)ProtocStart83.Types.ClsCmd.CLS_CMD, ProtocStart83.DefaultInstance);
             ProtocStart83.Builder modify = ((ProtocStart83)packet.Proto).ToBuilder();
-            modify.DevType = (int)DevType;
-            modify.DevID = (int)DevID;
-            modify.UnitID = (int)UnitID;
+            modify.DevType = DevType;
+            modify.DevID = DevID;
+            modify.UnitID = UnitID;
             modify.Guid = Google.ProtocolBuffers.ByteString.CopyFrom(_guid);
             // Each start channel is copied into a UnitChlInfo with its unit and channel ID. An
             // empty ListStartChl sends a start with no channel entries.
             foreach (PacketSendStep80.StartChl item in ListStartChl)
             {
                 UnitChlInfo.Builder unitchlInfo = UnitChlInfo.CreateBuilder();
-                unitchlInfo.UnitID = (int)item.btUnitID;
+                unitchlInfo.UnitID = item.btUnitID;
                 unitchlInfo.ChlID = (int)item.nChlID;
 
                 modify.StartChlInfoList.Add(unitchlInfo.Build());
@@ -112,9 +112,9 @@ namespace Network
             // per-channel data comes from ListConfirmTest instead of ListStartChl.
             PacketProto packet = new PacketProto((ushort)ProtocStartConfirm.Types.ClsCmd.CLS_CMD, ProtocStartConfirm.DefaultInstance);
             ProtocStartConfirm.Builder modify = ((ProtocStartConfirm)packet.Proto).ToBuilder();
-            modify.DevType = (int)DevType;
-            modify.DevID = (int)DevID;
-            modify.UnitID = (int)UnitID;
+            modify.DevType = DevType;
+            modify.DevID = DevID;
+            modify.UnitID = UnitID;
             modify.Guid = Google.ProtocolBuffers.ByteString.CopyFrom(_guid);
             foreach (var item in ListConfirmTest)
             {

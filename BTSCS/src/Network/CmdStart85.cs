@@ -813,7 +813,7 @@ namespace Network
             if (null != _hisContinueChl)
             {
                 builder.EsDevType = (uint)_hisContinueChl.DevType;
-                builder.EsDevID = (uint)_hisContinueChl.DevID;
+                builder.EsDevID = _hisContinueChl.DevID;
                 builder.EsChlID = (uint)_hisContinueChl.ChlID;
                 builder.ESTestID = _hisContinueTestID;
             }
@@ -991,7 +991,7 @@ namespace Network
             //数据是否记录，0:记录（宽松），1:不记，2:记录（严格）。  zero:记录0时间点前，不记录0时间点后。
             if (0 != Step.GlobalPrt.ZeroRecord)
             {
-                builder.RecordZeroTime = google.protobuf.UInt32Value.CreateBuilder().SetValue((uint)Step.GlobalPrt.ZeroRecord).Build();
+                builder.RecordZeroTime = google.protobuf.UInt32Value.CreateBuilder().SetValue(Step.GlobalPrt.ZeroRecord).Build();
             }
 
             sendPacket.Proto = builder.Build();

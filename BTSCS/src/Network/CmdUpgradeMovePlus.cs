@@ -124,13 +124,13 @@ namespace Network
             move.SrcCh = (uint)_moveFromChl.RealChlID;
             move.DstCh = (uint)_moveToChl.ChlID;
             move.SrcDevType = (uint)_moveFromChl.DevType;
-            move.SrcDevID = (uint)_moveFromChl.DevID;
-            move.SrcUnitID = (uint)_moveFromChl.UnitID;
+            move.SrcDevID = _moveFromChl.DevID;
+            move.SrcUnitID = _moveFromChl.UnitID;
             move.SrcMapChlID = (uint)_moveFromChl.ChlID;
             move.MoveType = 1;//Type	UINT32	迁移类型	0x00 8.X->8.X迁移，0x01 2.X->8.X迁移
             SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Common.DevType.enCmdIDPlus.SEND_MOVE, move.Build());
             packet.DevType = (byte)_moveToChl.DevType;
-            packet.DevID = (ushort)_moveToChl.DevID;
+            packet.DevID = _moveToChl.DevID;
             SendNetWork.SendCmd(packet);
         }
         /// <summary>
@@ -146,7 +146,7 @@ namespace Network
             LogFile.LogHit(String.Format("发送特殊接续指令,GUID:{0},通道:{1}, 接续类型:{2}", StrChg.BufToStr16(_guid, false), _moveToChl.ToString(), (SELNEVEX.TResumType)RecoverInfo.Type));
             SELNEVEX.PacketPlus packet = new SELNEVEX.PacketPlus((ushort)Common.DevType.enCmdIDPlus.SEND_CONTINUE, RecoverInfo.Build());
             packet.DevType = (byte)_moveToChl.DevType;
-            packet.DevID = (ushort)_moveToChl.DevID;
+            packet.DevID = _moveToChl.DevID;
             SendNetWork.SendCmd(packet);
         }
 

@@ -500,7 +500,7 @@ namespace Network
             if (data.Count <= 0x0b)
                 return;
             _msgLen = sLen;
-            byte[] btlen = BitConverter.GetBytes((ushort)(sLen));
+            byte[] btlen = BitConverter.GetBytes(sLen);
             data[10] = btlen[0];
             data[11] = btlen[1];
         }

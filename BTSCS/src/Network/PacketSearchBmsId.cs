@@ -81,7 +81,7 @@ namespace Network
                     if (s.CmdType == SearchBmsID.CmdTypes.SetCnd)
                     {
                         TPacketGetBmsSearch.Builder builder = new TPacketGetBmsSearch.Builder();
-                        builder.BusIndex = (uint)s.CanID;
+                        builder.BusIndex = s.CanID;
                         builder.SearchType = (uint)s.CmdType;
                         // Only search requests carry the encoded search settings; stop requests
                         // also go through this branch and differ only in their log text.
@@ -102,7 +102,7 @@ namespace Network
                     else if (s.CmdType == SearchBmsID.CmdTypes.GetResult)
                     {
                         TPacketGetBmsSearch.Builder builder = new TPacketGetBmsSearch.Builder();
-                        builder.BusIndex = (uint)s.CanID;
+                        builder.BusIndex = s.CanID;
                         builder.SearchType = (uint)s.CmdType;
 
                         // Result requests name which sub-packet of the result to return, so large
@@ -115,7 +115,7 @@ namespace Network
                     else if (s.CmdType == SearchBmsID.CmdTypes.QueryStatus)
                     {
                         TPacketGetBmsSearch.Builder builder = new TPacketGetBmsSearch.Builder();
-                        builder.BusIndex = (uint)s.CanID;
+                        builder.BusIndex = s.CanID;
                         builder.SearchType = (uint)s.CmdType;
 
                         this.SetSubCmd(builder.Build(), (ushort)TPacketCMDType.ePktGetBmsSearch, _listCmd);

@@ -203,7 +203,7 @@ namespace NetworkBase
                 return 0;
             }
 
-            return (uint)(nThread << MaxBitCount - (int)(PublicDefine.SettingThreadBit));
+            return (uint)(nThread << MaxBitCount - PublicDefine.SettingThreadBit);
         }
 
         /// <summary>
@@ -213,7 +213,7 @@ namespace NetworkBase
         /// <returns></returns>
         public static int GetThreadIdBySessionId(int SessionID)
         {
-            return (int)((uint)SessionID >> MaxBitCount - (int)(PublicDefine.SettingThreadBit));
+            return (int)((uint)SessionID >> MaxBitCount - PublicDefine.SettingThreadBit);
         }
 
         #endregion
@@ -319,9 +319,9 @@ namespace NetworkBase
             {
                 if (_protocolVersion == 1)
                 {
-                    return (uint)_resultVersion_1;
+                    return _resultVersion_1;
                 }
-                return (uint)_resultVersion_0;
+                return _resultVersion_0;
             }
 
         }

@@ -87,7 +87,7 @@ namespace NetworkBase
                 iPos += Packet.DecodeValue(data, iPos, ref SubDevChlID);
 
                 // Dictionary.Add throws on a repeated sub-device index in the incoming data.
-                _subDevChlID.Add((int)SubDevIndex, SubDevChlID);
+                _subDevChlID.Add(SubDevIndex, SubDevChlID);
             }           
             iPos += Packet.DecodeValue(data, iPos, ref _crc32, false);
 

@@ -52,7 +52,7 @@ namespace Proto
                 // The channel count goes into the same message only when the time text is filled.
                 // A count entered without a time is never sent.
                 t_temprise.MultTemp = (float)SystemUnit.ToDisplayValue(safe.TempChangeTime, Unit.UnitIndex.ValTimeSZ);
-                t_temprise.MultChNum = (uint)safe.TempChangeChlCount;
+                t_temprise.MultChNum = safe.TempChangeChlCount;
                 // The operation flag is always set to true whenever this block runs.
                 t_temprise.HasMultTempOper = true;
                 build.MultTemp = t_temprise.Build();
@@ -315,8 +315,8 @@ namespace Proto
                 temp_union.SecondTempUpper = (float)SystemUnit.ToDisplayValue(err.TempHF, Unit.UnitIndex.ValTempFX);
                 // The error and smoke counts are cast to uint, so they are expected to be
                 // non-negative.
-                temp_union.SecondTempUpperCnt = (uint)err.ErrorCount;
-                temp_union.SecondTempUpperSmokeCnt = (uint)err.SmokeCount;
+                temp_union.SecondTempUpperCnt = err.ErrorCount;
+                temp_union.SecondTempUpperSmokeCnt = err.SmokeCount;
                 build.SecTempUnion = temp_union.Build();
             }
         }

@@ -187,7 +187,7 @@ namespace Proto
                 stepItem.Limit.dVdtValue.dV = Common.SystemUnit.ToBaseValue(pro.DVdt.TheDV, Unit.UnitIndex.UINDEX_VOLT);
                 // The time is converted as a float and then cast to UInt32, which drops any
                 // fractional part. For example, 2.7 base units becomes 2.
-                stepItem.Limit.dVdtValue.dT = (UInt32)Common.SystemUnit.ToBaseValue((float)pro.DVdt.Timedt, Unit.UnitIndex.UINDEX_TIME);
+                stepItem.Limit.dVdtValue.dT = (UInt32)Common.SystemUnit.ToBaseValue(pro.DVdt.Timedt, Unit.UnitIndex.UINDEX_TIME);
             }
         }
 

@@ -54,10 +54,10 @@ namespace Proto
             if (stepItem.Limit.CutoffAbsTime != null)
             {
                 TProtoAbsEndTime.Builder time = TProtoAbsEndTime.CreateBuilder();
-                time.Hour = (uint)stepItem.Limit.CutoffAbsTime.Hour;
-                time.Min = (uint)stepItem.Limit.CutoffAbsTime.Min;
-                time.Sec = (uint)stepItem.Limit.CutoffAbsTime.Sec;
-                time.DTime = (uint)stepItem.Limit.CutoffAbsTime.DTime;
+                time.Hour = stepItem.Limit.CutoffAbsTime.Hour;
+                time.Min = stepItem.Limit.CutoffAbsTime.Min;
+                time.Sec = stepItem.Limit.CutoffAbsTime.Sec;
+                time.DTime = stepItem.Limit.CutoffAbsTime.DTime;
                 cutoff.AbsEndTime = time.Build();
             }
             if (stepItem.Limit.dVdtValue != null)
@@ -66,7 +66,7 @@ namespace Proto
                 dVdt.TheDV = (float)SystemUnit.ToDisplayValue(stepItem.Limit.dVdtValue.dV, Unit.UnitIndex.Volt);
                 // dT is cast to float before conversion and the result is cast to uint, so
                 // fractional seconds are dropped.
-                dVdt.Timedt = (uint)SystemUnit.ToDisplayValue((float)stepItem.Limit.dVdtValue.dT, Unit.UnitIndex.Second);
+                dVdt.Timedt = (uint)SystemUnit.ToDisplayValue(stepItem.Limit.dVdtValue.dT, Unit.UnitIndex.Second);
                 cutoff.DVdt = dVdt.Build();
             }
             return cutoff.Build();

@@ -327,25 +327,25 @@ namespace Proto
                 // Besides Safe.T4, the temperature rise is mirrored as a string into the settings
                 // for the step's own type. Rest and StandByUntiAhChange share the Rest settings.
                 // Any other step type gets only Safe.T4.
-                if (((StepBase)stepItem).StepTypee == StepType.type.Rest || ((StepBase)stepItem).StepTypee == StepType.type.StandByUntiAhChange)
+                if (stepItem.StepTypee == StepType.type.Rest || stepItem.StepTypee == StepType.type.StandByUntiAhChange)
                 {
                     // The string is the base-unit float formatted with the current culture's
                     // ToString.
                     stepItem.Telletia.Rest.T4Temp = t4.TempRiseF.ToString();
                 }
-                else if (((StepBase)stepItem).StepTypee == StepType.type.CCChg)
+                else if (stepItem.StepTypee == StepType.type.CCChg)
                 {
                     stepItem.Telletia.CCChg.T4Temp = t4.TempRiseF.ToString();
                 }
-                else if (((StepBase)stepItem).StepTypee == StepType.type.CCCVChg)
+                else if (stepItem.StepTypee == StepType.type.CCCVChg)
                 {
                     stepItem.Telletia.CCCVChg.T4Temp = t4.TempRiseF.ToString();
                 }
-                else if (((StepBase)stepItem).StepTypee == StepType.type.CVChg)
+                else if (stepItem.StepTypee == StepType.type.CVChg)
                 {
                     stepItem.Telletia.CVChg.T4Temp = t4.TempRiseF.ToString();
                 }
-                else if (((StepBase)stepItem).StepTypee == StepType.type.CCDChg)
+                else if (stepItem.StepTypee == StepType.type.CCDChg)
                 {
                     stepItem.Telletia.CCDChg.T4Temp = t4.TempRiseF.ToString();
                 }
@@ -373,23 +373,23 @@ namespace Proto
                 // P2 follows the same mirroring rule as T4. Only Rest, StandByUntiAhChange, CCChg,
                 // CCCVChg, CVChg and CCDChg receive a copy.
                 stepItem.Telletia.Safe.P2 = p2;
-                if (((StepBase)stepItem).StepTypee == StepType.type.Rest || ((StepBase)stepItem).StepTypee == StepType.type.StandByUntiAhChange)
+                if (stepItem.StepTypee == StepType.type.Rest || stepItem.StepTypee == StepType.type.StandByUntiAhChange)
                 {
                     stepItem.Telletia.Rest.P2Press = p2.PressRiseF.ToString();
                 }
-                else if (((StepBase)stepItem).StepTypee == StepType.type.CCChg)
+                else if (stepItem.StepTypee == StepType.type.CCChg)
                 {
                     stepItem.Telletia.CCChg.P2Press = p2.PressRiseF.ToString();
                 }
-                else if (((StepBase)stepItem).StepTypee == StepType.type.CCCVChg)
+                else if (stepItem.StepTypee == StepType.type.CCCVChg)
                 {
                     stepItem.Telletia.CCCVChg.P2Press = p2.PressRiseF.ToString();
                 }
-                else if (((StepBase)stepItem).StepTypee == StepType.type.CVChg)
+                else if (stepItem.StepTypee == StepType.type.CVChg)
                 {
                     stepItem.Telletia.CVChg.P2Press = p2.PressRiseF.ToString();
                 }
-                else if (((StepBase)stepItem).StepTypee == StepType.type.CCDChg)
+                else if (stepItem.StepTypee == StepType.type.CCDChg)
                 {
                     stepItem.Telletia.CCDChg.P2Press = p2.PressRiseF.ToString();
                 }

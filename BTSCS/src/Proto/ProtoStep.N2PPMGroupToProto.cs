@@ -24,7 +24,7 @@ namespace Proto
                 // receives V, s, T, P or Ah as shown to the user, not the stored raw value.
                 valuebuild.ChangeVal = (float)SystemUnit.ToDisplayValue(telletia.V1.DVF, Unit.UnitIndex.V);
                 // ErrCount is cast straight to uint with no unit conversion.
-                valuebuild.AbnormalCnt = (uint)telletia.V1.ErrCount;
+                valuebuild.AbnormalCnt = telletia.V1.ErrCount;
                 // Seconds are converted to display units first and then to an unsigned 32-bit
                 // integer through BTS.ToUInt32.
                 valuebuild.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue(telletia.V1.Time, Unit.UnitIndex.S))).Build();
@@ -43,7 +43,7 @@ namespace Proto
                 var combbuild = TProtoBiasDeviateCond.CreateBuilder();
                 // Each deviation condition pairs a count and a duration with the nested bias
                 // values built below.
-                combbuild.ErrCount = UInt32Value.CreateBuilder().SetValue((uint)telletia.V3_1.ErrCount).Build();
+                combbuild.ErrCount = UInt32Value.CreateBuilder().SetValue(telletia.V3_1.ErrCount).Build();
                 combbuild.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue(telletia.V3_1.Time, Unit.UnitIndex.S))).Build();
 
                 // The capacity bounds are scaled as Ah and the delta as V.
@@ -60,7 +60,7 @@ namespace Proto
             if (telletia.V3_2 != null)
             {
                 var combbuild = TProtoBiasDeviateCond.CreateBuilder();
-                combbuild.ErrCount = UInt32Value.CreateBuilder().SetValue((uint)telletia.V3_2.ErrCount).Build();
+                combbuild.ErrCount = UInt32Value.CreateBuilder().SetValue(telletia.V3_2.ErrCount).Build();
                 combbuild.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue(telletia.V3_2.Time, Unit.UnitIndex.S))).Build();
 
                 var baisbuild = TProtoBiasDeviate.CreateBuilder();
@@ -73,7 +73,7 @@ namespace Proto
             if (telletia.V3_3 != null)
             {
                 var combbuild = TProtoBiasDeviateCond.CreateBuilder();
-                combbuild.ErrCount = UInt32Value.CreateBuilder().SetValue((uint)telletia.V3_3.ErrCount).Build();
+                combbuild.ErrCount = UInt32Value.CreateBuilder().SetValue(telletia.V3_3.ErrCount).Build();
                 combbuild.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue(telletia.V3_3.Time, Unit.UnitIndex.S))).Build();
 
                 var baisbuild = TProtoBiasDeviate.CreateBuilder();
@@ -136,7 +136,7 @@ namespace Proto
             {
                 var valuebuild = TProtoContinuous.CreateBuilder();
                 valuebuild.ChangeVal = (float)SystemUnit.ToDisplayValue(telletia.T1.DTF, Unit.UnitIndex.T);
-                valuebuild.AbnormalCnt = (uint)telletia.T1.ErrCount;
+                valuebuild.AbnormalCnt = telletia.T1.ErrCount;
                 valuebuild.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue(telletia.T1.Time, Unit.UnitIndex.S))).Build();
                 buildN2User.T1 = valuebuild.Build();
             }
@@ -259,7 +259,7 @@ namespace Proto
                 // is a count, not a scaled float.
                 var valuebuild = TProtoSuddenChangeUint.CreateBuilder();
                 // Smoke count is a plain count, cast to uint without unit scaling.
-                valuebuild.ChangeVal = (uint)telletia.S1.SmokeCount;
+                valuebuild.ChangeVal = telletia.S1.SmokeCount;
                 valuebuild.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue(telletia.S1.Time, Unit.UnitIndex.S))).Build();
                 buildN2User.S1 = valuebuild.Build();
             }

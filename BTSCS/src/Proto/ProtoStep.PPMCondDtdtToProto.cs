@@ -30,7 +30,7 @@ namespace Proto
                 var t1 = TProtoUpLowerLimit.CreateBuilder();
                 t1.Upper = (float)SystemUnit.ToDisplayValue(T1.TempHF, UnitIndex.Temperature);
                 t1.Lower = (float)SystemUnit.ToDisplayValue(T1.TempLF, UnitIndex.Temperature);
-                t1.LiveTime = BTS.ToUInt32(SystemUnit.ToDisplayValue((float)T1.Time, UnitIndex.Time));
+                t1.LiveTime = BTS.ToUInt32(SystemUnit.ToDisplayValue(T1.Time, UnitIndex.Time));
 
                 build.F1 = t1.Build();
             }
@@ -39,7 +39,7 @@ namespace Proto
                 var t1 = TProtoUpLowerLimit.CreateBuilder();
                 t1.Upper = (float)SystemUnit.ToDisplayValue(T2.TempHF, UnitIndex.Temperature);
                 t1.Lower = (float)SystemUnit.ToDisplayValue(T2.TempLF, UnitIndex.Temperature);
-                t1.LiveTime = BTS.ToUInt32(SystemUnit.ToDisplayValue((float)T2.Time, UnitIndex.Time));
+                t1.LiveTime = BTS.ToUInt32(SystemUnit.ToDisplayValue(T2.Time, UnitIndex.Time));
 
                 build.F2 = t1.Build();
             }
@@ -48,8 +48,8 @@ namespace Proto
                 var t3 = TProtoContinuous.CreateBuilder();
                 t3.ChangeVal = (float)SystemUnit.ToDisplayValue(T3.DTF, UnitIndex.Temperature);
                 // The error count is cast directly and gets no unit conversion.
-                t3.AbnormalCnt = (uint)T3.ErrCount;
-                t3.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue((float)T3.Time, UnitIndex.Time))).Build();
+                t3.AbnormalCnt = T3.ErrCount;
+                t3.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue(T3.Time, UnitIndex.Time))).Build();
 
                 build.F3 = t3.Build();
             }
@@ -57,7 +57,7 @@ namespace Proto
             {
                 var t4 = TProtoSuddenChange.CreateBuilder();
                 t4.ChangeVal = (float)SystemUnit.ToDisplayValue(T4.TempF, UnitIndex.Temperature);
-                t4.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue((float)T4.Time, UnitIndex.Time))).Build();
+                t4.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue(T4.Time, UnitIndex.Time))).Build();
 
                 build.F4 = t4.Build();
             }
@@ -65,7 +65,7 @@ namespace Proto
             {
                 var t5 = TProtoSuddenChange.CreateBuilder();
                 t5.ChangeVal = (float)SystemUnit.ToDisplayValue(T5.TempF, UnitIndex.Temperature);
-                t5.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue((float)T5.Time, UnitIndex.Time))).Build();
+                t5.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue(T5.Time, UnitIndex.Time))).Build();
 
                 build.F5 = t5.Build();
             }
@@ -84,7 +84,7 @@ namespace Proto
                 var t1 = TProtoUpLowerLimit.CreateBuilder();
                 t1.Upper = (float)SystemUnit.ToDisplayValue(p1.PressHF, UnitIndex.Pressure);
                 t1.Lower = (float)SystemUnit.ToDisplayValue(p1.PressLF, UnitIndex.Pressure);
-                t1.LiveTime = BTS.ToUInt32(SystemUnit.ToDisplayValue((float)p1.Time, UnitIndex.Time));
+                t1.LiveTime = BTS.ToUInt32(SystemUnit.ToDisplayValue(p1.Time, UnitIndex.Time));
 
                 build.F1 = t1.Build();
             }
@@ -93,7 +93,7 @@ namespace Proto
                 var t1 = TProtoUpLowerLimit.CreateBuilder();
                 t1.Upper = (float)SystemUnit.ToDisplayValue(p2.PressHF, UnitIndex.Pressure);
                 t1.Lower = (float)SystemUnit.ToDisplayValue(p2.PressLF, UnitIndex.Pressure);
-                t1.LiveTime = BTS.ToUInt32(SystemUnit.ToDisplayValue((float)p2.Time, UnitIndex.Time));
+                t1.LiveTime = BTS.ToUInt32(SystemUnit.ToDisplayValue(p2.Time, UnitIndex.Time));
 
                 build.F2 = t1.Build();
             }
@@ -101,8 +101,8 @@ namespace Proto
             {
                 var t3 = TProtoContinuous.CreateBuilder();
                 t3.ChangeVal = (float)SystemUnit.ToDisplayValue(p3.DPF, UnitIndex.Pressure);
-                t3.AbnormalCnt = (uint)p3.ErrCount;
-                t3.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue((float)p3.Time, UnitIndex.Time))).Build();
+                t3.AbnormalCnt = p3.ErrCount;
+                t3.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue(p3.Time, UnitIndex.Time))).Build();
 
                 build.F3 = t3.Build();
             }
@@ -110,7 +110,7 @@ namespace Proto
             {
                 var t4 = TProtoSuddenChange.CreateBuilder();
                 t4.ChangeVal = (float)SystemUnit.ToDisplayValue(p4.PressF, UnitIndex.Pressure);
-                t4.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue((float)p4.Time, UnitIndex.Time))).Build();
+                t4.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue(p4.Time, UnitIndex.Time))).Build();
 
                 build.F4 = t4.Build();
             }
@@ -118,7 +118,7 @@ namespace Proto
             {
                 var t5 = TProtoSuddenChange.CreateBuilder();
                 t5.ChangeVal = (float)SystemUnit.ToDisplayValue(p5.PressF, UnitIndex.Pressure);
-                t5.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue((float)p5.Time, UnitIndex.Time))).Build();
+                t5.LiveTime = UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(SystemUnit.ToDisplayValue(p5.Time, UnitIndex.Time))).Build();
 
                 build.F5 = t5.Build();
             }
@@ -147,7 +147,7 @@ namespace Proto
             {
                 var val = TProtoRateValueOnTime.CreateBuilder();
                 val.RateValue = (float)SystemUnit.ToDisplayValue(prt.PressRate.Value, UnitIndex.PressureRate);
-                val.RateTime = BTS.ToUInt32(SystemUnit.ToDisplayValue((float)prt.PressRate.Time, UnitIndex.Time));
+                val.RateTime = BTS.ToUInt32(SystemUnit.ToDisplayValue(prt.PressRate.Time, UnitIndex.Time));
 
                 build.RateValueOnTime = val.Build();
             }
@@ -254,7 +254,7 @@ namespace Proto
                     var cv = TProtoSpeedSetting.CreateBuilder();
                     cv.ValueLower = (float)SystemUnit.ToDisplayValue(item.Low, UnitIndex.Current);
                     cv.ValueUpper = (float)SystemUnit.ToDisplayValue(item.Upper, UnitIndex.Current);
-                    cv.TimeInterval = BTS.ToUInt32(SystemUnit.ToDisplayValue((float)item.Interval, UnitIndex.Time));
+                    cv.TimeInterval = BTS.ToUInt32(SystemUnit.ToDisplayValue(item.Interval, UnitIndex.Time));
                     // The comparison enum is sent by its numeric value, so reordering that enum
                     // changes what the device receives.
                     cv.Opration = (UInt32)(int)item.Compare;
@@ -356,7 +356,7 @@ namespace Proto
                     val = BTS.ToInt32(SystemUnit.ToBaseValue(1f, UnitIndex.VoltMV));
                 }
 
-                ss.Volt = (float)SystemUnit.ToDisplayValue((float)val, UnitIndex.Volt);
+                ss.Volt = (float)SystemUnit.ToDisplayValue(val, UnitIndex.Volt);
                 build.ChgDchgStartVoltRate = ss.Build();
             }
             // Charge and discharge capacity changes are independent, and each is sent only when
@@ -419,7 +419,7 @@ namespace Proto
             {
                 if (stepItem.StepTypee == Common.StepType.type.CC_CV || stepItem.StepTypee == Common.StepType.type.cccv_dchg)
                 {
-                    build.IsSplitCCCVC = UInt32Value.CreateBuilder().SetValue((uint)1).Build();
+                    build.IsSplitCCCVC = UInt32Value.CreateBuilder().SetValue(1).Build();
                 }
             }
         }

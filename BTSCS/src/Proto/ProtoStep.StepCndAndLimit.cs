@@ -38,8 +38,8 @@ namespace Proto
                 proCnd.ExpCodeName = item.ExpressionName;
                 proCnd.ExpCode = item.Expression;
                 proCnd.Func = (uint)item.Function;
-                proCnd.ArrayType = (uint)item.ArrayType;
-                proCnd.ArrayNum = (uint)item.ArrayCount;
+                proCnd.ArrayType = item.ArrayType;
+                proCnd.ArrayNum = item.ArrayCount;
                 proCnd.OperatorCondition = (SELNEVEX.TCndOperator)item.CompareType;
                 proCnd.JumpStepNo = (uint)item.JumpLine;
                 proCnd.GlobalType = (uint)item.GlobleType;
@@ -69,7 +69,7 @@ namespace Proto
                     if (item.VoltRate != null)
                     {
                         proCnd.RateValue = (float)(SystemUnit.ToDisplayValue(item.VoltRate.Value, Unit.UnitIndex.Volt));
-                        proCnd.RateTime = BTS.ToUInt32(SystemUnit.ToDisplayValue((float)item.VoltRate.Time, Unit.UnitIndex.Second));
+                        proCnd.RateTime = BTS.ToUInt32(SystemUnit.ToDisplayValue(item.VoltRate.Time, Unit.UnitIndex.Second));
                     }
                 }
                 else if (item.ConditionType == ConditionStep.type.TempRate)
@@ -77,7 +77,7 @@ namespace Proto
                     if (item.TempRate != null)
                     {
                         proCnd.RateValue = (float)(SystemUnit.ToDisplayValue(item.TempRate.Value, Unit.UnitIndex.Celsius));
-                        proCnd.RateTime = BTS.ToUInt32(SystemUnit.ToDisplayValue((float)item.TempRate.Time, Unit.UnitIndex.Second));
+                        proCnd.RateTime = BTS.ToUInt32(SystemUnit.ToDisplayValue(item.TempRate.Time, Unit.UnitIndex.Second));
                     }
                 }
                 else if (item.ConditionType == ConditionStep.type.PressRate) // 压力变化率
@@ -85,7 +85,7 @@ namespace Proto
                     if (item.PressRate != null)
                     {
                         proCnd.RateValue = (float)(SystemUnit.ToDisplayValue(item.PressRate.Value, Unit.UnitIndex.PressureRate));
-                        proCnd.RateTime = BTS.ToUInt32(SystemUnit.ToDisplayValue((float)item.PressRate.Time, Unit.UnitIndex.Second));
+                        proCnd.RateTime = BTS.ToUInt32(SystemUnit.ToDisplayValue(item.PressRate.Time, Unit.UnitIndex.Second));
                     }
                 }
                 else if (item.ConditionType == ConditionStep.type.Environment) // 恒温
@@ -100,8 +100,8 @@ namespace Proto
                     SELNEVEX.TProtoBmsTriggerSendSignal.Builder proEnvironment = SELNEVEX.TProtoBmsTriggerSendSignal.CreateBuilder();
                     // Unlike the other branches, BmsSendSignal is not null-checked here. It must
                     // be set for every TriggerCanSendSignal condition.
-                    proEnvironment.SendIndex = (uint)item.BmsSendSignal.SendIndex;
-                    proEnvironment.BmsBusID = (uint)item.BmsSendSignal.BmsBusID;
+                    proEnvironment.SendIndex = item.BmsSendSignal.SendIndex;
+                    proEnvironment.BmsBusID = item.BmsSendSignal.BmsBusID;
                     proEnvironment.Name = item.BmsSendSignal.SignalName;
                     proCnd.BmsSendSignal = proEnvironment.Build();
                 }
@@ -169,8 +169,8 @@ namespace Proto
                 proCnd.ExpCodeName = item.ExpressionName;
                 proCnd.ExpCode = item.Expression;
                 proCnd.Func = (uint)item.Function;
-                proCnd.ArrayType = (uint)item.ArrayType;
-                proCnd.ArrayNum = (uint)item.ArrayCount;
+                proCnd.ArrayType = item.ArrayType;
+                proCnd.ArrayNum = item.ArrayCount;
                 proCnd.OperatorCondition = (SELNEVEX.TCndOperator)item.CompareType;
                 proCnd.JumpStepNo = (uint)item.JumpLine;
                 proCnd.GlobalType = (uint)item.GlobleType;
@@ -220,8 +220,8 @@ namespace Proto
                 if (item.ConditionType == ConditionStep.type.BmsSendWriteSignal)
                 {
                     SELNEVEX.TProtoBmsTriggerSendSignal.Builder proBmsTrigger = SELNEVEX.TProtoBmsTriggerSendSignal.CreateBuilder();
-                    proBmsTrigger.SendIndex = (uint)item.BmsSendSignal.SendIndex;
-                    proBmsTrigger.BmsBusID = (uint)item.BmsSendSignal.BmsBusID;
+                    proBmsTrigger.SendIndex = item.BmsSendSignal.SendIndex;
+                    proBmsTrigger.BmsBusID = item.BmsSendSignal.BmsBusID;
                     proBmsTrigger.Name = item.BmsSendSignal.SignalName;
                     proCnd.BmsSendSignal = proBmsTrigger.Build();
                 }
@@ -249,8 +249,8 @@ namespace Proto
                 if (item.ConditionType == ConditionStep.type.BmsSendWriteSignal)
                 {
                     SELNEVEX.TProtoBmsTriggerSendSignal.Builder proBmsTrigger = SELNEVEX.TProtoBmsTriggerSendSignal.CreateBuilder();
-                    proBmsTrigger.SendIndex = (uint)item.BmsSendSignal.SendIndex;
-                    proBmsTrigger.BmsBusID = (uint)item.BmsSendSignal.BmsBusID;
+                    proBmsTrigger.SendIndex = item.BmsSendSignal.SendIndex;
+                    proBmsTrigger.BmsBusID = item.BmsSendSignal.BmsBusID;
                     proBmsTrigger.Name = item.BmsSendSignal.SignalName;
                     proCnd.BmsSendSignal = proBmsTrigger.Build();
                 }
@@ -346,7 +346,7 @@ namespace Proto
                         {
                             tPulseItem.Value = SystemUnit.ToBaseValue((float)item.PulseValue, Unit.UnitIndex.Watt);
                         }
-                        tPulseItem.PulseTime = (int)SystemUnit.ToBaseValue((float)item.PulseTime, Unit.UnitIndex.Second);
+                        tPulseItem.PulseTime = (int)SystemUnit.ToBaseValue(item.PulseTime, Unit.UnitIndex.Second);
                         pulse.ListPulse.Add(tPulseItem);
                     }
                     stepItem.Limit.pulseValue = pulse;
@@ -409,7 +409,7 @@ namespace Proto
                 controlStep.ControlType = (Common.ControlStep.CtrlType)(int)pro.CtrlPara.CtrlType;
                 if (controlStep.ControlType == ControlStep.CtrlType.wait)
                 {
-                    controlStep.WaitTime = (uint)SystemUnit.ToBaseValue((float)pro.CtrlPara.SyncTime, Unit.UnitIndex.Second);
+                    controlStep.WaitTime = (uint)SystemUnit.ToBaseValue(pro.CtrlPara.SyncTime, Unit.UnitIndex.Second);
                 }
                 else if (controlStep.ControlType == ControlStep.CtrlType.vacuum ||
                     controlStep.ControlType == ControlStep.CtrlType.vacuumF)
@@ -417,8 +417,8 @@ namespace Proto
                     controlStep.VacuumValueF = (float)(SystemUnit.ToBaseValue(pro.CtrlPara.VaccuumVar, Unit.UnitIndex.Coyo1000Length));
                     controlStep.VacuumStylee = (ControlStep.VacuumStyle)(int)pro.CtrlPara.VacuumMethod;
                     controlStep.VacuumTypee = (ControlStep.VacuumType)(int)pro.CtrlPara.VacuumType;
-                    controlStep.OpenTime = (uint)SystemUnit.ToBaseValue((float)pro.CtrlPara.ValveOpenTime, Unit.UnitIndex.Second);
-                    controlStep.CloseTime = (uint)SystemUnit.ToBaseValue((float)pro.CtrlPara.ValveCloseTime, Unit.UnitIndex.Second);
+                    controlStep.OpenTime = (uint)SystemUnit.ToBaseValue(pro.CtrlPara.ValveOpenTime, Unit.UnitIndex.Second);
+                    controlStep.CloseTime = (uint)SystemUnit.ToBaseValue(pro.CtrlPara.ValveCloseTime, Unit.UnitIndex.Second);
                 }
                 else if (controlStep.ControlType == ControlStep.CtrlType.release ||
                     controlStep.ControlType == ControlStep.CtrlType.releaseF)
@@ -611,7 +611,7 @@ namespace Proto
 
             if (pro.HasStepMinDuration)
             {
-                stepItem.Limit.StepMinDuration = SystemUnit.ToBaseValueStr((double)pro.StepMinDuration.Time, Unit.UnitIndex.Second);
+                stepItem.Limit.StepMinDuration = SystemUnit.ToBaseValueStr(pro.StepMinDuration.Time, Unit.UnitIndex.Second);
             }
             if (pro.HasChangeCVPre)
             {

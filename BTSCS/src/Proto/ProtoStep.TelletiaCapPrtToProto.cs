@@ -617,7 +617,7 @@ namespace Proto
             {
                 TProtoCapEngBaseValue.Builder capEngBase = TProtoCapEngBaseValue.CreateBuilder();
                 // A negative ClearValue wraps to a large unsigned number under this cast.
-                capEngBase.ClearValue = (uint)stepItem.Limit.CapEngStartValue.ClearValue;
+                capEngBase.ClearValue = stepItem.Limit.CapEngStartValue.ClearValue;
                 capEngBase.CapValue = (float)SystemUnit.ToDisplayValue(stepItem.Limit.CapEngStartValue.Cap, Unit.UnitIndex.Capacity);
                 capEngBase.EngValue = (float)SystemUnit.ToDisplayValue(stepItem.Limit.CapEngStartValue.Eng, Unit.UnitIndex.Energy);
                 build.CapEngBaseValue = capEngBase.Build();

@@ -276,7 +276,7 @@ namespace Proto
                     // The message unit is sent one higher than the local UnitIndex, so a local
                     // index of 0 goes out as 1.
                     signalLimit.MsgUnit = (uint) (limit.UnitIndex + 1);
-                    signalLimit.IsAbs = (uint) limit.AbsCmp;
+                    signalLimit.IsAbs = limit.AbsCmp;
                     signalLimit.SignalName = limit.SigName;
                     signalLimit.SignalUnit = limit.SigUnit;
 
@@ -340,7 +340,7 @@ namespace Proto
             builder.ValueUpper = (float)SystemUnit.ToDisplayValue(prt.UpperF, Unit.UnitIndex.V);
             // Interval is cast to float before conversion, and the result is cut to a whole number
             // of seconds by the uint cast, so 2.7 s becomes 2.
-            builder.TimeInterval = (uint)SystemUnit.ToDisplayValue((float)prt.Interval, Unit.UnitIndex.S);
+            builder.TimeInterval = (uint)SystemUnit.ToDisplayValue(prt.Interval, Unit.UnitIndex.S);
             // The compare value is sent as its numeric value.
             builder.Opration = (uint)prt.Compare;
             builder.DetalValue = (float)SystemUnit.ToDisplayValue(prt.ValueF, Unit.UnitIndex.V);

@@ -224,7 +224,7 @@ namespace Proto
                     {
                         contBuilder.PulseValue = (float)SystemUnit.ToDisplayValue(pItem.Value, Unit.UnitIndex.POW);
                     }
-                    contBuilder.PulseTime = (uint)SystemUnit.ToDisplayValue((float)pItem.PulseTime, Unit.UnitIndex.TIME);
+                    contBuilder.PulseTime = (uint)SystemUnit.ToDisplayValue(pItem.PulseTime, Unit.UnitIndex.TIME);
                     pulseBuilder.PulseContList.Add(contBuilder.Build());
                 }
                 builder.Pulse = pulseBuilder.Build();
@@ -239,10 +239,10 @@ namespace Proto
                     flowBuilder.TempH = (float)SystemUnit.ToDisplayValue(flowItem.TempH, Unit.UnitIndex.TEMP);
                     flowBuilder.IntervalType = (uint)flowItem.T;
                     flowBuilder.Value = (float)flowItem.Value;
-                    flowBuilder.AuxID = (uint)flowItem.AuxID;
-                    flowBuilder.DevID = (uint)flowItem.DevID;
-                    flowBuilder.UnitID = (uint)flowItem.UnitID;
-                    flowBuilder.ChlID = (uint)flowItem.ChlID;
+                    flowBuilder.AuxID = flowItem.AuxID;
+                    flowBuilder.DevID = flowItem.DevID;
+                    flowBuilder.UnitID = flowItem.UnitID;
+                    flowBuilder.ChlID = flowItem.ChlID;
 
                     builder.TempFollowList.Add(flowBuilder.Build());
                 }
@@ -309,15 +309,15 @@ namespace Proto
                 ctrlBuilder.CtrlType = (uint)ctrlParam.ControlType;
                 if (ctrlParam.ControlType == ControlStep.CtrlType.wait)
                 {
-                    ctrlBuilder.SyncTime = (uint)SystemUnit.ToDisplayValue((float)ctrlParam.WaitTime, Unit.UnitIndex.TIME);
+                    ctrlBuilder.SyncTime = (uint)SystemUnit.ToDisplayValue(ctrlParam.WaitTime, Unit.UnitIndex.TIME);
                 }
                 else if (ctrlParam.ControlType == ControlStep.CtrlType.vacuum || ctrlParam.ControlType == ControlStep.CtrlType.vacuumF)
                 {
                     ctrlBuilder.VaccuumVar = (float)SystemUnit.ToDisplayValue(ctrlParam.VacuumValueF, Unit.UnitIndex.AIR_PRESSURE);
                     ctrlBuilder.VacuumMethod = (uint)ctrlParam.VacuumStylee;
                     ctrlBuilder.VacuumType = (uint)ctrlParam.VacuumTypee;
-                    ctrlBuilder.ValveOpenTime = (uint)SystemUnit.ToDisplayValue((float)ctrlParam.OpenTime, Unit.UnitIndex.TIME);
-                    ctrlBuilder.ValveCloseTime = (uint)SystemUnit.ToDisplayValue((float)ctrlParam.CloseTime, Unit.UnitIndex.TIME);
+                    ctrlBuilder.ValveOpenTime = (uint)SystemUnit.ToDisplayValue(ctrlParam.OpenTime, Unit.UnitIndex.TIME);
+                    ctrlBuilder.ValveCloseTime = (uint)SystemUnit.ToDisplayValue(ctrlParam.CloseTime, Unit.UnitIndex.TIME);
                 }
                 else if (ctrlParam.ControlType == ControlStep.CtrlType.release || ctrlParam.ControlType == ControlStep.CtrlType.releaseF)
                 {
@@ -365,8 +365,8 @@ namespace Proto
                 //OCV计时控制
                 else if (ctrlParam.ControlType == ControlStep.CtrlType.OcvAcr)
                 {
-                    ctrlBuilder.OcvMode = (uint)ctrlParam.OcvTestMode;
-                    ctrlBuilder.OcvMaxTestCount = (uint)ctrlParam.OcvMaxTestCount;
+                    ctrlBuilder.OcvMode = ctrlParam.OcvTestMode;
+                    ctrlBuilder.OcvMaxTestCount = ctrlParam.OcvMaxTestCount;
                 }
                 else if (ctrlParam.ControlType == ControlStep.CtrlType.PressureSensorCtrl)
                 {
@@ -376,7 +376,7 @@ namespace Proto
                 }
                 else if (ctrlParam.ControlType == ControlStep.CtrlType.VacuumN2Trigger)
                 {
-                    ctrlBuilder.VacuumN2TriggerValue = (uint)ctrlParam.VacuumN2TriggerValue;
+                    ctrlBuilder.VacuumN2TriggerValue = ctrlParam.VacuumN2TriggerValue;
                 }
                 else if (ctrlParam.ControlType == ControlStep.CtrlType.Environment)
                 {
@@ -447,7 +447,7 @@ namespace Proto
                     // The message unit index is sent one-based, so model index 0 is sent as 1. The
                     // same offset applies in ToProtoFollowParamItem.
                     bmsLimBuilder.MsgUnit = (uint)item.UnitIndex + 1;
-                    bmsLimBuilder.IsAbs = (uint)item.AbsCmp;
+                    bmsLimBuilder.IsAbs = item.AbsCmp;
                     bmsLimBuilder.Comparison = (uint)item.CmpType;
                     bmsLimBuilder.SignalName = item.SigName;
                     bmsLimBuilder.SignalUnit = item.SigUnit;

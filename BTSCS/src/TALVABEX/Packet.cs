@@ -386,7 +386,7 @@ namespace TALVABEX
                 DecodeValue(data, (int)MsgLen - 8, ref tmpCrc32, false);
                 if (tmpCrc32 == crc32.Get())
                 {
-                    _decodeCrc32 = (uint)tmpCrc32;
+                    _decodeCrc32 = tmpCrc32;
                     DecodeValue(data, (int)MsgLen - 4, ref _endFlag);
                     // On a successful retry, consumption jumps to the declared end of the packet,
                     // so the return value covers the unparsed bytes too.
@@ -437,7 +437,7 @@ namespace TALVABEX
                 return 0;
             // The command is read at offset 28 as a little-endian value using only its two low
             // bytes. This requires at least 32 bytes, otherwise the result is 0.
-            return (uint)data[28] + ((uint)data[29]) * 256;
+            return data[28] + ((uint)data[29]) * 256;
         }
         /// <summary>
         /// 从接收数据包中获取包长度

@@ -27,7 +27,7 @@ namespace UPGRADE_GARVIMEX
             base.EncodeHead(data);
 
             // Body
-            EncodeValue(data, (byte)_devType);
+            EncodeValue(data, _devType);
             EncodeValue(data, _isNewDev);
 
             // Tail
