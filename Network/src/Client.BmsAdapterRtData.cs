@@ -62,7 +62,7 @@ namespace Network
             this.SendMsgToParent(null, packet, NetEvent.type.SearchBmsIdSuccess, respPacket);
 
             //发下依命令
-            SendNextCmd((DevType.type)packet.DevType, (UInt16)packet.DevID, CmdToSvr.CmdType.eQAndSBmsID, packet.ResultEx);
+            SendNextCmd((DevType.type)packet.DevType, packet.DevID, CmdToSvr.CmdType.eQAndSBmsID, packet.ResultEx);
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace Network
                         // both charge and discharge capacity.
                         ch.CCap = d.Cap;//此版本未区分充放电,都用Cap
                         ch.DCap = d.Cap;
-                        ch.CurrStepRange = (float)d.CurrStepRange;
+                        ch.CurrStepRange = d.CurrStepRange;
                         ch.PrtCode = d.PrtCode;
 
                         listChl.Add(ch);
@@ -242,7 +242,7 @@ namespace Network
                         // Same as BTS70: one Cap value fills both CCap and DCap.
                         ch.CCap = d.Cap;//此版本未区分充放电,都用Cap
                         ch.DCap = d.Cap;
-                        ch.CurrStepRange = (float)d.CurrStepRange;
+                        ch.CurrStepRange = d.CurrStepRange;
                         ch.PrtCode = d.PrtCode;
 
                         listChl.Add(ch);
@@ -309,7 +309,7 @@ namespace Network
                         ch.DCap = d.DCap;
                         ch.CEng = d.CEng;
                         ch.DEng = d.DEng;
-                        ch.CurrStepRange = (float)d.CurrStepRange;
+                        ch.CurrStepRange = d.CurrStepRange;
                         ch.PrtCode = d.PrtCode;
 
                         listChl.Add(ch);
@@ -374,7 +374,7 @@ namespace Network
                         ch.DCap = d.DCap;
                         ch.CEng = d.CEng;
                         ch.DEng = d.DEng;
-                        ch.CurrStepRange = (float)d.CurrStepRange;
+                        ch.CurrStepRange = d.CurrStepRange;
                         ch.PrtCode = d.PrtCode;
 
                         listChl.Add(ch);
@@ -447,7 +447,7 @@ namespace Network
                         // nCEng and nDEng get the same energy values as CEng and DEng.
                         ch.nCEng = d.CEng;
                         ch.nDEng = d.DEng;
-                        ch.CurrStepRange = (float)d.CurrStepRange;
+                        ch.CurrStepRange = d.CurrStepRange;
                         ch.PrtCode = d.PrtCode;
                         ch.RtTestID = d.TestID;
                         ch.TotalTime = d.TotalTime;
@@ -582,7 +582,7 @@ namespace Network
                         ch.DEng = d.DEng;
                         ch.nCEng = d.CEng;
                         ch.nDEng = d.DEng;
-                        ch.CurrStepRange = (float)d.CurrStepRange;
+                        ch.CurrStepRange = d.CurrStepRange;
                         ch.PrtCode = d.PrtCode;
                         ch.RtTestID = d.TestID;
                         ch.TotalTime = d.TotalTime;

@@ -170,18 +170,18 @@ namespace Network
                                 // Values are kept per channel address and then per range index; a
                                 // missing channel or range entry is created, and an existing one
                                 // is overwritten, so repeated replies replace the previous value.
-                                if (t_MilaviaBox.DicChlSplitFlowList.ContainsKey((int)respZaldemex.ChannelAddr))
+                                if (t_MilaviaBox.DicChlSplitFlowList.ContainsKey(respZaldemex.ChannelAddr))
                                 {
-                                    if  (t_MilaviaBox.DicChlSplitFlowList[(int)respZaldemex.ChannelAddr].ContainsKey(t_MilaviaMessage.nRangeIndex))
-                                        t_MilaviaBox.DicChlSplitFlowList[(int)respZaldemex.ChannelAddr][t_MilaviaMessage.nRangeIndex] = value;
+                                    if  (t_MilaviaBox.DicChlSplitFlowList[respZaldemex.ChannelAddr].ContainsKey(t_MilaviaMessage.nRangeIndex))
+                                        t_MilaviaBox.DicChlSplitFlowList[respZaldemex.ChannelAddr][t_MilaviaMessage.nRangeIndex] = value;
                                     else
-                                        t_MilaviaBox.DicChlSplitFlowList[(int)respZaldemex.ChannelAddr].Add(t_MilaviaMessage.nRangeIndex, value);
+                                        t_MilaviaBox.DicChlSplitFlowList[respZaldemex.ChannelAddr].Add(t_MilaviaMessage.nRangeIndex, value);
                                 }
                                 else
                                 {
                                     Dictionary<int, double> listPara = new Dictionary<int, double>();
                                     listPara[t_MilaviaMessage.nRangeIndex] = value;
-                                    t_MilaviaBox.DicChlSplitFlowList.Add((int)respZaldemex.ChannelAddr, listPara);
+                                    t_MilaviaBox.DicChlSplitFlowList.Add(respZaldemex.ChannelAddr, listPara);
                                 }
 
             }
@@ -406,7 +406,7 @@ namespace Network
             {
                 t_MilaviaBox.SampleRate = (MilaviaEnum.eSampRType)respZaldemex.SampleRate;
                 t_MilaviaBox.ByteDVSupport = respZaldemex.CVDSupport;
-                t_MilaviaBox.LogicStart = (int)(respZaldemex.LogicStart);
+                t_MilaviaBox.LogicStart = respZaldemex.LogicStart;
                 t_MilaviaBox.btLogicChlNum = respZaldemex.LogicChlNum;
                 t_MilaviaBox.DesignChlNum = respZaldemex.DesignChlNum;
             }
@@ -414,7 +414,7 @@ namespace Network
             {
                 t_MilaviaBox.SampleRate = (MilaviaEnum.eSampRType)respZaldemex.SampleRate;
                 t_MilaviaBox.ByteDVSupport = respZaldemex.CVDSupport;
-                t_MilaviaBox.LogicStart = (int)(respZaldemex.LogicStart);
+                t_MilaviaBox.LogicStart = respZaldemex.LogicStart;
                 t_MilaviaBox.ToolLogicChlNum = respZaldemex.ToolLogicChlNum;
                 t_MilaviaBox.ToolDesignChlNum = respZaldemex.ToolDesignChlNum;
             }
@@ -526,7 +526,7 @@ namespace Network
             // The raw result code is recorded before the success test, so callers can tell an
             // overtime result from an OK one.
             if (t_MilaviaMessage != null)
-                t_MilaviaMessage.Result = (int)respZaldemex.Result;
+                t_MilaviaMessage.Result = respZaldemex.Result;
 
             if (respMain.milaviaResult && t_MilaviaMessage != null)
             {
@@ -582,7 +582,7 @@ namespace Network
             // The raw result code is recorded even on failure; the status lights are copied only
             // on success.
             if (t_MilaviaMessage != null)
-                t_MilaviaMessage.Result = (int)respZaldemex.Result;
+                t_MilaviaMessage.Result = respZaldemex.Result;
 
             if (respMain.milaviaResult && t_MilaviaMessage != null)
             {

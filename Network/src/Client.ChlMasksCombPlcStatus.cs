@@ -291,7 +291,7 @@ namespace Network
             {
                 SvrIP = SvrIP,
                 DevType = (DevType.type)combMap.DevType,
-                DevID = (ushort)combMap.RealDevID,
+                DevID = combMap.RealDevID,
                 UnitID = combMap.RealUnitID,
                 ChlID = combMap.RealChlID,
                 IsOnline = false,

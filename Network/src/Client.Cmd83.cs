@@ -24,15 +24,15 @@ namespace Network
                 UInt64 nJumpChl = GetJumpChl(childList);
                 if (nJumpChl != 0)
                 {
-                    PacketProto sendPkt = new PacketProto((ushort)0xEC, ProtocJump83.DefaultInstance);
+                    PacketProto sendPkt = new PacketProto(0xEC, ProtocJump83.DefaultInstance);
                     ProtocJump83.Builder proto = ((ProtocJump83)sendPkt.Proto).ToBuilder();
 
                     // Device type, ID and unit ID are taken from the first channel, so every
                     // channel in childList must belong to the same unit, which SplitByUnit
                     // provides.
                     proto.DevType = (int)childList[0].DevType;
-                    proto.DevID = (int)childList[0].DevID;
-                    proto.UnitID = (int)childList[0].UnitID;
+                    proto.DevID = childList[0].DevID;
+                    proto.UnitID = childList[0].UnitID;
 
                     // The 64-bit channel mask is cast to long for the proto field, so a mask with
                     // the top bit set goes out as a negative value with the same bits.

@@ -12,12 +12,12 @@ namespace Network
         {
             // Sent directly without SaveCmd, so channel control does not wait in the per-device
             // command queue.
-            PacketProto cmd = new PacketProto((ushort)0xDC, ProtocSendChlCtrl.DefaultInstance);
+            PacketProto cmd = new PacketProto(0xDC, ProtocSendChlCtrl.DefaultInstance);
             ProtocSendChlCtrl.Builder proto = ((ProtocSendChlCtrl)cmd.Proto).ToBuilder();
             
             proto.DevType = (int)chl.DevType;
-            proto.DevID = (int)chl.DevID;
-            proto.UnitID = (int)chl.UnitID;
+            proto.DevID = chl.DevID;
+            proto.UnitID = chl.UnitID;
             proto.ChlID = chl.ChlID;
             proto.CtrlType = nCtrl;
 
@@ -130,7 +130,7 @@ namespace Network
 
             // Parent is told that start succeeded only on a success result, and only after the
             // queue has advanced.
-            if (ResultSuccess((int)resp.Result))
+            if (ResultSuccess(resp.Result))
             {
                 base.SendMsgToParent(cmdSent, parse, NetEvent.type.successSendStart, resp.ChannelID);
             }

@@ -34,11 +34,11 @@ namespace Network
                 }
                 else if (dev.IsOnline && dev.DevType >= DevType.type.BtsRTUMachine)
                 {
-                    PacketProto cmd = new PacketProto((ushort)0xD7, ProtocSetGrobalProtect82.DefaultInstance);
+                    PacketProto cmd = new PacketProto(0xD7, ProtocSetGrobalProtect82.DefaultInstance);
                     ProtocSetGrobalProtect82.Builder proto = ((ProtocSetGrobalProtect82)cmd.Proto).ToBuilder();
 
                     proto.DevType = (int)dev.DevType;
-                    proto.DevID = (int)dev.DevID;
+                    proto.DevID = dev.DevID;
 
                     List<byte> buf = new List<byte>();
                     // Encoding depends on the device, so the buffer is built again for each
@@ -72,7 +72,7 @@ namespace Network
 
             // The result is passed on to the queue step so the waiting global-protection command
             // can finish with the device's outcome, before any failure is logged.
-            SendNextCmd((DevType.type)parse.DevType, parse.DevID, CmdToSvr.CmdType.start, (uint)parse.Result);
+            SendNextCmd((DevType.type)parse.DevType, parse.DevID, CmdToSvr.CmdType.start, parse.Result);
 
             if(!ResultSuccess(parse.Result))
             {

@@ -142,14 +142,14 @@ namespace Network
                     }
                     else
                     {
-                        chl.ChgCurrRange = (float)chlInfo.ChgRange;
-                        chl.DchgCurrRange = (float)chlInfo.DChgRange;
+                        chl.ChgCurrRange = chlInfo.ChgRange;
+                        chl.DchgCurrRange = chlInfo.DChgRange;
                         chl.VoltRange = chlInfo.VoltRange;
                     }
                         chl.ListStepRange.Clear();
                         for (int i = 0; i < chlInfo.CurrStepRangeCount; i++)
                         {
-                            chl.ListStepRange.Add((float)chlInfo.CurrStepRange[i]);
+                            chl.ListStepRange.Add(chlInfo.CurrStepRange[i]);
                         }
                 }
             }
@@ -160,7 +160,7 @@ namespace Network
             uint uiKey = 0;
             uiKey = (uint)btDevType << 24;
             uiKey += (uint)sDevID << 8;
-            uiKey += (uint)btSubDevID;
+            uiKey += btSubDevID;
             return uiKey;
         }
         /// <summary>
@@ -229,7 +229,7 @@ namespace Network
             {
                 AddCombID((byte)sDevID);
                 sStr += sDevID.ToString() + " ";
-                SendMsgToParent(NetEvent.type.updateDev, (byte)0xff, sDevID, (byte)0,
+                SendMsgToParent(NetEvent.type.updateDev, 0xff, sDevID, 0,
                     true, resp.DevType, 0,null,null);
             }
             if (resp.ListDevID.Count > 0)
@@ -261,8 +261,8 @@ namespace Network
             }
             SetCombMap(resp.DevID, resp.ListCombMap);
             LogHit(string.Format("获取超级映射个数:{0}, 设备类型:{1}", resp.ListCombMap.Count, resp.DevType));
-            SendMsgToParent(NetEvent.type.updateChlMap, (byte)0xff, resp.DevID, 
-                (byte)0, resp.DevType, 0, 0);
+            SendMsgToParent(NetEvent.type.updateChlMap, 0xff, resp.DevID,
+                0, resp.DevType, 0, 0);
         }
         
         public void SendSetCombMap(int nCombDevID, List<BTSCS.CombMap> listCombMap)
@@ -283,7 +283,7 @@ namespace Network
                 return;
             }
             LogHit(string.Format("设置超级映射回应:{0},设备号：{1}，设备类型：{2}", resp.Result, resp.DevID, resp.DevType));
-            SendMsgToParent(NetEvent.type.updateDev, (byte)0xff, resp.DevID, (byte)0,
+            SendMsgToParent(NetEvent.type.updateDev, 0xff, resp.DevID, 0,
                     true, resp.DevType, 0,null,null);
             SendGetCombMap(resp.DevType, resp.DevID);
         }
@@ -315,7 +315,7 @@ namespace Network
                 return;
             }
             LogHit(string.Format("删除超级映射回应:{0},设备号：{1}，设备类型：{2}", resp.Result, resp.DevID, resp.DevType));
-            SendMsgToParent(NetEvent.type.DelCombMap, (byte)0xff, resp.DevID, (byte)0,
+            SendMsgToParent(NetEvent.type.DelCombMap, 0xff, resp.DevID, 0,
                     true, resp.DevType, 0,null,null);
             if (_dicCombMap.ContainsKey(resp.DevID))
             {
@@ -365,7 +365,7 @@ namespace Network
         private CmdToSvr SendNextCmd(DevType.type devType, ushort sDevID, List<CmdToSvr.CmdType> listCmdType, uint iResult = 0)
         {
             CmdToSvr doCmd = null;
-            uint uiID = ValueValidate.MakeDevUid((byte)devType, (int)sDevID);
+            uint uiID = ValueValidate.MakeDevUid((byte)devType, sDevID);
             if (!_dicSendCmdList.ContainsKey(uiID))
             {
                 return doCmd;
@@ -417,7 +417,7 @@ namespace Network
         protected CmdToSvr GetLastCmd(DevType.type devType, ushort sDevID)
         {
             CmdToSvr lastCmd = null;
-            uint uiID = ValueValidate.MakeDevUid((byte)devType, (int)sDevID);
+            uint uiID = ValueValidate.MakeDevUid((byte)devType, sDevID);
             if (!_dicSendCmdList.ContainsKey(uiID))
             {
                 return lastCmd;
@@ -474,7 +474,7 @@ namespace Network
                                     CmdUpdateGarvimex cmdUpdate = cmdHeader as CmdUpdateGarvimex;
                                     if (null != cmdUpdate)
                                     {
-                                        SendMsgToParent(NetEvent.type.UpdateGarvimexTimeOut, cmdUpdate.DevType, (UInt16)cmdUpdate.DevID, (byte)0);
+                                        SendMsgToParent(NetEvent.type.UpdateGarvimexTimeOut, cmdUpdate.DevType, cmdUpdate.DevID, 0);
                                     }
                                 }
                                 else if (CmdToSvr.CmdType.UpdateZaldemex == cmdHeader.CurrCmdType)
@@ -483,11 +483,11 @@ namespace Network
                                     CmdUpdateZaldemexPlus cmdUpdatePlus = cmdHeader as CmdUpdateZaldemexPlus;
                                     if (null != cmdUpdate)
                                     {
-                                        SendMsgToParent(NetEvent.type.UpdateZaldemexTimeOut, cmdUpdate.DevType, (UInt16)cmdUpdate.DevID, (byte)0);
+                                        SendMsgToParent(NetEvent.type.UpdateZaldemexTimeOut, cmdUpdate.DevType, cmdUpdate.DevID, 0);
                                     }
                                     if (null != cmdUpdatePlus)
                                     {
-                                        SendMsgToParent(NetEvent.type.UpdateZaldemexTimeOut, cmdUpdatePlus.DevType, cmdUpdatePlus.DevID, (byte)0);
+                                        SendMsgToParent(NetEvent.type.UpdateZaldemexTimeOut, cmdUpdatePlus.DevType, cmdUpdatePlus.DevID, 0);
                                     }
                                 }
                                 else if (CmdToSvr.CmdType.start == cmdHeader.CurrCmdType)
@@ -495,31 +495,31 @@ namespace Network
                                     if (cmdHeader is CmdStart80)
                                     {
                                         SendMsgToParent(NetEvent.type.StartTestTimeOut, ((CmdStart80)cmdHeader).DevType,
-                                        (UInt16)((CmdStart80)cmdHeader).DevID, ((CmdStart80)cmdHeader).UnitID, cmdHeader,
+                                        ((CmdStart80)cmdHeader).DevID, ((CmdStart80)cmdHeader).UnitID, cmdHeader,
                                         GetStartChl(cmdHeader), GetStartStep(cmdHeader), GetStartParent(cmdHeader), null);
                                     }
                                     else if (cmdHeader is CmdStart81)
                                     {
                                         SendMsgToParent(NetEvent.type.StartTestTimeOut, ((CmdStart81)cmdHeader).DevType,
-                                        (UInt16)((CmdStart81)cmdHeader).DevID, ((CmdStart81)cmdHeader).UnitID, cmdHeader,
+                                        ((CmdStart81)cmdHeader).DevID, ((CmdStart81)cmdHeader).UnitID, cmdHeader,
                                         GetStartChl(cmdHeader), GetStartStep(cmdHeader), GetStartParent(cmdHeader), null);
                                     }
                                     else if (cmdHeader is CmdStart82)
                                     {
                                         SendMsgToParent(NetEvent.type.StartTestTimeOut, ((CmdStart82)cmdHeader).DevType,
-                                        (UInt16)((CmdStart82)cmdHeader).DevID, ((CmdStart82)cmdHeader).UnitID, cmdHeader,
+                                        ((CmdStart82)cmdHeader).DevID, ((CmdStart82)cmdHeader).UnitID, cmdHeader,
                                         GetStartChl(cmdHeader), GetStartStep(cmdHeader), GetStartParent(cmdHeader), null);
                                     }
                                     else if (cmdHeader is CmdStart83)
                                     {
                                         SendMsgToParent(NetEvent.type.StartTestTimeOut, ((CmdStart83)cmdHeader).DevType,
-                                        (UInt16)((CmdStart83)cmdHeader).DevID, ((CmdStart83)cmdHeader).UnitID, cmdHeader,
+                                        ((CmdStart83)cmdHeader).DevID, ((CmdStart83)cmdHeader).UnitID, cmdHeader,
                                         GetStartChl(cmdHeader), GetStartStep(cmdHeader), GetStartParent(cmdHeader), null);
                                     }
                                     else if (cmdHeader is CmdStart85)
                                     {
                                         SendMsgToParent(NetEvent.type.StartTestTimeOut, ((CmdStart85)cmdHeader).DevType,
-                                        ((CmdStart85)cmdHeader).DevID, (byte)0, cmdHeader,
+                                        ((CmdStart85)cmdHeader).DevID, 0, cmdHeader,
                                         GetStartChl(cmdHeader), GetStartStep(cmdHeader), GetStartParent(cmdHeader), null);
                                     }
 
@@ -530,7 +530,7 @@ namespace Network
                                     if (null != cmdTemp)
                                     {
                                         SendMsgToParent(NetEvent.type.UpgradeMoveTimeOut, cmdTemp.DevType,
-                                        (UInt16)cmdTemp.DevID, (byte)0, 0, cmdTemp.MoveToChl.ChlID, cmdTemp.ChlIndex, null, null);
+                                        cmdTemp.DevID, 0, 0, cmdTemp.MoveToChl.ChlID, cmdTemp.ChlIndex, null, null);
                                     }
                                 }
                                 else if (CmdToSvr.CmdType.SearchBmsId == cmdHeader.CurrCmdType)
@@ -635,7 +635,7 @@ namespace Network
                 {
                     LogFile.LogErr(string.Format("Client.OnDisconnet 断开连接清空发送队列异常:{0}", e.ToString()));
                 }
-                SendMsgToParent(NetEvent.type.svrOffline, (byte)0, (ushort)0, (byte)0, this, null, null, null, null);
+                SendMsgToParent(NetEvent.type.svrOffline, 0, 0, 0, this, null, null, null, null);
                 base.OnDisconnet();
             }
             catch (Exception e)

@@ -587,8 +587,8 @@ namespace Network
                         else
                         {
                             // 设置通道类型为二级单元
-                            realChl.CombUnitID = (int)combmap.CombUnitID;
-                            realChl.CombChlID = (int)combmap.CombChlID;
+                            realChl.CombUnitID = combmap.CombUnitID;
+                            realChl.CombChlID = combmap.CombChlID;
                         }
 
                         return realChl;
@@ -676,8 +676,8 @@ namespace Network
                         Channel realChl = LookForChl((DevType.type)combmap.DevType, combmap.RealDevID, combmap.RealUnitID, combmap.RealChlID);
                         if (realChl != null)
                         {
-                            realChl.CombUnitID = (int)combmap.CombUnitID;
-                            realChl.CombChlID = (int)combmap.CombChlID;
+                            realChl.CombUnitID = combmap.CombUnitID;
+                            realChl.CombChlID = combmap.CombChlID;
                         }
                         else
                         {
@@ -757,8 +757,8 @@ namespace Network
                         Channel realChl = LookForChl((Common.DevType.type)combmap.DevType, combmap.RealDevID, combmap.RealUnitID, combmap.RealChlID);
                         if (realChl != null)
                         {
-                            realChl.CombUnitID = (int)combmap.CombUnitID;
-                            realChl.CombChlID = (int)combmap.CombChlID;
+                            realChl.CombUnitID = combmap.CombUnitID;
+                            realChl.CombChlID = combmap.CombChlID;
                         }
                         else
                         {
@@ -1101,7 +1101,7 @@ namespace Network
             // ChlID 1 maps to bit 0, so channels 1 and 3 give 0x5. The shift count is taken modulo
             // 64, so ChlID must stay between 1 and 64. Paused channels count only when
             // bAllowStopWhenPause is set.
-            ulong ulValue = (ulong)0x01;
+            ulong ulValue = 0x01;
             ulong ulHex = 0;
             try
             {
@@ -1123,7 +1123,7 @@ namespace Network
         /// </summary>
         private ulong GetJumpChl(List<Channel> listChl)
         {
-            ulong ulValue = (ulong)0x01;
+            ulong ulValue = 0x01;
             ulong ulHex = 0;
             try
             {

@@ -61,25 +61,25 @@ namespace Network
                     GetAuStatus(GetArrData(fixStatus.InTrayList.ToList<uint>(), 1), Device.PlcLY3PTItem.type.InTray2, ref nAuData);
                     GetAuStatus(GetArrData(fixStatus.HasTrayList.ToList<uint>(), 0), Device.PlcLY3PTItem.type.IsTray1, ref nAuData);
                     GetAuStatus(GetArrData(fixStatus.HasTrayList.ToList<uint>(), 1), Device.PlcLY3PTItem.type.IsTray2, ref nAuData);
-                    GetAuStatus((Int32)fixStatus.CylinderForeIn.Value, Device.PlcLY3PTItem.type.CylinderForeIn, ref nAuData);
-                    GetAuStatus((Int32)fixStatus.CylinderBackIn.Value, Device.PlcLY3PTItem.type.CylinderRearIn, ref nAuData);
-                    GetAuStatus((Int32)fixStatus.SmokeParticls.Value, Device.PlcLY3PTItem.type.Flue, ref nAuData);
-                    GetAuStatus((Int32)fixStatus.SmokeScope.Value, Device.PlcLY3PTItem.type.SmokeScope, ref nAuData);
-                    GetAuStatus((Int32)fixStatus.DoorState.Value, Device.PlcLY3PTItem.type.Door, ref nAuData);
-                    GetAuStatus((Int32)fixStatus.CylinderPowerState.Value, Device.PlcLY3PTItem.type.CylinderPower, ref nAuData);
-                    GetAuStatus((Int32)fixStatus.WzyAirState.Value, Device.PlcLY3PTItem.type.WzyPneumaticPressure, ref nAuData);
-                    GetAuStatus((Int32)fixStatus.LowAirState.Value, Device.PlcLY3PTItem.type.LowPneumaticPressure, ref nAuData);
-                    GetAuStatus((Int32)fixStatus.HighAirState.Value, Device.PlcLY3PTItem.type.HighPneumaticPressure, ref nAuData);
-                    GetAuStatus((Int32)fixStatus.IsTrayTop.Value, Device.PlcLY3PTItem.type.TrayOnTop, ref nAuData);
-                    GetAuStatus((Int32)fixStatus.AutoState.Value, Device.PlcLY3PTItem.type.AutoState, ref nAuData);
+                    GetAuStatus(fixStatus.CylinderForeIn.Value, Device.PlcLY3PTItem.type.CylinderForeIn, ref nAuData);
+                    GetAuStatus(fixStatus.CylinderBackIn.Value, Device.PlcLY3PTItem.type.CylinderRearIn, ref nAuData);
+                    GetAuStatus(fixStatus.SmokeParticls.Value, Device.PlcLY3PTItem.type.Flue, ref nAuData);
+                    GetAuStatus(fixStatus.SmokeScope.Value, Device.PlcLY3PTItem.type.SmokeScope, ref nAuData);
+                    GetAuStatus(fixStatus.DoorState.Value, Device.PlcLY3PTItem.type.Door, ref nAuData);
+                    GetAuStatus(fixStatus.CylinderPowerState.Value, Device.PlcLY3PTItem.type.CylinderPower, ref nAuData);
+                    GetAuStatus(fixStatus.WzyAirState.Value, Device.PlcLY3PTItem.type.WzyPneumaticPressure, ref nAuData);
+                    GetAuStatus(fixStatus.LowAirState.Value, Device.PlcLY3PTItem.type.LowPneumaticPressure, ref nAuData);
+                    GetAuStatus(fixStatus.HighAirState.Value, Device.PlcLY3PTItem.type.HighPneumaticPressure, ref nAuData);
+                    GetAuStatus(fixStatus.IsTrayTop.Value, Device.PlcLY3PTItem.type.TrayOnTop, ref nAuData);
+                    GetAuStatus(fixStatus.AutoState.Value, Device.PlcLY3PTItem.type.AutoState, ref nAuData);
                     // Trays 3 and 4 come after the other flags here, but their position in nAuData
                     // is set by their enum bit, not by the order of these calls.
                     GetAuStatus(GetArrData(fixStatus.InTrayList.ToList<uint>(), 2), Device.PlcLY3PTItem.type.InTray3, ref nAuData);
                     GetAuStatus(GetArrData(fixStatus.InTrayList.ToList<uint>(), 3), Device.PlcLY3PTItem.type.InTray4, ref nAuData);
                     GetAuStatus(GetArrData(fixStatus.HasTrayList.ToList<uint>(), 2), Device.PlcLY3PTItem.type.IsTray3, ref nAuData);
                     GetAuStatus(GetArrData(fixStatus.HasTrayList.ToList<uint>(), 3), Device.PlcLY3PTItem.type.IsTray4, ref nAuData);
-                    GetAuStatus((Int32)fixStatus.LightState.Value, Device.PlcLY3PTItem.type.LightSwitch, ref nAuData);
-                    GetAuStatus((Int32)fixStatus.SprayRequest.Value, Device.PlcLY3PTItem.type.SprayRequest, ref nAuData);
+                    GetAuStatus(fixStatus.LightState.Value, Device.PlcLY3PTItem.type.LightSwitch, ref nAuData);
+                    GetAuStatus(fixStatus.SprayRequest.Value, Device.PlcLY3PTItem.type.SprayRequest, ref nAuData);
                     // Only one item is appended per packet entry, so ListStatus grows correctly
                     // only when levels arrive in order (1, 2, 3...). A gap, such as level 3 before
                     // level 2, leaves indx past the end, the indexer throws and the empty catch

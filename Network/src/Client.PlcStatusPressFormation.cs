@@ -218,9 +218,9 @@ namespace Network
                 CmdSendFormResult cmd = new CmdSendFormResult(this);
                 ProtocPLCFormationResult.Builder build = ((ProtocPLCFormationResult)cmd.Cmd.Proto).ToBuilder();
                 build.DevType = (Int32)devType;
-                build.DevID = (Int32)sDevID;
-                build.PLCDeviceType = (Int32)btPlcType;
-                build.GARVIMEXInteralJigID = (Int32)btFixID;
+                build.DevID = sDevID;
+                build.PLCDeviceType = btPlcType;
+                build.GARVIMEXInteralJigID = btFixID;
                 build.AllNg = bAllNG ? 1 : 0;
                 // The value of btPlcType decides the layout of the result payload. Types 0 to 4
                 // and 5 to 9 use 100 fixed words, and the higher codes are handled one by one
@@ -330,9 +330,9 @@ namespace Network
                 CmdSendFormResult cmd = new CmdSendFormResult(this);
                 ProtocPLCFormationResult.Builder build = ((ProtocPLCFormationResult)cmd.Cmd.Proto).ToBuilder();
                 build.DevType = (Int32)devType;
-                build.DevID = (Int32)sDevID;
-                build.PLCDeviceType = (Int32)btPlcType;
-                build.GARVIMEXInteralJigID = (Int32)btFixID;
+                build.DevID = sDevID;
+                build.PLCDeviceType = btPlcType;
+                build.GARVIMEXInteralJigID = btFixID;
                 // In the older protocol, the finished flag is sent in the AllNg field with no
                 // results.
                 build.AllNg = bFinish ? 1 : 0;
@@ -356,7 +356,7 @@ namespace Network
             LogDebug(String.Format("化成结果回应，{0}-{1}-{2}，result:{3}", (DevType.type)resp.DevType, resp.DevID, resp.UnitID, resp.Result));
             // The reply result is passed on when the next command is sent. Only a
             // CmdSendFormResult that comes back is reported to the parent.
-            var Cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.SendFormResult, (uint)resp.Result);
+            var Cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.SendFormResult, resp.Result);
             if (Cmd is CmdSendFormResult)
             {
                 ProtocPLCFormationResult proto = (ProtocPLCFormationResult)((CmdSendFormResult)Cmd).Cmd.Proto;
@@ -390,7 +390,7 @@ namespace Network
                 cmd.LayerNumCtrl = (byte)(btFloorID << 4);
                 if (bOpen)
                 {
-                    cmd.LayerNumCtrl |= (byte)0x01;
+                    cmd.LayerNumCtrl |= 0x01;
                 }
                 SendCmd(cmd);
             }
@@ -402,7 +402,7 @@ namespace Network
         {
             // All the plus control overloads use packet 0x227, and they differ only in the payload
             // fields they fill. Result packets use 0x229.
-            SELNEVEX.PacketPlus cmd = new SELNEVEX.PacketPlus((ushort)0x227, SELNEVEX.TPacketPlcCtrl.DefaultInstance);
+            SELNEVEX.PacketPlus cmd = new SELNEVEX.PacketPlus(0x227, SELNEVEX.TPacketPlcCtrl.DefaultInstance);
             SELNEVEX.TPacketPlcCtrl.Builder build = ((SELNEVEX.TPacketPlcCtrl)cmd.Proto).ToBuilder();
             cmd.DevType = (Byte)devType;
             cmd.DevID = sDevID;
@@ -416,7 +416,7 @@ namespace Network
 
         private void SendBedCtrl80(Common.DevType.type devType, UInt16 sDevID, Byte btFloorID, int nData, SELNEVEX.TPlcCtrlType plcCtrlType, List<float> listValue)
         {
-            SELNEVEX.PacketPlus cmd = new SELNEVEX.PacketPlus((ushort)0x227, SELNEVEX.TPacketPlcCtrl.DefaultInstance);
+            SELNEVEX.PacketPlus cmd = new SELNEVEX.PacketPlus(0x227, SELNEVEX.TPacketPlcCtrl.DefaultInstance);
             SELNEVEX.TPacketPlcCtrl.Builder build = ((SELNEVEX.TPacketPlcCtrl)cmd.Proto).ToBuilder();
             cmd.DevType = (Byte)devType;
             cmd.DevID = sDevID;
@@ -430,7 +430,7 @@ namespace Network
 
         private void SendBedCtrl80(Common.DevType.type devType, UInt16 sDevID, Byte btFloorID, bool bAllNg, SELNEVEX.TPlcCtrlType plcCtrlType, int[] nResult)
         {
-            SELNEVEX.PacketPlus cmd = new SELNEVEX.PacketPlus((ushort)0x227, SELNEVEX.TPacketPlcCtrl.DefaultInstance);
+            SELNEVEX.PacketPlus cmd = new SELNEVEX.PacketPlus(0x227, SELNEVEX.TPacketPlcCtrl.DefaultInstance);
             SELNEVEX.TPacketPlcCtrl.Builder build = ((SELNEVEX.TPacketPlcCtrl)cmd.Proto).ToBuilder();
             cmd.DevType = (Byte)devType;
             cmd.DevID = sDevID;
@@ -449,7 +449,7 @@ namespace Network
 
         private void SendBedCtrl80(Common.DevType.type devType, UInt16 sDevID, Byte btFloorID, int nData, SELNEVEX.TPlcCtrlType plcCtrlType)
         {
-            SELNEVEX.PacketPlus cmd = new SELNEVEX.PacketPlus((ushort)0x227, SELNEVEX.TPacketPlcCtrl.DefaultInstance);
+            SELNEVEX.PacketPlus cmd = new SELNEVEX.PacketPlus(0x227, SELNEVEX.TPacketPlcCtrl.DefaultInstance);
             SELNEVEX.TPacketPlcCtrl.Builder build = ((SELNEVEX.TPacketPlcCtrl)cmd.Proto).ToBuilder();
             cmd.DevType = (Byte)devType;
             cmd.DevID = sDevID;
@@ -462,7 +462,7 @@ namespace Network
 
         private void SendResult80(Common.DevType.type devType, UInt16 sDevID, Byte btFloorID, bool bAllNG, int[] nResults, SELNEVEX.TPlcResultType plcResultType)
         {
-            SELNEVEX.PacketPlus cmd = new SELNEVEX.PacketPlus((ushort)0x229, SELNEVEX.TPacketPlcFormatResult.DefaultInstance);
+            SELNEVEX.PacketPlus cmd = new SELNEVEX.PacketPlus(0x229, SELNEVEX.TPacketPlcFormatResult.DefaultInstance);
             SELNEVEX.TPacketPlcFormatResult.Builder build = ((SELNEVEX.TPacketPlcFormatResult)cmd.Proto).ToBuilder();
             cmd.DevType = (Byte)devType;
             cmd.DevID = sDevID;
@@ -508,9 +508,9 @@ namespace Network
                 CmdSendFormResult cmd = new CmdSendFormResult(this);
                 ProtocPLCFormationResult.Builder build = ((ProtocPLCFormationResult)cmd.Cmd.Proto).ToBuilder();
                 build.DevType = (Int32)devType;
-                build.DevID = (Int32)sDevID;
-                build.GARVIMEXInteralJigID = (Int32)btFixID;
-                build.PLCDeviceType = (Int32)btPlcType;
+                build.DevID = sDevID;
+                build.GARVIMEXInteralJigID = btFixID;
+                build.PLCDeviceType = btPlcType;
                 build.AllNg = 0;
                 foreach (var btResult in btResults)
                 {
@@ -541,9 +541,9 @@ namespace Network
                 CmdSendFormResult cmd = new CmdSendFormResult(this);
                 ProtocPLCFormationResult.Builder build = ((ProtocPLCFormationResult)cmd.Cmd.Proto).ToBuilder();
                 build.DevType = (Int32)devType;
-                build.DevID = (Int32)sDevID;
-                build.GARVIMEXInteralJigID = (Int32)btFixID;
-                build.PLCDeviceType = (Int32)btPlcType;
+                build.DevID = sDevID;
+                build.GARVIMEXInteralJigID = btFixID;
+                build.PLCDeviceType = btPlcType;
                 // In the older protocol the control type travels in the AllNg field.
                 build.AllNg = nControlType;
                 foreach (var btResult in btResults)
@@ -603,7 +603,7 @@ namespace Network
             }
             else
             {
-                PacketProto cmd = new PacketProto((ushort)200, ProtocBonCtrl81.DefaultInstance);
+                PacketProto cmd = new PacketProto(200, ProtocBonCtrl81.DefaultInstance);
                 ProtocBonCtrl81.Builder build = ((ProtocBonCtrl81)cmd.Proto).ToBuilder();
                 build.DevType = (Int32)devType;
                 build.DevID = sDevID;

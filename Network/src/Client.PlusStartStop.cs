@@ -350,7 +350,7 @@ namespace Network
                     foreach (var v in listChl)
                     {
                         xmlInfo.ListChlTestID.Add(new Tuple<uint, uint, int, uint>(
-                            ValueValidate.MakeDevUid(pkt.DevType, (int)pkt.DevID), (uint)pkt.UnitID, v.ChlID, Resp.TestId));
+                            ValueValidate.MakeDevUid(pkt.DevType, pkt.DevID), pkt.UnitID, v.ChlID, Resp.TestId));
                     }
                 }
             }
@@ -440,7 +440,7 @@ namespace Network
 
             // A ZeroRecord of 0 means the field is not sent at all; no explicit zero goes out.
             if (prt.ZeroRecord != 0)
-                builder.RecordZeroTime = google.protobuf.UInt32Value.CreateBuilder().SetValue((uint)prt.ZeroRecord).Build();
+                builder.RecordZeroTime = google.protobuf.UInt32Value.CreateBuilder().SetValue(prt.ZeroRecord).Build();
 
             pkt.Proto = builder.Build();
 

@@ -300,7 +300,7 @@ namespace Network
                         chl.SvrIP = SvrIP;
                         chl.DevType = (DevType.type)cmdS85.DevType;
                         chl.DevID = cmdS85.DevID;
-                        chl.UnitID = (byte)0;
+                        chl.UnitID = 0;
                         chl.ChlID = (int)cc.ChNo;
 
                         listChl.Add(chl);

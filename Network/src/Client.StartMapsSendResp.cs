@@ -652,8 +652,8 @@ namespace Network
             // SendNextCmd runs before the result is checked, so the queued command is resolved for
             // both success and failure. The matching cmd provides the channel, step and parent
             // that are reported to the parent.
-            CmdToSvr cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.sendBarcode, (uint)resp.Result);
-            if (!ResultSuccess((int)resp.Result))
+            CmdToSvr cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.sendBarcode, resp.Result);
+            if (!ResultSuccess(resp.Result))
             {
                 base.SendMsgToParent(cmd, resp, NetEvent.type.failedSendBarcode, resp.Result, GetStartChl(cmd), GetStartStep(cmd), GetStartParent(cmd));
                 return;
@@ -676,8 +676,8 @@ namespace Network
 
             // Here both the barcode and the extra parameter A commands are passed to SendNextCmd
             // as completed by this reply.
-            CmdToSvr cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, new List<CmdToSvr.CmdType>() { CmdToSvr.CmdType.sendBarcode, CmdToSvr.CmdType.sendExcParaA }, (uint)resp.Result);
-            if (!ResultSuccess((int)resp.Result))
+            CmdToSvr cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, new List<CmdToSvr.CmdType>() { CmdToSvr.CmdType.sendBarcode, CmdToSvr.CmdType.sendExcParaA }, resp.Result);
+            if (!ResultSuccess(resp.Result))
             {
                 base.SendMsgToParent(cmd, resp, NetEvent.type.failedSendBarcode, resp.Result, GetStartChl(cmd), GetStartStep(cmd), GetStartParent(cmd));
                 return;
@@ -698,8 +698,8 @@ namespace Network
             LogDebug(string.Format("发送映射回应，{0}-{1}-{2}，result:{3}", (DevType.type)resp.DevType, resp.DevID, resp.UnitID, resp.Result));
 
             List<CmdToSvr.CmdType> listSendType = new List<CmdToSvr.CmdType>() { CmdToSvr.CmdType.sendBarcode, CmdToSvr.CmdType.sendMap };
-            CmdToSvr cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, listSendType, (uint)resp.Result);
-            if (!ResultSuccess((int)resp.Result))
+            CmdToSvr cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, listSendType, resp.Result);
+            if (!ResultSuccess(resp.Result))
             {
                 base.SendMsgToParent(cmd, resp, NetEvent.type.failedSendMap, resp.Result, GetStartChl(cmd), GetStartStep(cmd), GetStartParent(cmd));
                 return;
@@ -721,8 +721,8 @@ namespace Network
 
             // Aux and step replies pass sendBarcode as the completed command type, the same as the
             // barcode reply does.
-            CmdToSvr cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.sendBarcode, (uint)resp.Result);
-            if (!ResultSuccess((int)resp.Result))
+            CmdToSvr cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.sendBarcode, resp.Result);
+            if (!ResultSuccess(resp.Result))
             {
                 base.SendMsgToParent(cmd, resp, NetEvent.type.failedSendAux, resp.Result, GetStartChl(cmd), GetStartStep(cmd), GetStartParent(cmd));
                 return;
@@ -742,8 +742,8 @@ namespace Network
             }
             LogDebug(string.Format("发送工步信息回应，{0}-{1}-{2}-0x{3:X}，包序号:{4}，result:{5}", (DevType.type)resp.DevType, resp.DevID, resp.UnitID, resp.ChannelID, resp.Index, resp.Result));
 
-            CmdToSvr cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.sendBarcode, (uint)resp.Result);
-            if (!ResultSuccess((int)resp.Result))
+            CmdToSvr cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.sendBarcode, resp.Result);
+            if (!ResultSuccess(resp.Result))
             {
                 base.SendMsgToParent(cmd, resp, NetEvent.type.failedSendStep, resp.Result, GetStartChl(cmd), GetStartStep(cmd), GetStartParent(cmd));
                 return;
@@ -763,8 +763,8 @@ namespace Network
             }
             LogDebug(string.Format("发送工步信息回应，{0}-{1}-{2}-0x{3:X}，包序号:{4}，result:{5}", (DevType.type)resp.DevType, resp.DevID, resp.UnitID, resp.ChannelID, resp.Index, resp.Result));
 
-            CmdToSvr cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.sendBarcode, (uint)resp.Result);
-            if (!ResultSuccess((int)resp.Result))
+            CmdToSvr cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.sendBarcode, resp.Result);
+            if (!ResultSuccess(resp.Result))
             {
                 base.SendMsgToParent(cmd, resp, NetEvent.type.failedSendStep, resp.Result, GetStartChl(cmd), GetStartStep(cmd), GetStartParent(cmd));
                 return;

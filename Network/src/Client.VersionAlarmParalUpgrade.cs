@@ -173,7 +173,7 @@ namespace Network
             BTSCS.ProtocZaldemexVerEx proto = (BTSCS.ProtocZaldemexVerEx)cmd.Proto;
             BTSCS.ProtocZaldemexVerEx.Builder builder = proto.ToBuilder();
             builder.DevType = (int)devType;
-            builder.DevID = (int)sDevID;
+            builder.DevID = sDevID;
             cmd.Proto = builder.Build();
             LogDebug(string.Format("设备{0}-{1}发送获取非常规下位机版本信息", devType, sDevID));
             SendCmd(cmd);

@@ -176,7 +176,7 @@ namespace Network
                 SendMsgToParent_Fastest(NetEvent.type.CaliOk, respMain.DevType, respMain.DevID, 0,
                      milaviaMessage);
                 //发送下一条指令
-                SendNextCmd((Common.DevType.type)respMsg.DevType, respMsg.DevID, CmdToSvr.CmdType.SendMilaviaMsg, (uint)respMsg.Result);
+                SendNextCmd((Common.DevType.type)respMsg.DevType, respMsg.DevID, CmdToSvr.CmdType.SendMilaviaMsg, respMsg.Result);
             }
             catch (Exception ex)
             {
@@ -254,7 +254,7 @@ namespace Network
 
                 SendMsgToParent_Fastest(NetEvent.type.CaliOk, respMain.DevType, respMain.DevID, 0, milaviaMessage);
                 //发送下一条指令
-                SendNextCmd((Common.DevType.type)respMain.DevType, respMain.DevID, CmdToSvr.CmdType.SendMilaviaMsg, (uint)respMsg.Result);
+                SendNextCmd((Common.DevType.type)respMain.DevType, respMain.DevID, CmdToSvr.CmdType.SendMilaviaMsg, respMsg.Result);
             }
             catch (Exception ex)
             {

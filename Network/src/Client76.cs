@@ -57,14 +57,14 @@ namespace Network
                 {
                     protocObj.AddUnitChl(new UnitChl64Info.Builder
                     {
-                        UnitID= (int)listUnitChl[0].UnitID,
+                        UnitID= listUnitChl[0].UnitID,
                         ChlID= GetStartChl(listUnitChl, false),
                     }.Build());
                 }
 
                 // UnitCount must equal the number of entries just added, so it is set after the
                 // loop.
-                protocObj.UnitCount = (int)protocObj.UnitChlCount;
+                protocObj.UnitCount = protocObj.UnitChlCount;
 
                 protocObj.ReserveStopOpType =(int)action;
                 var buf = new List<byte>();
@@ -121,7 +121,7 @@ namespace Network
             var protocObj = ( (BTSCS.ProtocGetReserveStop82)cmd.Cmd.Proto ).ToBuilder( );
 
             protocObj.DevType = (int)chl.DevType;
-            protocObj.DevID = (int)chl.DevID;
+            protocObj.DevID = chl.DevID;
             protocObj.UnitID = chl.UnitID;
             protocObj.ChannelID= chl.ChlID;
             //每个辅助包GUID不一样
@@ -171,7 +171,7 @@ namespace Network
             var protocObj = ( (BTSCS.ProtocGetDevInfo)pkt.Proto ).ToBuilder( );
 
             protocObj.DevType = (int)devType;
-            protocObj.DevID = (int)sDevID;
+            protocObj.DevID = sDevID;
 
             pkt.Proto = protocObj.Build( );
 
@@ -230,7 +230,7 @@ namespace Network
             var protocObj = ( (BTSCS.ProtocSetDevInfo)pkt.Proto ).ToBuilder( );
 
             protocObj.DevType = (int)devType;
-            protocObj.DevID = (int)sDevID;
+            protocObj.DevID = sDevID;
             protocObj.Remark = Common.StrChg.UnicodeToUtf8Str( strRemark);
 
             pkt.Proto = protocObj.Build( );
@@ -273,7 +273,7 @@ namespace Network
             var protocObj = ((BTSCS.ProtocFlushDf)pkt.Proto).ToBuilder();
 
             protocObj.DevType = (int)devType;
-            protocObj.DevID = (int)sDevID;
+            protocObj.DevID = sDevID;
 
             pkt.Proto = protocObj.Build();
 
@@ -377,7 +377,7 @@ namespace Network
             var protocObj = ( (BTSCS.ProtocLighten81)pkt.Proto ).ToBuilder( );
 
             protocObj.DevType = (int)listChl[0].DevType;
-            protocObj.DevID = (int)listChl[0].DevID;
+            protocObj.DevID = listChl[0].DevID;
             string strChl = string.Empty;
 
             foreach (var listUnitChl in list)

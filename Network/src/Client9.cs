@@ -1028,7 +1028,7 @@ namespace Network
                 _listChl.Add(dev);
             }
             LogHit(string.Format("更新设备状态,设备类型:{0},设备号{1},是否在线{2}", dev.DevType, dev.DevID, dev.IsOnline));
-            uint nUid = ValueValidate.MakeDevUid((byte)dev.DevType, (int)dev.DevID);
+            uint nUid = ValueValidate.MakeDevUid((byte)dev.DevType, dev.DevID);
             // An existing key is overwritten, so the newest Device instance replaces the one that
             // LookForDev returns.
             _dicDev[nUid] = dev;
@@ -1074,7 +1074,7 @@ namespace Network
             int nCount = 0;
             //需要先更新通道和工步信息,再上报界面，否则刷新界面的时候，读取不到通道所对应的工步信息
             List<Channel> listChl = new List<Channel>();
-            dev.Version = (ushort)resp.DevVer;
+            dev.Version = resp.DevVer;
             dev.ListGarvimex.Clear();
             // This empties the aux-channel map for every device, not only the one in this
             // response. Other devices' aux lists stay empty until their own select response
@@ -1111,8 +1111,8 @@ namespace Network
                             chl.DevType = DevType.type.BTS9Vir;
                             chl.DevID = (ushort)resp.DevInfo.DevID;
                             chl.UnitID = chlInfo.Chl.UnitID;
-                            chl.ChlID = (int)chlInfo.Chl.RealChlID;
-                            chl.RealChlID = (int)chlInfo.Chl.RealChlID;
+                            chl.ChlID = chlInfo.Chl.RealChlID;
+                            chl.RealChlID = chlInfo.Chl.RealChlID;
                             chl.IsOnline = item.IsOnline;
                             chl.IsZaldemexOnline = item.IsOnline;
                             chl.GarvimexNuid = chlInfo.Chl.GarvimexNuid;
@@ -1140,14 +1140,14 @@ namespace Network
                             // in the low half, each cut to 16 bits.
                             uint keyLockID =
                                 ValueValidate.MakeUint32(
-                                (ushort)(chl.UnitID),
+                                chl.UnitID,
                                 (ushort)chl.ChlID);
                             if (dicLockChl.ContainsKey(keyLockID))
                             {
                                 chl.LockInfo = dicLockChl[keyLockID];
                             }
                             uint unitChl = ValueValidate.MakeUnitChl(
-                                (uint)chl.UnitID, (uint)chl.ChlID);
+                                chl.UnitID, (uint)chl.ChlID);
                             dicChl[unitChl] = chl;
                             dicChlIDChl[chl.RealChlID] = chl;
                             // The old channel is found through _dicChls. That map is still the
@@ -1201,10 +1201,10 @@ namespace Network
                         auxChl.DevType = DevType.type.BTS9Vir;
                         auxChl.DevID = (ushort)resp.DevInfo.DevID;
                         auxChl.UnitID = chlInfo.Chl.UnitID;
-                        auxChl.ChlID = (int)chlInfo.Chl.RealChlID;
+                        auxChl.ChlID = chlInfo.Chl.RealChlID;
                         auxChl.AuxMapUnitID = chlInfo.Chl.ChlRow;
                         auxChl.AuxMapChlID = chlInfo.Chl.ChlCol;
-                        auxChl.RealChlID = (int)chlInfo.Chl.RealChlID;
+                        auxChl.RealChlID = chlInfo.Chl.RealChlID;
 
                         auxChl.IsOnline = item.IsOnline;
                         auxChl.IsZaldemexOnline = item.IsOnline;
@@ -1260,7 +1260,7 @@ namespace Network
                 PackRtDataItem rt =
                     resp.ListRt[i];
                 Channel chl =
-                    LookForChl(rt.DevNuid, rt.UnitID, (int)rt.ChlID);
+                    LookForChl(rt.DevNuid, rt.UnitID, rt.ChlID);
                 if (chl == null)
                 {
                     //20150509
@@ -1286,8 +1286,8 @@ namespace Network
                     chl.WorkStatus = new WorkStatus(rt.WorkStatus);
                     // StepTime is in seconds and StepTimeNs in nanoseconds, and the result is in
                     // milliseconds. For example, 12 s and 345,000,000 ns give 12345.
-                    chl.TestTime = (ulong)(rt.StepTime * 1000 + rt.StepTimeNs / 1000000);
-                    chl.CurrStepRange = (float)rt.CurrStepRange;
+                    chl.TestTime = rt.StepTime * 1000 + rt.StepTimeNs / 1000000;
+                    chl.CurrStepRange = rt.CurrStepRange;
                     chl.PrtCode = rt.PrtCode;
                     chl.WarningCode = rt.WarningCode;
                     chl.RtTestID = rt.TestID;

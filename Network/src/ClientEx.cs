@@ -442,7 +442,7 @@ namespace Network
         {
             // Command code 208 is 0xd0, and its reply arrives as 0x80d0, which OnRespDelSelectDev
             // handles.
-            PacketProto packetProto = new PacketProto((ushort)208, ProtocDeleteSelectVirtualDevID.DefaultInstance);
+            PacketProto packetProto = new PacketProto(208, ProtocDeleteSelectVirtualDevID.DefaultInstance);
             ProtocDeleteSelectVirtualDevID.Builder proto = ((ProtocDeleteSelectVirtualDevID)packetProto.Proto).ToBuilder();
 
             // Every field is set to zero, with no device count, type or ID.
@@ -580,7 +580,7 @@ namespace Network
                 CmdGetChlView sendCmdGetChlView = sendCmd as CmdGetChlView;
                 // On failure, only a request that has a parent is told about it. A request without
                 // a parent ends quietly here.
-                if (!ResultSuccess((int)packetGetChlViewResp.Result))
+                if (!ResultSuccess(packetGetChlViewResp.Result))
                 {
                     if (sendCmdGetChlView.Parent != null)
                     {
@@ -729,7 +729,7 @@ namespace Network
                 packetSetChlMapDbResp.DevID, CmdToSvr.CmdType.SetChlMapToDb, packetSetChlMapDbResp.Result);
 
             // The outcome is reported for both success and failure.
-            if (!ResultSuccess((int)packetSetChlMapDbResp.Result))
+            if (!ResultSuccess(packetSetChlMapDbResp.Result))
             {
                 SendMsgToParent(sendCmd, packetSetChlMapDbResp, NetEvent.type.failedSetMapDb,
                                 packetSetChlMapDbResp.Result, 0, 0);
@@ -752,7 +752,7 @@ namespace Network
             PacketProto packetProto = new PacketProto(221, ProtocSetMapToDBEx.DefaultInstance);
             ProtocSetMapToDBEx.Builder proto = ((ProtocSetMapToDBEx)packetProto.Proto).ToBuilder();
             proto.DevType = (int) devType;
-            proto.DevID = (int)sDevID;         
+            proto.DevID = sDevID;         
             proto.AddRangeChlMapInfo(listChlMap);
             packetProto.Proto = proto.Build();
 
@@ -774,7 +774,7 @@ namespace Network
                 packetProtoResp.DevID, packetProtoResp.Result));
 
             // Only failures are reported here. Either way, the device is refreshed afterwards.
-            if (!ResultSuccess((int)packetProtoResp.Result))
+            if (!ResultSuccess(packetProtoResp.Result))
             {
                 SendMsgToParent(null, packetProtoResp, NetEvent.type.failedSetMapDb,
                                 packetProtoResp.Result, 0, 0);
@@ -859,11 +859,11 @@ namespace Network
             // instead: 0xfd when stopping paused channels is not allowed, 0 when it is.
             if (!bAllowStopWhenPause)
             {
-                packetStop.UnitID = (byte)(0xfd);
+                packetStop.UnitID = 0xfd;
             }
             else
             {
-                packetStop.UnitID = (byte)0;
+                packetStop.UnitID = 0;
             }
             packetStop.ChannelID = 0;
 
@@ -896,7 +896,7 @@ namespace Network
                 // move.
                 sendCmd = SendNextCmd((DevType.type)packetStopResp.DevType, packetStopResp.DevID,
                                       CmdToSvr.CmdType.Move, 0);
-                if (!ResultSuccess((int)packetStopResp.Result))
+                if (!ResultSuccess(packetStopResp.Result))
                 {
                     SendMsgToParent(sendCmd, packetStopResp,
                         NetEvent.type.failedMove, packetStopResp.Result, 0, 0);

@@ -81,7 +81,7 @@ namespace Network
 			}
 			dev.ListGarvimexFunc = listGarvimexFunc;
 
-			uint devID = ValueValidate.MakeDevUid(resp.DevType, (int)(resp.DevID));
+			uint devID = ValueValidate.MakeDevUid(resp.DevType, resp.DevID);
 
 			bool bIsMilaviaTool = false;
 
@@ -182,7 +182,7 @@ namespace Network
 
 						// The barcode and lock files are keyed by unit and channel number packed
 						// together, with unit 0 here.
-						var id = ValueValidate.MakeUint32((ushort)chl.UnitID, (ushort)chl.ChlID);
+						var id = ValueValidate.MakeUint32(chl.UnitID, (ushort)chl.ChlID);
 						if (dicBarcode.ContainsKey(id))
 						{
 							chl.Barcode = dicBarcode[id].Item1;
@@ -240,7 +240,7 @@ namespace Network
 			//添加辅助通道
 			foreach (var mapInfo in subData.DeviceInfo.AuxChlMapList)
 			{
-				uint grp = ValueValidate.MakeUnitChl(0, (uint)mapInfo.MainChlID);
+				uint grp = ValueValidate.MakeUnitChl(0, mapInfo.MainChlID);
 
 				//查找对应主通道
 				if (dicChl.ContainsKey(grp))
@@ -609,7 +609,7 @@ namespace Network
 					chl.DCap = SystemUnit.ToBaseValue(subChl.DchgCap, Unit.UnitIndex.Qs);
 					chl.CEng = SystemUnit.ToBaseValue(subChl.ChgEnergy, Unit.UnitIndex.Ws);
 					chl.DEng = SystemUnit.ToBaseValue(subChl.DchgEEnergy, Unit.UnitIndex.Ws);
-					chl.CurrStepRange = (float)((int)(subChl.CurRange));
+					chl.CurrStepRange = (int)(subChl.CurRange);
 					chl.PrtCode = subChl.LogInfo;
 					chl.PrtValue = subChl.LogValueList.ToArray();
 					chl.TotalTime = subChl.TotolRunTime;
@@ -678,7 +678,7 @@ namespace Network
 
 						auxChl.PlusAuxMap = auxGroup.Count() + 1;
 
-						uint devID = ValueValidate.MakeDevUid(resp.DevType, (int)resp.DevID);
+						uint devID = ValueValidate.MakeDevUid(resp.DevType, resp.DevID);
 						uint chlID = ValueValidate.MakeUnitChl(0, rtDataInfo.ChNo);
 
 						// Goes through _dicChls rather than chl. This assumes the channel found

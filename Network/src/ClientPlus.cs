@@ -42,7 +42,7 @@ namespace Network
             if (dev == null)
             {
                 LogErr($"SendHisContinue 查找设备{chl.DevType}-{chl.DevID}失败");
-                return ((uint)(0));
+                return 0;
             }
 
             var builderLastDf = TProtoOneDf.CreateBuilder();
@@ -66,7 +66,7 @@ namespace Network
 
                 builderLastDf.MainData = (builerMainData.Build());
 
-                builderRunInfo.StepSwitchNum = ((uint)(ndcLastDf.StepChgCount()));
+                builderRunInfo.StepSwitchNum = ndcLastDf.StepChgCount();
                 builderRunInfo.AllRunTime = ndcLastDf.TotalTime();
                 // RealTime is whole seconds since 1970-01-01, taken from ATime() without any time
                 // zone conversion. For example, an ATime of 1970-01-02 00:00:00 gives 86400.
@@ -320,7 +320,7 @@ namespace Network
             }
             // The cast suggests the MySQL status field type differs from the int field it is
             // stored in.
-            _svrMysqlStatus = (int)respHeart.MysqlStatus;
+            _svrMysqlStatus = respHeart.MysqlStatus;
 
             _dbRoot = respHeart.DbRoot;
             _dbFreeDisk = respHeart.DbRootFreeDisk;

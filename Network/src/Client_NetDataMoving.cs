@@ -135,7 +135,7 @@ namespace Network
                     }
                     // This is the inverse of the bitmask mapping above, so it gives the 1-based
                     // unit number. For example, real channel 21 gives 21/8+1 = 3.
-                    uint group_No = (uint)(chlMap.RealChlID / 8) + 1; //电流档位信息组号
+                    uint group_No = chlMap.RealChlID / 8 + 1; //电流档位信息组号
 
                     if (dicZaldemexInfo.ContainsKey(group_No))
                     {
@@ -150,7 +150,7 @@ namespace Network
                     chl.Index = index++;
                     // This key must be built the same way as the keys in the temp barcode and lock
                     // files, or the saved barcode and lock data will not be found.
-                    uint key = Common.ValueValidate.MakeUint32((ushort)chl.UnitID, (ushort)chl.ChlID);
+                    uint key = Common.ValueValidate.MakeUint32(chl.UnitID, (ushort)chl.ChlID);
                     if (barcodeDic.ContainsKey(key))
                     {
                         chl.Barcode = barcodeDic[key].Item1;
@@ -162,7 +162,7 @@ namespace Network
                         chl.LockInfo = lockInfoDic[key];
                     }
 
-                    uint unitChl = Common.ValueValidate.MakeUnitChl((uint)chl.UnitID, (uint)chl.ChlID);
+                    uint unitChl = Common.ValueValidate.MakeUnitChl(chl.UnitID, (uint)chl.ChlID);
                     dicChl[unitChl] = chl;
                     dicChlBaseTemp[chl.RealChlID] = chl;
 
@@ -225,7 +225,7 @@ namespace Network
                         {
                             auxChl.IsZaldemexOnline = true;
                         }
-                        uint group_No = (uint)(chlMap.RealChlID / 8) + 1;
+                        uint group_No = chlMap.RealChlID / 8 + 1;
                         if (dicZaldemexInfo.ContainsKey(group_No))
                         {
                             auxChl.VoltRange = Common.BTS.ToUInt32(dicZaldemexInfo[group_No].VolRange);
@@ -550,7 +550,7 @@ namespace Network
             foreach (List<Common.Channel> listc in list)
             {
                 BTSCS.PacketSendStep80.StartChl puStart = new BTSCS.PacketSendStep80.StartChl();
-                puStart.btUnitID = (byte)listc[0].UnitID;
+                puStart.btUnitID = listc[0].UnitID;
                 puStart.nChlID = (UInt32)GetStartChl(listc, true);
                 cmd.ListStartChl.Add(puStart);
             }

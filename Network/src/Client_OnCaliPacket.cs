@@ -29,7 +29,7 @@ namespace Network
         /// </summary>
         public CaliChannel GetMilaviaChannel(DevType.type devType, UInt16 sDevID, Int32 nChlRealIndex)
         {
-            uint devUid = ValueValidate.MakeDevUid((byte)devType, (int)(sDevID));
+            uint devUid = ValueValidate.MakeDevUid((byte)devType, sDevID);
             if (!_dicChlRealMilavia.ContainsKey(devUid))
             {
                 _dicChlRealMilavia[devUid] = new Dictionary<int, CaliChannel>();
@@ -49,7 +49,7 @@ namespace Network
 
         public CaliChannel GetMilaviaChannel(MilaviaBox box, Int32 nChlIndex)
         {
-            uint devUid = ValueValidate.MakeDevUid((byte)box.DevType, (int)(box.DevID));
+            uint devUid = ValueValidate.MakeDevUid((byte)box.DevType, box.DevID);
             if (!_dicChlRealMilavia.ContainsKey(devUid))
             {
                 _dicChlRealMilavia[devUid] = new Dictionary<int, CaliChannel>();
@@ -72,7 +72,7 @@ namespace Network
         /// </summary>
         public MilaviaBox GetMilaviaBox(DevType.type devType, UInt16 sDevID, Int32 nZaldemexIndex)
         {
-            uint devUid = ValueValidate.MakeDevUid((byte)devType, (int)(sDevID));
+            uint devUid = ValueValidate.MakeDevUid((byte)devType, sDevID);
             if (!_dicZaldemexMilaviaBox.ContainsKey(devUid))
             {
                 _dicZaldemexMilaviaBox[devUid] = new Dictionary<int, MilaviaBox>();
@@ -130,7 +130,7 @@ namespace Network
             List<MilaviaBox> listMilaviaBox = new List<MilaviaBox>();
             try
             {
-                uint devUid = ValueValidate.MakeDevUid((byte)devType, (int)sDevID);
+                uint devUid = ValueValidate.MakeDevUid((byte)devType, sDevID);
                 if (!_dicZaldemexMilaviaBox.ContainsKey(devUid))
                 {
                     return listMilaviaBox;
@@ -189,7 +189,7 @@ namespace Network
                     ProtocCali.Builder builder = (cmd.Cmd.Proto as ProtocCali).ToBuilder();
                     builder.CaliValue = ByteString.CopyFrom(listBuf.ToArray());
                     builder.DevType = (int)devType;
-                    builder.DevID = (int)sDevID;
+                    builder.DevID = sDevID;
                     cmd.Cmd.Proto = builder.Build();
                 }
 

@@ -366,7 +366,7 @@ namespace Network
             {
                 LogHit("解压成功");
             }
-            SendMsgToParent(NetEvent.type.msg1, 0, 0, 0, _decodeBuf.Take((int)nlen).ToArray(), (uint)nlen, 0); // a copy: the events go out later, after the next package reused the buffer
+            SendMsgToParent(NetEvent.type.msg1, 0, 0, 0, _decodeBuf.Take((int)nlen).ToArray(), nlen, 0); // a copy: the events go out later, after the next package reused the buffer
 
             hobject.Free();
             hobject1.Free();

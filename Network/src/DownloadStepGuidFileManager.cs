@@ -1176,28 +1176,28 @@ namespace Network
             else if (buf.Count() == 2)
             {
                 return (Int16)(0 |
-                    ((Int16)(((Byte)(buf[0])) << 0)) |
-                    ((Int16)(((Byte)(buf[1])) << 8)));
+                    ((Int16)(buf[0] << 0)) |
+                    ((Int16)(buf[1] << 8)));
             }
             else if (buf.Count() == 4)
             {
-                return (Int32)(0 |
-                    ((Int32)(((Byte)(buf[0])) << 0)) |
-                    ((Int32)(((Byte)(buf[1])) << 8)) |
-                    ((Int32)(((Byte)(buf[2])) << 16)) |
-                    ((Int32)(((Byte)(buf[3])) << 24)));
+                return 0 |
+                    buf[0] << 0 |
+                    buf[1] << 8 |
+                    buf[2] << 16 |
+                    buf[3] << 24;
             }
             else if (buf.Count() == 8)
             {
-                return (Int64)(0 |
-                    ((Int64)((Byte)(buf[0])) << 0) |
-                    ((Int64)((Byte)(buf[1])) << 8) |
-                    ((Int64)((Byte)(buf[2])) << 16) |
-                    ((Int64)((Byte)(buf[3])) << 24) |
-                    ((Int64)((Byte)(buf[4])) << 32) |
-                    ((Int64)((Byte)(buf[5])) << 40) |
-                    ((Int64)((Byte)(buf[6])) << 48) |
-                    ((Int64)((Byte)(buf[7])) << 56));
+                return 0 |
+                    ((Int64)buf[0] << 0) |
+                    ((Int64)buf[1] << 8) |
+                    ((Int64)buf[2] << 16) |
+                    ((Int64)buf[3] << 24) |
+                    ((Int64)buf[4] << 32) |
+                    ((Int64)buf[5] << 40) |
+                    ((Int64)buf[6] << 48) |
+                    ((Int64)buf[7] << 56);
             }
             return 0;
         }
@@ -1279,14 +1279,14 @@ namespace Network
                 // The unit that is written is the target unit when a real unit is given. This
                 // matches the conversion done in SaveGuidFileToDisk.
                 if (resp.RealTimeUnit != 0) sw.WriteLine(resp.RealTimeUnit - 1);
-                else sw.WriteLine((int)resp.TimeUnit);
+                else sw.WriteLine(resp.TimeUnit);
                 if (resp.RealValueUnit != 0)
                     sw.WriteLine(resp.RealValueUnit - 1);
                 else
-                    sw.WriteLine((int)resp.ValueUnit);
-                sw.WriteLine((int)resp.IndexLen);
-                sw.WriteLine((int)resp.TimeLen);
-                sw.WriteLine((int)resp.ValueLen);
+                    sw.WriteLine(resp.ValueUnit);
+                sw.WriteLine(resp.IndexLen);
+                sw.WriteLine(resp.TimeLen);
+                sw.WriteLine(resp.ValueLen);
                 String path = StrChg.ByteToStr(resp.ListSimPath.ToArray(), true);
                 if (DevType.IsPlus(Chl.DevType))
                 {
@@ -1304,7 +1304,7 @@ namespace Network
                 {
                     sw.WriteLine();
                 }
-                sw.WriteLine((int)resp.TimeType);
+                sw.WriteLine(resp.TimeType);
                 // This description line is the eighth line, which LoadTempSimFile skips before
                 // counting data rows.
                 sw.WriteLine("First line: TimeUnit ,Second line: ValueUnit ,Third line: IndexLength ,Fourth line: TimeLength ,Fifth line: ValueLength ,Sixth line: SimFilePath ,Seventh line: TimeType");

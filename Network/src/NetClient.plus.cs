@@ -122,7 +122,7 @@ namespace Network
                 // to share them, and only the channel IDs are taken from the rest.
                 btCrashShelfBui.ThermostatID = (uint)listMap[0].ThermostatID;
                 btCrashShelfBui.FloorID = (uint)listMap[0].FloorID;
-                btCrashShelfBui.DevType = (uint)(0);
+                btCrashShelfBui.DevType = 0;
                 string strChl = string.Empty;
                 foreach (var map in listMap)
                 {
@@ -515,7 +515,7 @@ namespace Network
                 LogErr(string.Format("获取发送DBC回应解包失败"));
                 return;
             }
-            if (ResultSuccess((int)resp.Result))
+            if (ResultSuccess(resp.Result))
             {
                 LogDebug(string.Format("写入发送DBC信息回应，{0}-{1}-{2},result:{3}",
                     (DevType.type)resp.DevType, resp.DevID, resp.UnitID, resp.Result));

@@ -227,7 +227,7 @@ namespace Network
 
             for (int i = 0; i < 4; i++)
             {
-                if (listBuf[i] != (byte)0x55)
+                if (listBuf[i] != 0x55)
                 {
                     //常头字节不为0x55
                     return false;

@@ -120,7 +120,7 @@ namespace Network
             box.LogicChannelNum = resp.LogicChannelNum;
             // The byte copy truncates counts above 255. The loop below still uses the full
             // LogicChannelNum.
-            box.btLogicChlNum = (byte)resp.LogicChannelNum;
+            box.btLogicChlNum = resp.LogicChannelNum;
             for (int i = 0; i < box.LogicChannelNum; i++)
             {
                 // Called only for its side effect of creating the per-channel entries
@@ -421,10 +421,10 @@ namespace Network
             List<ushort> lstIDOnlie = new List<ushort>();
             foreach (var item in resp.ListDevInfo)
             {
-                UpdateDevice(resp.DevType, (ushort)item.DevID, item.Version, item.Status, true);//更新设备状态
+                UpdateDevice(resp.DevType, item.DevID, item.Version, item.Status, true);//更新设备状态
                 if (item.Status == 1)
                 {
-                    lstIDOnlie.Add((ushort)item.DevID);
+                    lstIDOnlie.Add(item.DevID);
                     SelectDev((DevType.type)resp.DevType, item.DevID);
                 }
             }
@@ -484,7 +484,7 @@ namespace Network
             {
                 LogHit(string.Format("更新设备状态,设备类型:{0},设备号{1},是否在线{2}", (DevType.type)btDevType, sDevID, dev.IsOnline));
             }
-            uint devUid = ValueValidate.MakeDevUid((byte)dev.DevType, (int)dev.DevID);
+            uint devUid = ValueValidate.MakeDevUid((byte)dev.DevType, dev.DevID);
             _dicDev[devUid] = dev;
             SendMsgToParent(NetEvent.type.updateDev, btDevType, sDevID, 0, dev.IsOnline, 0, 0);
             if (dev.IsOnline)
@@ -636,13 +636,13 @@ namespace Network
                     chl.DevType = (DevType.type)resp.DevType;
                     chl.DevID = resp.DevID;
                     chl.UnitID = chlMap.SubDevID;
-                    chl.ChlID = (int)chlMap.MainChlMap;
-                    chl.RealChlID = (int)chlMap.RealChlID;
+                    chl.ChlID = chlMap.MainChlMap;
+                    chl.RealChlID = chlMap.RealChlID;
                     chl.IsOnline = dev.IsOnline;
                     // Index follows main-channel order in the reply, from zero. Aux entries do not
                     // advance it.
                     chl.Index = channelCount++;
-                    uint chlUid = ValueValidate.MakeUint32((ushort)chl.UnitID, (ushort)chl.ChlID);
+                    uint chlUid = ValueValidate.MakeUint32(chl.UnitID, (ushort)chl.ChlID);
                     if (dicBarAndLoc.ContainsKey(chlUid))
                     {
                         chl.Barcode = dicBarAndLoc[chlUid].Item1;
@@ -697,9 +697,9 @@ namespace Network
                         chl.DevType = (DevType.type)resp.DevType;
                         chl.DevID = resp.DevID;
                         chl.UnitID = chlMap.SubDevID;
-                        chl.ChlID = (int)chlMap.MainChlMap;
-                        chl.AuxID = (int)chlMap.AuxChlMap;
-                        chl.RealChlID = (int)chlMap.RealChlID;
+                        chl.ChlID = chlMap.MainChlMap;
+                        chl.AuxID = chlMap.AuxChlMap;
+                        chl.RealChlID = chlMap.RealChlID;
                         chl.ChlType = (ChlType.type)chlMap.ChlType;
                         // The lookup always passes undefine and 0, whatever ChlType this entry
                         // has.
@@ -731,10 +731,10 @@ namespace Network
             // The old maps are cleared only after state has been copied from them. Moving this
             // earlier would reset every channel's live values.
             ClearDevMap(resp.DevType, resp.DevID);
-            uint devUid = ValueValidate.MakeDevUid(resp.DevType, (int)resp.DevID);
+            uint devUid = ValueValidate.MakeDevUid(resp.DevType, resp.DevID);
             foreach (var chl in lstPrepareChl)
             {
-                uint chlKey = ValueValidate.MakeUnitChl((uint)chl.UnitID, (uint)chl.ChlID);
+                uint chlKey = ValueValidate.MakeUnitChl(chl.UnitID, (uint)chl.ChlID);
                 // These per-device dictionaries are assumed to exist after ClearDevMap. The
                 // rebuilt channels are then indexed by unit/channel key and by real channel ID,
                 // including aux channels.

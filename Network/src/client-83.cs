@@ -36,7 +36,7 @@ namespace Network
             CmdToSvr cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.CmdResetStep, resp.Result);
             // Only failures raise the reset event here; success is reported through the
             // special-continue reply.
-            if (!ResultSuccess((int)resp.Result))
+            if (!ResultSuccess(resp.Result))
             {
                 SendEventResetStep(GetResetParent(cmd), resp.DevType, resp.DevID, resp.UnitID, procResp.ChlID, resp.Result, null, null);
             }
@@ -51,7 +51,7 @@ namespace Network
             }
             LogDebug(string.Format("发送重置工步指令回应，{0}-{1}-{2}-{3} GUID:{4}，result:{5}", (DevType.type)resp.DevType, resp.DevID, resp.UnitID, resp.ChlID, StrChg.BufToStr16(resp.Guid, false), resp.Result));
             CmdToSvr cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.CmdResetStep, resp.Result);
-            if (!ResultSuccess((int)resp.Result))
+            if (!ResultSuccess(resp.Result))
             {
                 SendEventResetStep(GetResetParent(cmd), resp.DevType, resp.DevID, resp.UnitID, resp.ChlID, resp.Result, null, null);
             }
@@ -81,7 +81,7 @@ namespace Network
                 CmdToSvr.CmdType.CmdUpgradeMove
             };
             CmdToSvr getCmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, cmdTypes, resp.Result);
-            if (!ResultSuccess((int)resp.Result))
+            if (!ResultSuccess(resp.Result))
             {
                 // The failure event depends on the continuation kind: main or back continue
                 // reports a reset-step failure, cycle kinds report a failed move, and back upgrade
@@ -220,7 +220,7 @@ namespace Network
             }
             LogDebug(string.Format("发送拷贝迁移通道映射回应，{0}-{1} GUID:{2}，result:{3}", (DevType.type)resp.DevType, resp.DevID, StrChg.BufToStr16(resp.Guid, false), resp.Result));
             CmdToSvr cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.CmdMove, resp.Result);
-            if (!ResultSuccess((int)resp.Result))
+            if (!ResultSuccess(resp.Result))
             {
                 SendMsgToParent(cmd, resp, NetEvent.type.failedMove, resp.Result, 0, 0, null, null);
                 return;
@@ -239,7 +239,7 @@ namespace Network
             }
             LogDebug(string.Format("发送删除被迁移通道映射回应，{0}-{1} GUID:{2}，result:{3}", (DevType.type)resp.DevType, resp.DevID, StrChg.BufToStr16(resp.Guid, false), resp.Result));
             CmdToSvr cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, CmdToSvr.CmdType.CmdMove, resp.Result);
-            if (!ResultSuccess((int)resp.Result))
+            if (!ResultSuccess(resp.Result))
             {
                 SendMsgToParent(cmd, resp, NetEvent.type.failedMove, resp.Result, 0, 0, null, null);
                 return;
@@ -261,7 +261,7 @@ namespace Network
                 CmdToSvr.CmdType.CmdUpgradeMove
             };
             CmdToSvr cmd = SendNextCmd((DevType.type)resp.DevType, resp.DevID, cmdTypes, resp.Result);
-            if (!ResultSuccess((int)resp.Result))
+            if (!ResultSuccess(resp.Result))
             {
                 if (cmd != null && cmd.CurrCmdType == CmdToSvr.CmdType.CmdUpgradeMove)
                 {
