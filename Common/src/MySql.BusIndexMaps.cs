@@ -50,8 +50,8 @@ namespace Common
                 {
                     List<int> listTmp = new List<int>();
                     uint uiDevUid = Sql.ParseUInt32(dt, index, "dev_uid");
-                    listTmp.Add((int)ValueValidate.GetDevTypeFromDevUid(uiDevUid));
-                    listTmp.Add((int)ValueValidate.GetDevIDFromDevUid(uiDevUid));
+                    listTmp.Add(ValueValidate.GetDevTypeFromDevUid(uiDevUid));
+                    listTmp.Add(ValueValidate.GetDevIDFromDevUid(uiDevUid));
                     listTmp.Add(Sql.ParseByte(dt, index, "unit_id"));
                     listTmp.Add(Sql.ParseInt32(dt, index, "chl_id"));
                     // Each array is [device type, device ID, unit_id, chl_id], in that fixed

@@ -633,7 +633,7 @@ namespace Common
                     return;
                 }
                 //根据时间戳(历史表的ndctime和h_chlinfo的time_stamp)找到表名和序号
-                uint nTestId = GetCurrTestID(strIP, btDevType, (int)sDevID, (int)btUnitID, nChlID);
+                uint nTestId = GetCurrTestID(strIP, btDevType, sDevID, btUnitID, nChlID);
                 DateTime beginTime = GetStartDateTime(strIP, btDevType, sDevID, btUnitID, nChlID, nTestId);
 
                 // GetStartDateTime returns default(DateTime), with year 1, when no start time is
@@ -684,7 +684,7 @@ namespace Common
 
                 // Replaces the caller's ListChlTestID, so only this channel gets the write.
                 xmlInfo.ListChlTestID = new List<Tuple<uint, uint, int, uint>>();
-                xmlInfo.ListChlTestID.Add(new Tuple<uint, uint, int, uint>(ValueValidate.MakeDevUid(btDevType, sDevID), (uint)btUnitID, nChlID, nTestId));
+                xmlInfo.ListChlTestID.Add(new Tuple<uint, uint, int, uint>(ValueValidate.MakeDevUid(btDevType, sDevID), btUnitID, nChlID, nTestId));
                 if (string.IsNullOrWhiteSpace(xmlInfo.StepName) && !string.IsNullOrWhiteSpace(strStepName)) xmlInfo.StepName = strStepName;
                 UpdateXmlInfo(xmlInfo, strAdapterInfo, strAdapterDf, strIP, btDevType, sDevID, btUnitID, strRealTableName, nModifyId);
             }
@@ -719,7 +719,7 @@ namespace Common
                 // A test ID of 0 means the channel's current test.
                 if (nTestID == 0)
                 {
-                    nTestID = GetCurrTestID(strIP, btDevType, (int)sDevID, (int)btUnitID, nChlID);
+                    nTestID = GetCurrTestID(strIP, btDevType, sDevID, btUnitID, nChlID);
                 }
                 //根据时间戳(历史表的ndctime和h_chlinfo的time_stamp)找到表名和序号
                 DateTime beginTime = GetStartDateTime(strIP, btDevType, sDevID, btUnitID, nChlID, nTestID);
@@ -764,7 +764,7 @@ namespace Common
                         info.AdapterXmlInfo = Sql.ParseStr(dv, nModifyId, ConstData.BTDB.FIELD.ADAPTER_INFO);
                         info.AdapterMapXmlInfo = Sql.ParseStr(dv, nModifyId, ConstData.BTDB.FIELD.ADAPTER_DF);
                         info.ListChlTestID = new List<Tuple<uint, uint, int, uint>>();
-                        info.ListChlTestID.Add(new Tuple<uint, uint, int, uint>(ValueValidate.MakeDevUid(btDevType, sDevID), (uint)btUnitID, nChlID, nTestID));
+                        info.ListChlTestID.Add(new Tuple<uint, uint, int, uint>(ValueValidate.MakeDevUid(btDevType, sDevID), btUnitID, nChlID, nTestID));
                         break;
                     }
                 }
@@ -803,7 +803,7 @@ namespace Common
 
                 if (nTestID == 0)
                 {
-                    nTestID = GetCurrTestID(strIP, btDevType, (int)sDevID, (int)btUnitID, nChlID);
+                    nTestID = GetCurrTestID(strIP, btDevType, sDevID, btUnitID, nChlID);
                 }
                 //根据时间戳(历史表的ndctime和h_chlinfo的time_stamp)找到表名和序号
                 DateTime beginTime = GetStartDateTime(strIP, btDevType, sDevID, btUnitID, nChlID, nTestID);

@@ -369,7 +369,7 @@ namespace Common
 
         public static string LookForTableName(string strSvrIP, Channel chl, uint nTestID)
         {
-            return LookForTableName(strSvrIP, chl.DevType, (int)chl.DevID, (int)chl.UnitID, chl.ChlID, nTestID);
+            return LookForTableName(strSvrIP, chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, nTestID);
         }
 
         public static string LookForTableName(string strSvrIP, DevType.type devType, int nDevID, int nUnitID, int nChlID, uint nTestID)
@@ -625,7 +625,7 @@ namespace Common
                 }
                 if (0 == nTestID)
                 {
-                    nTestID = GetCurrTestID(chl.SvrIP, (byte)chl.DevType, (int)chl.DevID, (int)chl.UnitID, chl.ChlID);
+                    nTestID = GetCurrTestID(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID);
                 }
 
                 string sqlSelect = "select * from h_bts_step_move where move_dev_uid = " + chl.DevUid + " and move_unit_id = "

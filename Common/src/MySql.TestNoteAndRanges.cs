@@ -682,7 +682,7 @@ namespace Common
                     uint r = 0;
                     if (uint.TryParse(rs[i], out r))
                     {
-                        ranges.Add((float)r);
+                        ranges.Add(r);
                     }
                 }
             }

@@ -50,7 +50,7 @@ namespace Common
         /// <returns>通道的当前测试ID</returns>
         public static UInt32 GetCurrTestID(Channel chl)
         {
-            return GetCurrTestID(chl.SvrIP, (byte)chl.DevType, (int)chl.DevID, (int)chl.UnitID, chl.ChlID);
+            return GetCurrTestID(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID);
         }
         /// <summary>
         /// 获取设备的最大testid
@@ -131,7 +131,7 @@ namespace Common
             if (nTestID == 0) { strSql += " bts613_step "; }
             else if (GetSvrVersion(strSvrIP, false) >= Version.ServerVersion.V2048)
             {
-                string strTableName = LookForTableName(strSvrIP, (DevType.type)btDevType, (int)sDevID, (int)btUnitID, nChlID, nTestID);
+                string strTableName = LookForTableName(strSvrIP, (DevType.type)btDevType, sDevID, btUnitID, nChlID, nTestID);
                 // If no per-test table is found, the result is an empty list rather than a query
                 // against a table that does not exist.
                 if (string.IsNullOrWhiteSpace(strTableName)) { return listStep; }
@@ -162,7 +162,7 @@ namespace Common
             // A test ID of 0 means the current test. Plus step tables are always filtered by
             // test_id, so the current ID is looked up first.
             if (nTestID == 0)
-            { nTestID = GetCurrTestID(strSvrIP, btDevType, (int)sDevID, (int)btUnitID, nChlID); }
+            { nTestID = GetCurrTestID(strSvrIP, btDevType, sDevID, btUnitID, nChlID); }
             string strSql = "select * from bts_step_modify85 where dev_uid = " + ValueValidate.MakeDevUid(btDevType, sDevID).ToString();
             strSql += " and chl_id = " + nChlID.ToString();
             strSql += " and test_id = " + nTestID.ToString();
@@ -175,7 +175,7 @@ namespace Common
             // history table. If that table cannot be found, the result is an empty list.
             if (dv.Count <= 0)
             {
-                string strTableName = LookForTableName(strSvrIP, (DevType.type)btDevType, (int)sDevID, (int)btUnitID, nChlID, nTestID);
+                string strTableName = LookForTableName(strSvrIP, (DevType.type)btDevType, sDevID, btUnitID, nChlID, nTestID);
                 if (string.IsNullOrWhiteSpace(strTableName)) { return listStep; }
                 // The history step table for Plus devices is filtered by device and test only,
                 // with no unit or channel condition.
@@ -255,7 +255,7 @@ namespace Common
             // history table. A positive index reads that numbered edit from the modify table.
             if (nModifyIndex <= 0)
             {
-                string strTableName = LookForTableName(strSvrIP, (DevType.type)btDevType, (int)sDevID, (int)btUnitID, nChlID, nTestID);
+                string strTableName = LookForTableName(strSvrIP, (DevType.type)btDevType, sDevID, btUnitID, nChlID, nTestID);
                 if (string.IsNullOrWhiteSpace(strTableName)) { return listStep; }
                 strSql = "select * from h_bts85_step" + strTableName;
                 strSql += " where dev_uid = " + ValueValidate.MakeDevUid(btDevType, sDevID).ToString();
@@ -441,7 +441,7 @@ namespace Common
             // Resolving 0 to the current ID here means the checks for nTestID == 0 further down
             // can only be true when the channel has no test at all.
             if (nTestID == 0)
-            { nTestID = GetCurrTestID(strSvrIP, btDevType, (int)sDevID, (int)btUnitID, nChlID); }
+            { nTestID = GetCurrTestID(strSvrIP, btDevType, sDevID, btUnitID, nChlID); }
 
 
             Version.ServerVersion svrVer = GetSvrVersion(strSvrIP, false);
@@ -498,7 +498,7 @@ namespace Common
             { strTableName = "test_modify"; }
             else
             {
-                strTableName = LookForTableName(strSvrIP, (DevType.type)btDevType, (int)sDevID, (int)btUnitID, nChlID, nTestID);
+                strTableName = LookForTableName(strSvrIP, (DevType.type)btDevType, sDevID, btUnitID, nChlID, nTestID);
                 if(string.IsNullOrWhiteSpace(strTableName)) { return sqlStep; }
                 strTableName = "h_test" + strTableName;
             }
@@ -553,7 +553,7 @@ namespace Common
         public static string GetRemark(Channel chl, UInt32 nTestID)
         {
             string strRemark;
-            GetRemark(chl.SvrIP, (byte)chl.DevType, (int)chl.DevID, (int)chl.UnitID, chl.ChlID, nTestID, out strRemark);
+            GetRemark(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, nTestID, out strRemark);
             return strRemark;
         }
         /// <summary>
@@ -612,7 +612,7 @@ namespace Common
         public static string GetOutRemark(Channel chl)
         {
             string strRemark;
-            GetOutRemark(chl.SvrIP, (byte)chl.DevType, (int)chl.DevID, (int)chl.UnitID, chl.ChlID, chl.TestID, out strRemark);
+            GetOutRemark(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, chl.TestID, out strRemark);
             return strRemark;
         }
         /// <summary>
@@ -670,7 +670,7 @@ namespace Common
         /// <param name="nTestID"></param>
         /// <returns></returns>
         public static double GetBatteryMass(Channel chl, UInt32 nTestID)
-        { return GetBatteryMass(chl.SvrIP, chl.DevType, (int)chl.DevID, (int)chl.UnitID, chl.ChlID, nTestID); }
+        { return GetBatteryMass(chl.SvrIP, chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, nTestID); }
         /// <summary>
         /// 根据数据库信息获取试验质量
         /// </summary>
@@ -717,10 +717,10 @@ namespace Common
         /// <param name="nTestID"></param>
         /// <returns></returns>
         public static string GetBarcode(Channel chl, UInt32 nTestID)
-        { return GetBarcode(chl.SvrIP, (byte)chl.DevType, (int)chl.DevID, (int)chl.UnitID, chl.ChlID, nTestID); }
+        { return GetBarcode(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, nTestID); }
         public static string GetBarcode(Channel chl)
         {
-            return GetBarcode(chl.SvrIP, (byte)chl.DevType, (int)chl.DevID, (int)chl.UnitID, chl.ChlID, chl.TestID);
+            return GetBarcode(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, chl.TestID);
         }
         /// <summary>
         /// /获取电池条码
@@ -806,7 +806,7 @@ namespace Common
             else if (GetSvrVersion(strSvrIP, false) < Version.ServerVersion.V2048) { strSql += " h_test "; }
             else
             {
-                string strTableName = LookForTableName(strSvrIP, (DevType.type)btDevType, (int)sDevID, (int)btUnitID, nChlID, nTestID);
+                string strTableName = LookForTableName(strSvrIP, (DevType.type)btDevType, sDevID, btUnitID, nChlID, nTestID);
                 if (string.IsNullOrWhiteSpace(strTableName)) { return DateTime.MinValue; }
                 strSql += " h_test" + strTableName + " ";
             }
@@ -840,7 +840,7 @@ namespace Common
             else if (GetSvrVersion(strSvrIP, false) < Version.ServerVersion.V2048) { strSql += " h_test "; }
             else
             {
-                string strTableName = LookForTableName(strSvrIP, (DevType.type)btDevType, (int)sDevID, (int)btUnitID, nChlID, nTestID);
+                string strTableName = LookForTableName(strSvrIP, (DevType.type)btDevType, sDevID, btUnitID, nChlID, nTestID);
                 if (string.IsNullOrWhiteSpace(strTableName)) { return string.Empty; }
                 strSql += " h_test" + strTableName + " ";
             }
