@@ -188,7 +188,7 @@ namespace TALVABEX
                     }
                     else if (constomVar.m_btValueType == TagValueType.eValue_float)
                     {
-                        binStream.Write((float)constomVar.m_dValue);
+                        binStream.Write(constomVar.m_dValue);
                     }
                     else if (constomVar.m_btValueType == TagValueType.eValue_double)
                     {

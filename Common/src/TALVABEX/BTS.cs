@@ -4157,7 +4157,7 @@ namespace TALVABEX
 
             Max,
             // Aux channel variables of CreateAuxChlVar: the first volt/temp channel and the shown max/min
-            AuxVoltSelectStart = (uint)AuxVoltID.eID_Certain_asAuxVolt1, AuxTempSelectStart = (uint)AuxTempID.eID_Certain_asAuxTemp1,
+            AuxVoltSelectStart = AuxVoltID.eID_Certain_asAuxVolt1, AuxTempSelectStart = AuxTempID.eID_Certain_asAuxTemp1,
             AuxVoltShowMax = MaxVoltValue, AuxVoltShowMin = MinVoltValue, AuxTempShowMax = MaxTempValue, AuxTempShowMin = MinTempValue,
             AuxVoltMUXCnt = 0x01400360, AuxVoltMUXChlID = 0x01400361, AuxTempMUXCnt = 0x01400362, AuxTempMUXChlID = 0x01400363,
         }
@@ -4169,9 +4169,9 @@ namespace TALVABEX
         public enum TagID_Certain_Pre : uint
         {
             eID_Certain_Pre_Invalid = 0, // IO      //
-            eID_Certain_Pre_u32 = (uint)TagID_Certain.Alias,     // U32     //
-            eID_Certain_Pre_float = (uint)TagID_Certain.VoltRange1,   // Float     //
-            eID_Certain_Pre_u32cyc = (uint)TagID_Certain.CycleCnt,
+            eID_Certain_Pre_u32 = TagID_Certain.Alias,     // U32     //
+            eID_Certain_Pre_float = TagID_Certain.VoltRange1,   // Float     //
+            eID_Certain_Pre_u32cyc = TagID_Certain.CycleCnt,
             eID_Certain_Pre_PrtPara = 0x01700400,
         }
 
@@ -4184,7 +4184,7 @@ namespace TALVABEX
             /// Step parameters are numbered one after another from 0x06000000, so member order is
             /// the wire value. Insert only before eStepPara_Max.
             /// </summary>
-            eStepPara_OutputCurr = (uint)EnumTypeVarID.eStepParaTypeID,                         //恒流输出参数，单位mA
+            eStepPara_OutputCurr = EnumTypeVarID.eStepParaTypeID,                         //恒流输出参数，单位mA
             eStepPara_OutputRateStatic,                                                             //恒流输出参数，相对容量静态倍率
             eStepPara_OutputRateDynamic,                                                              //恒流输出参数，相对容量动态倍率适应	
             eStepPara_OutputVolt,                                                             //恒压
@@ -4735,9 +4735,9 @@ namespace TALVABEX
         /// </summary>
         public enum EnumValueType : byte
         {
-            eU8 = (byte)TagValueType.eValue_u8, eS16 = (byte)TagValueType.eValue_s16, eU16 = (byte)TagValueType.eValue_u16,
-            eS32 = (byte)TagValueType.eValue_s32, eU32 = (byte)TagValueType.eValue_u32, eU64 = (byte)TagValueType.eValue_u64,
-            eFloat = (byte)TagValueType.eValue_float, eDouble = (byte)TagValueType.eValue_double,
+            eU8 = TagValueType.eValue_u8, eS16 = TagValueType.eValue_s16, eU16 = TagValueType.eValue_u16,
+            eS32 = TagValueType.eValue_s32, eU32 = TagValueType.eValue_u32, eU64 = TagValueType.eValue_u64,
+            eFloat = TagValueType.eValue_float, eDouble = TagValueType.eValue_double,
         }
 
         /// <summary>
@@ -4784,17 +4784,17 @@ namespace TALVABEX
         /// </summary>
         public enum EnumSysArgVarID : uint
         {
-            srcControlCurr = (uint)TagStepPara.eStepPara_OutputCurr,
-            srcChgControlSOC = (uint)TagStepPara.eStepPara_OutputRateStatic,
-            radChgControlSOC = (uint)TagStepPara.eStepPara_OutputRateDynamic,
-            srcControlVolt = (uint)TagStepPara.eStepPara_OutputVolt,
-            srcControlPower = (uint)TagStepPara.eStepPara_OutputPower,
-            srcControlRes = (uint)TagStepPara.eStepPara_OutputRes,
-            srcCycleCount = (uint)TagStepPara.eStepPara_BeginStep,          // a cycle step's first value is its start step
-            nsrcStackAddCycles = (uint)TagStepPara.eStepPara_CycleCnt,
-            stackSrcCycleIndex = (uint)TagStepPara.eStepPara_CycleGrade,
-            stepSrcCurrRange = (uint)TagStepPara.eStepPara_Max,
-            nsrcStackSerialCycles = (uint)TagID_Certain.CycleStack1,        // + layer - 1 for layers 1..4
+            srcControlCurr = TagStepPara.eStepPara_OutputCurr,
+            srcChgControlSOC = TagStepPara.eStepPara_OutputRateStatic,
+            radChgControlSOC = TagStepPara.eStepPara_OutputRateDynamic,
+            srcControlVolt = TagStepPara.eStepPara_OutputVolt,
+            srcControlPower = TagStepPara.eStepPara_OutputPower,
+            srcControlRes = TagStepPara.eStepPara_OutputRes,
+            srcCycleCount = TagStepPara.eStepPara_BeginStep,          // a cycle step's first value is its start step
+            nsrcStackAddCycles = TagStepPara.eStepPara_CycleCnt,
+            stackSrcCycleIndex = TagStepPara.eStepPara_CycleGrade,
+            stepSrcCurrRange = TagStepPara.eStepPara_Max,
+            nsrcStackSerialCycles = TagID_Certain.CycleStack1,        // + layer - 1 for layers 1..4
         }
 
         /// <summary>
@@ -4811,14 +4811,14 @@ namespace TALVABEX
 
         public enum EnumVarFieldDef : uint
         {
-            eVarFieldDef_CommMask = (uint)EnumIDMask.eIDTypeNormalMask,
-            eVarFieldDef_Custom = (uint)EnumTypeVarID.eCustomerVarTypeID,
+            eVarFieldDef_CommMask = EnumIDMask.eIDTypeNormalMask,
+            eVarFieldDef_Custom = EnumTypeVarID.eCustomerVarTypeID,
         }
 
         public enum EnumStandardFun : uint
         {
-            eSysArg_ValueTypeMask = (uint)EnumIDMask.eIDSizeMask,
-            eSysArg_ValueTypeMaskShift = (uint)ShiftSize.eShift_20,
+            eSysArg_ValueTypeMask = EnumIDMask.eIDSizeMask,
+            eSysArg_ValueTypeMaskShift = ShiftSize.eShift_20,
         }
 
         /// <summary>
@@ -4826,7 +4826,7 @@ namespace TALVABEX
         /// </summary>
         public enum EnumLocalDef : byte
         {
-            SIMPLEADD_SETFLOAT = (byte)EnumValueType.eFloat,
+            SIMPLEADD_SETFLOAT = EnumValueType.eFloat,
         }
 
         public enum EnumSpecEvent : uint
@@ -4845,7 +4845,7 @@ namespace TALVABEX
 
         public enum EndCondType : uint
         {
-            stop_garravex = (uint)UnitType.OtherVar,
+            stop_garravex = UnitType.OtherVar,
         }
 
         /// <summary>
@@ -4853,8 +4853,8 @@ namespace TALVABEX
         /// </summary>
         public enum E_RTSFunID : uint
         {
-            eRTS_IF = (uint)EnumFunID.eIDFun_IF,
-            eRTS_Ptr = (uint)EnumFunID.eIDFun_Ptr,
+            eRTS_IF = EnumFunID.eIDFun_IF,
+            eRTS_Ptr = EnumFunID.eIDFun_Ptr,
             eRTS_Exce = 0x0A00001E,
             eRTS_Calculate = 0x0A00001F,
             eRTS_DECODE = 0x0A000020,

@@ -157,7 +157,7 @@ namespace TALVABEX
             UInt32 nPosUnitStrEnd = 0;
             int i = 0;
             binStream.Write(m_dwVarID);
-            binStream.Write((float)m_dValue);
+            binStream.Write(m_dValue);
             binStream.Write((byte)m_btVarSrc);
             binStream.Write((byte)m_btValueType);
             binStream.Write((byte)m_btDefineStatus);

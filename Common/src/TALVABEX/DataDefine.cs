@@ -337,10 +337,10 @@ namespace TALVABEX
         public int Decode(BinaryReader binStream, ref string strError)
         {
             long lPos = binStream.BaseStream.Position;
-            btProPrtEnable = (byte)binStream.ReadByte();
-            btProPrtRes0 = (byte)binStream.ReadByte();
-            btProPrtRes1 = (byte)binStream.ReadByte();
-            btProPrtRes2 = (byte)binStream.ReadByte();
+            btProPrtEnable = binStream.ReadByte();
+            btProPrtRes0 = binStream.ReadByte();
+            btProPrtRes1 = binStream.ReadByte();
+            btProPrtRes2 = binStream.ReadByte();
             if (btProPrtEnable > 0)
             {//启用时才读
                 bTelletia_CCTime = binStream.ReadBoolean();

@@ -78,12 +78,12 @@ namespace TALVABEX
 
             binStream.Write(this.dwVarID);		//范围判断用的变量
             binStream.Write(this.bValMaxVar);	//NG上限值是否为变量
-            binStream.Write((float)this.fValueMax);		//NG上限值
+            binStream.Write(fValueMax);		//NG上限值
 
             binStream.Write(this.dwValueMaxID);    //NG上限值变量ID或固定值
 
             binStream.Write(this.bValMinVar);	//NG下限值是否为变量
-            binStream.Write((float)this.fValueMin);		//NG下限值
+            binStream.Write(fValueMin);		//NG下限值
             binStream.Write(this.dwValueMinID);    //NG下限值变量ID或固定值
             binStream.Write(this.dwResult); //比较结果
             dwLenNGCode = (UInt32)binStream.BaseStream.Position;

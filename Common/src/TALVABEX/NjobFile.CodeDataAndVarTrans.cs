@@ -495,15 +495,15 @@ namespace TALVABEX
                         pRecordDetSetSt = pStep.setRecordDetailSetStS.m_vcRecordDetailSetStS[nLoop];
                         if (pRecordDetSetSt.bValTypeSpeZoneUpper == false)
                         {
-                            m_FConstVarS.AddFConstVarID((float)pRecordDetSetSt.fSpeZoneUpperValue);
+                            m_FConstVarS.AddFConstVarID(pRecordDetSetSt.fSpeZoneUpperValue);
                         }
                         if (pRecordDetSetSt.bValTypeSpeZoneLower == false)
                         {
-                            m_FConstVarS.AddFConstVarID((float)pRecordDetSetSt.fSpeZoneLowerValue);
+                            m_FConstVarS.AddFConstVarID(pRecordDetSetSt.fSpeZoneLowerValue);
                         }
                         if (pRecordDetSetSt.bValTypeFrequent == false)
                         {
-                            m_FConstVarS.AddFConstVarID((float)pRecordDetSetSt.fFrequentValue);
+                            m_FConstVarS.AddFConstVarID(pRecordDetSetSt.fFrequentValue);
                         }
                     }
                 }
@@ -896,7 +896,7 @@ namespace TALVABEX
         /// </summary>
         public uint ConvertByteCycle(byte[] btCycleStackID)
         {
-            return (uint)btCycleStackID[0] | (uint)(btCycleStackID[1] << 8) | (uint)(btCycleStackID[2] << 16) | (uint)(btCycleStackID[3] << 24);
+            return btCycleStackID[0] | (uint)(btCycleStackID[1] << 8) | (uint)(btCycleStackID[2] << 16) | (uint)(btCycleStackID[3] << 24);
         }
 
 

@@ -566,7 +566,7 @@ namespace TALVABEX
 			//检测 大于0 不用处理，不检测就每次都要更新寄存器，为等于0重新加载
 			for (int i = 0; i < (int)eLowReg.REG_MAX; i++)
 			{
-				if ((iRegAddr[i] >= 0) && (Math.Abs((Int64)dwTempID - iRegAddr[i]) < 511))
+				if ((iRegAddr[i] >= 0) && (Math.Abs(dwTempID - iRegAddr[i]) < 511))
 				{
 					addrreg = i;
 					break;
@@ -1057,7 +1057,7 @@ namespace TALVABEX
 			int addrreg = -1;
 			for (int i = 0; i < (int)eLowReg.REG_MAX; i++)
 			{
-				if ((iRegAddr[i] >= 0) && (Math.Abs((Int64)dwTempID - iRegAddr[i]) < 511))
+				if ((iRegAddr[i] >= 0) && (Math.Abs(dwTempID - iRegAddr[i]) < 511))
 				{
 					addrreg = i;
 					break;

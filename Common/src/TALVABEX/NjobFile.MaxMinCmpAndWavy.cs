@@ -902,7 +902,7 @@ namespace TALVABEX {
                 dwRet |= 0x0800;
                 // The offset may be negative. getComplement turns it into the encoded offset
                 // field.
-                nOffset = (int)((int)dwRealID - iRegAddr[nOkReg]);
+                nOffset = (int)dwRealID - iRegAddr[nOkReg];
                 uint cont = getComplement(nOffset);
                 dwRet |= cont;
                 mvcExcution.Add(dwRet);

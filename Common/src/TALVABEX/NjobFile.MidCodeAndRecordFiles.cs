@@ -168,7 +168,7 @@ namespace TALVABEX
                         {
                             // In this branch the field holds a plain number, not an ID. It is cast
                             // to float and stored as a constant ID.
-                            uValue = m_FConstVarS.gGetIDByValue((float)stepT.setRecordDetailSetStS.m_vcRecordDetailSetStS[Index].dwFrequentValueID);
+                            uValue = m_FConstVarS.gGetIDByValue(stepT.setRecordDetailSetStS.m_vcRecordDetailSetStS[Index].dwFrequentValueID);
                         }
 
                         tmpRecordDetailStSave.dwFrequentValueID = uValue;
@@ -188,7 +188,7 @@ namespace TALVABEX
                 // The block starts with a uint count followed by the encoded entries. The running
                 // length is checked against the actual stream advance.
                 binStreamA3.Write((uint)nRecrodSaveCount);
-                uCodeLenFile += (uint)sizeof(uint);
+                uCodeLenFile += sizeof(uint);
                 //写入指定数目的记录详细点
                 for (int Index = 0; Index < nRecrodSaveCount; Index++)
                 {
@@ -210,7 +210,7 @@ namespace TALVABEX
                 if ((uTmpLeng % 4) != 0)
                 {
                     nSpecialBlockLen += 1;
-                    uint NLeft = (uint)(nSpecialBlockLen * 4 - uTmpLeng);
+                    uint NLeft = nSpecialBlockLen * 4 - uTmpLeng;
                     for (int Index = 0; Index < NLeft; Index++)
                     {
                         binStreamA3.Write((byte)0x0);
@@ -322,7 +322,7 @@ namespace TALVABEX
             if ((uTmpLeng1 % 4) != 0)
             {
                 nSpecialBlockLen += 1;
-                uint NLeft = (uint)(nSpecialBlockLen * 4 - uTmpLeng1);
+                uint NLeft = nSpecialBlockLen * 4 - uTmpLeng1;
                 for (int Index = 0; Index < NLeft; Index++)
                 {
                     binStreamA3.Write((byte)0x0);
@@ -366,7 +366,7 @@ namespace TALVABEX
             if ((uTmpLeng1 % 4) != 0)
             {
                 nSpecialBlockLen += 1;
-                uint NLeft = (uint)(nSpecialBlockLen * 4 - uTmpLeng1);
+                uint NLeft = nSpecialBlockLen * 4 - uTmpLeng1;
                 for (int Index = 0; Index < NLeft; Index++)
                 {
                     binStreamA.Write((byte)0x0);
@@ -631,7 +631,7 @@ namespace TALVABEX
             // indexed with length 0. An encode that returns 0 aborts the build.
             if(CheckLoadStepIDDataIsValid(m_StepInfos))
             {
-                int nLen = (int)(m_StepInfos.Encode(binStreamA, false,ref strError));
+                int nLen = m_StepInfos.Encode(binStreamA, false, ref strError);
                 if(nLen == 0)
                 {
                     return 0;

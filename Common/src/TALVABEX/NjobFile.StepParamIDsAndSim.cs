@@ -278,7 +278,7 @@ namespace TALVABEX
                     break;
 
                 default:
-                    uiStopArgSysID = (UInt32)0;
+                    uiStopArgSysID = 0;
                     break;
             }
             return uiStopArgSysID;
@@ -300,7 +300,7 @@ namespace TALVABEX
                 tmpSysVar = vcSysVar[i];
                 if (tmpSysVar.mVarType == TagValueType.eValue_u32)
                 {
-                    binStream.Write((UInt32)tmpSysVar.m_uValue);
+                    binStream.Write(tmpSysVar.m_uValue);
                 }
                 else if (tmpSysVar.mVarType == TagValueType.eValue_s32)
                 {
@@ -308,7 +308,7 @@ namespace TALVABEX
                 }
                 else if (tmpSysVar.mVarType == TagValueType.eValue_float)
                 {
-                    binStream.Write((Single)tmpSysVar.m_fValue);
+                    binStream.Write(tmpSysVar.m_fValue);
                 }
                 else if (tmpSysVar.mVarType == TagValueType.eValue_u32u32)
                 {
@@ -321,7 +321,7 @@ namespace TALVABEX
                 }
                 else if (tmpSysVar.mVarType == TagValueType.eValue_double)
                 {
-                    binStream.Write((Double)tmpSysVar.m_dValue);
+                    binStream.Write(tmpSysVar.m_dValue);
                 }
             }
             return (int)(binStream.BaseStream.Position - nBaseFlag);
@@ -681,7 +681,7 @@ namespace TALVABEX
                 Array.Clear(buff, 0, nMaxStepBufLen);
                 for (int j = 0; j < dictSIMDatas[uiSIMTmp].m_nTransCnt; j++)
                 {
-                    hBinarys.Write((Single)dictSIMDatas[uiSIMTmp].m_fSIMData[j]);
+                    hBinarys.Write(dictSIMDatas[uiSIMTmp].m_fSIMData[j]);
                     nCnt += 4;
                 }
 

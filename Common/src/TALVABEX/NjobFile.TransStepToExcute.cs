@@ -831,14 +831,14 @@ namespace TALVABEX
                                     {
                                         if (DestValueType != BTS.TagValueType.eValue_float && DestValueType != BTS.TagValueType.eValue_double)
                                         {
-                                            throw new System.Exception("第" + ((int)(i + 1)).ToString() + "号工步:" + Common.Resource.Resource.CutoffConditionAndParaValInconsistency);
+                                            throw new System.Exception("第" + (i + 1).ToString() + "号工步:" + Common.Resource.Resource.CutoffConditionAndParaValInconsistency);
                                         }
                                     }
                                     if (DestValueType == BTS.TagValueType.eValue_u32u32 || DestValueType == BTS.TagValueType.eValue_u64)
                                     {
                                         if (SrcValueType != BTS.TagValueType.eValue_float && SrcValueType != BTS.TagValueType.eValue_double)
                                         {
-                                            throw new System.Exception("第" + ((int)(i + 1)).ToString() + "号工步:" + Common.Resource.Resource.CutoffConditionAndParaValInconsistency);
+                                            throw new System.Exception("第" + (i + 1).ToString() + "号工步:" + Common.Resource.Resource.CutoffConditionAndParaValInconsistency);
                                         }
                                     }
                                 }
@@ -880,7 +880,7 @@ namespace TALVABEX
                                         }
                                         else
                                         {
-                                            throw new System.Exception("第" + ((int)(i + 1)).ToString() + "号工步:" + Common.Resource.Resource.CalcVarErr);
+                                            throw new System.Exception("第" + (i + 1).ToString() + "号工步:" + Common.Resource.Resource.CalcVarErr);
                                         }
                                     }
                                     string pstrErrInfo = "";

@@ -505,7 +505,7 @@ namespace TALVABEX
                         // A parameter index is turned into a variable ID only when it falls inside
                         // m_vcParamNameS. Otherwise the stored value is kept as the ID. The same
                         // rule applies to every field below.
-                        if (mvcParamNameS.Count() > 0 && (int)stepT.stPulsePrm.pulseProfile[k].dwfValueID < (int)mvcParamNameS.Count())
+                        if (mvcParamNameS.Count() > 0 && (int)stepT.stPulsePrm.pulseProfile[k].dwfValueID < mvcParamNameS.Count())
                         {
                             dwValueID = gGetVarIDByParamName(mvcParamNameS[(int)stepT.stPulsePrm.pulseProfile[k].dwfValueID]);
                         }
@@ -517,7 +517,7 @@ namespace TALVABEX
                     }
                     if (stepT.stPulsePrm.pulseProfile[k].bfPrtVoltUpperType)
                     {
-                        if (mvcParamNameS.Count() > 0 && (int)stepT.stPulsePrm.pulseProfile[k].dwfPrtVoltUpperID < (int)mvcParamNameS.Count())
+                        if (mvcParamNameS.Count() > 0 && (int)stepT.stPulsePrm.pulseProfile[k].dwfPrtVoltUpperID < mvcParamNameS.Count())
                         {
                             dwValueID = gGetVarIDByParamName(mvcParamNameS[(int)stepT.stPulsePrm.pulseProfile[k].dwfPrtVoltUpperID]);
                         }
@@ -529,7 +529,7 @@ namespace TALVABEX
                     }
                     if (stepT.stPulsePrm.pulseProfile[k].bfPrtVoltLowerType)
                     {
-                        if (mvcParamNameS.Count() > 0 && (int)stepT.stPulsePrm.pulseProfile[k].dwfPrtVoltLowerID < (int)mvcParamNameS.Count())
+                        if (mvcParamNameS.Count() > 0 && (int)stepT.stPulsePrm.pulseProfile[k].dwfPrtVoltLowerID < mvcParamNameS.Count())
                         {
                             dwValueID = gGetVarIDByParamName(mvcParamNameS[(int)stepT.stPulsePrm.pulseProfile[k].dwfPrtVoltLowerID]);
                         }
@@ -541,7 +541,7 @@ namespace TALVABEX
                     }
                     if (stepT.stPulsePrm.pulseProfile[k].bfPrtCurrUpperType)
                     {
-                        if (mvcParamNameS.Count() > 0 && (int)stepT.stPulsePrm.pulseProfile[k].dwfPrtCurrUpperID < (int)mvcParamNameS.Count())
+                        if (mvcParamNameS.Count() > 0 && (int)stepT.stPulsePrm.pulseProfile[k].dwfPrtCurrUpperID < mvcParamNameS.Count())
                         {
                             dwValueID = gGetVarIDByParamName(mvcParamNameS[(int)stepT.stPulsePrm.pulseProfile[k].dwfPrtCurrUpperID]);
                         }
@@ -553,7 +553,7 @@ namespace TALVABEX
                     }
                     if (stepT.stPulsePrm.pulseProfile[k].bfPrtCurrLowerType)
                     {
-                        if (mvcParamNameS.Count() > 0 && (int)stepT.stPulsePrm.pulseProfile[k].dwfPrtCurrLowerID < (int)mvcParamNameS.Count())
+                        if (mvcParamNameS.Count() > 0 && (int)stepT.stPulsePrm.pulseProfile[k].dwfPrtCurrLowerID < mvcParamNameS.Count())
                         {
                             dwValueID = gGetVarIDByParamName(mvcParamNameS[(int)stepT.stPulsePrm.pulseProfile[k].dwfPrtCurrLowerID]);
                         }
@@ -565,7 +565,7 @@ namespace TALVABEX
                     }
                     if (stepT.stPulsePrm.pulseProfile[k].bfPrtDeltaVoltType)
                     {
-                        if (mvcParamNameS.Count() > 0 && (int)stepT.stPulsePrm.pulseProfile[k].dwfPrtDeltaVoltID < (int)mvcParamNameS.Count())
+                        if (mvcParamNameS.Count() > 0 && (int)stepT.stPulsePrm.pulseProfile[k].dwfPrtDeltaVoltID < mvcParamNameS.Count())
                         {
                             dwValueID = gGetVarIDByParamName(mvcParamNameS[(int)stepT.stPulsePrm.pulseProfile[k].dwfPrtDeltaVoltID]);
                         }
@@ -577,7 +577,7 @@ namespace TALVABEX
                     }
                     if (stepT.stPulsePrm.pulseProfile[k].bfPrtDeltaCurrType)
                     {
-                        if (mvcParamNameS.Count() > 0 && (int)stepT.stPulsePrm.pulseProfile[k].dwfPrtDeltaCurrID < (int)mvcParamNameS.Count())
+                        if (mvcParamNameS.Count() > 0 && (int)stepT.stPulsePrm.pulseProfile[k].dwfPrtDeltaCurrID < mvcParamNameS.Count())
                         {
                             dwValueID = gGetVarIDByParamName(mvcParamNameS[(int)stepT.stPulsePrm.pulseProfile[k].dwfPrtDeltaCurrID]);
                         }
@@ -589,7 +589,7 @@ namespace TALVABEX
                     }
                     if (stepT.stPulsePrm.pulseProfile[k].bfCndVoltType)
                     {
-                        if (mvcParamNameS.Count() > 0 && (int)stepT.stPulsePrm.pulseProfile[k].dwfCndVoltID < (int)mvcParamNameS.Count())
+                        if (mvcParamNameS.Count() > 0 && (int)stepT.stPulsePrm.pulseProfile[k].dwfCndVoltID < mvcParamNameS.Count())
                         {
                             dwValueID = gGetVarIDByParamName(mvcParamNameS[(int)stepT.stPulsePrm.pulseProfile[k].dwfCndVoltID]);
                         }
@@ -783,7 +783,7 @@ namespace TALVABEX
             {
                 dwValue |= (uint)(1 << i);
             }
-            dwValue |= (uint)(20 << 20); //外设20 置位被设为高 清零后为低 
+            dwValue |= 20 << 20; //外设20 置位被设为高 清零后为低 
             dwInst = 0xDC000000;
             dwInst |= 0x003A0000;
             dwInst |= dwValue;
@@ -795,7 +795,7 @@ namespace TALVABEX
             {
                 dwValue |= (uint)(1 << i);
             }
-            dwValue |= (uint)(1 << 14);
+            dwValue |= 1 << 14;
             dwInst = 0xDC000000;
             dwInst |= 0x003A0000;
             dwInst |= dwValue;
@@ -814,7 +814,7 @@ namespace TALVABEX
             {
                 dwValue |= (uint)(1 << i);
             }
-            dwValue |= (uint)(1 << 14);
+            dwValue |= 1 << 14;
             dwInst = 0xD8000000;
             dwInst |= 0x003A0000;
             dwInst |= dwValue;
@@ -826,7 +826,7 @@ namespace TALVABEX
             {
                 dwValue |= (uint)(1 << i);
             }
-            dwValue |= (uint)(36 << 20);
+            dwValue |= 36 << 20;
             dwInst = 0xD8000000;
             dwInst |= 0x003A0000;
             dwInst |= dwValue;
@@ -905,7 +905,7 @@ namespace TALVABEX
             {
                 dwValue |= (uint)(1 << i);
             }
-            dwValue |= (uint)(20 << 20); //外设20 置位被设为高 清零后为低 
+            dwValue |= 20 << 20; //外设20 置位被设为高 清零后为低 
 
             dwInst = 0xDC000000;
             dwInst |= 0x003A0000;
@@ -918,7 +918,7 @@ namespace TALVABEX
             {
                 dwValue |= (uint)(1 << i);
             }
-            dwValue |= (uint)(1 << 14);
+            dwValue |= 1 << 14;
 
             dwInst = 0xDC000000;
             dwInst |= 0x003A0000;
@@ -950,7 +950,7 @@ namespace TALVABEX
             {
                 dwValue |= (uint)(1 << i);
             }
-            dwValue |= (uint)(1 << 14);
+            dwValue |= 1 << 14;
             dwInst = 0xD8000000;
             dwInst |= 0x003A0000;
             dwInst |= dwValue;
@@ -962,7 +962,7 @@ namespace TALVABEX
             {
                 dwValue |= (uint)(1 << i);
             }
-            dwValue |= (uint)(36 << 20);
+            dwValue |= 36 << 20;
             dwInst = 0xD8000000;
             dwInst |= 0x003A0000;
             dwInst |= dwValue;

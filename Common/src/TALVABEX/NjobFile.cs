@@ -274,7 +274,7 @@ namespace TALVABEX
             #region CRC Check
 
             if (mFileProsAndIndex.dwSectionCnt > nSectionStartPos.Length ||
-                (long)mFileProsAndIndex.dwFileLen > pData.Length || pData.Length < 16)
+                mFileProsAndIndex.dwFileLen > pData.Length || pData.Length < 16)
             {
                 throw new Exception(Common.Resource.Resource.DataPosAndIndexInconsistency);
             }
@@ -314,8 +314,8 @@ namespace TALVABEX
             for (int i = 0; i < mFileProsAndIndex.dwSectionCnt; i++)
             {
                 mFileProsAndIndex.sectionIndex[i].Decode(binStream, ref strError);
-                nSectionStartPos[i] = (long)mFileProsAndIndex.sectionIndex[i].dwSectionStartPos;
-                nSectionSize[i] = (long)mFileProsAndIndex.sectionIndex[i].dwSectionSize;
+                nSectionStartPos[i] = mFileProsAndIndex.sectionIndex[i].dwSectionStartPos;
+                nSectionSize[i] = mFileProsAndIndex.sectionIndex[i].dwSectionSize;
             }
 
             binStream.BaseStream.Seek(nSectionStartPos[0], SeekOrigin.Begin);
@@ -685,7 +685,7 @@ namespace TALVABEX
                 for (int i = 0; i < nCout; i++)
                 {
                     MsgSubPackT vcGARRAVEXPackSubs = new MsgSubPackT();
-                    vcGARRAVEXPackSubs.Decode(binStream, (TagBusType)stPros.m_StGARRAVEXPros.m_btTrafMode, EnumVerSWJ.eVerSWJ_9_1_5_2, ref strError, bForName);
+                    vcGARRAVEXPackSubs.Decode(binStream, stPros.m_StGARRAVEXPros.m_btTrafMode, EnumVerSWJ.eVerSWJ_9_1_5_2, ref strError, bForName);
                 }
             }
             return true;

@@ -29,7 +29,7 @@ namespace TALVABEX
             int iCount = m_vcRTDataSt.Count;
             for (int i = 0; i < iCount; i++)
             {
-                RTDataSt rtDataStOne = (RTDataSt)m_vcRTDataSt[i];
+                RTDataSt rtDataStOne = m_vcRTDataSt[i];
                 if (rtDataSt.btDataSrc == rtDataStOne.btDataSrc)
                 {
                     String strNewName = new string(rtDataSt.m_vcchName);
@@ -56,7 +56,7 @@ namespace TALVABEX
             int iCount = m_vcRTDataSt.Count;
             for (int i = 0; i < iCount; i++)
             {
-                RTDataSt rtDataStOne = (RTDataSt)m_vcRTDataSt[i];
+                RTDataSt rtDataStOne = m_vcRTDataSt[i];
                 if (rtDataSt.btDataSrc == rtDataStOne.btDataSrc)
                 {
                     String strNewName = new string(rtDataSt.m_vcchName);

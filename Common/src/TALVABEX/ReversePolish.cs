@@ -799,10 +799,10 @@ namespace TALVABEX
                     if (!BTS.IsIntegerNum(strSrc))
                     {
                         EEPolishResultSrc.m_fValue = Convert.ToSingle(strSrc);
-                        EEPolishResultSrc.m_dwVarID = fConstVarS.AddFConstVarID((float)EEPolishResultSrc.m_fValue);
+                        EEPolishResultSrc.m_dwVarID = fConstVarS.AddFConstVarID(EEPolishResultSrc.m_fValue);
 
                         EEPolishResultDst.m_fValue = Convert.ToSingle(strDst);
-                        EEPolishResultDst.m_dwVarID = fConstVarS.AddFConstVarID((float)EEPolishResultDst.m_fValue);
+                        EEPolishResultDst.m_dwVarID = fConstVarS.AddFConstVarID(EEPolishResultDst.m_fValue);
                     }
                     else
                     {
@@ -825,20 +825,20 @@ namespace TALVABEX
                             if (btDstType == (byte)BTS.EnumValueType.eFloat)
                             {
                                 EEPolishResultSrc.m_fValue = Convert.ToSingle(strSrc);
-                                EEPolishResultSrc.m_dwVarID = fConstVarS.AddFConstVarID((float)EEPolishResultSrc.m_fValue);
+                                EEPolishResultSrc.m_dwVarID = fConstVarS.AddFConstVarID(EEPolishResultSrc.m_fValue);
 
                                 EEPolishResultDst.m_fValue = Convert.ToSingle(strDst);
-                                EEPolishResultDst.m_dwVarID = fConstVarS.AddFConstVarID((float)EEPolishResultDst.m_fValue);
+                                EEPolishResultDst.m_dwVarID = fConstVarS.AddFConstVarID(EEPolishResultDst.m_fValue);
                             }
                             else
                             {
                                 if (!BTS.IsIntegerNum(strDst))
                                 {
                                     EEPolishResultSrc.m_fValue = Convert.ToSingle(strSrc);
-                                    EEPolishResultSrc.m_dwVarID = fConstVarS.AddFConstVarID((float)EEPolishResultSrc.m_fValue);
+                                    EEPolishResultSrc.m_dwVarID = fConstVarS.AddFConstVarID(EEPolishResultSrc.m_fValue);
 
                                     EEPolishResultDst.m_fValue = Convert.ToSingle(strDst);
-                                    EEPolishResultDst.m_dwVarID = fConstVarS.AddFConstVarID((float)EEPolishResultDst.m_fValue);
+                                    EEPolishResultDst.m_dwVarID = fConstVarS.AddFConstVarID(EEPolishResultDst.m_fValue);
                                 }
                                 else
                                 {
@@ -917,7 +917,7 @@ namespace TALVABEX
                     if (!BTS.IsIntegerNum(strSrc))
                     {
                         EEPolishResultSrc.m_fValue = Convert.ToSingle(strSrc);
-                        EEPolishResultSrc.m_dwVarID = fConstVarS.AddFConstVarID((float)EEPolishResultSrc.m_fValue);
+                        EEPolishResultSrc.m_dwVarID = fConstVarS.AddFConstVarID(EEPolishResultSrc.m_fValue);
                     }
                     else
                     {
@@ -951,12 +951,12 @@ namespace TALVABEX
                             if (btDstType == (byte)BTS.EnumValueType.eFloat)   
                             {
                                 EEPolishResultSrc.m_fValue = Convert.ToSingle(strSrc);
-                                EEPolishResultSrc.m_dwVarID = fConstVarS.AddFConstVarID((float)EEPolishResultSrc.m_fValue);
+                                EEPolishResultSrc.m_dwVarID = fConstVarS.AddFConstVarID(EEPolishResultSrc.m_fValue);
                             }
                             else if (dwValueType == (uint)BTS.EnumValueType.eFloat || dwValueType == (uint)BTS.EnumValueType.eDouble)
                             {
                                 EEPolishResultSrc.m_fValue = Convert.ToSingle(strSrc);
-                                EEPolishResultSrc.m_dwVarID = fConstVarS.AddFConstVarID((float)EEPolishResultSrc.m_fValue);
+                                EEPolishResultSrc.m_dwVarID = fConstVarS.AddFConstVarID(EEPolishResultSrc.m_fValue);
                             }
                             else if (dwValueType == (uint)BTS.EnumValueType.eU16 || dwValueType == (uint)BTS.EnumValueType.eU32 || dwValueType == (uint)BTS.EnumValueType.eU8 || dwValueType == (uint)BTS.EnumValueType.eU64)
                             {
@@ -983,7 +983,7 @@ namespace TALVABEX
                     if (!BTS.IsIntegerNum(strSrc))
                     {
                         EEPolishResultSrc.m_fValue = Convert.ToSingle(strSrc);
-                        EEPolishResultSrc.m_dwVarID = fConstVarS.AddFConstVarID((float)EEPolishResultSrc.m_fValue);
+                        EEPolishResultSrc.m_dwVarID = fConstVarS.AddFConstVarID(EEPolishResultSrc.m_fValue);
                     }
                     else
                     {
@@ -1014,7 +1014,7 @@ namespace TALVABEX
                             if (btDstType == (byte)BTS.EnumValueType.eFloat)   
                             {
                                 EEPolishResultSrc.m_fValue = Convert.ToSingle(strSrc);
-                                EEPolishResultSrc.m_dwVarID = fConstVarS.AddFConstVarID((float)EEPolishResultSrc.m_fValue);
+                                EEPolishResultSrc.m_dwVarID = fConstVarS.AddFConstVarID(EEPolishResultSrc.m_fValue);
                             }
                             else
                             {
@@ -1024,7 +1024,7 @@ namespace TALVABEX
                                 if (dwValueType == (uint)BTS.EnumValueType.eFloat || dwValueType == (uint)BTS.EnumValueType.eDouble)
                                 {
                                     EEPolishResultSrc.m_fValue = Convert.ToSingle(strSrc);
-                                    EEPolishResultSrc.m_dwVarID = fConstVarS.AddFConstVarID((float)EEPolishResultSrc.m_fValue);
+                                    EEPolishResultSrc.m_dwVarID = fConstVarS.AddFConstVarID(EEPolishResultSrc.m_fValue);
                                 }
                                 else if (dwValueType == (uint)BTS.EnumValueType.eU16 || dwValueType == (uint)BTS.EnumValueType.eU32 || dwValueType == (uint)BTS.EnumValueType.eU8 || dwValueType == (uint)BTS.EnumValueType.eU64)
                                 {
@@ -1085,7 +1085,7 @@ namespace TALVABEX
                     if (!BTS.IsIntegerNum(strDst))
                     {
                         EEPolishResultDst.m_fValue = Convert.ToSingle(strDst);
-                        EEPolishResultDst.m_dwVarID = fConstVarS.AddFConstVarID((float)EEPolishResultDst.m_fValue);
+                        EEPolishResultDst.m_dwVarID = fConstVarS.AddFConstVarID(EEPolishResultDst.m_fValue);
                     }
                     else   //右操作数时整数
                     {
@@ -1111,12 +1111,12 @@ namespace TALVABEX
                             if (btDstType == (byte)BTS.EnumValueType.eFloat)   
                             {
                                 EEPolishResultDst.m_fValue = Convert.ToSingle(strDst);
-                                EEPolishResultDst.m_dwVarID = fConstVarS.AddFConstVarID((float)EEPolishResultDst.m_fValue);
+                                EEPolishResultDst.m_dwVarID = fConstVarS.AddFConstVarID(EEPolishResultDst.m_fValue);
                             }
                             else if (dwValueType == (uint)BTS.EnumValueType.eFloat || dwValueType == (uint)BTS.EnumValueType.eDouble)
                             {
                                 EEPolishResultDst.m_fValue = Convert.ToSingle(strDst);
-                                EEPolishResultDst.m_dwVarID = fConstVarS.AddFConstVarID((float)EEPolishResultDst.m_fValue);
+                                EEPolishResultDst.m_dwVarID = fConstVarS.AddFConstVarID(EEPolishResultDst.m_fValue);
                             }
                             else if (dwValueType == (uint)BTS.EnumValueType.eU16 || dwValueType == (uint)BTS.EnumValueType.eU32 || dwValueType == (uint)BTS.EnumValueType.eU8 || dwValueType == (uint)BTS.EnumValueType.eU64)
                             {
@@ -1167,12 +1167,12 @@ namespace TALVABEX
                 if (EEPolishResultDst.m_btType == EnumPoloshType.stConst)   //判断右操作数类型
                 {
                     uint dwValueType = EEPolishResultSrc.m_dwVarID;
-                    dwValueType = (dwValueType & (uint)0x00F00000) >> 20;
+                    dwValueType = (dwValueType & 0x00F00000) >> 20;
 
                     if (!BTS.IsIntegerNum(strDst))
                     {
                         EEPolishResultDst.m_fValue = Convert.ToSingle(strDst);
-                        EEPolishResultDst.m_dwVarID = fConstVarS.AddFConstVarID((float)EEPolishResultDst.m_fValue);
+                        EEPolishResultDst.m_dwVarID = fConstVarS.AddFConstVarID(EEPolishResultDst.m_fValue);
                     }
                     else
                     {
@@ -1198,12 +1198,12 @@ namespace TALVABEX
                             if (btDstType == (byte)BTS.EnumValueType.eFloat)   
                             {
                                 EEPolishResultDst.m_fValue = Convert.ToSingle(strDst);
-                                EEPolishResultDst.m_dwVarID = fConstVarS.AddFConstVarID((float)EEPolishResultDst.m_fValue);
+                                EEPolishResultDst.m_dwVarID = fConstVarS.AddFConstVarID(EEPolishResultDst.m_fValue);
                             }
                             else if (dwValueType == (uint)BTS.EnumValueType.eFloat || dwValueType == (uint)BTS.EnumValueType.eDouble)
                             {
                                 EEPolishResultDst.m_fValue = Convert.ToSingle(strDst);
-                                EEPolishResultDst.m_dwVarID = fConstVarS.AddFConstVarID((float)EEPolishResultDst.m_fValue);
+                                EEPolishResultDst.m_dwVarID = fConstVarS.AddFConstVarID(EEPolishResultDst.m_fValue);
                             }
                             else if (dwValueType == (uint)BTS.EnumValueType.eU16 || dwValueType == (uint)BTS.EnumValueType.eU32 || dwValueType == (uint)BTS.EnumValueType.eU8 || dwValueType == (uint)BTS.EnumValueType.eU64)
                             {
@@ -1272,7 +1272,7 @@ namespace TALVABEX
                 if (!BTS.IsIntegerNum(strSrc))
                 {
                     EEPolishResultSrc.m_fValue = Convert.ToSingle(strSrc);
-                    EEPolishResultSrc.m_dwVarID = fConstVarS.AddFConstVarID((float)EEPolishResultSrc.m_fValue);
+                    EEPolishResultSrc.m_dwVarID = fConstVarS.AddFConstVarID(EEPolishResultSrc.m_fValue);
                 }
                 else
                 {
@@ -1661,19 +1661,19 @@ namespace TALVABEX
                             IFfunID = excuteCodes.m_vcExcuteCodes[nI].m_hFunDemo.dwDstVarID;
                             // Only a destination whose top byte is 0x05 is retyped. That is the
                             // same byte the existing comments describe as marking an intermediate.
-                            IFfunID = IFfunID & (uint)0xFF000000;
-                            if (((uint)0x05000000) == IFfunID)
+                            IFfunID = IFfunID & 0xFF000000;
+                            if (0x05000000 == IFfunID)
                             {
                                //if合并  两种类型合二为一  返回值类型用赋值语句左侧的类型
                                 IFfunID = excuteCodes.m_vcExcuteCodes[nI + 1].m_hAssignDemo.dwDstVarID;
-                                IFfunID = (IFfunID & (uint)0x00F00000) >> 20;
+                                IFfunID = (IFfunID & 0x00F00000) >> 20;
 
                                 //原有函数的类型
-                                excuteCodes.m_vcExcuteCodes[nI].m_hFunDemo.dwDstVarID = (excuteCodes.m_vcExcuteCodes[nI].m_hFunDemo.dwDstVarID & (uint)0xFF0FFFFF);    //先去掉原有类型
+                                excuteCodes.m_vcExcuteCodes[nI].m_hFunDemo.dwDstVarID = (excuteCodes.m_vcExcuteCodes[nI].m_hFunDemo.dwDstVarID & 0xFF0FFFFF);    //先去掉原有类型
 
                                 // The type nibble is cleared before the new one is ORed in.
                                 // Without the clear, the two types would mix bits.
-                                excuteCodes.m_vcExcuteCodes[nI].m_hFunDemo.dwDstVarID = (excuteCodes.m_vcExcuteCodes[nI].m_hFunDemo.dwDstVarID | (uint)(IFfunID << 20));   //填充新类型
+                                excuteCodes.m_vcExcuteCodes[nI].m_hFunDemo.dwDstVarID = (excuteCodes.m_vcExcuteCodes[nI].m_hFunDemo.dwDstVarID | IFfunID << 20);   //填充新类型
 
                                 //赋值语句左侧
                                 excuteCodes.m_vcExcuteCodes[nI + 1].m_hAssignDemo.dwSrcVar1ID = excuteCodes.m_vcExcuteCodes[nI].m_hFunDemo.dwDstVarID;
@@ -1690,16 +1690,16 @@ namespace TALVABEX
                     {
                         //是中间变量   并且  赋值语句中的值在二元运算赋值语句中  同时  赋值语句的左侧是中间变量，那么进行链接合并
                         IFfunID = excuteCodes.m_vcExcuteCodes[nI].m_hAssignDemo.dwDstVarID;
-                        IFfunID = IFfunID & (uint)0xFF000000;
-                        if (((uint)0x05000000) == IFfunID)
+                        IFfunID = IFfunID & 0xFF000000;
+                        if (0x05000000 == IFfunID)
                         {
                             IFfunID = excuteCodes.m_vcExcuteCodes[nI + 1].m_hAssignDemo.dwDstVarID;
-                            IFfunID = (IFfunID & (uint)0x00F00000) >> 20;
+                            IFfunID = (IFfunID & 0x00F00000) >> 20;
 
                             //原有函数的类型
-                            excuteCodes.m_vcExcuteCodes[nI].m_hAssignDemo.dwDstVarID = (excuteCodes.m_vcExcuteCodes[nI].m_hAssignDemo.dwDstVarID & (uint)0xFF0FFFFF);    //先去掉原有类型
+                            excuteCodes.m_vcExcuteCodes[nI].m_hAssignDemo.dwDstVarID = (excuteCodes.m_vcExcuteCodes[nI].m_hAssignDemo.dwDstVarID & 0xFF0FFFFF);    //先去掉原有类型
 
-                            excuteCodes.m_vcExcuteCodes[nI].m_hAssignDemo.dwDstVarID = (excuteCodes.m_vcExcuteCodes[nI].m_hAssignDemo.dwDstVarID | (uint)(IFfunID << 20));   //填充新类型
+                            excuteCodes.m_vcExcuteCodes[nI].m_hAssignDemo.dwDstVarID = (excuteCodes.m_vcExcuteCodes[nI].m_hAssignDemo.dwDstVarID | IFfunID << 20);   //填充新类型
 
                             //赋值语句左侧
                             excuteCodes.m_vcExcuteCodes[nI + 1].m_hAssignDemo.dwSrcVar1ID = excuteCodes.m_vcExcuteCodes[nI].m_hAssignDemo.dwDstVarID;
@@ -2048,13 +2048,13 @@ namespace TALVABEX
                                     PriPola.m_dwVarID = intConstVarS.AddIntConstVarID(intResult1);
 
                                     PriPola.m_fValue = Convert.ToSingle(chExp);
-                                    PriPola.m_dwVarID = fConstVarS.AddFConstVarID((float)PriPola.m_fValue);
+                                    PriPola.m_dwVarID = fConstVarS.AddFConstVarID(PriPola.m_fValue);
 
                                 }
                                 else
                                 {
                                     PriPola.m_fValue = Convert.ToSingle(chExp);
-                                    PriPola.m_dwVarID = fConstVarS.AddFConstVarID((float)PriPola.m_fValue);
+                                    PriPola.m_dwVarID = fConstVarS.AddFConstVarID(PriPola.m_fValue);
                                 }
 
                                 PriPola.m_vcchName = chExp.ToArray();

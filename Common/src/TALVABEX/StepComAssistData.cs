@@ -31,14 +31,14 @@ namespace TALVABEX
         public UInt32 Encode(BinaryWriter binStream, ref string strError)
         {
             UInt32 nLen = (UInt32)binStream.BaseStream.Position;
-            binStream.Write((float)fMaterialQuality);
-            binStream.Write((float)fSpecCap);
+            binStream.Write(fMaterialQuality);
+            binStream.Write(fSpecCap);
             i64Time.Encode(binStream, ref strError);
             binStream.Write(btReserved);
             // Exactly 4 words are written, so dwReserved must hold at least 4 entries.
             for (int i = 0; i < 4; ++i)
             {
-                binStream.Write((UInt32)dwReserved[i]);
+                binStream.Write(dwReserved[i]);
             }
             // Fixed byte counts of 32, 32 and 64 are written, so each array must be at least that
             // long or BinaryWriter throws.

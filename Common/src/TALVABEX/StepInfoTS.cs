@@ -98,7 +98,7 @@ namespace TALVABEX
             binStream.Write(m_btUnitID);
             binStream.Write(m_btPhyChlID);
 
-            binStream.Write((UInt32)m_dwBarcodeID);
+            binStream.Write(m_dwBarcodeID);
 
             binStream.Write((UInt32)m_vcStep.Count);
             int iRet = 0;

@@ -115,7 +115,7 @@ namespace TALVABEX
             // BinaryWriter writes each bool as one byte, so the record is not aligned to 4 bytes.
             binStream.Write(m_bEndCondValueType);
             binStream.Write(endCondValID);
-            binStream.Write((double)endCondValue);
+            binStream.Write(endCondValue);
             binStream.Write((UInt32)dwJumpType);
             binStream.Write(dwJumpNo);
             binStream.Write(m_bCallPrm);
@@ -222,9 +222,9 @@ namespace TALVABEX
         public UInt32 nReg;
         public StopCondParamDemo()
         {
-            eOperator = (byte)0;
-            eActType = (byte)0;
-            eActPara = (UInt16)0;
+            eOperator = 0;
+            eActType = 0;
+            eActPara = 0;
 
             nSrcID = 0;
             nDstID = 0;
@@ -303,7 +303,7 @@ namespace TALVABEX
                 {
                     // A filled slot's marker is only required to differ from all-0xFF, since
                     // Decode checks for that value alone.
-                    binStream.Write(unchecked ((UInt32)((UInt32)0xAAAAAAAA)));
+                    binStream.Write(unchecked (0xAAAAAAAA));
                 }
                 m_vcStopCondParam[i].Encode(binStream, eVerSWJ, ref strError);
             }

@@ -121,7 +121,7 @@ namespace TALVABEX
                 // follow this order exactly.
                 binStream.Write(pulseProfile[i].bfValueType);
                 binStream.Write(pulseProfile[i].dwfValueID);
-                binStream.Write((float)pulseProfile[i].fValue);
+                binStream.Write(pulseProfile[i].fValue);
                 //
                 binStream.Write(pulseProfile[i].tmTime.dwS);
                 binStream.Write(pulseProfile[i].tmTime.dwNS);
@@ -131,29 +131,29 @@ namespace TALVABEX
                 //
                 binStream.Write(pulseProfile[i].bfPrtVoltUpperType);
                 binStream.Write(pulseProfile[i].dwfPrtVoltUpperID);
-                binStream.Write((float)pulseProfile[i].fPrtVoltUpper);
+                binStream.Write(pulseProfile[i].fPrtVoltUpper);
                 binStream.Write(pulseProfile[i].bfPrtVoltLowerType);
                 binStream.Write(pulseProfile[i].dwfPrtVoltLowerID);
-                binStream.Write((float)pulseProfile[i].fPrtVoltLower);
+                binStream.Write(pulseProfile[i].fPrtVoltLower);
                 //
                 binStream.Write(pulseProfile[i].bfPrtCurrUpperType);
                 binStream.Write(pulseProfile[i].dwfPrtCurrUpperID);
-                binStream.Write((float)pulseProfile[i].fPrtCurrUpper);
+                binStream.Write(pulseProfile[i].fPrtCurrUpper);
                 binStream.Write(pulseProfile[i].bfPrtCurrLowerType);
                 binStream.Write(pulseProfile[i].dwfPrtCurrLowerID);
-                binStream.Write((float)pulseProfile[i].fPrtCurrLower);
+                binStream.Write(pulseProfile[i].fPrtCurrLower);
                 //
                 binStream.Write(pulseProfile[i].bfPrtDeltaVoltType);
                 binStream.Write(pulseProfile[i].dwfPrtDeltaVoltID);
-                binStream.Write((float)pulseProfile[i].fPrtDeltaVolt);
+                binStream.Write(pulseProfile[i].fPrtDeltaVolt);
                 //
                 binStream.Write(pulseProfile[i].bfPrtDeltaCurrType);
                 binStream.Write(pulseProfile[i].dwfPrtDeltaCurrID);
-                binStream.Write((float)pulseProfile[i].fPrtDeltaCurr);
+                binStream.Write(pulseProfile[i].fPrtDeltaCurr);
                 //
                 binStream.Write(pulseProfile[i].bfCndVoltType);
                 binStream.Write(pulseProfile[i].dwfCndVoltID);
-                binStream.Write((float)pulseProfile[i].fCndVolt);
+                binStream.Write(pulseProfile[i].fCndVolt);
                 //保留位
                 binStream.Write((uint)pulseProfile[i].dwReserve[0]);
                 binStream.Write((uint)pulseProfile[i].dwReserve[1]);
@@ -891,7 +891,7 @@ namespace TALVABEX
             m_dwVarID = 0;
             m_uValue = 0;
             m_nValue = 0;
-            m_fValue = (float)0;
+            m_fValue = 0;
             m_dValue = 0;
             m_u64Value = 0;
             m_U32U32S = 0;

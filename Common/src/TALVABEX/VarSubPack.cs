@@ -543,8 +543,8 @@ namespace TALVABEX
 
                 binStream.Write(m_dwMultiPlexValue);
                 binStream.Write(m_dwTrigerID);
-                binStream.Write((float)m_dFactor);
-                binStream.Write((float)m_dOffset);
+                binStream.Write(m_dFactor);
+                binStream.Write(m_dOffset);
 
             }
 
@@ -553,8 +553,8 @@ namespace TALVABEX
                 if (eVerSWJ >= BTS.EnumVerSWJ.SWJV5)
                 {
                     binStream.Write(m_bIsSwitch);
-                    binStream.Write((float)m_dMax);
-                    binStream.Write((float)m_dMin);
+                    binStream.Write(m_dMax);
+                    binStream.Write(m_dMin);
                   
                     // The padding count is taken from the char count, not from bytes written, so
                     // the slot is 32 bytes only while the writer emits one byte per char. A

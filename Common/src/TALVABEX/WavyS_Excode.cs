@@ -32,9 +32,9 @@ namespace TALVABEX
             binStream.Write(nValidCnt);
             for (int i = 0; i < 3; i++)
             {
-                binStream.Write((float)(mWavy[i].fCapLower));
-                binStream.Write((float)(mWavy[i].fCapUpper));
-                binStream.Write((float)(mWavy[i].fBiasValue));
+                binStream.Write(mWavy[i].fCapLower);
+                binStream.Write(mWavy[i].fCapUpper);
+                binStream.Write(mWavy[i].fBiasValue);
             }
         }
 

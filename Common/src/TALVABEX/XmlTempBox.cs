@@ -246,7 +246,7 @@ namespace TALVABEX
                 _stepValues.Clear();
                 SplitValus(xmlDoc, _stepValues);
 
-                XmlNode nodeRoot = FirstChlNode((XmlNode)xmlDoc, XML_ROOT);
+                XmlNode nodeRoot = FirstChlNode(xmlDoc, XML_ROOT);
                 if (nodeRoot == null)
                 {
                     Common.LogFile.LogErr(string.Format("{0} is null", XML_ROOT));

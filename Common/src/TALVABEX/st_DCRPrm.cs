@@ -101,18 +101,18 @@ namespace TALVABEX
                         binStream.Write(btCurrMode);
                         binStream.Write(bDCRCurr1Type);
                         binStream.Write(dwDCRCurr1ID);
-                        binStream.Write((float)fDCRCurr1);
+                        binStream.Write(fDCRCurr1);
                         // Each TimeNS is written as seconds then nanoseconds, 4 bytes each. A 1.5
                         // s pulse is dwS = 1, dwNS = 500000000.
-                        binStream.Write((UInt32)(tmDCRPulse1.dwS));
-                        binStream.Write((UInt32)(tmDCRPulse1.dwNS));
-                        binStream.Write((UInt32)(tmRest.dwS));
-                        binStream.Write((UInt32)(tmRest.dwNS));
+                        binStream.Write(tmDCRPulse1.dwS);
+                        binStream.Write(tmDCRPulse1.dwNS);
+                        binStream.Write(tmRest.dwS);
+                        binStream.Write(tmRest.dwNS);
                         binStream.Write(bDCRCurr2Type);
                         binStream.Write(dwDCRCurr2ID);
-                        binStream.Write((float)fDCRCurr2);
-                        binStream.Write((UInt32)(tmDCRPulse2.dwS));
-                        binStream.Write((UInt32)(tmDCRPulse2.dwNS));
+                        binStream.Write(fDCRCurr2);
+                        binStream.Write(tmDCRPulse2.dwS);
+                        binStream.Write(tmDCRPulse2.dwNS);
                     }
                     break;
                 default:
@@ -281,13 +281,13 @@ namespace TALVABEX
                 case (byte)EnumDevType.eDevTypeBTS80_custom:
                     {
                         binStream.Write(dwDCRCurr1ID);
-                        binStream.Write((UInt32)(tmDCRPulse1.dwS));
-                        binStream.Write((UInt32)(tmDCRPulse1.dwNS));
-                        binStream.Write((UInt32)(tmRest.dwS));
-                        binStream.Write((UInt32)(tmRest.dwNS));
+                        binStream.Write(tmDCRPulse1.dwS);
+                        binStream.Write(tmDCRPulse1.dwNS);
+                        binStream.Write(tmRest.dwS);
+                        binStream.Write(tmRest.dwNS);
                         binStream.Write(dwDCRCurr2ID);
-                        binStream.Write((UInt32)(tmDCRPulse2.dwS));
-                        binStream.Write((UInt32)(tmDCRPulse2.dwNS));
+                        binStream.Write(tmDCRPulse2.dwS);
+                        binStream.Write(tmDCRPulse2.dwNS);
                     }
                     break;
                 default:
