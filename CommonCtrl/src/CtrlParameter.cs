@@ -39,9 +39,9 @@ namespace CommonCtrl
         /// <returns>Corrected Color structure</returns>
         public static Color ChangeColor(Color color, double correctionFactor)
         {
-            double red = (double)color.R;
-            double green = (double)color.G;
-            double blue = (double)color.B;
+            double red = color.R;
+            double green = color.G;
+            double blue = color.B;
 
 
             // A negative factor scales each channel down: -0.2 turns 200 into 160. A positive
@@ -79,7 +79,7 @@ namespace CommonCtrl
 
 
             return Color.FromArgb(
-                (int)color.A,
+                color.A,
                 (int)red,
                 (int)green,
                 (int)blue);

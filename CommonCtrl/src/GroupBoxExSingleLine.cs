@@ -22,7 +22,7 @@ namespace CommonCtrl
         {
             try
             {
-                GroupBox box = this as GroupBox;
+                GroupBox box = this;
                 if (box == null)
                 {
                     return;

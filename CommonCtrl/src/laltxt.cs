@@ -76,7 +76,7 @@ namespace CommonCtrl
             // 
             // lblTip
             // 
-            this.lblTip.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left)));
+            this.lblTip.Anchor = (System.Windows.Forms.AnchorStyles.Left);
             this.lblTip.AutoEllipsis = true;
             this.lblTip.AutoSize = true;
 
@@ -89,11 +89,11 @@ namespace CommonCtrl
             // 
             // txtInfo
             // 
-            this.txtInfo.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtInfo.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(254)))), ((int)(((byte)(240)))), ((int)(((byte)(158)))));
+            this.txtInfo.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
+            this.txtInfo.BackColor = System.Drawing.Color.FromArgb(((byte)(254)), ((byte)(240)), ((byte)(158)));
             this.txtInfo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtInfo.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txtInfo.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(47)))), ((int)(((byte)(68)))));
+            this.txtInfo.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            this.txtInfo.ForeColor = System.Drawing.Color.FromArgb(((byte)(36)), ((byte)(47)), ((byte)(68)));
             this.txtInfo.Location = new System.Drawing.Point(47, 1);
             this.txtInfo.Name = "txtInfo";
             this.txtInfo.Size = new System.Drawing.Size(79, 21);

@@ -239,7 +239,7 @@ namespace CommonCtrl
         public StepValueItem.Type GetStepValueItemType(StepType.type t)
         {
             // Step types not listed below, with no rate combo, return the zero value of the enum.
-            StepValueItem.Type type = (StepValueItem.Type)0;
+            StepValueItem.Type type = 0;
             if (comboBoxType.Visible)
             {//有倍率
                 type = StepValueItem.TextToType(comboBoxType.Text);

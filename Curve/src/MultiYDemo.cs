@@ -1651,7 +1651,7 @@ namespace Curve
                 string str = "";
                 if (curve.IsDrawAllPoints)
                 {
-                    int nUnitScale = Common.Unit.GetRadio((UnitIndex)_XUnitIndex, 1000f);
+                    int nUnitScale = Common.Unit.GetRadio(_XUnitIndex, 1000f);
                     str = string.Format("{0}={1},{2}", "X", (dNearestX/_unitMag).ToString("F" + nUnitScale.ToString()), builder.ToString().TrimEnd(new char[] { ',' }));
                 }
                 else if (strXName.Contains(Resource.time))
@@ -1670,7 +1670,7 @@ namespace Curve
                 }
                 else
                 {
-                    int nUnitScale = Common.Unit.GetRadio((UnitIndex)_XUnitIndex, 1000f);
+                    int nUnitScale = Common.Unit.GetRadio(_XUnitIndex, 1000f);
                     str = string.Format("{0}={1},{2}", "X", (dNearestX / _unitMag).ToString("F" + nUnitScale.ToString()), builder.ToString().TrimEnd(new char[] { ',' }));
                 }
 
