@@ -460,7 +460,7 @@ namespace GARRAVEX.Net
                     byte byValue = (byte)((listData[i].ByteFormat >> 5) & 0x03);//符号位
                     // This uses Msg.DataType, which is set only from the first item's MessageType.
                     // Every signal of the message is converted with that message-level type.
-                    sig.ValueType = BmsEnum.ConvertValueTypes((BmsEnum.DataTypes)Msg.DataType, byDataFormat, (bool)sig.IsSigned);
+                    sig.ValueType = BmsEnum.ConvertValueTypes((BmsEnum.DataTypes)Msg.DataType, byDataFormat, sig.IsSigned);
                     sig.EndianType = BmsEnum.ConvertEndianTypes(byOrder, byDataFormat, byValue);
                     if (listData[i].HasCtrlSignalType)
                     {
@@ -999,7 +999,7 @@ namespace GARRAVEX.Net
                             data.Enable = true;
                             // Only the low byte of StartIndex is kept. For example, 0x105 becomes
                             // 5.
-                            data.StartByte = (uint)(byte)autolist.StartIndex;
+                            data.StartByte = (byte)autolist.StartIndex;
                             data.Len = (byte)autolist.AddLengthType;
                             // The full ByteFormat, truncated to a byte, is used as the order. The
                             // RS485 decoder instead splits it into order and format.
@@ -1092,7 +1092,7 @@ namespace GARRAVEX.Net
                         {
                             DataAdd data = new DataAdd();
                             data.Enable = true;
-                            data.StartByte = (uint)(byte)autolist.StartIndex;
+                            data.StartByte = (byte)autolist.StartIndex;
                             data.Len = (byte)autolist.AddLengthType;
                             // Bit 0 is the byte order, and the remaining bits of the byte are the
                             // data format. For example, 0x0B gives order 1 and format 5.

@@ -339,7 +339,7 @@ namespace GARRAVEX.Net
                     byte byDataFormat = (byte)((listData[i].ByteFormat >> 1) & 0x0F);
                     sig.DataFormat = byDataFormat;
                     byte byValue = (byte)((listData[i].ByteFormat >> 5) & 0x03);//符号位
-                    sig.ValueType = BmsEnum.ConvertValueTypes((BmsEnum.DataTypes)Msg.DataType, byDataFormat, (bool)sig.IsSigned);
+                    sig.ValueType = BmsEnum.ConvertValueTypes((BmsEnum.DataTypes)Msg.DataType, byDataFormat, sig.IsSigned);
                     sig.EndianType = BmsEnum.ConvertEndianTypes(byOrder, byDataFormat, byValue);
                     if (listData[i].HasCtrlSignalType)
                     {
@@ -729,7 +729,7 @@ namespace GARRAVEX.Net
                         {
                             DataAdd data = new DataAdd();
                             data.Enable = true;
-                            data.StartByte = (uint)(byte)autolist.StartIndex;
+                            data.StartByte = (byte)autolist.StartIndex;
                             data.Len = (byte)autolist.AddLengthType;
                             data.Order = (byte)autolist.ByteFormat;
                             data.StepLen = autolist.StepLength;
@@ -816,7 +816,7 @@ namespace GARRAVEX.Net
                         {
                             DataAdd data = new DataAdd();
                             data.Enable = true;
-                            data.StartByte = (uint)(byte)autolist.StartIndex;
+                            data.StartByte = (byte)autolist.StartIndex;
                             data.Len = (byte)autolist.AddLengthType;
                             data.Order = (byte)(autolist.ByteFormat & 0x1); ;
                             data.DataFormat = (byte)(autolist.ByteFormat >> 1);

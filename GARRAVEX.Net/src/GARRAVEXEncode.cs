@@ -92,7 +92,7 @@ namespace GARRAVEX.Net
                                         builder.ByteFormat |= (byte)((byte)(item.EndianType - Common.BmsEnum.EndianTypes.ABCDEFGH) << 5);
                                     }
                                 }
-                                builder.SignalDataType = (byte)item.DataType;
+                                builder.SignalDataType = item.DataType;
                                 builder.AdjacentInterval = garravex.AdjacentInterval;
                             }
                             else if (garravex.sendType == Common.GARRAVEX.Type.CAN)
@@ -155,10 +155,10 @@ namespace GARRAVEX.Net
                                         builder.MultiplexorValue = value;
                                     }
                                 }
-                                builder.IsCanFD = (UInt32)garravex.CanFD;
+                                builder.IsCanFD = garravex.CanFD;
                             }
                             builder.MessageChannel = (UInt32)garravex.MsgChl;
-                            builder.CommBox = (UInt32)garravex.CommBoxType;
+                            builder.CommBox = garravex.CommBoxType;
                             EncodePackData(dicPackData, builder.Build());
                             nTotal++;
                         }
@@ -195,7 +195,7 @@ namespace GARRAVEX.Net
                     BTSCS.GARRAVEXItem.Builder builder2 = new BTSCS.GARRAVEXItem.Builder();
                     CopyMsgSigParam(ref builder2, new Common.GARRAVEXMessage(), new Common.GARRAVEXSignal());
                     builder2.Length = 32;
-                    builder2.CalculateType = (byte)cus.CusType;
+                    builder2.CalculateType = cus.CusType;
                     if (param.Count > 42)
                     {
                         builder2.ParamGroup = Google.ProtocolBuffers.ByteString.CopyFrom(param.Take(42).ToArray());
@@ -265,10 +265,10 @@ namespace GARRAVEX.Net
                             builder.Path = garravex.GARRAVEXFilePath;
                             if(garravex.sendType == Common.GARRAVEX.Type.CAN)
                             {
-                                builder.IsCanFD = (UInt32)garravex.CanFD;
+                                builder.IsCanFD = garravex.CanFD;
                             }
                             builder.MessageChannel = (UInt32)garravex.MsgChl;
-                            builder.CommBox = (UInt32)garravex.CommBoxType;
+                            builder.CommBox = garravex.CommBoxType;
                             EncodePackData(dicPackData, builder.Build());
                             sendindex++;
                         }
@@ -295,8 +295,8 @@ namespace GARRAVEX.Net
                 {
                     BTSCS.GARRAVEXItem.Builder builder = new BTSCS.GARRAVEXItem.Builder();
                     CopyMsgSigParam(ref builder, msg, new Common.GARRAVEXSignal(), true);
-                    builder.FrameInterval = (UInt32)msg.Interval;
-                    builder.PackInterval = (UInt32)garravex.Interval;
+                    builder.FrameInterval = msg.Interval;
+                    builder.PackInterval = garravex.Interval;
                     byte byteCycleType = (byte)garravex.CycleMode;
                     uint packSend = garravex.SendNum;
                     uint frameSend = msg.SendNum;
@@ -310,26 +310,26 @@ namespace GARRAVEX.Net
                     }
                     builder.FrameSend = frameSend;
                     builder.PackSend = packSend;
-                    builder.CycleType = (uint)byteCycleType;
+                    builder.CycleType = byteCycleType;
                     builder.PackRemark = garravex.Remark;
                     builder.InterfaceID = interfaceID;
                     builder.GarravexIndex = (UInt32)nGarravexIndex;
                     builder.AdjacentInterval = garravex.AdjacentInterval;
                     if (garravex.sendType == Common.GARRAVEX.Type.SAEJ1939)
                     {
-                        builder.IsCanFD = (UInt32)garravex.CanFD;
+                        builder.IsCanFD = garravex.CanFD;
                     }
                     builder.MessageChannel = (UInt32)garravex.MsgChl;
-                    builder.CommBox = (UInt32)garravex.CommBoxType;
+                    builder.CommBox = garravex.CommBoxType;
                     List<BTSCS.AutoAdd> list = new List<BTSCS.AutoAdd>();
                     foreach (var dataAdd in msg.ListDataAdd)
                     {
                         if (dataAdd.Enable)
                         {
                             BTSCS.AutoAdd.Builder autoAdd = new BTSCS.AutoAdd.Builder();
-                            autoAdd.StartIndex = (UInt32)dataAdd.StartByte;
-                            autoAdd.AddLengthType = (UInt32)dataAdd.Len;
-                            autoAdd.ByteFormat = (UInt32)dataAdd.Order;
+                            autoAdd.StartIndex = dataAdd.StartByte;
+                            autoAdd.AddLengthType = dataAdd.Len;
+                            autoAdd.ByteFormat = dataAdd.Order;
                             autoAdd.StepLength = dataAdd.StepLen;
                             autoAdd.UpperLimit = dataAdd.Max;
                             list.Add(autoAdd.Build());
@@ -361,9 +361,9 @@ namespace GARRAVEX.Net
                     byte byteMsgType = (byte)((msg.ResLen == 0) ? 0 : 1);
                     byteMsgType |= (byte)((msg.DataType & 0x07) << 1);
                     byteMsgType |= (byte)((msg.InputType & 0x03) << 4);
-                    builder.MessageType = (uint)byteMsgType;
-                    builder.FrameInterval = (UInt32)msg.Interval;
-                    builder.PackInterval = (UInt32)garravex.Interval;
+                    builder.MessageType = byteMsgType;
+                    builder.FrameInterval = msg.Interval;
+                    builder.PackInterval = garravex.Interval;
                     byte byteCycleType = (byte)garravex.CycleMode;
                     uint packSend = garravex.SendNum;
                     uint frameSend = msg.SendNum;
@@ -377,7 +377,7 @@ namespace GARRAVEX.Net
                     }
                     builder.FrameSend = frameSend;
                     builder.PackSend = packSend;
-                    builder.CycleType = (uint)byteCycleType;
+                    builder.CycleType = byteCycleType;
                     builder.InterfaceID = interfaceID;
                     builder.GarravexIndex = (UInt32)nGarravexIndex;
                     builder.AdjacentInterval = garravex.AdjacentInterval;
@@ -387,8 +387,8 @@ namespace GARRAVEX.Net
                         if (dataAdd.Enable)
                         {
                             BTSCS.AutoAdd.Builder autoAdd = new BTSCS.AutoAdd.Builder();
-                            autoAdd.StartIndex = (UInt32)dataAdd.StartByte;
-                            autoAdd.AddLengthType = (UInt32)dataAdd.Len;
+                            autoAdd.StartIndex = dataAdd.StartByte;
+                            autoAdd.AddLengthType = dataAdd.Len;
                             autoAdd.ByteFormat = (UInt32)dataAdd.Order | (byte)(dataAdd.DataFormat << 1);
                             autoAdd.StepLength = dataAdd.StepLen;
                             autoAdd.UpperLimit = dataAdd.Max;
@@ -439,15 +439,15 @@ namespace GARRAVEX.Net
                 garravexBuild.MessageID = msg.nMessage_Id;
                 garravexBuild.MsgName = msg.Name;
                 garravexBuild.MsgComment = msg.MsgComment;
-                garravexBuild.MessageType = (UInt32)msg.nFrame;
+                garravexBuild.MessageType = msg.nFrame;
                 garravexBuild.BinaryParam = Google.ProtocolBuffers.ByteString.CopyFrom(msg.ListBinData.ToArray());
                 garravexBuild.ResHead = Google.ProtocolBuffers.ByteString.CopyFrom(msg.ListResHead.ToArray());
                 garravexBuild.ResTail = Google.ProtocolBuffers.ByteString.CopyFrom(msg.ListResTail.ToArray());
-                garravexBuild.Baud = (UInt32)msg.ResLen;
+                garravexBuild.Baud = msg.ResLen;
                 garravexBuild.Scale = sig.dFactor;
                 garravexBuild.Offset = sig.dOffset;
-                garravexBuild.StartPos = (uint)sig.iStartBit;
-                garravexBuild.Length = (uint)sig.iLength;
+                garravexBuild.StartPos = sig.iStartBit;
+                garravexBuild.Length = sig.iLength;
                 garravexBuild.MaxValue = sig.dMaxinum;
                 if (!bWrite)
                 {
@@ -461,7 +461,7 @@ namespace GARRAVEX.Net
                     garravexBuild.DataPos = 0;
                 }
                 garravexBuild.IsSigned = sig.IsSigned;
-                garravexBuild.ByteFormat = (UInt32)sig.Order;
+                garravexBuild.ByteFormat = sig.Order;
                 garravexBuild.SignalComment = sig.strComment;
                 garravexBuild.Unit = sig.Unit;
                 garravexBuild.SignalName = sig.strName;

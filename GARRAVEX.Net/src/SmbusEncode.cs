@@ -137,7 +137,7 @@ namespace GARRAVEX.Net
                     buildSmbus.ChipType = chipItem.ChipType;
                 }
                 buildSmbus.ChipAddress = chipItem.ChipAddress;
-                buildSmbus.ChipAddressLen = (UInt32)chipItem.AddressLength;
+                buildSmbus.ChipAddressLen = chipItem.AddressLength;
                 if (!string.IsNullOrWhiteSpace(chipItem.Producer))
                 {
                     buildSmbus.Producer = chipItem.Producer;
@@ -159,7 +159,7 @@ namespace GARRAVEX.Net
             {
                 buildSmbus.RegisterName = regItem.Name;
                 buildSmbus.RegisterAddress = regItem.Address;
-                buildSmbus.RegisterLength = (UInt32)regItem.AddressLength;
+                buildSmbus.RegisterLength = regItem.AddressLength;
                 buildSmbus.ReadWrite = (UInt32)regItem.readWrite;
                 if (!string.IsNullOrWhiteSpace(regItem.Comment))
                 {
@@ -210,8 +210,8 @@ namespace GARRAVEX.Net
                 bitItem.Name = bit.Name;
                 bitItem.Scale = bit.dFactor;
                 bitItem.Offset = bit.dOffset;
-                bitItem.StartPos = (UInt32)bit.StartBit;
-                bitItem.Len = (UInt32)bit.Length;
+                bitItem.StartPos = bit.StartBit;
+                bitItem.Len = bit.Length;
                 bitItem.MaxValue = bit.dMax;
                 bitItem.MinValue = bit.dMin;
                 bitItem.IsSigned = bit.IsSigned;

@@ -129,7 +129,7 @@ namespace GARRAVEX.Net
                 }
                 buildSmbus.ChipAddress = chipItem.ChipAddress;
                 // AddressLength goes out as uint and comes back as a byte on decode.
-                buildSmbus.ChipAddressLen = (uint)chipItem.AddressLength;
+                buildSmbus.ChipAddressLen = chipItem.AddressLength;
                 if (!string.IsNullOrWhiteSpace(chipItem.Producer))
                 {
                     buildSmbus.Producer = chipItem.Producer;
@@ -157,7 +157,7 @@ namespace GARRAVEX.Net
             {
                 buildSmbus.RegisterName = regItem.Name;
                 buildSmbus.RegisterAddress = regItem.Address;
-                buildSmbus.RegisterLength = (uint)regItem.AddressLength;
+                buildSmbus.RegisterLength = regItem.AddressLength;
                 buildSmbus.ReadWrite = (uint)regItem.readWrite;
                 if (!string.IsNullOrWhiteSpace(regItem.Comment))
                 {
@@ -217,17 +217,17 @@ namespace GARRAVEX.Net
                 bitItem.Name = bit.Name;
                 bitItem.Scale = bit.dFactor;
                 bitItem.Offset = bit.dOffset;
-                bitItem.StartPos = (uint)bit.StartBit;
-                bitItem.Len = (uint)bit.Length;
+                bitItem.StartPos = bit.StartBit;
+                bitItem.Len = bit.Length;
                 bitItem.MaxValue = bit.dMax;
                 bitItem.MinValue = bit.dMin;
                 bitItem.IsSigned = bit.IsSigned;
                 bitItem.ByteOrder = bit.Order;
-                bitItem.Format = (uint)bit.nFormat;
+                bitItem.Format = bit.nFormat;
                 bitItem.Unit = bit.Unit;
                 bitItem.Comment = bit.Comment;
                 bitItem.GlobalVariable = bit.GlobalVariable;
-                bitItem.AuxID = (uint)bit.AuxID;
+                bitItem.AuxID = bit.AuxID;
                 bitItem.DataPos = bit.DataPos;
             }
             catch(Exception ex)
