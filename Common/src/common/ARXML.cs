@@ -1940,7 +1940,7 @@ namespace Common
                     // never cleared here.
                     if (fileCan.IsCanFD)
                     {
-                        garravex.CanFD |= (byte)0x1;
+                        garravex.CanFD |= 0x1;
                     }
                 }
 
@@ -2642,7 +2642,7 @@ namespace Common
                     //有正负数
                      int nsub = (int)Math.Max(64-sig.iLength-1,0);
                     sig.dMininum = (Int64)(UInt64.MaxValue >> (int)(sig.iLength - 1) << (int)(sig.iLength - 1));
-                    sig.dMaxinum = (ulong)(UInt64.MaxValue >> nsub);
+                    sig.dMaxinum = UInt64.MaxValue >> nsub;
                 }
                 else
                 {
@@ -2657,7 +2657,7 @@ namespace Common
                     {
                         nsub = 64 - (int)sig.iLength;
                     }
-                    sig.dMaxinum = (ulong)(UInt64.MaxValue >> nsub);
+                    sig.dMaxinum = UInt64.MaxValue >> nsub;
                 }
 
                 // The scaling assumes a positive factor. A negative factor would swap which bound

@@ -70,21 +70,21 @@ namespace Common {
 		public void Decode(List<byte> listBuf, ref int iPos) {
 			// This reads the version word that Encode writes, and it is then passed on to every
 			// message's Decode as iLen. The next word is reserved and is skipped.
-			int iLen = (int)EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos);
+			int iLen = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos);
 			iPos += 2;
-			int ctrlItemCount = (int)EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos);
+			int ctrlItemCount = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos);
 			for (int i = 0; i < ctrlItemCount; i++) {
 				// This skips the step's length prefix. Items are then read field by field, so the
 				// prefix is never used to find the start of the next step.
 				iPos += 2;
 				AdapterCtrlCustomItem item = new AdapterCtrlCustomItem();
-				item.PlcIndex = (int)EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos);
+				item.PlcIndex = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos);
 				// This reverses the 0-based level from Encode back to 1-based text, so a stored 2
 				// becomes "3". A level that was saved from "0" or from unparsable text comes back
 				// as "1".
 				item.LevelIndex = (EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos) + 1).ToString();
 				item.ProtoType = (AdapterEnum.ProtocolTypes)EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos);
-				int msgCount = (int)EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos);
+				int msgCount = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos);
 				if (item.ProtoType == AdapterEnum.ProtocolTypes.STANDARD) {
 					item.ListCtrlCustomMsg = new List<AdapterCtrlCustomMsg>();
 					for (int msgIndex = 0; msgIndex < msgCount; msgIndex++) {

@@ -157,7 +157,7 @@ namespace Common
                 }
 
                 // A device type whose byte value is 0 is treated as not chosen.
-                if ((byte)_extDevType == 0)
+                if (_extDevType == 0)
                 {
                     list.Add(new AdapterErr(nIndex, ErrTypes.UploadInfo, string.Format(Resource1.empty, Resource.Resource.devType)));
                 }

@@ -128,7 +128,7 @@ namespace Common
                 if ((int)DevType >= 25) 
                     return _rt.VoltF;
 
-                return (float)_rt.Volt;
+                return _rt.Volt;
             }
             set
             {
@@ -159,7 +159,7 @@ namespace Common
                 if ((int)DevType >= 25)
                     return _rt.CurrF;
 
-                return (float)_rt.Curr;
+                return _rt.Curr;
             }
             set
             {
@@ -226,7 +226,7 @@ namespace Common
                 if ((int)DevType >= 25)
                     return _rt.CCapF;
 
-                return (double)_rt.CCap;
+                return _rt.CCap;
             }
             set
             {
@@ -253,7 +253,7 @@ namespace Common
                 if ((int)DevType >= 25)
                     return _rt.DCapF;
 
-                return (double)_rt.DCap;
+                return _rt.DCap;
             }
             set
             {
@@ -286,7 +286,7 @@ namespace Common
                 if ((int)DevType >= 25)
                     return _rt.CEngF;
 
-                return (double)_rt.CEng;
+                return _rt.CEng;
             }
             set
             {
@@ -313,7 +313,7 @@ namespace Common
                 if ((int)DevType >= 25)
                     return _rt.DEngF;
 
-                return (double)_rt.DEng;
+                return _rt.DEng;
             }
             set
             {

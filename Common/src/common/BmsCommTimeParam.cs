@@ -100,7 +100,7 @@ namespace Common
                 int n = 0;
                 if (int.TryParse(tmp, out n))
                 {
-                     type = (BusCommTime.BusType)(BusType.CAN1 + n - 1);
+                     type = BusType.CAN1 + n - 1;
                 }
             }
             else if (str.StartsWith("RS485_"))
@@ -109,7 +109,7 @@ namespace Common
                 int n = 0;
                 if (int.TryParse(tmp, out n))
                 {
-                    type = (BusCommTime.BusType)(BusType.Rs485_1 + n - 1);
+                    type = BusType.Rs485_1 + n - 1;
                 }
             }
             else if (str.Equals("SMBUS"))

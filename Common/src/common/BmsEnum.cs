@@ -1616,14 +1616,14 @@ namespace Common
                     // decides the sign. Example: nLength 12, raw 0xF38 gives msb 1, and ORing with
                     // ~0 shifted left by 12 fills bits 12..63, giving -200. nRawValue must hold no
                     // bits above nLength, or msb is not 0 or 1 and the value is taken as positive.
-                    ulong msb = (((ulong)(nRawValue) >> ((int)nLength -1)));
+                    ulong msb = ((nRawValue >> (nLength - 1)));
                     if (1 == msb)
                     {
                         long x;
                         // The mask is -1 shifted right then left by nLength, which clears the low
                         // nLength bits and keeps the ones above them. C# masks a long shift count
                         // to 6 bits, so nLength 64 shifts by 0 and the mask stays all ones.
-                        x = (long)(nRawValue) | ((long)-1L >> ((int)nLength) << ((int)nLength));
+                        x = (long)(nRawValue) | (-1L >> nLength << nLength);
                         strValue = x.ToString();
                         dValue = x;
                     }
@@ -1787,11 +1787,11 @@ namespace Common
                     // characters is nLength*4 bits wide. Example: 4 characters "FF38" give 16
                     // bits, msb 1, result -200.
                     int nLengthNew = nLength * 4;
-                    ulong msb = (((ulong)(nRawValue) >> ((int)nLengthNew - 1)));
+                    ulong msb = ((nRawValue >> (nLengthNew - 1)));
                     if (1 == msb)
                     {
                         long x;
-                        x = (long)(nRawValue) | ((long)-1L >> ((int)nLengthNew) << ((int)nLengthNew));
+                        x = (long)(nRawValue) | (-1L >> nLengthNew << nLengthNew);
                         strValue = x.ToString();
                         dValue = x;
                     }

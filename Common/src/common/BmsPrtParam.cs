@@ -99,12 +99,12 @@ namespace Common
               else if (t >= IdType.CAN_1 && t < IdType.Rs485_1)
               {
                   // Offsets from CAN_1 give a 1-based number, for example CAN_5 is 5 - 1 + 1 = 5.
-                  int n = (int)(t - IdType.CAN_1 + 1);
+                  int n = t - IdType.CAN_1 + 1;
                   str = string.Format("CAN_{0}", n);
               }
               else if (t >= IdType.Rs485_1 && t < IdType.SMBUS)
               {
-                  int n = (int)(t - IdType.Rs485_1 + 1);
+                  int n = t - IdType.Rs485_1 + 1;
                   str = string.Format("RS485_{0}", n);
               }
               else if (t == IdType.SMBUS)
@@ -250,7 +250,7 @@ namespace Common
             for (int i = 0; i < 32; i++)
             {
                 UInt32 mask = (UInt32)(1<<i);
-                UInt32 buf = (UInt32)(_paraValue & mask);
+                UInt32 buf = _paraValue & mask;
                 // A bit that is set gives buf equal to mask. A clear bit is skipped.
                 if(buf!=mask)continue;
                 BmsPrtParam p = new BmsPrtParam((BmsPrtParam.IdType)( i + 1), false);

@@ -177,7 +177,7 @@ namespace Common
             _adjacentInterval = "10";
             _listActivateMsg = new List<ActivateMsgItem>();
             _isCanFD = false;
-            _commBoxType = (byte)0;
+            _commBoxType = 0;
             _canFdAccelerate  = false;
         }
         /// <summary>

@@ -45,7 +45,7 @@ namespace Common
         public DevType.type DevType
         {
             get { return _devType;}
-            set { _devType = (DevType.type)value; }
+            set { _devType = value; }
         }
         public ushort DevID 
         {
@@ -118,7 +118,7 @@ namespace Common
         {
             // Integer division groups each run of eight real channel numbers: 0-7 give 0 and 8-15
             // give 1.
-            get { return (int)(_realChlID / MAX_CHL_COUNT_EACH_ZALDEMEX) ; }
+            get { return _realChlID / MAX_CHL_COUNT_EACH_ZALDEMEX; }
         }
         public bool IsZaldemexOnline
         {

@@ -538,13 +538,13 @@ namespace Common
                         {
                             // On the BRAMEDOR box, CAN port n uses SOCKC(n) and RS485 port n uses
                             // SOCKD(n). There is no AT+E probe and no A/B sockets on this box.
-                            listRet.Add(GetQueryAtCmd((ATCmdType)((int)ATCmdType.AT_CAN + (int)item.ID)));
-                            listRet.Add(GetQueryAtCmd((ATCmdType)((int)ATCmdType.AT_SOCKC + (int)item.ID)));
+                            listRet.Add(GetQueryAtCmd((ATCmdType)((int)ATCmdType.AT_CAN + item.ID)));
+                            listRet.Add(GetQueryAtCmd((ATCmdType)((int)ATCmdType.AT_SOCKC + item.ID)));
                         }
                         else if (item.protoType == CommInterface.Type.RS485)
                         {
-                            listRet.Add(GetQueryAtCmd((ATCmdType)((int)ATCmdType.AT_UART + (int)item.ID)));
-                            listRet.Add(GetQueryAtCmd((ATCmdType)((int)ATCmdType.AT_SOCKD + (int)item.ID)));
+                            listRet.Add(GetQueryAtCmd((ATCmdType)((int)ATCmdType.AT_UART + item.ID)));
+                            listRet.Add(GetQueryAtCmd((ATCmdType)((int)ATCmdType.AT_SOCKD + item.ID)));
                         }
                     }
                 }
@@ -555,20 +555,20 @@ namespace Common
                     {
                         if (item.protoType == CommInterface.Type.CAN)
                         {
-                            listRet.Add(GetQueryAtCmd((ATCmdType)((int)ATCmdType.AT_CAN + (int)item.ID)));
+                            listRet.Add(GetQueryAtCmd((ATCmdType)((int)ATCmdType.AT_CAN + item.ID)));
                             // SOCKA1 + ID addresses the CAN sockets. For example, CAN ID 1 gives
                             // 502, which is AT+SOCKA2, and this matches the shift that SetParam
                             // applies when it reads the reply.
-                            listRet.Add(GetQueryAtCmd((ATCmdType)((int)ATCmdType.AT_SOCKA1 + (int)item.ID)));
-                            listRet.Add(GetQueryAtCmd((ATCmdType)((int)ATCmdType.AT_SOCKB1 + (int)item.ID)));
+                            listRet.Add(GetQueryAtCmd((ATCmdType)((int)ATCmdType.AT_SOCKA1 + item.ID)));
+                            listRet.Add(GetQueryAtCmd((ATCmdType)((int)ATCmdType.AT_SOCKB1 + item.ID)));
                         }
                         else if (item.protoType == CommInterface.Type.RS485)
                         {
-                            listRet.Add(GetQueryAtCmd((ATCmdType)((int)ATCmdType.AT_UART + (int)item.ID)));
+                            listRet.Add(GetQueryAtCmd((ATCmdType)((int)ATCmdType.AT_UART + item.ID)));
                             // For RS485 with ID 1, SOCKA + ID = 501, which is AT+SOCKA1. This is
                             // the slot that SetParam maps back to RS485.
-                            listRet.Add(GetQueryAtCmd((ATCmdType)((int)ATCmdType.AT_SOCKA + (int)item.ID)));
-                            listRet.Add(GetQueryAtCmd((ATCmdType)((int)ATCmdType.AT_SOCKB + (int)item.ID)));
+                            listRet.Add(GetQueryAtCmd((ATCmdType)((int)ATCmdType.AT_SOCKA + item.ID)));
+                            listRet.Add(GetQueryAtCmd((ATCmdType)((int)ATCmdType.AT_SOCKB + item.ID)));
                         }
                     }
                 }
@@ -631,7 +631,7 @@ namespace Common
                         {
                             continue;
                         }
-                        listRet.Add(GetSetAtCmd((ATCmdType)((int)ATCmdType.AT_CAN + (int)item.ID), item.GetListParamValue(Common.InterfaceParam.DefaultAtCan)));
+                        listRet.Add(GetSetAtCmd((ATCmdType)((int)ATCmdType.AT_CAN + item.ID), item.GetListParamValue(Common.InterfaceParam.DefaultAtCan)));
 
                     }
                     else if (item.protoType == CommInterface.Type.RS485)
@@ -640,7 +640,7 @@ namespace Common
                         {
                             continue;
                         }
-                        listRet.Add(GetSetAtCmd((ATCmdType)((int)ATCmdType.AT_UART + (int)item.ID), item.GetListParamValue(Common.InterfaceParam.DefaultAtRs485)));
+                        listRet.Add(GetSetAtCmd((ATCmdType)((int)ATCmdType.AT_UART + item.ID), item.GetListParamValue(Common.InterfaceParam.DefaultAtRs485)));
 
                     }
                 }

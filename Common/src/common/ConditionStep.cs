@@ -1534,7 +1534,7 @@ namespace Common
                             // must stay below 64 to keep their own bit.
                             sType = sType | (dType << ((int)item));
                         }
-                        EncodeValue(listBuf, (Int64)sType);     //判断数值
+                        EncodeValue(listBuf, sType);     //判断数值
                     }
                     else
                     {
@@ -1816,7 +1816,7 @@ namespace Common
                         {
                             sType = sType | (dType << ((int)item));
                         }
-                        EncodeValue(listBuf, (Int64)sType);     //判断数值
+                        EncodeValue(listBuf, sType);     //判断数值
                     }
                     else
                     {

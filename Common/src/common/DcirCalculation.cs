@@ -171,7 +171,7 @@ namespace Common
             dStepCurr = SystemUnit.ToDisplayValue(dStepCurr, Unit.UnitIndex.A);
             // nCurr is a percentage scaled by one million, so 5000000 means 5%; with a 10 A step
             // limit that gives a tolerance of 0.5 A either side of the limit's magnitude.
-            double dAbu = dStepCurr * ((double)nCurr / 1000000.0 / 100.0);
+            double dAbu = dStepCurr * (nCurr / 1000000.0 / 100.0);
             // Stops on the first readable record whose current is within tolerance; if none
             // matches, the file is left on the last record tried.
             for (uint i = stepParam.StartSeqID; i <= stepParam.EndSeqID; i++)

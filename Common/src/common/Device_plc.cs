@@ -4572,7 +4572,7 @@ namespace Common
                 {
                     return 1;
                 }
-                return (int)_plcStatus[index][(int)t];
+                return _plcStatus[index][(int)t];
             }
             public bool Enable(int sValue)
             {
@@ -4696,7 +4696,7 @@ namespace Common
                 {
                     return 0;
                 }
-                return (int)_plcStatus[index][(int)t];
+                return _plcStatus[index][(int)t];
 
             }
             /// <summary>

@@ -282,7 +282,7 @@ namespace Common
         protected void EncodeValue32(List<byte> data, string str)
         {
             byte[] buf = StrChg.StrToByte(str);
-            Int32 nLen = (Int32)buf.Count();
+            Int32 nLen = buf.Count();
             // The 4-byte length is always written little-endian here, whatever byte order the
             // surrounding fields use. DecodeValue32 reads it the same way.
             EncodeValue(data, nLen, false);

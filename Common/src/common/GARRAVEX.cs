@@ -792,11 +792,11 @@ namespace Common
                 }
                 else if (IsSigned && iLength > 0 && iLength < 64 && ((nRawValue >> (iLength - 1)) & 1) == 1)
                 {
-                    dRaw = (double)(long)(nRawValue | ~Mask(iLength));
+                    dRaw = (long)(nRawValue | ~Mask(iLength));
                 }
                 else if (IsSigned)
                 {
-                    dRaw = (double)(long)nRawValue;
+                    dRaw = (long)nRawValue;
                 }
                 else
                 {

@@ -56,7 +56,7 @@ namespace Common
             ListCustomVar = new List<string>();
             DataFormat = 5;
             //默认设置为0 表示为原始数据提取
-            DataType = (byte)0;
+            DataType = 0;
             ValueTab = new ValueTable();
             DicMultiplexorValue = new Dictionary<string, string>();
             CtrlType = CtrlSignalType.General;

@@ -459,7 +459,7 @@ namespace Common
                 // Without a key, the current second of the clock is used, e.g. a send at 10:15:07
                 // gets key "7". acks 1 asks for the leader's acknowledgement only.
                 DateTime TimeNow = DateTime.Now;
-                var sendMessage = m_Producer.SendMessageAsync(strTopic, new[] { new Message(strJson, key:key ?? TimeNow.Second.ToString()) }, acks:(short)1);
+                var sendMessage = m_Producer.SendMessageAsync(strTopic, new[] { new Message(strJson, key:key ?? TimeNow.Second.ToString()) }, acks: 1);
 
                 // True means the message was handed to the producer. The result of this wait of at
                 // most 10 ms is not used.

@@ -147,7 +147,7 @@ namespace Common
             {
                 // On 9S devices each aux unit spans 8 channels. For example, AuxmapUnitID 2 with
                 // RealChlID 9 shows "2-2". The long cast keeps a negative result from wrapping.
-                long ChlID = (long)(RealChlID + 1) - (long)((AuxmapUnitID - 1) * 8);
+                long ChlID = RealChlID + 1 - (AuxmapUnitID - 1) * 8;
                 return "      " + AuxmapUnitID.ToString() + "-" + ChlID.ToString();
             }
             else

@@ -192,20 +192,20 @@ namespace Common
             {
                 // Payload order must match Decode: step/cycle list, then time list, then timeout.
                 // PreTime is a flag with no payload.
-                nValid = (ushort)((int)nValid | (1 << (int)Map.StepOrCycle));
+                nValid = (ushort)(nValid | (1 << (int)Map.StepOrCycle));
                 int nCount = ListReserveStepOrCycle.Count;
                 EncodeDecodeBase.EncodeValue(buf, nCount);
                 foreach (ReservePauseStepOrCycle sc in ListReserveStepOrCycle)
                 {
                     // Only the low 16 bits of StepID are written.
                     EncodeDecodeBase.EncodeValue(buf, (ushort)sc.StepID);
-                    EncodeDecodeBase.EncodeValue(buf, (uint)sc.CycleID);
+                    EncodeDecodeBase.EncodeValue(buf, sc.CycleID);
                 }
             }
 
             if (ListReserveTime.Count > 0)
             {
-                nValid = (ushort)((int)nValid | (1 << (int)Map.Time));
+                nValid = (ushort)(nValid | (1 << (int)Map.Time));
                 int nCount = ListReserveTime.Count;
                 EncodeDecodeBase.EncodeValue(buf, nCount);
                 foreach (DateTime s in ListReserveTime)
@@ -222,20 +222,20 @@ namespace Common
 
             if (HaveTimeOut == true)
             {
-                nValid = (ushort)((int)nValid | (1 << (int)Map.TimeOut));
+                nValid = (ushort)(nValid | (1 << (int)Map.TimeOut));
                 EncodeDecodeBase.EncodeValue(buf, _timeOut);
             }
 
             if (PreTime == true)
             {
-                nValid = (ushort)((int)nValid | (1 << (int)Map.PreTime));
+                nValid = (ushort)(nValid | (1 << (int)Map.PreTime));
             }
 
             if (nValid != 0)
             {
                 // Bit 15 marks a non-empty record. For example, a step list plus PreTime gives
                 // bits 0, 3 and 15, which is 0x8009. Nothing set gives 0.
-                nValid = (ushort)((int)nValid | (1 << (int)Map.HaveValue));
+                nValid = (ushort)(nValid | (1 << (int)Map.HaveValue));
             }
             
             EncodeDecodeBase.EncodeValue(listBuf, nValid);

@@ -971,7 +971,7 @@ namespace Common
                     if (nodeInfo.ContainsKey(IS_CANFD))
                     {
                         byte.TryParse(nodeInfo[IS_CANFD], out canfdValue);
-                        garravex.CanFD = (byte)canfdValue;
+                        garravex.CanFD = canfdValue;
                     }
                     //转发外设 通道号;
                     sbyte msgchl = 0;
@@ -980,12 +980,12 @@ namespace Common
                         // The channel is signed, so a negative value such as -1 round-trips
                         // through the file.
                         sbyte.TryParse(nodeInfo[MSG_CHL], out msgchl);
-                        garravex.MsgChl = (sbyte)msgchl;
+                        garravex.MsgChl = msgchl;
                     }
                     if (nodeInfo.ContainsKey(COMM_BOX_TYPE))
                     {
                         byte.TryParse(nodeInfo[COMM_BOX_TYPE], out canfdValue);
-                        garravex.CommBoxType = (byte)canfdValue;
+                        garravex.CommBoxType = canfdValue;
                     }
                     //获取帧数目
                     if (nodeInfo.ContainsKey(MSG_DATA))

@@ -603,7 +603,7 @@ namespace Common
             char[] chars = strColName.ToUpper().ToCharArray();
             for (int i = 0; i < chars.Length; i++)
             {
-                index +=  ((int)chars[i] - (int)'A' + 1) * (int)Math.Pow(26, chars.Length - i - 1);
+                index +=  (chars[i] - 'A' + 1) * (int)Math.Pow(26, chars.Length - i - 1);
             }
 
             return index-1;
@@ -626,8 +626,8 @@ namespace Common
                 // After the first letter each position is one-based, hence the decrement. For 26,
                 // the first pass writes "A" and leaves 1, which becomes 0 and writes another "A".
                 if (chars.Count > 0) index--;
-                chars.Insert(0, (char)((index % 26) + (int)'A'));
-                index = (int)((index - index % 26) / 26);
+                chars.Insert(0, (char)((index % 26) + 'A'));
+                index = (index - index % 26) / 26;
             } while (index > 0);
 
             return string.Join(string.Empty, chars.ToArray());

@@ -86,12 +86,12 @@ namespace Common
                     if (item.StepTypee == StepType.type.ctrl || item.StepTypee == StepType.type.AdapterCustomParam
                         || item.StepTypee == StepType.type.AdapterFunParam)
                     {
-                        if (((row_ctrl_object)item.Limit).ctrlValue != null && ((row_ctrl_object)item.Limit).ctrlValue.ControlType == ControlStep.CtrlType.AdapterCustomParam)
+                        if (item.Limit.ctrlValue != null && item.Limit.ctrlValue.ControlType == ControlStep.CtrlType.AdapterCustomParam)
                         {
                             //外设自定义
                             // A custom-parameter step whose list is missing or empty records one
                             // error; its conditions are still checked and it keeps its step number.
-                            var customParamsCount = (((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlParam == null || ((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlParam.ListCtrlItem == null) ? 0 : ((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlParam.ListCtrlItem.Count;
+                            var customParamsCount = (item.Limit.ctrlValue.AdapterCtrlParam == null || item.Limit.ctrlValue.AdapterCtrlParam.ListCtrlItem == null) ? 0 : item.Limit.ctrlValue.AdapterCtrlParam.ListCtrlItem.Count;
                             if (customParamsCount <= 0)
                             {
                                 var err = new StepErr();
@@ -102,7 +102,7 @@ namespace Common
                             }
                             for (var j = 0; j < customParamsCount; j++)
                             {
-                                var customParam = ((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlParam.ListCtrlItem[j];
+                                var customParam = item.Limit.ctrlValue.AdapterCtrlParam.ListCtrlItem[j];
                                 if (!customParam.ExistsExtraAction(_adapter.ListWriteElement))
                                 {
                                     var err = new StepErr();
@@ -116,12 +116,12 @@ namespace Common
                             }
 
                         }
-                        if (((row_ctrl_object)item.Limit).ctrlValue != null && ((row_ctrl_object)item.Limit).ctrlValue.ControlType == ControlStep.CtrlType.AdapterFunParam)
+                        if (item.Limit.ctrlValue != null && item.Limit.ctrlValue.ControlType == ControlStep.CtrlType.AdapterFunParam)
                         {
                             //外设功能参数
                             // As with custom parameters, an incomplete function-parameter step
                             // records one error and the rest of this step is still checked.
-                            var paramsFunCount = (((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlFun == null || ((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlFun.ListCtrlFunItem == null) ? 0 : ((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlFun.ListCtrlFunItem.Count;
+                            var paramsFunCount = (item.Limit.ctrlValue.AdapterCtrlFun == null || item.Limit.ctrlValue.AdapterCtrlFun.ListCtrlFunItem == null) ? 0 : item.Limit.ctrlValue.AdapterCtrlFun.ListCtrlFunItem.Count;
                             if (paramsFunCount <= 0)
                             {
                                 var err = new StepErr();
@@ -132,7 +132,7 @@ namespace Common
                             }
                             for (var j = 0; j < paramsFunCount; j++)
                             {
-                                var funItem = ((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlFun.ListCtrlFunItem[j];
+                                var funItem = item.Limit.ctrlValue.AdapterCtrlFun.ListCtrlFunItem[j];
                                 // Function names are matched by exact, case-sensitive string
                                 // equality against the adapter's write functions.
                                 if (_adapter.WriteFuns.ListWriteFunItem.FindIndex(p => p.FunName.Equals(funItem.WriteFun.FunName)) == -1)
@@ -146,11 +146,11 @@ namespace Common
                             }
                         }
                     }
-                    if (((row_ctrl_object)item.Limit).ListCondition != null && ((row_ctrl_object)item.Limit).ListCondition.Count > 0)
+                    if (item.Limit.ListCondition != null && item.Limit.ListCondition.Count > 0)
                     {
-                        for (int j = 0; j < ((row_ctrl_object)item.Limit).ListCondition.Count; j++)
+                        for (int j = 0; j < item.Limit.ListCondition.Count; j++)
                         {
-                            var cnd = ((row_ctrl_object)item.Limit).ListCondition[j];
+                            var cnd = item.Limit.ListCondition[j];
                             if (cnd.ConditionType == ConditionStep.type.ExternalAdapter)
                             {
                                 if (cnd.AdapterCnd == null)
@@ -228,11 +228,11 @@ namespace Common
                             }
                         }
                     }
-                    if (((row_ctrl_object)item.Limit).ListGARRAVEX != null && ((row_ctrl_object)item.Limit).ListGARRAVEX.Count > 0)
+                    if (item.Limit.ListGARRAVEX != null && item.Limit.ListGARRAVEX.Count > 0)
                     {
-                        for (var j = 0; j < ((row_ctrl_object)item.Limit).ListGARRAVEX.Count; j++)
+                        for (var j = 0; j < item.Limit.ListGARRAVEX.Count; j++)
                         {
-                            var garravex = ((row_ctrl_object)item.Limit).ListGARRAVEX[j];
+                            var garravex = item.Limit.ListGARRAVEX[j];
                             
                             if (garravex.ConditionType == ConditionStep.type.AdapterParamSet)
                             {
@@ -263,11 +263,11 @@ namespace Common
                             }
                         }
                     }
-                    if ( ((row_ctrl_object)item.Limit).ListSmbusCnd != null && ((row_ctrl_object)item.Limit).ListSmbusCnd.Count > 0)
+                    if (item.Limit.ListSmbusCnd != null && item.Limit.ListSmbusCnd.Count > 0)
                     {
-                        for (var j = 0; j < ((row_ctrl_object)item.Limit).ListSmbusCnd.Count; j++)
+                        for (var j = 0; j < item.Limit.ListSmbusCnd.Count; j++)
                         {
-                            var cnd = ((row_ctrl_object)item.Limit).ListSmbusCnd[j];
+                            var cnd = item.Limit.ListSmbusCnd[j];
                             if (cnd.ConditionType == ConditionStep.type.AdapterParamSet)
                             {
                                 if (cnd.AdapterParamSet == null || cnd.AdapterParamSet.AdapterCtrlFun == null)
@@ -355,10 +355,10 @@ namespace Common
                     // control types are.
                     if (item.StepTypee == StepType.type.ctrl || item.StepTypee == StepType.type.AdapterFunParam)
                     {
-                        if (((row_ctrl_object)item.Limit).ctrlValue != null && ((row_ctrl_object)item.Limit).ctrlValue.ControlType == ControlStep.CtrlType.AdapterFunParam)
+                        if (item.Limit.ctrlValue != null && item.Limit.ctrlValue.ControlType == ControlStep.CtrlType.AdapterFunParam)
                         {
                             //外设功能参数
-                            if (((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlFun == null || ((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlFun.ListCtrlFunItem == null)
+                            if (item.Limit.ctrlValue.AdapterCtrlFun == null || item.Limit.ctrlValue.AdapterCtrlFun.ListCtrlFunItem == null)
                             {
                                 continue;
                             }
@@ -366,17 +366,17 @@ namespace Common
                             // used by the check above, and is passed to CalcEncodeData for its
                             // messages.
                             string tipTitle = String.Format("工步{0}({1})", item.StepID, StepType.Text(item.StepTypee));
-                            if (!((row_ctrl_object)item.Limit).ctrlValue.AdapterCtrlFun.CalcEncodeData(tipTitle))
+                            if (!item.Limit.ctrlValue.AdapterCtrlFun.CalcEncodeData(tipTitle))
                             {
                                 return false;
                             }
                         }
                     }
-                    if (((row_ctrl_object)item.Limit).ListCondition != null && ((row_ctrl_object)item.Limit).ListCondition.Count > 0)
+                    if (item.Limit.ListCondition != null && item.Limit.ListCondition.Count > 0)
                     {
-                        for (int j = 0; j < ((row_ctrl_object)item.Limit).ListCondition.Count; j++)
+                        for (int j = 0; j < item.Limit.ListCondition.Count; j++)
                         {
-                            var cnd = ((row_ctrl_object)item.Limit).ListCondition[j];
+                            var cnd = item.Limit.ListCondition[j];
                             if (cnd.ConditionType == ConditionStep.type.AdapterParamSet && cnd.AdapterParamSetCnd != null)
                             {
                                 if (cnd.AdapterParamSetCnd.AdapterCtrlFun != null)
@@ -621,17 +621,17 @@ namespace Common
 
                 foreach (var item in ListStep)
                 {
-                    if (item.StepTypee == StepType.type.ctrl && item.Limit != null && ((row_ctrl_object)item.Limit).ctrlValue != null
-                        && ((row_ctrl_object)item.Limit).ctrlValue.ControlType == ControlStep.CtrlType.BmsDataFrame
-                        && ((row_ctrl_object)item.Limit).ctrlValue.GetBmsDataFrameCount() > 0)
+                    if (item.StepTypee == StepType.type.ctrl && item.Limit != null && item.Limit.ctrlValue != null
+                        && item.Limit.ctrlValue.ControlType == ControlStep.CtrlType.BmsDataFrame
+                        && item.Limit.ctrlValue.GetBmsDataFrameCount() > 0)
                     {
-                        if (((row_ctrl_object)item.Limit).ctrlValue.ListBinGarravex == null)
+                        if (item.Limit.ctrlValue.ListBinGarravex == null)
                         {
                             continue;
                         }
                         // Both ctrl steps with a BMS data-frame control and dedicated BmsDataFrame
                         // steps contribute the bus IDs of their non-empty frames.
-                        foreach (var garravex in ((row_ctrl_object)item.Limit).ctrlValue.ListBinGarravex)
+                        foreach (var garravex in item.Limit.ctrlValue.ListBinGarravex)
                         {
                             if (garravex.messages.Count == 0)
                             {
@@ -678,11 +678,11 @@ namespace Common
                             }
                         }
                     }
-                    if (item.StepTypee == StepType.type.BmsDataFrame && item.Limit != null && ((row_ctrl_object)item.Limit).ctrlValue != null
-                     && ((row_ctrl_object)item.Limit).ctrlValue.ControlType == ControlStep.CtrlType.BmsDataFrame
-                     && ((row_ctrl_object)item.Limit).ctrlValue.GetBmsDataFrameCount() > 0 && ((row_ctrl_object)item.Limit).ctrlValue.ListBinGarravex != null)
+                    if (item.StepTypee == StepType.type.BmsDataFrame && item.Limit != null && item.Limit.ctrlValue != null
+                     && item.Limit.ctrlValue.ControlType == ControlStep.CtrlType.BmsDataFrame
+                     && item.Limit.ctrlValue.GetBmsDataFrameCount() > 0 && item.Limit.ctrlValue.ListBinGarravex != null)
                     {
-                        foreach (var garravex in ((row_ctrl_object)item.Limit).ctrlValue.ListBinGarravex)
+                        foreach (var garravex in item.Limit.ctrlValue.ListBinGarravex)
                         {
                             if (garravex.messages.Count == 0)
                             {

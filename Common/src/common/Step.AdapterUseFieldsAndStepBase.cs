@@ -468,10 +468,10 @@ namespace Common
             /// 512 does not follow the 0..5 numbering; comparisons must use the named value.
             /// </summary>
             Client800 = 512, //旧速率模式 自定义控制时存储倍率时使用 
-            SpecificCap = (int)0x00000002,//比容量：Velocity mode: 0x02
-            MultCap = (int)0x00000003, //倍率：Current mode: 0x03
-            SpecificCapRateMode = (int)0x00000004,//比容量：Rate mode: 0x04
-            MultCapRateMode = (int)0x00000005,
+            SpecificCap = 0x00000002,//比容量：Velocity mode: 0x02
+            MultCap = 0x00000003, //倍率：Current mode: 0x03
+            SpecificCapRateMode = 0x00000004,//比容量：Rate mode: 0x04
+            MultCapRateMode = 0x00000005,
 
             //以下是法拉速率模式 //40080520:速率模式使用的速率直接为法拉  0x01 时间/电压  0x02 时间/电压 0x03 时间/电压 0x04 时间/电压
             SpecificCapF = 0x00000066,//102 比容量：Velocity mode: 0x02

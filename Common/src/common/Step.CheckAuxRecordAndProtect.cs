@@ -52,7 +52,7 @@ namespace Common
                 {
                     // The recording step must be at least the range times Precision. For example,
                     // range 5 with Precision 0.001 gives a floor of 0.005.
-                    if (Math.Abs(dValue) < (double)nAuxVoltRange * sysSet.Precision)
+                    if (Math.Abs(dValue) < nAuxVoltRange * sysSet.Precision)
                     {
                         // Under any TipType other than Forbit or Tip, a value below the floor is
                         // accepted silently.
@@ -83,7 +83,7 @@ namespace Common
                 // Auxiliary temperatures are stored in tenths. For example, "255" becomes 25.5.
                 dValue = dValue / 10;
                 // Unlike voltage, when bAux is false there is no upper cap on the temperature.
-                if (bAux && Math.Abs(dValue) < (double)nAuxTempRange * sysSet.Precision)
+                if (bAux && Math.Abs(dValue) < nAuxTempRange * sysSet.Precision)
                 {
                     if (sysSet.TipWhenRecordLessThanThousand == SystemSet.TipType.Forbit)
                     {
@@ -223,7 +223,7 @@ namespace Common
                 // Main voltages are stored scaled by 10000. For example, "42000" becomes 4.2,
                 // which is then compared against nVoltRange and the global limits.
                 dValue = dValue / 10000;
-                if (Math.Abs(dValue) > (double)nVoltRange * sysSet.PrtRange / 100)
+                if (Math.Abs(dValue) > nVoltRange * sysSet.PrtRange / 100)
                 {
                     _listCheckErr.Add(new StepErr(Common.Resource.Resource.voltHOutofRange));
                 }
@@ -253,7 +253,7 @@ namespace Common
             {
                 double.TryParse(_wholePrt.prtVoltL, out dValueL);
                 dValueL = dValueL / 10000;
-                if (Math.Abs(dValueL) > (double)nVoltRange * sysSet.PrtRange / 100)
+                if (Math.Abs(dValueL) > nVoltRange * sysSet.PrtRange / 100)
                 {
                     _listCheckErr.Add(new StepErr(Common.Resource.Resource.voltLOutofRange));
                 }
@@ -501,7 +501,7 @@ namespace Common
                 double.TryParse(_wholePrt.auxPrtVoltH, out dValue);
                 // Auxiliary protection voltages are scaled by 10000, the same as main voltages.
                 dValue = dValue / 10000;
-                if ((nAuxVoltRange != 0) && bAux && Math.Abs(dValue) > (double)nAuxVoltRange * sysSet.PrtRange / 100)
+                if ((nAuxVoltRange != 0) && bAux && Math.Abs(dValue) > nAuxVoltRange * sysSet.PrtRange / 100)
                 {
                     _listCheckErr.Add(new StepErr(Common.Resource.Resource.auxVoltHOutofRange));
                 }
@@ -531,7 +531,7 @@ namespace Common
             {
                 double.TryParse(_wholePrt.auxPrtVoltL, out dValueL);
                 dValueL = dValueL / 10000;
-                if ((nAuxVoltRange != 0) && bAux && Math.Abs(dValueL) > (double)nAuxVoltRange * sysSet.PrtRange / 100)
+                if ((nAuxVoltRange != 0) && bAux && Math.Abs(dValueL) > nAuxVoltRange * sysSet.PrtRange / 100)
                 {
                     _listCheckErr.Add(new StepErr(Common.Resource.Resource.auxVoltLOutofRange));
                 }
@@ -570,7 +570,7 @@ namespace Common
                 // Temperatures are in tenths. For example, with range 100 and PrtRange 120, values
                 // above 120.0 fail.
                 dValue = dValue / 10;
-                if ((nAuxTempRange != 0) && bAux && Math.Abs(dValue) > (double)nAuxTempRange * sysSet.PrtRange / 100)
+                if ((nAuxTempRange != 0) && bAux && Math.Abs(dValue) > nAuxTempRange * sysSet.PrtRange / 100)
                 {
                     _listCheckErr.Add(new StepErr(Common.Resource.Resource.auxTempHOutofRange));
                 }
@@ -598,7 +598,7 @@ namespace Common
             {
                 double.TryParse(_wholePrt.auxPrtTempL, out dValueL);
                 dValueL = dValueL / 10;
-                if ((nAuxTempRange != 0) && bAux && Math.Abs(dValueL) > (double)nAuxTempRange * sysSet.PrtRange / 100)
+                if ((nAuxTempRange != 0) && bAux && Math.Abs(dValueL) > nAuxTempRange * sysSet.PrtRange / 100)
                 {
                     _listCheckErr.Add(new StepErr(Common.Resource.Resource.auxTempLOutofRange));
                 }
@@ -633,7 +633,7 @@ namespace Common
             {
                 double.TryParse(_wholePrt.auxTempContinueH, out dValue);
                 dValue = dValue / 10;
-                if ((nAuxTempRange != 0) && bAux && Math.Abs(dValue) > (double)nAuxTempRange * sysSet.PrtRange / 100)
+                if ((nAuxTempRange != 0) && bAux && Math.Abs(dValue) > nAuxTempRange * sysSet.PrtRange / 100)
                 {
                     _listCheckErr.Add(new StepErr(Common.Resource.Resource.tempContinueHOutofRange));
                 }
@@ -643,7 +643,7 @@ namespace Common
             {
                 double.TryParse(_wholePrt.auxTempContinueL, out dValueL);
                 dValueL = dValueL / 10;
-                if ((nAuxTempRange != 0) && bAux && Math.Abs(dValueL) > (double)nAuxTempRange * sysSet.PrtRange / 100)
+                if ((nAuxTempRange != 0) && bAux && Math.Abs(dValueL) > nAuxTempRange * sysSet.PrtRange / 100)
                 {
                     _listCheckErr.Add(new StepErr(Common.Resource.Resource.tempContinueLOutofRange));
                 }

@@ -417,7 +417,7 @@ namespace Common
         {
             // The copy is made through Serializer, so every field that needs copying must be
             // serializable.
-            return (Step)Serializer.CloneObject(this);
+            return Serializer.CloneObject(this);
         }
 
         //生成保存xml信息

@@ -816,7 +816,7 @@ namespace Common
                     StepItem on = new StepItem();
                     // Older device types store the ID in a single byte, so only the low byte is
                     // kept for them. Device types 25 and above keep the full 16-bit ID.
-                    on.StepID = (int)devType >= (int)DevType.type.BTS83 ? (int)item.StepID : (byte)item.StepID;
+                    on.StepID = (int)devType >= (int)DevType.type.BTS83 ? item.StepID : (byte)item.StepID;
                     on.StepTypee = (StepType.type)item.StepType;
 
                     List<uint> listBitMap = new List<uint>();

@@ -561,7 +561,7 @@ namespace Common
 
                             // A jump target of 0 is an error. So is a target above the step count
                             // but below 60672. Values of 60672 or more pass without a range check.
-                            if ((int)(cnd.JumpLine) == 0 || ((int)(cnd.JumpLine) < 60672 && (int)(cnd.JumpLine) > _listStep.Count))
+                            if (cnd.JumpLine == 0 || ((int)(cnd.JumpLine) < 60672 && (int)(cnd.JumpLine) > _listStep.Count))
                             {//20170515 根据编号布局调整跳转到工步
                                 StepErr err = new StepErr();
 
@@ -574,7 +574,7 @@ namespace Common
                         if (cnd.ConditionType == ConditionStep.type.AdapterParamSet
                              &&cnd.AdapterParamSetCnd.HaveGoto)//20211226 工步跳转检查。20201116 增加仪器参数读取条件的工步跳转检测
                         {
-                            if ((int)(cnd.JumpLine) == 0 || ((int)(cnd.JumpLine) < 60672 && (int)(cnd.JumpLine) > _listStep.Count))
+                            if (cnd.JumpLine == 0 || ((int)(cnd.JumpLine) < 60672 && (int)(cnd.JumpLine) > _listStep.Count))
                             {
                                 StepErr err = new StepErr();
                                 err.Error = string.Format(Resource.Resource2.cndJumpLineErr, GetStepIDStr(listSubStep, s.StepID), n);

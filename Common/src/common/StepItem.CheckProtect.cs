@@ -90,7 +90,7 @@ namespace Common
 				// same number is used for both the range check and the global bounds. With
 				// nVoltRange 5 and PrtRange 110, the limit is 5.5.
 				dUpper /= 10000.0;
-				if (Math.Abs(dUpper) > (double)nVoltRange * sysSet.PrtRange / 100.0)
+				if (Math.Abs(dUpper) > nVoltRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.voltHOutofRange);
 				}
@@ -120,7 +120,7 @@ namespace Common
 				dLower /= 10000.0;
 				// Like the upper voltage, the lower voltage is checked against the magnitude only,
 				// so a negative setting passes the range test if its absolute value fits.
-				if (Math.Abs(dLower) > (double)nVoltRange * sysSet.PrtRange / 100.0)
+				if (Math.Abs(dLower) > nVoltRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.voltLOutofRange);
 				}
@@ -154,7 +154,7 @@ namespace Common
 			{
 				double.TryParse(this._prt.prtEndVoltH, out dUpper);
 				dUpper /= 10000.0;
-				if (Math.Abs(dUpper) > (double)nVoltRange * sysSet.PrtRange / 100.0)
+				if (Math.Abs(dUpper) > nVoltRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.outofRange, Resource.Resource.endVoltH));
 				}
@@ -164,7 +164,7 @@ namespace Common
 			{
 				double.TryParse(this._prt.prtEndVoltL, out dLower);
 				dLower /= 10000.0;
-				if (Math.Abs(dLower) > (double)nVoltRange * sysSet.PrtRange / 100.0)
+				if (Math.Abs(dLower) > nVoltRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.outofRange, Resource.Resource.endVoltL));
 				}
@@ -415,7 +415,7 @@ namespace Common
 			{
 				// bAux is tested inside the block, so when it is false the range checks add
 				// nothing. The global-bound and order checks still run.
-				if (bAux && Math.Abs(dUpper) > (double)nAuxVoltRange * sysSet.PrtRange / 100.0)
+				if (bAux && Math.Abs(dUpper) > nAuxVoltRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.auxVoltHOutofRange);
 				}
@@ -446,7 +446,7 @@ namespace Common
 			}
 			if (nAuxVoltRange != 0 && !string.IsNullOrWhiteSpace(this._prt.auxPrtVoltL))
 			{
-				if (bAux && Math.Abs(dLower) > (double)nAuxVoltRange * sysSet.PrtRange / 100.0)
+				if (bAux && Math.Abs(dLower) > nAuxVoltRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.auxVoltLOutofRange);
 				}
@@ -485,7 +485,7 @@ namespace Common
 			}
 			if (nAuxTempRange != 0 && !string.IsNullOrWhiteSpace(this._prt.auxPrtTempH))
 			{
-				if (bAux && Math.Abs(dUpper) > (double)nAuxTempRange * sysSet.PrtRange / 100.0)
+				if (bAux && Math.Abs(dUpper) > nAuxTempRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.auxTempHOutofRange);
 				}
@@ -516,7 +516,7 @@ namespace Common
 			}
 			if (nAuxTempRange != 0 && !string.IsNullOrWhiteSpace(this._prt.auxPrtTempL))
 			{
-				if (bAux && Math.Abs(dLower) > (double)nAuxTempRange * sysSet.PrtRange / 100.0)
+				if (bAux && Math.Abs(dLower) > nAuxTempRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.auxTempLOutofRange);
 				}
@@ -537,7 +537,7 @@ namespace Common
 			// below still applies.
 			if (nAuxTempRange != 0 && !string.IsNullOrWhiteSpace(this._prt.auxTempContinueH))
 			{
-				if (bAux && Math.Abs(dUpper) > (double)nAuxTempRange * sysSet.PrtRange / 100.0)
+				if (bAux && Math.Abs(dUpper) > nAuxTempRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.tempContinueHOutofRange);
 				}
@@ -550,7 +550,7 @@ namespace Common
 			}
 			if (nAuxTempRange != 0 && !string.IsNullOrWhiteSpace(this._prt.auxTempContinueL))
 			{
-				if (bAux && Math.Abs(dLower) > (double)nAuxTempRange * sysSet.PrtRange / 100.0)
+				if (bAux && Math.Abs(dLower) > nAuxTempRange * sysSet.PrtRange / 100.0)
 				{
 					this._listCheckErr.Add(Resource.Resource.tempContinueLOutofRange);
 				}
@@ -576,7 +576,7 @@ namespace Common
 				dPlatVolt1 /= 10000.0;
 				// Unlike the protection limits, this uses the whole range with no PrtRange
 				// percentage. With a range of 5, the value 5.0 passes and 5.0001 fails.
-				if (Math.Abs(dPlatVolt1) > (double)nVoltRange)
+				if (Math.Abs(dPlatVolt1) > nVoltRange)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.platVoltLargeThanRange, 1));
 				}
@@ -586,7 +586,7 @@ namespace Common
 			{
 				double.TryParse(this._prt.platVolt2, out dPlatVolt2);
 				dPlatVolt2 /= 10000.0;
-				if (Math.Abs(dPlatVolt2) > (double)nVoltRange)
+				if (Math.Abs(dPlatVolt2) > nVoltRange)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.platVoltLargeThanRange, 2));
 				}
@@ -596,7 +596,7 @@ namespace Common
 			{
 				double.TryParse(this._prt.platVolt3, out dPlatVolt3);
 				dPlatVolt3 /= 10000.0;
-				if (Math.Abs(dPlatVolt3) > (double)nVoltRange)
+				if (Math.Abs(dPlatVolt3) > nVoltRange)
 				{
 					this._listCheckErr.Add(string.Format(Resource.Resource1.platVoltLargeThanRange, 3));
 				}

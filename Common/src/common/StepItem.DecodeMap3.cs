@@ -66,7 +66,7 @@ namespace Common
                 // The cast accepts any number, so a value not defined in CompareType is stored as
                 // it is.
                 item.Compare = (TelletiaVoltSectionPrt.CompareType)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制量的比较方式
-                item.ValueF = (float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制量的值
+                item.ValueF = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制量的值
                 if (_stepType == StepType.type.cc_chg)
                     _telletia.CCChg.chgVoltRiseSpeed1 = item;
                 else if (_stepType == StepType.type.cccv_chg)
@@ -79,7 +79,7 @@ namespace Common
                 item.UpperF = EncodeDecodeBase.DecodeInt32(listBuf, ref iPos, false);//区间高
                 item.Interval = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制间隔
                 item.Compare = (TelletiaVoltSectionPrt.CompareType)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制量的比较方式
-                item.ValueF = (float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制量的值
+                item.ValueF = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制量的值
                 if (_stepType == StepType.type.cc_chg)
                     _telletia.CCChg.chgVoltRiseSpeed2 = item;
                 else if (_stepType == StepType.type.cccv_chg)
@@ -92,7 +92,7 @@ namespace Common
                 item.UpperF = EncodeDecodeBase.DecodeInt32(listBuf, ref iPos, false);//区间高
                 item.Interval = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制间隔
                 item.Compare = (TelletiaVoltSectionPrt.CompareType)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制量的比较方式
-                item.ValueF = (float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制量的值
+                item.ValueF = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制量的值
                 if (_stepType == StepType.type.cc_chg)
                     _telletia.CCChg.chgVoltRiseSpeed3 = item;
                 else if (_stepType == StepType.type.cccv_chg)
@@ -259,7 +259,7 @@ namespace Common
                 _telletia.CCDChg.dchgVoltDescend1.UpperF = EncodeDecodeBase.DecodeInt32(listBuf, ref iPos, false);//区间高
                 _telletia.CCDChg.dchgVoltDescend1.Interval = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制间隔
                 _telletia.CCDChg.dchgVoltDescend1.Compare = (TelletiaVoltSectionPrt.CompareType)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制量的比较方式
-                _telletia.CCDChg.dchgVoltDescend1.ValueF = (float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制量的值
+                _telletia.CCDChg.dchgVoltDescend1.ValueF = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制量的值
             }
             if (bits[20])
             {
@@ -268,7 +268,7 @@ namespace Common
                 _telletia.CCDChg.dchgVoltDescend2.UpperF = EncodeDecodeBase.DecodeInt32(listBuf, ref iPos, false);//区间高
                 _telletia.CCDChg.dchgVoltDescend2.Interval = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制间隔
                 _telletia.CCDChg.dchgVoltDescend2.Compare = (TelletiaVoltSectionPrt.CompareType)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制量的比较方式
-                _telletia.CCDChg.dchgVoltDescend2.ValueF = (float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制量的值
+                _telletia.CCDChg.dchgVoltDescend2.ValueF = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制量的值
             }
             if (bits[21])
             {
@@ -277,7 +277,7 @@ namespace Common
                 _telletia.CCDChg.dchgVoltDescend3.UpperF = EncodeDecodeBase.DecodeInt32(listBuf, ref iPos, false);//区间高
                 _telletia.CCDChg.dchgVoltDescend3.Interval = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制间隔
                 _telletia.CCDChg.dchgVoltDescend3.Compare = (TelletiaVoltSectionPrt.CompareType)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制量的比较方式
-                _telletia.CCDChg.dchgVoltDescend3.ValueF = (float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制量的值
+                _telletia.CCDChg.dchgVoltDescend3.ValueF = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);//控制量的值
             }
             if (bits[22])
             {
@@ -302,7 +302,7 @@ namespace Common
                 EncodeDecodeBase.DecodeByte(listBuf, ref iPos);//26
                 // The raw value is 64-bit and signed, so a negative capacity gives a negative
                 // multiple.
-                double iCap = (double)EncodeDecodeBase.DecodeInt64(listBuf, ref iPos, false);
+                double iCap = EncodeDecodeBase.DecodeInt64(listBuf, ref iPos, false);
                 // Capacity arrives in units 3600 times finer than the rated capacity (for example
                 // ampere-seconds against ampere-hours), so the quotient is a multiple of rated
                 // capacity. Example: 36000 raw with nStandardCap 5 gives 36000 / 18000 = 2. If
@@ -320,14 +320,14 @@ namespace Common
             if (bits[27])
             {
                 EncodeDecodeBase.DecodeByte(listBuf, ref iPos);//28
-                double iCap = (double)EncodeDecodeBase.DecodeInt64(listBuf, ref iPos, false);
+                double iCap = EncodeDecodeBase.DecodeInt64(listBuf, ref iPos, false);
                 iCap /= (3600 * nStandardCap);
                 _telletia.Whole.capMultH = "" + iCap;
             }
             if (bits[28])
             {
                 EncodeDecodeBase.DecodeByte(listBuf, ref iPos);//29
-                double iCap = (double)EncodeDecodeBase.DecodeInt64(listBuf, ref iPos, false);
+                double iCap = EncodeDecodeBase.DecodeInt64(listBuf, ref iPos, false);
                 iCap /= (3600 * nStandardCap);
                 _telletia.Whole.capMultL = "" + iCap;
             }

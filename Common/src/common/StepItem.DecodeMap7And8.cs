@@ -349,7 +349,7 @@ namespace Common
                 _telletia.Safe.V3_1 = new SecondGroupV3();
                 _telletia.Safe.V3_1.CapLF = EncodeDecodeBase.DecodeUInt64(listBuf, ref iPos, false);
                 _telletia.Safe.V3_1.CapHF = EncodeDecodeBase.DecodeUInt64(listBuf, ref iPos, false);
-                _telletia.Safe.V3_1.DVF = (float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
+                _telletia.Safe.V3_1.DVF = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
                 _telletia.Safe.V3_1.ErrCount = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos, false);
                 _telletia.Safe.V3_1.Time = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
             }
@@ -358,7 +358,7 @@ namespace Common
                 _telletia.Safe.V3_2 = new SecondGroupV3();
                 _telletia.Safe.V3_2.CapLF = EncodeDecodeBase.DecodeUInt64(listBuf, ref iPos, false);
                 _telletia.Safe.V3_2.CapHF = EncodeDecodeBase.DecodeUInt64(listBuf, ref iPos, false);
-                _telletia.Safe.V3_2.DVF = (float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
+                _telletia.Safe.V3_2.DVF = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
                 _telletia.Safe.V3_2.ErrCount = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos, false);
                 _telletia.Safe.V3_2.Time = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
             }
@@ -377,7 +377,7 @@ namespace Common
                 _telletia.Safe.V3_3 = new SecondGroupV3();
                 _telletia.Safe.V3_3.CapLF = EncodeDecodeBase.DecodeUInt64(listBuf, ref iPos, false);
                 _telletia.Safe.V3_3.CapHF = EncodeDecodeBase.DecodeUInt64(listBuf, ref iPos, false);
-                _telletia.Safe.V3_3.DVF = (float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
+                _telletia.Safe.V3_3.DVF = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
                 _telletia.Safe.V3_3.ErrCount = EncodeDecodeBase.DecodeUInt16(listBuf, ref iPos, false);
                 _telletia.Safe.V3_3.Time = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
             }
@@ -407,8 +407,8 @@ namespace Common
             if (map[4])
             {
                 _telletia.Safe.V7 = new SecondGroupV7();
-                _telletia.Safe.V7.VoltDiffAbsF = (float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
-                _telletia.Safe.V7.VoltDiffPercentF = (float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
+                _telletia.Safe.V7.VoltDiffAbsF = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
+                _telletia.Safe.V7.VoltDiffPercentF = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
                 _telletia.Safe.V7.Time = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
             }
             if (map[5])
@@ -468,7 +468,7 @@ namespace Common
             if (map[10])
             {
                 _telletia.Safe.P2 = new SecondGroupP2();
-                _telletia.Safe.P2.PressRiseF = (float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
+                _telletia.Safe.P2.PressRiseF = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
                 _telletia.Safe.P2.Time = EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false);
                 // Same routing by step type as for bit 8.
                 if (_stepType == StepType.type.rest || _stepType == StepType.type.ctrl || (int)_stepType > 31)

@@ -381,9 +381,9 @@ namespace Common
 
                         // The time passes through float. Values above 16,777,216 ms cannot all be
                         // represented exactly as float and may be rounded.
-                        item.Time = BTS.ToUInt32(SystemUnit.ToBaseValue((float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false), Unit.UnitIndex.ms));
+                        item.Time = BTS.ToUInt32(SystemUnit.ToBaseValue(EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false), Unit.UnitIndex.ms));
 
-                        item.TimeGrain = BTS.ToUInt32(SystemUnit.ToBaseValue((float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false), Unit.UnitIndex.ms));
+                        item.TimeGrain = BTS.ToUInt32(SystemUnit.ToBaseValue(EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false), Unit.UnitIndex.ms));
 
                         item.SlopeValue = BTS.ToDouble(EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false));
 
@@ -394,9 +394,9 @@ namespace Common
 
                         item.EndValue = SystemUnit.ToBaseValue(EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false), Unit.UnitIndex.V);
 
-                        item.Time = BTS.ToUInt32(SystemUnit.ToBaseValue((float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false), Unit.UnitIndex.ms));
+                        item.Time = BTS.ToUInt32(SystemUnit.ToBaseValue(EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false), Unit.UnitIndex.ms));
 
-                        item.TimeGrain = BTS.ToUInt32(SystemUnit.ToBaseValue((float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false), Unit.UnitIndex.ms));
+                        item.TimeGrain = BTS.ToUInt32(SystemUnit.ToBaseValue(EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false), Unit.UnitIndex.ms));
 
                         item.SlopeValue = BTS.ToDouble(EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false));
                     }

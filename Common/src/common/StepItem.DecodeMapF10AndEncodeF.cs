@@ -132,16 +132,16 @@ namespace Common
 						segment.EndValue = SystemUnit.ToBaseValue(EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false), Unit.UnitIndex.A);
 						// The time is widened to float before unit conversion, so values above
 						// 2^24 ms can lose their lowest digits.
-						segment.Time = BTS.ToUInt32(SystemUnit.ToBaseValue((float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false), Unit.UnitIndex.ms));
-						segment.TimeGrain = BTS.ToUInt32(SystemUnit.ToBaseValue((float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false), Unit.UnitIndex.ms));
+						segment.Time = BTS.ToUInt32(SystemUnit.ToBaseValue(EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false), Unit.UnitIndex.ms));
+						segment.TimeGrain = BTS.ToUInt32(SystemUnit.ToBaseValue(EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false), Unit.UnitIndex.ms));
 						segment.SlopeValue = BTS.ToDouble(EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false));
 					}
 					else
 					{
 						segment.StartValue = SystemUnit.ToBaseValue(EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false), Unit.UnitIndex.V);
 						segment.EndValue = SystemUnit.ToBaseValue(EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false), Unit.UnitIndex.V);
-						segment.Time = BTS.ToUInt32(SystemUnit.ToBaseValue((float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false), Unit.UnitIndex.ms));
-						segment.TimeGrain = BTS.ToUInt32(SystemUnit.ToBaseValue((float)EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false), Unit.UnitIndex.ms));
+						segment.Time = BTS.ToUInt32(SystemUnit.ToBaseValue(EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false), Unit.UnitIndex.ms));
+						segment.TimeGrain = BTS.ToUInt32(SystemUnit.ToBaseValue(EncodeDecodeBase.DecodeUInt32(listBuf, ref iPos, false), Unit.UnitIndex.ms));
 						segment.SlopeValue = BTS.ToDouble(EncodeDecodeBase.DecodeFloat(listBuf, ref iPos, false));
 					}
 					_limit.SlopeValue.ListSlopeItem.Add(segment);

@@ -196,16 +196,16 @@ namespace Common
                     {
                         EncodeDecodeBase.EncodeValue(listBuf, (float)SystemUnit.ToDisplayValue(item.StartValue, Unit.UnitIndex.A), false);
                         EncodeDecodeBase.EncodeValue(listBuf, (float)SystemUnit.ToDisplayValue(item.EndValue, Unit.UnitIndex.A), false);
-                        EncodeDecodeBase.EncodeValue(listBuf, BTS.ToUInt32(SystemUnit.ToDisplayValue((float)item.Time, Unit.UnitIndex.ms)), false);
-                        EncodeDecodeBase.EncodeValue(listBuf, BTS.ToUInt32(SystemUnit.ToDisplayValue((float)item.TimeGrain, Unit.UnitIndex.ms)), false);
+                        EncodeDecodeBase.EncodeValue(listBuf, BTS.ToUInt32(SystemUnit.ToDisplayValue(item.Time, Unit.UnitIndex.ms)), false);
+                        EncodeDecodeBase.EncodeValue(listBuf, BTS.ToUInt32(SystemUnit.ToDisplayValue(item.TimeGrain, Unit.UnitIndex.ms)), false);
                         EncodeDecodeBase.EncodeValue(listBuf, (float)item.SlopeValue, false);
                     }
                     else
                     {
                         EncodeDecodeBase.EncodeValue(listBuf, (float)SystemUnit.ToDisplayValue(item.StartValue, Unit.UnitIndex.V), false);
                         EncodeDecodeBase.EncodeValue(listBuf, (float)SystemUnit.ToDisplayValue(item.EndValue, Unit.UnitIndex.V), false);
-                        EncodeDecodeBase.EncodeValue(listBuf, BTS.ToUInt32(SystemUnit.ToDisplayValue((float)item.Time, Unit.UnitIndex.ms)), false);
-                        EncodeDecodeBase.EncodeValue(listBuf, BTS.ToUInt32(SystemUnit.ToDisplayValue((float)item.TimeGrain, Unit.UnitIndex.ms)), false);
+                        EncodeDecodeBase.EncodeValue(listBuf, BTS.ToUInt32(SystemUnit.ToDisplayValue(item.Time, Unit.UnitIndex.ms)), false);
+                        EncodeDecodeBase.EncodeValue(listBuf, BTS.ToUInt32(SystemUnit.ToDisplayValue(item.TimeGrain, Unit.UnitIndex.ms)), false);
                         EncodeDecodeBase.EncodeValue(listBuf, (float)item.SlopeValue, false);
                     }
                 }

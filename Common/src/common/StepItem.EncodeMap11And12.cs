@@ -52,7 +52,7 @@ namespace Common
                     //低端门限有值，flag标志位第二位设为1
                     if (!string.IsNullOrWhiteSpace(_telletia.Safe.V10.VoltL))
                     {
-                        flag |= (byte)0x2;
+                        flag |= 0x2;
                     }
                     EncodeDecodeBase.EncodeValue(listBuf, flag);
                     #endregion
@@ -329,7 +329,7 @@ namespace Common
                     }
                     if (!string.IsNullOrWhiteSpace(_prt.prtPowerL))
                     {
-                        flag |= (byte)0x2;
+                        flag |= 0x2;
                     }
                     EncodeDecodeBase.EncodeValue(listBuf, flag);
                     EncodeDecodeBase.EncodeValue(listBuf, (byte)4);

@@ -551,7 +551,7 @@ namespace Common
                         // For example, capMult 1.2, dScale 1 and nStandardCap 1000 give 1.2 × 3600
                         // × 1000 = 4,320,000. Large capacities overflow 32 bits, which is why the
                         // value is encoded as 64-bit.
-                        var dcapMult = double.Parse(_telletia.Whole.capMult) * dScale * 3600 * (double)nStandardCap;
+                        var dcapMult = double.Parse(_telletia.Whole.capMult) * dScale * 3600 * nStandardCap;
                         EncodeDecodeBase.EncodeValue(listBuf, BTS.ToInt64(dcapMult), false);//兼容旧的计算方法，以后都走capMultUnitmAs
                     }
                 }
@@ -603,7 +603,7 @@ namespace Common
                     }
                     else
                     {
-                        var dcapMult = double.Parse(_telletia.Whole.capMultH) * dScale * 3600 * (double)nStandardCap;
+                        var dcapMult = double.Parse(_telletia.Whole.capMultH) * dScale * 3600 * nStandardCap;
                         EncodeDecodeBase.EncodeValue(listBuf, BTS.ToInt64(dcapMult), false);//兼容旧的计算方法，以后都走capMultUnitmAs
                     }
                 }
@@ -624,7 +624,7 @@ namespace Common
                     }
                     else
                     {
-                        var dcapMult = double.Parse(_telletia.Whole.capMultL) * dScale * 3600 * (double)nStandardCap;
+                        var dcapMult = double.Parse(_telletia.Whole.capMultL) * dScale * 3600 * nStandardCap;
                         EncodeDecodeBase.EncodeValue(listBuf, BTS.ToInt64(dcapMult), false);//兼容旧的计算方法，以后都走capMultUnitmAs
                     }
                 }

@@ -530,16 +530,16 @@ namespace Common
                     {
                         EncodeDecodeBase.EncodeValue(listBuf, (float)SystemUnit.ToDisplayValue(ssi.StartValue, Unit.UnitIndex.A));
                         EncodeDecodeBase.EncodeValue(listBuf, (float)SystemUnit.ToDisplayValue(ssi.EndValue, Unit.UnitIndex.A));
-                        EncodeDecodeBase.EncodeValue(listBuf, BTS.ToUInt32(SystemUnit.ToDisplayValue((float)ssi.Time, Unit.UnitIndex.ms)));
-                        EncodeDecodeBase.EncodeValue(listBuf, BTS.ToUInt32(SystemUnit.ToDisplayValue((float)ssi.TimeGrain, Unit.UnitIndex.ms)));
+                        EncodeDecodeBase.EncodeValue(listBuf, BTS.ToUInt32(SystemUnit.ToDisplayValue(ssi.Time, Unit.UnitIndex.ms)));
+                        EncodeDecodeBase.EncodeValue(listBuf, BTS.ToUInt32(SystemUnit.ToDisplayValue(ssi.TimeGrain, Unit.UnitIndex.ms)));
                         EncodeDecodeBase.EncodeValue(listBuf, (float)ssi.SlopeValue);
                     }
                     else
                     {
                         EncodeDecodeBase.EncodeValue(listBuf, (float)SystemUnit.ToDisplayValue(ssi.StartValue, Unit.UnitIndex.V));
                         EncodeDecodeBase.EncodeValue(listBuf, (float)SystemUnit.ToDisplayValue(ssi.EndValue, Unit.UnitIndex.V));
-                        EncodeDecodeBase.EncodeValue(listBuf, BTS.ToUInt32(SystemUnit.ToDisplayValue((float)ssi.Time, Unit.UnitIndex.ms)));
-                        EncodeDecodeBase.EncodeValue(listBuf, BTS.ToUInt32(SystemUnit.ToDisplayValue((float)ssi.TimeGrain, Unit.UnitIndex.ms)));
+                        EncodeDecodeBase.EncodeValue(listBuf, BTS.ToUInt32(SystemUnit.ToDisplayValue(ssi.Time, Unit.UnitIndex.ms)));
+                        EncodeDecodeBase.EncodeValue(listBuf, BTS.ToUInt32(SystemUnit.ToDisplayValue(ssi.TimeGrain, Unit.UnitIndex.ms)));
                         EncodeDecodeBase.EncodeValue(listBuf, (float)ssi.SlopeValue);
                     }
                 }

@@ -391,7 +391,7 @@ namespace Common
             // This always jumps to the next 33-byte slot. Example: a slot at 100 leaves iPos at
             // 133.
             iPos = postion + 33;
-            if ((byte)param.EditSrc == (byte)BmsTriggerSendSignal.SrcType.Cnd_BMS)
+            if (param.EditSrc == (byte)BmsTriggerSendSignal.SrcType.Cnd_BMS)
             {
                 ConditionStep bms = new ConditionStep();
                 bms.ConditionType = Ident;
@@ -425,7 +425,7 @@ namespace Common
             EnvironmentParam param = new EnvironmentParam();
             param.Decode(listBuf, iPos);
             iPos = postion + 33;
-            if ((byte)param.EditSrc == (byte)BmsTriggerSendSignal.SrcType.Cnd_BMS)
+            if (param.EditSrc == (byte)BmsTriggerSendSignal.SrcType.Cnd_BMS)
             {
                 ConditionStep bms = new ConditionStep();
                 bms.ConditionType = Ident;
@@ -471,7 +471,7 @@ namespace Common
             // value (8) = 11. Example: a slot at 100 puts iPos at 122 and ends it at 133. If the
             // source matches no branch, iPos is moved straight to 133.
             iPos = postion + 33 - 11;
-            if ((byte)param.EditSrc == (byte)BmsTriggerSendSignal.SrcType.Cnd_BMS)
+            if (param.EditSrc == (byte)BmsTriggerSendSignal.SrcType.Cnd_BMS)
             {
                 ConditionStep bms = new ConditionStep();
                 bms.ConditionType = Ident;

@@ -224,7 +224,7 @@ namespace Common
             else if (_limit.ctrlValue.ControlType == ControlStep.CtrlType.vacuum)
             {
                 //a285uiVacuumOpenTime  ctrl/vacuum    抽真空打开阀门时间  ms  4 294 967 295 ³ 10¡Á
-                _limit.ctrlValue.VacuumValueF = (float)EncodeDecodeBase.DecodeUInt32(listBuffer, ref pos, false);
+                _limit.ctrlValue.VacuumValueF = EncodeDecodeBase.DecodeUInt32(listBuffer, ref pos, false);
                 // The vacuum value here is an integer widened to float. The vacuumF branch below
                 // reads an IEEE float instead.
                 _limit.ctrlValue.OpenTime = EncodeDecodeBase.DecodeUInt32(listBuffer, ref pos, false);
@@ -259,7 +259,7 @@ namespace Common
             else if (_limit.ctrlValue.ControlType == ControlStep.CtrlType.release)
             {
                 //a281uiReleaseBase "_start_32_telletia">"_start_32_telletia" ctrl/release    泄气压力   0.1pa  4 294 967 295 ³ 10¡Á
-                _limit.ctrlValue.VacuumValueF = (float)EncodeDecodeBase.DecodeUInt32(listBuffer, ref pos, false);
+                _limit.ctrlValue.VacuumValueF = EncodeDecodeBase.DecodeUInt32(listBuffer, ref pos, false);
 
             }
             else if (_limit.ctrlValue.ControlType == ControlStep.CtrlType.releaseF)
@@ -413,7 +413,7 @@ namespace Common
                 EncodeDecodeBase.DecodeByte(listBuf, ref nPos);
                 garravex.sendType = (GARRAVEX.Type)EncodeDecodeBase.DecodeByte(listBuf, ref nPos);
                 // The CAN ID is a single byte on the wire, so it is limited to 0-255.
-                garravex.CanID = (UInt32)EncodeDecodeBase.DecodeByte(listBuf, ref nPos);
+                garravex.CanID = EncodeDecodeBase.DecodeByte(listBuf, ref nPos);
                 ControlStep.CtrlJumpType CtrlJump = ControlStep.CtrlJumpType.Nonautomatic;
                 GetMessage(garravex, listBuf, ref nPos, ref CtrlJump);
                 _limit.ctrlValue.CtrlJump = CtrlJump;
@@ -473,8 +473,8 @@ namespace Common
                 data_add.Order = (byte)((detail1 & 0x80) >> 7);
                 data_add.StartByte = (byte)(detail1 & 0x07);
                 data_add.Len = (byte)((detail1 & 0x78) >> 3);
-                data_add.StepLen = (Int64)EncodeDecodeBase.DecodeInt64(listBuf, ref nPos, false);
-                data_add.Max = (Int64)EncodeDecodeBase.DecodeInt64(listBuf, ref nPos, false);
+                data_add.StepLen = EncodeDecodeBase.DecodeInt64(listBuf, ref nPos, false);
+                data_add.Max = EncodeDecodeBase.DecodeInt64(listBuf, ref nPos, false);
                 msg.ListDataAdd.Add(data_add);
             }
             msg.Name = Encoding.Default.GetString(EncodeDecodeBase.DecodeBuf(listBuf, ref nPos, 20)).Trim();
@@ -610,8 +610,8 @@ namespace Common
                     data_add.Order = EncodeDecodeBase.DecodeByte(listBuf, ref nPos);
                     data_add.StartByte = EncodeDecodeBase.DecodeUInt16(listBuf, ref nPos, false);
                     data_add.Len = EncodeDecodeBase.DecodeByte(listBuf, ref nPos);
-                    data_add.StepLen = (Int64)EncodeDecodeBase.DecodeInt64(listBuf, ref nPos, false);
-                    data_add.Max = (Int64)EncodeDecodeBase.DecodeInt64(listBuf, ref nPos, false);
+                    data_add.StepLen = EncodeDecodeBase.DecodeInt64(listBuf, ref nPos, false);
+                    data_add.Max = EncodeDecodeBase.DecodeInt64(listBuf, ref nPos, false);
                     msg.ListDataAdd.Add(data_add);
                 }
                 // Name and remark are fixed 20-byte fields in the system default code page.

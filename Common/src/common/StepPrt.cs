@@ -170,7 +170,7 @@ namespace Common
             return string.Format("[{0}mV,{1}mV] {2}ms {3} △V{4}mV",
                 SystemUnit.ToDisplayValue(_low, Unit.UnitIndex.mV),
                 SystemUnit.ToDisplayValue(_upper, Unit.UnitIndex.mV),
-                SystemUnit.ToDisplayValue((float)_interval, Unit.UnitIndex.ms),
+                SystemUnit.ToDisplayValue(_interval, Unit.UnitIndex.ms),
                 _compare == CompareType.greaterOrEqual ? ">=" : "<=",
                 SystemUnit.ToDisplayValue(_value, Unit.UnitIndex.mV));
         }
@@ -209,7 +209,7 @@ namespace Common
             return string.Format("[{0}mA,{1}mA] {2}ms {3} △I{4}mA",
                 SystemUnit.ToDisplayValue(_low, Unit.UnitIndex.mA),
                 SystemUnit.ToDisplayValue(_upper, Unit.UnitIndex.mA),
-                SystemUnit.ToDisplayValue((float)_interval, Unit.UnitIndex.ms),
+                SystemUnit.ToDisplayValue(_interval, Unit.UnitIndex.ms),
                 _compare == CompareType.greaterOrEqual ? ">=" : "<=",
                 SystemUnit.ToDisplayValue(_value, Unit.UnitIndex.mA));
         }

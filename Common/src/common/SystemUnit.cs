@@ -1556,7 +1556,7 @@ namespace Common
             // error.
             Int64.TryParse(timeValue, out value);
 
-            return SetTimeDispaly((double)value, bShowMs, bShowS);
+            return SetTimeDispaly(value, bShowMs, bShowS);
         }
 
         /// <summary>

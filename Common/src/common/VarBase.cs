@@ -55,7 +55,7 @@ namespace Common
             // number into the low 20 bits, so a number must stay below 0x100000 and the data type
             // must be 1 to 16 to keep fields from overlapping. Example: kind 2, data type 3,
             // number 5 gives 0x02000000 + 0x00200000 + 5 = 0x02200005.
-            return ((uint)varType << 24) + (((uint)vT - 1) << 20) + (uint)nVarID;
+            return ((uint)varType << 24) + (((uint)vT - 1) << 20) + nVarID;
         }
     }
 

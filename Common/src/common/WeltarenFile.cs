@@ -146,7 +146,7 @@ namespace Common
 
             public string CCapStr(SystemUnit u, bool bTrim = true)
             {
-                return (u.ToDisplayValueStr(CCapF(), Unit.type.cap, (float)CurStepRange(), bTrim, 0));
+                return (u.ToDisplayValueStr(CCapF(), Unit.type.cap, CurStepRange(), bTrim, 0));
             }
 
             /// <summary>
@@ -284,7 +284,7 @@ namespace Common
             }
             public string DCapStr(SystemUnit u, bool bTrim = true)
             {
-                return (u.ToDisplayValueStr(DCapF(), Unit.type.cap, (float)CurStepRange(), bTrim, 0));
+                return (u.ToDisplayValueStr(DCapF(), Unit.type.cap, CurStepRange(), bTrim, 0));
             }
 
             ///<summary>
@@ -379,7 +379,7 @@ namespace Common
 
                 if (Common.StepType.IsCharge((Common.StepType.type)this.StepType())) { return CCapStr(u, bTrim); }
                 else if (Common.StepType.IsDisCharge((Common.StepType.type)this.StepType())) { return DCapStr(u, bTrim); }
-                else { return u.ToDisplayValueStr(CCapF() - DCapF(), Unit.type.cap, (float)CurStepRange(), bTrim, 0); }
+                else { return u.ToDisplayValueStr(CCapF() - DCapF(), Unit.type.cap, CurStepRange(), bTrim, 0); }
             }
 
             /// <summary>
@@ -580,7 +580,7 @@ namespace Common
             {
                 // Energy strings use the current step range even for the Unit.UnitIndex overloads,
                 // unlike the capacity strings.
-                return (SystemUnit.ToDisplayValueStr(CEngF(), u, (float)CurStepRange(), true, 0));
+                return (SystemUnit.ToDisplayValueStr(CEngF(), u, CurStepRange(), true, 0));
             }
             public double CEng(SystemUnit u)
             {
@@ -589,7 +589,7 @@ namespace Common
 
             public string CEngStr(SystemUnit u, bool bTrim = true)
             {
-                return (u.ToDisplayValueStr(CEngF(), Unit.type.eng, (float)CurStepRange(), bTrim, 0));
+                return (u.ToDisplayValueStr(CEngF(), Unit.type.eng, CurStepRange(), bTrim, 0));
             }
 
             // 방전 에너지
@@ -700,7 +700,7 @@ namespace Common
             }
             public string DEngStr(Unit.UnitIndex u)
             {
-                return (SystemUnit.ToDisplayValueStr(DEngF(), u, (float)CurStepRange(), true, 0));
+                return (SystemUnit.ToDisplayValueStr(DEngF(), u, CurStepRange(), true, 0));
             }
             public double DEng(SystemUnit u)
             {
@@ -708,7 +708,7 @@ namespace Common
             }
             public string DEngStr(SystemUnit u, bool bTrim = true)
             {
-                return (u.ToDisplayValueStr(DEngF(), Unit.type.eng, (float)CurStepRange(), bTrim, 0));
+                return (u.ToDisplayValueStr(DEngF(), Unit.type.eng, CurStepRange(), bTrim, 0));
             }
 
             public double EngF()
@@ -754,7 +754,7 @@ namespace Common
 
                 if (Common.StepType.IsCharge((Common.StepType.type)this.StepType())) { return CEngStr(u); }
                 else if (Common.StepType.IsDisCharge((Common.StepType.type)this.StepType())) { return DEngStr(u); }
-                else { return SystemUnit.ToDisplayValueStr(CEngF() - DEngF(), u, (float)CurStepRange(), true, 0); }
+                else { return SystemUnit.ToDisplayValueStr(CEngF() - DEngF(), u, CurStepRange(), true, 0); }
             }
 
             ///<summary>전체에너지</summary>
@@ -775,7 +775,7 @@ namespace Common
 
                 if (Common.StepType.IsCharge((Common.StepType.type)this.StepType())) { return CEngStr(u, bTrim); }
                 else if (Common.StepType.IsDisCharge((Common.StepType.type)this.StepType())) { return DEngStr(u, bTrim); }
-                else { return u.ToDisplayValueStr(CEngF() - DEngF(), Unit.type.eng, (float)CurStepRange(), bTrim, 0); }
+                else { return u.ToDisplayValueStr(CEngF() - DEngF(), Unit.type.eng, CurStepRange(), bTrim, 0); }
             }
 
             public DateTime ATime()

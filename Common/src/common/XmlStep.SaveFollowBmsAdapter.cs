@@ -499,7 +499,7 @@ namespace Common
 
                         // CAN elements store request and response framing; every other protocol
                         // stores register function, address and length instead.
-                        if ((byte)element.ProtoType == (byte)AdapterEnum.ProtocolTypes.CAN)
+                        if (element.ProtoType == (byte)AdapterEnum.ProtocolTypes.CAN)
                         {
                             SetAttribute(xmlDoc, nodeElement, XML_DATA_CONTENT_TYPE, ((byte)element.DataContentType).ToString());
                             SetAttribute(xmlDoc, nodeElement, XML_INPUT_TYPE, ((byte)element.InputType).ToString());
@@ -593,7 +593,7 @@ namespace Common
 
                         // CAN items save custom messages and other protocols save specify
                         // messages; the other list is ignored even if it has entries.
-                        if ((byte)element.ProtoType == (byte)AdapterEnum.ProtocolTypes.CAN)
+                        if (element.ProtoType == (byte)AdapterEnum.ProtocolTypes.CAN)
                         {
                             if (0 < element.ListCtrlCustomMsg.Count)
                             {

@@ -422,7 +422,7 @@ namespace Common
 				// A type whose numeric value is 0 is saved as GARRAVEX, and the branch below is chosen
 				// by this substituted type, not the stored one. So an entry whose type was never
 				// set is written and treated as a GARRAVEX value comparison.
-				if ((int)condition.ConditionType == 0) {
+				if (condition.ConditionType == 0) {
 					TempConditionType = ConditionStep.type.GARRAVEX;
 				}
 
@@ -498,7 +498,7 @@ namespace Common
 				ConditionStep.type TempConditionType = condition.ConditionType;
 				// Same rule as for GARRAVEX entries. A type whose numeric value is 0 is saved and
 				// branched on as SmbusFloat.
-				if ((int)TempConditionType == 0) {
+				if (TempConditionType == 0) {
 					TempConditionType = ConditionStep.type.SmbusFloat;
 				}
                 SetAttribute(xmlDoc, nodeCnd, XML_TYPE, ((int)TempConditionType).ToString(), false);

@@ -740,7 +740,7 @@ namespace Common
                     // "_Temp".
                     strPrefix = string.Format("R{0}", canId);
                 }
-                else if ((int)t == 0)
+                else if (t == 0)
                 {
                     strPrefix = string.Format("C{0}", canId);
                 }

@@ -36,13 +36,13 @@ namespace Common
         public override string ToString()
         {
             // dT is cast to float only for formatting. The stored value stays uint.
-            return string.Format("{0}/{1}", _sysUnit.ToDisplayValueStr(dV, Unit.type.volt), _sysUnit.ToDisplayValueStr((float)dT, Unit.type.time));
+            return string.Format("{0}/{1}", _sysUnit.ToDisplayValueStr(dV, Unit.type.volt), _sysUnit.ToDisplayValueStr(dT, Unit.type.time));
 
         }
 
         public string Text()
         {
-            return string.Format("dV:{0}({1})\tdt:{2}({3})", _sysUnit.ToDisplayValueStr(dV, Unit.type.volt), _sysUnit.GetUnitStr(Unit.type.volt), _sysUnit.ToDisplayValueStr((float)dT, Unit.type.time), _sysUnit.GetUnitStr(Unit.type.time));
+            return string.Format("dV:{0}({1})\tdt:{2}({3})", _sysUnit.ToDisplayValueStr(dV, Unit.type.volt), _sysUnit.GetUnitStr(Unit.type.volt), _sysUnit.ToDisplayValueStr(dT, Unit.type.time), _sysUnit.GetUnitStr(Unit.type.time));
         }
 
 

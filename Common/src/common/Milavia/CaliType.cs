@@ -714,7 +714,7 @@ namespace Common.Milavia
             CaliWorkType.WorkProcessType eModeType = CaliWorkType.WorkProcessType.eStepStop;
             // The cast gives null when the box is not a MilaviaBox; the discharge-voltage branch
             // checks for that and falls back to current discharge.
-            MilaviaBox box = cgd.caliChl.Box as MilaviaBox;
+            MilaviaBox box = cgd.caliChl.Box;
             // Becomes the limit value of the step; it is reset only in the fallback below.
             double hightestRange = cgd.ActualReleaseValue;
             switch (cgd.byCaliType)

@@ -118,7 +118,7 @@ namespace Common.Ndc
             }
             // The sum is taken in unsigned 32-bit arithmetic and wraps past UInt32.MaxValue; for
             // example, sequence 10 with a move of 5 gives 15.
-            return (UInt32)(_df.Value.dwTestSn + addMove);
+            return _df.Value.dwTestSn + addMove;
         }
 
 
@@ -249,7 +249,7 @@ namespace Common.Ndc
 
         public override int CurStepRange(IPool iPool)
         {
-            return (int)_df.Value.dwCurStepRange;
+            return _df.Value.dwCurStepRange;
         }
     }
 }

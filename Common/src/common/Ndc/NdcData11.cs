@@ -166,7 +166,7 @@ namespace Common.Ndc
                                 // The run's interval is divided by 1000 to convert it to seconds
                                 // for the accumulator. For example, an interval of 500 becomes
                                 // 0.5.
-                                double time = (double)_runInfo.Value.nTimeInterval / 1000.0;
+                                double time = _runInfo.Value.nTimeInterval / 1000.0;
                                 // The accumulator is rebuilt for each seek from the run's first
                                 // sequence ID. The Add* values that CCapF, DCapF, CEngF, DEngF and
                                 // their totals add to the run's base values therefore belong to
@@ -796,7 +796,7 @@ namespace Common.Ndc
                 if (IsMainData())
                 {
                     DateTime time = UtcToATime(_runInfo.Value.nATime, iPool);
-                    time = time.AddMilliseconds((double)_runInfo.Value.wATimeMS);
+                    time = time.AddMilliseconds(_runInfo.Value.wATimeMS);
                     // This extends the run's start time by one interval per sample since the run's
                     // first sequence ID, as TestTime does. The subtraction is unsigned, so it
                     // relies on the current sequence being at least the first sequence plus the
@@ -822,7 +822,7 @@ namespace Common.Ndc
                 }
                 else if (IsRunInfo())
                 {
-                    DateTime time = UtcToATime(_runInfo.Value.nATime, iPool).AddMilliseconds((double)_runInfo.Value.wATimeMS);
+                    DateTime time = UtcToATime(_runInfo.Value.nATime, iPool).AddMilliseconds(_runInfo.Value.wATimeMS);
                     return time;
                 }
                 else if (AuxIDInKey > 0)
@@ -1103,7 +1103,7 @@ namespace Common.Ndc
             if (IsMainData() && _stepData != null)
             {
                 // Total time is the step's first total time plus this sample's test time.
-                return (ulong)_stepData.Value.nFirstTotalTime + ((ulong)TestTime(iPool));
+                return _stepData.Value.nFirstTotalTime + TestTime(iPool);
             }
             else if (AuxIDInKey > 0)
             {
@@ -1116,7 +1116,7 @@ namespace Common.Ndc
             }
             else if (IsLogType() || IsFreeType())
             {
-                return (ulong)_log.Value.nTotalTime;
+                return _log.Value.nTotalTime;
             }
             return 0;
         }

@@ -25,7 +25,7 @@ namespace Common.Ndc
         public override NdcFileData Clone()
         {
             NdcData12 dataClone = new NdcData12();
-            base.Clone(dataClone as NdcFileData);
+            base.Clone(dataClone);
 
             dataClone._log = _log;
             dataClone._stepData = _stepData;
@@ -47,7 +47,7 @@ namespace Common.Ndc
             // If the target is not an NdcData12, nothing is copied.
             if (dataClone != null)
             {
-                base.Clone(dataClone as NdcFileData);
+                base.Clone(dataClone);
                 
                 dataClone._log = _log;
                 dataClone._stepData = _stepData;

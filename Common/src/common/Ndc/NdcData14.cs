@@ -214,7 +214,7 @@ namespace Common.Ndc
                                 // Converts the sampling interval from milliseconds to hours for
                                 // the capacity and energy increments. For example, 1000 ms gives
                                 // 1000 / 1000 / 3600 ≈ 0.000278 h.
-                                double nTimeS = (double)_runInfo.Value.nTimeInterval / 1000.0 / 3600.0;
+                                double nTimeS = _runInfo.Value.nTimeInterval / 1000.0 / 3600.0;
 
                                 // The step type byte is cast to the step type enumeration so the
                                 // increment logic can choose its rule.
@@ -468,16 +468,16 @@ namespace Common.Ndc
                     // run's first row, after removing the moved rows. For example, with high 1,
                     // low 1000, current row 105, first row 100, no move and a 1000 ms interval,
                     // the result is 4294967296 + 1000 + 5000.
-                    return (ulong)_runInfo.Value.dwTestTime + ((ulong)_runInfo.Value.btTestTimeHigh << 32) + (iPool.SeqID(true) - _runInfo.Value.nFirstSeqID - iPool.TotalMoveSeqID) * _runInfo.Value.nTimeInterval;
+                    return _runInfo.Value.dwTestTime + ((ulong)_runInfo.Value.btTestTimeHigh << 32) + (iPool.SeqID(true) - _runInfo.Value.nFirstSeqID - iPool.TotalMoveSeqID) * _runInfo.Value.nTimeInterval;
                 }
                 else
                 {
-                    return (ulong)_runInfo.Value.dwTestTime + ((ulong)_runInfo.Value.btTestTimeHigh << 32);
+                    return _runInfo.Value.dwTestTime + ((ulong)_runInfo.Value.btTestTimeHigh << 32);
                 }
             }
             else if (IsRunInfo())
             {
-                return (ulong)_runInfo.Value.dwTestTime + ((ulong)_runInfo.Value.btTestTimeHigh << 32);
+                return _runInfo.Value.dwTestTime + ((ulong)_runInfo.Value.btTestTimeHigh << 32);
             }
             return 0;
         }

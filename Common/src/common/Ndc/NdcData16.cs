@@ -159,7 +159,7 @@ namespace Common.Ndc
                                 // nTimeInterval is divided by 1000 to give the sample spacing in
                                 // seconds; an interval of 500 gives 0.5 s between records for the
                                 // capacity and energy integration.
-                                double dbSD = ((double)(_runInfo.Value.nTimeInterval)) / 1000.0;
+                                double dbSD = _runInfo.Value.nTimeInterval / 1000.0;
                                 // The run's first sequence ID marks where accumulation restarts,
                                 // so added capacity and energy cover only the records after the
                                 // last summary.
@@ -390,14 +390,14 @@ namespace Common.Ndc
                 // interval. Example: summary at seq 100 with test time 60000, interval 1000,
                 // current seq 105 and no moved IDs gives 60000 + 5*1000 = 65000.
                 if (iPool.SeqID(true) != 0)
-                    return (ulong)_runInfo.Value.dwTestTime + ((ulong)_runInfo.Value.btTestTimeHigh << 32) +
+                    return _runInfo.Value.dwTestTime + ((ulong)_runInfo.Value.btTestTimeHigh << 32) +
                         ((iPool.SeqID(true) - _runInfo.Value.nFirstSeqID - iPool.TotalMoveSeqID) * _runInfo.Value.nTimeInterval);
-                return (ulong)_runInfo.Value.dwTestTime + ((ulong)_runInfo.Value.btTestTimeHigh << 32);
+                return _runInfo.Value.dwTestTime + ((ulong)_runInfo.Value.btTestTimeHigh << 32);
             }
             else if (IsLogType() || IsFreeType())
-                return (ulong)_log.Value.nTestTime;
+                return _log.Value.nTestTime;
             else if (IsRunInfo())
-                return (ulong)_runInfo.Value.dwTestTime + ((ulong)_runInfo.Value.btTestTimeHigh << 32);
+                return _runInfo.Value.dwTestTime + ((ulong)_runInfo.Value.btTestTimeHigh << 32);
             else if (AuxIDInKey > 0)
             {
                 int nPos = iPool.GetDataPos(NdcDefine.DfDataValueType.TestTime);

@@ -218,9 +218,9 @@ namespace Common.Ndc
         {
             try
             {
-                return new DateTime((int)_df.Value.aTime.nYear, (int)_df.Value.aTime.btMonth,
-                                    (int)_df.Value.aTime.btDay, (int)_df.Value.aTime.btHour,
-                                    (int)_df.Value.aTime.btMinute, (int)_df.Value.aTime.btSecond);
+                return new DateTime(_df.Value.aTime.nYear, _df.Value.aTime.btMonth,
+                                    _df.Value.aTime.btDay, _df.Value.aTime.btHour,
+                                    _df.Value.aTime.btMinute, _df.Value.aTime.btSecond);
             }
             catch (Exception ex)
             {
@@ -401,7 +401,7 @@ namespace Common.Ndc
                 return 0;
             }
 
-            double.TryParse(BitConverter.ToSingle(_garravex.Value.dGARRAVEX.ToList().GetRange((int)item.DataPos, (int)4).ToArray(), 0).ToString(), out dValueTmp);
+            double.TryParse(BitConverter.ToSingle(_garravex.Value.dGARRAVEX.ToList().GetRange((int)item.DataPos, 4).ToArray(), 0).ToString(), out dValueTmp);
 
             return dValueTmp;
         }

@@ -265,7 +265,7 @@ namespace Common.Ndc
                 // Test time is 40 bits: the low 32 bits come from dwTestTime and the high byte
                 // from btTestTimeHigh. For example, a high byte of 1 and a low value of 5 give
                 // 4294967301.
-                return (ulong)_df.Value.dwTestTime + ((ulong)_df.Value.btTestTimeHigh << 32);
+                return _df.Value.dwTestTime + ((ulong)_df.Value.btTestTimeHigh << 32);
             }
             return 0;
         }

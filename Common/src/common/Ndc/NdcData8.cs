@@ -57,7 +57,7 @@ namespace Common.Ndc
             NdcData8 fileData = dataDec as NdcData8;
             if (fileData != null)
             {
-                base.Clone((NdcFileData)fileData);
+                base.Clone(fileData);
                 fileData._log = _log;
                 fileData._stepData = _stepData;
                 fileData._runInfo = _runInfo;

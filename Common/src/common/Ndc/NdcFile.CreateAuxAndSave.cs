@@ -397,7 +397,7 @@ namespace Common.Ndc
                 {
                     // The key here is AuxID alone, and the index slot stores it cast to a byte, so
                     // only IDs 1 to 255 round-trip. A 0 would read back as the end of the list.
-                    if (!_dicPathAux.ContainsKey((long)auxChl.AuxID))
+                    if (!_dicPathAux.ContainsKey(auxChl.AuxID))
                     {
                         NdcDefine.NdcAuxIndex auxIndex = new NdcDefine.NdcAuxIndex();
                         auxIndex.wFlag = (ushort)NdcDefine.NdcFlag.AUX_INDEX_DATA;

@@ -46,7 +46,7 @@ namespace Common.Ndc
             double StartTime = 0;
 
             uint niRealCnt = niReadMaxCnt;
-            int nRet = GetDetailData(strFilePath, ptrLogParam, (uint)listLogParam.Count, nPtrStartTime, (uint)1,
+            int nRet = GetDetailData(strFilePath, ptrLogParam, (uint)listLogParam.Count, nPtrStartTime, 1,
                 ref niRealCnt, ref StartTime);
             // The native reader reports how many points it wrote through niRealCnt. A value above
             // the allocated slot size would make the copies below read past each series' slot, so

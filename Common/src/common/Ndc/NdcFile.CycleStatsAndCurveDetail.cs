@@ -28,7 +28,7 @@ namespace Common.Ndc
             // offset that is later used.
             listNdcFile.Add(new Tuple<NdcFile, uint, Channel>(this, 0, new Channel()));
             
-            uint maxSeqID = (uint)1;
+            uint maxSeqID = 1;
             int resumeFileIdx = 0;
             if (lastReadCycle != null && lastReadCycle.ListStep != null && lastReadCycle.ListStep.Count > 0)
             {
@@ -60,7 +60,7 @@ namespace Common.Ndc
                 // The reader numbers sequences from 1, so a result of 0 is raised to 1.
                 if (maxSeqID < 1)
                 {
-                    maxSeqID = (uint)1;
+                    maxSeqID = 1;
                 }
             }
             
@@ -75,7 +75,7 @@ namespace Common.Ndc
                     {
                         // Only the resume file starts partway through. Every later file is read
                         // from its first record.
-                        maxSeqID = (uint) 1; 
+                        maxSeqID = 1; 
                     }
                     var tmpNdcPath = Marshal.StringToHGlobalUni(listNdcFile[fileIdx].Item1.FullFilePathMain);
                     uint nStepCount = 0;
@@ -313,7 +313,7 @@ namespace Common.Ndc
                             }
                             else
                             {
-                                stepParam.DicEndTemp[pathAux.Key] = (double) Temp();
+                                stepParam.DicEndTemp[pathAux.Key] = Temp();
                             }
                         }
                     }
@@ -398,11 +398,11 @@ namespace Common.Ndc
                                 }
                             }
 
-                            if (tPathAux != (Int64)0)
+                            if (tPathAux != 0)
                             {
                                 string tk = string.Format("{0}-{1}-{2}",
                                     AuxDataType.type.PlusContactIR, tPathAux, 0);
-                                StatisticsAuxCurveData(tPathAux, (byte)0, tk, d.ListData, AuxDataType.type.PlusContactIR,
+                                StatisticsAuxCurveData(tPathAux, 0, tk, d.ListData, AuxDataType.type.PlusContactIR,
                                     dicAuxKey, dicStr);
                             }
                         }
@@ -411,7 +411,7 @@ namespace Common.Ndc
                             Int64 tPathAux = AuxKey.GetKey(1, 0, 0, NdcDefine.NDC_DATA_TYPE.Normal);
                             string tk = string.Format("{0}-{1}-{2}",
                                 AuxDataType.type.ContactIR, tPathAux, 0);
-                            StatisticsAuxCurveData(tPathAux, (byte)0, tk, d.ListData, AuxDataType.type.ContactIR,
+                            StatisticsAuxCurveData(tPathAux, 0, tk, d.ListData, AuxDataType.type.ContactIR,
                                 dicAuxKey, dicStr);
                         }
                         // Contact resistance is served from aux data only, so it does not get a
@@ -555,7 +555,7 @@ namespace Common.Ndc
                         Int64 tPathAux = AuxKey.GetKey(d.Line.AuxID, 0, 0, NdcDefine.NDC_DATA_TYPE.Normal);
                         string tk = string.Format("{0}-{1}-{2}",
                             d.Line.AuxDataType, tPathAux, (int) d.Line.CustomType);
-                        StatisticsAuxCurveData(tPathAux, (byte)d.Line.CustomType, tk, d.ListData, d.Line.AuxDataType,
+                        StatisticsAuxCurveData(tPathAux, d.Line.CustomType, tk, d.ListData, d.Line.AuxDataType,
                             dicAuxKey, dicStr);
                     }
 #endregion
@@ -589,7 +589,7 @@ namespace Common.Ndc
                             Int64 tPathAux = key.Item1;
                             string tk = string.Format("{0}-{1}",
                                 key.Item2, tPathAux);
-                            StatisticsAuxCurveData(tPathAux, (byte)0, tk, d.DicData[tk], d.Line.AuxDataType,
+                            StatisticsAuxCurveData(tPathAux, 0, tk, d.DicData[tk], d.Line.AuxDataType,
                                 dicAuxKey, dicStr);
                         }
                         
@@ -719,7 +719,7 @@ namespace Common.Ndc
                     //为了一次查出很多条数据， 再分批存
                     for (uint nCount = 0; nCount < nCurrRead; nCount += 5000000)
                     {
-                        uint getCount = (uint) 5000000;
+                        uint getCount = 5000000;
                         if (nCount + getCount > nCurrRead)
                         {
                             // The last batch takes the remainder. Example: 12,000,000 records give

@@ -567,7 +567,7 @@ namespace Common.Ndc
 				_realNdcVersion = NdcDefine.NdcVer.Undefine;
 				_timeZone = 0;
 				_timeZoneAllMin = 0;
-				_mainFileDataFlag = (NdcDefine.NdcFlag)0;
+				_mainFileDataFlag = 0;
 
 				sFileName = Path.GetFileName(FilePathMain);
 

@@ -253,7 +253,7 @@ namespace Common.Ndc
 
         public virtual float VoltF(IPool iPool)
         {
-            return (float)this.Volt(iPool);
+            return this.Volt(iPool);
         }
 
         public virtual int Curr(IPool iPool)
@@ -443,7 +443,7 @@ namespace Common.Ndc
 
         public virtual float CurStepRangeF(IPool iPool)
         {
-            return (float)this.CurStepRange(iPool);
+            return this.CurStepRange(iPool);
         }
 
         public virtual ulong TotalTime(IPool iPool)

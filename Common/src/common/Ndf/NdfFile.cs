@@ -605,11 +605,11 @@ namespace Common.Ndf
         }
         public double TestTime(Unit.UnitIndex u)
         {
-            return SystemUnit.ToDisplayValue((float)TestTime(), u);
+            return SystemUnit.ToDisplayValue(TestTime(), u);
         }
         public string TestTimeStr(Unit.UnitIndex u)
         {
-            return SystemUnit.ToDisplayValueStr((float)TestTime(), u, 1000f, true, 0);
+            return SystemUnit.ToDisplayValueStr(TestTime(), u, 1000f, true, 0);
         }
         public double TestTime(SystemUnit u)
         {
@@ -635,7 +635,7 @@ namespace Common.Ndf
         }
         public double TotalTime(Unit.UnitIndex u)
         {
-            return SystemUnit.ToDisplayValue((float)TotalTime(), u);
+            return SystemUnit.ToDisplayValue(TotalTime(), u);
         }
         public string TotalTimeStr(SystemUnit u)
         {
@@ -752,11 +752,11 @@ namespace Common.Ndf
         }
         public double IR(Unit.UnitIndex u)
         {
-            return SystemUnit.ToDisplayValue((float)this.IR(), u);
+            return SystemUnit.ToDisplayValue(this.IR(), u);
         }
         public string IRStr(Unit.UnitIndex u)
         {
-            return SystemUnit.ToDisplayValueStr((float)this.IR(), u, 1000f, true, 0);
+            return SystemUnit.ToDisplayValueStr(this.IR(), u, 1000f, true, 0);
         }
         public double IR(SystemUnit u)
         {
@@ -764,7 +764,7 @@ namespace Common.Ndf
         }
         public string IRStr(SystemUnit u, bool bTrim = true)
         {
-            return u.ToDisplayValueStr((float)this.IR(), Unit.type.ir, 1000f, bTrim, 0);
+            return u.ToDisplayValueStr(this.IR(), Unit.type.ir, 1000f, bTrim, 0);
         }
         public short Temp()        //内部温度
         {
@@ -772,11 +772,11 @@ namespace Common.Ndf
         }
         public double Temp(Unit.UnitIndex u)
         {
-            return SystemUnit.ToDisplayValue((float)this.Temp(), u);
+            return SystemUnit.ToDisplayValue(this.Temp(), u);
         }
         public string TempStr(Unit.UnitIndex u)
         {
-            return SystemUnit.ToDisplayValueStr((float)this.Temp(), u, 1000f, true, 0);
+            return SystemUnit.ToDisplayValueStr(this.Temp(), u, 1000f, true, 0);
         }
         public double Temp(SystemUnit u)
         {
@@ -784,7 +784,7 @@ namespace Common.Ndf
         }
         public string TempStr(SystemUnit u, bool bTrim = true)
         {
-            return u.ToDisplayValueStr((float)this.Temp(), Unit.type.temp, 1000f, bTrim, 0);
+            return u.ToDisplayValueStr(this.Temp(), Unit.type.temp, 1000f, bTrim, 0);
         }
         public long CCap()
         {
@@ -1455,7 +1455,7 @@ namespace Common.Ndf
                         info.nStepID = this.StepID();
                         info.btStepType = (byte)t;
                         info.nStepChgCount = this.StepChgCount();
-                        info.nStartSeqID = (uint)SeqID();
+                        info.nStartSeqID = SeqID();
                         // Times are split into a 32-bit low word and a high byte, which gives a
                         // 40-bit range. Any bits above 40 are lost.
                         info.FirstTime.nLow = (uint)stepTotleTime;
@@ -1478,7 +1478,7 @@ namespace Common.Ndf
                         info.btStartSec = (byte)abTime.Second;
                         bInit = false;
                     }
-                    info.nEndSeqID = (uint)this.SeqID();
+                    info.nEndSeqID = this.SeqID();
                     ulong tempTime = TotalTime() - curLastStepTotleTime;
                     info.TestTime.nLow = (uint)tempTime;
                     info.TestTime.btHigh = (byte)(tempTime >> 32);
@@ -1581,13 +1581,13 @@ namespace Common.Ndf
                                     switch (c.Line.AxisType)
                                     {
                                         case AxisType.seqID:
-                                            c.ListData.Add((double)DataBuf[nSeqIDIndex].Value.VUint32List[j]);
+                                            c.ListData.Add(DataBuf[nSeqIDIndex].Value.VUint32List[j]);
                                             break;
                                         case AxisType.LogCode:
-                                            c.ListData.Add((double)DataBuf[nLogCodeIndex].Value.VUint32List[j]);
+                                            c.ListData.Add(DataBuf[nLogCodeIndex].Value.VUint32List[j]);
                                             break;
                                         case AxisType.absTime:
-                                            c.ListData.Add((double)DataBuf[nAbsTimeIndex].Value.VUint64List[j]);
+                                            c.ListData.Add(DataBuf[nAbsTimeIndex].Value.VUint64List[j]);
                                             break;
                                     }
                                 }
@@ -1644,7 +1644,7 @@ namespace Common.Ndf
                                 switch (c.Line.AxisType)
                                 {
                                     case AxisType.seqID:
-                                        c.ListData.Add((double)file.SeqID());
+                                        c.ListData.Add(file.SeqID());
                                         break;
                                     case AxisType.totalTime:
                                     case AxisType.time:

@@ -173,7 +173,7 @@ namespace Common.NewCali
         public override string ToString()
         {
             // Without a box the IP part is left empty.
-            return string.Format("{0}_{1}_{2}", _zaldemex != null ? (object)_zaldemex.Dev.IP : string.Empty, ZaldemexID, ChlID);
+            return string.Format("{0}_{1}_{2}", _zaldemex != null ? _zaldemex.Dev.IP : string.Empty, ZaldemexID, ChlID);
         }
 
 

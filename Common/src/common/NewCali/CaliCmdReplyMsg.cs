@@ -327,7 +327,7 @@ namespace Common.NewCali
             {
                 SetRespFail();
             }
-            _result = (uint)nResult;
+            _result = nResult;
         }
 
         /// <summary>

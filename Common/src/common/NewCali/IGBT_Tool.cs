@@ -446,7 +446,7 @@ namespace Common.NewCali
 
                 // The register holds the shunt resistance in mΩ as an integer, converted here to
                 // base units.
-                return SystemUnit.ToBaseValue((float)data[0], Unit.UnitIndex.mOhm);
+                return SystemUnit.ToBaseValue(data[0], Unit.UnitIndex.mOhm);
             }
             catch (Exception ex)
             {

@@ -27,7 +27,7 @@ namespace Common.Weltaren
                 case AxisType.time:
                     // The time text depends on the current step's range, which comes from
                     // CurStepRangeF.
-                    strValue = sysUnit.ToDisplayValueStr((float)file.TestTime(), Unit.type.DisplayTime, file.CurStepRangeF(), bTrim);
+                    strValue = sysUnit.ToDisplayValueStr(file.TestTime(), Unit.type.DisplayTime, file.CurStepRangeF(), bTrim);
                     break;
                 case AxisType.volt:
                     strValue = file.VoltStr(sysUnit, bTrim);
@@ -73,7 +73,7 @@ namespace Common.Weltaren
                     strValue = file.PowStr(sysUnit, bTrim);
                     break;
                 case AxisType.totalTime:
-                    strValue = sysUnit.ToDisplayValueStr((float)file.TotalTime(), Unit.type.DisplayTime, file.CurStepRangeF(), bTrim);
+                    strValue = sysUnit.ToDisplayValueStr(file.TotalTime(), Unit.type.DisplayTime, file.CurStepRangeF(), bTrim);
                     break;
                 case AxisType.absTime:
                     strValue = sysUnit.ToAbsTimeStr(file.ATime(), Unit.type.AbsTime);
@@ -308,19 +308,19 @@ namespace Common.Weltaren
                 case AuxDataType.type.Temp:
                     // Temp, AirPressure and TempErr narrow the custom value to float. Pressure and
                     // Humidity instead pass an extra data-type selector and do not cast.
-                    strValue = sysUnit.ToDisplayValueStr((float)file.GetCustomValue(customType), type, 1000, bTrim);
+                    strValue = sysUnit.ToDisplayValueStr(file.GetCustomValue(customType), type, 1000, bTrim);
                     break;
                 case AuxDataType.type.Pressure:
                     strValue = sysUnit.ToDisplayValueStr(file.GetCustomValue(customType, AuxDataType.DataType.Press), type, 1000, bTrim);
                     break;
                 case AuxDataType.type.AirPressure:
-                    strValue = sysUnit.ToDisplayValueStr((float)file.GetCustomValue(customType), type, 1000, bTrim);
+                    strValue = sysUnit.ToDisplayValueStr(file.GetCustomValue(customType), type, 1000, bTrim);
                     break;
                 case AuxDataType.type.Humidity:
                     strValue = sysUnit.ToDisplayValueStr(file.GetCustomValue(customType, AuxDataType.DataType.Humidity), type, 1000, bTrim);
                     break;
                 case AuxDataType.type.TempErr:
-                    strValue = sysUnit.ToDisplayValueStr((float)file.GetCustomValue(customType), type, 1000, bTrim);
+                    strValue = sysUnit.ToDisplayValueStr(file.GetCustomValue(customType), type, 1000, bTrim);
                     break;
                 case AuxDataType.type.VoltD:
                     // Raw voltage and current readings are first converted to base units, so the

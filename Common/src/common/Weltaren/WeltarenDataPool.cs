@@ -82,84 +82,84 @@ namespace Common.Weltaren
         {
             if (Data1 == null) { return null; }
             int i = Index(nPos, Marshal.SizeOf(typeof(WeltarenFile.WeltarenData1)), Data1.Length);
-            return i < 0 ? (WeltarenFile.WeltarenData1?)null : Data1[i];
+            return i < 0 ? null : Data1[i];
         }
 
         public WeltarenFile.WeltarenData2? GetData2(uint nPos)
         {
             if (Data2 == null) { return null; }
             int i = Index(nPos, Marshal.SizeOf(typeof(WeltarenFile.WeltarenData2)), Data2.Length);
-            return i < 0 ? (WeltarenFile.WeltarenData2?)null : Data2[i];
+            return i < 0 ? null : Data2[i];
         }
 
         public WeltarenFile.WeltarenData3? GetData3(uint nPos)
         {
             if (Data3 == null) { return null; }
             int i = Index(nPos, Marshal.SizeOf(typeof(WeltarenFile.WeltarenData3)), Data3.Length);
-            return i < 0 ? (WeltarenFile.WeltarenData3?)null : Data3[i];
+            return i < 0 ? null : Data3[i];
         }
 
         public WeltarenFile.WeltarenData5? GetData5(uint nPos)
         {
             if (Data5 == null) { return null; }
             int i = Index(nPos, Marshal.SizeOf(typeof(WeltarenFile.WeltarenData5)), Data5.Length);
-            return i < 0 ? (WeltarenFile.WeltarenData5?)null : Data5[i];
+            return i < 0 ? null : Data5[i];
         }
 
         public WeltarenFile.WeltarenData9? GetData9(uint nPos)
         {
             if (Data9 == null) { return null; }
             int i = Index(nPos, Marshal.SizeOf(typeof(WeltarenFile.WeltarenData9)), Data9.Length);
-            return i < 0 ? (WeltarenFile.WeltarenData9?)null : Data9[i];
+            return i < 0 ? null : Data9[i];
         }
 
         public WeltarenFile.WeltarenData10? GetData10(uint nPos)
         {
             if (Data10 == null) { return null; }
             int i = Index(nPos, Marshal.SizeOf(typeof(WeltarenFile.WeltarenData10)), Data10.Length);
-            return i < 0 ? (WeltarenFile.WeltarenData10?)null : Data10[i];
+            return i < 0 ? null : Data10[i];
         }
 
         public WeltarenFile.WeltarenData11? GetData11(uint nPos)
         {
             if (Data11 == null) { return null; }
             int i = Index(nPos, Marshal.SizeOf(typeof(WeltarenFile.WeltarenData11)), Data11.Length);
-            return i < 0 ? (WeltarenFile.WeltarenData11?)null : Data11[i];
+            return i < 0 ? null : Data11[i];
         }
 
         public WeltarenFile.WeltarenData14? GetData14(uint nPos)
         {
             if (Data14 == null) { return null; }
             int i = Index(nPos, Marshal.SizeOf(typeof(WeltarenFile.WeltarenData14)), Data14.Length);
-            return i < 0 ? (WeltarenFile.WeltarenData14?)null : Data14[i];
+            return i < 0 ? null : Data14[i];
         }
 
         public WeltarenFile.WeltarenData19? GetData19(uint nPos)
         {
             if (Data19 == null) { return null; }
             int i = Index(nPos, Marshal.SizeOf(typeof(WeltarenFile.WeltarenData19)), Data19.Length);
-            return i < 0 ? (WeltarenFile.WeltarenData19?)null : Data19[i];
+            return i < 0 ? null : Data19[i];
         }
 
         public WeltarenFile.WeltarenData25? GetData25(uint nPos)
         {
             if (Data25 == null) { return null; }
             int i = Index(nPos, Marshal.SizeOf(typeof(WeltarenFile.WeltarenData25)), Data25.Length);
-            return i < 0 ? (WeltarenFile.WeltarenData25?)null : Data25[i];
+            return i < 0 ? null : Data25[i];
         }
 
         public WeltarenFile.WeltarenData29? GetData29(uint nPos)
         {
             if (Data29 == null) { return null; }
             int i = Index(nPos, Marshal.SizeOf(typeof(WeltarenFile.WeltarenData29)), Data29.Length);
-            return i < 0 ? (WeltarenFile.WeltarenData29?)null : Data29[i];
+            return i < 0 ? null : Data29[i];
         }
 
         public WeltarenFile.DFDATA_9021? GetData9021(uint nPos)
         {
             if (Data9021 == null) { return null; }
             int i = Index(nPos, Marshal.SizeOf(typeof(WeltarenFile.DFDATA_9021)), Data9021.Length);
-            return i < 0 ? (WeltarenFile.DFDATA_9021?)null : Data9021[i];
+            return i < 0 ? null : Data9021[i];
         }
 
         public WeltarenFile.WeltarenDATA_9022 GetData9022(uint nPos)

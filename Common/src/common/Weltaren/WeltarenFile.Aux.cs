@@ -52,7 +52,7 @@ namespace Common.Weltaren
         }
         public string MaxAuxCurr(SystemUnit u, uint nSeqID)
         {
-            return u.ToDisplayCurrStr(MaxAuxCurr(nSeqID).ToString(), (int)CurStepRange(), false);
+            return u.ToDisplayCurrStr(MaxAuxCurr(nSeqID).ToString(), CurStepRange(), false);
         }
         public double MinAuxCurr(uint nSeqID)
         {
@@ -61,7 +61,7 @@ namespace Common.Weltaren
         }
         public string MinAuxCurr(SystemUnit u, uint nSeqID)
         {
-            return u.ToDisplayCurrStr(MinAuxCurr(nSeqID).ToString(), (int)CurStepRange(), false);
+            return u.ToDisplayCurrStr(MinAuxCurr(nSeqID).ToString(), CurStepRange(), false);
         }
         public double DiffAuxCurr(uint nSeqID)
         {
@@ -70,7 +70,7 @@ namespace Common.Weltaren
         }
         public string DiffAuxCurr(SystemUnit u, uint nSeqID)
         {
-            return u.ToDisplayCurrStr(DiffAuxCurr(nSeqID).ToString(), (int)CurStepRange(), false);
+            return u.ToDisplayCurrStr(DiffAuxCurr(nSeqID).ToString(), CurStepRange(), false);
         }
         public double AvgAuxCurr(uint nSeqID)
         {
@@ -78,7 +78,7 @@ namespace Common.Weltaren
         }
         public string AvgAuxCurr(SystemUnit u, uint nSeqID)
         {
-            return u.ToDisplayCurrStr(AvgAuxCurr(nSeqID).ToString(), (int)CurStepRange(), false);
+            return u.ToDisplayCurrStr(AvgAuxCurr(nSeqID).ToString(), CurStepRange(), false);
         }
         public double MaxAuxTemp(uint nSeqID)
         {

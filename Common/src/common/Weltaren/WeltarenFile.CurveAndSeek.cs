@@ -259,7 +259,7 @@ namespace Common.Weltaren
                                 // SetDataPos. AuxID is truncated to a byte here.
                                 cd.btAuxID = (byte)curveData.Line.AuxID;
                                 cd.nDataType = (uint)curveData.Line.AuxDataType;
-                                cd.btTypeID = (byte)curveData.Line.CustomType;
+                                cd.btTypeID = curveData.Line.CustomType;
                                 SetDataPos(ref cd, nFirstSeqID, nDataCount);
 
                                 listData.Add(new Tuple<string, CurveData>(key, cd));

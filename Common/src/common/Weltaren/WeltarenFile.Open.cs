@@ -191,7 +191,7 @@ namespace Common.Weltaren
                 }
                 var axisType = (Curve.AxisType)item.nAxisType;
                 var dfParam = new DfParam(new VarItem(VarItem.Types.Custom) { ValueType = (ValueType.Type)item.btValueType });
-                dfParam.DfPos = (int)item.nPos;
+                dfParam.DfPos = item.nPos;
                 if (axisType >= Curve.AxisType.AuxChannel && axisType <= Curve.AxisType.IVChain10)
                 {
                     _dicAuxData9[axisType] = dfParam;
@@ -209,7 +209,7 @@ namespace Common.Weltaren
         /// </summary>
         public void SeekMainRead(uint nPos)
         {
-            long nBegin = Is9sWeltaren() ? (long)_headInfo9.piMainData.nBegin : (long)_headInfo.piMainData.nBegin;
+            long nBegin = Is9sWeltaren() ? (long)_headInfo9.piMainData.nBegin : _headInfo.piMainData.nBegin;
             _fileReader.Seek(nBegin + nPos, SeekOrigin.Begin);
         }
 

@@ -564,9 +564,9 @@ namespace Common.Weltaren
         /// The current step's range is passed as the formatting scale, unlike voltage, which uses a
         /// fixed 1000.
         /// </summary>
-        public string CurrStr(Unit.UnitIndex u) { return SystemUnit.ToDisplayValueStr(CurrF(), u, (float)CurStepRange(), true, 0); }
+        public string CurrStr(Unit.UnitIndex u) { return SystemUnit.ToDisplayValueStr(CurrF(), u, CurStepRange(), true, 0); }
         public double Curr(SystemUnit u) { return u.ToDisplayCurr(CurrF()); }
-        public string CurrStr(SystemUnit u, bool bTrim = true) { return u.ToDisplayValueStr(CurrF(), Unit.type.curr, (float)CurStepRange(), bTrim, 0); }
+        public string CurrStr(SystemUnit u, bool bTrim = true) { return u.ToDisplayValueStr(CurrF(), Unit.type.curr, CurStepRange(), bTrim, 0); }
         #endregion
 
         #region 전력
@@ -592,8 +592,8 @@ namespace Common.Weltaren
         }
         public double Pow(Unit.UnitIndex u) { return SystemUnit.ToDisplayValue(Pow(), u); }
         public double Pow(SystemUnit u) { return u.ToDisplayValue(Pow(), type.pow); }
-        public string PowStr(Unit.UnitIndex u) { return SystemUnit.ToDisplayValueStr(Pow(), u, (float)CurStepRange(), true, 0); }
-        public string PowStr(SystemUnit u, bool bTrim) { return u.ToDisplayValueStr(Pow(), type.pow, (float)CurStepRange(), bTrim, 0); }
+        public string PowStr(Unit.UnitIndex u) { return SystemUnit.ToDisplayValueStr(Pow(), u, CurStepRange(), true, 0); }
+        public string PowStr(SystemUnit u, bool bTrim) { return u.ToDisplayValueStr(Pow(), type.pow, CurStepRange(), bTrim, 0); }
         #endregion
 
         #region 저항

@@ -602,7 +602,7 @@ namespace Common.Weltaren
                         string dataKey = listPair[i].Item1;
                         if (dicList.ContainsKey(dataKey))
                         {
-                            Array.Copy(arrayData, i * nDataCount, arrayBufHere, 0, (long)curCount);
+                            Array.Copy(arrayData, i * nDataCount, arrayBufHere, 0, curCount);
                             for (int j = 0; j < dicList[dataKey].Count; j++)
                             {
                                 dicList[dataKey][j].AddRange(arrayBufHere);

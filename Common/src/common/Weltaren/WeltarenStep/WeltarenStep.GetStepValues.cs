@@ -31,18 +31,18 @@ namespace Common.Weltaren.WeltarenStep
                 value = new TelletiaWaveSectionPrt();
                 // Each limit is two 32-bit words with the low word first, so stepValue needs at
                 // least five elements when the mask bit is set.
-                UInt64 rawLimit = (UInt64)stepValue[0] | ((UInt64)stepValue[1] << 32);
-                value.Upper = ((double)rawLimit) / dScale;
-                rawLimit = (UInt64)stepValue[2] | ((UInt64)stepValue[3] << 32);
-                value.Low = ((double)rawLimit) / dScale;
+                UInt64 rawLimit = stepValue[0] | ((UInt64)stepValue[1] << 32);
+                value.Upper = rawLimit / dScale;
+                rawLimit = stepValue[2] | ((UInt64)stepValue[3] << 32);
+                value.Low = rawLimit / dScale;
                 // A current value is divided by the scale; a voltage value is kept raw.
                 if (bCurr)
                 {
-                    value.Value = (float)(((double)stepValue[4]) / dScale);
+                    value.Value = (float)(stepValue[4] / dScale);
                 }
                 else
                 {
-                    value.Value = (float)(stepValue[4]);
+                    value.Value = stepValue[4];
                 }
             }
         }

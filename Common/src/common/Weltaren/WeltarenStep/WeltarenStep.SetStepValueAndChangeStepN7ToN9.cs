@@ -295,7 +295,7 @@ namespace Common.Weltaren.WeltarenStep
                 // Other condition types store their value as given.
                 if (value.ConditionType == ConditionStep.type.curr || value.ConditionType == ConditionStep.type.eng || value.ConditionType == ConditionStep.type.cap || value.ConditionType == ConditionStep.type.pow)
                 {
-                    EncodeDecodeBase.EncodeValue(list, BTS.ToInt64(value.Value * (double)nStepScale), false);
+                    EncodeDecodeBase.EncodeValue(list, BTS.ToInt64(value.Value * nStepScale), false);
                 }
                 else
                 {
