@@ -123,10 +123,10 @@ namespace TestCSharp
                 uint uCanRead = (uint)(_file.Length - _startPos);
                 // 10485760 is 10 * 1024 * 1024, the same window size LoadPool uses; it is also the
                 // fallback when the read size box does not parse.
-                uint uPerRead = (uint)10485760;
+                uint uPerRead = 10485760;
                 if (!uint.TryParse(txtReadLen.Text, out uPerRead))
                 {
-                    uPerRead = (uint)10485760;
+                    uPerRead = 10485760;
                 }
                 uint uRead = Math.Min(uCanRead, uPerRead);
                 // Rows are rounded up so a partial last row is still shown, e.g. 33 bytes give 2

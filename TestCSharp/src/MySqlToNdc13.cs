@@ -579,11 +579,11 @@ namespace TestCSharp
                     case NdcDefine.DfDataValueType.DfVt_aTime:
                         MySqlDateTime dtTime = Common.Sql.ParseMysqlDateTime(dt, i, "test_atime");
                         BitConverter.GetBytes((short)dtTime.Year).CopyTo(buf, nPos);
-                        BitConverter.GetBytes((short)(byte)dtTime.Month).CopyTo(buf, nPos + 2);
-                        BitConverter.GetBytes((short)(byte)dtTime.Day).CopyTo(buf, nPos + 3);
-                        BitConverter.GetBytes((short)(byte)dtTime.Hour).CopyTo(buf, nPos + 4);
-                        BitConverter.GetBytes((short)(byte)dtTime.Minute).CopyTo(buf, nPos + 5);
-                        BitConverter.GetBytes((short)(byte)dtTime.Second).CopyTo(buf, nPos + 6);
+                        BitConverter.GetBytes((byte)dtTime.Month).CopyTo(buf, nPos + 2);
+                        BitConverter.GetBytes((byte)dtTime.Day).CopyTo(buf, nPos + 3);
+                        BitConverter.GetBytes((byte)dtTime.Hour).CopyTo(buf, nPos + 4);
+                        BitConverter.GetBytes((byte)dtTime.Minute).CopyTo(buf, nPos + 5);
+                        BitConverter.GetBytes((byte)dtTime.Second).CopyTo(buf, nPos + 6);
                         break;
                 }
             }

@@ -307,7 +307,7 @@ namespace TestCSharp
         {
             NdcDefine.StepDFDATA df = new NdcDefine.StepDFDATA();
 
-            df.nCycleID = (UInt32)Sql.ParseUInt32(dt, i, "cycle");
+            df.nCycleID = Sql.ParseUInt32(dt, i, "cycle");
 
             df.StepIDs = new UInt32[5];
             df.StepIDs[0] = Sql.ParseUInt32(dt, i, "step_id");
@@ -317,7 +317,7 @@ namespace TestCSharp
             df.StepIDs[4] = Sql.ParseUInt32(dt, i, "step_id5");
             df.btStepType = Sql.ParseByte(dt, i, "step_type");
 
-            df.nFirstTotalTime = (UInt64)Sql.ParseUInt64(dt, i, "total_time");
+            df.nFirstTotalTime = Sql.ParseUInt64(dt, i, "total_time");
             df.nFirstSeqID = nSeqID;
             return df;
         }

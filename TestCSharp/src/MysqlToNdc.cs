@@ -1328,9 +1328,9 @@ namespace TestCSharp
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.AllowUserToDeleteRows = false;
             this.dataGridView1.AllowUserToResizeRows = false;
-            this.dataGridView1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.dataGridView1.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.dataGridView1.BackgroundColor = System.Drawing.Color.White;
             this.dataGridView1.bIntervalColor = false;
             this.dataGridView1.bNeedDisableGray = false;
@@ -1547,8 +1547,8 @@ namespace TestCSharp
             // 
             // txtOutPut
             // 
-            this.txtOutPut.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtOutPut.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.txtOutPut.Location = new System.Drawing.Point(12, 486);
             this.txtOutPut.Name = "txtOutPut";
             this.txtOutPut.ReadOnly = true;
@@ -1668,7 +1668,7 @@ namespace TestCSharp
             // 
             // btnSelect
             // 
-            this.btnSelect.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSelect.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnSelect.Location = new System.Drawing.Point(910, 9);
             this.btnSelect.Name = "btnSelect";
             this.btnSelect.Size = new System.Drawing.Size(75, 23);
@@ -1831,7 +1831,7 @@ namespace TestCSharp
             // 
             // btnExportDir
             // 
-            this.btnExportDir.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnExportDir.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnExportDir.Location = new System.Drawing.Point(910, 65);
             this.btnExportDir.Name = "btnExportDir";
             this.btnExportDir.Size = new System.Drawing.Size(75, 23);
@@ -1842,7 +1842,7 @@ namespace TestCSharp
             // 
             // btnExport
             // 
-            this.btnExport.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnExport.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.btnExport.Location = new System.Drawing.Point(991, 9);
             this.btnExport.Name = "btnExport";
             this.btnExport.Size = new System.Drawing.Size(75, 79);
@@ -1862,7 +1862,7 @@ namespace TestCSharp
             // 
             // lblProgress
             // 
-            this.lblProgress.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblProgress.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.lblProgress.AutoSize = true;
             this.lblProgress.Location = new System.Drawing.Point(1030, 659);
             this.lblProgress.Name = "lblProgress";

@@ -350,7 +350,7 @@ namespace TestCSharp
                     bool bPlus = NdcDefine.IsPlus(_exportNdc.NdcVersion);
                     // The scale depends on each record's current range, so current, capacity and
                     // energy are divided per record, not once.
-                    double dStepRange = Unit.GetCurrScale((float)_exportNdc.CurStepRange(), bPlus);
+                    double dStepRange = Unit.GetCurrScale(_exportNdc.CurStepRange(), bPlus);
 
                     AddRowHead(e.stream, i);
                     int nCurrCell = 0;
@@ -362,7 +362,7 @@ namespace TestCSharp
                     // Only current, voltage and time override the style. Other cells keep whatever
                     // style index the scratch cell carries.
                     AddCell(e.stream, i, nCurrCell++, cell.v, cell.t, _FiveDecimalStyle);
-                    cell = GetCellValue((double)SystemUnit.ToDisplayValue((float)_exportNdc.Volt(), Unit.UnitIndex.V));
+                    cell = GetCellValue((double)SystemUnit.ToDisplayValue(_exportNdc.Volt(), Unit.UnitIndex.V));
                     AddCell(e.stream, i, nCurrCell++, cell.v, cell.t, _TwoDecimalStyle);
                     cell = GetCellValue(SystemUnit.ToDisplayValue(_exportNdc.CCap() / dStepRange, Unit.UnitIndex.Ah));
                     AddCell(e.stream, i, nCurrCell++, cell.v, cell.t, cell.s);
@@ -407,7 +407,7 @@ namespace TestCSharp
             }
             XmlHelper.WriteAttribute(sw, "hidden", row.hidden, false);
             XmlHelper.WriteAttribute(sw, "customHeight", row.customHeight, false);
-            XmlHelper.WriteAttribute(sw, "outlineLevel", (int)row.outlineLevel);
+            XmlHelper.WriteAttribute(sw, "outlineLevel", row.outlineLevel);
             XmlHelper.WriteAttribute(sw, "collapsed", row.collapsed, false);
             XmlHelper.WriteAttribute(sw, "thickTop", row.thickTop, false);
             XmlHelper.WriteAttribute(sw, "thickBot", row.thickBot, false);
@@ -579,7 +579,7 @@ namespace TestCSharp
                                 continue;
                             }
 
-                            double dStepRange = Unit.GetCurrScale((float)ndcFile.CurStepRange(), bPlus);
+                            double dStepRange = Unit.GetCurrScale(ndcFile.CurStepRange(), bPlus);
 
                             // Row index equals the record index, so skipped records leave empty
                             // rows, and row 0 is left for the titles.
@@ -603,7 +603,7 @@ namespace TestCSharp
                             }
                             {
                                 ICell cell = row1.CreateCell(nColIndex++);
-                                double d = SystemUnit.ToDisplayValue((float)ndcFile.Volt(), Unit.UnitIndex.V);
+                                double d = SystemUnit.ToDisplayValue(ndcFile.Volt(), Unit.UnitIndex.V);
                                 cell.SetCellValue(d);
                                 if (d < dMinCurve)
                                 {

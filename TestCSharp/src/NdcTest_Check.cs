@@ -237,7 +237,7 @@ namespace TestCSharp
 
                 for (uint i = 1; i <= ndc.DataCount(AuxKey.GetLogKey()); i++)
                 {
-                    ndc.Seek((long)AuxKey.GetLogKey(), i);
+                    ndc.Seek(AuxKey.GetLogKey(), i);
                     if (!ndc.IsOK())
                     {
                         continue;
@@ -286,7 +286,7 @@ namespace TestCSharp
                     bIsOK = true;
                     for (uint j = 1; j <= ndc.DataCount(lAuxKeyFormer); j++)
                     {
-                        ndc.Seek((long)lAuxKeyFormer, j);
+                        ndc.Seek(lAuxKeyFormer, j);
                         if (!ndc.IsOK())
                         {
                             if (bIsOK)

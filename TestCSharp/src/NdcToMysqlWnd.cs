@@ -1159,7 +1159,7 @@ namespace TestCSharp
         {
             string strValue = "(";
             if (bFirstTable)
-                strValue += ((int)chl.ChlID).ToString() + "," + chl.TestID.ToString() + ",";
+                strValue += chl.ChlID.ToString() + "," + chl.TestID.ToString() + ",";
             strValue += nSeqID.ToString() + "," + ndc.CycleID().ToString()
                     + "," + ndc.StepID().ToString() + "," + ndc.SubStepID(1).ToString()
                     + "," + ndc.SubStepID(2).ToString() + "," + ndc.SubStepID(3).ToString()
@@ -1337,7 +1337,7 @@ namespace TestCSharp
         {
             string strValue = " (";
             if (bFirstTable)
-                strValue += ((int)chl.UnitID).ToString() + "," + ((int)chl.ChlID).ToString() + "," + chl.TestID.ToString() + ",";
+                strValue += ((int)chl.UnitID).ToString() + "," + chl.ChlID.ToString() + "," + chl.TestID.ToString() + ",";
             if (bHasTotalCapCol)
             {
                 strValue += nSeqID.ToString() + "," + ndc.CycleID().ToString() + ","
@@ -1488,7 +1488,7 @@ namespace TestCSharp
         {
             string strValue = " (";
             if (bFirstTable)
-                strValue += ((int)chl.UnitID).ToString() + "," + ((int)chl.ChlID).ToString() + "," + chl.TestID.ToString() + ",";
+                strValue += ((int)chl.UnitID).ToString() + "," + chl.ChlID.ToString() + "," + chl.TestID.ToString() + ",";
             strValue += nSeqID.ToString() + "," + ndc.CycleID().ToString() + ","
                         + ndc.StepID().ToString() + "," + ndc.StepType().ToString() + "," + ndc.StepChgCount().ToString() + "," + ndc.WorkType().ToString() + ","
                         + ndc.TestTime().ToString() + "," + ndc.VoltF().ToString() + "," + ndc.CurrF().ToString() + "," + ndc.IR().ToString() + "," + ndc.Temp().ToString() + ","
@@ -1630,7 +1630,7 @@ namespace TestCSharp
             Int64 i64DEng = ndc.DEng();
             Byte DEngFactor = CapChange.ChangeCapEng(ref i64DEng);
 
-            return " (" + ((int)chl.UnitID).ToString() + "," + ((int)chl.ChlID).ToString() + "," + chl.TestID.ToString() + ","
+            return " (" + ((int)chl.UnitID).ToString() + "," + chl.ChlID.ToString() + "," + chl.TestID.ToString() + ","
                         + nSeqID.ToString() + "," + ndc.CycleID().ToString() + ","
                         + ndc.StepID().ToString() + "," + ndc.StepType().ToString() + "," + ndc.StepChgCount().ToString() + "," + ndc.WorkType().ToString() + ","
                         + ndc.TestTime().ToString() + "," + ndc.Volt().ToString() + "," + ndc.Curr().ToString() + "," + ndc.IR().ToString() + "," + ndc.Temp().ToString() + ","
@@ -1842,7 +1842,7 @@ namespace TestCSharp
         {
             string strValue = " (";
             if (bFirstTable)
-                strValue += ((int)chl.ChlID).ToString() + "," + chl.TestID.ToString() + ",";
+                strValue += chl.ChlID.ToString() + "," + chl.TestID.ToString() + ",";
             strValue += nAuxID.ToString() + "," + nAuxType.ToString() + "," + nTypeID.ToString() + "," + nSeqID.ToString() + "," + ndc.SeqID(true).ToString() + ","
                         + ndc.AuxValue().ToString() + "," + "'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'" + ")";
             
@@ -1989,7 +1989,7 @@ namespace TestCSharp
 
             string strValue = " (";
             if (bFirstTable)
-                strValue += ((int)chl.UnitID).ToString() + "," + ((int)chl.ChlID).ToString() + "," + chl.TestID.ToString() + ",";
+                strValue += ((int)chl.UnitID).ToString() + "," + chl.ChlID.ToString() + "," + chl.TestID.ToString() + ",";
             strValue += nAuxID.ToString() + "," + ndc.DataFlag().ToString() + "," + ndc.SeqID(true).ToString() + "," + ndc.CycleID().ToString() + ","
                     + ndc.StepID().ToString() + "," + ndc.StepType().ToString() + "," + ndc.StepChgCount().ToString() + "," + ndc.WorkType().ToString() + ","
                     + ndc.TestTime().ToString() + "," + ndc.VoltF().ToString() + "," + ndc.CurrF().ToString() + "," + ndc.IR().ToString() + "," + ndc.Temp().ToString() + ","
@@ -2104,7 +2104,7 @@ namespace TestCSharp
 
         private string GetAuxValue82(Channel chl, NdcFile ndc, int nAuxID)
         {
-            return " (" + ((int)chl.UnitID).ToString() + "," + ((int)chl.ChlID).ToString() + "," + nAuxID.ToString() + "," + ndc.DataFlag().ToString() + "," + chl.TestID.ToString() + ","
+            return " (" + ((int)chl.UnitID).ToString() + "," + chl.ChlID.ToString() + "," + nAuxID.ToString() + "," + ndc.DataFlag().ToString() + "," + chl.TestID.ToString() + ","
                         + ndc.SeqID(true).ToString() + "," + ndc.CycleID().ToString() + ","
                         + ndc.StepID().ToString() + "," + ndc.StepType().ToString() + "," + ndc.StepChgCount().ToString() + "," + ndc.WorkType().ToString() + ","
                         + ndc.TestTime().ToString() + "," + ndc.VoltF().ToString() + "," + ndc.CurrF().ToString() + "," + ndc.IR().ToString() + "," + ndc.Temp().ToString() + ","
@@ -3021,7 +3021,7 @@ namespace TestCSharp
                         listValue.Clear();
                     }
 
-                    string strValue = " (" + chl.DevUid.ToString() + "," + ((int)chl.ChlID).ToString() + "," + chl.TestID.ToString() + "," + SeqID.ToString() + "," + ndc.SeqID(true).ToString() + "," + ndc.LogCode().ToString() + "," + ndc.LogValue(0).ToString() + ","
+                    string strValue = " (" + chl.DevUid.ToString() + "," + chl.ChlID.ToString() + "," + chl.TestID.ToString() + "," + SeqID.ToString() + "," + ndc.SeqID(true).ToString() + "," + ndc.LogCode().ToString() + "," + ndc.LogValue(0).ToString() + ","
                         + ndc.LogValue(1).ToString() + "," + ndc.LogValue(2).ToString() + "," + ndc.LogValue(3).ToString() + "," + ndc.LogValue(4).ToString() + "," + "'" + (ndc.ATime()).ToString("yyyy-MM-dd HH:mm:ss")
                         + "'" + ",'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'" + ")";
                     listValue.Add(strValue);
@@ -3073,7 +3073,7 @@ namespace TestCSharp
                         listValue.Clear();
                     }
 
-                    string strValue = " (" + chl.DevUid.ToString() + "," + ((int)chl.UnitID).ToString() + "," + ((int)chl.ChlID).ToString() + "," + SeqID.ToString() + "," + chl.TestID.ToString() + ","
+                    string strValue = " (" + chl.DevUid.ToString() + "," + ((int)chl.UnitID).ToString() + "," + chl.ChlID.ToString() + "," + SeqID.ToString() + "," + chl.TestID.ToString() + ","
                     + ndc.SeqID(true).ToString() + "," + ndc.CycleID().ToString() + ","
                     + ndc.StepID().ToString() + "," + ndc.StepType().ToString() + "," + ndc.WorkType().ToString() + ","
                     + ndc.TestTime().ToString() + "," + ndc.VoltF().ToString() + "," + ndc.CurrF().ToString() + "," + ndc.IR().ToString() + "," + ndc.Temp().ToString() + ","
@@ -3122,7 +3122,7 @@ namespace TestCSharp
                         listValue.Clear();
                     }
 
-                    string strValue = " (" + chl.DevUid.ToString() + "," + ((int)chl.UnitID).ToString() + "," + ((int)chl.ChlID).ToString() + "," + chl.TestID.ToString() + ","
+                    string strValue = " (" + chl.DevUid.ToString() + "," + ((int)chl.UnitID).ToString() + "," + chl.ChlID.ToString() + "," + chl.TestID.ToString() + ","
                     + ndc.SeqID(true).ToString() + "," + ndc.CycleID().ToString() + ","
                     + ndc.StepID().ToString() + "," + ndc.StepType().ToString() + "," + ndc.WorkType().ToString() + ","
                     + ndc.TestTime().ToString() + "," + ndc.Volt().ToString() + "," + ndc.Curr().ToString() + "," + ndc.IR().ToString() + "," + ndc.Temp().ToString() + ","
@@ -3345,9 +3345,9 @@ namespace TestCSharp
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.AllowUserToDeleteRows = false;
             this.dataGridView1.AllowUserToResizeRows = false;
-            this.dataGridView1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.dataGridView1.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.dataGridView1.BackgroundColor = System.Drawing.Color.White;
             this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -3428,7 +3428,7 @@ namespace TestCSharp
             // 
             // btnAddFile
             // 
-            this.btnAddFile.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAddFile.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnAddFile.Location = new System.Drawing.Point(707, 600);
             this.btnAddFile.Name = "btnAddFile";
             this.btnAddFile.Size = new System.Drawing.Size(75, 23);
@@ -3439,7 +3439,7 @@ namespace TestCSharp
             // 
             // btnAddFolder
             // 
-            this.btnAddFolder.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAddFolder.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnAddFolder.Location = new System.Drawing.Point(788, 600);
             this.btnAddFolder.Name = "btnAddFolder";
             this.btnAddFolder.Size = new System.Drawing.Size(75, 23);
@@ -3450,7 +3450,7 @@ namespace TestCSharp
             // 
             // btnImport
             // 
-            this.btnImport.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnImport.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnImport.Location = new System.Drawing.Point(877, 600);
             this.btnImport.Name = "btnImport";
             this.btnImport.Size = new System.Drawing.Size(75, 23);
@@ -3461,7 +3461,7 @@ namespace TestCSharp
             // 
             // btnStop
             // 
-            this.btnStop.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnStop.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnStop.Enabled = false;
             this.btnStop.Location = new System.Drawing.Point(958, 600);
             this.btnStop.Name = "btnStop";
@@ -3473,8 +3473,8 @@ namespace TestCSharp
             // 
             // txtOutPut
             // 
-            this.txtOutPut.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtOutPut.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.txtOutPut.Location = new System.Drawing.Point(3, 421);
             this.txtOutPut.Name = "txtOutPut";
             this.txtOutPut.ReadOnly = true;
@@ -3484,8 +3484,8 @@ namespace TestCSharp
             // 
             // progress
             // 
-            this.progress.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.progress.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.progress.Location = new System.Drawing.Point(4, 602);
             this.progress.Name = "progress";
             this.progress.Size = new System.Drawing.Size(245, 18);
@@ -3494,7 +3494,7 @@ namespace TestCSharp
             // 
             // lblProgress
             // 
-            this.lblProgress.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblProgress.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.lblProgress.AutoSize = true;
             this.lblProgress.Location = new System.Drawing.Point(255, 605);
             this.lblProgress.Name = "lblProgress";
@@ -3505,7 +3505,7 @@ namespace TestCSharp
             // 
             // cbLog
             // 
-            this.cbLog.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.cbLog.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.cbLog.Location = new System.Drawing.Point(586, 604);
             this.cbLog.Name = "cbLog";
             this.cbLog.Size = new System.Drawing.Size(120, 16);
@@ -3515,7 +3515,7 @@ namespace TestCSharp
             // 
             // cbCurrent
             // 
-            this.cbCurrent.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.cbCurrent.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.cbCurrent.AutoEllipsis = true;
             this.cbCurrent.Location = new System.Drawing.Point(485, 604);
             this.cbCurrent.Name = "cbCurrent";
@@ -3526,7 +3526,7 @@ namespace TestCSharp
             // 
             // comboBoxVer
             // 
-            this.comboBoxVer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.comboBoxVer.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.comboBoxVer.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxVer.FormattingEnabled = true;
             this.comboBoxVer.Location = new System.Drawing.Point(418, 602);
@@ -3536,7 +3536,7 @@ namespace TestCSharp
             // 
             // lblVer
             // 
-            this.lblVer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblVer.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.lblVer.AutoEllipsis = true;
             this.lblVer.Location = new System.Drawing.Point(297, 606);
             this.lblVer.Name = "lblVer";

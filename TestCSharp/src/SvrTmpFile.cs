@@ -475,7 +475,7 @@ namespace TestCSharp
                     // good block lPos moves past both. After a bad one the search for the next
                     // valid sub-head starts one byte further on, so a damaged block costs an error
                     // line and a resync rather than the rest of the file.
-                    while(lPos >= 0 && lPos + subHeadLen <= (long)head.dwDataLen)
+                    while(lPos >= 0 && lPos + subHeadLen <= head.dwDataLen)
                     {
                         // The sub-head is copied before it is checked. Its fields are used only
                         // after IsSubHeadValid accepts this position.
@@ -490,7 +490,7 @@ namespace TestCSharp
                             continue;
                         }
                         //文件长度 
-                        if(subHead.dwLen == 0 || subHead.dwLen > 4096 || lPos + subHeadLen + (long)subHead.dwLen > (long)head.dwDataLen)
+                        if(subHead.dwLen == 0 || subHead.dwLen > 4096 || lPos + subHeadLen + subHead.dwLen > head.dwDataLen)
                         {
                             OutPut(true,string.Format(Common.Resource.ResourceN.blockLenErr,strFileName,lPos,subHead.dwLen));
                             //跳转到下一个头部数据标识

@@ -104,7 +104,7 @@ namespace TestCSharp
             {
                 // Byte addition wraps modulo 256, so the sum keeps only the low 8 bits, e.g. 200 +
                 // 100 gives 44; an empty array gives 0.
-                bytVal += pData[(int)i];
+                bytVal += pData[i];
             }
             return bytVal;
         }
