@@ -268,7 +268,7 @@ namespace TorteNix
                             bool isChlFinish = true;//通道是否完成
                             foreach (TaskChannel chl in dev.ListChl)
                             {
-                                Common.Channel oChl = _client.LookForChl(chl.DevType, chl.DevID, (int)chl.UnitID, chl.ChlID);
+                                Common.Channel oChl = _client.LookForChl(chl.DevType, chl.DevID, chl.UnitID, chl.ChlID);
                                 if (oChl == null)
                                 {
                                     Common.LogFile.LogErr(string.Format("通道{0}-{1}-{2}-{3}-{4}不存在",_demo.TaskInfo.NewSvrIP, 
@@ -371,7 +371,7 @@ namespace TorteNix
                     List<Common.Channel> listChl = new List<Common.Channel>();
                     foreach (TaskChannel chl in dev.ListChl)
                     {
-                        Common.Channel oChl = _client.LookForChl(chl.DevType, chl.DevID, (int)chl.UnitID, chl.ChlID);
+                        Common.Channel oChl = _client.LookForChl(chl.DevType, chl.DevID, chl.UnitID, chl.ChlID);
                         // Only channels that exist and are not yet running are sent. A
                         // device with none of these gets no command on this pass.
                         if (oChl != null && oChl.WorkTypee != WorkType.type.running)

@@ -172,7 +172,7 @@ namespace TorteNix
         /// <returns></returns>
         private ulong MakeKey(uint nDevUid, byte btUnitID, int nChlID, uint nTestID)
         {
-            Byte btDevType = (byte)ValueValidate.GetDevTypeFromDevUid(nDevUid);
+            Byte btDevType = ValueValidate.GetDevTypeFromDevUid(nDevUid);
             byte btDevID = (byte)ValueValidate.GetDevIDFromDevUid(nDevUid);
             if (btDevType >= (byte)DevType.type.BTS85)
             {
@@ -2796,7 +2796,7 @@ namespace TorteNix
                 return;
             }
 
-            if (_downloadNdcCurrFileName != resp.NdcFileName || (UInt64)_downloadNdcCurrFilePos + (UInt64)_downloadNdcBuf.Count != resp.LocalPos)
+            if (_downloadNdcCurrFileName != resp.NdcFileName || _downloadNdcCurrFilePos + (UInt64)_downloadNdcBuf.Count != resp.LocalPos)
             {
                 SaveBufToFile();
                 _downloadNdcBuf.Clear();

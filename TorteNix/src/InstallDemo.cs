@@ -134,7 +134,7 @@ namespace TorteNix
 
         private Common.Device LookForDev(uint devUid)
         {
-            return _client.LookForDev((DevType.type)ValueValidate.GetDevTypeFromDevUid(devUid), (ushort)ValueValidate.GetDevIDFromDevUid(devUid));
+            return _client.LookForDev((DevType.type)ValueValidate.GetDevTypeFromDevUid(devUid), ValueValidate.GetDevIDFromDevUid(devUid));
         }
 
         /// <summary>
@@ -160,7 +160,7 @@ namespace TorteNix
                     foreach (uint devUid in _taskInfo.ListDevUid)
                     {
                         DevType.type devType = (DevType.type)ValueValidate.GetDevTypeFromDevUid(devUid);
-                        ushort devID = (ushort)ValueValidate.GetDevIDFromDevUid(devUid);
+                        ushort devID = ValueValidate.GetDevIDFromDevUid(devUid);
                         Common.Device oDev = LookForDev(devUid);
                         if (oDev == null || oDev.IsOnline == false)
                         {
