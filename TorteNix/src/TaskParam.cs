@@ -331,7 +331,7 @@ namespace TorteNix
                 //计算偏移量
                 UInt32 offset = (uint)System.Runtime.InteropServices.Marshal.SizeOf(head);
                 //被停止通道
-                List<TaskStruct.TaskChannelStruct> listStruct = new List<TaskStruct.TaskChannelStruct>();
+                List<TaskStruct.TaskChannelStruct> listChannelStruct = new List<TaskStruct.TaskChannelStruct>();
                 foreach (var item in ListStopedChl)
                 {
                     TaskStruct.TaskChannelStruct c = new TaskStruct.TaskChannelStruct();
@@ -341,18 +341,18 @@ namespace TorteNix
                     c.DevID = item.DevID;
                     c.UnitID = item.UnitID;
                     c.ChlID = item.ChlID;
-                    listStruct.Add(c);
+                    listChannelStruct.Add(c);
                 }
                 head.ListStopedChl = new TaskStruct.StructPos();
                 // The channel list starts directly after the head.
                 head.ListStopedChl.Start = offset;
-                var itemLen = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TaskStruct.TaskChannelStruct));
+                var channelItemLen = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TaskStruct.TaskChannelStruct));
                 // Len is a byte count, not a record count. Load divides it by the record size and
                 // rejects any remainder.
-                head.ListStopedChl.Len = (uint)(itemLen * listStruct.Count);
+                head.ListStopedChl.Len = (uint)(channelItemLen * listChannelStruct.Count);
 
                 //所有进行过测试的通道
-                List<TaskStruct.TaskTestStruct> listStruct2 = new List<TaskStruct.TaskTestStruct>();
+                List<TaskStruct.TaskTestStruct> listTestStruct = new List<TaskStruct.TaskTestStruct>();
                 foreach (var item in ListAllTest)
                 {
                     TaskStruct.TaskTestStruct c = new TaskStruct.TaskTestStruct();
@@ -370,14 +370,14 @@ namespace TorteNix
                     c.NdcPath = StrToByte(item.NdcPath, 512);
                     c.NdcRealPath = StrToByte(item.NdcRealPath, 512);
                     c.TableName = StrToByte(item.TableName, 20);
-                    listStruct2.Add(c);
+                    listTestStruct.Add(c);
                 }
-                var itemLen2 = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TaskStruct.TaskTestStruct));
+                var testItemLen = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TaskStruct.TaskTestStruct));
                 head.ListAllTest = new TaskStruct.StructPos();
                 // The test list follows the channel list with no gap. When there are no channels,
                 // it starts at the same offset.
                 head.ListAllTest.Start = head.ListStopedChl.Start + head.ListStopedChl.Len;
-                head.ListAllTest.Len = (uint)(itemLen2 * listStruct2.Count);
+                head.ListAllTest.Len = (uint)(testItemLen * listTestStruct.Count);
 
                 head.IsCurrentFinished = IsCurrentFinish;
 
@@ -392,19 +392,19 @@ namespace TorteNix
                 // The write order of head, channels, then tests must match the offsets set above.
                 writer.Write(listByte);
                 //写入channel
-                List<byte> listByte2 = new List<byte>();
-                foreach (var item in listStruct)
+                List<byte> listRecordBytes = new List<byte>();
+                foreach (var item in listChannelStruct)
                 {
-                    listByte2.AddRange(Common.StructChange.StructToBytes(item));
+                    listRecordBytes.AddRange(Common.StructChange.StructToBytes(item));
                 }
-                writer.Write(listByte2.ToArray());
-                listByte2.Clear();
+                writer.Write(listRecordBytes.ToArray());
+                listRecordBytes.Clear();
                 //写入testList
-                foreach (var item in listStruct2)
+                foreach (var item in listTestStruct)
                 {
-                    listByte2.AddRange(Common.StructChange.StructToBytes(item));
+                    listRecordBytes.AddRange(Common.StructChange.StructToBytes(item));
                 }
-                writer.Write(listByte2.ToArray());
+                writer.Write(listRecordBytes.ToArray());
 
             }
             catch (Exception ex)
@@ -470,129 +470,129 @@ namespace TorteNix
                 var sizeStruct = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TaskStruct.TaskHead));
                 // If the file is shorter than the head, ReadBytes returns fewer bytes and the
                 // conversion fails. That case goes to the catch and returns false.
-                TaskStruct.TaskHead tmp = (TaskStruct.TaskHead)Common.StructChange.BytesToStruct(reader.ReadBytes(sizeStruct), typeof(TaskStruct.TaskHead));
-                if (tmp.Ver != 1)
+                TaskStruct.TaskHead head = (TaskStruct.TaskHead)Common.StructChange.BytesToStruct(reader.ReadBytes(sizeStruct), typeof(TaskStruct.TaskHead));
+                if (head.Ver != 1)
                 {
-                    Common.LogFile.LogErr(string.Format("配置文件版本为:{0},与当前版本{1}不匹配", tmp.Ver, 1));
+                    Common.LogFile.LogErr(string.Format("配置文件版本为:{0},与当前版本{1}不匹配", head.Ver, 1));
                     return false;
                 }
                 //读取被停止通道
                 var listSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TaskStruct.TaskChannelStruct));
                 // A length that is not a whole number of records means the file does not match
                 // this struct layout, so loading stops.
-                if (tmp.ListStopedChl.Len % listSize != 0)
+                if (head.ListStopedChl.Len % listSize != 0)
                 {
                     Common.LogFile.LogErr(string.Format("ListStopedChl 大小不是typeof(TaskStruct.TaskChannelStruct)的整数倍"));
                     return false;
                 }
-                var listCount = tmp.ListStopedChl.Len / listSize;
+                var listCount = head.ListStopedChl.Len / listSize;
                 // Seeks to the recorded start instead of reading on in order, so the lists stay
                 // readable whatever lies between them.
-                stream.Seek(tmp.ListStopedChl.Start, SeekOrigin.Begin);
-                var listStructChannel = Common.StructChange.BytesToStruct<TaskStruct.TaskChannelStruct>(reader.ReadBytes((int)tmp.ListStopedChl.Len), (int)listCount);
+                stream.Seek(head.ListStopedChl.Start, SeekOrigin.Begin);
+                var listStructChannel = Common.StructChange.BytesToStruct<TaskStruct.TaskChannelStruct>(reader.ReadBytes((int)head.ListStopedChl.Len), (int)listCount);
 
                 //读取所有进行过测试的通道
                 sizeStruct = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TaskStruct.TaskTestStruct));
-                if (tmp.ListAllTest.Len % sizeStruct != 0)
+                if (head.ListAllTest.Len % sizeStruct != 0)
                 {
                     Common.LogFile.LogErr(string.Format("ListAllTest 大小不是typeof(TaskStruct.TaskTestStruct)的整数倍"));
                     return false;
                 }
-                var listCountTest = tmp.ListAllTest.Len / sizeStruct;
-                stream.Seek(tmp.ListAllTest.Start, SeekOrigin.Begin);
-                var listTest = Common.StructChange.BytesToStruct<TaskStruct.TaskTestStruct>(reader.ReadBytes((int)tmp.ListAllTest.Len), (int)listCountTest);
+                var listCountTest = head.ListAllTest.Len / sizeStruct;
+                stream.Seek(head.ListAllTest.Start, SeekOrigin.Begin);
+                var listTest = Common.StructChange.BytesToStruct<TaskStruct.TaskTestStruct>(reader.ReadBytes((int)head.ListAllTest.Len), (int)listCountTest);
 
 
                 #region 解析的参数
-                InstallModee = (InstallMode)tmp.InstallModee;
-                OldPath = Encoding.Default.GetString(tmp.OldPath).TrimEnd('\0');
-                NewPath = Encoding.Default.GetString(tmp.NewPath).TrimEnd('\0');
-                OldVer = (Common.Version.ServerVersion)tmp.OldVer;
-                NewVer = (Common.Version.ServerVersion)tmp.NewVer;
-                MsiName = Encoding.Default.GetString(tmp.MsiName).TrimEnd('\0');
+                InstallModee = (InstallMode)head.InstallModee;
+                OldPath = Encoding.Default.GetString(head.OldPath).TrimEnd('\0');
+                NewPath = Encoding.Default.GetString(head.NewPath).TrimEnd('\0');
+                OldVer = (Common.Version.ServerVersion)head.OldVer;
+                NewVer = (Common.Version.ServerVersion)head.NewVer;
+                MsiName = Encoding.Default.GetString(head.MsiName).TrimEnd('\0');
                 // ListProgress must be filled before ProgressIndex is set, because the setter
                 // checks the index against this list's count.
                 ListProgress.Clear();
-                for (int i = 0; i < tmp.ListProgress.Count(); i++)
+                for (int i = 0; i < head.ListProgress.Count(); i++)
                 {
                     // 0 marks the unused tail of the fixed 30-entry array.
-                    if (tmp.ListProgress[i] == 0)
+                    if (head.ListProgress[i] == 0)
                     {
                         break;
                     }
-                    ListProgress.Add((UpgradeProgress.type)tmp.ListProgress[i]);
+                    ListProgress.Add((UpgradeProgress.type)head.ListProgress[i]);
                 }
                 // Throws if the saved index is not below the number of non-zero steps. The catch
                 // then returns false, but the fields already assigned above keep their new values.
-                ProgressIndex = tmp.ProgressIndex;
+                ProgressIndex = head.ProgressIndex;
                 ListProgressStatus.Clear();
                 // Keeps no more statuses than there are progress steps, so the two lists can be
                 // indexed together.
-                for (int i = 0; i < Math.Min(tmp.ListProgressStatus.Count(), ListProgress.Count); i++)
+                for (int i = 0; i < Math.Min(head.ListProgressStatus.Count(), ListProgress.Count); i++)
                 {
-                    var temp = new ProgressStatus();
-                    temp.T = (ProgressStatus.type)tmp.ListProgressStatus[i].T;
-                    temp.Progress = tmp.ListProgressStatus[i].Progress;
-                    ListProgressStatus.Add(temp);
+                    var status = new ProgressStatus();
+                    status.T = (ProgressStatus.type)head.ListProgressStatus[i].T;
+                    status.Progress = head.ListProgressStatus[i].Progress;
+                    ListProgressStatus.Add(status);
                 }
                 // Writes onto the list entry at ProgressIndex. This throws if fewer statuses than
                 // ProgressIndex + 1 were saved.
-                CurrStatus.T = (ProgressStatus.type)tmp.CurrStatus.T;
-                CurrStatus.Progress = tmp.CurrStatus.Progress;
+                CurrStatus.T = (ProgressStatus.type)head.CurrStatus.T;
+                CurrStatus.Progress = head.CurrStatus.Progress;
 
-                NewSvrIP = Common.StrChg.GetIpFromUint32(tmp.NewSvrIP);
-                NewDBPort = tmp.NewDbPort.ToString();
-                OldSvrIP = Common.StrChg.GetIpFromUint32(tmp.OldSvrIP);
-                OldDbPort = tmp.OldDbPort.ToString();
-                CopyHisTest = tmp.CopyHisTest;
+                NewSvrIP = Common.StrChg.GetIpFromUint32(head.NewSvrIP);
+                NewDBPort = head.NewDbPort.ToString();
+                OldSvrIP = Common.StrChg.GetIpFromUint32(head.OldSvrIP);
+                OldDbPort = head.OldDbPort.ToString();
+                CopyHisTest = head.CopyHisTest;
                 ListDevUid.Clear();
-                for (int i = 0; i < tmp.ListDevUid.Count(); i++)
+                for (int i = 0; i < head.ListDevUid.Count(); i++)
                 {
                     // 0 marks the unused tail of the 300-entry array.
-                    if (tmp.ListDevUid[i] == 0)
+                    if (head.ListDevUid[i] == 0)
                     {
                         break;
                     }
-                    ListDevUid.Add(tmp.ListDevUid[i]);
+                    ListDevUid.Add(head.ListDevUid[i]);
                 }
 
-                Clock = tmp.Clock;
+                Clock = head.Clock;
 
                 ListStopedChl.Clear();
-                foreach (var item2 in listStructChannel)
+                foreach (var record in listStructChannel)
                 {
                     var item = new TaskChannel();
-                    item.SvrIP = Common.StrChg.GetIpFromUint32(item2.SvrIP);
-                    item.DevIP = Common.StrChg.GetIpFromUint32(item2.DevIP);
-                    item.DevType = (Common.DevType.type)item2.DevType;
-                    item.DevID = item2.DevID;
-                    item.UnitID = item2.UnitID;
-                    item.ChlID = item2.ChlID;
+                    item.SvrIP = Common.StrChg.GetIpFromUint32(record.SvrIP);
+                    item.DevIP = Common.StrChg.GetIpFromUint32(record.DevIP);
+                    item.DevType = (Common.DevType.type)record.DevType;
+                    item.DevID = record.DevID;
+                    item.UnitID = record.UnitID;
+                    item.ChlID = record.ChlID;
                     ListStopedChl.Add(item);
                 }
 
 
                 ListAllTest.Clear();
-                foreach (var item2 in listTest)
+                foreach (var record in listTest)
                 {
                     var item = new TaskTest();
-                    item.SvrIP = Common.StrChg.GetIpFromUint32(item2.SvrIP);
-                    item.DevType = (Common.DevType.type)item2.DevType;
-                    item.DevID = item2.DevID;
-                    item.UnitID = item2.UnitID;
-                    item.ChlID = item2.ChlID;
+                    item.SvrIP = Common.StrChg.GetIpFromUint32(record.SvrIP);
+                    item.DevType = (Common.DevType.type)record.DevType;
+                    item.DevID = record.DevID;
+                    item.UnitID = record.UnitID;
+                    item.ChlID = record.ChlID;
 
-                    item.TestID = item2.TestID;
-                    item.IsCurrTest = item2.IsCurrTest;
-                    item.Finished = item2.Finished;
-                    item.Running = item2.Running;
-                    item.Success = item2.Success;
-                    item.NdcPath = Encoding.Default.GetString(item2.NdcPath).TrimEnd('\0');
-                    item.NdcRealPath = Encoding.Default.GetString(item2.NdcRealPath).TrimEnd('\0');
-                    item.TableName = Encoding.Default.GetString(item2.TableName).TrimEnd('\0');
+                    item.TestID = record.TestID;
+                    item.IsCurrTest = record.IsCurrTest;
+                    item.Finished = record.Finished;
+                    item.Running = record.Running;
+                    item.Success = record.Success;
+                    item.NdcPath = Encoding.Default.GetString(record.NdcPath).TrimEnd('\0');
+                    item.NdcRealPath = Encoding.Default.GetString(record.NdcRealPath).TrimEnd('\0');
+                    item.TableName = Encoding.Default.GetString(record.TableName).TrimEnd('\0');
                     ListAllTest.Add(item);
                 }
-                IsCurrentFinish = tmp.IsCurrentFinished;
+                IsCurrentFinish = head.IsCurrentFinished;
                 #endregion
                 return true;
             }
