@@ -151,8 +151,8 @@ namespace Common
         {
             try
             {
-                string str1 = JsonConvert.SerializeObject(obj);
-                string str2 = string.Empty;
+                string strObj = JsonConvert.SerializeObject(obj);
+                string strThis = string.Empty;
                 if (!bEqualsRegView)
                 {
                     // Works on a clone so clearing the bit list never changes this instance's own
@@ -162,17 +162,17 @@ namespace Common
                     List<BitRegView> list = new List<BitRegView>();
                     list.AddRange(regView.ReadInfo.ListBitView);
                     regView.ReadInfo.ListBitView.Clear();
-                    str2 = JsonConvert.SerializeObject(regView);
+                    strThis = JsonConvert.SerializeObject(regView);
                     regView.ReadInfo.ListBitView.AddRange(list);
                 }
                 else
                 {
-                    str2 = JsonConvert.SerializeObject(this);
+                    strThis = JsonConvert.SerializeObject(this);
                 }
 
                 // Equality is exact text equality of the JSON, so property order, Select, Comment
                 // and string spellings like "1" versus "01" all count.
-                return str2.Equals(str1);
+                return strThis.Equals(strObj);
             }
             catch (Exception e)
             {
@@ -438,10 +438,10 @@ namespace Common
         {
             try
             {
-                string str1 = JsonConvert.SerializeObject(obj);
-                string str2 = JsonConvert.SerializeObject(this);
+                string strObj = JsonConvert.SerializeObject(obj);
+                string strThis = JsonConvert.SerializeObject(this);
 
-                return str2.Equals(str1);
+                return strThis.Equals(strObj);
             }
             catch (Exception e)
             {
@@ -552,10 +552,10 @@ namespace Common
         {
             try
             {
-                string str1 = JsonConvert.SerializeObject(obj);
-                string str2 = JsonConvert.SerializeObject(this);
+                string strObj = JsonConvert.SerializeObject(obj);
+                string strThis = JsonConvert.SerializeObject(this);
 
-                return str2.Equals(str1);
+                return strThis.Equals(strObj);
             }
             catch (Exception e)
             {
@@ -878,28 +878,28 @@ namespace Common
             {
                 if (bEqualsCusVar)
                 {
-                    string str1 = JsonConvert.SerializeObject(obj);
-                    string str2 = JsonConvert.SerializeObject(this);
-                    return str2.Equals(str1);
+                    string strObj = JsonConvert.SerializeObject(obj);
+                    string strThis = JsonConvert.SerializeObject(this);
+                    return strThis.Equals(strObj);
                 }
 
                 // Copies both custom variable lists before clearing so they can be restored after
                 // serializing. The clear mutates obj and this in place; if serialization throws,
                 // the catch returns false without restoring, leaving both lists empty.
-                List<string> list2 = new List<string>();
-                list2.AddRange(obj.ListCustomVar);
-                List<string> list1 = new List<string>();
-                list1.AddRange(this.ListCustomVar);
+                List<string> listObjCusVar = new List<string>();
+                listObjCusVar.AddRange(obj.ListCustomVar);
+                List<string> listThisCusVar = new List<string>();
+                listThisCusVar.AddRange(this.ListCustomVar);
 				obj.ListCustomVar.Clear();
 				this.ListCustomVar.Clear();
-                string str11 = JsonConvert.SerializeObject(obj);
-                string str21 = JsonConvert.SerializeObject(this);
+                string strObjNoCusVar = JsonConvert.SerializeObject(obj);
+                string strThisNoCusVar = JsonConvert.SerializeObject(this);
                 // Compares with ListCustomVar empty on both sides, so differing custom variables
                 // do not make the views unequal.
-                bool bRE = str21.Equals(str11);
-                obj.ListCustomVar.AddRange(list2);
-                this.ListCustomVar.AddRange(list1);
-                return bRE;
+                bool bEqual = strThisNoCusVar.Equals(strObjNoCusVar);
+                obj.ListCustomVar.AddRange(listObjCusVar);
+                this.ListCustomVar.AddRange(listThisCusVar);
+                return bEqual;
             }
             catch (Exception e)
             {
