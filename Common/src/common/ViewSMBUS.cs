@@ -634,8 +634,8 @@ namespace Common
             // compares unequal rather than throwing.
             try
             {
-                string val1 = JsonConvert.SerializeObject(obj);
-                return JsonConvert.SerializeObject(this).Equals(val1);
+                string strObj = JsonConvert.SerializeObject(obj);
+                return JsonConvert.SerializeObject(this).Equals(strObj);
             }
             catch (Exception ex)
             {
@@ -740,8 +740,8 @@ namespace Common
         {
             try
             {
-                string val1 = JsonConvert.SerializeObject(obj);
-                string val2 = string.Empty;
+                string strObj = JsonConvert.SerializeObject(obj);
+                string strThis = string.Empty;
 
                 // The copy is cleared so that this view's own register list is left untouched
                 // while the chip-level fields are compared.
@@ -749,14 +749,14 @@ namespace Common
                 {
                     ChipView chip = this.Clone();
                     chip.ListRegView.Clear();
-                    val2 = JsonConvert.SerializeObject(chip);
+                    strThis = JsonConvert.SerializeObject(chip);
                 }
                 else
                 {
-                    val2 = JsonConvert.SerializeObject(this);
+                    strThis = JsonConvert.SerializeObject(this);
                 }
 
-                return val2.Equals(val1);
+                return strThis.Equals(strObj);
             }
             catch (Exception ex)
             {
