@@ -211,8 +211,8 @@ namespace Common
         {
             // Equality compares the full JSON of every public property, including the list, factor
             // and offset. Adding a serialized property changes what counts as equal.
-            string val1 = JsonConvert.SerializeObject(obj);
-            return JsonConvert.SerializeObject(this).Equals(val1);
+            string strObj = JsonConvert.SerializeObject(obj);
+            return JsonConvert.SerializeObject(this).Equals(strObj);
         }
 
         /// <summary>
