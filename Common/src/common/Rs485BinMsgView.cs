@@ -62,18 +62,18 @@ namespace Common
             try
             {
                 string strObj = JsonConvert.SerializeObject(obj);
-                string str1 = string.Empty;
+                string strThis = string.Empty;
                 if (bEqualsAdd == false)
                 {
-                    Rs485BinMsgView t = this.Clone();
-                    t.ListDataAdd.Clear();
-                    str1 = JsonConvert.SerializeObject(t);
+                    Rs485BinMsgView copy = this.Clone();
+                    copy.ListDataAdd.Clear();
+                    strThis = JsonConvert.SerializeObject(copy);
                 }
                 else
                 {
-                    str1 = JsonConvert.SerializeObject(this);
+                    strThis = JsonConvert.SerializeObject(this);
                 }
-                return str1.Equals(strObj);
+                return strThis.Equals(strObj);
             }
             catch (Exception e)
             {
