@@ -69,18 +69,18 @@ namespace Common
             try
             {
                 string strObj = Newtonsoft.Json.JsonConvert.SerializeObject(obj);
-                string str1 = string.Empty;
+                string strThis = string.Empty;
                 if (bEqualsAdd == false)
                 {
-                    BinMsgView t = this.Clone();
-                    t.ListDataAdd.Clear();
-                    str1 = Newtonsoft.Json.JsonConvert.SerializeObject(t);
+                    BinMsgView copy = this.Clone();
+                    copy.ListDataAdd.Clear();
+                    strThis = Newtonsoft.Json.JsonConvert.SerializeObject(copy);
                 }
                 else
                 {
-                    str1 = Newtonsoft.Json.JsonConvert.SerializeObject(this);
+                    strThis = Newtonsoft.Json.JsonConvert.SerializeObject(this);
                 }
-                return str1.Equals(strObj);
+                return strThis.Equals(strObj);
             }
             catch (Exception e)
             {
@@ -440,11 +440,11 @@ namespace Common
             byte u8Val = 0;
             byte.TryParse(Len, out u8Val);
             dataAdd.Len = (byte)u8Val;
-            long u64Val = 0;
-            long.TryParse(StepLen, out u64Val);
-            dataAdd.StepLen = u64Val;
-            long.TryParse(Max, out u64Val);
-            dataAdd.Max = u64Val;
+            long i64Val = 0;
+            long.TryParse(StepLen, out i64Val);
+            dataAdd.StepLen = i64Val;
+            long.TryParse(Max, out i64Val);
+            dataAdd.Max = i64Val;
             dataAdd.Enable = this.Enable;
             dataAdd.Order = Order;
             dataAdd.DataFormat = DataFormat;
@@ -455,9 +455,9 @@ namespace Common
         /// </summary>
         public List<UInt32> GetAddIndex()
         {
-            DataAdd tmp = new DataAdd();
-            SetDataAdd(tmp);
-            return tmp.GetAddIndex();
+            DataAdd dataAdd = new DataAdd();
+            SetDataAdd(dataAdd);
+            return dataAdd.GetAddIndex();
         }
         public string GetDataFormat()
         {
