@@ -206,9 +206,9 @@ namespace Common
                 {
                     // CELLNO carries the channel number and CELLNAME the barcode. Records with a
                     // non-numeric CELLNO or a blank CELLNAME are skipped.
-                    string temp = record["CELLNO"].Trim();
+                    string strCellNo = record["CELLNO"].Trim();
 
-                    if (int.TryParse(temp, out nChlNo))
+                    if (int.TryParse(strCellNo, out nChlNo))
                     {
                         BarcodeDefine table = new BarcodeDefine();
 
@@ -271,8 +271,8 @@ namespace Common
                 {
                     // SSL format: tab-separated fields, with the barcode in the fourth field.
                     string text2 = line;
-                    char[] chArr2 = { '\t' };
-                    string[] strArray = text2.Split(chArr2);
+                    char[] tabSeparator = { '\t' };
+                    string[] strArray = text2.Split(tabSeparator);
 
                     // 跳过首行
                     if (strArray.Count() > 3)
@@ -395,11 +395,11 @@ namespace Common
 
                                     if (!bFind)
                                     {
-                                        BarcodeDefine table1 = new BarcodeDefine();
-                                        table1.UnitID = nUnitID;
-                                        table1.ChlID = nChlID;
-                                        table1.Barcode = strBarcode;
-                                        list.Add(table1);
+                                        BarcodeDefine storedRow = new BarcodeDefine();
+                                        storedRow.UnitID = nUnitID;
+                                        storedRow.ChlID = nChlID;
+                                        storedRow.Barcode = strBarcode;
+                                        list.Add(storedRow);
                                     }
                                 }
                             }
@@ -462,18 +462,18 @@ namespace Common
                                 remark = reader[i, 4];
                             }
 
-                            var barcode2 = string.Empty;
+                            var bdmsBarcode = string.Empty;
                             if (reader.ColCount >= 5)
                             {
-                                barcode2 = reader[i, 5];
+                                bdmsBarcode = reader[i, 5];
                             }
 
-                            string barcode3 = string.Empty;
+                            string batteryMass = string.Empty;
                             if (reader.ColCount >= 6)
                             {
-                                barcode3 = reader[i, 6];
+                                batteryMass = reader[i, 6];
                             }
-                            targetTable[dwID] = new Tuple<string, string, string, string>(reader[i, 3], remark, barcode2, barcode3);
+                            targetTable[dwID] = new Tuple<string, string, string, string>(reader[i, 3], remark, bdmsBarcode, batteryMass);
                         }
                     }
                 }
