@@ -186,7 +186,6 @@ namespace Common
         // Load DBF代码实现
         public static void LoadDbfBarcode(string strPath, int nChlCountEachUnit, List<BarcodeDefine> listBarcode)
         {
-            var fileName = strPath;
             // Encoding.Default is the system ANSI code page, so field text is decoded with the
             // machine's regional setting.
             var encoding = Encoding.Default;
@@ -194,7 +193,7 @@ namespace Common
 
             try
             {
-                file.Open(fileName, FileMode.Open);
+                file.Open(strPath, FileMode.Open);
 
                 DBF.DbfRecord record = file.ReadNext();
 
@@ -270,9 +269,8 @@ namespace Common
                 if (bSSL)
                 {
                     // SSL format: tab-separated fields, with the barcode in the fourth field.
-                    string text2 = line;
                     char[] tabSeparator = { '\t' };
-                    string[] strArray = text2.Split(tabSeparator);
+                    string[] strArray = line.Split(tabSeparator);
 
                     // 跳过首行
                     if (strArray.Count() > 3)
