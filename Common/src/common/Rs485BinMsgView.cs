@@ -185,7 +185,7 @@ namespace Common
                 Msg.SendNum = u32Val;
                 UInt32.TryParse(Interval, out u32Val);
                 Msg.Interval = u32Val;
-                Msg.SendType = (GARRAVEX.SendMode)(byte)SendType;
+                Msg.SendType = (GARRAVEX.SendMode)SendType;
                 Msg.DataType=DataType;
                 Msg.InputType=InputType;
             }
