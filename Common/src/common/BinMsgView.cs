@@ -247,8 +247,8 @@ namespace Common
         public void SetGARRAVEXMessage(GARRAVEXMessage Msg)
         {
             Msg.Name = Name;
-            Msg.nMessage_Id = (UInt32)ID;
-            Msg.nFrame = (byte)FrameType;
+            Msg.nMessage_Id = ID;
+            Msg.nFrame = FrameType;
             Msg.ListBinData = GARRAVEXMessage.GetListData(strData, 0, 0);
             uint u32Val = 0;
             UInt32.TryParse(SendNum, out u32Val);
@@ -257,7 +257,7 @@ namespace Common
             Msg.Interval = u32Val;
             // The byte value is cast straight to SendMode, so 0 and 1 must keep matching that
             // enum's values.
-            Msg.SendType = (GARRAVEX.SendMode)(byte)SendType;
+            Msg.SendType = (GARRAVEX.SendMode)SendType;
         }
     }
 
@@ -436,10 +436,10 @@ namespace Common
         {
             uint u32Val = 0;
             UInt32.TryParse(StartByte, out u32Val);
-            dataAdd.StartByte = (uint)u32Val;
+            dataAdd.StartByte = u32Val;
             byte u8Val = 0;
             byte.TryParse(Len, out u8Val);
-            dataAdd.Len = (byte)u8Val;
+            dataAdd.Len = u8Val;
             long i64Val = 0;
             long.TryParse(StepLen, out i64Val);
             dataAdd.StepLen = i64Val;
