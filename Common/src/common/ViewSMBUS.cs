@@ -499,7 +499,7 @@ namespace Common
                             // In selection mode, a read register keeps only its selected bit
                             // fields. It is still kept when no bit field is selected, provided the
                             // register row itself is selected.
-                            if (regView.bReadWrite == 0) //读
+                            if (regView.bReadWrite == (byte)SMBUS.RwType.Read) //读
                             {
                                 foreach (var bitRegView in regView.ReadInfo.ListBitView)
                                 {
