@@ -117,7 +117,7 @@ namespace Common
         }
 
         // 字节序
-        private uint _order = 1;
+        private uint _order = (uint)OrderType.Intel;
         /// <summary>
         /// 字节序
         /// </summary>
@@ -185,7 +185,7 @@ namespace Common
             _auxID = 0;
             _dataPos = 0;
             _nFormat = (uint)FormatType.Type_float;
-            _order = 1;
+            _order = (uint)OrderType.Intel;
             _isSigned = false;
             this.dFactor = 1;
             this.dOffset = 0;
@@ -508,7 +508,7 @@ namespace Common
             {
                 // StartBit + Length is uint arithmetic. A sum that wraps past uint.MaxValue makes
                 // the Intel loop run zero times.
-                if (Order == 1)
+                if (Order == (uint)OrderType.Intel)
                 {
                     // Order 1 is Intel: bits run upward from StartBit. For example, StartBit 3 and
                     // Length 4 give 3, 4, 5, 6. Any Order other than 0 or 1 returns an empty list
@@ -518,7 +518,7 @@ namespace Common
                         list.Add(i);
                     }
                 }
-                else if (Order == 0) //以Motorola格式计算
+                else if (Order == (uint)OrderType.Motorola) //以Motorola格式计算
                 {
                     // Order 0 is Motorola. StartBit is the first bit taken, and each bit is
                     // inserted at the front, so the finished list runs from the last bit reached
