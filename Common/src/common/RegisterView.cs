@@ -638,7 +638,7 @@ namespace Common
             this._unit = string.Empty;
             // The constructor sets the format to 9, overriding the field initializer of 6; the
             // constructor value is the one every new instance gets.
-            this._bitFormat = 9;
+            this._bitFormat = (uint)BitRegister.FormatType.Type_int8;
             this.ListCustomVar = new List<string>();
             this._factor = "1";
             this._offset = "0";
@@ -787,7 +787,7 @@ namespace Common
         /// <summary>
         /// format
         /// </summary>
-        private uint _bitFormat = 6;
+        private uint _bitFormat = (uint)BitRegister.FormatType.Type_float;
         public uint BitFormat
         {
             get
