@@ -46,9 +46,9 @@ namespace Common
             strResTail = string.Empty;
             strResLen = string.Empty;
             SendNum = string.Empty;
-            SendType = 0;
+            SendType = (byte)GARRAVEX.SendMode.Many;
             Interval = string.Empty;
-            DataType = 0;
+            DataType = (byte)GARRAVEX.SignalDataType.Hex;
             InputType = 0;
         }
         //copy
@@ -201,17 +201,17 @@ namespace Common
         {
             if (str.Equals(Resource.Resource.CycleSend))
             {
-                SendType = 1;//循环发送
+                SendType = (byte)GARRAVEX.SendMode.Cycle;//循环发送
             }
             else
             {
-                SendType = 0;//多帧发送
+                SendType = (byte)GARRAVEX.SendMode.Many;//多帧发送
             }
         }
         public string GetSendType()
         {
             string str = string.Empty;
-            if (SendType == 0)
+            if (SendType == (byte)GARRAVEX.SendMode.Many)
             {
                 str = Resource.Resource.ManySend;
             }
