@@ -120,7 +120,7 @@ namespace Common
         public string GetSendType()
         {
             string str = string.Empty;
-            if (SendType == 0)
+            if (SendType == (byte)GARRAVEX.SendMode.Many)
             {
                 str = Resource.Resource.ManySend;
             }
@@ -233,11 +233,11 @@ namespace Common
         {
             if (str.Equals(Resource.Resource.CycleSend))
             {
-                SendType = 1;//循环发送
+                SendType = (byte)GARRAVEX.SendMode.Cycle;//循环发送
             }
             else
             {
-                SendType = 0;//多帧发送
+                SendType = (byte)GARRAVEX.SendMode.Many;//多帧发送
             }
         }
         /// <summary>
