@@ -283,7 +283,7 @@ namespace Common
             StepLen = String.Empty;
             Max = String.Empty;
             Enable = false;
-            Order = 1;
+            Order = (byte)BitRegister.OrderType.Intel;
             DataFormat = 0;
         }
         //copy
@@ -404,7 +404,7 @@ namespace Common
         public string GetOrder()
         {
             string str = string.Empty;
-            if (Order == 0)
+            if (Order == (byte)BitRegister.OrderType.Motorola)
             {
                 str = "Motorola";
             }
@@ -421,11 +421,11 @@ namespace Common
         {
             if (str.Equals("Motorola"))
             {
-                Order = 0;
+                Order = (byte)BitRegister.OrderType.Motorola;
             }
             else
             {
-                Order = 1;
+                Order = (byte)BitRegister.OrderType.Intel;
             }
         }
         /// <summary>
