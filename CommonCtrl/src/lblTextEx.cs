@@ -161,7 +161,7 @@ namespace CommonCtrl
         private void OnSizeChange()
         {
             int width;
-            int x;
+            int labelY;
             if(comboBoxType.Visible==false)
             {
                 width = this.Width / 2 - lblUnit1.Width - 2;
@@ -169,9 +169,9 @@ namespace CommonCtrl
                 TextBox2.Width = width;
                 TextBox1.Location = new Point(1, 0);
                 TextBox2.Location = new Point(this.Width / 2 + 1, 0);
-                x = lblUnit1.Location.Y;
-                lblUnit1.Location = new Point(width + 2, x);
-                lblUnit2.Location = new Point(this.Width / 2 + width + 2, x);
+                labelY = lblUnit1.Location.Y;
+                lblUnit1.Location = new Point(width + 2, labelY);
+                lblUnit2.Location = new Point(this.Width / 2 + width + 2, labelY);
             }
             else
             {
@@ -333,11 +333,11 @@ namespace CommonCtrl
             // A non-blank converted string is stored as the value. When the conversion is blank,
             // the box falls back to the variable chosen by double-click. With neither, Value is
             // left as the new item has it.
-            string str1 = sysUnit.ToBaseValueStr(this.TextBox1.Text,
+            string baseValueStr1 = sysUnit.ToBaseValueStr(this.TextBox1.Text,
                 StepValueItem.GetUnit(svItem.T));
-            if (!string.IsNullOrWhiteSpace(str1))
+            if (!string.IsNullOrWhiteSpace(baseValueStr1))
             {
-                svItem.Value = str1;
+                svItem.Value = baseValueStr1;
             }
             else
             {
@@ -413,11 +413,11 @@ namespace CommonCtrl
             svItem.T =  this._valueType2;
             svItem.SysUnit = sysUnit;
             svItem.CurrRange = fCurrRange;
-            string str2 = sysUnit.ToBaseValueStr(this.TextBox2.Text,
+            string baseValueStr2 = sysUnit.ToBaseValueStr(this.TextBox2.Text,
                 StepValueItem.GetUnit(svItem.T));
-            if (!string.IsNullOrWhiteSpace(str2))
+            if (!string.IsNullOrWhiteSpace(baseValueStr2))
             {
-                svItem.Value = str2;
+                svItem.Value = baseValueStr2;
             }
             else
             {
