@@ -354,18 +354,18 @@ namespace CommonCtrl
                         // from the box text.
                         if (varNamePrefix == "AuxVolt_")
                         {
-                            string tmpVarName = this.TextBox1.Text;
-                            if (tmpVarName.Length < 9)
+                            string boxText = this.TextBox1.Text;
+                            if (boxText.Length < 9)
                             {
-                                MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, tmpVarName), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, boxText), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
                             else
                             {
-                                string prefix = tmpVarName.ToString().Substring(0, 8);
-                                string varNameEndNum = tmpVarName.ToString().Substring(8);
+                                string prefix = boxText.ToString().Substring(0, 8);
+                                string varNameEndNum = boxText.ToString().Substring(8);
                                 if (prefix != "AuxVolt_" || !ValueValidate.IsNumber(varNameEndNum))
                                 {
-                                    MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, tmpVarName), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                    MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, boxText), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                 }
                                 else
                                 {
@@ -378,18 +378,18 @@ namespace CommonCtrl
                         }
                         else if (varNamePrefix == "AuxTemp_")
                         {
-                            string tmpVarName = this.TextBox1.Text;
-                            if (tmpVarName.Length < 9)
+                            string boxText = this.TextBox1.Text;
+                            if (boxText.Length < 9)
                             {
-                                MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, tmpVarName), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, boxText), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
                             else
                             {
-                                string prefix = tmpVarName.ToString().Substring(0, 8);
-                                string varNameEndNum = tmpVarName.ToString().Substring(8);
+                                string prefix = boxText.ToString().Substring(0, 8);
+                                string varNameEndNum = boxText.ToString().Substring(8);
                                 if (prefix != "AuxTemp_" || !ValueValidate.IsNumber(varNameEndNum))
                                 {
-                                    MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, tmpVarName), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                    MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, boxText), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                 }
                                 else
                                 {
@@ -430,18 +430,18 @@ namespace CommonCtrl
                         string varNamePrefix = varName.Substring(0, 8);
                         if (varNamePrefix == "AuxVolt_")
                         {
-                            string tmpVarName = this.TextBox2.Text;
-                            if (tmpVarName.Length < 9)
+                            string boxText = this.TextBox2.Text;
+                            if (boxText.Length < 9)
                             {
-                                MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, tmpVarName), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, boxText), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
                             else
                             {
-                                string prefix = tmpVarName.ToString().Substring(0, 8);
-                                string varNameEndNum = tmpVarName.ToString().Substring(8);
+                                string prefix = boxText.ToString().Substring(0, 8);
+                                string varNameEndNum = boxText.ToString().Substring(8);
                                 if (prefix != "AuxVolt_" || !ValueValidate.IsNumber(varNameEndNum))
                                 {
-                                    MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, tmpVarName), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                    MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, boxText), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                 }
                                 else
                                 {
@@ -452,18 +452,18 @@ namespace CommonCtrl
                         }
                         else if (varNamePrefix == "AuxTemp_")
                         {
-                            string tmpVarName = this.TextBox2.Text;
-                            if (tmpVarName.Length < 9)
+                            string boxText = this.TextBox2.Text;
+                            if (boxText.Length < 9)
                             {
-                                MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, tmpVarName), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, boxText), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
                             else
                             {
-                                string prefix = tmpVarName.ToString().Substring(0, 8);
-                                string varNameEndNum = tmpVarName.ToString().Substring(8);
+                                string prefix = boxText.ToString().Substring(0, 8);
+                                string varNameEndNum = boxText.ToString().Substring(8);
                                 if (prefix != "AuxTemp_" || !ValueValidate.IsNumber(varNameEndNum))
                                 {
-                                    MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, tmpVarName), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                    MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, boxText), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                 }
                                 else
                                 {
@@ -505,38 +505,38 @@ namespace CommonCtrl
                         string varNamePrefix = varName.Substring(0, 8);
                         if (varNamePrefix == "AuxVolt_")
                         {
-                            string tmpVarName = this.TextBox1.Text;
+                            string boxText = this.TextBox1.Text;
                             // The length check comes first, so the Substring calls below always
                             // have at least one character after the 8-character prefix.
-                            if (tmpVarName.Length < 9)
+                            if (boxText.Length < 9)
                             {
                                 this._errCtrl = this.TextBox1;
-                                return string.Format(Resource1.auxVoltVarNameErrTopFormat, tmpVarName);
+                                return string.Format(Resource1.auxVoltVarNameErrTopFormat, boxText);
                             }
-                            string prefix = tmpVarName.ToString().Substring(0, 8);
-                            string varNameEndNum = tmpVarName.ToString().Substring(8);
+                            string prefix = boxText.ToString().Substring(0, 8);
+                            string varNameEndNum = boxText.ToString().Substring(8);
                             // The text must keep the same family as the bound variable. A box
                             // bound to an AuxVolt_ variable rejects "AuxTemp_1".
                             if (prefix != "AuxVolt_" || !ValueValidate.IsNumber(varNameEndNum))
                             {
                                 this._errCtrl = this.TextBox1;
-                                return string.Format(Resource1.auxVoltVarNameErrTopFormat, tmpVarName);
+                                return string.Format(Resource1.auxVoltVarNameErrTopFormat, boxText);
                             }
                         }
                         else if (varNamePrefix == "AuxTemp_")
                         {
-                            string tmpVarName = this.TextBox1.Text;
-                            if (tmpVarName.Length < 9)
+                            string boxText = this.TextBox1.Text;
+                            if (boxText.Length < 9)
                             {
                                 this._errCtrl = this.TextBox1;
-                                return string.Format(Resource1.auxTempVarNameErrTopFormat, tmpVarName);
+                                return string.Format(Resource1.auxTempVarNameErrTopFormat, boxText);
                             }
-                            string prefix = tmpVarName.ToString().Substring(0, 8);
-                            string varNameEndNum = tmpVarName.ToString().Substring(8);
+                            string prefix = boxText.ToString().Substring(0, 8);
+                            string varNameEndNum = boxText.ToString().Substring(8);
                             if (prefix != "AuxTemp_" || !ValueValidate.IsNumber(varNameEndNum))
                             {
                                 this._errCtrl = this.TextBox1;
-                                return string.Format(Resource1.auxTempVarNameErrTopFormat, tmpVarName);
+                                return string.Format(Resource1.auxTempVarNameErrTopFormat, boxText);
                             }
                         }
                     }
@@ -564,34 +564,34 @@ namespace CommonCtrl
                         string varNamePrefix = varName.Substring(0, 8);
                         if (varNamePrefix == "AuxVolt_")
                         {
-                            string tmpVarName = this.TextBox2.Text;
-                            if (tmpVarName.Length < 9)
+                            string boxText = this.TextBox2.Text;
+                            if (boxText.Length < 9)
                             {
                                 this._errCtrl = this.TextBox2;
-                                return string.Format(Resource1.auxVoltVarNameErrTopFormat, tmpVarName);
+                                return string.Format(Resource1.auxVoltVarNameErrTopFormat, boxText);
                             }
-                            string prefix = tmpVarName.ToString().Substring(0, 8);
-                            string varNameEndNum = tmpVarName.ToString().Substring(8);
+                            string prefix = boxText.ToString().Substring(0, 8);
+                            string varNameEndNum = boxText.ToString().Substring(8);
                             if (prefix != "AuxVolt_" || !ValueValidate.IsNumber(varNameEndNum))
                             {
                                 this._errCtrl = this.TextBox2;
-                                return string.Format(Resource1.auxVoltVarNameErrTopFormat, tmpVarName);
+                                return string.Format(Resource1.auxVoltVarNameErrTopFormat, boxText);
                             }
                         }
                         else if (varNamePrefix == "AuxTemp_")
                         {
-                            string tmpVarName = this.TextBox2.Text;
-                            if (tmpVarName.Length < 9)
+                            string boxText = this.TextBox2.Text;
+                            if (boxText.Length < 9)
                             {
                                 this._errCtrl = this.TextBox2;
-                                return string.Format(Resource1.auxTempVarNameErrTopFormat, tmpVarName);
+                                return string.Format(Resource1.auxTempVarNameErrTopFormat, boxText);
                             }
-                            string prefix = tmpVarName.ToString().Substring(0, 8);
-                            string varNameEndNum = tmpVarName.ToString().Substring(8);
+                            string prefix = boxText.ToString().Substring(0, 8);
+                            string varNameEndNum = boxText.ToString().Substring(8);
                             if (prefix != "AuxTemp_" || !ValueValidate.IsNumber(varNameEndNum))
                             {
                                 this._errCtrl = this.TextBox2;
-                                return string.Format(Resource1.auxTempVarNameErrTopFormat, tmpVarName);
+                                return string.Format(Resource1.auxTempVarNameErrTopFormat, boxText);
                             }
                         }
                     }
