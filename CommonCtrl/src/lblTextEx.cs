@@ -361,8 +361,8 @@ namespace CommonCtrl
                             }
                             else
                             {
-                                string prefix = boxText.ToString().Substring(0, 8);
-                                string varNameEndNum = boxText.ToString().Substring(8);
+                                string prefix = boxText.Substring(0, 8);
+                                string varNameEndNum = boxText.Substring(8);
                                 if (prefix != "AuxVolt_" || !ValueValidate.IsNumber(varNameEndNum))
                                 {
                                     MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, boxText), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -385,8 +385,8 @@ namespace CommonCtrl
                             }
                             else
                             {
-                                string prefix = boxText.ToString().Substring(0, 8);
-                                string varNameEndNum = boxText.ToString().Substring(8);
+                                string prefix = boxText.Substring(0, 8);
+                                string varNameEndNum = boxText.Substring(8);
                                 if (prefix != "AuxTemp_" || !ValueValidate.IsNumber(varNameEndNum))
                                 {
                                     MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, boxText), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -437,8 +437,8 @@ namespace CommonCtrl
                             }
                             else
                             {
-                                string prefix = boxText.ToString().Substring(0, 8);
-                                string varNameEndNum = boxText.ToString().Substring(8);
+                                string prefix = boxText.Substring(0, 8);
+                                string varNameEndNum = boxText.Substring(8);
                                 if (prefix != "AuxVolt_" || !ValueValidate.IsNumber(varNameEndNum))
                                 {
                                     MessageBox.Show(string.Format(Resource1.auxVoltVarNameErrTopFormat, boxText), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -459,8 +459,8 @@ namespace CommonCtrl
                             }
                             else
                             {
-                                string prefix = boxText.ToString().Substring(0, 8);
-                                string varNameEndNum = boxText.ToString().Substring(8);
+                                string prefix = boxText.Substring(0, 8);
+                                string varNameEndNum = boxText.Substring(8);
                                 if (prefix != "AuxTemp_" || !ValueValidate.IsNumber(varNameEndNum))
                                 {
                                     MessageBox.Show(string.Format(Resource1.auxTempVarNameErrTopFormat, boxText), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -513,8 +513,8 @@ namespace CommonCtrl
                                 this._errCtrl = this.TextBox1;
                                 return string.Format(Resource1.auxVoltVarNameErrTopFormat, boxText);
                             }
-                            string prefix = boxText.ToString().Substring(0, 8);
-                            string varNameEndNum = boxText.ToString().Substring(8);
+                            string prefix = boxText.Substring(0, 8);
+                            string varNameEndNum = boxText.Substring(8);
                             // The text must keep the same family as the bound variable. A box
                             // bound to an AuxVolt_ variable rejects "AuxTemp_1".
                             if (prefix != "AuxVolt_" || !ValueValidate.IsNumber(varNameEndNum))
@@ -531,8 +531,8 @@ namespace CommonCtrl
                                 this._errCtrl = this.TextBox1;
                                 return string.Format(Resource1.auxTempVarNameErrTopFormat, boxText);
                             }
-                            string prefix = boxText.ToString().Substring(0, 8);
-                            string varNameEndNum = boxText.ToString().Substring(8);
+                            string prefix = boxText.Substring(0, 8);
+                            string varNameEndNum = boxText.Substring(8);
                             if (prefix != "AuxTemp_" || !ValueValidate.IsNumber(varNameEndNum))
                             {
                                 this._errCtrl = this.TextBox1;
@@ -570,8 +570,8 @@ namespace CommonCtrl
                                 this._errCtrl = this.TextBox2;
                                 return string.Format(Resource1.auxVoltVarNameErrTopFormat, boxText);
                             }
-                            string prefix = boxText.ToString().Substring(0, 8);
-                            string varNameEndNum = boxText.ToString().Substring(8);
+                            string prefix = boxText.Substring(0, 8);
+                            string varNameEndNum = boxText.Substring(8);
                             if (prefix != "AuxVolt_" || !ValueValidate.IsNumber(varNameEndNum))
                             {
                                 this._errCtrl = this.TextBox2;
@@ -586,8 +586,8 @@ namespace CommonCtrl
                                 this._errCtrl = this.TextBox2;
                                 return string.Format(Resource1.auxTempVarNameErrTopFormat, boxText);
                             }
-                            string prefix = boxText.ToString().Substring(0, 8);
-                            string varNameEndNum = boxText.ToString().Substring(8);
+                            string prefix = boxText.Substring(0, 8);
+                            string varNameEndNum = boxText.Substring(8);
                             if (prefix != "AuxTemp_" || !ValueValidate.IsNumber(varNameEndNum))
                             {
                                 this._errCtrl = this.TextBox2;
