@@ -277,7 +277,7 @@ namespace TorteNix
                 var head = new TaskStruct.TaskHead();
                 // Load rejects any file whose Ver is not 1. Change this together with that check
                 // whenever the layout of the structs changes.
-                head.Ver = 1;
+                head.Ver = TaskStruct.CURR_VER;
                 head.InstallModee = (int)InstallModee;
                 head.OldPath = StrToByte(OldPath, 512);
                 head.NewPath = StrToByte(NewPath, 512);
@@ -471,9 +471,9 @@ namespace TorteNix
                 // If the file is shorter than the head, ReadBytes returns fewer bytes and the
                 // conversion fails. That case goes to the catch and returns false.
                 TaskStruct.TaskHead head = (TaskStruct.TaskHead)Common.StructChange.BytesToStruct(reader.ReadBytes(sizeStruct), typeof(TaskStruct.TaskHead));
-                if (head.Ver != 1)
+                if (head.Ver != TaskStruct.CURR_VER)
                 {
-                    Common.LogFile.LogErr(string.Format("配置文件版本为:{0},与当前版本{1}不匹配", head.Ver, 1));
+                    Common.LogFile.LogErr(string.Format("配置文件版本为:{0},与当前版本{1}不匹配", head.Ver, TaskStruct.CURR_VER));
                     return false;
                 }
                 //读取被停止通道
