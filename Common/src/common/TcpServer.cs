@@ -78,11 +78,11 @@ namespace Common
                     }
                     return true;
                 }
-                foreach (TcpClient tcpClient2 in clients)
+                foreach (TcpClient tcpClient in clients)
                 {
-                    if (tcpClient2 == null || !tcpClient2.Connected)
+                    if (tcpClient == null || !tcpClient.Connected)
                     {
-                        clients.Remove(tcpClient2);
+                        clients.Remove(tcpClient);
                         return false;
                     }
                 }
@@ -162,8 +162,8 @@ namespace Common
                         // one-argument Send outside receive mode writes to whichever client set it
                         // last.
                         stream = tcpClient.GetStream();
-                        int num = stream.Read(buffer, 0, buffer.Length);
-                        if (num == 0)
+                        int bytesRead = stream.Read(buffer, 0, buffer.Length);
+                        if (bytesRead == 0)
                         {
                             break;
                         }
@@ -171,30 +171,30 @@ namespace Common
                         if (handlers != null)
                         {
                             foreach (appMsg handler in handlers.GetInvocationList())
-                                handler.BeginInvoke(((byte[])buffer.Clone()).Skip(0).Take(num).ToArray(), null, null);
+                                handler.BeginInvoke(((byte[])buffer.Clone()).Skip(0).Take(bytesRead).ToArray(), null, null);
                         }
 
                         // A heartbeat frame is written back to the same client.
                         if (HeartRecv(buffer))
                         {
-                            stream.Write(buffer, 0, num);
+                            stream.Write(buffer, 0, bytesRead);
                             stream.Flush();
                         }
                     }
                     else
                     {
                         stream = tcpClient.GetStream();
-                        int num3 = stream.Read(buffer, 0, buffer.Length);
-                        if (num3 == 0)
+                        int bytesRead = stream.Read(buffer, 0, buffer.Length);
+                        if (bytesRead == 0)
                         {
                             break;
                         }
                         // Each chunk is appended to strRec. A chunk containing "#\r\n" delivers
                         // the text before the terminator. A chunk without it ends this client's
                         // loop.
-                        strRec += DecodedData(buffer.Take(num3).ToList());
-                        int num2 = CheckPacket(buffer.Take(num3).ToList());
-                        if (num2 == 0)
+                        strRec += DecodedData(buffer.Take(bytesRead).ToList());
+                        int packetState = CheckPacket(buffer.Take(bytesRead).ToList());
+                        if (packetState == 0)
                         {
                             // For example, "ABC#\r\n" delivers "ABC". The terminator and anything
                             // after it are dropped.
@@ -283,9 +283,9 @@ namespace Common
             {
                 ErrorInfo("发送信息错误：" + ex.Message);
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                ErrorInfo("发送信息错误：" + ex2.ToString());
+                ErrorInfo("发送信息错误：" + ex.ToString());
             }
         }
 
@@ -325,9 +325,9 @@ namespace Common
             {
                 ErrorInfo("发送信息错误：" + ex.Message);
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                ErrorInfo("发送信息错误：" + ex2.ToString());
+                ErrorInfo("发送信息错误：" + ex.ToString());
             }
         }
 
@@ -348,9 +348,9 @@ namespace Common
             {
                 ErrorInfo("发送信息错误：" + ex.Message);
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                ErrorInfo("发送信息错误：" + ex2.ToString());
+                ErrorInfo("发送信息错误：" + ex.ToString());
             }
         }
 
