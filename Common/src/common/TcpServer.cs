@@ -394,8 +394,7 @@ namespace Common
                 int byteCount = listBuf.Count;
                 var array = new char[byteCount];
                 decoder.GetChars(listBuf.ToArray(), 0, byteCount, array, 0);
-                string result = new string(array);
-                return result;
+                return new string(array);
             }
             catch (Exception ex)
             {
