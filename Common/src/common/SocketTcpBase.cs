@@ -118,10 +118,10 @@ namespace Common
                 {
                     // Bytes already waiting are read and thrown away before writing, so nothing
                     // left from earlier traffic is taken for data that follows this send.
-                    int num = _Client.Available;
-                    if (num > 0)
+                    int staleCount = _Client.Available;
+                    if (staleCount > 0)
                     {
-                        byte[] bufDel = new byte[num];
+                        byte[] bufDel = new byte[staleCount];
                         _TcpStream.Read(bufDel, 0, bufDel.Length);
                     }
                     _TcpStream.Write(data, 0, data.Length);
@@ -147,10 +147,10 @@ namespace Common
                     _TcpStream.ReadTimeout = (int)nTimeOut;
                     // Stale bytes are discarded so that the first bytes to arrive after the write
                     // are taken as the reply.
-                    int num1 = _Client.Available;
-                    if (num1 > 0)
+                    int staleCount = _Client.Available;
+                    if (staleCount > 0)
                     {
-                        byte[] bufDel = new byte[num1];
+                        byte[] bufDel = new byte[staleCount];
                         _TcpStream.Read(bufDel, 0, bufDel.Length);
                     }
                     _TcpStream.Write(data, 0, data.Length);
@@ -165,10 +165,10 @@ namespace Common
                         {
                             return false;
                         }
-                        int num2 = _Client.Available;
-                        if (num2 > 0)
+                        int replyCount = _Client.Available;
+                        if (replyCount > 0)
                         {
-                            byte[] retContent = new byte[num2];
+                            byte[] retContent = new byte[replyCount];
                             int readNum = _TcpStream.Read(retContent, 0, retContent.Length);
                             if (readNum >= 1)
                             {
@@ -259,7 +259,7 @@ namespace Common
                 // A zero-byte send on a non-blocking socket checks whether the connection still
                 // works without sending any data.
                 Boolean blockingState = true;
-                Boolean part1 = _Client.Client.Blocking;
+                Boolean wasBlocking = _Client.Client.Blocking;
                 try
                 {
                     byte[] tmp = new byte[1];
@@ -281,7 +281,7 @@ namespace Common
                 {
                     // The original blocking mode is restored so other stream reads and writes keep
                     // their usual behaviour.
-                    _Client.Client.Blocking = part1;
+                    _Client.Client.Blocking = wasBlocking;
                 }
                 return blockingState;
 
@@ -336,10 +336,10 @@ namespace Common
                         // outside the lock, so a slow handler does not hold up senders.
                         lock (lockObj)
                         {
-                            int num = _Client.Available;
-                            if (num > 0)
+                            int availableCount = _Client.Available;
+                            if (availableCount > 0)
                             {
-                                bufRecv = new byte[num];
+                                bufRecv = new byte[availableCount];
                                 readNum = _TcpStream.Read(bufRecv, 0, bufRecv.Length);
                             }
                         }
