@@ -212,12 +212,12 @@ namespace Network
                     }
 
                     //初始化一个线程     
-                    Thread thread2 = new Thread(new ParameterizedThreadStart(RunThreadSend));
-                    thread2.IsBackground = true;
-                    _dicSocketThreadSend[tsSocket] = thread2;
+                    Thread sendThread = new Thread(new ParameterizedThreadStart(RunThreadSend));
+                    sendThread.IsBackground = true;
+                    _dicSocketThreadSend[tsSocket] = sendThread;
                     _dicSocketObject[tsSocket] = new object();
                     _dicSocketListPakcet[tsSocket] = new List<PacketFC>();
-                    thread2.Start(tsSocket);
+                    sendThread.Start(tsSocket);
                 }
 
             }
@@ -242,10 +242,10 @@ namespace Network
             try
             {
                 Socket tsSocket = obj as Socket;
-                object obj2 = null;
+                object listLock = null;
                 lock (_dicSocketObject)
                 {
-                    obj2 = _dicSocketObject[tsSocket];
+                    listLock = _dicSocketObject[tsSocket];
                 }
                 List<PacketFC> _ListRecPacket = null;
                 lock (_dicSocketListPakcet)
@@ -255,7 +255,7 @@ namespace Network
                 while (true)
                 {
                     Thread.Sleep(50);
-                    SendMesToParent(obj2, _ListRecPacket, tsSocket);
+                    SendMesToParent(listLock, _ListRecPacket, tsSocket);
                 }
             }
             catch (ThreadAbortException)
