@@ -54,24 +54,24 @@ namespace ObdeTec.Device.PLC.Modbus
                 switch (adminModbus.DataType)
                 {
                     case ModbusDataType.HoldingRegister:
-                        var values = this.connection.ReadHoldingRegisters(adminModbus.SlaveAddress, adminModbus.AddressNumber, length);
-                        foreach (var item in values)
+                        var holdingRegisters = this.connection.ReadHoldingRegisters(adminModbus.SlaveAddress, adminModbus.AddressNumber, length);
+                        foreach (var register in holdingRegisters)
                         {
-                            var bytes = BitConverter.GetBytes(item);
-                            foreach (var item1 in bytes)
+                            var bytes = BitConverter.GetBytes(register);
+                            foreach (var registerByte in bytes)
                             {
-                                data.Add(item1);
+                                data.Add(registerByte);
                             }
                         }
                         break;
                     case ModbusDataType.InputRegister:
-                        var values1 = this.connection.ReadInputRegisters(adminModbus.SlaveAddress, adminModbus.AddressNumber, length);
-                        foreach (var item in values1)
+                        var inputRegisters = this.connection.ReadInputRegisters(adminModbus.SlaveAddress, adminModbus.AddressNumber, length);
+                        foreach (var register in inputRegisters)
                         {
-                            var bytes = BitConverter.GetBytes(item);
-                            foreach (var item1 in bytes)
+                            var bytes = BitConverter.GetBytes(register);
+                            foreach (var registerByte in bytes)
                             {
-                                data.Add(item1);
+                                data.Add(registerByte);
                             }
                         }
                         break;
@@ -80,15 +80,15 @@ namespace ObdeTec.Device.PLC.Modbus
                         // come out in pairs like register data; 1 becomes 16 and 20 becomes 32,
                         // and 16 stays 16 because an exact multiple is kept as it is.
                         length = (ushort)((length + 15) / 16 * 16);
-                        var values2 = this.connection.ReadCoils(adminModbus.SlaveAddress, adminModbus.AddressNumber, length);
+                        var coils = this.connection.ReadCoils(adminModbus.SlaveAddress, adminModbus.AddressNumber, length);
                         // Packs eight bits per byte, so 16 requested bits yield two bytes.
                         for (int i = 0; i < length / 8; i++)
                         {
-                            var temp = i * 8;
+                            var firstBit = i * 8;
                             byte datum = 0;
                             for (int j = 0; j < 8; j++)
                             {
-                                if (values2[temp + j])
+                                if (coils[firstBit + j])
                                 {
                                     datum = (byte)(datum + (1 << j));
                                 }
@@ -99,14 +99,14 @@ namespace ObdeTec.Device.PLC.Modbus
                     case ModbusDataType.Input:
                         // Same rounding up to whole 16-bit words as for coils; see above.
                         length = (ushort)((length + 15) / 16 * 16);
-                        var values3 = this.connection.ReadInputs(adminModbus.SlaveAddress, adminModbus.AddressNumber, length);
+                        var inputs = this.connection.ReadInputs(adminModbus.SlaveAddress, adminModbus.AddressNumber, length);
                         for (int i = 0; i < length / 8; i++)
                         {
-                            var temp = i * 8;
+                            var firstBit = i * 8;
                             byte datum = 0;
                             for (int j = 0; j < 8; j++)
                             {
-                                if (values3[temp + j])
+                                if (inputs[firstBit + j])
                                 {
                                     datum = (byte)(datum + (1 << j));
                                 }
@@ -145,18 +145,18 @@ namespace ObdeTec.Device.PLC.Modbus
                 switch (adminModbus.DataType)
                 {
                     case ModbusDataType.Coil:
-                        var value = this.connection.ReadCoils(adminModbus.SlaveAddress, adminModbus.AddressNumber, 1);
+                        var coils = this.connection.ReadCoils(adminModbus.SlaveAddress, adminModbus.AddressNumber, 1);
                         return new OperateResult<bool>
                         {
                             Code = ResultCode.Success,
-                            Data = value[0]
+                            Data = coils[0]
                         };
                     case ModbusDataType.Input:
-                        var value1 = this.connection.ReadInputs(adminModbus.SlaveAddress, adminModbus.AddressNumber, 1);
+                        var inputs = this.connection.ReadInputs(adminModbus.SlaveAddress, adminModbus.AddressNumber, 1);
                         return new OperateResult<bool>
                         {
                             Code = ResultCode.Success,
-                            Data = value1[0]
+                            Data = inputs[0]
                         };
                 }
                 return new OperateResult<bool> { Code = ResultCode.Failure, Message = "请求地址类型不支持布尔读取" };
@@ -195,18 +195,18 @@ namespace ObdeTec.Device.PLC.Modbus
                 switch (adminModbus.DataType)
                 {
                     case ModbusDataType.HoldingRegister:
-                        var value = this.connection.ReadHoldingRegisters(adminModbus.SlaveAddress, adminModbus.AddressNumber, 1);
+                        var holdingRegisters = this.connection.ReadHoldingRegisters(adminModbus.SlaveAddress, adminModbus.AddressNumber, 1);
                         return new OperateResult<short>
                         {
                             Code = ResultCode.Success,
-                            Data = (short)value[0]
+                            Data = (short)holdingRegisters[0]
                         };
                     case ModbusDataType.InputRegister:
-                        var value1 = this.connection.ReadInputRegisters(adminModbus.SlaveAddress, adminModbus.AddressNumber, 1);
+                        var inputRegisters = this.connection.ReadInputRegisters(adminModbus.SlaveAddress, adminModbus.AddressNumber, 1);
                         return new OperateResult<short>
                         {
                             Code = ResultCode.Success,
-                            Data = (short)value1[0]
+                            Data = (short)inputRegisters[0]
                         };
                 }
                 return new OperateResult<short> { Code = ResultCode.Failure, Message = "请求地址类型不支持字读取" };
@@ -233,18 +233,18 @@ namespace ObdeTec.Device.PLC.Modbus
                 switch (adminModbus.DataType)
                 {
                     case ModbusDataType.HoldingRegister:
-                        var value = this.connection.ReadHoldingRegisters(adminModbus.SlaveAddress, adminModbus.AddressNumber, 1);
+                        var holdingRegisters = this.connection.ReadHoldingRegisters(adminModbus.SlaveAddress, adminModbus.AddressNumber, 1);
                         return new OperateResult<ushort>
                         {
                             Code = ResultCode.Success,
-                            Data = value[0]
+                            Data = holdingRegisters[0]
                         };
                     case ModbusDataType.InputRegister:
-                        var value1 = this.connection.ReadInputRegisters(adminModbus.SlaveAddress, adminModbus.AddressNumber, 1);
+                        var inputRegisters = this.connection.ReadInputRegisters(adminModbus.SlaveAddress, adminModbus.AddressNumber, 1);
                         return new OperateResult<ushort>
                         {
                             Code = ResultCode.Success,
-                            Data = value1[0]
+                            Data = inputRegisters[0]
                         };
                 }
                 return new OperateResult<ushort> { Code = ResultCode.Failure, Message = "请求地址类型不支持字读取" };
@@ -295,18 +295,18 @@ namespace ObdeTec.Device.PLC.Modbus
                 var r = this.Read(address, (ushort)(waitValue.Length / 2));
                 if (r.Code == ResultCode.Failure)
                     return new OperateResult<bool> { Code = ResultCode.Failure, Message = r.Message };
-                bool temp = true;
+                bool matched = true;
                 // Only the bytes that came back are compared, so this loop is bounded by the read
                 // result rather than by waitValue.
                 for (int j = 0; j < r.Data.Length; j++)
                 {
                     if (r.Data[j] != waitValue[j])
                     {
-                        temp = false;
+                        matched = false;
                         break;
                     }
                 }
-                if (temp)
+                if (matched)
                 {
                     return new OperateResult<bool>
                     {
@@ -404,9 +404,9 @@ namespace ObdeTec.Device.PLC.Modbus
                             // two registers with the high byte of the second one zero.
                             if (data.Length % 2 > 0)
                             {
-                                var temp = new byte[data.Length + 1];
-                                data.CopyTo(temp, 0);
-                                data = temp;
+                                var padded = new byte[data.Length + 1];
+                                data.CopyTo(padded, 0);
+                                data = padded;
                             }
                             var values = new ushort[data.Length / 2];
                             for (int i = 0; i < values.Length; i++)
