@@ -43,18 +43,18 @@ namespace ObdeTec.Device.PLC.Modbus
                 if (r.Code == ResultCode.Failure)
                     return new OperateResult<byte[]> { Code = ResultCode.Failure, Message = r.Message };
             }
-            var adminModbus = address as AddressModbus;
-            if (adminModbus == null)
+            var modbusAddress = address as AddressModbus;
+            if (modbusAddress == null)
                 return new OperateResult<byte[]> { Code = ResultCode.Failure, Message = "请求地址类型不合法" };
             // Stays empty for any DataType outside the four handled cases, so such an address
             // returns Success with zero bytes.
             List<byte> data = new List<byte>();
             try
             {
-                switch (adminModbus.DataType)
+                switch (modbusAddress.DataType)
                 {
                     case ModbusDataType.HoldingRegister:
-                        var holdingRegisters = this.connection.ReadHoldingRegisters(adminModbus.SlaveAddress, adminModbus.AddressNumber, length);
+                        var holdingRegisters = this.connection.ReadHoldingRegisters(modbusAddress.SlaveAddress, modbusAddress.AddressNumber, length);
                         foreach (var register in holdingRegisters)
                         {
                             var bytes = BitConverter.GetBytes(register);
@@ -65,7 +65,7 @@ namespace ObdeTec.Device.PLC.Modbus
                         }
                         break;
                     case ModbusDataType.InputRegister:
-                        var inputRegisters = this.connection.ReadInputRegisters(adminModbus.SlaveAddress, adminModbus.AddressNumber, length);
+                        var inputRegisters = this.connection.ReadInputRegisters(modbusAddress.SlaveAddress, modbusAddress.AddressNumber, length);
                         foreach (var register in inputRegisters)
                         {
                             var bytes = BitConverter.GetBytes(register);
@@ -80,7 +80,7 @@ namespace ObdeTec.Device.PLC.Modbus
                         // come out in pairs like register data; 1 becomes 16 and 20 becomes 32,
                         // and 16 stays 16 because an exact multiple is kept as it is.
                         length = (ushort)((length + 15) / 16 * 16);
-                        var coils = this.connection.ReadCoils(adminModbus.SlaveAddress, adminModbus.AddressNumber, length);
+                        var coils = this.connection.ReadCoils(modbusAddress.SlaveAddress, modbusAddress.AddressNumber, length);
                         // Packs eight bits per byte, so 16 requested bits yield two bytes.
                         for (int i = 0; i < length / 8; i++)
                         {
@@ -99,7 +99,7 @@ namespace ObdeTec.Device.PLC.Modbus
                     case ModbusDataType.Input:
                         // Same rounding up to whole 16-bit words as for coils; see above.
                         length = (ushort)((length + 15) / 16 * 16);
-                        var inputs = this.connection.ReadInputs(adminModbus.SlaveAddress, adminModbus.AddressNumber, length);
+                        var inputs = this.connection.ReadInputs(modbusAddress.SlaveAddress, modbusAddress.AddressNumber, length);
                         for (int i = 0; i < length / 8; i++)
                         {
                             var firstBit = i * 8;
@@ -137,22 +137,22 @@ namespace ObdeTec.Device.PLC.Modbus
                 if (r.Code == ResultCode.Failure)
                     return new OperateResult<bool> { Code = ResultCode.Failure, Message = r.Message };
             }
-            var adminModbus = address as AddressModbus;
-            if (adminModbus == null)
+            var modbusAddress = address as AddressModbus;
+            if (modbusAddress == null)
                 return new OperateResult<bool> { Code = ResultCode.Failure, Message = "请求地址类型不合法" };
             try
             {
-                switch (adminModbus.DataType)
+                switch (modbusAddress.DataType)
                 {
                     case ModbusDataType.Coil:
-                        var coils = this.connection.ReadCoils(adminModbus.SlaveAddress, adminModbus.AddressNumber, 1);
+                        var coils = this.connection.ReadCoils(modbusAddress.SlaveAddress, modbusAddress.AddressNumber, 1);
                         return new OperateResult<bool>
                         {
                             Code = ResultCode.Success,
                             Data = coils[0]
                         };
                     case ModbusDataType.Input:
-                        var inputs = this.connection.ReadInputs(adminModbus.SlaveAddress, adminModbus.AddressNumber, 1);
+                        var inputs = this.connection.ReadInputs(modbusAddress.SlaveAddress, modbusAddress.AddressNumber, 1);
                         return new OperateResult<bool>
                         {
                             Code = ResultCode.Success,
@@ -187,22 +187,22 @@ namespace ObdeTec.Device.PLC.Modbus
                 if (r.Code == ResultCode.Failure)
                     return new OperateResult<short> { Code = ResultCode.Failure, Message = r.Message };
             }
-            var adminModbus = address as AddressModbus;
-            if (adminModbus == null)
+            var modbusAddress = address as AddressModbus;
+            if (modbusAddress == null)
                 return new OperateResult<short> { Code = ResultCode.Failure, Message = "请求地址类型不合法" };
             try
             {
-                switch (adminModbus.DataType)
+                switch (modbusAddress.DataType)
                 {
                     case ModbusDataType.HoldingRegister:
-                        var holdingRegisters = this.connection.ReadHoldingRegisters(adminModbus.SlaveAddress, adminModbus.AddressNumber, 1);
+                        var holdingRegisters = this.connection.ReadHoldingRegisters(modbusAddress.SlaveAddress, modbusAddress.AddressNumber, 1);
                         return new OperateResult<short>
                         {
                             Code = ResultCode.Success,
                             Data = (short)holdingRegisters[0]
                         };
                     case ModbusDataType.InputRegister:
-                        var inputRegisters = this.connection.ReadInputRegisters(adminModbus.SlaveAddress, adminModbus.AddressNumber, 1);
+                        var inputRegisters = this.connection.ReadInputRegisters(modbusAddress.SlaveAddress, modbusAddress.AddressNumber, 1);
                         return new OperateResult<short>
                         {
                             Code = ResultCode.Success,
@@ -225,22 +225,22 @@ namespace ObdeTec.Device.PLC.Modbus
                 if (r.Code == ResultCode.Failure)
                     return new OperateResult<ushort> { Code = ResultCode.Failure, Message = r.Message };
             }
-            var adminModbus = address as AddressModbus;
-            if (adminModbus == null)
+            var modbusAddress = address as AddressModbus;
+            if (modbusAddress == null)
                 return new OperateResult<ushort> { Code = ResultCode.Failure, Message = "请求地址类型不合法" };
             try
             {
-                switch (adminModbus.DataType)
+                switch (modbusAddress.DataType)
                 {
                     case ModbusDataType.HoldingRegister:
-                        var holdingRegisters = this.connection.ReadHoldingRegisters(adminModbus.SlaveAddress, adminModbus.AddressNumber, 1);
+                        var holdingRegisters = this.connection.ReadHoldingRegisters(modbusAddress.SlaveAddress, modbusAddress.AddressNumber, 1);
                         return new OperateResult<ushort>
                         {
                             Code = ResultCode.Success,
                             Data = holdingRegisters[0]
                         };
                     case ModbusDataType.InputRegister:
-                        var inputRegisters = this.connection.ReadInputRegisters(adminModbus.SlaveAddress, adminModbus.AddressNumber, 1);
+                        var inputRegisters = this.connection.ReadInputRegisters(modbusAddress.SlaveAddress, modbusAddress.AddressNumber, 1);
                         return new OperateResult<ushort>
                         {
                             Code = ResultCode.Success,
@@ -388,12 +388,12 @@ namespace ObdeTec.Device.PLC.Modbus
                 if (r.Code == ResultCode.Failure)
                     return new OperateResult { Code = ResultCode.Failure, Message = r.Message };
             }
-            var adminModbus = address as AddressModbus;
-            if (adminModbus == null)
+            var modbusAddress = address as AddressModbus;
+            if (modbusAddress == null)
                 return new OperateResult { Code = ResultCode.Failure, Message = "请求地址类型不合法" };
             try
             {
-                switch (adminModbus.DataType)
+                switch (modbusAddress.DataType)
                 {
                     case ModbusDataType.InputRegister:
                     case ModbusDataType.Input:
@@ -413,7 +413,7 @@ namespace ObdeTec.Device.PLC.Modbus
                             {
                                 values[i] = BitConverter.ToUInt16(data, i * 2);
                             }
-                            this.connection.WriteMultipleRegisters(adminModbus.SlaveAddress, adminModbus.AddressNumber, values);
+                            this.connection.WriteMultipleRegisters(modbusAddress.SlaveAddress, modbusAddress.AddressNumber, values);
                         }
                         break;
                     case ModbusDataType.Coil:
@@ -425,7 +425,7 @@ namespace ObdeTec.Device.PLC.Modbus
                                 // done in Read.
                                 values[i] = (data[i / 8] & (1 << (i % 8))) > 0;
                             }
-                            this.connection.WriteMultipleCoils(adminModbus.SlaveAddress, adminModbus.AddressNumber, values);
+                            this.connection.WriteMultipleCoils(modbusAddress.SlaveAddress, modbusAddress.AddressNumber, values);
                         }
                         break;
                 }
@@ -450,12 +450,12 @@ namespace ObdeTec.Device.PLC.Modbus
                 if (r.Code == ResultCode.Failure)
                     return new OperateResult { Code = ResultCode.Failure, Message = r.Message };
             }
-            var adminModbus = address as AddressModbus;
-            if (adminModbus == null)
+            var modbusAddress = address as AddressModbus;
+            if (modbusAddress == null)
                 return new OperateResult { Code = ResultCode.Failure, Message = "请求地址类型不合法" };
             try
             {
-                switch (adminModbus.DataType)
+                switch (modbusAddress.DataType)
                 {
                     case ModbusDataType.InputRegister:
                     case ModbusDataType.Input:
@@ -463,7 +463,7 @@ namespace ObdeTec.Device.PLC.Modbus
                     case ModbusDataType.HoldingRegister:
                         return new OperateResult { Code = ResultCode.Failure, Message = "请求地址类型不支持布尔操作" };
                     case ModbusDataType.Coil:
-                        this.connection.WriteSingleCoil(adminModbus.SlaveAddress, adminModbus.AddressNumber, data);
+                        this.connection.WriteSingleCoil(modbusAddress.SlaveAddress, modbusAddress.AddressNumber, data);
                         break;
                 }
                 return new OperateResult
@@ -494,12 +494,12 @@ namespace ObdeTec.Device.PLC.Modbus
                 if (r.Code == ResultCode.Failure)
                     return new OperateResult { Code = ResultCode.Failure, Message = r.Message };
             }
-            var adminModbus = address as AddressModbus;
-            if (adminModbus == null)
+            var modbusAddress = address as AddressModbus;
+            if (modbusAddress == null)
                 return new OperateResult { Code = ResultCode.Failure, Message = "请求地址类型不合法" };
             try
             {
-                switch (adminModbus.DataType)
+                switch (modbusAddress.DataType)
                 {
                     case ModbusDataType.InputRegister:
                     case ModbusDataType.Input:
@@ -508,7 +508,7 @@ namespace ObdeTec.Device.PLC.Modbus
                         return new OperateResult { Code = ResultCode.Failure, Message = "请求地址类型不支持字操作" };
                     case ModbusDataType.HoldingRegister:
                         // The cast keeps the two's-complement bits, so -1 is written as 0xFFFF.
-                        this.connection.WriteSingleRegister(adminModbus.SlaveAddress, adminModbus.AddressNumber, (ushort)data);
+                        this.connection.WriteSingleRegister(modbusAddress.SlaveAddress, modbusAddress.AddressNumber, (ushort)data);
                         break;
                 }
                 return new OperateResult
@@ -534,12 +534,12 @@ namespace ObdeTec.Device.PLC.Modbus
                 if (r.Code == ResultCode.Failure)
                     return new OperateResult { Code = ResultCode.Failure, Message = r.Message };
             }
-            var adminModbus = address as AddressModbus;
-            if (adminModbus == null)
+            var modbusAddress = address as AddressModbus;
+            if (modbusAddress == null)
                 return new OperateResult { Code = ResultCode.Failure, Message = "请求地址类型不合法" };
             try
             {
-                switch (adminModbus.DataType)
+                switch (modbusAddress.DataType)
                 {
                     case ModbusDataType.InputRegister:
                     case ModbusDataType.Input:
@@ -547,7 +547,7 @@ namespace ObdeTec.Device.PLC.Modbus
                     case ModbusDataType.Coil:
                         return new OperateResult { Code = ResultCode.Failure, Message = "请求地址类型不支持字操作" };
                     case ModbusDataType.HoldingRegister:
-                        this.connection.WriteSingleRegister(adminModbus.SlaveAddress, adminModbus.AddressNumber, (ushort)data);
+                        this.connection.WriteSingleRegister(modbusAddress.SlaveAddress, modbusAddress.AddressNumber, (ushort)data);
                         break;
                 }
                 return new OperateResult
