@@ -547,7 +547,7 @@ namespace ObdeTec.Device.PLC.Modbus
                     case ModbusDataType.Coil:
                         return new OperateResult { Code = ResultCode.Failure, Message = "请求地址类型不支持字操作" };
                     case ModbusDataType.HoldingRegister:
-                        this.connection.WriteSingleRegister(modbusAddress.SlaveAddress, modbusAddress.AddressNumber, (ushort)data);
+                        this.connection.WriteSingleRegister(modbusAddress.SlaveAddress, modbusAddress.AddressNumber, data);
                         break;
                 }
                 return new OperateResult
