@@ -141,7 +141,7 @@ namespace ObdeTec.Device
         /// </summary>
         public static byte[] StringHexToBytes(string stringHex)
         {
-            var list = new List<char>() { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'A', 'B', 'C', 'D', 'E', 'F' };
+            var hexDigits = new List<char>() { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'A', 'B', 'C', 'D', 'E', 'F' };
             // Upper-casing lets "ab" and "AB" parse the same; the check below needs two hex digits
             // side by side.
             stringHex = stringHex.ToUpper();
@@ -151,10 +151,10 @@ namespace ObdeTec.Device
                 {
                     // Any non-hex character is skipped, so "01 AB" and "01AB" both give
                     // {0x01,0xAB}; a lone trailing digit is dropped.
-                    if (i + 1 < stringHex.Length && list.Contains(stringHex[i]) && list.Contains(stringHex[i + 1]))
+                    if (i + 1 < stringHex.Length && hexDigits.Contains(stringHex[i]) && hexDigits.Contains(stringHex[i + 1]))
                     {
                         // Example: "AB" gives 10 × 16 + 11 = 171 = 0xAB.
-                        stream.WriteByte((byte)(list.IndexOf(stringHex[i]) * 16 + list.IndexOf(stringHex[i + 1])));
+                        stream.WriteByte((byte)(hexDigits.IndexOf(stringHex[i]) * 16 + hexDigits.IndexOf(stringHex[i + 1])));
                         i++;
                     }
                 }
