@@ -476,8 +476,8 @@ namespace Network
                 _recPacketCount++;
 
                 _dateTimeLastRec = DateTime.Now;
-                SocketPacket theSockId = (SocketPacket)asyn.AsyncState;
-                int iRx = theSockId.thisSocket.EndReceive(asyn);
+                SocketPacket theSocPkt = (SocketPacket)asyn.AsyncState;
+                int iRx = theSocPkt.thisSocket.EndReceive(asyn);
                 // Zero bytes means the peer closed the connection.
                 if (iRx <= 0)
                 {
@@ -487,7 +487,7 @@ namespace Network
                 }
                 // Only the first iRx bytes are valid. The rest of the 4096-byte buffer is left
                 // unused.
-                OnReceive(theSockId.dataBuffer, iRx);
+                OnReceive(theSocPkt.dataBuffer, iRx);
                 // The next receive is posted only after parsing returns, so the parser never runs
                 // twice at once for one link.
                 WaitForData();
@@ -661,9 +661,9 @@ namespace Network
 
                     OnLineMsg.Invoke(netEvent);
                 }
-                catch (ObjectDisposedException obj)
+                catch (ObjectDisposedException ex)
                 {
-                    LogDebug(obj.ToString());
+                    LogDebug(ex.ToString());
                 }
                 catch (Exception e)
                 {
@@ -690,9 +690,9 @@ namespace Network
                         _listMsgToParent.Add(netEvent);
                     }
                 }
-                catch (ObjectDisposedException obj)
+                catch (ObjectDisposedException ex)
                 {
-                    LogDebug(obj.ToString());
+                    LogDebug(ex.ToString());
                 }
                 catch (Exception e)
                 {
@@ -727,9 +727,9 @@ namespace Network
                         _listMsgToParent.Add(netEvent);
                     }
                 }
-                catch (ObjectDisposedException obj)
+                catch (ObjectDisposedException ex)
                 {
-                    LogDebug(obj.ToString());
+                    LogDebug(ex.ToString());
                 }
                 catch (Exception e)
                 {
@@ -788,9 +788,9 @@ namespace Network
                         _listMsgToParent.Add(netEvent);
                     }
                 }
-                catch (ObjectDisposedException obj)
+                catch (ObjectDisposedException ex)
                 {
-                    LogDebug(obj.ToString());
+                    LogDebug(ex.ToString());
                 }
                 catch (Exception e)
                 {
@@ -840,9 +840,9 @@ namespace Network
                         _listMsgToParent.Add(netEvent);
                     }
                 }
-                catch (ObjectDisposedException obj)
+                catch (ObjectDisposedException ex)
                 {
-                    LogDebug(obj.ToString());
+                    LogDebug(ex.ToString());
                 }
                 catch (Exception e)
                 {
