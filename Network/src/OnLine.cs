@@ -166,7 +166,7 @@ namespace Network
 
         private DateTime _lastLogTime = DateTime.MinValue;
 
-        private Common.SysConfigParam.Language_Tpye _langauge;
+        private Common.SysConfigParam.Language_Tpye _language;
 
         //构造
         public OnLine(string strIP, object parent, bool bStart = true, Common.SysConfigParam.Language_Tpye language = default(Common.SysConfigParam.Language_Tpye))
@@ -176,7 +176,7 @@ namespace Network
             _onlineIndex = SOCKET_ID++;
             _IP = strIP;
             _parent = parent;
-            _langauge = language;
+            _language = language;
             LogNetwork.GetInstance().InitLog(LogFile.GetInstance().LogFileName + "NetWork");
             // With bStart false, nothing connects until Start is called, so a subclass constructor
             // can set fields such as _port first.
@@ -257,7 +257,7 @@ namespace Network
         {
             try
             {
-                Common.BTS.RefreshLanguage(_langauge, null);
+                Common.BTS.RefreshLanguage(_language, null);
 
                 // Short delay before the first connect attempt.
                 System.Threading.Thread.Sleep(100);
@@ -560,7 +560,7 @@ namespace Network
         {
             try
             {
-                Common.BTS.RefreshLanguage(_langauge, null);
+                Common.BTS.RefreshLanguage(_language, null);
 
                 do
                 {

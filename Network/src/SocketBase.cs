@@ -43,7 +43,7 @@ namespace Network
 
         private Dictionary<Socket, Thread> _dicSocketThread = new Dictionary<Socket, Thread>();
         private Dictionary<Socket, Thread> _dicSocketThreadSend = new Dictionary<Socket, Thread>();
-        private Dictionary<Socket, List<PacketFC>> _dicSocketListPakcet = new Dictionary<Socket, List<PacketFC>>();
+        private Dictionary<Socket, List<PacketFC>> _dicSocketListPacket = new Dictionary<Socket, List<PacketFC>>();
         private Dictionary<Socket, object> _dicSocketObject = new Dictionary<Socket, object>();
 
         public SocketBase(string port)
@@ -113,9 +113,9 @@ namespace Network
                     _dicSocketThreadSend[so].Abort();
                     _dicSocketThreadSend.Remove(so);
                 }
-                if (_dicSocketListPakcet.ContainsKey(so))
+                if (_dicSocketListPacket.ContainsKey(so))
                 {
-                    _dicSocketListPakcet.Remove(so);
+                    _dicSocketListPacket.Remove(so);
                 }
                 if (_dicSocketObject.ContainsKey(so))
                 {
@@ -216,7 +216,7 @@ namespace Network
                     sendThread.IsBackground = true;
                     _dicSocketThreadSend[tsSocket] = sendThread;
                     _dicSocketObject[tsSocket] = new object();
-                    _dicSocketListPakcet[tsSocket] = new List<PacketFC>();
+                    _dicSocketListPacket[tsSocket] = new List<PacketFC>();
                     sendThread.Start(tsSocket);
                 }
 
@@ -248,9 +248,9 @@ namespace Network
                     listLock = _dicSocketObject[tsSocket];
                 }
                 List<PacketFC> _ListRecPacket = null;
-                lock (_dicSocketListPakcet)
+                lock (_dicSocketListPacket)
                 {
-                    _ListRecPacket = _dicSocketListPakcet[tsSocket];
+                    _ListRecPacket = _dicSocketListPacket[tsSocket];
                 }
                 while (true)
                 {
@@ -296,9 +296,9 @@ namespace Network
                 {
                     ob = _dicSocketObject[so];
                 }
-                lock (_dicSocketListPakcet)
+                lock (_dicSocketListPacket)
                 {
-                    listPacket = _dicSocketListPakcet[so];
+                    listPacket = _dicSocketListPacket[so];
                 }
                 lock (ob)
                 {
@@ -327,7 +327,7 @@ namespace Network
             {
                 // copies taken before any socket closes: each socket's receive thread removes it from the tables once it is closed
                 List<KeyValuePair<Socket, Thread>> threads = new List<KeyValuePair<Socket, Thread>>(_dicSocketThread);
-                foreach (KeyValuePair<Socket, List<PacketFC>> kvp in new List<KeyValuePair<Socket, List<PacketFC>>>(_dicSocketListPakcet))
+                foreach (KeyValuePair<Socket, List<PacketFC>> kvp in new List<KeyValuePair<Socket, List<PacketFC>>>(_dicSocketListPacket))
                 {
                     System.Net.Sockets.Socket so = kvp.Key;
                     if (so != null)
@@ -386,7 +386,7 @@ namespace Network
         private string _port = "8001";
         private System.Threading.Thread _threadRecv;
         private System.Net.Sockets.UdpClient _Client;
-        private IPEndPoint _RemtePoint;
+        private IPEndPoint _RemotePoint;
         public Action<SocketUdpBase> CloseSocket;
         private byte[] _dataBuffer = new byte[0x1000];
 
@@ -415,7 +415,7 @@ namespace Network
             try
             {
                 _Client = new UdpClient();
-                _RemtePoint = new IPEndPoint(IPAddress.Parse(_IP), int.Parse(_port));
+                _RemotePoint = new IPEndPoint(IPAddress.Parse(_IP), int.Parse(_port));
                 _threadRecv = new Thread(RecvDataThread);
                 _threadRecv.IsBackground = true;
                 _threadRecv.Start();
@@ -435,7 +435,7 @@ namespace Network
                 {
                     try
                     {
-                        _dataBuffer = _Client.Receive(ref _RemtePoint);
+                        _dataBuffer = _Client.Receive(ref _RemotePoint);
                         RecvData(_dataBuffer, _dataBuffer.Length);
                     }
                     catch (Exception ex)
@@ -464,9 +464,9 @@ namespace Network
             try
             {
                 byte[] dataBuffer = data.ToArray();
-                if (_RemtePoint != null)
+                if (_RemotePoint != null)
                 {
-                    _Client.Send(dataBuffer, dataBuffer.Length, _RemtePoint);
+                    _Client.Send(dataBuffer, dataBuffer.Length, _RemotePoint);
                 }
 
             }
