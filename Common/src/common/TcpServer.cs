@@ -94,17 +94,17 @@ namespace Common
         {
             get
             {
-                string text = string.Empty;
+                string ipsAndPort = string.Empty;
                 foreach (TcpClient tcpClient in clients)
                 {
-                    text += tcpClient.Client.RemoteEndPoint.ToString().Split(new char[]
+                    ipsAndPort += tcpClient.Client.RemoteEndPoint.ToString().Split(new char[]
                     {
                         ':'
                     })[0];
-                    text += " ";
+                    ipsAndPort += " ";
                 }
-                text += port.ToString();
-                return text;
+                ipsAndPort += port.ToString();
+                return ipsAndPort;
             }
         }
 
@@ -128,16 +128,16 @@ namespace Common
         private void DoAcceptTcpclient(IAsyncResult State)
         {
             var tcpListener = (TcpListener)State.AsyncState;
-            var item = tcpListener.EndAcceptTcpClient(State);
+            var tcpClient = tcpListener.EndAcceptTcpClient(State);
             lock (clients)
             {
-                clients.Add(item);
+                clients.Add(tcpClient);
             }
             var thread = new Thread(new ParameterizedThreadStart(printReceiveMsg))
             {
                 IsBackground = true
             };
-            thread.Start(item);
+            thread.Start(tcpClient);
             tcpListener.BeginAcceptTcpClient(DoAcceptTcpclient, tcpListener);
         }
 
@@ -230,17 +230,17 @@ namespace Common
         /// <summary>
         /// A heartbeat is a frame whose first three bytes are 170, 85 and 255.
         /// </summary>
-        private bool HeartRecv(byte[] result)
+        private bool HeartRecv(byte[] frame)
         {
-            if (result[0] != byte.Parse("170"))
+            if (frame[0] != byte.Parse("170"))
             {
                 return false;
             }
-            if (result[1] != byte.Parse("85"))
+            if (frame[1] != byte.Parse("85"))
             {
                 return false;
             }
-            if (result[2] != byte.Parse("255"))
+            if (frame[2] != byte.Parse("255"))
             {
                 return false;
             }
@@ -304,11 +304,11 @@ namespace Common
                 {
                     snapshot = clients.ToList();
                 }
-                foreach (var item in snapshot)
+                foreach (var client in snapshot)
                 {
-                    if (item.Client.Connected)
+                    if (client.Client.Connected)
                     {
-                        stream = item.GetStream();
+                        stream = client.GetStream();
                         var msg = obj as byte[];
                         if (stream == null)
                         {
@@ -366,12 +366,12 @@ namespace Common
         {
             try
             {
-                string text = DecodedData(listBuf);
-                if (text.Length < 0)
+                string decoded = DecodedData(listBuf);
+                if (decoded.Length < 0)
                 {
                     return 1;
                 }
-                if (!text.Contains("#\r\n"))
+                if (!decoded.Contains("#\r\n"))
                 {
                     return 2;
                 }
