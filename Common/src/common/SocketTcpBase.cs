@@ -258,14 +258,14 @@ namespace Common
                 }
                 // A zero-byte send on a non-blocking socket checks whether the connection still
                 // works without sending any data.
-                Boolean blockingState = true;
+                Boolean isConnected = true;
                 Boolean wasBlocking = _Client.Client.Blocking;
                 try
                 {
                     byte[] tmp = new byte[1];
                     _Client.Client.Blocking = false;
                     _Client.Client.Send(tmp, 0, SocketFlags.None);
-                    blockingState = true;
+                    isConnected = true;
                 }
                 catch (SocketException e)
                 {
@@ -273,9 +273,9 @@ namespace Common
                     // connected but busy, so it counts as connected. Any other socket error counts
                     // as disconnected.
                     if (e.NativeErrorCode.Equals(10035))
-                        blockingState = true;
+                        isConnected = true;
                     else
-                        blockingState = false;
+                        isConnected = false;
                 }
                 finally
                 {
@@ -283,7 +283,7 @@ namespace Common
                     // their usual behaviour.
                     _Client.Client.Blocking = wasBlocking;
                 }
-                return blockingState;
+                return isConnected;
 
             }
             catch (Exception ex)
