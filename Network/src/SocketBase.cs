@@ -247,15 +247,15 @@ namespace Network
                 {
                     listLock = _dicSocketObject[tsSocket];
                 }
-                List<PacketFC> _ListRecPacket = null;
+                List<PacketFC> listPacket = null;
                 lock (_dicSocketListPacket)
                 {
-                    _ListRecPacket = _dicSocketListPacket[tsSocket];
+                    listPacket = _dicSocketListPacket[tsSocket];
                 }
                 while (true)
                 {
                     Thread.Sleep(50);
-                    SendMesToParent(listLock, _ListRecPacket, tsSocket);
+                    SendMesToParent(listLock, listPacket, tsSocket);
                 }
             }
             catch (ThreadAbortException)
