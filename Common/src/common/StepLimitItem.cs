@@ -343,7 +343,7 @@ namespace Common
 				int num = 0;
 				while (true)
 				{
-					int num2 = (num = ListCondition.FindIndex(start, (ConditionStep p) => p.JumpLine == ConditionStep.jumpType.and));
+					num = ListCondition.FindIndex(start, (ConditionStep p) => p.JumpLine == ConditionStep.jumpType.and);
 					if (num == -1)
 					{
 						break;
@@ -353,7 +353,7 @@ namespace Common
 					{
 						break;
 					}
-					list.Add(new Tuple<int, int>(num2, num3));
+					list.Add(new Tuple<int, int>(num, num3));
 					start = num3 + 1;
 				}
 				return list;
@@ -450,7 +450,7 @@ namespace Common
 				int num = 0;
 				while (true)
 				{
-					int num2 = (num = ListGARRAVEX.FindIndex(start, (DBCcndStep p) => p.JumpLine == ConditionStep.jumpType.and));
+					num = ListGARRAVEX.FindIndex(start, (DBCcndStep p) => p.JumpLine == ConditionStep.jumpType.and);
 					if (num == -1)
 					{
 						break;
@@ -460,7 +460,7 @@ namespace Common
 					{
 						break;
 					}
-					list.Add(new Tuple<int, int>(num2, num3));
+					list.Add(new Tuple<int, int>(num, num3));
 					start = num3 + 1;
 				}
 				return list;
@@ -534,7 +534,7 @@ namespace Common
 				int num = 0;
 				while (true)
 				{
-					int num2 = (num = ListSmbusCnd.FindIndex(start, (SmbusCnd p) => p.JumpLine == ConditionStep.jumpType.and));
+					num = ListSmbusCnd.FindIndex(start, (SmbusCnd p) => p.JumpLine == ConditionStep.jumpType.and);
 					if (num == -1)
 					{
 						break;
@@ -544,7 +544,7 @@ namespace Common
 					{
 						break;
 					}
-					list.Add(new Tuple<int, int>(num2, num3));
+					list.Add(new Tuple<int, int>(num, num3));
 					start = num3 + 1;
 				}
 				return list;
