@@ -225,8 +225,8 @@ namespace Common
 				{
 					return false;
 				}
-				int num = listGotoStr.FindIndex((string p) => p.Equals(item.SignalName));
-				if (num == -1)
+				int signalIndex = listGotoStr.FindIndex((string p) => p.Equals(item.SignalName));
+				if (signalIndex == -1)
 				{
 					return false;
 				}
@@ -260,7 +260,7 @@ namespace Common
 					item.BmsBusID = 17;
 				}
 				// Truncates to ushort. Lists longer than 65535 entries would wrap.
-				item.SendIndex = (ushort)num;
+				item.SendIndex = (ushort)signalIndex;
 				return true;
 			}
 			catch (Exception ex)
@@ -280,7 +280,7 @@ namespace Common
 			try
 			{
 				List<Tuple<int, int>> cndAndIndex = GetCndAndIndex();
-				List<int> list = new List<int>();
+				List<int> removeIndexes = new List<int>();
 				int count = ListCondition.Count;
 				for (int i = 0; i < count; i++)
 				{
@@ -290,20 +290,20 @@ namespace Common
 						if (conditionStep.BmsSendSignal != null && !string.IsNullOrWhiteSpace(conditionStep.BmsSendSignal.SignalName) && listStr.Contains(conditionStep.BmsSendSignal.SignalName))
 						{
 							// cndAndIndex holds inclusive [first, last] ranges of "and" groups.
-							int num = cndAndIndex.FindIndex((Tuple<int, int> p) => i >= p.Item1 && i <= p.Item2);
-							if (num == -1)
+							int groupIndex = cndAndIndex.FindIndex((Tuple<int, int> p) => i >= p.Item1 && i <= p.Item2);
+							if (groupIndex == -1)
 							{
-								if (!list.Contains(i))
+								if (!removeIndexes.Contains(i))
 								{
-									list.Add(i);
+									removeIndexes.Add(i);
 								}
 								continue;
 							}
-							for (int j = cndAndIndex[num].Item1; j <= cndAndIndex[num].Item2; j++)
+							for (int j = cndAndIndex[groupIndex].Item1; j <= cndAndIndex[groupIndex].Item2; j++)
 							{
-								if (!list.Contains(j))
+								if (!removeIndexes.Contains(j))
 								{
-									list.Add(j);
+									removeIndexes.Add(j);
 								}
 							}
 						}
@@ -311,11 +311,11 @@ namespace Common
 				}
 				// Sorting and then removing from the highest index down keeps the earlier indices
 				// valid while the list shrinks.
-				list.Sort();
-				count = list.Count;
-				for (int num3 = count - 1; num3 >= 0; num3--)
+				removeIndexes.Sort();
+				count = removeIndexes.Count;
+				for (int pos = count - 1; pos >= 0; pos--)
 				{
-					ListCondition.RemoveAt(list[num3]);
+					ListCondition.RemoveAt(removeIndexes[pos]);
 				}
 			}
 			catch (Exception ex)
@@ -340,21 +340,21 @@ namespace Common
 					return list;
 				}
 				int start = 0;
-				int num = 0;
+				int first = 0;
 				while (true)
 				{
-					num = ListCondition.FindIndex(start, (ConditionStep p) => p.JumpLine == ConditionStep.jumpType.and);
-					if (num == -1)
+					first = ListCondition.FindIndex(start, (ConditionStep p) => p.JumpLine == ConditionStep.jumpType.and);
+					if (first == -1)
 					{
 						break;
 					}
-					int num3 = ListCondition.FindIndex(num + 1, (ConditionStep p) => p.JumpLine != ConditionStep.jumpType.and);
-					if (num3 == -1)
+					int last = ListCondition.FindIndex(first + 1, (ConditionStep p) => p.JumpLine != ConditionStep.jumpType.and);
+					if (last == -1)
 					{
 						break;
 					}
-					list.Add(new Tuple<int, int>(num, num3));
-					start = num3 + 1;
+					list.Add(new Tuple<int, int>(first, last));
+					start = last + 1;
 				}
 				return list;
 			}
@@ -374,30 +374,30 @@ namespace Common
 			try
 			{
 				List<Tuple<int, int>> garravexCndAndIndex = GetGarravexCndAndIndex();
-				List<int> list = new List<int>();
+				List<int> removeIndexes = new List<int>();
 				int count = ListGARRAVEX.Count;
 				for (int i = 0; i < count; i++)
 				{
-					int num = 0;
+					int groupIndex = 0;
 					DBCcndStep dBCcndStep = ListGARRAVEX[i];
 					// A null DBCsignal is never contained in the list, so such entries are always
 					// removed.
 					if (!listStr.Contains(dBCcndStep.DBCsignal))
 					{
-						num = garravexCndAndIndex.FindIndex((Tuple<int, int> p) => i >= p.Item1 && i <= p.Item2);
-						if (num == -1)
+						groupIndex = garravexCndAndIndex.FindIndex((Tuple<int, int> p) => i >= p.Item1 && i <= p.Item2);
+						if (groupIndex == -1)
 						{
-							if (!list.Contains(i))
+							if (!removeIndexes.Contains(i))
 							{
-								list.Add(i);
+								removeIndexes.Add(i);
 							}
 							continue;
 						}
-						for (int j = garravexCndAndIndex[num].Item1; j <= garravexCndAndIndex[num].Item2; j++)
+						for (int j = garravexCndAndIndex[groupIndex].Item1; j <= garravexCndAndIndex[groupIndex].Item2; j++)
 						{
-							if (!list.Contains(j))
+							if (!removeIndexes.Contains(j))
 							{
-								list.Add(j);
+								removeIndexes.Add(j);
 							}
 						}
 					}
@@ -405,30 +405,30 @@ namespace Common
 					{
 						if (dBCcndStep.BmsSendSignal != null && !string.IsNullOrWhiteSpace(dBCcndStep.BmsSendSignal.SignalName) && listStr.Contains(dBCcndStep.BmsSendSignal.SignalName))
 						{
-							num = garravexCndAndIndex.FindIndex((Tuple<int, int> p) => i >= p.Item1 && i <= p.Item2);
-							if (num == -1)
+							groupIndex = garravexCndAndIndex.FindIndex((Tuple<int, int> p) => i >= p.Item1 && i <= p.Item2);
+							if (groupIndex == -1)
 							{
-								if (!list.Contains(i))
+								if (!removeIndexes.Contains(i))
 								{
-									list.Add(i);
+									removeIndexes.Add(i);
 								}
 								continue;
 							}
-							for (int k = garravexCndAndIndex[num].Item1; k <= garravexCndAndIndex[num].Item2; k++)
+							for (int k = garravexCndAndIndex[groupIndex].Item1; k <= garravexCndAndIndex[groupIndex].Item2; k++)
 							{
-								if (!list.Contains(k))
+								if (!removeIndexes.Contains(k))
 								{
-									list.Add(k);
+									removeIndexes.Add(k);
 								}
 							}
 						}
 					}
 				}
-				list.Sort();
-				count = list.Count;
-				for (int num3 = count - 1; num3 >= 0; num3--)
+				removeIndexes.Sort();
+				count = removeIndexes.Count;
+				for (int pos = count - 1; pos >= 0; pos--)
 				{
-					ListGARRAVEX.RemoveAt(list[num3]);
+					ListGARRAVEX.RemoveAt(removeIndexes[pos]);
 				}
 			}
 			catch (Exception ex)
@@ -447,21 +447,21 @@ namespace Common
 					return list;
 				}
 				int start = 0;
-				int num = 0;
+				int first = 0;
 				while (true)
 				{
-					num = ListGARRAVEX.FindIndex(start, (DBCcndStep p) => p.JumpLine == ConditionStep.jumpType.and);
-					if (num == -1)
+					first = ListGARRAVEX.FindIndex(start, (DBCcndStep p) => p.JumpLine == ConditionStep.jumpType.and);
+					if (first == -1)
 					{
 						break;
 					}
-					int num3 = ListGARRAVEX.FindIndex(num + 1, (DBCcndStep p) => p.JumpLine != ConditionStep.jumpType.and);
-					if (num3 == -1)
+					int last = ListGARRAVEX.FindIndex(first + 1, (DBCcndStep p) => p.JumpLine != ConditionStep.jumpType.and);
+					if (last == -1)
 					{
 						break;
 					}
-					list.Add(new Tuple<int, int>(num, num3));
-					start = num3 + 1;
+					list.Add(new Tuple<int, int>(first, last));
+					start = last + 1;
 				}
 				return list;
 			}
@@ -480,7 +480,7 @@ namespace Common
 			try
 			{
 				List<Tuple<int, int>> smbusCndAndIndex = GetSmbusCndAndIndex();
-				List<int> list = new List<int>();
+				List<int> removeIndexes = new List<int>();
 				int count = ListSmbusCnd.Count;
 				for (int i = 0; i < count; i++)
 				{
@@ -489,30 +489,30 @@ namespace Common
 					{
 						if (smbusCnd.BmsSendSignal != null && !string.IsNullOrWhiteSpace(smbusCnd.BmsSendSignal.SignalName) && listStr.Contains(smbusCnd.BmsSendSignal.SignalName))
 						{
-							int num = smbusCndAndIndex.FindIndex((Tuple<int, int> p) => i >= p.Item1 && i <= p.Item2);
-							if (num == -1)
+							int groupIndex = smbusCndAndIndex.FindIndex((Tuple<int, int> p) => i >= p.Item1 && i <= p.Item2);
+							if (groupIndex == -1)
 							{
-								if (!list.Contains(i))
+								if (!removeIndexes.Contains(i))
 								{
-									list.Add(i);
+									removeIndexes.Add(i);
 								}
 								continue;
 							}
-							for (int j = smbusCndAndIndex[num].Item1; j <= smbusCndAndIndex[num].Item2; j++)
+							for (int j = smbusCndAndIndex[groupIndex].Item1; j <= smbusCndAndIndex[groupIndex].Item2; j++)
 							{
-								if (!list.Contains(j))
+								if (!removeIndexes.Contains(j))
 								{
-									list.Add(j);
+									removeIndexes.Add(j);
 								}
 							}
 						}
 					}
 				}
-				list.Sort();
-				count = list.Count;
-				for (int num3 = count - 1; num3 >= 0; num3--)
+				removeIndexes.Sort();
+				count = removeIndexes.Count;
+				for (int pos = count - 1; pos >= 0; pos--)
 				{
-					ListSmbusCnd.RemoveAt(list[num3]);
+					ListSmbusCnd.RemoveAt(removeIndexes[pos]);
 				}
 			}
 			catch (Exception ex)
@@ -531,21 +531,21 @@ namespace Common
 					return list;
 				}
 				int start = 0;
-				int num = 0;
+				int first = 0;
 				while (true)
 				{
-					num = ListSmbusCnd.FindIndex(start, (SmbusCnd p) => p.JumpLine == ConditionStep.jumpType.and);
-					if (num == -1)
+					first = ListSmbusCnd.FindIndex(start, (SmbusCnd p) => p.JumpLine == ConditionStep.jumpType.and);
+					if (first == -1)
 					{
 						break;
 					}
-					int num3 = ListSmbusCnd.FindIndex(num + 1, (SmbusCnd p) => p.JumpLine != ConditionStep.jumpType.and);
-					if (num3 == -1)
+					int last = ListSmbusCnd.FindIndex(first + 1, (SmbusCnd p) => p.JumpLine != ConditionStep.jumpType.and);
+					if (last == -1)
 					{
 						break;
 					}
-					list.Add(new Tuple<int, int>(num, num3));
-					start = num3 + 1;
+					list.Add(new Tuple<int, int>(first, last));
+					start = last + 1;
 				}
 				return list;
 			}
@@ -602,32 +602,32 @@ namespace Common
 		{
 			try
 			{
-				int num = 0;
+				int count = 0;
 				if (ListCondition != null && ListCondition.Count > 0)
 				{
-					List<ConditionStep> list = ListCondition.FindAll((ConditionStep p) => p.ConditionType == ConditionStep.type.AdapterParamSet).ToList();
-					if (list != null)
+					List<ConditionStep> conditions = ListCondition.FindAll((ConditionStep p) => p.ConditionType == ConditionStep.type.AdapterParamSet).ToList();
+					if (conditions != null)
 					{
-						num += list.Count();
+						count += conditions.Count();
 					}
 				}
 				if (ListGARRAVEX != null && ListGARRAVEX.Count > 0)
 				{
-					List<DBCcndStep> list2 = ListGARRAVEX.FindAll((DBCcndStep p) => p.ConditionType == ConditionStep.type.AdapterParamSet).ToList();
-					if (list2 != null)
+					List<DBCcndStep> garravexConditions = ListGARRAVEX.FindAll((DBCcndStep p) => p.ConditionType == ConditionStep.type.AdapterParamSet).ToList();
+					if (garravexConditions != null)
 					{
-						num += list2.Count();
+						count += garravexConditions.Count();
 					}
 				}
 				if (ListSmbusCnd != null && ListSmbusCnd.Count > 0)
 				{
-					List<SmbusCnd> list3 = ListSmbusCnd.FindAll((SmbusCnd p) => p.ConditionType == ConditionStep.type.AdapterParamSet).ToList();
-					if (list3 != null)
+					List<SmbusCnd> smbusConditions = ListSmbusCnd.FindAll((SmbusCnd p) => p.ConditionType == ConditionStep.type.AdapterParamSet).ToList();
+					if (smbusConditions != null)
 					{
-						num += list3.Count();
+						count += smbusConditions.Count();
 					}
 				}
-				return num;
+				return count;
 			}
 			catch (Exception ex)
 			{
