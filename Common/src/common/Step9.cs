@@ -1250,12 +1250,12 @@ namespace Common
                 for (int i = 0; i < (int)item.dwPulseCount; ++i)
                 {
                     st_PulsePrm.st_PulseProfile orgPulse = item.pulseProfile[i];
-                    PulseSegment9 temp = new PulseSegment9();
+                    PulseSegment9 segment = new PulseSegment9();
                     ParamValueBase value;
                     ParamValueBase.TryParse(GetVarParamFromNjob(dicIdVar, orgPulse.dwfValueID, orgPulse.bfValueType), orgPulse.fValue,
                           TALVABEX.BTS.GetUnitType(pulse.PulseMode, false), out value);
-                    temp.Mode = value;
-                    temp.Width = TryParseTimeNS(orgPulse.tmTime).ToString();
+                    segment.Mode = value;
+                    segment.Width = TryParseTimeNS(orgPulse.tmTime).ToString();
                     // Mask bits 0x1/0x2/0x4/0x8/0x40 mark voltage upper/lower, current upper/lower
                     // and cut-off voltage. They must match the export bits.
                     if ((orgPulse.dwPrtPrmMask & 0x1) != 0)
@@ -1263,37 +1263,37 @@ namespace Common
                         ParamValueBase vol;
                         ParamValueBase.TryParse(GetVarParamFromNjob(dicIdVar, orgPulse.dwfPrtVoltUpperID, orgPulse.bfPrtVoltUpperType), orgPulse.fPrtVoltUpper,
                             Unit.type.volt, out vol);
-                        temp.VoltH = vol;
+                        segment.VoltH = vol;
                     }
                     if ((orgPulse.dwPrtPrmMask & 0x2) != 0)
                     {
                         ParamValueBase vol;
                         ParamValueBase.TryParse(GetVarParamFromNjob(dicIdVar, orgPulse.dwfPrtVoltLowerID, orgPulse.bfPrtVoltLowerType), orgPulse.fPrtVoltLower,
                             Unit.type.volt, out vol);
-                        temp.VoltL = vol;
+                        segment.VoltL = vol;
                     }
                     if ((orgPulse.dwPrtPrmMask & 0x4) != 0)
                     {
                         ParamValueBase curr;
                         ParamValueBase.TryParse(GetVarParamFromNjob(dicIdVar, orgPulse.dwfPrtCurrUpperID, orgPulse.bfPrtCurrUpperType), orgPulse.fPrtCurrUpper,
                             Unit.UnitIndex.mA, out curr);
-                        temp.Upper = curr;
+                        segment.Upper = curr;
                     }
                     if ((orgPulse.dwPrtPrmMask & 0x8) != 0)
                     {
                         ParamValueBase curr;
                         ParamValueBase.TryParse(GetVarParamFromNjob(dicIdVar, orgPulse.dwfPrtCurrLowerID, orgPulse.bfPrtCurrLowerType), orgPulse.fPrtCurrLower,
                             Unit.UnitIndex.mA, out curr);
-                        temp.Lower = curr;
+                        segment.Lower = curr;
                     }
                     if ((orgPulse.dwPrtPrmMask & 0x40) != 0)
                     {
                         ParamValueBase vol;
                         ParamValueBase.TryParse(GetVarParamFromNjob(dicIdVar, orgPulse.dwfCndVoltID, orgPulse.bfCndVoltType), orgPulse.fCndVolt,
                             Unit.type.volt, out vol);
-                        temp.CutoffVolt = vol;
+                        segment.CutoffVolt = vol;
                     }
-                    pulse.ListPulseItem.Add(temp);
+                    pulse.ListPulseItem.Add(segment);
                 }
             }
             catch (Exception ex)
@@ -2287,38 +2287,38 @@ namespace Common
                     {
                         break;
                     }
-                    PulseSegment9 temp1 = pulse.ListPulseItem[i];
-                    temp1.Mode.Convert(TALVABEX.BTS.GetUnitType(pulse.PulseMode, false), ref item.pulseProfile[i].bfValueType, ref item.pulseProfile[i].dwfValueID, ref item.pulseProfile[i].fValue);
-                    SetTimeNS(temp1.Width, ref item.pulseProfile[i].tmTime);
+                    PulseSegment9 segment = pulse.ListPulseItem[i];
+                    segment.Mode.Convert(TALVABEX.BTS.GetUnitType(pulse.PulseMode, false), ref item.pulseProfile[i].bfValueType, ref item.pulseProfile[i].dwfValueID, ref item.pulseProfile[i].fValue);
+                    SetTimeNS(segment.Width, ref item.pulseProfile[i].tmTime);
                     item.pulseProfile[i].dwPrtPrmMask = 0;
-                    if (temp1.VoltH.HasValue())
+                    if (segment.VoltH.HasValue())
                     {
                         item.pulseProfile[i].dwPrtPrmMask |= 0x1;
-                        temp1.VoltH.Convert(Unit.type.volt, ref item.pulseProfile[i].bfPrtVoltUpperType,
+                        segment.VoltH.Convert(Unit.type.volt, ref item.pulseProfile[i].bfPrtVoltUpperType,
                             ref item.pulseProfile[i].dwfPrtVoltUpperID, ref item.pulseProfile[i].fPrtVoltUpper);
                     }
-                    if (temp1.VoltL.HasValue())
+                    if (segment.VoltL.HasValue())
                     {
                         item.pulseProfile[i].dwPrtPrmMask |= 0x2;
-                        temp1.VoltL.Convert(Unit.type.volt, ref item.pulseProfile[i].bfPrtVoltLowerType,
+                        segment.VoltL.Convert(Unit.type.volt, ref item.pulseProfile[i].bfPrtVoltLowerType,
                             ref item.pulseProfile[i].dwfPrtVoltLowerID, ref item.pulseProfile[i].fPrtVoltLower);
                     }
-                    if (temp1.Upper.HasValue())
+                    if (segment.Upper.HasValue())
                     {
                         item.pulseProfile[i].dwPrtPrmMask |= 0x04;
-                        temp1.Upper.Convert(Unit.UnitIndex.mA, ref item.pulseProfile[i].bfPrtCurrUpperType,
+                        segment.Upper.Convert(Unit.UnitIndex.mA, ref item.pulseProfile[i].bfPrtCurrUpperType,
                             ref item.pulseProfile[i].dwfPrtCurrUpperID, ref item.pulseProfile[i].fPrtCurrUpper);
                     }
-                    if (temp1.Lower.HasValue())
+                    if (segment.Lower.HasValue())
                     {
                         item.pulseProfile[i].dwPrtPrmMask |= 0x8;
-                        temp1.Lower.Convert(Unit.UnitIndex.mA, ref item.pulseProfile[i].bfPrtCurrLowerType,
+                        segment.Lower.Convert(Unit.UnitIndex.mA, ref item.pulseProfile[i].bfPrtCurrLowerType,
                             ref item.pulseProfile[i].dwfPrtCurrLowerID, ref item.pulseProfile[i].fPrtCurrLower);
                     }
-                    if (temp1.CutoffVolt.HasValue())
+                    if (segment.CutoffVolt.HasValue())
                     {
                         item.pulseProfile[i].dwPrtPrmMask |= 0x40;
-                        temp1.CutoffVolt.Convert(Unit.type.volt, ref item.pulseProfile[i].bfCndVoltType,
+                        segment.CutoffVolt.Convert(Unit.type.volt, ref item.pulseProfile[i].bfCndVoltType,
                             ref item.pulseProfile[i].dwfCndVoltID, ref item.pulseProfile[i].fCndVolt);
                     }
                 }
@@ -2350,15 +2350,15 @@ namespace Common
                     // PulseCurr2 in the model.
                     double origSpecCap = SystemUnit.ToDisplayValue(njob.TestInfoo.fSpecCap,
                         Unit.UnitIndex.mAh);
-                    double v1, v2;
-                    double.TryParse(dcr.PulseRate1, out v1);
-                    double.TryParse(dcr.PulseRate2, out v2);
-                    double x1 = origSpecCap*v1;
-                    double x2 = origSpecCap*v2;
+                    double rate1, rate2;
+                    double.TryParse(dcr.PulseRate1, out rate1);
+                    double.TryParse(dcr.PulseRate2, out rate2);
+                    double curr1 = origSpecCap*rate1;
+                    double curr2 = origSpecCap*rate2;
                     dcr.PulseCurr1 = new ParamValueBase();
-                    dcr.PulseCurr1.SetValue(x1, Unit.UnitIndex.mA);
+                    dcr.PulseCurr1.SetValue(curr1, Unit.UnitIndex.mA);
                     dcr.PulseCurr2 = new ParamValueBase();
-                    dcr.PulseCurr2.SetValue(x2, Unit.UnitIndex.mA);
+                    dcr.PulseCurr2.SetValue(curr2, Unit.UnitIndex.mA);
                     dcr.PulseCurr1.Convert(TALVABEX.BTS.GetUnitType(dcr.Mode),
                         ref item.bDCRCurr1Type, ref item.dwDCRCurr1ID, ref item.fDCRCurr1);
                     dcr.PulseCurr2.Convert(TALVABEX.BTS.GetUnitType(dcr.Mode),
@@ -2393,16 +2393,16 @@ namespace Common
                 item.nPeriod = temp;
                 uint.TryParse(sim.CycleCount, out temp);
                 item.nCycCnt = temp;
-                float temp1;
-                float.TryParse(sim.Factor, out temp1);
-                item.fFactor = temp1;
-                float.TryParse(sim.Offset, out temp1);
-                item.fOffset = temp1;
+                float floatValue;
+                float.TryParse(sim.Factor, out floatValue);
+                item.fFactor = floatValue;
+                float.TryParse(sim.Offset, out floatValue);
+                item.fOffset = floatValue;
                 List<float> listTmp = new List<float>();
-                foreach (var item2 in sim.ListValue)
+                foreach (var valueText in sim.ListValue)
                 {
-                    float.TryParse(item2, out temp1);
-                    listTmp.Add(temp1);
+                    float.TryParse(valueText, out floatValue);
+                    listTmp.Add(floatValue);
                 }
                 float[] vTmp = listTmp.ToArray();
                 // Sim data is keyed by CRC, so identical data sets are stored once and shared
