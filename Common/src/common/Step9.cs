@@ -447,8 +447,7 @@ namespace Common
             var listTuple = new List<Tuple<int, int>>();
             foreach (var item in listTree)
             {
-                var t = GetNestedCount(item.Nodes);
-                listTuple.Add(t);
+                listTuple.Add(GetNestedCount(item.Nodes));
             }
 
             int maxId = 0;
@@ -650,8 +649,7 @@ namespace Common
                     // is set.
                     if (item.m_vcStopParamS.m_vcStopCondParam[j] != null && item.IsEnableStopCondPrmBit(j))
                     {
-                        CutoffValueItem cutItem = ChangeCutoff(item.m_vcStopParamS.m_vcStopCondParam[j], dicIdVar);
-                        stepItem.Cutoff.ListCutoff.Add(cutItem);
+                        stepItem.Cutoff.ListCutoff.Add(ChangeCutoff(item.m_vcStopParamS.m_vcStopCondParam[j], dicIdVar));
                     }
                 }
 
@@ -1170,8 +1168,7 @@ namespace Common
                 }
                 // Stored as "name=description" so that the export side can split on '=' and take
                 // the name part back.
-                string str = varName + "=" + varDescription;
-                stepValue.ExtraAction = str;
+                stepValue.ExtraAction = varName + "=" + varDescription;
             }
             return stepValue;
         }
@@ -1421,8 +1418,7 @@ namespace Common
                 List<StopCondParam> listCutItem = new List<StopCondParam>();
                 for (int j = 0; j < item.Cutoff.ListCutoff.Count; j++)
                 {
-                    StopCondParam stepValue = ChangeCutoff(item.Cutoff.ListCutoff[j], dicVarItem);
-                    listCutItem.Add(stepValue);
+                    listCutItem.Add(ChangeCutoff(item.Cutoff.ListCutoff[j], dicVarItem));
                 }
                 for (int j = 0; j < listCutItem.Count; j++)
                 {
@@ -1552,8 +1548,7 @@ namespace Common
                 return;
             }
             njob.StepInfoo.m_ConstomVarS.m_vcConstomVar = new List<ConstomVar>();
-            List<VarItem> listCutom = new List<VarItem>();
-            listCutom = ListCutom;
+            List<VarItem> listCutom = ListCutom;
             int len = listCutom.Count;
             uint iCusVarStartPos = 0; //记录自定义变量的第一个变量在记录空间中的起始偏移量（start from zero）
             for (int i = 0; i < len; ++i)
