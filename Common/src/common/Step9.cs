@@ -237,7 +237,7 @@ namespace Common
             // Item1 is the step ID of the deepest outer cycle and Item2 its nesting depth. More
             // than 4 levels is an error.
             Tuple<int, int> itemId = GetNestedCount(listTree);
-            if (itemId.Item2 > 4)
+            if (itemId.Item2 > (int)TALVABEX.BTS.ConstValue.MaxNestDepthInStep)
             {
                 StepErr stepCountErr = new StepErr();
                 stepCountErr.Error = Resource.Resource.cycleNestedCountErr;
@@ -1255,35 +1255,35 @@ namespace Common
                     segment.Width = TryParseTimeNS(orgPulse.tmTime).ToString();
                     // Mask bits 0x1/0x2/0x4/0x8/0x40 mark voltage upper/lower, current upper/lower
                     // and cut-off voltage. They must match the export bits.
-                    if ((orgPulse.dwPrtPrmMask & 0x1) != 0)
+                    if ((orgPulse.dwPrtPrmMask & (UInt64)st_PulsePrm.EnumPulsePrtMask.eMask_PrtVoltUpper) != 0)
                     {
                         ParamValueBase vol;
                         ParamValueBase.TryParse(GetVarParamFromNjob(dicIdVar, orgPulse.dwfPrtVoltUpperID, orgPulse.bfPrtVoltUpperType), orgPulse.fPrtVoltUpper,
                             Unit.type.volt, out vol);
                         segment.VoltH = vol;
                     }
-                    if ((orgPulse.dwPrtPrmMask & 0x2) != 0)
+                    if ((orgPulse.dwPrtPrmMask & (UInt64)st_PulsePrm.EnumPulsePrtMask.eMask_PrtVoltLower) != 0)
                     {
                         ParamValueBase vol;
                         ParamValueBase.TryParse(GetVarParamFromNjob(dicIdVar, orgPulse.dwfPrtVoltLowerID, orgPulse.bfPrtVoltLowerType), orgPulse.fPrtVoltLower,
                             Unit.type.volt, out vol);
                         segment.VoltL = vol;
                     }
-                    if ((orgPulse.dwPrtPrmMask & 0x4) != 0)
+                    if ((orgPulse.dwPrtPrmMask & (UInt64)st_PulsePrm.EnumPulsePrtMask.eMask_PrtCurrUpper) != 0)
                     {
                         ParamValueBase curr;
                         ParamValueBase.TryParse(GetVarParamFromNjob(dicIdVar, orgPulse.dwfPrtCurrUpperID, orgPulse.bfPrtCurrUpperType), orgPulse.fPrtCurrUpper,
                             Unit.UnitIndex.mA, out curr);
                         segment.Upper = curr;
                     }
-                    if ((orgPulse.dwPrtPrmMask & 0x8) != 0)
+                    if ((orgPulse.dwPrtPrmMask & (UInt64)st_PulsePrm.EnumPulsePrtMask.eMask_PrtCurrLower) != 0)
                     {
                         ParamValueBase curr;
                         ParamValueBase.TryParse(GetVarParamFromNjob(dicIdVar, orgPulse.dwfPrtCurrLowerID, orgPulse.bfPrtCurrLowerType), orgPulse.fPrtCurrLower,
                             Unit.UnitIndex.mA, out curr);
                         segment.Lower = curr;
                     }
-                    if ((orgPulse.dwPrtPrmMask & 0x40) != 0)
+                    if ((orgPulse.dwPrtPrmMask & (UInt64)st_PulsePrm.EnumPulsePrtMask.eMask_CndVolt) != 0)
                     {
                         ParamValueBase vol;
                         ParamValueBase.TryParse(GetVarParamFromNjob(dicIdVar, orgPulse.dwfCndVoltID, orgPulse.bfCndVoltType), orgPulse.fCndVolt,
@@ -2278,7 +2278,7 @@ namespace Common
                 {
                     // The file holds at most 16 pulse segments. dwPulseCount still records the
                     // full list count.
-                    if (i >= 16)
+                    if (i >= (int)TALVABEX.BTS.ConstValue.PULSE_MAX_SEG_COUN)
                     {
                         break;
                     }
@@ -2288,31 +2288,31 @@ namespace Common
                     item.pulseProfile[i].dwPrtPrmMask = 0;
                     if (segment.VoltH.HasValue())
                     {
-                        item.pulseProfile[i].dwPrtPrmMask |= 0x1;
+                        item.pulseProfile[i].dwPrtPrmMask |= (UInt64)st_PulsePrm.EnumPulsePrtMask.eMask_PrtVoltUpper;
                         segment.VoltH.Convert(Unit.type.volt, ref item.pulseProfile[i].bfPrtVoltUpperType,
                             ref item.pulseProfile[i].dwfPrtVoltUpperID, ref item.pulseProfile[i].fPrtVoltUpper);
                     }
                     if (segment.VoltL.HasValue())
                     {
-                        item.pulseProfile[i].dwPrtPrmMask |= 0x2;
+                        item.pulseProfile[i].dwPrtPrmMask |= (UInt64)st_PulsePrm.EnumPulsePrtMask.eMask_PrtVoltLower;
                         segment.VoltL.Convert(Unit.type.volt, ref item.pulseProfile[i].bfPrtVoltLowerType,
                             ref item.pulseProfile[i].dwfPrtVoltLowerID, ref item.pulseProfile[i].fPrtVoltLower);
                     }
                     if (segment.Upper.HasValue())
                     {
-                        item.pulseProfile[i].dwPrtPrmMask |= 0x04;
+                        item.pulseProfile[i].dwPrtPrmMask |= (UInt64)st_PulsePrm.EnumPulsePrtMask.eMask_PrtCurrUpper;
                         segment.Upper.Convert(Unit.UnitIndex.mA, ref item.pulseProfile[i].bfPrtCurrUpperType,
                             ref item.pulseProfile[i].dwfPrtCurrUpperID, ref item.pulseProfile[i].fPrtCurrUpper);
                     }
                     if (segment.Lower.HasValue())
                     {
-                        item.pulseProfile[i].dwPrtPrmMask |= 0x8;
+                        item.pulseProfile[i].dwPrtPrmMask |= (UInt64)st_PulsePrm.EnumPulsePrtMask.eMask_PrtCurrLower;
                         segment.Lower.Convert(Unit.UnitIndex.mA, ref item.pulseProfile[i].bfPrtCurrLowerType,
                             ref item.pulseProfile[i].dwfPrtCurrLowerID, ref item.pulseProfile[i].fPrtCurrLower);
                     }
                     if (segment.CutoffVolt.HasValue())
                     {
-                        item.pulseProfile[i].dwPrtPrmMask |= 0x40;
+                        item.pulseProfile[i].dwPrtPrmMask |= (UInt64)st_PulsePrm.EnumPulsePrtMask.eMask_CndVolt;
                         segment.CutoffVolt.Convert(Unit.type.volt, ref item.pulseProfile[i].bfCndVoltType,
                             ref item.pulseProfile[i].dwfCndVoltID, ref item.pulseProfile[i].fCndVolt);
                     }
