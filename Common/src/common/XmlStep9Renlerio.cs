@@ -127,7 +127,7 @@ namespace Common
                     {
                         foreach (XmlNode childNode in xmlAttributes.ChildNodes)
                         {
-                            XmlAttribute paramete = CheckXmlAttribute(childNode, "parameter");
+                            XmlAttribute parameter = CheckXmlAttribute(childNode, "parameter");
                             XmlAttribute value = CheckXmlAttribute(childNode, "value");
                             // The unit is optional. An empty unit string is passed on to be
                             // resolved by Unit.GetIndex.
@@ -136,9 +136,9 @@ namespace Common
                             // Attributes are applied in file order, so a later one of the same
                             // parameter can replace a set value or add another cutoff.
                             if (unit != null)
-                                ApplyStepFromAttribute(stepItem, paramete.InnerText, value.InnerText, unit.InnerText);
+                                ApplyStepFromAttribute(stepItem, parameter.InnerText, value.InnerText, unit.InnerText);
                             else
-                                ApplyStepFromAttribute(stepItem, paramete.InnerText, value.InnerText, "");
+                                ApplyStepFromAttribute(stepItem, parameter.InnerText, value.InnerText, "");
                         
                         }
                     }
@@ -151,7 +151,7 @@ namespace Common
                         foreach (XmlNode childNode in xmlVariables.ChildNodes)
                         {
                             XmlAttribute label = CheckXmlAttribute(childNode, "label");
-                            XmlAttribute _name = CheckXmlAttribute(childNode, "name");
+                            XmlAttribute name = CheckXmlAttribute(childNode, "name");
                             XmlAttribute expression = CheckXmlAttribute(childNode, "expression");
 
                             // Returns an empty string for an unknown source name after logging it
@@ -345,9 +345,9 @@ namespace Common
                 case "LC_DISCHARGEAH":
                     return "CapLastDC";
                 default:
-                    string str1 = String.Format(Resource.Resource1.ParaValueErr, str);
-                    LogFile.LogErr(str1);
-                    System.Windows.Forms.MessageBox.Show(str1, Resource.Resource.error, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    string message = String.Format(Resource.Resource1.ParaValueErr, str);
+                    LogFile.LogErr(message);
+                    System.Windows.Forms.MessageBox.Show(message, Resource.Resource.error, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     return "";
             }
         }
@@ -359,9 +359,9 @@ namespace Common
                 // 执行动作:跳转、结束、下一步、保护、并且
                 if (exec.Contains("goto"))
                 {
-                    int index90 = exec.IndexOf(":");
-                    int num = int.Parse(exec.Substring(index90 + 1));
-                    cutoffValue.Actionn = (CutoffValueItem.Action)num;
+                    int colonIndex = exec.IndexOf(":");
+                    int stepNo = int.Parse(exec.Substring(colonIndex + 1));
+                    cutoffValue.Actionn = (CutoffValueItem.Action)stepNo;
                 }
                 if (exec == "end")
                 {
@@ -404,11 +404,11 @@ namespace Common
                     default:
                         break;
                 }
-                // A parameter that is not an integer leaves num4 at 0 and ends up in the default
+                // A parameter that is not an integer leaves parameterNo at 0 and ends up in the default
                 // branch, where it is looked up as a variable name.
-                int num4 = 0;
-                int.TryParse(parameter, out num4);
-                ParameterEnum parameterEnum = (ParameterEnum)num4;
+                int parameterNo = 0;
+                int.TryParse(parameter, out parameterNo);
+                ParameterEnum parameterEnum = (ParameterEnum)parameterNo;
                 Unit.UnitIndex unitIndex = Unit.GetIndex(unit);
                 // Parameters that have a case but no assignment here, such as the record, cutoff
                 // and expression kinds, leave the cutoff's type unchanged.
@@ -503,9 +503,9 @@ namespace Common
                 }
                 else
                 {
-                    string str = String.Format(Resource.Resource1.ConditionsErr, value);
-                    LogFile.LogErr(str);
-                    System.Windows.Forms.MessageBox.Show(str, Resource.Resource.error, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    string message = String.Format(Resource.Resource1.ConditionsErr, value);
+                    LogFile.LogErr(message);
+                    System.Windows.Forms.MessageBox.Show(message, Resource.Resource.error, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 }
 
             }
