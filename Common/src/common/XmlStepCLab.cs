@@ -677,7 +677,7 @@ namespace Common
 
                 XmlNodeList nodeList = lstepInfo.ChildNodes;
                 int stepCount = 0;
-                UInt16 stepCounts = 0;
+                UInt16 throwParamCount = 0;
                 StepGlobalPrt globalPrt = new StepGlobalPrt();
                 globalPrt.ListthrowParams = new List<StepGlobalPrt.ThrowParam>();
                 foreach (XmlNode node in nodeList)
@@ -685,23 +685,23 @@ namespace Common
                     if (node.Name == STEP_INFO_MODEL)
                     {
                         //步序名称
-                        string stepNum = FirstChlNode(node, STEP_NAME_TYPE).InnerText;
+                        string stepTypeText = FirstChlNode(node, STEP_NAME_TYPE).InnerText;
                         // StepId must be an integer. A bad value throws, and the catch below ends
                         // loading of all remaining steps.
                         int iStepId = int.Parse(FirstChlNode(node, STEP_ID).InnerText);
-                        byte byStepNum = 0;
-                        if (!byte.TryParse(stepNum, out byStepNum))
+                        byte byStepType = 0;
+                        if (!byte.TryParse(stepTypeText, out byStepType))
                         {
-                            string strErr = string.Format(Resource.Resource2.LoadStepTypeErr, stepCount, stepNum) + System.Environment.NewLine;// 第{0}个工步类型{1}找不到";
+                            string strErr = string.Format(Resource.Resource2.LoadStepTypeErr, stepCount, stepTypeText) + System.Environment.NewLine;// 第{0}个工步类型{1}找不到";
                             _strErr += strErr;
                         }
                         // An unparsed or unmapped type becomes 0 and the step is skipped.
                         // stepCount still advances, so error messages number the models as they
                         // appear in the file.
-                        byStepNum = StepTypeChange(byStepNum);
-                        if (byStepNum != 0)
+                        byStepType = StepTypeChange(byStepType);
+                        if (byStepType != 0)
                         {
-                            StepItem stepItem = new StepItem((StepType.type)byStepNum);
+                            StepItem stepItem = new StepItem((StepType.type)byStepType);
 
                             // Parked END conditions need a following step to carry them. A cycle,
                             // preCycle, pause or end step reports an error here but still receives
@@ -729,9 +729,9 @@ namespace Common
                             // ones parked for the step after.
                             if (_listConditionStep.Count > 0)
                             {
-                                foreach (var item1 in _listConditionStep)
+                                foreach (var endCondition in _listConditionStep)
                                 {
-                                    stepItem.Limit.ListCondition.Add(item1);
+                                    stepItem.Limit.ListCondition.Add(endCondition);
                                 }
                                 _listConditionStep.Clear();
                             }
@@ -796,12 +796,12 @@ namespace Common
                                     if (nav.IsUploadValue)
                                     {
                                         // Upload variables are also listed in the global throw
-                                        // table. stepCounts counts them across all steps and
+                                        // table. throwParamCount counts them across all steps and
                                         // becomes ParamCount.
                                         cndStep.ConditionType = ConditionStep.type.AnalyticThrow;
                                         cndStep.VarType = nav.VarType;
                                         cndStep.VarNumber = nav.VarNumber;
-                                        stepCounts++;
+                                        throwParamCount++;
                                         StepGlobalPrt.ThrowParam param = new StepGlobalPrt.ThrowParam();
                                         param.ParamType = nav.VarType;
                                         param.ParamNumber = nav.VarNumber;
@@ -829,7 +829,7 @@ namespace Common
                     }
                 }
                 // The global table is assigned only after every step has been read.
-                globalPrt.ParamCount = stepCounts;
+                globalPrt.ParamCount = throwParamCount;
                 step.StepGlobalPrt = globalPrt;
             }
             catch (Exception ex)
@@ -971,7 +971,7 @@ namespace Common
                     XmlNode chlNodeValue = FirstChlNode(paraNode, PARA_VALUE);
                     XmlNode chlNodeLogicType = FirstChlNode(node, LOGIC_TYPE);
                     XmlNode chlNodeSignType = FirstChlNode(node, SIGN_TYPE);
-                    XmlNode chlNodeStepNextTYpe = FirstChlNode(node, STEP_NEXT);
+                    XmlNode chlNodeStepNextType = FirstChlNode(node, STEP_NEXT);
                     XmlNode chlNodeStepID = FirstChlNode(node, STEP_ID);
                     XmlNode chlNodeSetValue = FirstChlNode(node, SET_VALUE);
 
@@ -1022,7 +1022,7 @@ namespace Common
                     // This switch overwrites the JumpLine set by the LogicType switch for every
                     // value except Continue. The "and" marker therefore survives only when
                     // StepNext is Continue.
-                    StepNextType stepNextType = (StepNextType)int.Parse(chlNodeStepNextTYpe.InnerText);
+                    StepNextType stepNextType = (StepNextType)int.Parse(chlNodeStepNextType.InnerText);
                     switch (stepNextType)
                     {
                         case StepNextType.NextStep:
