@@ -692,8 +692,7 @@ namespace Common
                         byte byStepType = 0;
                         if (!byte.TryParse(stepTypeText, out byStepType))
                         {
-                            string strErr = string.Format(Resource.Resource2.LoadStepTypeErr, stepCount, stepTypeText) + System.Environment.NewLine;// 第{0}个工步类型{1}找不到";
-                            _strErr += strErr;
+                            _strErr += string.Format(Resource.Resource2.LoadStepTypeErr, stepCount, stepTypeText) + System.Environment.NewLine;// 第{0}个工步类型{1}找不到";
                         }
                         // An unparsed or unmapped type becomes 0 and the step is skipped.
                         // stepCount still advances, so error messages number the models as they
@@ -930,8 +929,7 @@ namespace Common
                 }
                 if (simStep.EndRow != iCount)
                 {
-                    string strErr = string.Format(Resource.Resource2.StepFileStopLineAndReadLineNotMatch, simStep.EndRow, iCount) + System.Environment.NewLine;
-                    _strErr += strErr;
+                    _strErr += string.Format(Resource.Resource2.StepFileStopLineAndReadLineNotMatch, simStep.EndRow, iCount) + System.Environment.NewLine;
                 }
             }
             finally
@@ -962,8 +960,7 @@ namespace Common
                     // run against null.
                     if (paraNode == null)
                     {
-                        string str = string.Format(Resource.Resource1.LoadStepConditionParaEmpty, stepItem.StepID)+System.Environment.NewLine;
-                        _strErr += str;
+                        _strErr += string.Format(Resource.Resource1.LoadStepConditionParaEmpty, stepItem.StepID)+System.Environment.NewLine;
                     }
                     ConditionStep item;
                     item = new ConditionStep();
@@ -1078,8 +1075,7 @@ namespace Common
                         bool bIsDouble = Double.TryParse(chlNodeSetValue.InnerText, out tmpVal);
                         if (bIsDouble)
                         {
-                            string express = GetExpresstionString(chlNodeValue.InnerText, stepItem);
-                            item.Expression = express;
+                            item.Expression = GetExpresstionString(chlNodeValue.InnerText, stepItem);
                             // The running condition count is appended so that two conditions on
                             // the same parameter in one step get different names. For example,
                             // "VOL" with 3 conditions already present becomes "VOL3".
@@ -1289,8 +1285,7 @@ namespace Common
             // The variable side is subtracted from the measured side, and Value is set to 0. The
             // comparison sign then tests lhs - (rhs) against zero. For example, "VOL" against
             // "V1*2" becomes "Voltage-(<V1 key>*2)".
-            string strExpress = GetExpresstionString(strParaValue, stepItem) + "-(" + strVaribleExpress + ")";
-            cnd.Expression = strExpress;
+            cnd.Expression = GetExpresstionString(strParaValue, stepItem) + "-(" + strVaribleExpress + ")";
         }
 
         /// <summary>
@@ -1339,8 +1334,7 @@ namespace Common
                     // The offset skips the piece's text, then takes the delimiter that follows it.
                     // For "5*A+2": "5" moves to offset 1 and takes '*', then "A" moves to 3 and
                     // takes '+'.
-                    int itemLenth = item.Count();
-                    op += itemLenth;
+                    op += item.Count();
                     optList.Add(paraValue[op++]);
                 }
                 opCount++;
@@ -1410,8 +1404,7 @@ namespace Common
                 }
                 else
                 {
-                    int itemLenth = item.Count();
-                    op += itemLenth;
+                    op += item.Count();
                     optList.Add(paraValue[op++]);
                 }
                 opCount++;
