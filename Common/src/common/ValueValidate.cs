@@ -622,7 +622,7 @@ namespace Common
         {
             // Packs as unit*100000+chl. nChlID must be below 100000. The multiply is done in uint
             // and wraps for units above 42949.
-            return (uint)(nUnitID * 100000 + nChlID);
+            return nUnitID * 100000 + nChlID;
         }
 
         public static ushort GetDevIDFromDevUid(uint nDevUid)
@@ -639,12 +639,12 @@ namespace Common
 
         public static uint GetUnitFromUnitChl(uint nUnitChl)
         {
-            return (uint)(nUnitChl / 100000);
+            return nUnitChl / 100000;
         }
 
         public static uint GetChlFromUnitChl(uint nUnitChl)
         {
-            return (uint)(nUnitChl % 100000);
+            return nUnitChl % 100000;
         }
 
         /// <summary>
