@@ -15,7 +15,7 @@ namespace Common
     /// </summary>
     public class ValueValidate
     {
-        private static Regex _regex = new Regex("\\s");
+        private static Regex _rexWhitespace = new Regex("\\s");
         /// <summary>
         /// Anchored only at the end, so text before the last "h:m:s.ms" group still matches. The
         /// unescaped dot matches any character.
@@ -31,7 +31,7 @@ namespace Common
                 return false;
             }
             // All whitespace is removed first, so "1 2:00:00" is checked as "12:00:00".
-            str = _regex.Replace(str, "");
+            str = _rexWhitespace.Replace(str, "");
             // A plain unsigned integer counts as a valid time whatever the unit is, so "90" passes
             // for both the hhmmss and hhmmssms formats.
             if (uint.TryParse(str, out _timeMatch))
@@ -274,30 +274,30 @@ namespace Common
 
             if (cycle.IsMatch(strValue))
             {
-                string[] str = null;
+                string[] parts = null;
                 if (paramIndex == 1)
                 {
                     // Whitespace is removed from the resource label as well, so the split
                     // separator matches the whitespace-stripped input.
-                    string oldStr = Regex.Replace(Resource.Resource.startStep, @"\s", "");
-                    str = strValue.Split(new string[] { string.Format("{0}:", oldStr) }, StringSplitOptions.RemoveEmptyEntries);
+                    string label = Regex.Replace(Resource.Resource.startStep, @"\s", "");
+                    parts = strValue.Split(new string[] { string.Format("{0}:", label) }, StringSplitOptions.RemoveEmptyEntries);
                 }
                 else if (paramIndex == 2)
                 {
-                    string oldStr = Regex.Replace(Resource.Resource.cycleCount, @"\s", "");
-                    str = strValue.Split(new string[] { string.Format("{0}:", oldStr) }, StringSplitOptions.RemoveEmptyEntries);
+                    string label = Regex.Replace(Resource.Resource.cycleCount, @"\s", "");
+                    parts = strValue.Split(new string[] { string.Format("{0}:", label) }, StringSplitOptions.RemoveEmptyEntries);
                 }
-                // The result of this split is discarded. The value comes from str above.
+                // The result of this split is discarded. The value comes from parts above.
                 cycle.Split(strValue);
-                if (str.Length > 0)
+                if (parts.Length > 0)
                 {
-                    if (string.IsNullOrWhiteSpace(str[0]))
+                    if (string.IsNullOrWhiteSpace(parts[0]))
                     {
                         result = null;
                     }
                     else
                     {
-                        result = str[0];
+                        result = parts[0];
                     }
                 }
                 else
@@ -385,17 +385,17 @@ namespace Common
             {
                 // Strips "//" and splits on 'u'. Entry 0 is the text before the first marker and
                 // is skipped.
-                string[] tempStr = str.Replace("//", "").Split('u');
+                string[] pieces = str.Replace("//", "").Split('u');
                 try
                 {
-                    for (int i = 1; i < tempStr.Length; i++)
+                    for (int i = 1; i < pieces.Length; i++)
                     {
-                        int c = tempStr[i].IndexOf('\0');
+                        int nulIndex = pieces[i].IndexOf('\0');
                         // Pieces containing '\0' at an odd index are dropped. All other pieces are
                         // parsed as hex.
-                        if (c < 0 || c % 2 == 0)
+                        if (nulIndex < 0 || nulIndex % 2 == 0)
                         {
-                            result += ((char)(int.Parse(tempStr[i], System.Globalization.NumberStyles.HexNumber))).ToString();
+                            result += ((char)(int.Parse(pieces[i], System.Globalization.NumberStyles.HexNumber))).ToString();
                         }
                     }
                 }
@@ -861,10 +861,10 @@ namespace Common
             {
                 int n = 0;
                 string sign = "+";
-                string single = "";
+                string valueSign = "";
                 if (dValue < 0)
                 {
-                    single = "-";
+                    valueSign = "-";
                     dValue = Math.Abs(dValue);
                 }
                 // The mantissa is normalized into the range 1 to 10, and n counts the shifts.
@@ -898,7 +898,7 @@ namespace Common
                 }
                 // Rounding the mantissa can give "10.000". 9.9996 with 3 decimals returns
                 // "10.000e+0".
-                return string.Format("{0}{1}e{2}{3}", (single == "-"?"-":""),dValue.ToString(string.Format("f{0}", decimalPlaces)), sign, n.ToString(string.Format("D{0}", dSciencePlaces)));
+                return string.Format("{0}{1}e{2}{3}", (valueSign == "-"?"-":""),dValue.ToString(string.Format("f{0}", decimalPlaces)), sign, n.ToString(string.Format("D{0}", dSciencePlaces)));
             }
             catch (Exception ex)
             {
