@@ -1116,18 +1116,18 @@ namespace Common
                                 cp = new CurveParam();
                             }
 
-                            List<string> keyList2 = new List<string>();
+                            List<string> lineKeyList = new List<string>();
                             for (int j = 0; j < cp.ListYLine.Count; j++)
                             {
                                 var keyChild = strCustomReport + "listCurveParam-" + pinfo.Name + i + "_" + j;
                                 IniAttribute.SaveIniConfig<CurveLineParam>(cp.ListYLine[j], AppPath, keyChild);
-                                keyList2.Add(keyChild);
+                                lineKeyList.Add(keyChild);
                             }
                             // This writes the index of line keys for curve i under the section
                             // CustomReport-listCurveParam{i}-ListCurve, joined with "<<#<".
                             // LoadSpecial rebuilds the same name from its own counter, so the two
                             // formats must change together.
-                            ComSaveIni.WriteIniToDic(AppPath, "ListDic", strCustomReport + "listCurveParam" + i + "-" + pinfo.Name, string.Join("<<#<", keyList2));
+                            ComSaveIni.WriteIniToDic(AppPath, "ListDic", strCustomReport + "listCurveParam" + i + "-" + pinfo.Name, string.Join("<<#<", lineKeyList));
                         }
                     };
                     // Each curve is saved under CustomReport-ListCurve_{i}. The order of this list
@@ -1146,9 +1146,9 @@ namespace Common
                 // Only ListCurve carries the special attribute handled here. Any other property
                 // routed to this method is logged, and it only throws when the client runs in
                 // debug mode.
-                string str = string.Format(Resource.Resource1.SysConfSaveIniSysDAProcExcept, pinfo.Name);
-                LogFile.LogErr(str);
-                if (TestSimuIni.IsBTSClientDebug()) { throw new Exception(str); }
+                string message = string.Format(Resource.Resource1.SysConfSaveIniSysDAProcExcept, pinfo.Name);
+                LogFile.LogErr(message);
+                if (TestSimuIni.IsBTSClientDebug()) { throw new Exception(message); }
             }
         }
 
@@ -1170,10 +1170,10 @@ namespace Common
                     // only because LoadIniConfig is called and finishes before i++ runs.
                     Action<CurveParam, PropertyInfo, string, string> callBack = (cp, prinfo, str2, AppPath2) =>
                     {
-                        foreach (var key2 in IniAttribute.GetListDicSection(AppPath, strCustomReport + "listCurveParam" + i + "-" + pinfo.Name))
+                        foreach (var lineKey in IniAttribute.GetListDicSection(AppPath, strCustomReport + "listCurveParam" + i + "-" + pinfo.Name))
                         {
                             CurveLineParam CurveLineParamChild = new CurveLineParam();
-                            CurveLineParamChild = IniAttribute.LoadIniConfig<CurveLineParam>(CurveLineParamChild, AppPath, key2);
+                            CurveLineParamChild = IniAttribute.LoadIniConfig<CurveLineParam>(CurveLineParamChild, AppPath, lineKey);
                             // Lines are appended to the new CurveParam's ListYLine. If
                             // CurveParam's constructor already added lines, the loaded ones would
                             // follow them.
@@ -1193,9 +1193,9 @@ namespace Common
             {
                 // This is the same rule as SaveSpecial: an unexpected property is logged, and it
                 // throws only in debug mode.
-                string str2 = string.Format(Resource.Resource1.SysConfLoadIniSysDAProcExcept, pinfo.Name);
-                LogFile.LogErr(str2);
-                if (TestSimuIni.IsBTSClientDebug()) { throw new Exception(str2); }
+                string message = string.Format(Resource.Resource1.SysConfLoadIniSysDAProcExcept, pinfo.Name);
+                LogFile.LogErr(message);
+                if (TestSimuIni.IsBTSClientDebug()) { throw new Exception(message); }
             }
         }
         #endregion
