@@ -119,11 +119,11 @@ namespace Common
         /// </summary>
         public bool EnableGuid(byte[] buf, int nPos)
         {
-            UInt32 i1 = 0;
-            UInt32 i2 = 0;
-            EncodeDecodeBase.DecodeValue(buf, nPos, ref i1, false);
-            EncodeDecodeBase.DecodeValue(buf, nPos + 4, ref i2, false);
-            if (i1 == ~i2)
+            UInt32 word = 0;
+            UInt32 complement = 0;
+            EncodeDecodeBase.DecodeValue(buf, nPos, ref word, false);
+            EncodeDecodeBase.DecodeValue(buf, nPos + 4, ref complement, false);
+            if (word == ~complement)
             {
                 return true;
             }
