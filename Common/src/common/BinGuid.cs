@@ -24,8 +24,8 @@ namespace Common
             stBtsGuid btsGuid = new stBtsGuid();
             btsGuid.btGuidState = 1;
             Guid guid = Guid.NewGuid();
-            btsGuid.btGuid = new byte[16];
-            Array.Copy(guid.ToByteArray(), btsGuid.btGuid, 16);
+            btsGuid.btGuid = new byte[(int)TALVABEX.BTS.ConstValue.GUID_LEN];
+            Array.Copy(guid.ToByteArray(), btsGuid.btGuid, (int)TALVABEX.BTS.ConstValue.GUID_LEN);
 
 
             btsGuid.btDate = new byte[6];
@@ -64,18 +64,18 @@ namespace Common
 
             //GUID
             List<byte> byList = StrChg.Str16ToBuf(strGuid);
-            btsGuid.btGuid = new byte[16];
+            btsGuid.btGuid = new byte[(int)TALVABEX.BTS.ConstValue.GUID_LEN];
             // A hex string that does not yield exactly 16 bytes is replaced by a new random GUID
             // rather than rejected.
-            if (byList.Count != 16)
+            if (byList.Count != (int)TALVABEX.BTS.ConstValue.GUID_LEN)
             {
                 LogFile.LogErr(string.Format("GUID长度错误,重新生成GUID:{0}", strGuid));
                 Guid guid = Guid.NewGuid();
-                Array.Copy(guid.ToByteArray(), btsGuid.btGuid, 16);
+                Array.Copy(guid.ToByteArray(), btsGuid.btGuid, (int)TALVABEX.BTS.ConstValue.GUID_LEN);
             }
             else
             {
-                Array.Copy(byList.ToArray(), btsGuid.btGuid, 16);
+                Array.Copy(byList.ToArray(), btsGuid.btGuid, (int)TALVABEX.BTS.ConstValue.GUID_LEN);
             }
 
             //Time
