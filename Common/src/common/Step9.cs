@@ -1314,15 +1314,15 @@ namespace Common
                 // subtracts 1.
                 dcr.Mode = (TALVABEX.BTS.DcrModes) (item.btCurrMode + 1);
                 dcr.PulseTime1 = TryParseTimeNS(item.tmDCRPulse1).ToString();
-                ParamValueBase temp;
+                ParamValueBase pulseCurr;
                 ParamValueBase.TryParse(GetVarParamFromNjob(dicIdVar, item.dwDCRCurr1ID, item.bDCRCurr1Type), item.fDCRCurr1, TALVABEX.BTS.GetUnitType(dcr.Mode),
-                        out temp);
-                dcr.PulseCurr1 = temp;
+                        out pulseCurr);
+                dcr.PulseCurr1 = pulseCurr;
                 dcr.RestTime = TryParseTimeNS(item.tmRest).ToString();
                 dcr.PulseTime2 = TryParseTimeNS(item.tmDCRPulse2).ToString();
                 ParamValueBase.TryParse(GetVarParamFromNjob(dicIdVar, item.dwDCRCurr2ID, item.bDCRCurr2Type), item.fDCRCurr2, TALVABEX.BTS.GetUnitType(dcr.Mode),
-                        out temp);
-                dcr.PulseCurr2 = temp;
+                        out pulseCurr);
+                dcr.PulseCurr2 = pulseCurr;
             }
             catch (Exception ex)
             {
@@ -2003,10 +2003,10 @@ namespace Common
             StopCondParam item = new StopCondParam();
             if (cutoff.T == CutoffValueItem.Type.OtherVar && cutoff.OtherVar != null)
             {
-                bool b = false;
+                bool isVar = false;
                 double value = 0;
                 cutoff.OtherVar.Convert(Unit.UnitIndex.undefine, 
-                    ref b, ref item.endCondOtherID, ref value);
+                    ref isVar, ref item.endCondOtherID, ref value);
             }
             else
             {
@@ -2263,11 +2263,11 @@ namespace Common
                     return;
                 }
                 item.dwPrmType = (uint)TALVABEX.BTS.ToEnumUnitType(pulse.PulseMode);
-                ulong temp;
-                ulong.TryParse(pulse.CycleCount, out temp);
-                item.dwCycle = temp;
-                ulong.TryParse(pulse.CylePerRcrd, out temp);
-                item.dwCylePerRcrd = temp;
+                ulong count;
+                ulong.TryParse(pulse.CycleCount, out count);
+                item.dwCycle = count;
+                ulong.TryParse(pulse.CylePerRcrd, out count);
+                item.dwCylePerRcrd = count;
                 item.tmBgnDelay.dwS = 0;
                 item.tmBgnDelay.dwNS = 0;
                 item.tmRcrIntervalPerPulse.dwS = 0;
@@ -2383,11 +2383,11 @@ namespace Common
                 }
                 step.btSimMode = 1;
                 item.nMode = (byte)(sim.Mode - 1);
-                uint temp;
-                uint.TryParse(sim.IntervalPeriod, out temp);
-                item.nPeriod = temp;
-                uint.TryParse(sim.CycleCount, out temp);
-                item.nCycCnt = temp;
+                uint uintValue;
+                uint.TryParse(sim.IntervalPeriod, out uintValue);
+                item.nPeriod = uintValue;
+                uint.TryParse(sim.CycleCount, out uintValue);
+                item.nCycCnt = uintValue;
                 float floatValue;
                 float.TryParse(sim.Factor, out floatValue);
                 item.fFactor = floatValue;
