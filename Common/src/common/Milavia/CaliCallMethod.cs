@@ -75,26 +75,26 @@ namespace Common.Milavia
             switch (byCaliType)
             {
                 // Codes 17 and 49 share the same charge-voltage coefficients.
-                case 17:
-                case 49:
+                case CaliType.MODE_CV:
+                case CaliType.MODE_RC_CV:
                     kBValue = BoxKBCalc.GetChlCVKBVal(caliChl.Box, caliChl.ChlID, nRangeIndex, segIndex);
                     break;
-                case 18:
+                case CaliType.MODE_CC:
                     kBValue = BoxKBCalc.GetChlCCKBVal(caliChl.Box, caliChl.ChlID, nRangeIndex, segIndex);
                     break;
                 // Codes 19, 33 and 50 all read the discharge-voltage coefficients.
-                case 19:
-                case 33:
-                case 50:
+                case CaliType.MODE_DV:
+                case CaliType.MODE_AUX_DV:
+                case CaliType.MODE_RC_DV:
                     kBValue = BoxKBCalc.GetChlDVKBVal(caliChl.Box, caliChl.ChlID, nRangeIndex, segIndex);
                     break;
-                case 20:
+                case CaliType.MODE_DC:
                     kBValue = BoxKBCalc.GetChlDCKBVal(caliChl.Box, caliChl.ChlID, nRangeIndex, segIndex);
                     break;
-                case 51:
+                case CaliType.MODE_NCV:
                     kBValue = BoxKBCalc.GetChlNCVKBVal(caliChl.Box, caliChl.ChlID, nRangeIndex, segIndex);
                     break;
-                case 52:
+                case CaliType.MODE_NDV:
                     kBValue = BoxKBCalc.GetChlNDVKBVal(caliChl.Box, caliChl.ChlID, nRangeIndex, segIndex);
                     break;
                 default:
@@ -193,21 +193,21 @@ namespace Common.Milavia
             ZeroPointValue zeroPointValue = null;
             switch (byCaliType)
             {
-                case 17:
-                case 49:
-                case 51:
+                case CaliType.MODE_CV:
+                case CaliType.MODE_RC_CV:
+                case CaliType.MODE_NCV:
                     zeroPointValue = BoxKBCalc.GetCVZeroPointVal(caliChl.Box, caliChl.ChlID, nRangeIndex);
                     break;
-                case 18:
+                case CaliType.MODE_CC:
                     zeroPointValue = BoxKBCalc.GetCCZeroPointVal(caliChl.Box, caliChl.ChlID, nRangeIndex);
                     break;
-                case 19:
-                case 33:
-                case 50:
-                case 52:
+                case CaliType.MODE_DV:
+                case CaliType.MODE_AUX_DV:
+                case CaliType.MODE_RC_DV:
+                case CaliType.MODE_NDV:
                     zeroPointValue = BoxKBCalc.GetDVZeroPointVal(caliChl.Box, caliChl.ChlID, nRangeIndex);
                     break;
-                case 20:
+                case CaliType.MODE_DC:
                     zeroPointValue = BoxKBCalc.GetDCZeroPointVal(caliChl.Box, caliChl.ChlID, nRangeIndex);
                     break;
                 default:
@@ -265,7 +265,7 @@ namespace Common.Milavia
             // setting.
             switch (CaliType.GetMultType(byCaliType))
             {
-                case 0:
+                case MilaviaEnum.MultType.eVolt:
                     return configCali.voltagePrecisRange;
                 default:
                     return configCali.currentPrecisRange;
@@ -276,7 +276,7 @@ namespace Common.Milavia
         {
             switch (CaliType.GetMultType(byCaliType))
             {
-                case 0:
+                case MilaviaEnum.MultType.eVolt:
                     return configCali.voltagePrecisSegRange;
                 default:
                     return configCali.currentPrecisSegRange;
