@@ -506,12 +506,12 @@ namespace Common.Milavia
                 {
                     ToolIndex = listTool.Count - 1;
                 }
-                ZALDEMEXTool item1 = new ZALDEMEXTool()
+                ZALDEMEXTool zaldeMexTool = new ZALDEMEXTool()
                 {
                     XWJID = item.Key,
                     ToolID = listTool[ToolIndex],
                 };
-                listZALDEMEXTool.Add(item1);
+                listZALDEMEXTool.Add(zaldeMexTool);
                 ToolIndex++;
             }
             ToolIndex = 0;
@@ -521,12 +521,12 @@ namespace Common.Milavia
                 {
                     ToolIndex = listTool.Count - 1;
                 }
-                ZALDEMEXTool item1 = new ZALDEMEXTool()
+                ZALDEMEXTool zaldeMexTool = new ZALDEMEXTool()
                 {
                     XWJID = item.Key,
                     ToolID = listTool[ToolIndex],
                 };
-                listZALDEMEXTool.Add(item1);
+                listZALDEMEXTool.Add(zaldeMexTool);
                 ToolIndex++;
             }
         }
@@ -563,14 +563,14 @@ namespace Common.Milavia
                     {
                         ToolIndex = listTool.Count - 1;
                     }
-                    ZALDEMEXTool item1 = new ZALDEMEXTool()
+                    ZALDEMEXTool zaldeMexTool = new ZALDEMEXTool()
                     {
                         XWJID = mainItem.Key,
                         ToolID = listTool[ToolIndex],
                         ZALDEMEXChlID = i,
                         ToolChlID = nMainToolChl,
                     };
-                    listZALDEMEXTool.Add(item1);
+                    listZALDEMEXTool.Add(zaldeMexTool);
                 }
             }
 
@@ -591,14 +591,14 @@ namespace Common.Milavia
                     {
                         ToolIndex = listTool.Count - 1;
                     }
-                    ZALDEMEXTool item1 = new ZALDEMEXTool()
+                    ZALDEMEXTool zaldeMexTool = new ZALDEMEXTool()
                     {
                         XWJID = auxItem.Key,
                         ToolID = listTool[ToolIndex],
                         ZALDEMEXChlID = i,
                         ToolChlID = nMainToolChl,
                     };
-                    listZALDEMEXTool.Add(item1);
+                    listZALDEMEXTool.Add(zaldeMexTool);
                 }
             }
         }
@@ -623,13 +623,13 @@ namespace Common.Milavia
                 {
                     ToolIndex = ListToolBox.Count - 1;
                 }
-                ZALDEMEXTool item1 = new ZALDEMEXTool()
+                ZALDEMEXTool zaldeMexTool = new ZALDEMEXTool()
                 {
                     XWJID = item.zaldemexID,
                     ToolID = ListToolBox[ToolIndex].zaldemexID,
                     DevID = item.DevID,
                 };
-                listZALDEMEXTool.Add(item1);
+                listZALDEMEXTool.Add(zaldeMexTool);
                 ToolIndex++;
             }
             ToolIndex = 0;
@@ -639,13 +639,13 @@ namespace Common.Milavia
                 {
                     ToolIndex = ListToolBox.Count - 1;
                 }
-                ZALDEMEXTool item1 = new ZALDEMEXTool()
+                ZALDEMEXTool zaldeMexTool = new ZALDEMEXTool()
                 {
                     XWJID = item.zaldemexID,
                     ToolID = ListToolBox[ToolIndex].zaldemexID,
                     DevID = item.DevID,
                 };
-                listZALDEMEXTool.Add(item1);
+                listZALDEMEXTool.Add(zaldeMexTool);
                 ToolIndex++;
             }
         }
@@ -687,7 +687,7 @@ namespace Common.Milavia
                     {
                         ToolIndex = ListToolBox.Count - 1;
                     }
-                    ZALDEMEXTool item1 = new ZALDEMEXTool()
+                    ZALDEMEXTool zaldeMexTool = new ZALDEMEXTool()
                     {
                         XWJID = mainItem.zaldemexID,
                         ToolID = ListToolBox[ToolIndex].zaldemexID,
@@ -695,7 +695,7 @@ namespace Common.Milavia
                         DevID = mainItem.DevID,
                         ToolChlID = nMainToolChl,
                     };
-                    listZALDEMEXTool.Add(item1);
+                    listZALDEMEXTool.Add(zaldeMexTool);
                 }
             }
 
@@ -723,7 +723,7 @@ namespace Common.Milavia
                     {
                         ToolIndex = ListToolBox.Count - 1;
                     }
-                    ZALDEMEXTool item1 = new ZALDEMEXTool()
+                    ZALDEMEXTool zaldeMexTool = new ZALDEMEXTool()
                     {
                         XWJID = auxItem.zaldemexID,
                         ToolID = ListToolBox[ToolIndex].zaldemexID,
@@ -731,7 +731,7 @@ namespace Common.Milavia
                         DevID = auxItem.DevID,
                         ToolChlID = nMainToolChl,
                     };
-                    listZALDEMEXTool.Add(item1);
+                    listZALDEMEXTool.Add(zaldeMexTool);
                 }
             }
         }
