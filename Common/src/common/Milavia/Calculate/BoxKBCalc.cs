@@ -15,30 +15,26 @@ namespace Common.Milavia.Calculate
 		/// </summary>
 		private static int GetMaxDAValue(MilaviaBox box)
 		{
-			bool highPrecision_24_Compatibility = box.HighPrecision_24_Compatibility;
 			int result;
-			if (highPrecision_24_Compatibility)
+			if (box.HighPrecision_24_Compatibility)
 			{
 				result = 8257536;
 			}
 			else
 			{
-				bool highPrecision_ = box.HighPrecision_24;
-				if (highPrecision_)
+				if (box.HighPrecision_24)
 				{
 					result = 8323072;
 				}
 				else
 				{
-					bool flag = box.boxType == MilaviaEnum.BoxType.eMain;
-					if (flag)
+					if (box.boxType == MilaviaEnum.BoxType.eMain)
 					{
 						result = 16128;
 					}
 					else
 					{
-						bool flag2 = box.boxType == MilaviaEnum.BoxType.eAux;
-						if (flag2)
+						if (box.boxType == MilaviaEnum.BoxType.eAux)
 						{
 							result = 32512;
 						}
@@ -58,30 +54,26 @@ namespace Common.Milavia.Calculate
 		/// </summary>
 		private static int GetMaxADValue(MilaviaBox box)
 		{
-			bool highPrecision_24_Compatibility = box.HighPrecision_24_Compatibility;
 			int result;
-			if (highPrecision_24_Compatibility)
+			if (box.HighPrecision_24_Compatibility)
 			{
 				result = 8257536;
 			}
 			else
 			{
-				bool highPrecision_ = box.HighPrecision_24;
-				if (highPrecision_)
+				if (box.HighPrecision_24)
 				{
 					result = 8323072;
 				}
 				else
 				{
-					bool flag = box.boxType == MilaviaEnum.BoxType.eMain;
-					if (flag)
+					if (box.boxType == MilaviaEnum.BoxType.eMain)
 					{
 						result = 16128;
 					}
 					else
 					{
-						bool flag2 = box.boxType == MilaviaEnum.BoxType.eAux;
-						if (flag2)
+						if (box.boxType == MilaviaEnum.BoxType.eAux)
 						{
 							result = 32512;
 						}
@@ -112,8 +104,7 @@ namespace Common.Milavia.Calculate
 			long result;
 			if (dA_ADType != MilaviaEnum.DA_ADType.eAD)
 			{
-				bool flag = dA_ADType != MilaviaEnum.DA_ADType.eDA;
-				if (flag)
+				if (dA_ADType != MilaviaEnum.DA_ADType.eDA)
 				{
 					throw new System.Exception(Resource.Resource.UnSupportedDAADType + type.ToString());
 				}
@@ -132,26 +123,22 @@ namespace Common.Milavia.Calculate
 		/// </summary>
 		public static int GetStandardKValue(MilaviaBox box)
 		{
-			bool flag = box.HighPrecision_24 || box.HighPrecision_24_Compatibility;
 			int result;
-			if (flag)
+			if (box.HighPrecision_24 || box.HighPrecision_24_Compatibility)
 			{
 				result = 1073741824;
 			}
 			else
 			{
-				bool flag2 = box.boxType == MilaviaEnum.BoxType.eMain;
-				if (flag2)
+				if (box.boxType == MilaviaEnum.BoxType.eMain)
 				{
 					result = 2097152;
 				}
 				else
 				{
-					bool flag3 = box.boxType == MilaviaEnum.BoxType.eAux;
-					if (flag3)
+					if (box.boxType == MilaviaEnum.BoxType.eAux)
 					{
-						bool flag4 = box.SoftVer >= 262144u;
-						if (flag4)
+						if (box.SoftVer >= 262144u)
 						{
 							result = 4194304;
 						}
@@ -175,26 +162,22 @@ namespace Common.Milavia.Calculate
 		/// </summary>
 		public static int GetBitNum(MilaviaBox box, MilaviaEnum.DA_ADType type)
 		{
-			bool flag = box.HighPrecision_24 || box.HighPrecision_24_Compatibility;
 			int result;
-			if (flag)
+			if (box.HighPrecision_24 || box.HighPrecision_24_Compatibility)
 			{
 				result = 24;
 			}
 			else
 			{
-				bool flag2 = box.boxType == MilaviaEnum.BoxType.eMain;
-				if (flag2)
+				if (box.boxType == MilaviaEnum.BoxType.eMain)
 				{
 					result = 14;
 				}
 				else
 				{
-					bool flag3 = box.boxType == MilaviaEnum.BoxType.eAux;
-					if (flag3)
+					if (box.boxType == MilaviaEnum.BoxType.eAux)
 					{
-						bool flag4 = box.SoftVer >= 262144u;
-						if (flag4)
+						if (box.SoftVer >= 262144u)
 						{
 							result = 23;
 						}
@@ -218,23 +201,20 @@ namespace Common.Milavia.Calculate
 		/// </summary>
 		public static int GetMaxJudgeBValue(MilaviaBox box, MilaviaEnum.DA_ADType type)
 		{
-			bool highPrecision_24_Compatibility = box.HighPrecision_24_Compatibility;
 			int result;
-			if (highPrecision_24_Compatibility)
+			if (box.HighPrecision_24_Compatibility)
 			{
 				result = 65535;
 			}
 			else
 			{
-				bool highPrecision_ = box.HighPrecision_24;
-				if (highPrecision_)
+				if (box.HighPrecision_24)
 				{
 					result = 32767;
 				}
 				else
 				{
-					bool flag = type == MilaviaEnum.DA_ADType.eAD || type == MilaviaEnum.DA_ADType.eDA;
-					if (!flag)
+					if (!(type == MilaviaEnum.DA_ADType.eAD || type == MilaviaEnum.DA_ADType.eDA))
 					{
 						throw new System.Exception(Resource.Resource.UnSupportedDAADType + type.ToString());
 					}
@@ -250,16 +230,14 @@ namespace Common.Milavia.Calculate
 		/// </summary>
 		public static int GetBBitNum(MilaviaBox box, MilaviaEnum.DA_ADType type)
 		{
-			bool highPrecision_24_Compatibility = box.HighPrecision_24_Compatibility;
 			int result;
-			if (highPrecision_24_Compatibility)
+			if (box.HighPrecision_24_Compatibility)
 			{
 				result = 16;
 			}
 			else
 			{
-				bool highPrecision_ = box.HighPrecision_24;
-				if (highPrecision_)
+				if (box.HighPrecision_24)
 				{
 					result = 15;
 				}
@@ -283,8 +261,7 @@ namespace Common.Milavia.Calculate
 			int result;
 			if (dA_ADType != MilaviaEnum.DA_ADType.eAD)
 			{
-				bool flag = dA_ADType != MilaviaEnum.DA_ADType.eDA;
-				if (flag)
+				if (dA_ADType != MilaviaEnum.DA_ADType.eDA)
 				{
 					throw new System.Exception(Resource.Resource.UnSupportedDAADType + t.ToString());
 				}
@@ -334,8 +311,7 @@ namespace Common.Milavia.Calculate
 			int result;
 			if (dA_ADType != MilaviaEnum.DA_ADType.eAD)
 			{
-				bool flag = dA_ADType != MilaviaEnum.DA_ADType.eDA;
-				if (flag)
+				if (dA_ADType != MilaviaEnum.DA_ADType.eDA)
 				{
 					throw new System.Exception(Resource.Resource.UnSupportedDAADType + t.ToString());
 				}
@@ -379,8 +355,7 @@ namespace Common.Milavia.Calculate
 		/// </summary>
 		public static double MeterCurrentLongToFloat(MilaviaBox box, double lCurrent, double nRangeValue)
 		{
-			bool flag = box.boxType != MilaviaEnum.BoxType.eMeter;
-			if (flag)
+			if (box.boxType != MilaviaEnum.BoxType.eMeter)
 			{
 				throw new System.Exception(Resource.Resource.NotMeterCannotCalc);
 			}
@@ -392,8 +367,7 @@ namespace Common.Milavia.Calculate
 		/// </summary>
 		public static double MeterVoltageLongToFloat(MilaviaBox box, double lVoltage, double nRangeValue)
 		{
-			bool flag = box.boxType != MilaviaEnum.BoxType.eMeter;
-			if (flag)
+			if (box.boxType != MilaviaEnum.BoxType.eMeter)
 			{
 				throw new System.Exception(Resource.Resource.NotMeterCannotCalc);
 			}
@@ -414,13 +388,11 @@ namespace Common.Milavia.Calculate
 		/// </summary>
 		private static CurrKB GetCurrKB(MilaviaBox box, int chlID, int rangeIndex)
 		{
-			bool flag = !box.dicChlKBValue.ContainsKey(chlID);
-			if (flag)
+			if (!box.dicChlKBValue.ContainsKey(chlID))
 			{
 				box.dicChlKBValue[chlID] = new ChlKBValue();
 			}
-			bool flag2 = !box.dicChlKBValue[chlID].currkb.ContainsKey(rangeIndex);
-			if (flag2)
+			if (!box.dicChlKBValue[chlID].currkb.ContainsKey(rangeIndex))
 			{
 				box.dicChlKBValue[chlID].currkb[rangeIndex] = new CurrKB();
 			}
@@ -432,13 +404,11 @@ namespace Common.Milavia.Calculate
 		/// </summary>
 		private static VoltKB GetVoltKB(MilaviaBox box, int chlID, int rangeIndex)
 		{
-			bool flag = !box.dicChlKBValue.ContainsKey(chlID);
-			if (flag)
+			if (!box.dicChlKBValue.ContainsKey(chlID))
 			{
 				box.dicChlKBValue[chlID] = new ChlKBValue();
 			}
-			bool flag2 = !box.dicChlKBValue[chlID].voltkb.ContainsKey(rangeIndex);
-			if (flag2)
+			if (!box.dicChlKBValue[chlID].voltkb.ContainsKey(rangeIndex))
 			{
 				box.dicChlKBValue[chlID].voltkb[rangeIndex] = new VoltKB();
 			}
@@ -482,8 +452,7 @@ namespace Common.Milavia.Calculate
 		public static KBValue GetChlCVKBVal(MilaviaBox box, int chlID, int rangeIndex, int segIndex)
 		{
 			Dictionary<int, KBValue> cvkb = BoxKBCalc.GetVoltKB(box, chlID, rangeIndex).cvkb;
-			bool flag = !cvkb.ContainsKey(segIndex);
-			if (flag)
+			if (!cvkb.ContainsKey(segIndex))
 			{
 				cvkb[segIndex] = new KBValue();
 			}
@@ -493,8 +462,7 @@ namespace Common.Milavia.Calculate
 		public static KBValue GetChlDVKBVal(MilaviaBox box, int chlID, int rangeIndex, int segIndex)
 		{
 			Dictionary<int, KBValue> dvkb = BoxKBCalc.GetVoltKB(box, chlID, rangeIndex).dvkb;
-			bool flag = !dvkb.ContainsKey(segIndex);
-			if (flag)
+			if (!dvkb.ContainsKey(segIndex))
 			{
 				dvkb[segIndex] = new KBValue();
 			}
@@ -504,8 +472,7 @@ namespace Common.Milavia.Calculate
 		public static KBValue GetChlCCKBVal(MilaviaBox box, int chlID, int rangeIndex, int segIndex)
 		{
 			Dictionary<int, KBValue> cckb = BoxKBCalc.GetCurrKB(box, chlID, rangeIndex).cckb;
-			bool flag = !cckb.ContainsKey(segIndex);
-			if (flag)
+			if (!cckb.ContainsKey(segIndex))
 			{
 				cckb[segIndex] = new KBValue();
 			}
@@ -515,8 +482,7 @@ namespace Common.Milavia.Calculate
 		public static KBValue GetChlDCKBVal(MilaviaBox box, int chlID, int rangeIndex, int segIndex)
 		{
 			Dictionary<int, KBValue> dckb = BoxKBCalc.GetCurrKB(box, chlID, rangeIndex).dckb;
-			bool flag = !dckb.ContainsKey(segIndex);
-			if (flag)
+			if (!dckb.ContainsKey(segIndex))
 			{
 				dckb[segIndex] = new KBValue();
 			}
@@ -526,8 +492,7 @@ namespace Common.Milavia.Calculate
 		public static KBValue GetChlNCVKBVal(MilaviaBox box, int chlID, int rangeIndex, int segIndex)
 		{
 			Dictionary<int, KBValue> nCVkb = BoxKBCalc.GetVoltKB(box, chlID, rangeIndex).NCVkb;
-			bool flag = !nCVkb.ContainsKey(segIndex);
-			if (flag)
+			if (!nCVkb.ContainsKey(segIndex))
 			{
 				nCVkb[segIndex] = new KBValue();
 			}
@@ -537,8 +502,7 @@ namespace Common.Milavia.Calculate
 		public static KBValue GetChlNDVKBVal(MilaviaBox box, int chlID, int rangeIndex, int segIndex)
 		{
 			Dictionary<int, KBValue> nDVkb = BoxKBCalc.GetVoltKB(box, chlID, rangeIndex).NDVkb;
-			bool flag = !nDVkb.ContainsKey(segIndex);
-			if (flag)
+			if (!nDVkb.ContainsKey(segIndex))
 			{
 				nDVkb[segIndex] = new KBValue();
 			}
@@ -708,13 +672,11 @@ namespace Common.Milavia.Calculate
 		/// </summary>
 		private static CurrZeroPoint GetCurrZeroPoint(MilaviaBox box, int chlID, int rangeIndex)
 		{
-			bool flag = !box.dicChlZeroPoint.ContainsKey(chlID);
-			if (flag)
+			if (!box.dicChlZeroPoint.ContainsKey(chlID))
 			{
 				box.dicChlZeroPoint[chlID] = new ChlZeroPoint();
 			}
-			bool flag2 = !box.dicChlZeroPoint[chlID].currZero.ContainsKey(rangeIndex);
-			if (flag2)
+			if (!box.dicChlZeroPoint[chlID].currZero.ContainsKey(rangeIndex))
 			{
 				box.dicChlZeroPoint[chlID].currZero[rangeIndex] = new CurrZeroPoint();
 			}
@@ -723,13 +685,11 @@ namespace Common.Milavia.Calculate
 
 		private static VoltZeroPoint GetVoltZeroPoint(MilaviaBox box, int chlID, int rangeIndex)
 		{
-			bool flag = !box.dicChlZeroPoint.ContainsKey(chlID);
-			if (flag)
+			if (!box.dicChlZeroPoint.ContainsKey(chlID))
 			{
 				box.dicChlZeroPoint[chlID] = new ChlZeroPoint();
 			}
-			bool flag2 = !box.dicChlZeroPoint[chlID].voltZero.ContainsKey(rangeIndex);
-			if (flag2)
+			if (!box.dicChlZeroPoint[chlID].voltZero.ContainsKey(rangeIndex))
 			{
 				box.dicChlZeroPoint[chlID].voltZero[rangeIndex] = new VoltZeroPoint();
 			}
