@@ -280,13 +280,13 @@ namespace Common.Milavia.Calculate
 		/// </summary>
 		public static double VoltageLongToFloat(MilaviaBox box, double lVoltage, double nRangeValue, MilaviaEnum.DA_ADType t)
 		{
-			double num = 0.0;
+			double displayValue = 0.0;
 			MilaviaEnum.DA_ADType dA_ADType = t;
 			if (dA_ADType != MilaviaEnum.DA_ADType.eAD)
 			{
 				if (dA_ADType == MilaviaEnum.DA_ADType.eDA)
 				{
-					num = SystemUnit.ToDisplayValue(lVoltage, Unit.UnitIndex.V) / (double)BoxKBCalc.GetMaxDAValue(box) * SystemUnit.ToDisplayValue(nRangeValue, Unit.UnitIndex.V);
+					displayValue = SystemUnit.ToDisplayValue(lVoltage, Unit.UnitIndex.V) / (double)BoxKBCalc.GetMaxDAValue(box) * SystemUnit.ToDisplayValue(nRangeValue, Unit.UnitIndex.V);
 				}
 				else
 				{
@@ -295,11 +295,11 @@ namespace Common.Milavia.Calculate
 			}
 			else
 			{
-				num = SystemUnit.ToDisplayValue(lVoltage, Unit.UnitIndex.V) / (double)BoxKBCalc.GetMaxADValue(box) * SystemUnit.ToDisplayValue(nRangeValue, Unit.UnitIndex.V);
+				displayValue = SystemUnit.ToDisplayValue(lVoltage, Unit.UnitIndex.V) / (double)BoxKBCalc.GetMaxADValue(box) * SystemUnit.ToDisplayValue(nRangeValue, Unit.UnitIndex.V);
 			}
-			// num stays 0.0 only if the type check throws, so this line always converts a computed
+			// displayValue stays 0.0 only if the type check throws, so this line always converts a computed
 			// value.
-			return SystemUnit.ToBaseValue(num, Unit.UnitIndex.V);
+			return SystemUnit.ToBaseValue(displayValue, Unit.UnitIndex.V);
 		}
 
 		/// <summary>
@@ -329,13 +329,13 @@ namespace Common.Milavia.Calculate
 		/// </summary>
 		public static double CurrentLongToFloat(MilaviaBox box, double lCurrent, double nRangeValue, MilaviaEnum.DA_ADType t)
 		{
-			double num = 0.0;
+			double displayValue = 0.0;
 			MilaviaEnum.DA_ADType dA_ADType = t;
 			if (dA_ADType != MilaviaEnum.DA_ADType.eAD)
 			{
 				if (dA_ADType == MilaviaEnum.DA_ADType.eDA)
 				{
-					num = SystemUnit.ToDisplayValue(lCurrent, Unit.UnitIndex.mA) / (double)BoxKBCalc.GetMaxDAValue(box) * SystemUnit.ToDisplayValue(nRangeValue, Unit.UnitIndex.mA);
+					displayValue = SystemUnit.ToDisplayValue(lCurrent, Unit.UnitIndex.mA) / (double)BoxKBCalc.GetMaxDAValue(box) * SystemUnit.ToDisplayValue(nRangeValue, Unit.UnitIndex.mA);
 				}
 				else
 				{
@@ -344,9 +344,9 @@ namespace Common.Milavia.Calculate
 			}
 			else
 			{
-				num = SystemUnit.ToDisplayValue(lCurrent, Unit.UnitIndex.mA) / (double)BoxKBCalc.GetMaxADValue(box) * SystemUnit.ToDisplayValue(nRangeValue, Unit.UnitIndex.mA);
+				displayValue = SystemUnit.ToDisplayValue(lCurrent, Unit.UnitIndex.mA) / (double)BoxKBCalc.GetMaxADValue(box) * SystemUnit.ToDisplayValue(nRangeValue, Unit.UnitIndex.mA);
 			}
-			return SystemUnit.ToBaseValue(num, Unit.UnitIndex.mA);
+			return SystemUnit.ToBaseValue(displayValue, Unit.UnitIndex.mA);
 		}
 
 		/// <summary>
