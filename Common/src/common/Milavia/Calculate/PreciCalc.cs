@@ -13,8 +13,7 @@ namespace Common.Milavia.Calculate
 		public static double CalcMeterDiff(CaliGridDate cgd)
 		{
 			double result;
-			bool flag = cgd.RowType == CaliType.eStepType.eDChgCurr;
-			if (flag)
+			if (cgd.RowType == CaliType.eStepType.eDChgCurr)
 			{
 				result = cgd.MeterValue + cgd.SetValue;
 			}
@@ -37,16 +36,14 @@ namespace Common.Milavia.Calculate
 		public static bool CalcMeterPrecisDiff(CaliGridDate cgd, out double dPrecisValue)
 		{
 			dPrecisValue = 0.0;
-			bool flag = Common.BramedorCalculation.CalRange.DoubleEquals(cgd.SetValue, 0.0);
 			bool result;
-			if (flag)
+			if (Common.BramedorCalculation.CalRange.DoubleEquals(cgd.SetValue, 0.0))
 			{
 				result = false;
 			}
 			else
 			{
-				bool flag2 = cgd.RowType == CaliType.eStepType.eDChgCurr;
-				if (flag2)
+				if (cgd.RowType == CaliType.eStepType.eDChgCurr)
 				{
 					dPrecisValue = (cgd.MeterValue + cgd.SetValue) * 100.0 / cgd.SetValue;
 				}
@@ -65,9 +62,8 @@ namespace Common.Milavia.Calculate
 		public static bool CalcSamplePrecisDiff(CaliGridDate cgd, out double dPrecisValue)
 		{
 			dPrecisValue = 0.0;
-			bool flag = Common.BramedorCalculation.CalRange.DoubleEquals(cgd.MeterValue, 0.0);
 			bool result;
-			if (flag)
+			if (Common.BramedorCalculation.CalRange.DoubleEquals(cgd.MeterValue, 0.0))
 			{
 				result = false;
 			}
@@ -88,23 +84,20 @@ namespace Common.Milavia.Calculate
 		{
 			dPrecisValue = 0.0;
 			double rangeVal = BoxCalc.GetRangeVal(cgd.caliChl.Box, cgd.nRangeIndex, cgd.byCaliType);
-			bool flag = Common.BramedorCalculation.CalRange.DoubleEquals(rangeVal, 0.0);
 			bool result;
-			if (flag)
+			if (Common.BramedorCalculation.CalRange.DoubleEquals(rangeVal, 0.0))
 			{
 				result = false;
 			}
 			else
 			{
-				bool flag2 = cgd.RowType == CaliType.eStepType.eDChgVolt && !BoxCalc.DVSupport(cgd.caliChl.Box);
-				if (flag2)
+				if (cgd.RowType == CaliType.eStepType.eDChgVolt && !BoxCalc.DVSupport(cgd.caliChl.Box))
 				{
 					result = false;
 				}
 				else
 				{
-					bool flag3 = cgd.RowType == CaliType.eStepType.eDChgCurr;
-					if (flag3)
+					if (cgd.RowType == CaliType.eStepType.eDChgCurr)
 					{
 						dPrecisValue = (cgd.MeterValue + cgd.SetValue) * 1000.0 / rangeVal;
 					}
@@ -125,9 +118,8 @@ namespace Common.Milavia.Calculate
 		{
 			dPrecisValue = 0.0;
 			double rangeVal = BoxCalc.GetRangeVal(cgd.caliChl.Box, cgd.nRangeIndex, cgd.byCaliType);
-			bool flag = Common.BramedorCalculation.CalRange.DoubleEquals(rangeVal, 0.0);
 			bool result;
-			if (flag)
+			if (Common.BramedorCalculation.CalRange.DoubleEquals(rangeVal, 0.0))
 			{
 				result = false;
 			}
