@@ -36,9 +36,9 @@ namespace Common
                 {
                     return false;
                 }
-                string str1 = Newtonsoft.Json.JsonConvert.SerializeObject(this);
-                string str2 = Newtonsoft.Json.JsonConvert.SerializeObject(item);
-                return str1.Equals(str2);
+                string strThis = Newtonsoft.Json.JsonConvert.SerializeObject(this);
+                string strItem = Newtonsoft.Json.JsonConvert.SerializeObject(item);
+                return strThis.Equals(strItem);
             }
             catch (Exception ex)
             {
@@ -106,9 +106,9 @@ namespace Common
                 {
                     return false;
                 }
-                string str1 = Newtonsoft.Json.JsonConvert.SerializeObject(this);
-                string str2 = Newtonsoft.Json.JsonConvert.SerializeObject(item);
-                return str1.Equals(str2);
+                string strThis = Newtonsoft.Json.JsonConvert.SerializeObject(this);
+                string strItem = Newtonsoft.Json.JsonConvert.SerializeObject(item);
+                return strThis.Equals(strItem);
             }
             catch (Exception ex)
             {
