@@ -53,7 +53,7 @@ namespace Common
                     }
                 }
 
-                // The calling method's name is logged with each finished task.
+                // The calling method's name is logged with each finished newTask.
                 StackFrame st = new StackTrace().GetFrame(1);
                 foreach (var item in listTask)
                 {
@@ -70,13 +70,13 @@ namespace Common
                 List<BackupParam> lstDel = new List<BackupParam>();
                 foreach (var item in _listLastTast)
                 {
-                    foreach (var item2 in listTask)
+                    foreach (var newTask in listTask)
                     {
-                        if (item.SvrIP == item2.SvrIP &&
-                            item.DeviceType == item2.DeviceType &&
-                            item.DevID == item2.DevID &&
-                            item.UnitID == item2.UnitID && 
-                            item.ChlID == item2.ChlID)
+                        if (item.SvrIP == newTask.SvrIP &&
+                            item.DeviceType == newTask.DeviceType &&
+                            item.DevID == newTask.DevID &&
+                            item.UnitID == newTask.UnitID && 
+                            item.ChlID == newTask.ChlID)
                         {
                             lstDel.Add(item);
                             break;
