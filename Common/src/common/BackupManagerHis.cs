@@ -135,8 +135,8 @@ namespace Common
                             // or later for that day's file to be included.
                             if (!(dt < dtFrom || dt > dtTo))
                             {
-                                List<BackupParam> lst2 = Serializer.DeserializeBinary<List<BackupParam>>(item.FullName, System.Text.Encoding.UTF8, "BackupManager.GetTaskRange");
-                                lst.AddRange(lst2);
+                                List<BackupParam> lstDay = Serializer.DeserializeBinary<List<BackupParam>>(item.FullName, System.Text.Encoding.UTF8, "BackupManager.GetTaskRange");
+                                lst.AddRange(lstDay);
                             }
                         }
                     }
