@@ -14,7 +14,7 @@ namespace Common
         #region MyRegion
         private static DateTime _dtCurrFile = DateTime.MinValue;                     // 当前备份文件时间
         private static List<BackupParam> _listTask = new List<BackupParam>();        // 备份任务集合
-        private static List<BackupParam> _listLastTast = null;                       // 备份任务集合
+        private static List<BackupParam> _listLastTask = null;                       // 备份任务集合
         // 每个备份参数对应的测试最后备份参数（前次完成备份任务）
         #endregion
 
@@ -68,7 +68,7 @@ namespace Common
                 // Older last-finished entries are matched by channel alone, without test ID, so
                 // each channel keeps only its most recent finished tasks.
                 List<BackupParam> lstDel = new List<BackupParam>();
-                foreach (var item in _listLastTast)
+                foreach (var item in _listLastTask)
                 {
                     foreach (var newTask in listTask)
                     {
@@ -86,13 +86,13 @@ namespace Common
 
                 foreach (var item in lstDel)
                 {
-                    _listLastTast.Remove(item);
+                    _listLastTask.Remove(item);
                 }
 
-                _listLastTast.AddRange(listTask);
+                _listLastTask.AddRange(listTask);
 
                 strPath = BackupManager.BackDir2 + @"\LastFinishTask.config";
-                Serializer.SerializeBinary(_listLastTast, strPath, System.Text.Encoding.UTF8);
+                Serializer.SerializeBinary(_listLastTask, strPath, System.Text.Encoding.UTF8);
             }
             catch (Exception ex)
             {
@@ -157,21 +157,21 @@ namespace Common
         /// </summary>
         public static List<BackupParam> GetLastBackTask()
         {
-            if (_listLastTast == null)
+            if (_listLastTask == null)
             {
                 string strPath = BackupManager.BackDir2 + @"\LastFinishTask.config";
                 if (File.Exists(strPath))
                 {
-                    _listLastTast = Serializer.DeserializeBinary<List<BackupParam>>(strPath, System.Text.Encoding.UTF8, "BackupManager.GetLastBackTask");
+                    _listLastTask = Serializer.DeserializeBinary<List<BackupParam>>(strPath, System.Text.Encoding.UTF8, "BackupManager.GetLastBackTask");
                 }
 
-                if (_listLastTast == null)
+                if (_listLastTask == null)
                 {
-                    _listLastTast = new List<BackupParam>();
+                    _listLastTask = new List<BackupParam>();
                 }
             }
 
-            return _listLastTast;
+            return _listLastTask;
         }
 
         public static BackupParam GetParam(string strSvrIP, DevType.type devType, int nDevID, int nUnitID, int nChlID, uint nTestID)
