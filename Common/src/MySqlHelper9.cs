@@ -588,7 +588,7 @@ namespace Common
                 int nMax = 0;
                 for (int i = 0; i < dv.Count; i++)
                 {
-                    nMax = Math.Max(nMax, (int)Sql.ParseInt32(dv, i, "test_datasn_max"));
+                    nMax = Math.Max(nMax, Sql.ParseInt32(dv, i, "test_datasn_max"));
                 }
                 return nMax;
             }
@@ -655,7 +655,7 @@ namespace Common
                 int nTotal = 0;
                 for (int i = 0; i < dv.Count; i++)
                 {
-                    nTotal += (int)Sql.ParseInt32(dv, i, "Count(*)");
+                    nTotal += Sql.ParseInt32(dv, i, "Count(*)");
                 }
                 return nTotal;
             }
@@ -727,7 +727,7 @@ namespace Common
                 }
 
                 // From here on this counts result rows, not tables.
-                tableNameCount = (int)dv.Count;
+                tableNameCount = dv.Count;
 
                 UInt32 min = Sql.ParseUInt32(dv, 0, "test_datasn_min");
                 // With no resume point, the data must start at sequence 1. Otherwise the head of
@@ -947,7 +947,7 @@ namespace Common
                     return false;
                 }
 
-                tableNameCount = (int)dv.Count;
+                tableNameCount = dv.Count;
 
                 UInt32 min = Sql.ParseUInt32(dv, 0, "test_datasn_min");
                 // The full download needs the first record to be sequence 1, or it returns false.
@@ -1244,7 +1244,7 @@ namespace Common
                     return false;
                 }
 
-                tableNameCount = (int)dv.Count;
+                tableNameCount = dv.Count;
                 for (int i = 0; i < tableNameCount; i++)
                 {
                     List<byte> buf = Sql.ParseBytes(dv, i, "test_data").ToList();
@@ -1349,7 +1349,7 @@ namespace Common
                     return false;
                 }
 
-                tableNameCount = (int)dv.Count;
+                tableNameCount = dv.Count;
                 for (int i = 0; i < tableNameCount; i++)
                 {
                     Weltaren.WeltarenFile.WeltarenLog9 log = new Weltaren.WeltarenFile.WeltarenLog9();
