@@ -1103,7 +1103,7 @@ namespace Common
                         }
 
 
-                        List<Weltaren.WeltarenFile.WeltarenLog9> tempList = new List<Weltaren.WeltarenFile.WeltarenLog9>();
+                        List<Weltaren.WeltarenFile.WeltarenLog9> listDevLog = new List<Weltaren.WeltarenFile.WeltarenLog9>();
                         tableNameCount = dv.Count;
                         for (int i = 0; i < tableNameCount; i++)
                         {
@@ -1123,29 +1123,29 @@ namespace Common
 
                             log.u64LocalTime = Sql.ParseUInt64(dv, i, "test_atime");
 
-                            tempList.Add(log);
+                            listDevLog.Add(log);
                         }
 
-                        List<Weltaren.WeltarenFile.WeltarenLog9> tempList2 = new List<Weltaren.WeltarenFile.WeltarenLog9>();
-                        if (tempList.Count > 0)
+                        List<Weltaren.WeltarenFile.WeltarenLog9> listChlLog = new List<Weltaren.WeltarenFile.WeltarenLog9>();
+                        if (listDevLog.Count > 0)
                         {
-                            tempList2.AddRange(tempList);
+                            listChlLog.AddRange(listDevLog);
                         }
 
-                        List<Weltaren.WeltarenFile.WeltarenLog9> tempList3;
+                        List<Weltaren.WeltarenFile.WeltarenLog9> listClientLog;
                         // bOffSet is false here, so client logs are limited to exactly the
                         // requested window. Test ID 0 is stamped on these entries.
-                        if (GetChlClientSvrLogData(strIP, (UInt16)chl.Garvimex.DevType, chl.DevID, chl.Garvimex.Nuid, chl.UnitIDDisplay, chl.RealChlID, 0, nStart, nEnd, out tempList3, false) == true)
+                        if (GetChlClientSvrLogData(strIP, (UInt16)chl.Garvimex.DevType, chl.DevID, chl.Garvimex.Nuid, chl.UnitIDDisplay, chl.RealChlID, 0, nStart, nEnd, out listClientLog, false) == true)
                         {
-                            if (tempList3.Count > 0)
+                            if (listClientLog.Count > 0)
                             {
-                                tempList2.AddRange(tempList3);
+                                listChlLog.AddRange(listClientLog);
                             }
 
-                            List<Weltaren.WeltarenFile.WeltarenLog9> tempList4 = tempList2.OrderBy(p => p.u64LocalTime).ToList();
-                            if (tempList4.Count > 0)
+                            List<Weltaren.WeltarenFile.WeltarenLog9> listSortedLog = listChlLog.OrderBy(p => p.u64LocalTime).ToList();
+                            if (listSortedLog.Count > 0)
                             {
-                                listLogData.AddRange(tempList4);
+                                listLogData.AddRange(listSortedLog);
                             }
                         }
                     }
@@ -1171,25 +1171,25 @@ namespace Common
 
             try
             {//1.查询通道日志
-                List<Weltaren.WeltarenFile.WeltarenLog9> list;
+                List<Weltaren.WeltarenFile.WeltarenLog9> listDevLog;
                 // If the device logs can't be read, client logs are not read either.
-                if (!GetChlDevLogData(strIP, btDevType, nDevID, nGarvimexNuid, btUnitID, nRealChlID, nTestID, out list))
+                if (!GetChlDevLogData(strIP, btDevType, nDevID, nGarvimexNuid, btUnitID, nRealChlID, nTestID, out listDevLog))
                 {
                     return false;
                 }
 
                 //2.查询客户端日志
-                List<Weltaren.WeltarenFile.WeltarenLog9> list2;
-                if (!GetChlClientSvrLogData(strIP, btDevType, nDevID, nGarvimexNuid, btUnitID, nRealChlID, nTestID, nStart, nEnd, out list2))
+                List<Weltaren.WeltarenFile.WeltarenLog9> listClientLog;
+                if (!GetChlClientSvrLogData(strIP, btDevType, nDevID, nGarvimexNuid, btUnitID, nRealChlID, nTestID, nStart, nEnd, out listClientLog))
                 {
                     return false;
                 }
 
                 List<Weltaren.WeltarenFile.WeltarenLog9> alllist = new List<Weltaren.WeltarenFile.WeltarenLog9>();
-                alllist.AddRange(list);
+                alllist.AddRange(listDevLog);
                 // Device logs and client logs are merged and sorted by their local time in
                 // microseconds.
-                alllist.AddRange(list2);
+                alllist.AddRange(listClientLog);
 
                 listLogData = alllist.OrderBy(p => p.u64LocalTime).ToList();
 
