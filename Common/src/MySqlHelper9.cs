@@ -1506,35 +1506,35 @@ namespace Common
         {
             try
             {
-                StringBuilder sb1 = new StringBuilder("CREATE TABLE IF NOT EXISTS `" + strName + "` (");
-                sb1.Append("`prikey` int(10) unsigned NOT NULL AUTO_INCREMENT COMMENT '自增主键',");
-                sb1.Append("`mid_dev_id` int(10) unsigned NOT NULL DEFAULT '0' COMMENT '设备ID',");
-                sb1.Append("`log_type` tinyint(3) unsigned NOT NULL DEFAULT '0' COMMENT '日志类型, 参见 EnumDFDataType',");
-                sb1.Append("`mid_type` tinyint(3) unsigned NOT NULL DEFAULT '0' COMMENT '中位机类型',");
-                sb1.Append("`mid_nuid` int(10) unsigned NOT NULL DEFAULT '0' COMMENT '中位机 NUID',");
-                sb1.Append("`unit_nuid` int(10) unsigned NOT NULL DEFAULT '0' COMMENT '单元 NUID',");
-                sb1.Append("`unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0' COMMENT '子设备号',");
-                sb1.Append("`chl_phyid` tinyint(3) unsigned NOT NULL DEFAULT '0' COMMENT '物理通道号',");
-                sb1.Append("`chl_idrow` tinyint(3) unsigned NOT NULL DEFAULT '0' COMMENT '产生此条日志的通道的行号和列号, 用于查询',");
-                sb1.Append("`chl_idcol` tinyint(3) unsigned NOT NULL DEFAULT '0' COMMENT '产生此条日志的通道的行号和列号, 用于查询',");
-                sb1.Append("`chl_idauxchlindex` tinyint(3) unsigned NOT NULL DEFAULT '0' COMMENT '辅助通道号, 用于查询',");
-                sb1.Append("`test_id` int(10) unsigned NOT NULL DEFAULT '0' COMMENT '测试编号',");
-                sb1.Append("`test_atime` bigint(20) unsigned NOT NULL DEFAULT '0' COMMENT '绝对时间',");
-                sb1.Append("`log_code` int(10) unsigned NOT NULL DEFAULT '0' COMMENT '日志码',");
-                sb1.Append("`level_code` int(10) unsigned NOT NULL DEFAULT '0' COMMENT '日志级别码',");
-                sb1.Append("`user_name` varchar(32) DEFAULT '' COMMENT '用户名, 只有客户端日志时, 此项才有值',");
-                sb1.Append("`host_addr` varchar(32) DEFAULT '' COMMENT '主机地址',");
-                sb1.Append("`host_name` varchar(32) DEFAULT '' COMMENT '主机名',");
-                sb1.Append("`log_desc` varchar(128) DEFAULT '' COMMENT '日志描述',");
-                sb1.Append("PRIMARY KEY(`prikey`),");
-                sb1.Append("KEY `mid_nuid` (`mid_nuid`,`unit_id`)");
+                StringBuilder strSql = new StringBuilder("CREATE TABLE IF NOT EXISTS `" + strName + "` (");
+                strSql.Append("`prikey` int(10) unsigned NOT NULL AUTO_INCREMENT COMMENT '自增主键',");
+                strSql.Append("`mid_dev_id` int(10) unsigned NOT NULL DEFAULT '0' COMMENT '设备ID',");
+                strSql.Append("`log_type` tinyint(3) unsigned NOT NULL DEFAULT '0' COMMENT '日志类型, 参见 EnumDFDataType',");
+                strSql.Append("`mid_type` tinyint(3) unsigned NOT NULL DEFAULT '0' COMMENT '中位机类型',");
+                strSql.Append("`mid_nuid` int(10) unsigned NOT NULL DEFAULT '0' COMMENT '中位机 NUID',");
+                strSql.Append("`unit_nuid` int(10) unsigned NOT NULL DEFAULT '0' COMMENT '单元 NUID',");
+                strSql.Append("`unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0' COMMENT '子设备号',");
+                strSql.Append("`chl_phyid` tinyint(3) unsigned NOT NULL DEFAULT '0' COMMENT '物理通道号',");
+                strSql.Append("`chl_idrow` tinyint(3) unsigned NOT NULL DEFAULT '0' COMMENT '产生此条日志的通道的行号和列号, 用于查询',");
+                strSql.Append("`chl_idcol` tinyint(3) unsigned NOT NULL DEFAULT '0' COMMENT '产生此条日志的通道的行号和列号, 用于查询',");
+                strSql.Append("`chl_idauxchlindex` tinyint(3) unsigned NOT NULL DEFAULT '0' COMMENT '辅助通道号, 用于查询',");
+                strSql.Append("`test_id` int(10) unsigned NOT NULL DEFAULT '0' COMMENT '测试编号',");
+                strSql.Append("`test_atime` bigint(20) unsigned NOT NULL DEFAULT '0' COMMENT '绝对时间',");
+                strSql.Append("`log_code` int(10) unsigned NOT NULL DEFAULT '0' COMMENT '日志码',");
+                strSql.Append("`level_code` int(10) unsigned NOT NULL DEFAULT '0' COMMENT '日志级别码',");
+                strSql.Append("`user_name` varchar(32) DEFAULT '' COMMENT '用户名, 只有客户端日志时, 此项才有值',");
+                strSql.Append("`host_addr` varchar(32) DEFAULT '' COMMENT '主机地址',");
+                strSql.Append("`host_name` varchar(32) DEFAULT '' COMMENT '主机名',");
+                strSql.Append("`log_desc` varchar(128) DEFAULT '' COMMENT '日志描述',");
+                strSql.Append("PRIMARY KEY(`prikey`),");
+                strSql.Append("KEY `mid_nuid` (`mid_nuid`,`unit_id`)");
                 // The table uses a latin1 charset and the MyISAM engine; the log text columns are
                 // limited to 32 to 128 characters.
-                sb1.Append(") ENGINE = MyISAM AUTO_INCREMENT = 114 DEFAULT CHARSET = latin1");
+                strSql.Append(") ENGINE = MyISAM AUTO_INCREMENT = 114 DEFAULT CHARSET = latin1");
 
                 // ExecuteNonQuery returns -1 on failure; any other count, including 0 for a table
                 // that already exists, counts as success.
-                if (ExecuteNonQuery(strSvr, sb1.ToString()) == -1)
+                if (ExecuteNonQuery(strSvr, strSql.ToString()) == -1)
                 {
                     return false;
                 }
