@@ -371,8 +371,7 @@ namespace Common
 
                 // Example: 1,700,000,000,000,000 microseconds is 1,700,000,000,000 ms after the
                 // epoch.
-                DateTime dt = dtDefaut.AddMilliseconds(timeu64 / 1000);
-                return dt;
+                return dtDefaut.AddMilliseconds(timeu64 / 1000);
             }
             catch (Exception ex)
             {
@@ -408,8 +407,7 @@ namespace Common
             {
                 UInt64 timeu64 = GetEndTimeUInt64(strIP, nGarvimexNuid, nRealChlID, nTestID);
 
-                DateTime dt = dtDefaut.AddMilliseconds(timeu64 / 1000);
-                return dt;
+                return dtDefaut.AddMilliseconds(timeu64 / 1000);
             }
             catch (Exception ex)
             {
@@ -526,8 +524,7 @@ namespace Common
                 {
                     for (int i = 0; i < dv.Count; i++)
                     {
-                        string strName = Sql.ParseStr(dv, i, "TABLE_NAME");
-                        listTable.Add(strName);
+                        listTable.Add(Sql.ParseStr(dv, i, "TABLE_NAME"));
                     }
                 }
             }
