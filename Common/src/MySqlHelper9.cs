@@ -364,20 +364,20 @@ namespace Common
         {
             // Stored times are microseconds since 1970. They are divided by 1000 to get
             // milliseconds and added to 1970-01-01 converted to local time.
-            DateTime dtDefaut = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1)); 
+            DateTime dtDefault = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1)); 
             try
             {
                 UInt64 timeu64 = GetStartTimeUInt64(strIP, nGarvimexNuid, nRealChlID, nTestID);
 
                 // Example: 1,700,000,000,000,000 microseconds is 1,700,000,000,000 ms after the
                 // epoch.
-                return dtDefaut.AddMilliseconds(timeu64 / 1000);
+                return dtDefault.AddMilliseconds(timeu64 / 1000);
             }
             catch (Exception ex)
             {
 
                 LogFile.LogErr(ex.ToString());
-                return dtDefaut;
+                return dtDefault;
             }
         }
 
@@ -402,18 +402,18 @@ namespace Common
         /// </summary>
         public static DateTime GetEndTime(string strIP, UInt32 nGarvimexNuid, int nRealChlID, UInt32 nTestID)
         {
-            DateTime dtDefaut = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
+            DateTime dtDefault = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
             try
             {
                 UInt64 timeu64 = GetEndTimeUInt64(strIP, nGarvimexNuid, nRealChlID, nTestID);
 
-                return dtDefaut.AddMilliseconds(timeu64 / 1000);
+                return dtDefault.AddMilliseconds(timeu64 / 1000);
             }
             catch (Exception ex)
             {
 
                 LogFile.LogErr(ex.ToString());
-                return dtDefaut;
+                return dtDefault;
             }
         }
 
@@ -448,9 +448,9 @@ namespace Common
                     return false;
                 }
 
-                DateTime dtDefaut = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
-                dtStart = dtDefaut.AddMilliseconds(uStart / 1000);
-                dtEnd = dtDefaut.AddMilliseconds(uEnd / 1000);
+                DateTime dtDefault = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
+                dtStart = dtDefault.AddMilliseconds(uStart / 1000);
+                dtEnd = dtDefault.AddMilliseconds(uEnd / 1000);
 
                 return true;
             }
@@ -1404,8 +1404,8 @@ namespace Common
                 {
                     Weltaren.WeltarenFile.WeltarenLog9 log = listLogData[i];
 
-                    DateTime dtDefaut = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
-                    DateTime dt = dtDefaut.AddMilliseconds(log.u64LocalTime / 1000);
+                    DateTime dtDefault = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
+                    DateTime dt = dtDefault.AddMilliseconds(log.u64LocalTime / 1000);
 
                     // A record whose time falls on 1970-01-01 local is treated as having no time
                     // and is not saved.
@@ -1768,8 +1768,8 @@ namespace Common
 
                 UInt64 nStartTime = GetStartTimeUInt64(strIP, nGarvimexNuid, nRealChlID, nTestID);
 
-                DateTime dtDefaut = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
-                DateTime dt = dtDefaut.AddMilliseconds(nStartTime / 1000);
+                DateTime dtDefault = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
+                DateTime dt = dtDefault.AddMilliseconds(nStartTime / 1000);
                 if (dt.Year == 1970 && dt.Month == 1 && dt.Day == 1)
                 {
                     return false;
