@@ -89,26 +89,26 @@ namespace TALVABEX
             UInt32 dwSize = 0;
             byte btDataType = 0;
             //先处理1次性报文
-            for (int i1 = 0; i1 < m_vcMsgSubPackTAdds.Count(); i1++)
+            for (int i = 0; i < m_vcMsgSubPackTAdds.Count(); i++)
             {
-                for (int j1 = 0; j1 < m_vcMsgSubPackTAdds[i1].m_vcMsgSubPackT.Count(); j1++)
+                for (int j = 0; j < m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT.Count(); j++)
                 {
-                    if (m_vcMsgSubPackTAdds[i1].m_vcMsgSubPackT[j1].m_dwVarID <= 0)
+                    if (m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j].m_dwVarID <= 0)
                     {
-                        UInt32 dwRateTemp = getMsgUpdateRateByMsgID(m_vcMsgSubPackTAdds[i1].m_vcMsgSubPackT[j1].m_dwMsgID);
-                        strNameInner = new String(m_vcMsgSubPackTAdds[i1].m_vcMsgSubPackT[j1].m_vcchName);
+                        UInt32 dwRateTemp = getMsgUpdateRateByMsgID(m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j].m_dwMsgID);
+                        strNameInner = new String(m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j].m_vcchName);
                         if (dwRateTemp == 1)
                         {
-                            MsgSubPackT mMsgSubPackTTemp = m_vcMsgSubPackTAdds[i1].m_vcMsgSubPackT[j1];
+                            MsgSubPackT mMsgSubPackTTemp = m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j];
 
                             // A signal counts as one-time only if no other unassigned signal with
                             // the same name has a different rate; otherwise it is left for the
                             // second pass.
-                            if (SubMsgIsRealFreshOnce(ref mMsgSubPackTTemp, i1, j1))
+                            if (SubMsgIsRealFreshOnce(ref mMsgSubPackTTemp, i, j))
                             {
                                 //表示是符合1次性报文更新。
-                                UInt32 dwBitCountTemp = m_vcMsgSubPackTAdds[i1].m_vcMsgSubPackT[j1].m_dwBisData;
-                                UInt32 dwBisData = m_vcMsgSubPackTAdds[i1].m_vcMsgSubPackT[j1].m_dwBisData;
+                                UInt32 dwBitCountTemp = m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j].m_dwBisData;
+                                UInt32 dwBisData = m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j].m_dwBisData;
                                 // Bits 16 to 24 of m_dwBisData hold the bit width (0 to 511), and
                                 // bits 13 to 15 hold the data type (0 to 7); for example
                                 // 0x00102000 gives 16 bits and type 1.
@@ -117,7 +117,7 @@ namespace TALVABEX
                                 btDataType = (byte)((dwBisData & 0x0000e000) >> 13);
                                 dwExDataType = 0;
                                 dwSize = 0;
-                                if (bGetFactorOffsetEffective(m_vcMsgSubPackTAdds[i1].m_vcMsgSubPackT[j1]))
+                                if (bGetFactorOffsetEffective(m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j]))
                                 { dwSize = gGetVarIDTypeSizeWithKB(ref dwExDataType, btDataType, dwBitCountTemp); }//计算变量空间时考虑因子偏移有效性。
                                 else
                                 { dwSize = gGetVarIDTypeSizeByDataTypeAndBits(ref dwExDataType, btDataType, dwBitCountTemp); } //计算变量空间时始终按照原先的方式计算变量大小
@@ -135,17 +135,17 @@ namespace TALVABEX
                                 dwMplex_Id = (UInt32)0x02000000 | (dwExDataType << 20) | dwGlIDIn;
                                 dwGlIDIn = dwGlIDIn + dwSize;
                                 //再从所有信号下挨着去查询，如果名字相同，则将TransID设成和此处相同。
-                                for (int i2 = i1; i2 < m_vcMsgSubPackTAdds.Count(); i2++)
+                                for (int iSame = i; iSame < m_vcMsgSubPackTAdds.Count(); iSame++)
                                 {
-                                    for (int j2 = 0; j2 < m_vcMsgSubPackTAdds[i2].m_vcMsgSubPackT.Count(); j2++)
+                                    for (int jSame = 0; jSame < m_vcMsgSubPackTAdds[iSame].m_vcMsgSubPackT.Count(); jSame++)
                                     {
-                                        if (m_vcMsgSubPackTAdds[i2].m_vcMsgSubPackT[j2].m_dwVarID <= 0)
+                                        if (m_vcMsgSubPackTAdds[iSame].m_vcMsgSubPackT[jSame].m_dwVarID <= 0)
                                         {
-                                            strNameInner_Compare = new String(m_vcMsgSubPackTAdds[i2].m_vcMsgSubPackT[j2].m_vcchName);
+                                            strNameInner_Compare = new String(m_vcMsgSubPackTAdds[iSame].m_vcMsgSubPackT[jSame].m_vcchName);
                                             if (strNameInner.Equals(strNameInner_Compare))
                                             {
                                                 //如果名字相同，则该信号对应的TransID赋值成dwCurAddrOne，再存储地址加上该信号长度
-                                                m_vcMsgSubPackTAdds[i2].m_vcMsgSubPackT[j2].m_dwVarID = dwMplex_Id;
+                                                m_vcMsgSubPackTAdds[iSame].m_vcMsgSubPackT[jSame].m_dwVarID = dwMplex_Id;
                                             }
                                         }
                                     }
@@ -157,23 +157,23 @@ namespace TALVABEX
                 }
             }
             //再分配其余信号
-            for (int i2 = 0; i2 < m_vcMsgSubPackTAdds.Count(); i2++)
+            for (int i = 0; i < m_vcMsgSubPackTAdds.Count(); i++)
             {
                 // The test on m_dwVarID skips signals already given an ID in the first pass or
                 // through a name match here.
-                for (int j2 = 0; j2 < m_vcMsgSubPackTAdds[i2].m_vcMsgSubPackT.Count(); j2++)
+                for (int j = 0; j < m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT.Count(); j++)
                 {
-                    if (m_vcMsgSubPackTAdds[i2].m_vcMsgSubPackT[j2].m_dwVarID <= 0)
+                    if (m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j].m_dwVarID <= 0)
                     {
 
-                        UInt32 dwBitCountTemp = m_vcMsgSubPackTAdds[i2].m_vcMsgSubPackT[j2].m_dwBisData;
-                        UInt32 dwBisData = m_vcMsgSubPackTAdds[i2].m_vcMsgSubPackT[j2].m_dwBisData;
+                        UInt32 dwBitCountTemp = m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j].m_dwBisData;
+                        UInt32 dwBisData = m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j].m_dwBisData;
                         dwBitCountTemp = (dwBitCountTemp & 0x01FF0000) >> 16;
                         btDataType = 0;
                         btDataType = (byte)((dwBisData & 0x0000e000) >> 13);
                         dwExDataType = 0;
                         dwSize = 0;
-                        if (bGetFactorOffsetEffective(m_vcMsgSubPackTAdds[i2].m_vcMsgSubPackT[j2]))
+                        if (bGetFactorOffsetEffective(m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j]))
                         { dwSize = gGetVarIDTypeSizeWithKB(ref dwExDataType, btDataType, dwBitCountTemp); }//计算变量空间时考虑因子偏移有效性。
                         else
                         { dwSize = gGetVarIDTypeSizeByDataTypeAndBits(ref dwExDataType, btDataType, dwBitCountTemp); } //计算变量空间时始终按照原先的方式计算变量大小
@@ -186,18 +186,18 @@ namespace TALVABEX
                         dwMplex_Id = (UInt32)0x02000000 | (dwExDataType << 20) | dwGlIDIn;
                         dwGlIDIn = dwGlIDIn + dwSize;
                         //再从所有信号下挨着去查询，如果名字相同，则将TransID设成和此处相同。
-                        strNameInner = new String(m_vcMsgSubPackTAdds[i2].m_vcMsgSubPackT[j2].m_vcchName);
-                        for (int i3 = i2; i3 < m_vcMsgSubPackTAdds.Count(); i3++)
+                        strNameInner = new String(m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j].m_vcchName);
+                        for (int iSame = i; iSame < m_vcMsgSubPackTAdds.Count(); iSame++)
                         {
-                            for (int j3 = 0; j3 < m_vcMsgSubPackTAdds[i3].m_vcMsgSubPackT.Count(); j3++)
+                            for (int jSame = 0; jSame < m_vcMsgSubPackTAdds[iSame].m_vcMsgSubPackT.Count(); jSame++)
                             {
-                                if (m_vcMsgSubPackTAdds[i3].m_vcMsgSubPackT[j3].m_dwVarID <= 0)
+                                if (m_vcMsgSubPackTAdds[iSame].m_vcMsgSubPackT[jSame].m_dwVarID <= 0)
                                 {
-                                    strNameInner_Compare = new String(m_vcMsgSubPackTAdds[i3].m_vcMsgSubPackT[j3].m_vcchName);
+                                    strNameInner_Compare = new String(m_vcMsgSubPackTAdds[iSame].m_vcMsgSubPackT[jSame].m_vcchName);
                                     if (strNameInner.Equals(strNameInner_Compare))
                                     {
                                         //如果名字相同，则该信号对应的TransID赋值成dwCurAddrOne，再存储地址加上该信号长度
-                                        m_vcMsgSubPackTAdds[i3].m_vcMsgSubPackT[j3].m_dwVarID = dwMplex_Id;
+                                        m_vcMsgSubPackTAdds[iSame].m_vcMsgSubPackT[jSame].m_dwVarID = dwMplex_Id;
                                     }
                                 }
                             }
