@@ -252,18 +252,18 @@ namespace TALVABEX
             // Only unassigned signals are compared, so names already handled by the first pass do
             // not block this one. The break leaves only the inner loop; the outer loop keeps
             // scanning, but the result stays false.
-            for (int i1 = 0; i1 < m_vcMsgSubPackTAdds.Count(); i1++)
+            for (int iOther = 0; iOther < m_vcMsgSubPackTAdds.Count(); iOther++)
             {
-                for (int j1 = 0; j1 < m_vcMsgSubPackTAdds[i1].m_vcMsgSubPackT.Count(); j1++)
+                for (int jOther = 0; jOther < m_vcMsgSubPackTAdds[iOther].m_vcMsgSubPackT.Count(); jOther++)
                 {
-                    if (m_vcMsgSubPackTAdds[i1].m_vcMsgSubPackT[j1].m_dwVarID <= 0)
+                    if (m_vcMsgSubPackTAdds[iOther].m_vcMsgSubPackT[jOther].m_dwVarID <= 0)
                     {
-                        if (i1 != i || j1 != j)
+                        if (iOther != i || jOther != j)
                         {
-                            String strNameInner_Compare = new String(m_vcMsgSubPackTAdds[i1].m_vcMsgSubPackT[j1].m_vcchName);
+                            String strNameInner_Compare = new String(m_vcMsgSubPackTAdds[iOther].m_vcMsgSubPackT[jOther].m_vcchName);
                             if (strNameInner_Compare.Equals(strNameInner))
                             {
-                                if (getMsgUpdateRateByMsgID(m_vcMsgSubPackTAdds[i1].m_vcMsgSubPackT[j1].m_dwMsgID) != 1)
+                                if (getMsgUpdateRateByMsgID(m_vcMsgSubPackTAdds[iOther].m_vcMsgSubPackT[jOther].m_dwMsgID) != 1)
                                 {
                                     bRE = false;
                                     break;	//存在，则跳出，并设为false
