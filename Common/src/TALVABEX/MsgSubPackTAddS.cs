@@ -447,8 +447,8 @@ namespace TALVABEX
         {
             MsgSubPackT mMsgSubPackTTemp = null;
             bool bFind = false;
-            int i1_find = -1;
-            int j1_find = -1;
+            int iFound = -1;
+            int jFound = -1;
             if (m_vcMsgSubPackTAdds.Count() == 0)
                 return null;
             for (int i = 0; i < m_vcMsgSubPackTAdds.Count(); i++)
@@ -464,8 +464,8 @@ namespace TALVABEX
                         }
                         else
                         {
-                            i1_find = i;
-                            j1_find = j;
+                            iFound = i;
+                            jFound = j;
                             bFind = true;
                         }
                     }
@@ -473,7 +473,7 @@ namespace TALVABEX
             }
             if (bFind)
             {
-                return m_vcMsgSubPackTAdds[i1_find].m_vcMsgSubPackT[j1_find];
+                return m_vcMsgSubPackTAdds[iFound].m_vcMsgSubPackT[jFound];
             }
             else
             {
@@ -488,26 +488,26 @@ namespace TALVABEX
         {
             MsgSubPackT mMsgSubPackTTemp = null;
             bool bFind = false;
-            int i1_find = -1;
-            int j1_find = -1;
+            int iFound = -1;
+            int jFound = -1;
             if (m_vcMsgSubPackTAdds.Count() == 0)
                 return null;
-            for (int i1 = 0; i1 < m_vcMsgSubPackTAdds.Count(); i1++)
+            for (int i = 0; i < m_vcMsgSubPackTAdds.Count(); i++)
             {
-                for (int j1 = 0; j1 < m_vcMsgSubPackTAdds[i1].m_vcMsgSubPackT.Count(); j1++)
+                for (int j = 0; j < m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT.Count(); j++)
                 {
-                    String strInner = new String(m_vcMsgSubPackTAdds[i1].m_vcMsgSubPackT[j1].m_vcchName);
+                    String strInner = new String(m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j].m_vcchName);
                     if (strInner.Equals(strName))
                     {
-                        mMsgSubPackTTemp = m_vcMsgSubPackTAdds[i1].m_vcMsgSubPackT[j1];
+                        mMsgSubPackTTemp = m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j];
                         if (((mMsgSubPackTTemp.m_dwMsgID & 0x80000000) >> 31) == 0)
                         {
                             return mMsgSubPackTTemp;
                         }
                         else
                         {
-                            i1_find = i1;
-                            j1_find = j1;
+                            iFound = i;
+                            jFound = j;
                             bFind = true;
                         }
                     }
@@ -515,7 +515,7 @@ namespace TALVABEX
             }
             if (bFind)
             {
-                return m_vcMsgSubPackTAdds[i1_find].m_vcMsgSubPackT[j1_find];
+                return m_vcMsgSubPackTAdds[iFound].m_vcMsgSubPackT[jFound];
             }
             else
             {
