@@ -562,10 +562,10 @@ namespace TALVABEX
 
             for (int i = 0; i < m_vcMsgSubPackTAdds.Count(); i++)
             {
-                UInt32 dwMsgIdInList1 = m_vcMsgSubPackTAdds[i].m_dwMsgID;
-                UInt32 dwMsgIdInNew1 = msgSubPackT.m_dwMsgID;
-                UInt32 dwMsgIdInList2 = m_vcMsgSubPackTAdds[i].m_dwMsgID;
-                UInt32 dwMsgIdInNew2 = msgSubPackT.m_dwMsgID;
+                UInt32 dwMsgIdInList = m_vcMsgSubPackTAdds[i].m_dwMsgID;
+                UInt32 dwMsgIdInNew = msgSubPackT.m_dwMsgID;
+                UInt32 dwMsgIdInListBit31 = m_vcMsgSubPackTAdds[i].m_dwMsgID;
+                UInt32 dwMsgIdInNewBit31 = msgSubPackT.m_dwMsgID;
                 // For SMBus, HDQ and I2C, only bits 8 to 15 of the ID (the slave address) are
                 // compared; for example 0x00001A05 and 0x00001A07 compare equal. The bit-31 values
                 // are computed but not compared.
@@ -573,12 +573,12 @@ namespace TALVABEX
                 {
                     //对于SMbus总线，应该只考虑从机地址	8
                     //对于HDQ和I2C总线                      8
-                    dwMsgIdInList1 = (dwMsgIdInList1 & 0x0000ff00) >> 8;
-                    dwMsgIdInNew1 = (dwMsgIdInNew1 & 0x0000ff00) >> 8;
-                    dwMsgIdInList2 = (dwMsgIdInList2 & 0x80000000) >> 31;
-                    dwMsgIdInNew2 = (dwMsgIdInNew2 & 0x80000000) >> 31;
+                    dwMsgIdInList = (dwMsgIdInList & 0x0000ff00) >> 8;
+                    dwMsgIdInNew = (dwMsgIdInNew & 0x0000ff00) >> 8;
+                    dwMsgIdInListBit31 = (dwMsgIdInListBit31 & 0x80000000) >> 31;
+                    dwMsgIdInNewBit31 = (dwMsgIdInNewBit31 & 0x80000000) >> 31;
                 }
-                if (dwMsgIdInList1 == dwMsgIdInNew1)
+                if (dwMsgIdInList == dwMsgIdInNew)
                 {	//获取短帧的报文，以及定义的ID与帧ID转换掉相应总线类型、速率等信息
                     bExist = true;//表示该报文名存在
                     if (iExistIndex < 0) { iExistIndex = i; }
