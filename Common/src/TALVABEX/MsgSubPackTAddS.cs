@@ -549,7 +549,7 @@ namespace TALVABEX
         public void AddOneSubPackT(MsgSubPackT msgSubPackT, TagBusType btGARRAVEXMode)
         {
             bool bExist = false;
-            bool bExist_2 = false;
+            bool bSameNameExist = false;
             int iExistIndex = -1;
             if (m_vcMsgSubPackTAdds.Count() == 0)
             {
@@ -588,17 +588,17 @@ namespace TALVABEX
                         String strNameInner = new String(m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j].m_vcchUniqueName);
                         if (strNameInner.Equals(strMsgUniqueNameNew))
                         {	//如果信号存在相同名称，则要剔除，先不剔除，
-                            bExist_2 = true;
+                            bSameNameExist = true;
                             break;
                         }
-                        else { bExist_2 = false; }
+                        else { bSameNameExist = false; }
                     }
-                    if (bExist_2) { break; }
+                    if (bSameNameExist) { break; }
                 }
             }
             // A signal with a new name joins the first matching group; a new group is added only
             // when no group matches.
-            if (bExist && !bExist_2)
+            if (bExist && !bSameNameExist)
             {
                 m_vcMsgSubPackTAdds[iExistIndex].m_vcMsgSubPackT.Add(msgSubPackT);
             }
@@ -615,7 +615,7 @@ namespace TALVABEX
         public void RemoveOneSubPackT(MsgSubPackT msgSubPackT, TagBusType btGARRAVEXMode)
         {
             bool bExist = false;
-            bool bExist_2 = false;
+            bool bSameNameExist = false;
             if (m_vcMsgSubPackTAdds.Count() == 0)
             { return; }
             for (int i = 0; i < m_vcMsgSubPackTAdds.Count(); i++)
@@ -638,16 +638,16 @@ namespace TALVABEX
                         String strNameInner = new String(m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j].m_vcchUniqueName);
                         if (strNameInner.Equals(strMsgUniqueNameNew))
                         {	//如果信号存在相同名称，则要剔除
-                            bExist_2 = true;
+                            bSameNameExist = true;
                             // After RemoveAt, index j is not moved back, so the element that
                             // slides into position j is skipped during this scan.
                             m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT.RemoveAt(j);
                         }
-                        else { bExist_2 = false; }
+                        else { bSameNameExist = false; }
                     }
                     // When the last element scanned did not match, the scan moves on to the next
                     // group.
-                    if (!bExist_2)//如果m报文存在则仅报文中信号存在不同情况下执行，并且如果当前m_vcMsgSubPackTAdds中的信号都被用户删除后，会导致遍历剩余列表时报错
+                    if (!bSameNameExist)//如果m报文存在则仅报文中信号存在不同情况下执行，并且如果当前m_vcMsgSubPackTAdds中的信号都被用户删除后，会导致遍历剩余列表时报错
                     { continue; }
 
                 }
