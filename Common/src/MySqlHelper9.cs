@@ -1031,12 +1031,12 @@ namespace Common
                     UInt64 endTime = (UInt64)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds * 1000;
 
 
-                    List<Weltaren.WeltarenFile.WeltarenLog9> tempList;
-                    GetChlAllLogData(strIP, (UInt16)chl.Garvimex.DevType, chl.DevID, chl.Garvimex.Nuid, chl.UnitIDDisplay, chl.RealChlID, testID, startTime, endTime, out tempList);
+                    List<Weltaren.WeltarenFile.WeltarenLog9> listChlLog;
+                    GetChlAllLogData(strIP, (UInt16)chl.Garvimex.DevType, chl.DevID, chl.Garvimex.Nuid, chl.UnitIDDisplay, chl.RealChlID, testID, startTime, endTime, out listChlLog);
 
-                    if (tempList.Count > 0)
+                    if (listChlLog.Count > 0)
                     {
-                        listLogData.AddRange(tempList);
+                        listLogData.AddRange(listChlLog);
                     }
                 }
 
