@@ -823,7 +823,7 @@ namespace Common
 
                 // Rows are cut into fixed records of DfSize bytes; blockSize is how many records
                 // fill the data area of one .ndc block, as SaveDfData9 writes it (3960 bytes).
-                UInt32 blockSize = (UInt32)Ndc.NdcDefine.NDC_DATA_SIZE_IN_BLOCK_PLUS / taskItem.DfSize;
+                UInt32 blockSize = Ndc.NdcDefine.NDC_DATA_SIZE_IN_BLOCK_PLUS / taskItem.DfSize;
 
                 tableNameCount = dv.Count;
                 UInt32 nSeqID = 0;
@@ -1111,7 +1111,7 @@ namespace Common
                             // Device, unit and channel fields come from the Channel object and not
                             // from the stored record. Each is narrowed to a byte or UInt16.
                             log.btDevType = (byte)(int)chl.Garvimex.DevType;
-                            log.wDevId = (UInt16)chl.DevID;
+                            log.wDevId = chl.DevID;
                             log.btUnitID = (byte)chl.UnitIDDisplay;
                             log.btPhyChlID = (byte)chl.RealChlID;
                             log.dwTestID = Sql.ParseUInt32(dv, i, "chltest_uid");

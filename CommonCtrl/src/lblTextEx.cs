@@ -81,7 +81,7 @@ namespace CommonCtrl
             // 
             this.lblUnit1.AutoEllipsis = true;
             this.lblUnit1.BackColor = System.Drawing.Color.White;
-            this.lblUnit1.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblUnit1.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.lblUnit1.Location = new System.Drawing.Point(119, 2);
             this.lblUnit1.Name = "lblUnit1";
             this.lblUnit1.Size = new System.Drawing.Size(34, 20);
@@ -93,7 +93,7 @@ namespace CommonCtrl
             // 
             this.lblUnit2.AutoEllipsis = true;
             this.lblUnit2.BackColor = System.Drawing.Color.White;
-            this.lblUnit2.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblUnit2.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.lblUnit2.Location = new System.Drawing.Point(207, 2);
             this.lblUnit2.Name = "lblUnit2";
             this.lblUnit2.Size = new System.Drawing.Size(34, 20);
@@ -104,7 +104,7 @@ namespace CommonCtrl
             // comboBoxType
             // 
             this.comboBoxType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxType.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.comboBoxType.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.comboBoxType.FormattingEnabled = true;
             this.comboBoxType.Location = new System.Drawing.Point(1, -1);
             this.comboBoxType.Name = "comboBoxType";
@@ -114,10 +114,10 @@ namespace CommonCtrl
             // 
             // TextBox2
             // 
-            this.TextBox2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(254)))), ((int)(((byte)(240)))), ((int)(((byte)(158)))));
+            this.TextBox2.BackColor = System.Drawing.Color.FromArgb(((byte)(254)), ((byte)(240)), ((byte)(158)));
             this.TextBox2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.TextBox2.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.TextBox2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(47)))), ((int)(((byte)(68)))));
+            this.TextBox2.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            this.TextBox2.ForeColor = System.Drawing.Color.FromArgb(((byte)(36)), ((byte)(47)), ((byte)(68)));
             this.TextBox2.Location = new System.Drawing.Point(159, 1);
             this.TextBox2.Name = "TextBox2";
             this.TextBox2.Size = new System.Drawing.Size(44, 23);
@@ -127,10 +127,10 @@ namespace CommonCtrl
             // 
             // TextBox1
             // 
-            this.TextBox1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(254)))), ((int)(((byte)(240)))), ((int)(((byte)(158)))));
+            this.TextBox1.BackColor = System.Drawing.Color.FromArgb(((byte)(254)), ((byte)(240)), ((byte)(158)));
             this.TextBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.TextBox1.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.TextBox1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(47)))), ((int)(((byte)(68)))));
+            this.TextBox1.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            this.TextBox1.ForeColor = System.Drawing.Color.FromArgb(((byte)(36)), ((byte)(47)), ((byte)(68)));
             this.TextBox1.Location = new System.Drawing.Point(67, 1);
             this.TextBox1.Name = "TextBox1";
             this.TextBox1.Size = new System.Drawing.Size(50, 23);
@@ -694,10 +694,10 @@ namespace CommonCtrl
             // 
             // TextBox1
             // 
-            this.TextBox1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(254)))), ((int)(((byte)(240)))), ((int)(((byte)(158)))));
+            this.TextBox1.BackColor = System.Drawing.Color.FromArgb(((byte)(254)), ((byte)(240)), ((byte)(158)));
             this.TextBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.TextBox1.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.TextBox1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(47)))), ((int)(((byte)(68)))));
+            this.TextBox1.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            this.TextBox1.ForeColor = System.Drawing.Color.FromArgb(((byte)(36)), ((byte)(47)), ((byte)(68)));
             this.TextBox1.Location = new System.Drawing.Point(1, 1);
             this.TextBox1.Name = "TextBox1";
             this.TextBox1.Size = new System.Drawing.Size(31, 23);
@@ -709,7 +709,7 @@ namespace CommonCtrl
             // 
             this.lblUnit1.AutoEllipsis = true;
             this.lblUnit1.BackColor = System.Drawing.Color.White;
-            this.lblUnit1.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblUnit1.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.lblUnit1.Location = new System.Drawing.Point(34, 1);
             this.lblUnit1.Name = "lblUnit1";
             this.lblUnit1.Size = new System.Drawing.Size(34, 20);
@@ -719,10 +719,10 @@ namespace CommonCtrl
             // 
             // TextBox2
             // 
-            this.TextBox2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(254)))), ((int)(((byte)(240)))), ((int)(((byte)(158)))));
+            this.TextBox2.BackColor = System.Drawing.Color.FromArgb(((byte)(254)), ((byte)(240)), ((byte)(158)));
             this.TextBox2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.TextBox2.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.TextBox2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(47)))), ((int)(((byte)(68)))));
+            this.TextBox2.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            this.TextBox2.ForeColor = System.Drawing.Color.FromArgb(((byte)(36)), ((byte)(47)), ((byte)(68)));
             this.TextBox2.Location = new System.Drawing.Point(72, 1);
             this.TextBox2.Name = "TextBox2";
             this.TextBox2.Size = new System.Drawing.Size(31, 23);
@@ -735,7 +735,7 @@ namespace CommonCtrl
             // 
             this.lblUnit2.AutoEllipsis = true;
             this.lblUnit2.BackColor = System.Drawing.Color.White;
-            this.lblUnit2.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblUnit2.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.lblUnit2.Location = new System.Drawing.Point(105, 1);
             this.lblUnit2.Name = "lblUnit2";
             this.lblUnit2.Size = new System.Drawing.Size(34, 20);
@@ -745,10 +745,10 @@ namespace CommonCtrl
             // 
             // TextBox3
             // 
-            this.TextBox3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(254)))), ((int)(((byte)(240)))), ((int)(((byte)(158)))));
+            this.TextBox3.BackColor = System.Drawing.Color.FromArgb(((byte)(254)), ((byte)(240)), ((byte)(158)));
             this.TextBox3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.TextBox3.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.TextBox3.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(47)))), ((int)(((byte)(68)))));
+            this.TextBox3.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            this.TextBox3.ForeColor = System.Drawing.Color.FromArgb(((byte)(36)), ((byte)(47)), ((byte)(68)));
             this.TextBox3.Location = new System.Drawing.Point(148, 1);
             this.TextBox3.Name = "TextBox3";
             this.TextBox3.Size = new System.Drawing.Size(31, 23);
@@ -760,7 +760,7 @@ namespace CommonCtrl
             // 
             this.lblUnit3.AutoEllipsis = true;
             this.lblUnit3.BackColor = System.Drawing.Color.White;
-            this.lblUnit3.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblUnit3.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.lblUnit3.Location = new System.Drawing.Point(181, 1);
             this.lblUnit3.Name = "lblUnit3";
             this.lblUnit3.Size = new System.Drawing.Size(34, 20);

@@ -55,7 +55,7 @@ namespace TALVABEX
                         // The first signal of a message is taken as the multiplexer candidate; if
                         // it is a switch, its ID becomes m_dwMultiPlexID for the other signals of
                         // the same message, otherwise they get 0.
-                        m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[0].m_dwVarID = (UInt32)0x03700000 | dwGlIDIn;
+                        m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[0].m_dwVarID = 0x03700000 | dwGlIDIn;
                         //首先应该依次加入交换信息和交换信号
                         if (m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[0].m_bIsSwitch)
                         {
@@ -70,7 +70,7 @@ namespace TALVABEX
                         for (int j = 1; j < m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT.Count(); j++)
                         {
                             m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j].m_dwMultiPlexID = dwMplex_Id;
-                            m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j].m_dwVarID = (UInt32)0x03700000 | dwGlIDIn;
+                            m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j].m_dwVarID = 0x03700000 | dwGlIDIn;
                             mBusSubPackTS.AddOneElement(m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j]);
                             dwGlIDIn++;
                         }
@@ -132,7 +132,7 @@ namespace TALVABEX
                                 }
                                 // Example: buffer type 2, counter 0x10 gives 0x02200010; with size
                                 // 2 the next variable starts at 0x12.
-                                dwMplex_Id = (UInt32)0x02000000 | (dwExDataType << 20) | dwGlIDIn;
+                                dwMplex_Id = 0x02000000 | (dwExDataType << 20) | dwGlIDIn;
                                 dwGlIDIn = dwGlIDIn + dwSize;
                                 //再从所有信号下挨着去查询，如果名字相同，则将TransID设成和此处相同。
                                 for (int iSame = i; iSame < m_vcMsgSubPackTAdds.Count(); iSame++)
@@ -183,7 +183,7 @@ namespace TALVABEX
                             dwSize = 1;
                             dwExDataType = 7;
                         }
-                        dwMplex_Id = (UInt32)0x02000000 | (dwExDataType << 20) | dwGlIDIn;
+                        dwMplex_Id = 0x02000000 | (dwExDataType << 20) | dwGlIDIn;
                         dwGlIDIn = dwGlIDIn + dwSize;
                         //再从所有信号下挨着去查询，如果名字相同，则将TransID设成和此处相同。
                         strNameInner = new String(m_vcMsgSubPackTAdds[i].m_vcMsgSubPackT[j].m_vcchName);

@@ -838,7 +838,7 @@ namespace Common
         {
             if (item.dRcrTimeValue != _defaultValue)
             {
-                stepItem.Prt.RecordTime = SystemUnit.ToBaseValueStr((double)item.dRcrTimeValue, Unit.UnitIndex.us);
+                stepItem.Prt.RecordTime = SystemUnit.ToBaseValueStr(item.dRcrTimeValue, Unit.UnitIndex.us);
             }
             if (item.dRcrVoltValue != _defaultValue)
             {
@@ -1304,7 +1304,7 @@ namespace Common
             // Converts a seconds-plus-nanoseconds pair to milliseconds. The seconds are multiplied
             // in uint arithmetic before widening, so dwS above about 4294967 wraps around.
             // Example: dwS=2, dwNS=500000 gives 2000 + 0.5 = 2000.5.
-            return (double)(time.dwS * 1000u) + (double)time.dwNS / 1000000;
+            return time.dwS * 1000u + (double)time.dwNS / 1000000;
         }
         private void ChangeDcrStepFromNjob(DcrStepValue9 dcr, st_DCRPrm item, Dictionary<uint, VarItem> dicIdVar)
         {

@@ -265,11 +265,11 @@ namespace Common.Milavia.Calculate
 				{
 					throw new System.Exception(Resource.Resource.UnSupportedDAADType + t.ToString());
 				}
-				result = (int)(fVoltage / nRangeValue * (double)BoxKBCalc.GetMaxDAValue(box) + 0.5);
+				result = (int)(fVoltage / nRangeValue * BoxKBCalc.GetMaxDAValue(box) + 0.5);
 			}
 			else
 			{
-				result = (int)(fVoltage / nRangeValue * (double)BoxKBCalc.GetMaxADValue(box) + 0.5);
+				result = (int)(fVoltage / nRangeValue * BoxKBCalc.GetMaxADValue(box) + 0.5);
 			}
 			return result;
 		}
@@ -286,7 +286,7 @@ namespace Common.Milavia.Calculate
 			{
 				if (dA_ADType == MilaviaEnum.DA_ADType.eDA)
 				{
-					displayValue = SystemUnit.ToDisplayValue(lVoltage, Unit.UnitIndex.V) / (double)BoxKBCalc.GetMaxDAValue(box) * SystemUnit.ToDisplayValue(nRangeValue, Unit.UnitIndex.V);
+					displayValue = SystemUnit.ToDisplayValue(lVoltage, Unit.UnitIndex.V) / BoxKBCalc.GetMaxDAValue(box) * SystemUnit.ToDisplayValue(nRangeValue, Unit.UnitIndex.V);
 				}
 				else
 				{
@@ -295,7 +295,7 @@ namespace Common.Milavia.Calculate
 			}
 			else
 			{
-				displayValue = SystemUnit.ToDisplayValue(lVoltage, Unit.UnitIndex.V) / (double)BoxKBCalc.GetMaxADValue(box) * SystemUnit.ToDisplayValue(nRangeValue, Unit.UnitIndex.V);
+				displayValue = SystemUnit.ToDisplayValue(lVoltage, Unit.UnitIndex.V) / BoxKBCalc.GetMaxADValue(box) * SystemUnit.ToDisplayValue(nRangeValue, Unit.UnitIndex.V);
 			}
 			// displayValue stays 0.0 only if the type check throws, so this line always converts a computed
 			// value.
@@ -315,11 +315,11 @@ namespace Common.Milavia.Calculate
 				{
 					throw new System.Exception(Resource.Resource.UnSupportedDAADType + t.ToString());
 				}
-				result = (int)(fCurrent / nRangeValue * (double)BoxKBCalc.GetMaxDAValue(box) + 0.5);
+				result = (int)(fCurrent / nRangeValue * BoxKBCalc.GetMaxDAValue(box) + 0.5);
 			}
 			else
 			{
-				result = (int)(fCurrent / nRangeValue * (double)BoxKBCalc.GetMaxADValue(box) + 0.5);
+				result = (int)(fCurrent / nRangeValue * BoxKBCalc.GetMaxADValue(box) + 0.5);
 			}
 			return result;
 		}
@@ -335,7 +335,7 @@ namespace Common.Milavia.Calculate
 			{
 				if (dA_ADType == MilaviaEnum.DA_ADType.eDA)
 				{
-					displayValue = SystemUnit.ToDisplayValue(lCurrent, Unit.UnitIndex.mA) / (double)BoxKBCalc.GetMaxDAValue(box) * SystemUnit.ToDisplayValue(nRangeValue, Unit.UnitIndex.mA);
+					displayValue = SystemUnit.ToDisplayValue(lCurrent, Unit.UnitIndex.mA) / BoxKBCalc.GetMaxDAValue(box) * SystemUnit.ToDisplayValue(nRangeValue, Unit.UnitIndex.mA);
 				}
 				else
 				{
@@ -344,7 +344,7 @@ namespace Common.Milavia.Calculate
 			}
 			else
 			{
-				displayValue = SystemUnit.ToDisplayValue(lCurrent, Unit.UnitIndex.mA) / (double)BoxKBCalc.GetMaxADValue(box) * SystemUnit.ToDisplayValue(nRangeValue, Unit.UnitIndex.mA);
+				displayValue = SystemUnit.ToDisplayValue(lCurrent, Unit.UnitIndex.mA) / BoxKBCalc.GetMaxADValue(box) * SystemUnit.ToDisplayValue(nRangeValue, Unit.UnitIndex.mA);
 			}
 			return SystemUnit.ToBaseValue(displayValue, Unit.UnitIndex.mA);
 		}
@@ -359,7 +359,7 @@ namespace Common.Milavia.Calculate
 			{
 				throw new System.Exception(Resource.Resource.NotMeterCannotCalc);
 			}
-			return SystemUnit.ToBaseValue(SystemUnit.ToDisplayValue(lCurrent, Unit.UnitIndex.mA) * SystemUnit.ToDisplayValue(nRangeValue, Unit.UnitIndex.mA) / (double)BoxKBCalc.GetMeterADDAValue(), Unit.UnitIndex.mA);
+			return SystemUnit.ToBaseValue(SystemUnit.ToDisplayValue(lCurrent, Unit.UnitIndex.mA) * SystemUnit.ToDisplayValue(nRangeValue, Unit.UnitIndex.mA) / BoxKBCalc.GetMeterADDAValue(), Unit.UnitIndex.mA);
 		}
 
 		/// <summary>
@@ -371,7 +371,7 @@ namespace Common.Milavia.Calculate
 			{
 				throw new System.Exception(Resource.Resource.NotMeterCannotCalc);
 			}
-			return SystemUnit.ToBaseValue(SystemUnit.ToDisplayValue(lVoltage, Unit.UnitIndex.V) * SystemUnit.ToDisplayValue(nRangeValue, Unit.UnitIndex.V) / (double)BoxKBCalc.GetMeterADDAValue(), Unit.UnitIndex.V);
+			return SystemUnit.ToBaseValue(SystemUnit.ToDisplayValue(lVoltage, Unit.UnitIndex.V) * SystemUnit.ToDisplayValue(nRangeValue, Unit.UnitIndex.V) / BoxKBCalc.GetMeterADDAValue(), Unit.UnitIndex.V);
 		}
 
 		/// <summary>
