@@ -133,7 +133,7 @@ namespace Common
             {
                 clients.Add(tcpClient);
             }
-            var thread = new Thread(new ParameterizedThreadStart(printReceiveMsg))
+            var thread = new Thread(new ParameterizedThreadStart(ReceiveClientMsg))
             {
                 IsBackground = true
             };
@@ -141,7 +141,7 @@ namespace Common
             tcpListener.BeginAcceptTcpClient(DoAcceptTcpclient, tcpListener);
         }
 
-        private void printReceiveMsg(object reciveClient)
+        private void ReceiveClientMsg(object reciveClient)
         {
             BTS.RefreshLanguage(BTS.Language);
 
