@@ -6,8 +6,6 @@ namespace Common
     /// </summary>
     public partial class XmlStep : XmlBts
     {
-        /// <summary>File version 17 (this class writes 18).</summary>
-        private const int STEP_VERSION17 = 17;
         private const string XML_ABS_COMPARE = "ABS_COMPARE";
         private const string XML_ADAPTER_CND = "ADAPTER_CND";
         private const string XML_ADAPTER_CTRL_FUN_ITEM = "ADAPTER_CTRL_FUN_ITEM";
