@@ -75,4 +75,11 @@ public class SharedClassesTests
         chl.ParallChls.Add(new Channel { ChgCurrRange = 5 });
         Assert.Equal(10f, chl.ChgParalRange);
     }
+
+    [Fact]
+    public void EncryptAES_ReadsBackWholeText()
+    {
+        string strText = "{\"DevSN\":\"PC-0001\",\"Version\":\"8.0.0.1\"}";
+        Assert.Equal(strText, EncryptAndDecrypt.DecryptAES(EncryptAndDecrypt.EncryptAES(strText), ""));
+    }
 }

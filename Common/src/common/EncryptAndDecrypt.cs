@@ -60,6 +60,7 @@ namespace Common
                 RijndaelManaged rijndaelManaged = new RijndaelManaged();
                 rijndaelManaged.Key = aesKey;
                 rijndaelManaged.Mode = CipherMode.CBC;
+                rijndaelManaged.IV = new byte[16];
                 rijndaelManaged.Padding = PaddingMode.PKCS7;
                 ICryptoTransform cTransform = rijndaelManaged.CreateEncryptor();
                 //返回加密后的结果
@@ -89,6 +90,7 @@ namespace Common
                 RijndaelManaged rijndaelManaged = new RijndaelManaged();
                 rijndaelManaged.Key = aesKey;
                 rijndaelManaged.Mode = CipherMode.CBC;
+                rijndaelManaged.IV = new byte[16];
                 rijndaelManaged.Padding = PaddingMode.PKCS7;
                 ICryptoTransform cTransform = rijndaelManaged.CreateEncryptor();
                 byte[] resultArray = cTransform.TransformFinalBlock(content, 0, content.Length);
@@ -149,6 +151,7 @@ namespace Common
                 RijndaelManaged rijndaelManaged = new RijndaelManaged();
                 rijndaelManaged.Key = aesKey;
                 rijndaelManaged.Mode = CipherMode.CBC;
+                rijndaelManaged.IV = new byte[16];
                 rijndaelManaged.Padding = PaddingMode.PKCS7;
                 ICryptoTransform cTransform = rijndaelManaged.CreateDecryptor();
                 //返回解密后的结果
