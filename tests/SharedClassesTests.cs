@@ -82,4 +82,13 @@ public class SharedClassesTests
         string strText = "{\"DevSN\":\"PC-0001\",\"Version\":\"8.0.0.1\"}";
         Assert.Equal(strText, EncryptAndDecrypt.DecryptAES(EncryptAndDecrypt.EncryptAES(strText), ""));
     }
+
+    [Fact]
+    public void ResisMeterInfo_GivesInfoOfTheMeterItIs()
+    {
+        Common.Milavia.ResisMeterInfo info = new Common.Milavia.ResisMeterInfo { resisDevInfo = new Common.Milavia.ResisDevInfo(), digitalMeterDevInfo = new Common.Milavia.DigitalMeterDevInfo() };
+        Assert.Same(info.digitalMeterDevInfo, info.GetdevInfo());
+        info.bResisMeter = true;
+        Assert.Same(info.resisDevInfo, info.GetdevInfo());
+    }
 }

@@ -27,9 +27,9 @@ namespace Common.Milavia
         /// <returns></returns>
         public DevInfo GetdevInfo()
         {
-            // When bResisMeter is true the digital meter info is returned, otherwise the resistor
+            // When bResisMeter is false the digital meter info is returned, otherwise the resistor
             // device info, and either one may be null.
-            if (bResisMeter)
+            if (!bResisMeter)
             {
                 return digitalMeterDevInfo;
             }
