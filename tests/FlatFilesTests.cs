@@ -59,6 +59,9 @@ public class FlatFilesTests
         LogMES.LogHit(SystemSet.InterfaceType.start, "mes " + strId);
         LogMES.Flush();
         Assert.Contains("] mes " + strId, ReadShared(strMesDir + "\\start\\dev1_start_log_" + strDay + ".log"));
+        LogMES.LogHit(SystemSet.InterfaceType.miDataCollectForProcessLotForEach, "lot " + strId);
+        LogMES.Flush();
+        Assert.Contains("] lot " + strId, ReadShared(strMesDir + "\\miDataCollectForProcessLotForEach\\dev1_miDataCollectForProcessLotForEach_log_" + strDay + ".log"));
 
         LogMiniCell.GetInstance().WriteLine(Log.Leaver.Hit, "cell " + strId);
         LogMiniCell.GetInstance().Flush();

@@ -460,16 +460,13 @@ namespace Common
             getChannelStatus = 9,
             dataCollectForSfcEx = 10,
             nonConformanceForSfc = 11,
-            /// <summary>
-            /// A value of 12 is produced both by this member and by the one below.
-            /// </summary>
             ctiGetSortingInfo = 12,
             /// <summary>
-            /// This member shares the value 12 with ctiGetSortingInfo. Parsing or converting the
-            /// number 12 back to a name cannot tell them apart, and ToString may show either name.
-            /// A switch on this enum cannot contain both as separate case labels.
+            /// This member shares the value 7 with DataCollect, whose log is the one of this call.
+            /// Parsing or converting the number 7 back to a name cannot tell them apart, and
+            /// ToString may show either name.
             /// </summary>
-            miDataCollectForProcessLotForEach = 12,
+            miDataCollectForProcessLotForEach = 7,
             postICResult = 13,
             dataCollectForResource = 14,
             GetOCVValue = 15,
