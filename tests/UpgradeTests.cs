@@ -228,6 +228,55 @@ public class UpgradeTests
         File.Delete(Upgrade.TaskPath());
     }
 
+    // text with an apostrophe is copied as it stands: a test's remark, batch number and creator, its edits, steps, step
+    // files, DBC data and aux channel worker, and a BTS85 test's steps
+    [Fact]
+    public void Upgrade_CopiesTextWithApostrophes()
+    {
+        string dir = NewDir("upgradeQuote", "170027_0_6_9.ndc", "270030_0_1_10.ndc");
+        Old("CREATE TABLE IF NOT EXISTS garravex202612 LIKE garravex");
+        Old("CREATE TABLE IF NOT EXISTS step_start_xml202612 (test_id int, dev_uid int, unit_id int, chl_id int, modify_id int, step_name varchar(100), step longtext, advanced_prt mediumtext, other mediumtext, adapter_info mediumtext, adapter_df mediumtext, updateTime timestamp NULL)");
+        foreach (string table in new[] { "test", "test_modify", "h_bts612_chlmap202612", "h_bts613_step202612", "garravex202612", "step_start_xml202612", "h_bts85_step202612" })
+            Old("DELETE FROM " + table + " WHERE dev_uid IN (" + Dev27 + "," + Dev85 + ")");
+        Old("INSERT INTO test (test_id,dev_uid,unit_id,chl_id,table_name,ndc_path,start_time,remark,batch_no,creator) VALUES (9," + Dev27 + ",0,6,'202612','NdcFile/170027_0_6_9.ndc','2026-12-01 08:00:00','Cell''s first run','B''7','O''Neil'),"
+            + "(10," + Dev85 + ",0,1,'202612','NdcFile/270030_0_1_10.ndc','2026-12-01 08:00:00','','','')");
+        Old("INSERT INTO test_modify (modify_index,test_id,dev_uid,unit_id,chl_id,start_time,batch_no,creator) VALUES (1,9," + Dev27 + ",0,6,'2026-12-01 08:00:00','B''7','O''Neil')");
+        Old("INSERT INTO h_bts612_chlmap202612 (test_id,dev_uid,unit_id,chl_map_id,aux_chl_map_id,real_chl_id,zaldemex_function,kb_change_count,lastest_cali_soft_ware_ver,lastest_cali_tooling_ver,lastest_cali_worker,cnp) VALUES (9," + Dev27 + ",0,6,1,1,1,2,3,4,'O''Neil',5)");
+        Old("INSERT INTO h_bts613_step202612 (test_id,step_id,dev_uid,unit_id,chl_id,step_type,step_index,sim_path) VALUES (9,1," + Dev27 + ",0,6,1,0,'Sim/Cell''s drive.xlsx')");
+        Old("INSERT INTO garravex202612 (test_id,dev_uid,unit_id,chl_id,garravex_data) VALUES (9," + Dev27 + ",0,6,'CM_ \"Driver''s door\";')");
+        Old("INSERT INTO step_start_xml202612 (test_id,dev_uid,unit_id,chl_id,modify_id,step_name) VALUES (9," + Dev27 + ",0,6,0,'Cell''s steps.xml')");
+        Old("INSERT INTO h_bts85_step202612 (test_id,dev_uid,step_data) VALUES (10," + Dev85 + ",'Cell''s steps')");
+
+        using (TestServer.Server server = StandIn())
+        using (Upgrade wnd = Start())
+        {
+            foreach (string table in new[] { "test", "test_modify", "bts613_step" })
+                MySqlHelper.ExecuteNonQuery(IP, "DELETE FROM " + table + " WHERE dev_uid IN (170027,270030) AND test_id IN (9,10)");
+            DropMonthTables();
+            try
+            {
+                RunFromStop(wnd, server, dir, ServerVersion.Version_8_0_0, Dev27, Dev85);
+                Assert.Equal(new[] { "Cell's first run,B'7,O'Neil", "Cell's first run,B'7,O'Neil", "1,B'7,O'Neil", "O'Neil", "Sim/Cell's drive.xlsx", "Sim/Cell's drive.xlsx",
+                    "CM_ \"Driver's door\";", "Cell's steps.xml", "Cell's steps" }, new[] {
+                    New("SELECT CAST(remark AS CHAR),batch_no,creator FROM h_test202612 WHERE dev_uid = 170027 AND test_id = 9"),
+                    New("SELECT CAST(remark AS CHAR),batch_no,creator FROM test WHERE dev_uid = 170027 AND test_id = 9"),
+                    New("SELECT modify_index,batch_no,creator FROM test_modify WHERE dev_uid = 170027 AND test_id = 9"),
+                    New("SELECT lastest_cali_worker FROM h_bts612_chlmap202612 WHERE dev_uid = 170027 AND test_id = 9"),
+                    New("SELECT sim_path FROM h_bts613_step202612 WHERE dev_uid = 170027 AND test_id = 9"),
+                    New("SELECT sim_path FROM bts613_step WHERE dev_uid = 170027 AND test_id = 9"),
+                    New("SELECT CAST(garravex_data AS CHAR) FROM garravex202612 WHERE dev_uid = 170027 AND test_id = 9"),
+                    New("SELECT step_name FROM step_start_xml202612 WHERE dev_uid = 170027 AND test_id = 9"),
+                    New("SELECT CAST(step_data AS CHAR) FROM h_bts85_step202612 WHERE dev_uid = 270030 AND test_id = 10") });
+            }
+            finally
+            {
+                DropMonthTables();
+                Old("DROP TABLE garravex202612, step_start_xml202612");
+            }
+        }
+        File.Delete(Upgrade.TaskPath());
+    }
+
     [Fact]
     public void SelectDev_TellsWhichOldDevicesAreOnline()
     {

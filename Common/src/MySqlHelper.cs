@@ -247,14 +247,14 @@ public abstract class MySqlHelper
     /// </summary>
     /// <param name="strIP"></param>
     /// <param name="cmdText"></param>
+    /// <param name="commandParameters"></param>
     /// <returns>影响行数</returns>
-    public static int ExecuteNonQuery(string strIP, string cmdText)
+    public static int ExecuteNonQuery(string strIP, string cmdText, params MySqlParameter[] commandParameters)
     {
         // The FuncTime wraps the whole call, so connection time is counted along with statement
         // time.
         using (FuncTime time = new FuncTime(cmdText))
         {
-            MySqlParameter[] commandParameters = null;
             MySqlCommand cmd = new MySqlCommand();
             cmd.CommandTimeout = _CommandTimeout;
             _errorCode = string.Empty;

@@ -13,6 +13,7 @@ using Common;
 using Common.Ndc;
 using Common.Resource;
 using Network;
+using MySqlParameter = MySql.Data.MySqlClient.MySqlParameter;
 
 namespace TorteNix
 {
@@ -97,8 +98,9 @@ namespace TorteNix
         /// </summary>
         /// <param name="strCnd">同一sql语句中相同的部分，如insert into table(f1,f2) values</param>
         /// <param name="listValue">每条语句不同的部分，类似{(f1_1,f2_1),(f1_2,f2_2)}</param>
+        /// <param name="commandParameters">listValue中引用的参数</param>
         /// <returns></returns>
-        private bool ExecuteNonQueryNew(string strCnd, List<string> listValue)
+        private bool ExecuteNonQueryNew(string strCnd, List<string> listValue, params MySqlParameter[] commandParameters)
         {
             try
             {
@@ -115,11 +117,11 @@ namespace TorteNix
 
                     if (cmdText.Length >= MaxSqlLength)
                     {
-                        if (MySqlHelper.ExecuteNonQuery(_taskInfo.NewSvrIP, cmdText.TrimEnd(',')) < 0)
+                        if (MySqlHelper.ExecuteNonQuery(_taskInfo.NewSvrIP, cmdText.TrimEnd(','), commandParameters) < 0)
                         {
                             for (int j = iLastCmdBeginIndex; j <= i; j++)
                             {
-                                ExecuteNonQueryNew(strCnd + listValue[j]);
+                                ExecuteNonQueryNew(strCnd + listValue[j], commandParameters);
                             }
                         }
                         iLastCmdBeginIndex = i + 1;//下一轮循环的起始索引为i+1
@@ -128,11 +130,11 @@ namespace TorteNix
                 }
                 if (!string.IsNullOrWhiteSpace(cmdText))
                 {
-                    if (MySqlHelper.ExecuteNonQuery(_taskInfo.NewSvrIP, cmdText.TrimEnd(',')) < 0)
+                    if (MySqlHelper.ExecuteNonQuery(_taskInfo.NewSvrIP, cmdText.TrimEnd(','), commandParameters) < 0)
                     {
                         for (int j = iLastCmdBeginIndex; j < listValue.Count; j++)
                         {
-                            ExecuteNonQueryNew(strCnd + listValue[j]);
+                            ExecuteNonQueryNew(strCnd + listValue[j], commandParameters);
                         }
                     }
                 }
@@ -148,12 +150,13 @@ namespace TorteNix
         /// 在新服务器上执行sql语句
         /// </summary>
         /// <param name="strSql"></param>
+        /// <param name="commandParameters">strSql中引用的参数</param>
         /// <returns></returns>
-        private bool ExecuteNonQueryNew(string strSql)
+        private bool ExecuteNonQueryNew(string strSql, params MySqlParameter[] commandParameters)
         {
             try
             {
-                MySqlHelper.ExecuteNonQuery(_taskInfo.NewSvrIP, strSql);
+                MySqlHelper.ExecuteNonQuery(_taskInfo.NewSvrIP, strSql, commandParameters);
                 return true;
             }
             catch (System.Exception er)
@@ -161,6 +164,17 @@ namespace TorteNix
                 LogFile.LogErr("ExecuteNonQueryNew " + er.ToString());
                 return false;
             }
+        }
+        /// <summary>
+        /// 把文本值作为参数加入列表，返回语句中代表它的参数名，值中的单引号等字符原样保存
+        /// </summary>
+        /// <param name="listPar"></param>
+        /// <param name="value"></param>
+        /// <returns></returns>
+        private static string AddPar(List<MySqlParameter> listPar, string value)
+        {
+            listPar.Add(new MySqlParameter("@p" + listPar.Count, value));
+            return "@p" + (listPar.Count - 1);
         }
         /// <summary>
         /// 根据设备，单元，通道计算key
@@ -766,16 +780,17 @@ namespace TorteNix
                 _listHTableName.Add(test.TableName);
             }
             string tableTestH = "h_test" + test.TableName;
+            List<MySqlParameter> listPar = new List<MySqlParameter>();
             string cndTest = " (test_id, dev_uid,unit_id,chl_id,step_id,export_count,export_seq,rec_num,start_time,end_time,main_first_table,main_second_table,aux_first_table,aux_second_table,rng_cur,rng_cur_d,ndc_path,remark,battery_code,svr_ver,garvimex_ver,garvimex_sn,zaldemex_ver,guid,guid_time,product_sn,product_sn_time,cnp,cnp_time,cnp_language,compatibility,batch_no,test_name,step_name,testBatch_no,creator,info,battery_mass,update_time,step_guid,test_guid,table_name) values (" +
                 test.TestID + "," + test.DevUid + "," + test.UnitID + "," + test.ChlID + "," +
                 table.step_id + "," + table.export_count + "," + table.export_seq + "," + table.rec_num + ",'" + table.start_time + "',";
             if (!string.IsNullOrWhiteSpace(table.end_time))
             {
-                cndTest += ("'" + table.end_time + "','");
+                cndTest += ("'" + table.end_time + "',");
             }
             else
             {
-                cndTest += ("NULL,'");
+                cndTest += ("NULL,");
             }
             string strNdcPath = Path.GetDirectoryName(test.NdcPath) + "/" + Path.GetFileNameWithoutExtension(test.NdcPath);
             if (_taskInfo.InstallModee == TaskParam.InstallMode.ChangeIP)
@@ -788,22 +803,22 @@ namespace TorteNix
                 strNdcPath = strNdcPath.Replace('\\', '/');
             }
             strNdcPath = ResetNdcPath(strNdcPath);
-            cndTest += (table.main_first_table + "','" + table.main_second_table + "','" +
-                table.aux_first_table + "','" + table.aux_second_table + "'," + table.rng_cur + "," +
-                 table.rng_cur_d + ",'" + strNdcPath + "','" + table.remark + "','" +
-                 table.battery_code + "','" + table.svr_ver + "','" + table.garvimex_ver + "','" + table.garvimex_sn + "','" + table.zaldemex_ver + "','" +
-                 table.guid + "','" + table.guid_time + "','" + table.product_sn + "','" + table.product_sn_time + "','" + table.cnp + "','" + table.cnp_time + "','" + table.cnp_language + "','" + table.compatibility + "','" +
-                 table.batch_no + "','" + table.test_name + "','" + table.step_name + "','" + table.testBatch_no + "','" + table.creator + "','" + table.info + "','" + table.battery_mass + "','" + table.update_time + "','" +
-                 table.step_guid + "','" + table.test_guid + "','" + test.TableName + "');");
+            cndTest += (AddPar(listPar, table.main_first_table) + "," + AddPar(listPar, table.main_second_table) + "," +
+                AddPar(listPar, table.aux_first_table) + "," + AddPar(listPar, table.aux_second_table) + "," + table.rng_cur + "," +
+                 table.rng_cur_d + "," + AddPar(listPar, strNdcPath) + "," + AddPar(listPar, table.remark) + "," +
+                 AddPar(listPar, table.battery_code) + "," + AddPar(listPar, table.svr_ver) + "," + AddPar(listPar, table.garvimex_ver) + "," + AddPar(listPar, table.garvimex_sn) + "," + AddPar(listPar, table.zaldemex_ver) + "," +
+                 AddPar(listPar, table.guid) + "," + AddPar(listPar, table.guid_time) + "," + AddPar(listPar, table.product_sn) + "," + AddPar(listPar, table.product_sn_time) + "," + AddPar(listPar, table.cnp) + "," + AddPar(listPar, table.cnp_time) + "," + AddPar(listPar, table.cnp_language) + "," + AddPar(listPar, table.compatibility) + "," +
+                 AddPar(listPar, table.batch_no) + "," + AddPar(listPar, table.test_name) + "," + AddPar(listPar, table.step_name) + "," + AddPar(listPar, table.testBatch_no) + "," + AddPar(listPar, table.creator) + "," + AddPar(listPar, table.info) + "," + AddPar(listPar, table.battery_mass) + "," + AddPar(listPar, table.update_time) + "," +
+                 AddPar(listPar, table.step_guid) + "," + AddPar(listPar, table.test_guid) + ",'" + test.TableName + "');");
 
             //insert ignore与replace into的区别：当出现primary,unique相同的的数据时，都会跳过该数据，再继续执行
             // insert ignore 只是做了warning，replace into会产生error的warning
             string cmdText = "insert ignore into " + tableTestH + cndTest;
-            ExecuteNonQueryNew(cmdText);
+            ExecuteNonQueryNew(cmdText, listPar.ToArray());
             if (test.IsCurrTest)
             {
                 cmdText = @"insert ignore into test" + cndTest;
-                ExecuteNonQueryNew(cmdText);
+                ExecuteNonQueryNew(cmdText, listPar.ToArray());
             }
 
             cmdText = @"insert ignore into test_table (test_id,dev_uid,unit_id,chl_id,table_name) values (" +
@@ -1300,21 +1315,22 @@ namespace TorteNix
             }
             string cnd = " (test_id,step_id,dev_uid,unit_id,chl_id,step_type,step_index,bitmap_data,step_data,sim_path) values ";
             List<string> listValue = new List<string>();
+            List<MySqlParameter> listPar = new List<MySqlParameter>();
             foreach (StepTable table in listStep)
             {
                 string value = " (" + test.TestID + "," + table.step_id + "," + test.DevUid + "," +
                     test.UnitID + "," + test.ChlID + "," + table.step_type + "," +
-                    table.step_index + ",'" + table.bitmap_data + "','" + table.step_data + "','" + table.sim_path + "')";
+                    table.step_index + "," + AddPar(listPar, table.bitmap_data) + "," + AddPar(listPar, table.step_data) + "," + AddPar(listPar, table.sim_path) + ")";
                 listValue.Add(value);
             }
 
             string tableH = "h_bts613_step" + test.TableName;
             string cmdText = @"insert ignore into " + tableH + cnd;
-            ExecuteNonQueryNew(cmdText, listValue);
+            ExecuteNonQueryNew(cmdText, listValue, listPar.ToArray());
             if (test.IsCurrTest)
             {
                 cmdText = @"insert ignore into bts613_step " + cnd;
-                ExecuteNonQueryNew(cmdText, listValue);
+                ExecuteNonQueryNew(cmdText, listValue, listPar.ToArray());
             }
         }
 
@@ -1380,10 +1396,10 @@ namespace TorteNix
                 return;
             }
             string tableStepCfg = "h_bts85_step" + test.TableName;
-            string cnd = " (test_id,dev_uid,step_data) values (" + test.TestID + "," + test.DevUid + ",'" + strStep + "');";
+            string cnd = " (test_id,dev_uid,step_data) values (" + test.TestID + "," + test.DevUid + ",@step_data);";
 
             string cmdText = @"insert ignore into " + tableStepCfg + cnd;
-            ExecuteNonQueryNew(cmdText);
+            ExecuteNonQueryNew(cmdText, new MySqlParameter("@step_data", strStep));
             UInt64 nKey = (((UInt64)test.DevUid) << 32) + test.TestID;
             _listStep85Key.Add(nKey);//此键用来标记是否已经获取工步数据
         }
@@ -1459,17 +1475,18 @@ namespace TorteNix
 
             string cnd = " (test_id,dev_uid,unit_id,chl_id,modify_id,step_name,step,advanced_prt,other,adapter_info,adapter_df,updateTime) values ";
             List<string> listValue = new List<string>();
+            List<MySqlParameter> listPar = new List<MySqlParameter>();
             foreach (StepXml table in listStep)
             {
                 string value = " (" + test.TestID + "," + test.DevUid + "," +
-                    test.UnitID + "," + test.ChlID + "," + table.modify_id + ",'" + table.step_name +
-                    "','" + table.step + "','" + table.advanced_prt + "','" + table.other + "','" +
-                    table.adapter_info + "','" + table.adapter_df + "','" + table.updateTime + "')";
+                    test.UnitID + "," + test.ChlID + "," + table.modify_id + "," + AddPar(listPar, table.step_name) +
+                    "," + AddPar(listPar, table.step) + "," + AddPar(listPar, table.advanced_prt) + "," + AddPar(listPar, table.other) + "," +
+                    AddPar(listPar, table.adapter_info) + "," + AddPar(listPar, table.adapter_df) + ",'" + table.updateTime + "')";
                 listValue.Add(value);
             }
 
             string cmdText = @"insert ignore into " + strTable + cnd;
-            ExecuteNonQueryNew(cmdText, listValue);
+            ExecuteNonQueryNew(cmdText, listValue, listPar.ToArray());
         }
 
         private void GetXmlTableName(string strStartTime, out string strTableName)
@@ -1658,20 +1675,21 @@ namespace TorteNix
             string tableChlMap = "h_bts612_chlmap" + test.TableName;
             string cmdText = @"insert ignore into " + tableChlMap + "(test_id,dev_uid,unit_id,chl_map_id,aux_chl_map_id,real_chl_id,chl_type,type_id,zaldemex_ver,guid,guid_time,sn,production_time,effective_use_of,zaldemex_function,kb_change_count,first_cali_time,lastest_cali_time,lastest_cali_soft_ware_ver,lastest_cali_tooling_ver,lastest_cali_worker,cnp,cnp_time,cur_range,rng_cur,rng_cur_d,rng_vol,rng_temp,rng_ri) values ";
             List<string> listvalue = new List<string>();
+            List<MySqlParameter> listPar = new List<MySqlParameter>();
             foreach (MapTable table in listMap)
             {
                 string value = " (" + test.TestID + "," + test.DevUid + "," + test.UnitID + "," + test.ChlID
                     + "," + table.aux_chl_map_id + "," + table.real_chl_id + "," + table.chl_type
-                    + "," + table.type_id + ",'" + table.zaldemex_ver + "','" + table.guid + "','" + table.guid_time + "','" + table.sn + "','" + table.production_time
-                    + "','" + table.effective_use_of + "'," + table.zaldemex_function + "," + table.kb_change_count
+                    + "," + table.type_id + "," + AddPar(listPar, table.zaldemex_ver) + "," + AddPar(listPar, table.guid) + ",'" + table.guid_time + "'," + AddPar(listPar, table.sn) + "," + AddPar(listPar, table.production_time)
+                    + "," + AddPar(listPar, table.effective_use_of) + "," + table.zaldemex_function + "," + table.kb_change_count
                     + ",'" + table.first_cali_time + "','" + table.lastest_cali_time + "'," + table.lastest_cali_soft_ware_ver
-                    + "," + table.lastest_cali_tooling_ver + ",'" + table.lastest_cali_worker + "'"
-                    + "," + table.cnp + ",'" + table.cnp_time + "','" + table.cur_range + "'"
+                    + "," + table.lastest_cali_tooling_ver + "," + AddPar(listPar, table.lastest_cali_worker)
+                    + "," + table.cnp + ",'" + table.cnp_time + "'," + AddPar(listPar, table.cur_range)
                     + "," + table.rng_cur + "," + table.rng_cur_d + "," + table.rng_vol
                     + "," + table.rng_temp + "," + table.rng_ri + ")";
                 listvalue.Add(value);
             }
-            ExecuteNonQueryNew(cmdText, listvalue);
+            ExecuteNonQueryNew(cmdText, listvalue, listPar.ToArray());
         }
 
         /// <summary>
@@ -1750,16 +1768,17 @@ namespace TorteNix
             string tableGarravex = "garravex" + test.TableName;
             string cmdText = @"insert ignore into " + tableGarravex + " (test_id,dev_uid,unit_id,chl_id,garravex_data,modify_index) values ";
             List<string> listValue = new List<string>();
+            List<MySqlParameter> listPar = new List<MySqlParameter>();
             for (int i = 0; i < listGarravex.Count; i++)
             {
                 string value = " (" + test.TestID + "," + test.DevUid + "," +
                     test.UnitID + "," + test.ChlID +
-                    ",'" + listGarravex[i] + "'," + i.ToString() + ")";
+                    "," + AddPar(listPar, listGarravex[i]) + "," + i.ToString() + ")";
                 listValue.Add(value);
             }
             if (listValue.Count > 0)
             {
-                ExecuteNonQueryNew(cmdText, listValue);
+                ExecuteNonQueryNew(cmdText, listValue, listPar.ToArray());
             }
         }
 
@@ -2468,18 +2487,19 @@ namespace TorteNix
             }
             string cmdText = @"insert ignore into test_modify (modify_index,test_id,dev_uid,unit_id,chl_id,step_id,export_count,export_seq,rec_num,start_time,main_first_table,main_second_table,aux_first_table,aux_second_table,rng_cur,rng_cur_d,ndc_path,remark,battery_code,svr_ver,garvimex_ver,garvimex_sn,zaldemex_ver,guid,guid_time,product_sn,product_sn_time,cnp,cnp_time,cnp_language,compatibility,batch_no,test_name,step_name,testBatch_no,creator,info,battery_mass,update_time,step_guid,test_guid) values ";
             List<string> listValue = new List<string>();
+            List<MySqlParameter> listPar = new List<MySqlParameter>();
             foreach (ModifyTable table in listModify)
             {
                 string value = " (" + table.modify_index + "," + test.TestID + "," + test.DevUid + "," +
                     test.UnitID + "," + test.ChlID + "," + table.step_id + "," + table.export_count + "," + table.export_seq + "," +
-                    table.rec_num + ",'" + table.start_time + "','" + table.main_first_table + "','" + table.main_second_table + "','" + table.aux_first_table + "','" + table.aux_second_table +
-                    "'," + table.rng_cur + "," + table.rng_cur_d + ",'" + ResetNdcPath(table.ndc_path) + "','" + table.remark + "','" + table.battery_code + "','" + table.svr_ver + "','" + table.garvimex_ver + "','" + table.garvimex_sn + "','" + table.zaldemex_ver +
-                "','" + table.guid + "','" + table.guid_time + "','" + table.product_sn + "','" + table.product_sn_time + "'," + table.cnp + ",'" + table.cnp_time + "'," + table.cnp_language + "," + table.compatibility + ",'" +
-                table.batch_no + "','" + table.test_name + "','" + table.step_name + "','" + table.testBatch_no + "','" + table.creator + "','" + table.info + "'," + table.battery_mass + ",'" + table.update_time + "','" +
-                table.step_guid + "','" + table.test_guid + "')";
+                    table.rec_num + ",'" + table.start_time + "'," + AddPar(listPar, table.main_first_table) + "," + AddPar(listPar, table.main_second_table) + "," + AddPar(listPar, table.aux_first_table) + "," + AddPar(listPar, table.aux_second_table) +
+                    "," + table.rng_cur + "," + table.rng_cur_d + "," + AddPar(listPar, ResetNdcPath(table.ndc_path)) + "," + AddPar(listPar, table.remark) + "," + AddPar(listPar, table.battery_code) + "," + AddPar(listPar, table.svr_ver) + "," + AddPar(listPar, table.garvimex_ver) + "," + AddPar(listPar, table.garvimex_sn) + "," + AddPar(listPar, table.zaldemex_ver) +
+                "," + AddPar(listPar, table.guid) + "," + AddPar(listPar, table.guid_time) + "," + AddPar(listPar, table.product_sn) + "," + AddPar(listPar, table.product_sn_time) + "," + table.cnp + "," + AddPar(listPar, table.cnp_time) + "," + table.cnp_language + "," + table.compatibility + "," +
+                AddPar(listPar, table.batch_no) + "," + AddPar(listPar, table.test_name) + "," + AddPar(listPar, table.step_name) + "," + AddPar(listPar, table.testBatch_no) + "," + AddPar(listPar, table.creator) + "," + AddPar(listPar, table.info) + "," + table.battery_mass + "," + AddPar(listPar, table.update_time) + "," +
+                AddPar(listPar, table.step_guid) + "," + AddPar(listPar, table.test_guid) + ")";
                 listValue.Add(value);
             }
-            ExecuteNonQueryNew(cmdText, listValue);
+            ExecuteNonQueryNew(cmdText, listValue, listPar.ToArray());
         }
 
         /// <summary>
