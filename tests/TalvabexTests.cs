@@ -178,6 +178,46 @@ public class TalvabexTests
         Assert.Equal(1, back.Bgn);
         Assert.Equal(3, back.End);
     }
+
+    // x, a and b are custom variables; intermediate slots as NjobFile fills them
+    static ConstomVarS MakeVars()
+    {
+        ConstomVarS vars = new ConstomVarS();
+        string[] names = { "x", "a", "b" };
+        for (uint i = 0; i < 3; i++)
+            vars.m_vcConstomVar.Add(new ConstomVar() { m_dwVarID = 0x04300010u + i, m_btValueType = BTS.TagValueType.eValue_s32, m_vcchName = names[i].ToCharArray() });
+        return vars;
+    }
+
+    [Fact]
+    public void ReversePolish_AssignedSum_GivesTheOperationAndTheAssignment()
+    {
+        ConstomVarS vars = MakeVars();
+        InterMediateVarS mids = new InterMediateVarS();
+        for (uint i = 0; i < 64; i++)
+            mids.m_vcInterMediateVars[i] = new Var() { m_dwVarID = 0x05700000u | (0x100 + i), m_vcchName = ("Mid" + i).ToCharArray() };
+        PtrVarS ptrs = new PtrVarS();
+        FConstVarS fConsts = new FConstVarS();
+        IntConstVarS intConsts = new IntConstVarS();
+        U32ConstVarS u32Consts = new U32ConstVarS();
+        MsgSubPackTS bus = new MsgSubPackTS();
+        ExcuteCodeS codes = new ExcuteCodeS();
+        string exp = "x=a+b";
+        string err = "";
+        Assert.True(new ReversePolish().ExplainPoloshUseID(0, ref exp, ref vars, ref ptrs, ref mids, ref fConsts, ref intConsts, ref u32Consts, ref codes, ref bus, ref err), err);
+
+        Assert.Equal(2, codes.m_vcExcuteCodes.Count);
+        AssignDemo sum = codes.m_vcExcuteCodes[0].m_hAssignDemo;
+        Assert.Equal(BTS.EnumExcuteCodeType.eExcu_BinaryAssign, codes.m_vcExcuteCodes[0].btExcuteCodeType);
+        Assert.Equal(new Operator().gGetOptID("+"), sum.dwOptID);
+        Assert.Equal(0x04300011u, sum.dwSrcVar1ID);
+        Assert.Equal(0x04300012u, sum.dwSrcVar2ID);
+        Assert.Equal(0x05000100u, sum.dwDstVarID & 0xFF0FFFFF);
+        AssignDemo set = codes.m_vcExcuteCodes[1].m_hAssignDemo;
+        Assert.Equal(BTS.EnumExcuteCodeType.eExcu_Assign, codes.m_vcExcuteCodes[1].btExcuteCodeType);
+        Assert.Equal(0x04300010u, set.dwDstVarID);
+        Assert.Equal(sum.dwDstVarID, set.dwSrcVar1ID);
+    }
 }
 
 public class NjobFileTests

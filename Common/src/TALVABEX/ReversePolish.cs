@@ -1439,6 +1439,37 @@ namespace TALVABEX
                             if (!operation.CheckOptParam(EEPolishResult[i].m_dwVarID, EEPolishResult[i - 2], EEPolishResult[i - 1], ref strError))
                                 return false;
 
+                            // The result takes an intermediate slot typed by the operator, as a
+                            // function call's result does, and replaces the two operands and the
+                            // operator.
+                            int index = InMediateVars.gGetInterMediateVar();
+                            if (index < 0 || index >= 32)
+                            {
+                                strError = string.Format(Common.Resource.Resource1.ExpressionTooComplex, strSetExp);
+                                return false;
+                            }
+                            BTS.TagValueType valueType = operation.GetOptDstValType(EEPolishResult[i].m_dwVarID, EEPolishResult[i - 2].m_dwVarID, EEPolishResult[i - 1].m_dwVarID);
+                            InMediateVars.m_vcInterMediateVars[index].m_dwVarID = (InMediateVars.m_vcInterMediateVars[index].m_dwVarID & 0xff0fffff);
+                            InMediateVars.m_vcInterMediateVars[index].m_dwVarID = (InMediateVars.m_vcInterMediateVars[index].m_dwVarID | (uint)((byte)(valueType) << 20));
+
+                            string srcName = new string(InMediateVars.m_vcInterMediateVars[index].m_vcchName);
+                            hTempVars[nExcuteCodeCounts].m_vcchName = srcName.ToArray();
+                            hTempVars[nExcuteCodeCounts].m_dwVarID = InMediateVars.m_vcInterMediateVars[index].m_dwVarID;
+                            hTempVars[nExcuteCodeCounts].m_btType = EnumPoloshType.stMid;
+                            InMediateVars.SetInterMediateVarStatus(index, 1);
+
+                            ExcuteCode excuteCode = new ExcuteCode();
+                            excuteCode.btExcuteCodeType = BTS.EnumExcuteCodeType.eExcu_BinaryAssign;
+                            AssignDemo assignDemot = new AssignDemo();
+                            assignDemot.dwDstVarID = hTempVars[nExcuteCodeCounts].m_dwVarID;
+                            assignDemot.dwOptID = EEPolishResult[i].m_dwVarID;
+                            assignDemot.dwSrcVar1ID = EEPolishResult[i - 2].m_dwVarID;
+                            assignDemot.dwSrcVar2ID = EEPolishResult[i - 1].m_dwVarID;
+                            excuteCode.m_hAssignDemo = assignDemot;
+                            excuteCodes.m_vcExcuteCodes.Add(excuteCode);
+
+                            ReplaceVars(ref EEPolishResult, ref hTempVars[nExcuteCodeCounts], nTempCounts, i + 1, 2);
+
                             nTempCounts -= 2;
                             i -= 2;
 
@@ -2139,10 +2170,10 @@ namespace TALVABEX
         }
 
         /// <summary>
-        /// This replaces the items of one function call with its single result and closes the gap.
-        /// nCurStart is the index just after the function, and nDelCount is the number of items
-        /// removed before it besides the function. The entries past the new end are left as they
-        /// were.
+        /// This replaces the items of one function call or operator with its single result and
+        /// closes the gap. nCurStart is the index just after the function or operator, and
+        /// nDelCount is the number of items removed before it besides the function or operator.
+        /// The entries past the new end are left as they were.
         /// </summary>
         public void ReplaceVars(ref EEPolish[] hTempVars, ref EEPolish hTemp, int nCount, int nCurStart, int nDelCount)
         {
