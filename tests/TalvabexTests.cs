@@ -179,6 +179,27 @@ public class TalvabexTests
         Assert.Equal(3, back.End);
     }
 
+    [Fact]
+    public void RTDataSt_WithNameAndAFullShortName_DecodesBack()
+    {
+        foreach (string shortName in new[] { "", "Voltage1" })
+        {
+            RTDataSt rt = new RTDataSt() { dwVarID = 0x01000100, btFixPoint = 3 };
+            if (shortName.Length > 0)
+                rt.m_vcchShortName = shortName.ToCharArray();
+            System.IO.MemoryStream ms = new System.IO.MemoryStream();
+            string err = "";
+            Assert.Equal(36u, rt.Encode(new System.IO.BinaryWriter(ms), ref err, true));
+
+            ms.Position = 0;
+            RTDataSt back = new RTDataSt();
+            Assert.Equal(36u, back.Decode(new System.IO.BinaryReader(ms), ref err, true));
+            Assert.Equal(0x01000100u, back.dwVarID);
+            Assert.Equal(3, back.btFixPoint);
+            Assert.Equal(shortName, new string(back.m_vcchShortName));
+        }
+    }
+
     // x, a and b are custom variables; intermediate slots as NjobFile fills them
     static ConstomVarS MakeVars()
     {

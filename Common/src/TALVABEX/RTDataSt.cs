@@ -80,10 +80,10 @@ namespace TALVABEX
                 nBgn = (UInt32)binStream.BaseStream.Position;
                 binStream.Write(this.m_vcchShortName, 0, this.m_vcchShortName.Length);
                 nEnd = (UInt32)binStream.BaseStream.Position;
-                // The short name must encode to fewer than 8 bytes. Eight ASCII chars already
-                // leave no room and throw.
+                // The short name must encode to at most 8 bytes. Eight ASCII chars fill the area
+                // exactly, as Decode reads it.
                 nRemainLen = 8 - (int)(nEnd - nBgn);
-                if (nRemainLen <= 0)
+                if (nRemainLen < 0)
                 {
                     // 名称小于等于7个字节,再将7字符分成4个UTF-8编码国际化的字符
                     throw new System.Exception(Common.Resource.Resource.ShowDataNameLenLimit8Byte);
