@@ -239,6 +239,34 @@ public class TalvabexTests
         Assert.Equal(0x04300010u, set.dwDstVarID);
         Assert.Equal(sum.dwDstVarID, set.dwSrcVar1ID);
     }
+
+    [Fact]
+    public void NjobFile_TwoVariablesLeftInRegisters_AreBothStored()
+    {
+        ExcuteCodeS codes = new ExcuteCodeS();
+        // x = a; y = b; then a call that takes x and y
+        uint[,] assigns = { { 0x04300010, 0x04300012 }, { 0x04300011, 0x04300013 } };
+        for (int i = 0; i < 2; i++)
+        {
+            ExcuteCode code = new ExcuteCode() { btExcuteCodeType = BTS.EnumExcuteCodeType.eExcu_Assign };
+            code.m_hAssignDemo.dwDstVarID = assigns[i, 0];
+            code.m_hAssignDemo.dwSrcVar1ID = assigns[i, 1];
+            codes.m_vcExcuteCodes.Add(code);
+        }
+        ExcuteCode call = new ExcuteCode() { btExcuteCodeType = BTS.EnumExcuteCodeType.eExcu_Function, m_hFunDemo = new FunctionDemo(2) };
+        call.m_hFunDemo.dwFunNameID = 0x0A000010;
+        call.m_hFunDemo.dwParamCounts = 2;
+        call.m_hFunDemo.mFunParam.m_vcFuncParam[0] = 0x04300010;
+        call.m_hFunDemo.mFunParam.m_vcFuncParam[1] = 0x04300011;
+        call.m_hFunDemo.dwDstVarID = 0x04300014;
+        codes.m_vcExcuteCodes.Add(call);
+
+        object[] args = { codes, new List<uint>() };
+        typeof(NjobFile).GetMethod("WriteExcutionCodeSToInst", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(new NjobFile(), args);
+        // a register store (opcode 0xA8) back to x and one to y, at the end
+        List<uint> stores = ((List<uint>)args[1]).FindAll(w => (w & 0xFC000000) == 0xA8000000);
+        Assert.Equal(2, stores.Count);
+    }
 }
 
 public class NjobFileTests

@@ -496,6 +496,7 @@ namespace TALVABEX
                     StmRegToVar(false, m_excuteCodeS, 0, varIDRefRegs.m_vcIDRefReg[i].dwVarID, varIDRefRegs.m_vcIDRefReg[i].dwRegID, ref mvcExcution);
                 }
                 varIDRefRegs.RemoveAtIDRef(varIDRefRegs.m_vcIDRefReg[i].dwVarID);
+                i--;
             }
             return 0;
         }
