@@ -180,6 +180,19 @@ public class TalvabexTests
     }
 
     [Fact]
+    public void MsgSubPackTS_StringSignal_IsTypedAsAString()
+    {
+        MsgSubPackTS pack = new MsgSubPackTS();
+        // data type 5 (string) in bits 13..15, 128 bits wide in bits 16..24
+        pack.m_vcMsgSubPackT.Add(new MsgSubPackT() { m_vcchName = "Barcode".ToCharArray(), m_dwBisData = (5u << 13) | (128u << 16) });
+        Assert.Equal(BTS.TagValueType.eValue_sz16, pack.gGetMsgpacktValueTypeByName("Barcode"));
+
+        uint type = 0;
+        Assert.Equal(32u, pack.gGetVarIDTypeSizeByDataTypeAndBits(ref type, BTS.AMBTSDataType.eDataType_String, 256));
+        Assert.Equal((uint)BTS.TagValueType.eValue_sz32, type);
+    }
+
+    [Fact]
     public void RTDataSt_WithNameAndAFullShortName_DecodesBack()
     {
         foreach (string shortName in new[] { "", "Voltage1" })

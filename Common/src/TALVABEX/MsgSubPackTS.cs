@@ -272,8 +272,21 @@ namespace TALVABEX
             }
             else if (btDataType == BTS.AMBTSDataType.eDataType_String)
             {
-                dwExDataType = (uint)BTS.TagValueType.eValue_Bool;
-                dwVarIDSize = (uint)BTS.TagValueSaveBytesCount.eValue_Bool;
+                //(0,16]
+                if (dwBitCount / 8 <= 16)
+                {
+                    dwExDataType = (uint)BTS.TagValueType.eValue_sz16;
+                }
+                //(16,32]
+                else if (dwBitCount / 8 <= 32)
+                {
+                    dwExDataType = (uint)BTS.TagValueType.eValue_sz32;
+                }
+                else
+                {
+                    dwExDataType = (uint)BTS.TagValueType.eValue_sz64;
+                }
+                dwVarIDSize = (uint)BTS.GetSize((BTS.TagValueType)dwExDataType);
             }
             else if (btDataType == BTS.AMBTSDataType.eDataType_4AlgFloat)
             {
