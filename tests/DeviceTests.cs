@@ -428,6 +428,9 @@ public class DeviceTests
         var info = new Common.AdapterInfo();
         Assert.True(info.OtherConvertThis(cfg));
         Assert.Equal("127.0.0.1", info.ListPlc[0].Ip);
+        var bare = new Common.ExternalAdapter.AllPlcConfig();
+        Assert.True(info.ThisConvertOther(bare));
+        Assert.Equal(0, bare.AllLevelCount);
         info.ListReadElement.Add(new Common.AdapterReadElement() { Name = "V1", LevelIndex = "2" });
         var back = new Common.ExternalAdapter.AllPlcConfig();
         Assert.True(info.ThisConvertOther(back));

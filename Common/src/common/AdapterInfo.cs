@@ -299,11 +299,9 @@ namespace Common
                    allPlc.PlcCfg.Add(erp);
                }
                allPlc.PlcCount = allPlc.PlcCfg.Count;
-               // Takes the highest level code among the read slots. int.Parse throws on a
-               // non-numeric code, and Max throws when there are no read slots, so a configuration
-               // without read signals fails to convert unless GetElement has produced slots.
-               // Example: codes "3", "12", "7" give 12.
-               allPlc.AllLevelCount = _listReadElement.Select(p => int.Parse(p.LevelIndex)).ToList().Max();
+               // Takes the highest level code among the read slots, or 0 when there are none.
+               // int.Parse throws on a non-numeric code. Example: codes "3", "12", "7" give 12.
+               allPlc.AllLevelCount = _listReadElement.Select(p => int.Parse(p.LevelIndex)).DefaultIfEmpty().Max();
                allPlc.AllSingleCount = _listReadElement.Count;
                allPlc.ExtAssProt = new Common.ExternalAdapter.ExtAssociatProtFun();
                allPlc.ExtAssProt.ExtAssProtItem = new List<Common.ExternalAdapter.ExtAssociatProtItem>();
