@@ -450,6 +450,24 @@ public class DeviceTests
     }
 
     [Fact]
+    public void AdapterPlcRead_MessageWithoutSignalsStillConverts()
+    {
+        var plcConfig = new Common.ExternalAdapter.EachPlcConfig()
+        {
+            ProtoType = (int)Common.AdapterEnum.ProtocolTypes.ModbusTcp,
+            ReadSpecifyMsg = new List<Common.ExternalAdapter.ReadSpecifyFrameMsg>() {
+                new Common.ExternalAdapter.ReadSpecifyFrameMsg() { Single = new List<Common.ExternalAdapter.SingleInfo>() { new Common.ExternalAdapter.SingleInfo() { DataIndex = 4, BelongToLevel = 2 } } },
+                new Common.ExternalAdapter.ReadSpecifyFrameMsg() { Single = new List<Common.ExternalAdapter.SingleInfo>() } },
+        };
+        var read = new Common.AdapterPlcRead();
+        Assert.True(read.OtherConvertThis(plcConfig));
+        var back = new Common.ExternalAdapter.EachPlcConfig() { ProtoType = plcConfig.ProtoType };
+        Assert.True(read.ThisConvertOther(back));
+        Assert.Equal(new[] { 1, 0 }, back.ReadSpecifyMsg.Select(m => m.Single.Count));
+        Assert.Equal(new[] { 4, 1, 2, 1 }, new[] { back.SingleStart, back.SingleCount, back.LevelStart, back.LevelCount });
+    }
+
+    [Fact]
     public void TempFollowRuleFromMessage_ExtraActionsLinkByGloIndex_NamedOnesByName()
     {
         var mb = Common.AdapterEnum.ProtocolTypes.ModbusTcp;

@@ -368,14 +368,11 @@ namespace Common
                         if (item.DataContentType == AdapterEnum.DataContentTypes.SpecialASCII)
                         {
                             singleStart2 += readFrameCell.SpecialInfo.SingleCount;
-                            // Enumerable.Min throws InvalidOperationException on an empty
-                            // sequence, so a message with no fixed signals ends the whole
-                            // conversion in the catch block and returns false.
-                            singleStart1 = Math.Min(readFrameCell.SpecialInfo.FiexdSingle.Select(p => p.DataIndex).ToList().Min(), singleStart1);
+                            // A message with no fixed signals yields the sentinel, so it leaves
+                            // both minima as they are.
+                            singleStart1 = Math.Min(readFrameCell.SpecialInfo.FiexdSingle.Select(p => p.DataIndex).DefaultIfEmpty(Int32.MaxValue).Min(), singleStart1);
                             List<int> levels = readFrameCell.SpecialInfo.FiexdSingle.Select(p => p.BelongToLevel).Distinct().ToList();
-                            // levels.Min also throws when the list is empty, and that exception is
-                            // handled the same way as the one above.
-                            levelStartId = Math.Min(levels.Min(), levelStartId);
+                            levelStartId = Math.Min(levels.DefaultIfEmpty(Int32.MaxValue).Min(), levelStartId);
                             totalLevel += levels.Count();
                         }
                         else
@@ -384,11 +381,11 @@ namespace Common
                             // Single, whereas the special ASCII layout uses
                             // SpecialInfo.FiexdSingle.
                             singleStart2 += readFrameCell.Single.Count;
-                            // As with the special ASCII branch, an empty Single list makes Min
-                            // throw, so the method returns false.
-                            singleStart1 = Math.Min(readFrameCell.Single.Select(p => p.DataIndex).ToList().Min(), singleStart1);
+                            // As with the special ASCII branch, an empty Single list leaves both
+                            // minima as they are.
+                            singleStart1 = Math.Min(readFrameCell.Single.Select(p => p.DataIndex).DefaultIfEmpty(Int32.MaxValue).Min(), singleStart1);
                             List<int> levels = readFrameCell.Single.Select(p => p.BelongToLevel).Distinct().ToList();
-                            levelStartId = Math.Min(levels.Min(), levelStartId);
+                            levelStartId = Math.Min(levels.DefaultIfEmpty(Int32.MaxValue).Min(), levelStartId);
                             totalLevel += levels.Count();
                         }
                         plcConfig.ReadCustomMsg.Add(readFrameCell);
@@ -410,9 +407,9 @@ namespace Common
                         // Example: two messages with 8 and 4 signals and DataIndex minima of 10
                         // and 3 give SingleCount 12 and SingleStart 3.
                         singleStart2 += readFrameCell.Single.Count;
-                        singleStart1 = Math.Min(readFrameCell.Single.Select(p => p.DataIndex).ToList().Min(), singleStart1);
+                        singleStart1 = Math.Min(readFrameCell.Single.Select(p => p.DataIndex).DefaultIfEmpty(Int32.MaxValue).Min(), singleStart1);
                         List<int> levels = readFrameCell.Single.Select(p => p.BelongToLevel).Distinct().ToList();
-                        levelStartId = Math.Min(levels.Min(), levelStartId);
+                        levelStartId = Math.Min(levels.DefaultIfEmpty(Int32.MaxValue).Min(), levelStartId);
                         totalLevel += levels.Count();
                         plcConfig.ReadSpecifyMsg.Add(readFrameCell);
                     }
