@@ -468,6 +468,21 @@ public class DeviceTests
     }
 
     [Fact]
+    public void AdapterRtDf_VersionZeroBlockEndsAfterItsStartAuxId()
+    {
+        var buf = new List<byte>() { 0 };
+        foreach (ushort v in new ushort[] { 0, 0, 1, 5, 7 })
+            Common.EncodeDecodeBase.EncodeValue(buf, v, false);
+        buf.Add(0xAA);
+        var rt = new Common.AdapterRtDf();
+        int pos = 0;
+        rt.Decode(buf, ref pos);
+        Assert.Equal(buf.Count - 1, pos);
+        Assert.Equal(7u, rt.StartAuxID);
+        Assert.Equal(5, Assert.Single(rt.ListItem).GloIndex);
+    }
+
+    [Fact]
     public void TempFollowRuleFromMessage_ExtraActionsLinkByGloIndex_NamedOnesByName()
     {
         var mb = Common.AdapterEnum.ProtocolTypes.ModbusTcp;

@@ -279,12 +279,12 @@ namespace Common
                 _listItem.Add(sig);
             }
 
+            // After the items, nPos points at the start aux ID. Jumping to nOldPos skips past it
+            // to the per-PLC level lists, or to the end of a version 0 block.
+            nPos = nOldPos;
             //PLC索引对应层索引列表      
             if (nVersion > 0)
             {
-                // After the items, nPos points at the start aux ID. Jumping to nOldPos skips past
-                // it to the per-PLC level lists.
-                nPos = nOldPos;
                 for (int i = 0; i < nPlcCount; i++)
                 {
                     int nTotal2 = EncodeDecodeBase.DecodeUInt16(listBuf, ref nPos, false);
