@@ -97,4 +97,14 @@ public class CoreTests
         Assert.Equal(4, back.TempErrCount);
         Assert.Equal(60u, back.TimeInterval);
     }
+
+    [Fact]
+    public void ExpressionN2Group_V30TemperatureCodesParseBackToTheSameItem()
+    {
+        foreach (ExpressionN2Group.type t in new[] { ExpressionN2Group.type.T1, ExpressionN2Group.type.T2, ExpressionN2Group.type.T3, ExpressionN2Group.type.T4 })
+        {
+            string code = ExpressionN2Group.Text(t, SystemSet.StartMode.N2);
+            Assert.Equal(t, ExpressionN2Group.TextToType(code, SystemSet.StartMode.N2));
+        }
+    }
 }

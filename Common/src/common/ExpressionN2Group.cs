@@ -991,12 +991,12 @@ namespace Common
                         break;
                     case "T02":
                         {
-                            t = type.T3;
+                            t = type.T2;
                         }
                         break;
                     case "T03":
                         {
-                            t = type.T2;
+                            t = type.T3;
                         }
                         break;
                     case "T04":
