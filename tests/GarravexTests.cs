@@ -257,4 +257,16 @@ public class GarravexTests
             MySqlHelper.GetDataSet(ip, string.Format(del, "garravex_temp"), true, uid());
         }
     }
+
+    [Fact]
+    public void EditedMessagesKeepTheirFrameTypeAndFormatApart()
+    {
+        var view = new GarravexView();
+        view.ListMsgView.Add(new MessaegView { Name = "ExtData", ID = 1, FrameType = 1 });
+        view.ListMsgView.Add(new MessaegView { Name = "StdRemote", ID = 2, FrameFormat = 1 });
+        var g = new Common.GARRAVEX();
+        Assert.True(view.MessaegViewSetGarravex(g, BmsEnum.TxRxModes.TxRx));
+        var back = view.GetMsgView(g);
+        Assert.Equal(new[] { "ExtData 1 0", "StdRemote 0 1" }, back.Select(m => m.Name + " " + m.FrameType + " " + m.FrameFormat));
+    }
 }

@@ -993,7 +993,7 @@ namespace Common
             Msg.Name = Name;
             Msg.nMessage_Id = ID;
             Msg.nFrame = FrameType;
-            Msg.nFrame |= FrameFormat;
+            Msg.nFrame |= (byte)(FrameFormat << 1);
             // The request bytes, response head and response tail are all parsed with the same
             // DataType and InputType.
             Msg.ListBinData = GARRAVEXMessage.GetListData(strBinData, DataType, InputType);
