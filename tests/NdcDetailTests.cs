@@ -8,7 +8,7 @@ using Common.Weltaren;
 using static Common.Weltaren.Curve;
 using Xunit;
 
-// The detail-curve reads of the data files through NdcReader's GetDetailData/GetWeltarenData.
+// The detail-curve reads of the data files through NdcReader's GetDetailData/GetWeltarenData, and the step kind of a log record.
 public class NdcDetailTests
 {
     static string TempPath(string strName)
@@ -96,5 +96,15 @@ public class NdcDetailTests
             Assert.Equal(new double[] { 0, 12345, 0 }, lines[6].ListData);  // aux channel 3 has a record at SeqID 2 only
             Assert.Equal(new double[] { 0, 2500, 0 }, lines[7].ListData);
         }
+    }
+
+    // A Plus device's RS485_2 log codes: 100534 is the adapter passthrough, 100528 the conversion.
+    [Fact]
+    public void PlusLog_AdapterCodesGiveTheirStep()
+    {
+        var pass = new LogData { DevType = (byte)DevType.type.BTS85, LogCode = 100534 };
+        var conv = new LogData { DevType = (byte)DevType.type.BTS85, LogCode = 100528 };
+        Assert.Equal(ConditionStep.type.ExternalAdapter, pass.GetConditionStep());
+        Assert.Equal(ConditionStep.type.AdapterConvert, conv.GetConditionStep());
     }
 }

@@ -200,11 +200,11 @@ namespace Common.Ndc
                     //RS485_2转换(100528)
                     if (_logCode == 100534)
                     {
-                        return ConditionStep.type.AdapterConvert;
+                        return ConditionStep.type.ExternalAdapter;
                     }
                     else if (_logCode == 100528)
                     {
-                        return ConditionStep.type.ExternalAdapter;
+                        return ConditionStep.type.AdapterConvert;
                     }
                     return type;
                 }
