@@ -198,6 +198,26 @@ public class StepRuleTests
     }
 
     [Fact]
+    public void CheckStep_SubStep_ChecksItsOwnStepsUnderItsNumber()
+    {
+        Common.Step step = MakeChgStep("42000");
+        step.WholePrt = new StepPrtItem() { prtVoltH = "44000" };
+        Common.Step sub = MakeChgStep("45000");
+        sub.WholePrt = new StepPrtItem() { prtVoltH = "44000" };
+        sub.ListStep[0].Limit.ListCondition.Add(new ConditionStep() { ConditionType = ConditionStep.type.volt, CompareType = CompareBase.compareType.greater, JumpLine = (ConditionStep.jumpType)4, Value = 41000 });
+        step.ListStep.Insert(1, new StepItem(StepType.type.SubStep) { StepID = 2, SubStep = sub });
+        step.ListStep[2].StepID = 3;
+        step.ListStep[3].StepID = 4;
+        StepCheckCnd cnd = new StepCheckCnd(new List<float>() { 5000 }, 5000, 5, false, 0, 0, new SystemSet(), false, DevType.type.BTS80, new Device() { DevType = DevType.type.BTS80 });
+        step.CheckStep(cnd);
+
+        // the sub-step's charge step is over its own and its whole protection, and its jump to 4 is past its three steps
+        Assert.Equal(3, step.ListCheckErr.Count);
+        Assert.Equal("2-1", step.ListCheckErr.Find(e => e.Error == Common.Resource.Resource.voltLimitMustLessThanWholeVoltHPrt).StepID);
+        Assert.Contains(step.ListCheckErr, e => e.Error == string.Format(Common.Resource.Resource2.cndJumpLineErr, "2-1", 1));
+    }
+
+    [Fact]
     public void GetTimeFromDispaly_ShortFraction_CountsAsTenthsOfASecond()
     {
         Assert.Equal(1500, SystemUnit.GetTimeFromDispaly("00:00:01.5", Unit.UnitIndex.hhmmssms));

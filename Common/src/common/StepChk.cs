@@ -18,9 +18,9 @@ namespace Common
             // advance it even though they are skipped, so later steps keep their on-screen
             // numbers.
             int j = 1;
-            for (int i = 0; i < _listStep.Count; i++)
+            for (int i = 0; i < step.ListStep.Count; i++)
             {
-                if (_listStep[i].StepTypee == StepType.type.end)
+                if (step.ListStep[i].StepTypee == StepType.type.end)
                 {
                     j++;
                     continue;
@@ -28,44 +28,44 @@ namespace Common
                 
                 // The capacity multiplier is copied into the step before CheckStep, because the
                 // step's own checks read it.
-                _listStep[i].MultCap = _multCap;
-                _listStep[i].CheckStep(cnd, bHaveCurrCirculateForCap);
+                step.ListStep[i].MultCap = _multCap;
+                step.ListStep[i].CheckStep(cnd, bHaveCurrCirculateForCap);
 
                 // Each limit is compared with the global protection only when the step's own
                 // protection value differs from the global one. When they are equal, the
                 // step-level check inside CheckStep already covers it.
-                if (_wholePrt != null)
+                if (step.WholePrt != null)
                 {
-                    if(_listStep[i].Prt.prtVoltH != _wholePrt.prtVoltH)
+                    if(step.ListStep[i].Prt.prtVoltH != step.WholePrt.prtVoltH)
                     {
-                        _listStep[i].CheckUp(_listStep[i].Limit.limitVolt, _wholePrt.prtVoltH, false, Common.Resource.Resource.voltLimitMustLessThanWholeVoltHPrt);
-                        _listStep[i].CheckUp(_listStep[i].Limit.cutoffVolt, _wholePrt.prtVoltH, false, Common.Resource.Resource.CutoffVoltCndMustLessThanWholeVoltHPrt);//20200623 增加电压截止检查，不能大于全局参数
-                        if (_listStep[i].StepTypee == StepType.type.follow && _listStep[i].Limit.followValue != null)
+                        step.ListStep[i].CheckUp(step.ListStep[i].Limit.limitVolt, step.WholePrt.prtVoltH, false, Common.Resource.Resource.voltLimitMustLessThanWholeVoltHPrt);
+                        step.ListStep[i].CheckUp(step.ListStep[i].Limit.cutoffVolt, step.WholePrt.prtVoltH, false, Common.Resource.Resource.CutoffVoltCndMustLessThanWholeVoltHPrt);//20200623 增加电压截止检查，不能大于全局参数
+                        if (step.ListStep[i].StepTypee == StepType.type.follow && step.ListStep[i].Limit.followValue != null)
                         {
-                            if(_listStep[i].Limit.followValue.HasVoltFollow)
+                            if(step.ListStep[i].Limit.followValue.HasVoltFollow)
                             { //电压跟随初始电压，不能大于全局参数
-                                _listStep[i].CheckUp(_listStep[i].Limit.followValue.VoltFollow.InitialValue, _wholePrt.prtVoltH, false, Common.Resource.Resource.InitVoltMustLessThanWholeVoltHPrt);
+                                step.ListStep[i].CheckUp(step.ListStep[i].Limit.followValue.VoltFollow.InitialValue, step.WholePrt.prtVoltH, false, Common.Resource.Resource.InitVoltMustLessThanWholeVoltHPrt);
                             }
-                            if(!string.IsNullOrWhiteSpace(_listStep[i].Limit.followValue.LimitVolt))
+                            if(!string.IsNullOrWhiteSpace(step.ListStep[i].Limit.followValue.LimitVolt))
                             { //电压跟随电压截止值，不能大于全局参数
-                                _listStep[i].CheckUp(_listStep[i].Limit.followValue.LimitVolt, _wholePrt.prtVoltH, false, Common.Resource.Resource.CutoffVoltMustLessThanWholeVoltHPrt);
+                                step.ListStep[i].CheckUp(step.ListStep[i].Limit.followValue.LimitVolt, step.WholePrt.prtVoltH, false, Common.Resource.Resource.CutoffVoltMustLessThanWholeVoltHPrt);
                             }
                         }
                     }
 
-                    if(_listStep[i].Prt.prtVoltL != _wholePrt.prtVoltL)
+                    if(step.ListStep[i].Prt.prtVoltL != step.WholePrt.prtVoltL)
                     {
-                        _listStep[i].CheckLower(_listStep[i].Limit.limitVolt, _wholePrt.prtVoltL, false, Common.Resource.Resource.voltLimitMustLargeThanWholeVoltLPrt);
-                        _listStep[i].CheckLower(_listStep[i].Limit.cutoffVolt, _wholePrt.prtVoltL, false, Common.Resource.Resource.cutoffVoltCndMustLargeThanWholeVoltLPrt);//20200623 增加电压截止检查，不能低于于全局参数
-                        if (_listStep[i].StepTypee == StepType.type.follow && _listStep[i].Limit.followValue != null)
+                        step.ListStep[i].CheckLower(step.ListStep[i].Limit.limitVolt, step.WholePrt.prtVoltL, false, Common.Resource.Resource.voltLimitMustLargeThanWholeVoltLPrt);
+                        step.ListStep[i].CheckLower(step.ListStep[i].Limit.cutoffVolt, step.WholePrt.prtVoltL, false, Common.Resource.Resource.cutoffVoltCndMustLargeThanWholeVoltLPrt);//20200623 增加电压截止检查，不能低于于全局参数
+                        if (step.ListStep[i].StepTypee == StepType.type.follow && step.ListStep[i].Limit.followValue != null)
                         {
-                            if (_listStep[i].Limit.followValue.HasVoltFollow)
+                            if (step.ListStep[i].Limit.followValue.HasVoltFollow)
                             { //电压跟随初始电压，不能小于全局参数
-                                _listStep[i].CheckLower(_listStep[i].Limit.followValue.VoltFollow.InitialValue, _wholePrt.prtVoltL, false, Common.Resource.Resource.InitVoltMustLargeThanWholeVoltLPrt);
+                                step.ListStep[i].CheckLower(step.ListStep[i].Limit.followValue.VoltFollow.InitialValue, step.WholePrt.prtVoltL, false, Common.Resource.Resource.InitVoltMustLargeThanWholeVoltLPrt);
                             }
-                            if (!string.IsNullOrWhiteSpace(_listStep[i].Limit.followValue.LimitVolt))
+                            if (!string.IsNullOrWhiteSpace(step.ListStep[i].Limit.followValue.LimitVolt))
                             { //电压跟随电压截止值，不能小于全局参数
-                                _listStep[i].CheckLower(_listStep[i].Limit.followValue.LimitVolt, _wholePrt.prtVoltL, false, Common.Resource.Resource.cutoffVoltMustLargeThanWholeVoltLPrt);
+                                step.ListStep[i].CheckLower(step.ListStep[i].Limit.followValue.LimitVolt, step.WholePrt.prtVoltL, false, Common.Resource.Resource.cutoffVoltMustLargeThanWholeVoltLPrt);
                             }
                         }
                     }
@@ -74,102 +74,102 @@ namespace Common
                     // values are checked by magnitude. For example, -5 A against a global upper
                     // limit of 3 A is judged as 5 A.
                     bool bDischargeCurrHasAbs = false;
-                    if(StepType.IsDisCharge(_listStep[i].StepTypee))
+                    if(StepType.IsDisCharge(step.ListStep[i].StepTypee))
                     {
                         bDischargeCurrHasAbs = true;
                     }
 
-                    if (_listStep[i].Prt.prtCurrH != _wholePrt.prtCurrH)
+                    if (step.ListStep[i].Prt.prtCurrH != step.WholePrt.prtCurrH)
                     {
-                        _listStep[i].CheckUp(_listStep[i].Limit.limitCurr, _wholePrt.prtCurrH, bDischargeCurrHasAbs, Common.Resource.Resource.CurrLimitMustLessThanWholeCurrHPrt);
-                        if (_listStep[i].StepTypee == StepType.type.follow && _listStep[i].Limit.followValue != null && _listStep[i].Limit.followValue.HasCurrFollow)
+                        step.ListStep[i].CheckUp(step.ListStep[i].Limit.limitCurr, step.WholePrt.prtCurrH, bDischargeCurrHasAbs, Common.Resource.Resource.CurrLimitMustLessThanWholeCurrHPrt);
+                        if (step.ListStep[i].StepTypee == StepType.type.follow && step.ListStep[i].Limit.followValue != null && step.ListStep[i].Limit.followValue.HasCurrFollow)
                         { //电流跟随初始电流，不能大于全局参数
-                            _listStep[i].CheckUp(_listStep[i].Limit.followValue.CurrFollow.InitialValue, _wholePrt.prtCurrH, false, Common.Resource.Resource.InitCurrMustLessThanWholeCurrHPrt);
+                            step.ListStep[i].CheckUp(step.ListStep[i].Limit.followValue.CurrFollow.InitialValue, step.WholePrt.prtCurrH, false, Common.Resource.Resource.InitCurrMustLessThanWholeCurrHPrt);
                         }
                     }
 
-                    if(_listStep[i].Prt.prtCurrL != _wholePrt.prtCurrL)
+                    if(step.ListStep[i].Prt.prtCurrL != step.WholePrt.prtCurrL)
                     {
-                        _listStep[i].CheckLower(_listStep[i].Limit.limitCurr, _wholePrt.prtCurrL, bDischargeCurrHasAbs, Common.Resource.Resource.CurrLimitMustLargeThanWholeCurrLPrt);
-                        if (_listStep[i].StepTypee == StepType.type.follow && _listStep[i].Limit.followValue != null && _listStep[i].Limit.followValue.HasCurrFollow)
+                        step.ListStep[i].CheckLower(step.ListStep[i].Limit.limitCurr, step.WholePrt.prtCurrL, bDischargeCurrHasAbs, Common.Resource.Resource.CurrLimitMustLargeThanWholeCurrLPrt);
+                        if (step.ListStep[i].StepTypee == StepType.type.follow && step.ListStep[i].Limit.followValue != null && step.ListStep[i].Limit.followValue.HasCurrFollow)
                         { //电流跟随初始电流，不能小于全局参数
-                            _listStep[i].CheckLower(_listStep[i].Limit.followValue.CurrFollow.InitialValue, _wholePrt.prtCurrL, false, Common.Resource.Resource.InitCurrMustLargeThanWholeCurrLPrt);
+                            step.ListStep[i].CheckLower(step.ListStep[i].Limit.followValue.CurrFollow.InitialValue, step.WholePrt.prtCurrL, false, Common.Resource.Resource.InitCurrMustLargeThanWholeCurrLPrt);
                         }
                     }
 
                     //因为截止电流要求绝对值检测所以使用电流限制的绝对值盛世检测
-                    if (_listStep[i].Prt.prtCurrH != _wholePrt.prtCurrH)
+                    if (step.ListStep[i].Prt.prtCurrH != step.WholePrt.prtCurrH)
                     {//电流截止，使用电流限制的同等大小盛世检测
-                        _listStep[i].CheckUp(_listStep[i].Limit.cutoffCurr, _wholePrt.prtCurrH, bDischargeCurrHasAbs, Common.Resource.Resource.CurrCutoffMustLessThanWholeCurrHPrt);
-                        if (_listStep[i].StepTypee == StepType.type.follow && _listStep[i].Limit.followValue != null && _listStep[i].Limit.followValue.FolType == FollowStep.FollowType.Volt)
+                        step.ListStep[i].CheckUp(step.ListStep[i].Limit.cutoffCurr, step.WholePrt.prtCurrH, bDischargeCurrHasAbs, Common.Resource.Resource.CurrCutoffMustLessThanWholeCurrHPrt);
+                        if (step.ListStep[i].StepTypee == StepType.type.follow && step.ListStep[i].Limit.followValue != null && step.ListStep[i].Limit.followValue.FolType == FollowStep.FollowType.Volt)
                         {//电流跟随电流截止值，不能大于全局参数
-                            _listStep[i].CheckUp(_listStep[i].Limit.followValue.LimitVolt, _wholePrt.prtCurrH, false, Common.Resource.Resource.CurrCutoffValueMustLessThanWholeCurrHPrt);
+                            step.ListStep[i].CheckUp(step.ListStep[i].Limit.followValue.LimitVolt, step.WholePrt.prtCurrH, false, Common.Resource.Resource.CurrCutoffValueMustLessThanWholeCurrHPrt);
                         }
                     }
 
-                    if(_listStep[i].Prt.prtCurrL != _wholePrt.prtCurrL)
+                    if(step.ListStep[i].Prt.prtCurrL != step.WholePrt.prtCurrL)
                     {//电流截止检测下限
-                        _listStep[i].CheckLower(_listStep[i].Limit.cutoffCurr, _wholePrt.prtCurrL, bDischargeCurrHasAbs, Common.Resource.Resource.CurrCutoffMustLargeThanWholeCurrLPrt);
-                        if (_listStep[i].StepTypee == StepType.type.follow && _listStep[i].Limit.followValue != null && _listStep[i].Limit.followValue.FolType == FollowStep.FollowType.Volt)
+                        step.ListStep[i].CheckLower(step.ListStep[i].Limit.cutoffCurr, step.WholePrt.prtCurrL, bDischargeCurrHasAbs, Common.Resource.Resource.CurrCutoffMustLargeThanWholeCurrLPrt);
+                        if (step.ListStep[i].StepTypee == StepType.type.follow && step.ListStep[i].Limit.followValue != null && step.ListStep[i].Limit.followValue.FolType == FollowStep.FollowType.Volt)
                         {//电流跟随电流截止值，不能小于全局参数
-                            _listStep[i].CheckLower(_listStep[i].Limit.followValue.LimitVolt, _wholePrt.prtCurrL, false, Common.Resource.Resource.CurrCutoffValueMustLargeThanWholeCurrLPrt);
+                            step.ListStep[i].CheckLower(step.ListStep[i].Limit.followValue.LimitVolt, step.WholePrt.prtCurrL, false, Common.Resource.Resource.CurrCutoffValueMustLargeThanWholeCurrLPrt);
                         }
                     }
 
-                    if (_listStep[i].Prt.prtPowerH != _wholePrt.prtPowerH)
+                    if (step.ListStep[i].Prt.prtPowerH != step.WholePrt.prtPowerH)
                     {
-                        _listStep[i].CheckUp(_listStep[i].Limit.limitPow, _wholePrt.prtPowerH, bDischargeCurrHasAbs, Common.Resource.Resource.PowLimitMustLessThanWholePowHPrt);
+                        step.ListStep[i].CheckUp(step.ListStep[i].Limit.limitPow, step.WholePrt.prtPowerH, bDischargeCurrHasAbs, Common.Resource.Resource.PowLimitMustLessThanWholePowHPrt);
                     }
 
-                    if (_listStep[i].Prt.prtPowerL != _wholePrt.prtPowerL)
+                    if (step.ListStep[i].Prt.prtPowerL != step.WholePrt.prtPowerL)
                     {
-                        _listStep[i].CheckLower(_listStep[i].Limit.limitPow, _wholePrt.prtPowerL, bDischargeCurrHasAbs, Common.Resource.Resource.PowLimitMustLargeThanWholePowLPrt);
+                        step.ListStep[i].CheckLower(step.ListStep[i].Limit.limitPow, step.WholePrt.prtPowerL, bDischargeCurrHasAbs, Common.Resource.Resource.PowLimitMustLargeThanWholePowLPrt);
                     }
 
-                    if(_listStep[i].Prt.VoltJumpDiff != _wholePrt.VoltJumpDiff)
+                    if(step.ListStep[i].Prt.VoltJumpDiff != step.WholePrt.VoltJumpDiff)
                     {
                         // The voltage limit is checked from below against the global voltage jump
                         // difference, using the same absolute-value flag as the current checks.
-                        _listStep[i].CheckLower(_listStep[i].Limit.limitVolt, _wholePrt.VoltJumpDiff, bDischargeCurrHasAbs, Common.Resource.Resource.voltDropValue + "2");
+                        step.ListStep[i].CheckLower(step.ListStep[i].Limit.limitVolt, step.WholePrt.VoltJumpDiff, bDischargeCurrHasAbs, Common.Resource.Resource.voltDropValue + "2");
                     }
                 }
 
                 //20200530 全局参数和工步参数都要检查录制设定
-                if (_wholePrt == null || (string.IsNullOrWhiteSpace(_wholePrt.recordTime) && string.IsNullOrWhiteSpace(_wholePrt.recordCurr) && string.IsNullOrWhiteSpace(_wholePrt.recordVolt)))
+                if (step.WholePrt == null || (string.IsNullOrWhiteSpace(step.WholePrt.recordTime) && string.IsNullOrWhiteSpace(step.WholePrt.recordCurr) && string.IsNullOrWhiteSpace(step.WholePrt.recordVolt)))
                 {
-                    _listStep[i].CheckMainRecord();
+                    step.ListStep[i].CheckMainRecord();
                 }
                 // The auxiliary recording checks follow the same rule, using the auxiliary record
                 // fields.
-                if (_wholePrt == null || (string.IsNullOrWhiteSpace(_wholePrt.auxRecordTime) && string.IsNullOrWhiteSpace(_wholePrt.auxRecordCurr) && string.IsNullOrWhiteSpace(_wholePrt.auxRecordVolt)))
+                if (step.WholePrt == null || (string.IsNullOrWhiteSpace(step.WholePrt.auxRecordTime) && string.IsNullOrWhiteSpace(step.WholePrt.auxRecordCurr) && string.IsNullOrWhiteSpace(step.WholePrt.auxRecordVolt)))
                 {
-                    _listStep[i].CheckAuxRecord();
+                    step.ListStep[i].CheckAuxRecord();
                 }
 
                 if (StepGlobalPrt != null && !string.IsNullOrWhiteSpace(StepGlobalPrt.ValidAuxChlCount))
                 {
                     // int.Parse throws if ValidAuxChlCount is not blank and not an integer, so
                     // that field must hold a number here.
-                    _listStep[i].CheckValidAuxCount(int.Parse(StepGlobalPrt.ValidAuxChlCount));
+                    step.ListStep[i].CheckValidAuxCount(int.Parse(StepGlobalPrt.ValidAuxChlCount));
                 }
 
-                if (_listStep[i].StepTypee != StepType.type.ctrl && _listStep[i].StepTypee != StepType.type.rest
-                    && _listStep[i].StepTypee != StepType.type.cycle && _listStep[i].StepTypee != StepType.type.end
-                     && _listStep[i].StepTypee != StepType.type.pause && _listStep[i].StepTypee != StepType.type.SubStep)
+                if (step.ListStep[i].StepTypee != StepType.type.ctrl && step.ListStep[i].StepTypee != StepType.type.rest
+                    && step.ListStep[i].StepTypee != StepType.type.cycle && step.ListStep[i].StepTypee != StepType.type.end
+                     && step.ListStep[i].StepTypee != StepType.type.pause && step.ListStep[i].StepTypee != StepType.type.SubStep)
                 {
                     // The warning is raised only when the global object is missing or has no
                     // protection set, the step has no conditions, and the step has no protection
                     // of its own. Any one of these is enough to satisfy this check.
-                    if (_wholePrt == null || !CheckAllPrt())
+                    if (step.WholePrt == null || !step.CheckAllPrt())
                     {
-                        if (_listStep[i].Limit.ListCondition == null || _listStep[i].Limit.ListCondition.Count == 0)
+                        if (step.ListStep[i].Limit.ListCondition == null || step.ListStep[i].Limit.ListCondition.Count == 0)
                         {
-                            if (_listStep[i].Prt == null || !(_listStep[i].CheckAllPrt()))
+                            if (step.ListStep[i].Prt == null || !(step.ListStep[i].CheckAllPrt()))
                             {
                                 StepErr err = new StepErr();
                                 err.Error = Common.Resource.Resource.NotSetStepPrtOrIf;//"选择<该类型的工步>必须要进行工步或全局参数的设置!";
                                 err.StepID = GetStepIDStr(listSubStep, j);
-                                err.StepType = _listStep[i].StepTypee;
+                                err.StepType = step.ListStep[i].StepTypee;
                                 err.IsWarning = true;
                                 _listCheckWarning.Add(err);
                             }
@@ -179,22 +179,22 @@ namespace Common
                 }
 
                 //将每个工步的错误信息添加到检测分类信息错误列表中
-                foreach (string s in _listStep[i].ListCheckErr)
+                foreach (string s in step.ListStep[i].ListCheckErr)
                 {
                     StepErr err = new StepErr();
                     err.Error = s;
                     err.StepID = GetStepIDStr(listSubStep, j);
-                    err.StepType = _listStep[i].StepTypee;
+                    err.StepType = step.ListStep[i].StepTypee;
                     _listCheckErr.Add(err);
                 }
 
                 //20170510 将每个工步的警告信息添加到检测分类信息警告列表中
-                foreach (string s in _listStep[i].ListCheckWarning)
+                foreach (string s in step.ListStep[i].ListCheckWarning)
                 {
                     StepErr err = new StepErr();
                     err.Error = s;
                     err.StepID = GetStepIDStr(listSubStep, j);
-                    err.StepType = _listStep[i].StepTypee;
+                    err.StepType = step.ListStep[i].StepTypee;
                     err.IsWarning = true;
                     _listCheckWarning.Add(err);
                 }
@@ -202,7 +202,7 @@ namespace Common
                 // Ctrl steps and every type at or after rangeSet take a number only when
                 // HideCtrlStepID is off. CheckSubStep and CheckCycleStep count the same way, so
                 // all messages point at the same step.
-                if (_listStep[i].StepTypee == StepType.type.ctrl || _listStep[i].StepTypee >= StepType.type.rangeSet)
+                if (step.ListStep[i].StepTypee == StepType.type.ctrl || step.ListStep[i].StepTypee >= StepType.type.rangeSet)
                 {
                     if(!cnd.SysSet.HideCtrlStepID)
                     {
@@ -226,9 +226,9 @@ namespace Common
                 }
             }
             
-            CheckCycleStep(listSubStep, cnd.SysSet.HideCtrlStepID);
+            CheckCycleStep(step, listSubStep, cnd.SysSet.HideCtrlStepID);
             CheckWhole(cnd.HasAux, cnd.IsStepReset);
-            CheckIf(listSubStep);
+            CheckIf(step, listSubStep);
             // The range check and the must-set check run only for the top-level list, where the
             // path is empty. Nested sub-steps skip them.
             if (listSubStep.Count <= 0)
@@ -386,12 +386,12 @@ namespace Common
         /// <summary>
         /// 检测循环步
         /// </summary>
-        private void CheckCycleStep(List<int> listSubStep,bool bHideCtrlStepID)
+        private void CheckCycleStep(Step step, List<int> listSubStep,bool bHideCtrlStepID)
         {
             //检查循环的最大个数和步骤
             List<BoTree<StepItem>> listTree = new List<BoTree<StepItem>>();
 
-            foreach (StepItem s in _listStep)
+            foreach (StepItem s in step.ListStep)
             {
                 if (s.StepTypee == StepType.type.cycle)
                 {
@@ -406,12 +406,12 @@ namespace Common
             {
                 StepErr err = new StepErr();
                 err.Error = Common.Resource.Resource.LoopNestingMax;
-                // Item1 is used as a 1-based index into _listStep. It is range-checked so the
+                // Item1 is used as a 1-based index into step.ListStep. It is range-checked so the
                 // error can still be recorded without a step ID when it falls outside the list.
-                if (nestedCnt.Item1 > 0 && nestedCnt.Item1 <= _listStep.Count)
+                if (nestedCnt.Item1 > 0 && nestedCnt.Item1 <= step.ListStep.Count)
                 {
                     err.StepID = GetStepIDStr(listSubStep, nestedCnt.Item1);
-                    err.StepType = _listStep[nestedCnt.Item1 - 1].StepTypee;
+                    err.StepType = step.ListStep[nestedCnt.Item1 - 1].StepTypee;
                 }
                 _listCheckErr.Add(err);
             }
@@ -424,12 +424,12 @@ namespace Common
                 List<int> listLoopStartID = new List<int>();
 
                 int n = 1; //记录工步IDD
-                for (int i = 0; i < _listStep.Count; i++)
+                for (int i = 0; i < step.ListStep.Count; i++)
                 {
-                    if (_listStep[i].StepTypee == StepType.type.cycle)
+                    if (step.ListStep[i].StepTypee == StepType.type.cycle)
                     {
                         int nStepID = 0;
-                        int.TryParse(_listStep[i].Limit.startStepID, out nStepID);
+                        int.TryParse(step.ListStep[i].Limit.startStepID, out nStepID);
                         // A loop whose start ID is zero or cannot be parsed is neither checked nor
                         // recorded as a range.
                         if (nStepID == 0) continue;
@@ -445,7 +445,7 @@ namespace Common
                                 StepErr err = new StepErr();
                                 err.Error = Common.Resource.Resource.cycleErr;
                                 err.StepID = GetStepIDStr(listSubStep, n);
-                                err.StepType = _listStep[i].StepTypee;
+                                err.StepType = step.ListStep[i].StepTypee;
                                 _listCheckErr.Add(err);
                                 break;
                             }
@@ -458,7 +458,7 @@ namespace Common
                     }
 
 
-                    if (_listStep[i].StepTypee == StepType.type.ctrl || _listStep[i].StepTypee >= StepType.type.rangeSet)
+                    if (step.ListStep[i].StepTypee == StepType.type.ctrl || step.ListStep[i].StepTypee >= StepType.type.rangeSet)
                     {
                         if (!bHideCtrlStepID)
                         {
@@ -531,9 +531,9 @@ namespace Common
         /// 检测IF语句的规格
         /// </summary>
         /// <param name="step"></param>
-        private void CheckIf(List<int> listSubStep)
+        private void CheckIf(Step step, List<int> listSubStep)
         {
-            foreach (StepItem s in _listStep)
+            foreach (StepItem s in step.ListStep)
             {
                 // End steps are skipped. Every other step must have non-null ListCondition,
                 // ListGARRAVEX and ListSmbusCnd, because all three are enumerated.
@@ -561,7 +561,7 @@ namespace Common
 
                             // A jump target of 0 is an error. So is a target above the step count
                             // but below 60672. Values of 60672 or more pass without a range check.
-                            if (cnd.JumpLine == 0 || ((int)(cnd.JumpLine) < 60672 && (int)(cnd.JumpLine) > _listStep.Count))
+                            if (cnd.JumpLine == 0 || ((int)(cnd.JumpLine) < 60672 && (int)(cnd.JumpLine) > step.ListStep.Count))
                             {//20170515 根据编号布局调整跳转到工步
                                 StepErr err = new StepErr();
 
@@ -574,7 +574,7 @@ namespace Common
                         if (cnd.ConditionType == ConditionStep.type.AdapterParamSet
                              &&cnd.AdapterParamSetCnd.HaveGoto)//20211226 工步跳转检查。20201116 增加仪器参数读取条件的工步跳转检测
                         {
-                            if (cnd.JumpLine == 0 || ((int)(cnd.JumpLine) < 60672 && (int)(cnd.JumpLine) > _listStep.Count))
+                            if (cnd.JumpLine == 0 || ((int)(cnd.JumpLine) < 60672 && (int)(cnd.JumpLine) > step.ListStep.Count))
                             {
                                 StepErr err = new StepErr();
                                 err.Error = string.Format(Resource.Resource2.cndJumpLineErr, GetStepIDStr(listSubStep, s.StepID), n);
