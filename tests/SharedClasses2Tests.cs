@@ -161,4 +161,20 @@ VAL_ 2147484177 Mux 1 ""volt"" 2 ""temp"" ;
         Assert.Equal(Common.Resource.Resource.prtCurrH, SysStepLimit.Text(SysStepLimit.type.prtCurrH));
         Assert.Equal("EnableTotalEng", SysStepLimit.Text(SysStepLimit.type.EnableTotalEng));
     }
+
+    [Fact]
+    public void StepConvert_PulseStepKeepsItsSegments()
+    {
+        PulseStep pulse = new PulseStep() { Cycle = 3, VoltH = "4200", VoltL = "2500" };
+        pulse.ListPulse.Add(new PulseStepItem() { Value = 1000, PulseTime = 10 });
+        pulse.ListPulse.Add(new PulseStepItem() { Value = -500, PulseTime = 20 });
+        StepConvertIssue issues = null;
+
+        PulseStepValue9 pulse9 = StepConvert.GetPulse9FromPulse(pulse, 1, ref issues);
+        Assert.Equal("3", pulse9.CycleCount);
+        Assert.Equal(new[] { "1000", "-500" }, pulse9.ListPulseItem.Select(p => p.Mode.Text));
+        Assert.Equal(new[] { "10.000", "20.000" }, pulse9.ListPulseItem.Select(p => p.Width));
+        Assert.Equal("4200", pulse9.ListPulseItem[1].VoltH.Text);
+        Assert.Equal(30, pulse9.GetTimeMS());
+    }
 }

@@ -876,6 +876,7 @@ namespace Common
                     // The pulse-level voltage limits are applied to every segment.
                     item.VoltH.SetValue(pulse.VoltH);
                     item.VoltL.SetValue(pulse.VoltL);
+                    pulse9.ListPulseItem.Add(item);
                 }
 
                 // These three issues are added for every non-null pulse step, after the segments
