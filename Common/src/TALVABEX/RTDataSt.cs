@@ -85,7 +85,6 @@ namespace TALVABEX
                 nRemainLen = 8 - (int)(nEnd - nBgn);
                 if (nRemainLen < 0)
                 {
-                    // 名称小于等于7个字节,再将7字符分成4个UTF-8编码国际化的字符
                     throw new System.Exception(Common.Resource.Resource.ShowDataNameLenLimit8Byte);
                 }
                 if (nRemainLen > 0)

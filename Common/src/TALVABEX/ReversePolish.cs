@@ -1353,8 +1353,8 @@ namespace TALVABEX
             }
 
             // nTempCounts is the live length of EEPolishResult. It shrinks as ReplaceVars folds a
-            // call into one result, and i is moved back by the same amount so the scan continues
-            // at the right item.
+            // call or an operation into one result, and i is moved back by the same amount so the
+            // scan continues at the right item.
             int nTempCounts = nCount;
             Operator operation = new Operator();
             Function function = new Function();
