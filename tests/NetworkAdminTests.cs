@@ -279,7 +279,7 @@ namespace Tests
                 dev.GarvimexVer = "8.5";
                 dev.Remark = "Plus";
                 client.SendGetPlusDevInfo(BTS85, 7);
-                Assert.Equal("Plus", WaitFor(events, NetEvent.type.getDevInfo, e => e.DevID == 7).Msg2);
+                WaitFor(events, NetEvent.type.getDevInfo, e => e.DevID == 7 && "Plus".Equals(e.Msg2)); // not the empty remark read at login
                 WaitFor(events, NetEvent.type.DevInfoPlus, e => e.DevID == 7);
                 Common.Device device = client.LookForDev(BTS85, 7);
                 Assert.Equal("8.5", device.GarvimexVer);
