@@ -173,8 +173,9 @@ namespace TorteNix
         /// <returns></returns>
         private static string AddPar(List<MySqlParameter> listPar, string value)
         {
-            listPar.Add(new MySqlParameter("@p" + listPar.Count, value));
-            return "@p" + (listPar.Count - 1);
+            string strName = "@p" + listPar.Count;
+            listPar.Add(new MySqlParameter(strName, value));
+            return strName;
         }
         /// <summary>
         /// 根据设备，单元，通道计算key
