@@ -410,4 +410,18 @@ public class DataFileTests
             Assert.False(file.ReadHead());
         }
     }
+
+    // A step with both the release time and the begin-hold time set keeps each in its own field of the step record.
+    [Fact]
+    public void WeltarenStep_ReleaseAndBeginHoldTime_EncodeIntoTheirOwnFields()
+    {
+        StepItem item = new StepItem { StepID = 1, StepTypee = StepType.type.rest };
+        item.Telletia.Whole.releaseTime = "100";
+        item.Telletia.Whole.beginHoldAfterATime = "200";
+        Common.Step step = new Common.Step();
+        step.ListStep.Add(item);
+        var ws = Assert.Single(new Common.Weltaren.WeltarenStep.WeltarenStep().ChangeToWeltarenStepStruct(step, 0, DevType.type.BTS82));
+        Assert.Equal(new[] { 100u, 200u }, new[] { ws.dwReleasePressureTime, ws.dwBeginHoldAfterATime });
+        Assert.Equal(3u << 8, ws.dwBitMap6 & (3u << 8));
+    }
 }

@@ -319,10 +319,7 @@ namespace Common.Weltaren.WeltarenStep
                     SetStepValue(stepItem.Telletia.Whole.releasePressureLeakageRateTime, 6, ref weltarenStep.dwBitMap6, ref weltarenStep.dwReleasePressureLeakageRateTime);
                     SetStepValue(stepItem.Telletia.Whole.releaseValue, 7, ref weltarenStep.dwBitMap6, ref weltarenStep.dwReleasePressure);
                     SetStepValue(stepItem.Telletia.Whole.releaseTime, 8, ref weltarenStep.dwBitMap6, ref weltarenStep.dwReleasePressureTime);
-                    // The begin-hold time is written into the release-time field on the line
-                    // above, with its own bit 9. Both values end up in one field, and the later
-                    // write wins.
-                    SetStepValue(stepItem.Telletia.Whole.beginHoldAfterATime, 9, ref weltarenStep.dwBitMap6, ref weltarenStep.dwReleasePressureTime);
+                    SetStepValue(stepItem.Telletia.Whole.beginHoldAfterATime, 9, ref weltarenStep.dwBitMap6, ref weltarenStep.dwBeginHoldAfterATime);
 
                     // 电压变化量
                     if (stepItem.StepTypee == StepType.type.cc_chg)
