@@ -424,4 +424,16 @@ public class DataFileTests
         Assert.Equal(new[] { 100u, 200u }, new[] { ws.dwReleasePressureTime, ws.dwBeginHoldAfterATime });
         Assert.Equal(3u << 8, ws.dwBitMap6 & (3u << 8));
     }
+
+    // A step record with both the release time and the begin-hold time set (bitmap 6 bits 8 and 9) decodes each from its own field.
+    [Fact]
+    public void WeltarenStep_ReleaseAndBeginHoldTime_DecodeFromTheirOwnFields()
+    {
+        var ws = new Common.Weltaren.WeltarenStep.WeltarenStep.weltaren_step_N29_9 { nCurStepID = 1, nType = (uint)StepType.type.rest,
+            dwBitMap6 = 3u << 8, dwReleasePressureTime = 100, dwBeginHoldAfterATime = 200 };
+        Common.Step step = new Common.Weltaren.WeltarenStep.WeltarenStep().ChangeFromWeltarenStep(
+            new List<Common.Weltaren.WeltarenStep.WeltarenStep.weltaren_step_N29_9> { ws }, 1000.0);
+        var whole = Assert.Single(step.ListStep).Telletia.Whole;
+        Assert.Equal(new[] { "100", "200" }, new[] { whole.releaseTime, whole.beginHoldAfterATime });
+    }
 }

@@ -71,7 +71,7 @@ namespace Common.Weltaren.WeltarenStep
                 //A点后开始保压时间
                 if (bit[9])
                 {
-                    stepItem.Telletia.Whole.beginHoldAfterATime = weltarenStep.dwReleasePressureTime.ToString();
+                    stepItem.Telletia.Whole.beginHoldAfterATime = weltarenStep.dwBeginHoldAfterATime.ToString();
                 }
 
                 // Voltage-change settings exist only for constant-current and CC-CV charge steps.
