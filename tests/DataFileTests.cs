@@ -436,4 +436,14 @@ public class DataFileTests
         var whole = Assert.Single(step.ListStep).Telletia.Whole;
         Assert.Equal(new[] { "100", "200" }, new[] { whole.releaseTime, whole.beginHoldAfterATime });
     }
+
+    // A step record read for a device type with a float scale keeps its stored current unscaled; read for a BTS82 it is divided by the range's scale.
+    [Fact]
+    public void WeltarenStep_ReadForAGivenDeviceType_ScalesCurrentForThatDevice()
+    {
+        var ws = new Common.Weltaren.WeltarenStep.WeltarenStep.weltaren_step_N29_9 { nCurStepID = 1, nType = (uint)StepType.type.cc_chg, dwBitMap1 = 1, dwConditionCurrent = 5000 };
+        var list = new List<Common.Weltaren.WeltarenStep.WeltarenStep.weltaren_step_N29_9> { ws };
+        Assert.Equal("5000", new Common.Weltaren.WeltarenStep.WeltarenStep().ChangeFromWeltarenStep(list, 0, DevType.type.TALVABEX).ListStep[0].Limit.limitCurr);
+        Assert.Equal("500", new Common.Weltaren.WeltarenStep.WeltarenStep().ChangeFromWeltarenStep(list, 0, DevType.type.BTS82).ListStep[0].Limit.limitCurr);
+    }
 }

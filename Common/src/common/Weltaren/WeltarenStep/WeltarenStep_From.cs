@@ -17,9 +17,6 @@ namespace Common.Weltaren.WeltarenStep
         /// <returns>工步格式</returns>
         public Step ChangeFromWeltarenStep(List<weltaren_step_N29_9> vecStep, int nRange, DevType.type devType)
         {
-            // The devType argument is replaced here, so every call scales currents as this device
-            // type whatever the caller passed in.
-            devType = Common.DevType.type.BTS82;
             Step step = new Step();
             try
             {
