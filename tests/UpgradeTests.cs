@@ -43,9 +43,9 @@ public class UpgradeTests
     }
 
     // a window's Client goes to 8001: point it at the stand-in's port before its first connect (100 ms on)
-    static void PointAt(object owner, TestServer.Server server)
+    static void PointAt(object owner, TestServer.Server server, string name = "_client")
     {
-        FieldInfo field = owner.GetType().GetField("_client", Flags);
+        FieldInfo field = owner.GetType().GetField(name, Flags);
         for (int i = 0; i < 5000 && field.GetValue(owner) == null; i++)
             System.Threading.Thread.Sleep(1);
         typeof(Network.OnLine).GetField("_port", Flags).SetValue(field.GetValue(owner), server.Port.ToString());
@@ -275,6 +275,44 @@ public class UpgradeTests
             }
         }
         File.Delete(Upgrade.TaskPath());
+    }
+
+    // an old server on another computer sends a test's NDC files in packets: a file that fits in one packet is written
+    // whole under its own name, and the file before it stays as it came
+    [Fact]
+    public void DownloadNdc_WritesEachFileOfATestWhole()
+    {
+        string dir = NewDir("upgradeNdc");
+        byte[] big = Enumerable.Range(0, TestServer.Server.NDC_CHUNK + 9).Select(i => (byte)(i * 3)).ToArray(), small = { 1, 2, 3 };
+        string[] names = { "170027_0_2_5.ndc", "170027_0_2_5_1.ndc" };
+        File.WriteAllBytes(Path.Combine(dir, "old", "NdcFile", names[0]), big);
+        File.WriteAllBytes(Path.Combine(dir, "old", "NdcFile", names[1]), small);
+        const string key = @"SYSTEM\CurrentControlSet\Services\BtsServer";
+        using (var k = Registry.LocalMachine.CreateSubKey(key))
+            k.SetValue("ImagePath", Path.Combine(dir, "new", "bin", "BtsServer.exe"));
+        var dev = new TestServer.Dev { DevID = 27, DevType = DevType.type.BTS76 };
+        dev.NdcFiles[5] = names.Select(n => Path.Combine(dir, "old", "NdcFile", n)).ToList();
+        using (var server = new TestServer.Server(0))
+        {
+            server.Devs.Add(dev);
+            server.Start();
+            try
+            {
+                var demo = new CopyTestDataDemo();
+                typeof(CopyTestDataDemo).GetField("_taskInfo", Flags).SetValue(demo, new TaskParam { OldSvrIP = IP, OldVer = ServerVersion.Version_8_0_0 });
+                var test = new TaskTest { DevUid = Dev27, ChlID = 2, TestID = 5, NdcPath = "NdcFile/" + names[0] };
+                var run = new System.Threading.Thread(() => typeof(CopyTestDataDemo).GetMethod("DownloadNdc", Flags).Invoke(demo, new object[] { test }));
+                run.Start();
+                PointAt(demo, server, "_downloadClient");
+                Assert.True(run.Join(60000));
+                Assert.Equal(big, File.ReadAllBytes(Path.Combine(dir, "new", "NdcFile", names[0])));
+                Assert.Equal(small, File.ReadAllBytes(Path.Combine(dir, "new", "NdcFile", names[1])));
+            }
+            finally
+            {
+                Registry.LocalMachine.DeleteSubKeyTree(key);
+            }
+        }
     }
 
     [Fact]

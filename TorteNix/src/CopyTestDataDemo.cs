@@ -2808,11 +2808,15 @@ namespace TorteNix
             resp.DataBuf.CopyTo(dataTmp, 0);
             if (resp.EndFlag != 0)
             {
+                if (_downloadNdcCurrFileName != resp.NdcFileName || _downloadNdcCurrFilePos + (UInt64)_downloadNdcBuf.Count != resp.LocalPos)
+                {
+                    SaveBufToFile();
+                    _downloadNdcCurrFileName = resp.NdcFileName;
+                    _downloadNdcCurrFilePos = resp.LocalPos;
+                }
                 _downloadNdcBuf.AddRange(dataTmp);
                 SaveBufToFile();
                 _downloadNdcBuf.Clear();
-                _downloadNdcCurrFileName = resp.NdcFileName;
-                _downloadNdcCurrFilePos = resp.LocalPos;
                 SendGetNextNdcFile(e);
                 return;
             }
