@@ -153,6 +153,40 @@ namespace Tests
             }
         }
 
+        /// <summary>A link (never started) whose handler fails once on command 1 before taking the packet off.</summary>
+        private class FailOnceOnLineEx : OnLineEx
+        {
+            public readonly List<byte> Cmds = new List<byte>();
+            public FailOnceOnLineEx() : base("127.0.0.1", Common.DevType.type.BTS_CLIENT, null, 0, false) { }
+            public void Receive(byte[] data) { OnReceive(data, data.Length); }
+            protected override void OnResp(byte btCmd, List<byte> listRecBuf)
+            {
+                Cmds.Add(btCmd);
+                if (btCmd == 1 && Cmds.Count == 1)
+                    throw new InvalidOperationException("handler failed");
+                listRecBuf.RemoveRange(0, Packet.GetMsgLenFromData(listRecBuf));
+            }
+            protected override void OnRespEx(ushort sCmd, List<byte> listRecBuf) { }
+            protected override void ResendCmd() { }
+            protected override void SendCmdHeartBeat() { }
+            protected override void OnConnectSuccess() { }
+        }
+
+        [Fact]
+        public void APacketWhoseHandlerFailsIsDroppedAndTheNextOneIsHandled()
+        {
+            byte[] head = { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0, 0, 15, 0 };
+            byte[] data = head.Concat(new byte[] { 1, 0, 0x5A }).Concat(head).Concat(new byte[] { 2, 0, 0x5A }).ToArray();
+            foreach (byte[] received in new[] { data, new byte[] { 0 }.Concat(data).ToArray() }) // the second starts with a stray byte
+            {
+                using (FailOnceOnLineEx link = new FailOnceOnLineEx())
+                {
+                    link.Receive(received);
+                    Assert.Equal(new byte[] { 1, 2 }, link.Cmds.ToArray()); // the failed packet is not handed on a second time
+                }
+            }
+        }
+
         [Fact]
         public void TheClientStopsTheChosenChannelOnly()
         {

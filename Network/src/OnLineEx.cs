@@ -163,6 +163,7 @@ namespace Network
                         if (_logResPack)
                             LogHit(string.Format("收到回应包 命令:{0:X}, 长度:{1}", btCmd, Packet.GetMsgLenFromData(_recBufList)));
 
+                        int nCount = _recBufList.Count;
                         try
                         {
                             if (btCmd == 0xFE || btCmd == 0xff)
@@ -192,6 +193,10 @@ namespace Network
                         catch (Exception exp)
                         {
                             LogErr(string.Format("解包异常1:{0}", exp.ToString()));
+                            // A handler that threw before taking its packet off would get the same packet again
+                            // and again, so the packet is taken off here.
+                            if (_recBufList.Count == nCount)
+                                _recBufList.RemoveRange(0, Packet.GetMsgLenFromData(_recBufList));
                         }
                         x = CheckPacket(_recBufList);
                     }
@@ -239,6 +244,7 @@ namespace Network
                             if (_x == 0)
                             {
                                 byte btCmd = Packet.GetCmdFromData(_recBufList.ToArray());
+                                int nCount = _recBufList.Count;
                                 try
                                 {
                                     if (btCmd == 0xFE || btCmd == 0xff)
@@ -268,6 +274,8 @@ namespace Network
                                 catch (Exception exp)
                                 {
                                     LogErr(string.Format("解包异常2:{0}", exp.ToString()));
+                                    if (_recBufList.Count == nCount)
+                                        _recBufList.RemoveRange(0, Packet.GetMsgLenFromData(_recBufList));
                                 }
                             }
                             else if (_x < 0)
