@@ -133,6 +133,27 @@ namespace Tests
             }
         }
 
+        /// <summary>The plus start's step encoding, open to the tests.</summary>
+        private class Start85 : CmdStart85
+        {
+            public Start85() : base(null, (byte)Common.DevType.type.BTS85, 7) { }
+            public SELNEVEX.TPacketStepData Proto(Common.Step step) => GetStepToProto(step);
+        }
+
+        [Fact]
+        public void APlusSubStepGoesOutWithItsHostsRateModeAndCapacity()
+        {
+            Common.Step step = Steps();
+            step.RateTypee = Common.Step.RateType.SpecificCap;
+            step.SpecificCap = "2.5";
+            Common.Step sub = Steps();
+            sub.SpecificCap = "1";
+            step.ListStep.Insert(1, new Common.StepItem(Common.StepType.type.SubStep) { SubStep = sub });
+            SELNEVEX.TPacketStepData proto = new Start85().Proto(step).StepInfoList[1].SubStep;
+            Assert.Equal((uint)Common.Step.RateType.SpecificCap, proto.RateMode);
+            Assert.Equal(2.5f, proto.NominalCap.Value);
+        }
+
         [Fact]
         public void TheBusIndexCheckFailsAStepWhoseAuxChannelDbcHasNoSamplingPointOnTheChannel()
         {

@@ -562,16 +562,16 @@ namespace Network
                     builderStepInfo.StepType = (TStepType)stepItem.StepTypee;
                     builderStepInfo.SubStepRemark = stepItem.SubStep.Remark;
 
-                    // The sub-step's own steps are encoded recursively into a nested
-                    // TPacketStepData, with its own 1-based numbering.
-                    StepToProt(stepItem.SubStep, builderSub);
-                    builderSub.StartStepID = (UInt32)stepItem.SubStep.StartStepID;
                     //子工步解压的比容量、是否宿主全局材料由宿主工步决定
                     //子工步的比容量应当清空，要全程统一。
                     //或者与宿主工步全程统一
                     stepItem.SubStep.RateTypee = step.RateTypee;
                     stepItem.SubStep.MultCap = step.MultCap;
                     stepItem.SubStep.SpecificCap = step.SpecificCap;
+                    // The sub-step's own steps are encoded recursively into a nested
+                    // TPacketStepData, with its own 1-based numbering.
+                    StepToProt(stepItem.SubStep, builderSub);
+                    builderSub.StartStepID = (UInt32)stepItem.SubStep.StartStepID;
                     builderSub.GlobalRecord = ProtoStep.StepRecordToProto(stepItem.SubStep.WholePrt);
                     builderStepInfo.SubStep = builderSub.Build();
                     build.StepInfoList.Add(builderStepInfo.Build());
