@@ -155,6 +155,22 @@ namespace Tests
         }
 
         [Fact]
+        public void AStartFrameCarriesTheIndexAndStatusOfItsUnfinishedAndFailedChannels()
+        {
+            List<byte> head = new List<byte>(), frame = new List<byte>(), pairs = new List<byte>();
+            new NetworkBase.DevStartPacket().Encode(head);
+            NetworkBase.DevStartPacket start = new NetworkBase.DevStartPacket();
+            start.ListChnlmes.Add(new NetworkBase.DevStartPacket.ChnlMesStruct { ChnlIndex = 0 });
+            start.ListChnlmes.Add(new NetworkBase.DevStartPacket.ChnlMesStruct { ChnlIndex = 1, Finished = true });
+            start.ListChnlmes.Add(new NetworkBase.DevStartPacket.ChnlMesStruct { ChnlIndex = 2, Finished = true, Result = true });
+            start.Encode(frame);
+            foreach (short v in new short[] { 1, -1, 2, 1 })
+                Common.EncodeDecodeBase.EncodeValue(pairs, v, false);
+            Assert.Equal(head.Count + pairs.Count, frame.Count);
+            Assert.Equal(pairs, frame.Skip(head.Count));
+        }
+
+        [Fact]
         public void TheBusIndexCheckFailsAStepWhoseAuxChannelDbcHasNoSamplingPointOnTheChannel()
         {
             // a BTS83 step whose only DBC is an aux channel's (so it uses no bus index): aux_can_sampling_map holds no row

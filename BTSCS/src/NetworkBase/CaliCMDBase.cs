@@ -1031,9 +1031,9 @@ namespace NetworkBase
             EncodeDecodeBase.EncodeValue(data, _code, false);
             EncodeDecodeBase.EncodeValue(data, _ip, true);
             EncodeDecodeBase.EncodeValue(data, _chnlNums, false);
-            // Only the count n is written here. The per-channel index and status pairs built up in
-            // temp are never appended to data, so the frame ends after this field.
+            // The count n is followed by the per-channel index and status pairs built up in temp.
             EncodeDecodeBase.EncodeValue(data, n, false);
+            data.AddRange(temp);
         }
     }
     //停止功能帧
