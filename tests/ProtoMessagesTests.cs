@@ -142,4 +142,24 @@ public class ProtoMessagesTests
         Assert.Equal(4.2, double.Parse(got.Telletia.CCChg.SetVoltVoltL), 4);
         Assert.Equal(30000.0, double.Parse(got.Telletia.CCChg.SetVoltTime), 6);
     }
+
+    [Fact]
+    public void IdleVoltAndIdleTempLimitsKeepTheirOwnSettings()
+    {
+        var item = new Common.StepItem { StepID = 1, StepTypee = Common.StepType.type.rest };
+        item.Telletia.Safe.FreeVoltRise = "500";
+        item.Telletia.Safe.FreeVoltDrop = "300";
+        item.Telletia.Safe.FreeTempRise = "20";
+        item.Telletia.Safe.FreeTempDrop = "10";
+        var info = Proto.ProtoStep.StepItemToProto(item, 0).SetStepID(1).SetStepType(SELNEVEX.TStepType.stREST);
+        Assert.Equal(0.05, info.StepProtect.IdleVolRiseSud.Value, 4);
+        var bytes = SELNEVEX.TPacketStepData.CreateBuilder().AddStepInfo(info).Build().ToByteArray();
+        var row = new Common.SqlStep { StepData = string.Concat(bytes.Select(b => b.ToString("X2"))) };
+
+        var step = new Common.Step();
+        Proto.ProtoStep.StepFromProto(new System.Collections.Generic.List<Common.SqlStep> { row }, 0, Common.DevType.type.BTS85, step, false);
+
+        var safe = Assert.Single(step.ListStep).Telletia.Safe;
+        Assert.Equal(new[] { 500.0, 300.0, 20.0, 10.0 }, new[] { safe.FreeVoltRise, safe.FreeVoltDrop, safe.FreeTempRise, safe.FreeTempDrop }.Select(v => System.Math.Round(double.Parse(v), 3)));
+    }
 }

@@ -325,16 +325,13 @@ namespace Proto
         {
             TelletiaPrtSafe safe = stepItem.Telletia.Safe;
             // 静置
-            if (!string.IsNullOrWhiteSpace(safe.FreeTempRise))
+            if (!string.IsNullOrWhiteSpace(safe.FreeVoltRise))
             {
-                // FreeTempRise and FreeTempDrop also feed AuxIdleTempRiseSud and
-                // AuxIdleTempDesendSud below. Each text is converted twice, once with the voltage
-                // unit and once with the temperature unit.
-                build.IdleVolRiseSud = FloatValue.CreateBuilder().SetValue((float)SystemUnit.ToDisplayValue(safe.FreeTempRise, Unit.UnitIndex.ValVolSZ)).Build();
+                build.IdleVolRiseSud = FloatValue.CreateBuilder().SetValue((float)SystemUnit.ToDisplayValue(safe.FreeVoltRise, Unit.UnitIndex.ValVolSZ)).Build();
             }
-            if (!string.IsNullOrWhiteSpace(safe.FreeTempDrop))
+            if (!string.IsNullOrWhiteSpace(safe.FreeVoltDrop))
             {
-                build.IdleVolDesendSud = FloatValue.CreateBuilder().SetValue((float)SystemUnit.ToDisplayValue(safe.FreeTempDrop, Unit.UnitIndex.ValVolSZ)).Build();
+                build.IdleVolDesendSud = FloatValue.CreateBuilder().SetValue((float)SystemUnit.ToDisplayValue(safe.FreeVoltDrop, Unit.UnitIndex.ValVolSZ)).Build();
             }
             // 工步自放电
             if (!string.IsNullOrWhiteSpace(stepItem.Telletia.Rest.RestVoltRise))

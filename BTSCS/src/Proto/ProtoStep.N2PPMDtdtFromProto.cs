@@ -13,15 +13,11 @@ namespace Proto
         {
             if (pro.HasIdleVolRiseSud)
             {
-                // Both this and the aux-temperature branch below write FreeTempRise. When both
-                // fields are present, the later aux-temperature value is the one kept.
-                stepItem.Telletia.Safe.FreeTempRise = SystemUnit.ToBaseValueStr(pro.IdleVolRiseSud.Value.ToString(), UnitIndex.VoltSpeedAbs);
+                stepItem.Telletia.Safe.FreeVoltRise = SystemUnit.ToBaseValueStr(pro.IdleVolRiseSud.Value.ToString(), UnitIndex.VoltSpeedAbs);
             }
             if (pro.HasIdleVolDesendSud)
             {
-                // Likewise, FreeTempDrop ends up with the aux-temperature drop value when both
-                // fields are sent.
-                stepItem.Telletia.Safe.FreeTempDrop = SystemUnit.ToBaseValueStr(pro.IdleVolDesendSud.Value.ToString(), UnitIndex.VoltSpeedAbs);
+                stepItem.Telletia.Safe.FreeVoltDrop = SystemUnit.ToBaseValueStr(pro.IdleVolDesendSud.Value.ToString(), UnitIndex.VoltSpeedAbs);
             }
 
             if (pro.HasRestVolRiseSud)
@@ -43,8 +39,6 @@ namespace Proto
 
             if (pro.HasAuxIdleTempRiseSud)
             {
-                // Assigned after the voltage branch, so this value replaces the one set from
-                // IdleVolRiseSud.
                 stepItem.Telletia.Safe.FreeTempRise = SystemUnit.ToBaseValueStr(pro.AuxIdleTempRiseSud.Value.ToString(), UnitIndex.AuxTempIgnoreDir);
             }
             if (pro.HasAuxIdleTempDesendSud)
