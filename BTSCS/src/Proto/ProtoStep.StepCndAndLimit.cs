@@ -196,13 +196,12 @@ namespace Proto
                         else if (isAndOrBothGoto && eGoto == ExpressionN2Group.GotoType.AndStep)
                         {
                             // 需要下位机先跳转 OrStep，再跳转 AndStep
-                            proCnd.GroupActionList.Add((uint)eGoto + 1);
                             // When both OrStep and AndStep are set, the OrStep entry is skipped in
-                            // the loop and emitted here instead. Protocol code OrStep+1 is added
-                            // first, then the raw AndStep value. Per the protocol comment, that
-                            // raw value equals the protocol code for OrStep, so both jumps reach
-                            // the device with OrStep first.
+                            // the loop and emitted here instead. The raw AndStep value equals the
+                            // protocol code for OrStep, so it is added first, then the protocol
+                            // code AndStep+1.
                             proCnd.GroupActionList.Add((uint)eGoto);
+                            proCnd.GroupActionList.Add((uint)eGoto + 1);
                         }
                         else
                             proCnd.GroupActionList.Add((uint)eGoto + 1);//按协议要求，下位机的值要比Common中的大一，下位机此处为  0 -- 无动作  1 -- OrStep 2 -- AndStep
