@@ -107,4 +107,22 @@ public class CoreTests
             Assert.Equal(t, ExpressionN2Group.TextToType(code, SystemSet.StartMode.N2));
         }
     }
+
+    [Fact]
+    public void BinGuid_IsGDFile_RejectsAHeaderWithOneWrongStackByteOrANonZeroReservedWord()
+    {
+        uint[] words = { 0x20005000, 0x08000101, 0x08000103, 0x08000105, 0x08000107, 0x08000109, 0x0800010B, 0, 0, 0, 0, 0x0800010D, 0x0800010F, 0, 0x08000111, 0x08000113 };
+        byte[] header = new byte[64];
+        for (int i = 0; i < words.Length; i++)
+            System.BitConverter.GetBytes(words[i]).CopyTo(header, i * 4);
+        BinGuid guid = new BinGuid();
+        Assert.True(guid.IsGDFile(header));
+
+        byte[] stack = (byte[])header.Clone();
+        stack[2] = 0x01;
+        Assert.False(guid.IsGDFile(stack));
+        byte[] reserved = (byte[])header.Clone();
+        reserved[28] = 0x01;
+        Assert.False(guid.IsGDFile(reserved));
+    }
 }

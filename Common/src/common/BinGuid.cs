@@ -135,7 +135,7 @@ namespace Common
             // Walks the header as 4-byte words, reaching offset 64 by the end. Input shorter than
             // 64 bytes throws IndexOutOfRangeException.
             UInt32 uPos = 0;
-            if (0 != inData[2] && 32 != inData[3])
+            if (0 != inData[2] || 32 != inData[3])
                 return false;
             uPos += 4;
 
@@ -148,7 +148,7 @@ namespace Common
 
             for (int i = 0; i < 4; i++)
             {
-                if (0 != inData[uPos + 0] && 0 != inData[uPos + 1] && 0 != inData[uPos + 2] && 0 != inData[uPos + 3])
+                if (0 != inData[uPos + 0] || 0 != inData[uPos + 1] || 0 != inData[uPos + 2] || 0 != inData[uPos + 3])
                     return false;
                 uPos += 4;
             }
@@ -162,7 +162,7 @@ namespace Common
 
             for (int i = 0; i < 1; i++)
             {
-                if (0 != inData[uPos + 0] && 0 != inData[uPos + 1] && 0 != inData[uPos + 2] && 0 != inData[uPos + 3])
+                if (0 != inData[uPos + 0] || 0 != inData[uPos + 1] || 0 != inData[uPos + 2] || 0 != inData[uPos + 3])
                     return false;
                 uPos += 4;
             }
