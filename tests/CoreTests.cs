@@ -125,4 +125,20 @@ public class CoreTests
         reserved[28] = 0x01;
         Assert.False(guid.IsGDFile(reserved));
     }
+
+    [Fact]
+    public void ConditionStep_AdapterParamSetWrittenByEncodeF_DecodesBackWithItsEditSource()
+    {
+        ConditionStep cnd = new ConditionStep { ConditionType = ConditionStep.type.AdapterParamSet, Value = 5 };
+        cnd.AdapterParamSetCnd = new AdapterParamSetCondition { HaveGoto = true, EditSrc = BmsTriggerSendSignal.SrcType.Cnd_SMBUS };
+        List<byte> buf = new List<byte>();
+        cnd.EncodeF(buf, 3, 0);
+        ConditionStep back = new ConditionStep();
+        int pos = 0;
+        back.DecodeConditionF(buf, 3, ref pos);
+
+        Assert.Equal(buf.Count, pos);
+        Assert.True(back.AdapterParamSetCnd.HaveGoto);
+        Assert.Equal(BmsTriggerSendSignal.SrcType.Cnd_SMBUS, back.AdapterParamSetCnd.EditSrc);
+    }
 }

@@ -2211,6 +2211,7 @@ namespace Common
                 // it. It is not stored.
                 DecodeUInt16(listBuf, ref iPos);
                 _adapterParamSetCnd.HaveGoto = DecodeByte(listBuf, ref iPos) != 0;
+                _adapterParamSetCnd.EditSrc = (BmsTriggerSendSignal.SrcType)DecodeByte(listBuf, ref iPos);
 
                 // Jumps to the compare byte at offset 22, past the rest of the 21-byte parameter
                 // area.
