@@ -41,6 +41,16 @@ public class CaliBoxTests
         Assert.Equal(1.0, d, 3);
         Assert.Equal(MilaviaEnum.MultType.eCurr, CaliType.GetMultType((byte)CaliType.MODE_DC));
     }
+
+    [Fact]
+    public void CaliType_VoltageRangeTextParsesBackToItsVolts()
+    {
+        foreach (float v in new[] { 0.5f, 2.5f })
+        {
+            Assert.Equal((decimal)v, CaliType.GetRangeVal(CaliType.GetRangeStr(v, CaliType.eStepType.eChgVolt, true, false), CaliType.eStepType.eChgVolt));
+            Assert.Equal((decimal)v, CaliType.GetRangeVal(CaliType.GetRangeStr(v, CaliType.eStepType.eChgVolt, false, false), CaliType.eStepType.eChgVolt));
+        }
+    }
 }
 
 public class AutoLinePlusTests

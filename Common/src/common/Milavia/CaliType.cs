@@ -411,11 +411,11 @@ namespace Common.Milavia
         /// <param name="nRangeValue"></param>
         /// <param name="calType"></param>
         /// <returns></returns>
-        public static int GetRangeVal(string strRange, CaliType.eStepType calType)
+        public static decimal GetRangeVal(string strRange, CaliType.eStepType calType)
         {
             // Returns V for voltage types and mA for current types; a string that fails to parse
             // leaves 0.
-            int nRangeValue = 0;
+            decimal nRangeValue = 0;
             bool bHaveM = false;
             // Any 'm' anywhere in the string is treated as a milli prefix.
             if (strRange.Contains("m"))
@@ -425,11 +425,11 @@ namespace Common.Milavia
             if (IsVoltType(calType))
             {
                 // The trims must come in this order: 'V' first, then 'm', so "500mV" becomes
-                // "500". Only integers parse, so a string like "6.5A" gives 0.
-                int.TryParse(strRange.TrimEnd('V').TrimEnd('m'), out nRangeValue);
+                // "500".
+                decimal.TryParse(strRange.TrimEnd('V').TrimEnd('m'), out nRangeValue);
                 if (bHaveM)
                 {
-                    // Integer division truncates; for example, "2500mV" gives 2.
+                    // For example, "2500mV" gives 2.5.
                     nRangeValue = nRangeValue / 1000;
                 }
             }
