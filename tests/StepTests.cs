@@ -218,6 +218,16 @@ public class StepRuleTests
     }
 
     [Fact]
+    public void CheckGarvimexVer_SmbusAdapterCondition_NeedsAdapterFunction()
+    {
+        Common.Step step = MakeChgStep("42000");
+        step.ListStep[0].Limit.ListSmbusCnd.Add(new SmbusCnd() { ConditionType = ConditionStep.type.AdapterParamSet });
+        step.CheckGarvimexVer(new Device() { DevType = DevType.type.BTS80 }, false);
+        string err = new StepErr(true, SysStepLimit.type.EnableAdapterParamSet, "1", StepType.type.cc_chg).Error;
+        Assert.Single(step.ListCheckErr, e => e.Error == err && e.StepID == "1");
+    }
+
+    [Fact]
     public void GetTimeFromDispaly_ShortFraction_CountsAsTenthsOfASecond()
     {
         Assert.Equal(1500, SystemUnit.GetTimeFromDispaly("00:00:01.5", Unit.UnitIndex.hhmmssms));

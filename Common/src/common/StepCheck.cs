@@ -286,15 +286,14 @@ namespace Common {
                     }
                 }
 
-                // This block runs only when SMBus conditions exist, but it goes through
-                // item.Limit.ListGARRAVEX.
+                // The same checks for the conditions in the step's SMBus condition list.
                 if (item.Limit.ListSmbusCnd != null && item.Limit.ListSmbusCnd.Count > 0) {
-                    foreach (DBCcndStep garravexCnd in item.Limit.ListGARRAVEX) {
-                        if (garravexCnd.ConditionType == ConditionStep.type.BmsSendWriteSignal) {
+                    foreach (SmbusCnd smbusCnd in item.Limit.ListSmbusCnd) {
+                        if (smbusCnd.ConditionType == ConditionStep.type.BmsSendWriteSignal) {
                             if (dev.DevType < DevType.type.BTS80) {
                                 _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnableBmsSend, item.StepID.ToString (), item.StepTypee));
                             }
-                        } else if (garravexCnd.ConditionType == ConditionStep.type.AdapterParamSet) {
+                        } else if (smbusCnd.ConditionType == ConditionStep.type.AdapterParamSet) {
                             if (dev.EnableAdapterFun == false) {
                                 _listCheckErr.Add (new StepErr (true, SysStepLimit.type.EnableAdapterParamSet, item.StepID.ToString (), item.StepTypee));
                             }
