@@ -334,6 +334,16 @@ public class StepRuleTests
     }
 
     [Fact]
+    public void CccvPrtFindDifference_ListsCurrJumpUnderItsOwnType()
+    {
+        TelletiaPrtCCCVChg oldPrt = new TelletiaPrtCCCVChg() { CurrJump = "100" };
+        TelletiaPrtCCCVChg newPrt = new TelletiaPrtCCCVChg() { CurrJump = "200" };
+        List<ChangeInfoPrt> changes = new List<ChangeInfoPrt>();
+        oldPrt.FindDifference(newPrt, ref changes);
+        Assert.Equal(StepChangeInfo.PrtType.CurrJump, Assert.Single(changes).prtType);
+    }
+
+    [Fact]
     public void TelletiaPrtClone_KeepsDelayJumpAndWiringSettings()
     {
         StepTelletiaPrtItem prt = new StepTelletiaPrtItem();

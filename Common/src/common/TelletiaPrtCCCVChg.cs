@@ -856,7 +856,7 @@ namespace Common
             if (this.CurrJump != cCCVChgNew.CurrJump)
             {
                 listChangeInfoPrt.Add(StepChangeInfo.GetChangeInfoPrt(StepChangeInfo.StepChangeType.cccv_chg,
-                    StepChangeInfo.PrtType.VoltDip,
+                    StepChangeInfo.PrtType.CurrJump,
                     (string.IsNullOrWhiteSpace(this.CurrJump)) ? Common.Resource.Resource.Air : SystemUnit.ToDisplayValue(this.CurrJump, Unit.UnitIndex.mA).ToString() + "mA",
                     (string.IsNullOrWhiteSpace(cCCVChgNew.CurrJump)) ? Common.Resource.Resource.Air : SystemUnit.ToDisplayValue(cCCVChgNew.CurrJump, Unit.UnitIndex.mA).ToString() + "mA"));
             }
