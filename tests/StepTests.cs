@@ -341,6 +341,11 @@ public class StepRuleTests
         List<ChangeInfoPrt> changes = new List<ChangeInfoPrt>();
         oldPrt.FindDifference(newPrt, ref changes);
         Assert.Equal(StepChangeInfo.PrtType.CurrJump, Assert.Single(changes).prtType);
+
+        newPrt = new TelletiaPrtCCCVChg() { CurrJump = "100", CurrJumpStartCap = "1000", CurrJumpEndCap = "2000", SetVoltTime = "3000" };
+        changes.Clear();
+        oldPrt.FindDifference(newPrt, ref changes);
+        Assert.Equal(new List<StepChangeInfo.PrtType>() { StepChangeInfo.PrtType.SetVoltTime, StepChangeInfo.PrtType.CurrJumpStartCap, StepChangeInfo.PrtType.CurrJumpEndCap }, changes.ConvertAll(c => c.prtType));
     }
 
     [Fact]

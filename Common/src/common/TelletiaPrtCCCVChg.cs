@@ -793,7 +793,7 @@ namespace Common
             if (this.SetVoltTime != cCCVChgNew.SetVoltTime)
             {
                 listChangeInfoPrt.Add(StepChangeInfo.GetChangeInfoPrt(StepChangeInfo.StepChangeType.cccv_chg,
-                    StepChangeInfo.PrtType.chg_time,
+                    StepChangeInfo.PrtType.SetVoltTime,
                     (string.IsNullOrWhiteSpace(this.SetVoltTime)) ? Common.Resource.Resource.Air : SystemUnit.ToDisplayValue(this.SetVoltTime, Unit.UnitIndex.ms).ToString() + "ms",
                     (string.IsNullOrWhiteSpace(cCCVChgNew.SetVoltTime)) ? Common.Resource.Resource.Air : SystemUnit.ToDisplayValue(cCCVChgNew.SetVoltTime, Unit.UnitIndex.ms).ToString() + "ms"));
             }
@@ -842,14 +842,14 @@ namespace Common
             if (this.CurrJumpStartCap != cCCVChgNew.CurrJumpStartCap)
             {
                 listChangeInfoPrt.Add(StepChangeInfo.GetChangeInfoPrt(StepChangeInfo.StepChangeType.cccv_chg,
-                    StepChangeInfo.PrtType.StartCap,
+                    StepChangeInfo.PrtType.CurrJumpStartCap,
                     (string.IsNullOrWhiteSpace(this.CurrJumpStartCap)) ? Common.Resource.Resource.Air : SystemUnit.ToDisplayValue(this.CurrJumpStartCap, Unit.UnitIndex.mAh).ToString() + "mAh",
                     (string.IsNullOrWhiteSpace(cCCVChgNew.CurrJumpStartCap)) ? Common.Resource.Resource.Air : SystemUnit.ToDisplayValue(cCCVChgNew.CurrJumpStartCap, Unit.UnitIndex.mAh).ToString() + "mAh"));
             }
             if (this.CurrJumpEndCap != cCCVChgNew.CurrJumpEndCap)
             {
                 listChangeInfoPrt.Add(StepChangeInfo.GetChangeInfoPrt(StepChangeInfo.StepChangeType.cccv_chg,
-                    StepChangeInfo.PrtType.EndCap,
+                    StepChangeInfo.PrtType.CurrJumpEndCap,
                     (string.IsNullOrWhiteSpace(this.CurrJumpEndCap)) ? Common.Resource.Resource.Air : SystemUnit.ToDisplayValue(this.CurrJumpEndCap, Unit.UnitIndex.mAh).ToString() + "mAh",
                     (string.IsNullOrWhiteSpace(cCCVChgNew.CurrJumpEndCap)) ? Common.Resource.Resource.Air : SystemUnit.ToDisplayValue(cCCVChgNew.CurrJumpEndCap, Unit.UnitIndex.mAh).ToString() + "mAh"));
             }
