@@ -349,6 +349,15 @@ public class StepRuleTests
     }
 
     [Fact]
+    public void WholePrtTomSnapshot_SendsDelayTimeUnderItsKey()
+    {
+        TelletiaPrtWhole whole = new TelletiaPrtWhole() { delayTime = "30", delayStep = "5" };
+        List<KafkaHelper.ToTOMData> toTom = new List<KafkaHelper.ToTOMData>();
+        whole.FindDifference(ref toTom);
+        Assert.Equal("30", Assert.Single(toTom, d => d.paramKey == "Delay_Time").balance);
+    }
+
+    [Fact]
     public void TelletiaPrtClone_KeepsDelayJumpAndWiringSettings()
     {
         StepTelletiaPrtItem prt = new StepTelletiaPrtItem();

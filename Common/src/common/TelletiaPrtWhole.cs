@@ -643,8 +643,7 @@ namespace Common
         public void FindDifference(ref List<KafkaHelper.ToTOMData> listToTomInfoPrt)
         {
             listToTomInfoPrt.Add(StepChangeInfo.GetToTOMData(StepChangeInfo.PrtType.UsingTempRange, UsingTempRange.ToString()));
-            // Tagged as delayTime, but the value taken is delayStep.
-            listToTomInfoPrt.Add(StepChangeInfo.GetToTOMData(StepChangeInfo.PrtType.delayTime, delayStep.ToString()));
+            listToTomInfoPrt.Add(StepChangeInfo.GetToTOMData(StepChangeInfo.PrtType.delayTime, delayTime.ToString()));
             // Physical values are converted with ToDisplayValueStr using _currRange, true and 4
             // decimals. These are the same arguments the change-only overload uses for the same
             // fields, so the two outputs stay comparable.
@@ -683,7 +682,7 @@ namespace Common
                 listToTomInfoPrt.Add(StepChangeInfo.GetToTOMData(StepChangeInfo.PrtType.UsingTempRange, wholeNew.UsingTempRange.ToString()));
             }
             // In this overload the step delay is tagged as delayStep. The snapshot overload sends
-            // the same value under delayTime.
+            // delayTime instead.
             if (delayStep != wholeNew.delayStep)
             {
                 listToTomInfoPrt.Add(StepChangeInfo.GetToTOMData(StepChangeInfo.PrtType.delayStep, wholeNew.delayStep.ToString()));
