@@ -280,6 +280,23 @@ public class TalvabexTests
         List<uint> stores = ((List<uint>)args[1]).FindAll(w => (w & 0xFC000000) == 0xA8000000);
         Assert.Equal(2, stores.Count);
     }
+
+    // registers 3 (x, to be stored) and 5 (a, not): freeing two stores x and frees register 3 only
+    [Fact]
+    public void NjobFile_FreeingRegisters_ClearsTheRegisterOfTheStoredVariable()
+    {
+        NjobFile njob = new NjobFile();
+        var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+        VarIDRefRegS refs = (VarIDRefRegS)typeof(NjobFile).GetField("varIDRefRegs", flags).GetValue(njob);
+        refs.AddIDRefReg(new VarIDRegID() { dwVarID = 0x04300010, dwRegID = 3, bNeedStm = true });
+        refs.AddIDRefReg(new VarIDRegID() { dwVarID = 0x04300011, dwRegID = 5 });
+        typeof(NjobFile).GetField("dwRegStatus", flags).SetValue(njob, (1u << 3) | (1u << 5));
+        List<uint> code = new List<uint>();
+        System.IO.Directory.CreateDirectory(System.Windows.Forms.Application.StartupPath + "/log"); // where it logs the table
+        njob.SetFreeReg(2, ref code);
+        Assert.Equal(1u << 5, (uint)typeof(NjobFile).GetField("dwRegStatus", flags).GetValue(njob));
+        Assert.Equal(0x04300011u, Assert.Single(refs.m_vcIDRefReg).dwVarID);
+    }
 }
 
 public class NjobFileTests

@@ -1124,11 +1124,11 @@ namespace TALVABEX
                 {
                     StmReg(varIDRefRegs.m_vcIDRefReg[i].dwVarID, varIDRefRegs.m_vcIDRefReg[i].dwRegID, ref mvcExcution);
                     nCount++;
-                    // The entry is removed while the loop is still using index i and the count
-                    // captured before the loop. The register cleared on the next line is read from
-                    // the list after that removal.
-                    varIDRefRegs.RemoveAtIDRef(varIDRefRegs.m_vcIDRefReg[i].dwVarID);
+                    // The register is cleared before its entry is removed; the index and count
+                    // then step back so the entry that moved into place i is not skipped.
                     ClearReg(varIDRefRegs.m_vcIDRefReg[i].dwRegID);
+                    varIDRefRegs.RemoveAtIDRef(varIDRefRegs.m_vcIDRefReg[i].dwVarID);
+                    i--; nIDRefCount--;
 
                     if (nCount == nFreeCount)
                     {
