@@ -281,6 +281,23 @@ public class TalvabexTests
         Assert.Equal(2, stores.Count);
     }
 
+    // AuxVolt_3 and AuxTemp_3 (the third aux channel) give their own IDs back
+    [Fact]
+    public void AuxVarID_ToVarParamAndBack_GivesTheSameChannel()
+    {
+        string[] names = { "AuxVolt_3", "AuxTemp_3" };
+        for (uint i = 0; i < 2; i++)
+        {
+            uint id = 0x01700048u + i + 2 * 3;
+            Common.VarItem.Types varType; Common.ValueType.Type vT; uint varID, auxID, back;
+            Assert.True(BTS.ToVarParam(id, out varType, out vT, out varID, out auxID));
+            Assert.Equal(names[i], BTS.AuxVarNameToStr(id));
+            Assert.Equal(3u, auxID);
+            Assert.True(BTS.VarParamToID(varType, vT, varID, auxID, out back));
+            Assert.Equal(id, back);
+        }
+    }
+
     // registers 3 (x, to be stored) and 5 (a, not): freeing two stores x and frees register 3 only
     [Fact]
     public void NjobFile_FreeingRegisters_ClearsTheRegisterOfTheStoredVariable()

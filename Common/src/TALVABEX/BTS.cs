@@ -3137,14 +3137,13 @@ namespace TALVABEX
                     }
                     else if (dwTemp == Common.VarBuildIn.Type.AuxVolt)
                     {
-                        // nAuxID is multiplied in directly with no minus one, so this path treats
-                        // it as a 0-based index. ToVarParam returns the same position as index
-                        // plus one.
-                        nID = (uint)AuxVoltID.eID_Certain_asAuxVolt1 + nAuxID * (uint)AuxParamNum.eAuxParamNum;
+                        // nAuxID is the 1-based aux channel number, as ToVarParam returns it, so
+                        // channel 1 gives AuxVolt1.
+                        nID = (uint)AuxVoltID.eID_Certain_asAuxVolt1 + (nAuxID - 1) * (uint)AuxParamNum.eAuxParamNum;
                     }
                     else if (dwTemp == Common.VarBuildIn.Type.AuxTemp)
                     {
-                        nID = (uint)AuxTempID.eID_Certain_asAuxTemp1 + nAuxID * (uint)AuxParamNum.eAuxParamNum;
+                        nID = (uint)AuxTempID.eID_Certain_asAuxTemp1 + (nAuxID - 1) * (uint)AuxParamNum.eAuxParamNum;
                     }
                     else
                     {
