@@ -53,6 +53,8 @@ public class MySqlTests
         long a = flake.NextID(), b = flake.NextID();
         Assert.True(b > a);
         Assert.Equal(5L, (b >> 10) & SnowFlake.maxWorkerId);
+        // a year and more after its zero date the id stays positive
+        Assert.True(new SnowFlake(5) { ZeroDateUtc = DateTime.UtcNow.AddDays(-400) }.NextID() > 0);
         Assert.Throws<Exception>(() => new SnowFlake(32));
     }
 

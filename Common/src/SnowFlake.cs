@@ -3,12 +3,12 @@ using System;
 namespace Common
 {
     /// <summary>
-    /// Ids are built as (ticks since ZeroDateUtc minus twepoch) shifted left 15 bits, then the
-    /// worker id shifted left 10, then a 10-bit sequence.
+    /// Ids are built as (milliseconds since ZeroDateUtc minus twepoch) shifted left 15 bits,
+    /// then the worker id shifted left 10, then a 10-bit sequence.
     /// </summary>
     public class SnowFlake
     {
-        private static long twepoch = 687888001020L; //唯一时间，这是一个避免重复的随机量，自行设定不要大于当前时间戳
+        private static long twepoch = 68788800L; //唯一时间，这是一个避免重复的随机量，自行设定不要大于当前时间戳
         private long sequence = 0L;
         private static int workerIdBits = 5; //机器码位数，5位用来保存机器码
         /// <summary>
@@ -29,8 +29,7 @@ namespace Common
         private long lastTimestamp = -1L;
 
         /// <summary>
-        /// Ticks are 100-nanosecond units, so the "millisecond" steps in this class are really
-        /// ticks.
+        /// Timestamps count milliseconds from this date.
         /// </summary>
         public DateTime ZeroDateUtc = new DateTime(2023, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
@@ -74,8 +73,8 @@ namespace Common
                     }
                     this.lastTimestamp = timestamp; //把当前时间戳保存为最后生成ID的时间戳
 
-                    // The time part shifted left 15 bits overflows the sign bit once it grows past
-                    // about 2^48 ticks, roughly nine months after ZeroDateUtc plus twepoch.
+                    // The time part shifted left 15 bits reaches the sign bit only after 2^48
+                    // milliseconds, thousands of years after ZeroDateUtc plus twepoch.
                     long nextId = ((timestamp - SnowFlake.twepoch) << SnowFlake.timestampLeftShift)
                                             | (this.workerId << SnowFlake.workerIdShift)
                                             | this.sequence;
@@ -104,7 +103,7 @@ namespace Common
 
         private long timeGen()
         { //生成当前时间戳
-            return (DateTime.UtcNow - ZeroDateUtc).Ticks;
+            return (long)(DateTime.UtcNow - ZeroDateUtc).TotalMilliseconds;
         }
     }
 }
