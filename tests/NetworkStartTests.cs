@@ -155,6 +155,15 @@ namespace Tests
         }
 
         [Fact]
+        public void APlusStartWhoseSubStepItemHoldsNoSubStepStillSetsUpItsFrames()
+        {
+            Common.Step step = Steps();
+            step.ListStep.Insert(1, new Common.StepItem(Common.StepType.type.SubStep));
+            Start85 cmd = new Start85 { Step = step };
+            Assert.Null(Record.Exception(() => cmd.SetCmds()));
+        }
+
+        [Fact]
         public void AStartFrameCarriesTheIndexAndStatusOfItsUnfinishedAndFailedChannels()
         {
             List<byte> head = new List<byte>(), frame = new List<byte>(), pairs = new List<byte>();

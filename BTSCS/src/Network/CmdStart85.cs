@@ -625,14 +625,15 @@ namespace Network
         private void SetSim(Step step)
         {
             // This walks into sub-steps recursively, so sim steps nested in a sub-step also get
-            // their frames. They are appended in program order.
+            // their frames. They are appended in program order. A sub-step item with no sub-step is
+            // passed over, as StepToProt leaves it out.
             foreach (StepItem stepItem in step.ListStep)
             {
                 if (stepItem.StepTypee == Common.StepType.type.sim)
                 {
                     SetSingleSimFile(stepItem);
                 }
-                else if (stepItem.StepTypee == Common.StepType.type.SubStep)
+                else if (stepItem.StepTypee == Common.StepType.type.SubStep && null != stepItem.SubStep)
                 {
                     SetSim(stepItem.SubStep);
                 }
