@@ -319,7 +319,18 @@ namespace Tests
             }
         }
 
-        // the device reads the reset command's body past what PacketResetChlStatus decodes (through DecodeTail's CRC retry)
+        // the reset command's body is the status the channels go to, and the device reads it back
+        [Fact]
+        public void AResetChannelStatusPacketReadsBackTheStatusItCarries()
+        {
+            TALVABEX.PacketResetChlStatus sent = new TALVABEX.PacketResetChlStatus { EChlStat_Free = (uint)TALVABEX.BTS.EnumChlState.eChlStat_Complete };
+            List<byte> data = new List<byte>();
+            sent.Encode(data);
+            TALVABEX.PacketResetChlStatus read = new TALVABEX.PacketResetChlStatus();
+            Assert.Equal(data.Count, read.Decode(data.ToArray()));
+            Assert.Equal(sent.EChlStat_Free, read.EChlStat_Free);
+        }
+
         [Fact]
         public void Client9FreesADisabledChannel()
         {

@@ -4,8 +4,7 @@ using Common;
 namespace TALVABEX
 {
     /// <summary>
-    /// The encoder writes a 4-byte status value, but Decode reads no body. A received packet of
-    /// this type depends on the CRC retry in DecodeTail to skip those bytes.
+    /// The body is the 4-byte status value the channels are reset to.
     /// </summary>
     public class PacketResetChlStatus : Packet
     {
@@ -28,6 +27,7 @@ namespace TALVABEX
         public override int Decode(byte[] data)
         {
             int pos = DecodeHead(data);
+            pos += DecodeValue(data, pos, ref _eChlStat_Free, false);
             pos += DecodeTail(data, pos);
             return pos;
         }
