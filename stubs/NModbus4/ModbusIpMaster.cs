@@ -1,7 +1,8 @@
-// Stands in for NModbus4's Modbus.Device.IModbusMaster and ModbusIpMaster (the Modbus TCP master),
-// with the members ObdeTec's Modbus driver calls. Each call sends one request with its MBAP header
-// (transaction id, protocol 0, length, unit id) over the TcpClient's stream or the SerialPort, reads
-// the answer and turns a Modbus exception answer into a SlaveException, as the library does.
+// Stands in for NModbus4's Modbus.Device.IModbusMaster, ModbusIpMaster (the Modbus TCP master) and
+// ModbusSerialMaster.CreateRtu (the Modbus RTU master), with the members ObdeTec's Modbus driver calls.
+// Each call sends one request with its MBAP header (transaction id, protocol 0, length, unit id) over
+// the TcpClient's stream or the SerialPort, or as an RTU frame (slave, function, data, CRC-16) over the
+// SerialPort, reads the answer and turns a Modbus exception answer into a SlaveException, as the library does.
 using System;
 using System.IO;
 using System.IO.Ports;
@@ -40,10 +41,10 @@ namespace Modbus.Device
 
     public class ModbusIpMaster : IModbusMaster
     {
-        private readonly Stream _stream;
+        protected readonly Stream _stream;
         private ushort _transactionId;
 
-        private ModbusIpMaster(Stream stream)
+        protected ModbusIpMaster(Stream stream)
         {
             _stream = stream;
         }
@@ -164,7 +165,7 @@ namespace Modbus.Device
         }
 
         /// <summary>Sends one request and returns the answer's data after its function code.</summary>
-        private byte[] Request(byte slaveAddress, byte function, byte[] data)
+        protected virtual byte[] Request(byte slaveAddress, byte function, byte[] data)
         {
             ushort id = ++_transactionId;
             int length = data.Length + 2;
@@ -192,7 +193,7 @@ namespace Modbus.Device
             return result;
         }
 
-        private byte[] ReadExactly(int count)
+        protected byte[] ReadExactly(int count)
         {
             byte[] buffer = new byte[count];
             int read = 0;
@@ -204,6 +205,65 @@ namespace Modbus.Device
                 read += n;
             }
             return buffer;
+        }
+    }
+
+    public class ModbusSerialMaster : ModbusIpMaster
+    {
+        private ModbusSerialMaster(Stream stream) : base(stream)
+        {
+        }
+
+        public static ModbusSerialMaster CreateRtu(SerialPort serialPort)
+        {
+            if (serialPort == null)
+                throw new ArgumentNullException("serialPort");
+            return new ModbusSerialMaster(serialPort.BaseStream);
+        }
+
+        /// <summary>Sends one RTU frame and returns the answer's data after its function code.</summary>
+        protected override byte[] Request(byte slaveAddress, byte function, byte[] data)
+        {
+            byte[] frame = new byte[4 + data.Length];
+            frame[0] = slaveAddress;
+            frame[1] = function;
+            Array.Copy(data, 0, frame, 2, data.Length);
+            ushort crc = Crc(frame, frame.Length - 2);
+            frame[frame.Length - 2] = (byte)crc;
+            frame[frame.Length - 1] = (byte)(crc >> 8);
+            _stream.Write(frame, 0, frame.Length);
+
+            // The answer's length follows from its function code: an exception code, a byte count
+            // and that many bytes (reads), or an echoed address and value (writes).
+            byte[] head = ReadExactly(3);
+            int rest = (head[1] & 0x80) != 0 ? 0 : head[1] <= 4 ? head[2] : 3;
+            byte[] answer = new byte[3 + rest + 2];
+            head.CopyTo(answer, 0);
+            ReadExactly(rest + 2).CopyTo(answer, 3);
+            ushort answerCrc = Crc(answer, answer.Length - 2);
+            if (answer[answer.Length - 2] != (byte)answerCrc || answer[answer.Length - 1] != (byte)(answerCrc >> 8))
+                throw new IOException("Checksums failed to match.");
+            if (answer[0] != slaveAddress)
+                throw new IOException("Response slave address does not match request.");
+            if ((answer[1] & 0x80) != 0)
+                throw new SlaveException(function, answer[2]);
+            if (answer[1] != function)
+                throw new IOException("Received response with unexpected Function Code.");
+            byte[] result = new byte[answer.Length - 4];
+            Array.Copy(answer, 2, result, 0, result.Length);
+            return result;
+        }
+
+        private static ushort Crc(byte[] bytes, int count)
+        {
+            ushort crc = 0xFFFF;
+            for (int i = 0; i < count; i++)
+            {
+                crc ^= bytes[i];
+                for (int bit = 0; bit < 8; bit++)
+                    crc = (crc & 1) != 0 ? (ushort)((crc >> 1) ^ 0xA001) : (ushort)(crc >> 1);
+            }
+            return crc;
         }
     }
 }

@@ -700,9 +700,7 @@ namespace ObdeTec.Device.PLC.Modbus
             var r = this.baseConnection.Open();
             if (r.Code == ResultCode.Success)
             {
-                // The master is built with ModbusIpMaster.CreateIp from the SerialPort, so it uses
-                // the same IP-style framing as the TCP variant.
-                this.connection = ModbusIpMaster.CreateIp(this.baseConnection.Connection);
+                this.connection = ModbusSerialMaster.CreateRtu(this.baseConnection.Connection);
             }
             return r;
         }
