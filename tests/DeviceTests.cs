@@ -287,6 +287,12 @@ public class DeviceTests
             Assert.Equal(258, driver.ReadUShort(address).Data);
             Assert.Equal(ResultCode.Success, driver.WriteUShort(address, 0x0304).Code);
             Assert.Equal(new byte[] { 3, 4 }, memory[5 << 16 | 20]);
+            // a bool in a word is the word 1 (00 01) and reads back true; in a byte it is that one byte
+            Assert.Equal(ResultCode.Success, driver.WriteBool(address, true).Code);
+            Assert.Equal(new byte[] { 0, 1 }, memory[5 << 16 | 20]);
+            Assert.True(driver.ReadBool(address).Data);
+            Assert.Equal(ResultCode.Success, driver.WriteBool(ObdeTec.Device.PLC.Siemens.FetchWrite.Tools.AddressAnalysis("M10", out err), true).Code);
+            Assert.Equal(new byte[] { 1 }, memory[10]);
             driver.Close();
         }
     }

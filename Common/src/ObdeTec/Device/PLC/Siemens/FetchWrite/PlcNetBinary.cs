@@ -198,14 +198,14 @@ namespace ObdeTec.Device.PLC.Siemens.FetchWrite
             for (int i = 0; i < times; i++)
             {
                 var ret = this.read(temp);
-                // Any non-zero first payload byte reads as true. A failed or empty read is
-                // retried, not returned.
+                // Any non-zero payload byte reads as true, so a word reads as true when either of
+                // its bytes is set. A failed or empty read is retried, not returned.
                 if (ret != null && ret.Code == ResultCode.Success && ret.Data != null && ret.Data.Length > 0)
                 {
                     return new OperateResult<bool>()
                     {
                         Code = ResultCode.Success,
-                        Data = ret.Data[0] > 0,
+                        Data = ret.Data.Any(b => b > 0),
                         Message = string.Empty,
                     };
                 }
@@ -378,10 +378,10 @@ namespace ObdeTec.Device.PLC.Siemens.FetchWrite
                 }
                 if (ret != null && ret.Code == ResultCode.Success && ret.Data != null && ret.Data.Length > 0)
                 {
-                    // Waiting for true matches any non-zero first byte, while waiting for false
-                    // needs exactly 0. Data true means the awaited value was seen; it is not the
+                    // Waiting for true matches any non-zero payload byte, while waiting for false
+                    // needs them all 0. Data true means the awaited value was seen; it is not the
                     // value itself.
-                    if (ret.Data[0] > 0 && waitValue == true)
+                    if (ret.Data.Any(b => b > 0) && waitValue == true)
                     {
                         return new OperateResult<bool>()
                         {
@@ -390,7 +390,7 @@ namespace ObdeTec.Device.PLC.Siemens.FetchWrite
                             Message = string.Empty,
                         };
                     }
-                    else if (ret.Data[0] == 0 && waitValue == false)
+                    else if (ret.Data.All(b => b == 0) && waitValue == false)
                     {
                         return new OperateResult<bool>()
                         {
@@ -598,16 +598,16 @@ namespace ObdeTec.Device.PLC.Siemens.FetchWrite
             for (int i = 0; i < times; i++)
             {
                 byte[] externalData = null;
-                // A Bit address gets one byte, 0x10 for true and 0x00 for false. Any other length
-                // gets the two bytes of a ushort 1 or 0 in host order, which is 01 00 or 00 00 on
-                // little-endian hosts.
+                // A Bit address gets one byte, 0x10 for true and 0x00 for false. A Word address
+                // gets the two bytes of a ushort 1 or 0 high byte first, as the PLC holds its
+                // words (00 01 or 00 00), and a Byte address the one byte 01 or 00.
                 if (temp.AddressLength == AddressLength.Bit)
                 {
                     externalData = new byte[] { data ? (byte) 0x10 : (byte) 0x00 };
                 }
                 else
                 {
-                    externalData = BitConverter.GetBytes((ushort) (data ? 1 : 0));
+                    externalData = temp.AddressLength == AddressLength.Word ? new byte[] { 0, data ? (byte) 1 : (byte) 0 } : new byte[] { data ? (byte) 1 : (byte) 0 };
                 }
                 var ret = this.write(temp, externalData);
                 // Unlike the Wait methods, any failed write, including a connection failure, is
