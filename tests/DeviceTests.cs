@@ -534,6 +534,8 @@ public class DeviceTests
 
         System.IO.File.WriteAllText(dir + "/bar.csv", "No,Cell_Barcode,Retest\r\n1,C1,0\r\nx,Cx,1\r\n10,C10,yes\r\n1,Cdup,no\r\n");
         Assert.Equal("1:1-1=C1;10:2-2=C10R", load(Common.SystemSet.BarcodeFileType.CSV, false));
+        System.IO.File.WriteAllText(dir + "/bar.csv", "No,Code\r\n1,C1\r\n");
+        Assert.Throws<Exception>(() => load(Common.SystemSet.BarcodeFileType.CSV, false));
 
         System.IO.File.WriteAllText(dir + "/bar.txt", "T1\n\nT3\n");
         Assert.Equal("1:1-1=T1;3:1-3=T3", load(Common.SystemSet.BarcodeFileType.TXT, false));

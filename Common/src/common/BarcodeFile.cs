@@ -124,6 +124,11 @@ namespace Common
 
             }//  for (int i = 1; i < sReader.ColCount + 1; i++)
 
+            if (nBarcodeColomn < 0)
+            {
+                throw new Exception("csv barcode column error");
+            }
+
             List<int> listIndex = new List<int>();
 
             int nChlNo = 0;
