@@ -40,6 +40,13 @@ public class CoreTests
     }
 
     [Fact]
+    public void HexStrToBytes_NonHexTokenInTheMiddle_GivesNoBytesRatherThanTheFirstOnes()
+    {
+        Assert.Equal(new List<byte> { 0x01, 0x02, 0x03 }, AdapterConvert.HexStrToBytes("01 02 03"));
+        Assert.Empty(AdapterConvert.HexStrToBytes("01 02 ZZ 03"));
+    }
+
+    [Fact]
     public void AdapterFunParamStep_DecodesBackAndFindsItsWriteFunctionByIndex()
     {
         AdapterConfigInfo adapter = new AdapterConfigInfo();

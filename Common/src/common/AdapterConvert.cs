@@ -195,8 +195,8 @@ namespace Common
                     foreach (string str in strs)
                     {
                         // ToUInt32 accepts the "0x" prefix with base 16. The cast to byte keeps
-                        // only the low 8 bits. A non-hex token throws, and the bytes parsed up to
-                        // that point are returned.
+                        // only the low 8 bits. A non-hex token throws, and an empty list is
+                        // returned.
                         foreach (string pair in System.Text.RegularExpressions.Regex.Split(AdapterConvert.HexStrEmptyFormat(str), @"\s+"))
                         {
                             uint num = Convert.ToUInt32("0x" + pair, 16);
@@ -209,7 +209,7 @@ namespace Common
             catch (Exception e)
             {
                 LogFile.LogErr(e.ToString());
-                return listRet;
+                return new List<byte>();
             }
         }
 
