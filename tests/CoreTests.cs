@@ -47,6 +47,12 @@ public class CoreTests
     }
 
     [Fact]
+    public void CustomResultsHeader_FirstCapacityResultColumn_IsTitledAsAResultLikeTheVoltageOne()
+    {
+        Assert.Equal(Common.Resource.Resource.CapResult + "_1", Common.AutoLinePlusConfig.ExportData.CustomReportEnum.CustomResultsInfoText(Common.AutoLinePlusConfig.ExportData.CustomReportEnum.CustomResultsInfo.CapacityResult_1));
+    }
+
+    [Fact]
     public void AdapterFunParamStep_DecodesBackAndFindsItsWriteFunctionByIndex()
     {
         AdapterConfigInfo adapter = new AdapterConfigInfo();

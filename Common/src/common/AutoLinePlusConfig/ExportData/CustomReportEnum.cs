@@ -1081,7 +1081,7 @@ namespace Common.AutoLinePlusConfig.ExportData
                     value = Resource.Resource.SortingCapRange + "(_1mAh)";
                     break;
                 case CustomResultsInfo.CapacityResult_1:
-                    value = Resource.Resource.cap + "_1";
+                    value = Resource.Resource.CapResult + "_1";
                     break;
                 case CustomResultsInfo.NumberSteps:
                     value = Resource.Resource.OKNGvalue4;
