@@ -576,6 +576,28 @@ public class SimFileTests
     }
 
     [Fact]
+    public void ImportExcel_BlankRowBetweenDataRows_IsSkipped()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
+        try
+        {
+            NPOI.HSSF.UserModel.HSSFWorkbook book = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("sim");
+            sheet.CreateRow(0).CreateCell(0).SetCellValue("Time(s)");
+            sheet.CreateRow(1).CreateCell(0).SetCellValue(1);
+            sheet.CreateRow(3).CreateCell(0).SetCellValue(3);
+            using (FileStream fs = File.Create(path)) book.Write(fs);
+
+            System.Data.DataTable dt = SimFile.ImportExcel(path, 0, 0, 0, 0);
+            Assert.Equal(new object[] { 2, "1", "3" }, new object[] { dt.Rows.Count, dt.Rows[0][0], dt.Rows[1][0] });
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+
+    [Fact]
     public void ExcelProfile_WithHeader_SetsModeAndReadsRows()
     {
         string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");

@@ -573,6 +573,8 @@ namespace Common
             for (int i = (sheet.FirstRowNum + 1); i <= (sheet.LastRowNum); i++)
             {
                 IRow row = sheet.GetRow(i);
+                if (row == null)
+                    continue;
                 DataRow dataRow = dt.NewRow();
 
                 for (int j = row.FirstCellNum; j < cellCount; j++)
