@@ -314,6 +314,24 @@ public class TalvabexTests
         Assert.Equal(1u << 5, (uint)typeof(NjobFile).GetField("dwRegStatus", flags).GetValue(njob));
         Assert.Equal(0x04300011u, Assert.Single(refs.m_vcIDRefReg).dwVarID);
     }
+
+    // registers 0-25 all busy, x (register 3) to be stored: register 26 is copied into register 3 once x is spilled
+    [Fact]
+    public void NjobFile_MovingARegisterWhenNoneIsFree_CopiesItAfterSpilling()
+    {
+        NjobFile njob = new NjobFile();
+        var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+        VarIDRefRegS refs = (VarIDRefRegS)typeof(NjobFile).GetField("varIDRefRegs", flags).GetValue(njob);
+        refs.AddIDRefReg(new VarIDRegID() { dwVarID = 0x0B300010, dwRegID = 3, bNeedStm = true });
+        typeof(NjobFile).GetField("dwRegStatus", flags).SetValue(njob, (1u << 26) - 1);
+        List<uint> code = new List<uint>();
+        System.IO.Directory.CreateDirectory(System.Windows.Forms.Application.StartupPath + "/log"); // where it logs the table
+        int reg = -1;
+        Assert.True(njob.MoveRegToReg(26, ref reg, false, ref code));
+        Assert.Equal(3, reg);
+        Assert.Equal(0xA2000000u | (3u << 17) | (26u << 12) | 0x400u, code[code.Count - 1]);
+    }
+
 }
 
 public class NjobFileTests

@@ -786,7 +786,8 @@ namespace TALVABEX
                     throw new Exception(Resource.AssignmentRegisterFailure); //"分配寄存器失败"
                 }
             }
-            else//如果有缓存reg可用，则将需要保存的Reg保存到
+            // The source is copied into the register obtained, whether it was free at once or
+            // was freed by spilling.
             {
                 uint nRegAddr = 0;
                 nRegAddr = 0xa0000000;
