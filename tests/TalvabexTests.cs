@@ -332,6 +332,19 @@ public class TalvabexTests
         Assert.Equal(0xA2000000u | (3u << 17) | (26u << 12) | 0x400u, code[code.Count - 1]);
     }
 
+    // a state variable (group 11) held in register 3 is moved into register 27 before the store through it
+    [Fact]
+    public void NjobFile_StoringAStateVariable_MovesItIntoRegister27First()
+    {
+        NjobFile njob = new NjobFile();
+        List<uint> code = new List<uint>();
+        njob.StmReg(0x0B300010, 3, ref code);
+        Assert.Equal(new uint[] { 0xA2363400, 0xD4000040 }, code.ToArray());
+        code.Clear();
+        njob.StmRegNoFree(0x0B300010, 3, ref code);
+        Assert.Equal(new uint[] { 0xA2363400, 0xD4000040 }, code.ToArray());
+    }
+
 }
 
 public class NjobFileTests

@@ -663,6 +663,11 @@ namespace TALVABEX
                     dwExecuteCode |= 0x00340000;
                     dwExecuteCode |= (uint)(nSrcReg1 << 12);
                 }
+                else if (nType == 1)
+                {
+                    dwExecuteCode |= 0x00360000;
+                    dwExecuteCode |= (uint)(nSrcReg1 << 12);
+                }
                 dwExecuteCode |= 0x00000400;
                 mvcExcution.Add(dwExecuteCode);
                 ClearReg(nSrcReg1);

@@ -962,6 +962,11 @@ namespace TALVABEX {
                         dwRet |= (uint)(nSrcReg1 << 12);
                     }
                 }
+                if (dwVarType == 1)
+                {
+                    dwRet |= (0x360000);
+                    dwRet |= (uint)(nSrcReg1 << 12);
+                }
                 dwRet |= 0x400;
                 mvcExcution.Add(dwRet);
 
