@@ -345,6 +345,19 @@ public class TalvabexTests
         Assert.Equal(new uint[] { 0xA2363400, 0xD4000040 }, code.ToArray());
     }
 
+    // a 40-letter name is cut to the 32 bytes of its field, so the record stays 36 bytes
+    [Fact]
+    public void ParamName_LongerThanItsField_IsCutToTheFixedRecord()
+    {
+        System.IO.MemoryStream ms = new System.IO.MemoryStream();
+        string err = "";
+        Assert.Equal(36u, new ParamName() { strName = new string('A', 40), nType = 1 }.Encode(new System.IO.BinaryWriter(ms), ref err));
+        Assert.Equal(36, ms.Length);
+        ms.Position = 0;
+        ParamName back = new ParamName();
+        Assert.Equal(36, back.Decode(new System.IO.BinaryReader(ms), ref err));
+        Assert.Equal(new string('A', 32), back.strName);
+    }
 }
 
 public class NjobFileTests

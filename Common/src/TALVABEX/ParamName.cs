@@ -15,8 +15,8 @@ namespace TALVABEX
             nType = 0;
         }
         /// <summary>
-        /// Writes an Int32 type followed by the name padded to 32 bytes. Returns the number of
-        /// bytes written, or 32 if the encoded name is longer than 32 bytes.
+        /// Writes an Int32 type followed by the name padded to 32 bytes. A name longer than 32
+        /// bytes once encoded is cut to 32 bytes. Returns the number of bytes written.
         /// </summary>
         public uint Encode(BinaryWriter binStream, ref string strError)
         {
@@ -31,7 +31,7 @@ namespace TALVABEX
             int nLen32 = (int)((uint)binStream.BaseStream.Position - posTemp);
             if (nLen32 > 32)
             {
-                return 32;
+                binStream.BaseStream.SetLength(posTemp + 32);
             }
 
             int nAddSpace = 32 - nLen32;
