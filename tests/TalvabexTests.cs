@@ -345,6 +345,21 @@ public class TalvabexTests
         Assert.Equal(new uint[] { 0xA2363400, 0xD4000040 }, code.ToArray());
     }
 
+    // a double (type 6) stored through register 26 loads its own address there, so the base that register 26 held is dropped
+    [Fact]
+    public void NjobFile_StoringADoubleThroughRegister26_DropsItsOldBase()
+    {
+        NjobFile njob = new NjobFile();
+        List<uint> code = new List<uint>();
+        njob.iRegAddr[26] = 0x1000;
+        njob.StmReg(0x04600010, 2, ref code);
+        Assert.Equal(0xC0000040u, code[0]);
+        Assert.Equal(-1, njob.iRegAddr[26]);
+        njob.iRegAddr[26] = 0x1000;
+        njob.StmRegNoFree(0x04600010, 2, ref code);
+        Assert.Equal(-1, njob.iRegAddr[26]);
+    }
+
     // a 40-letter name is cut to the 32 bytes of its field, so the record stays 36 bytes
     [Fact]
     public void ParamName_LongerThanItsField_IsCutToTheFixedRecord()

@@ -698,6 +698,8 @@ namespace TALVABEX
                 dwExecuteCode = 0xc0000000;
                 dwExecuteCode |= dwOffsetAddr;
                 mvcExcution.Add(dwExecuteCode);
+                iRegAddr[26] = -1;
+                dwRegx = 0;
 
                 dwExecuteCode = 0;
                 dwExecuteCode = 0xa8000000;

@@ -996,6 +996,8 @@ namespace TALVABEX {
             dwRet = 0xC0000000U;
             dwRet |=  dwRealID;
             mvcExcution.Add(dwRet);
+            iRegAddr[(int)eLowReg.REG_X] = -1;
+            dwRegx = 0;
             dwRet = 0xA8000000U;
             dwRet |= 0x3000000;
             dwRet |= (uint)( nSrcReg1 << 17 );
