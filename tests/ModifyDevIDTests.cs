@@ -138,6 +138,17 @@ public class ModifyDevIDTests : IDisposable
     }
 
     [Fact]
+    public void NewNumberCheckReadsALeadingZeroAsTheSameNumber()
+    {
+        DataGridViewRow row3 = Row(3);
+        Assert.True(Refused(row3, "03"));
+        _answer = DialogResult.No;
+        Assert.True(Refused(row3, "04"));
+        Row(4).Cells[NewCol].Value = "9";
+        Assert.True(Refused(row3, "09"));
+    }
+
+    [Fact]
     public void StopEndsARunHalfway()
     {
         Exec("INSERT INTO h_test (dev_uid,unit_id,chl_id,test_id) SELECT 80003,1,1,seq FROM seq_100_to_400");

@@ -261,9 +261,8 @@ namespace ModifyDevID
                     return;
 
                 }
-                // Compares the text forms, so the old number and the trimmed input must be written
-                // the same way to count as equal.
-                if (this.dataGridView1.Rows[e.RowIndex].Cells[this.colOldDevID.Index].Value.ToString() == strNewDevID)
+                // Compares the numbers, so "07" counts as equal to 7.
+                if (Convert.ToUInt32(this.dataGridView1.Rows[e.RowIndex].Cells[this.colOldDevID.Index].Value) == newDevID)
                 {
                     MessageBox.Show("新设备号和旧设备号一致");
                     e.Cancel = true;
@@ -284,12 +283,12 @@ namespace ModifyDevID
                     // A clash with another row's current number only asks for confirmation, since
                     // that device may itself be renumbered; a clash with another row's new number
                     // is always refused.
-                    if (row.Cells[this.colOldDevID.Index].Value.ToString() == strNewDevID)
+                    if (Convert.ToUInt32(row.Cells[this.colOldDevID.Index].Value) == newDevID)
                     {
                         bConflictOldDevID = true;
                         break;
                     }
-                    if (row.Cells[this.colNewDevID.Index].Value != null && row.Cells[this.colNewDevID.Index].Value.ToString() == strNewDevID)
+                    if (row.Cells[this.colNewDevID.Index].Value != null && UInt32.TryParse(row.Cells[this.colNewDevID.Index].Value.ToString(), out UInt32 otherNewDevID) && otherNewDevID == newDevID)
                     {
                         bConflictNewDevID = true;
                         break;
