@@ -149,6 +149,17 @@ public class ModifyDevIDTests : IDisposable
     }
 
     [Fact]
+    public void NewNumberCheckRefusesAnotherNewNumberAfterConfirmingAnOldOne()
+    {
+        Exec("INSERT INTO h_test (dev_uid,unit_id,chl_id,test_id) VALUES (80009,1,1,1)");
+        _answer = DialogResult.Yes;
+        Grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single().PerformClick();
+        Pump(() => Row(9) != null && Get<Button>("btnStart").Enabled);
+        Row(9).Cells[NewCol].Value = "4";
+        Assert.True(Refused(Row(3), "4"));
+    }
+
+    [Fact]
     public void StopEndsARunHalfway()
     {
         Exec("INSERT INTO h_test (dev_uid,unit_id,chl_id,test_id) SELECT 80003,1,1,seq FROM seq_100_to_400");

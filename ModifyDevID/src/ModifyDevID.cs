@@ -286,7 +286,7 @@ namespace ModifyDevID
                     if (Convert.ToUInt32(row.Cells[this.colOldDevID.Index].Value) == newDevID)
                     {
                         bConflictOldDevID = true;
-                        break;
+                        continue;
                     }
                     if (row.Cells[this.colNewDevID.Index].Value != null && UInt32.TryParse(row.Cells[this.colNewDevID.Index].Value.ToString(), out UInt32 otherNewDevID) && otherNewDevID == newDevID)
                     {
