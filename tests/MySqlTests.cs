@@ -237,7 +237,7 @@ public class FtpTests
         Assert.Contains(name, FtpHelper.GetFileList(Ftp + "/data/", "t*", User, Pwd));
         Assert.Equal(5, FtpHelper.GetFileSize(Ftp + "/data/" + name, User, Pwd));
         Assert.Equal("dev 3", FtpHelper.GetFileStr(Ftp + "/data/" + name, User, Pwd));
-        FtpHelper.DownloadFile(Ftp + "/data/" + name, local + ".down", User, Pwd);
+        Assert.True(FtpHelper.DownloadFile(Ftp + "/data/" + name, local + ".down", User, Pwd));
         Assert.Equal("dev 3", System.IO.File.ReadAllText(local + ".down"));
 
         Assert.True(FtpHelper.MakeDir(Ftp + "/data/" + name + ".d", User, Pwd));
@@ -248,6 +248,7 @@ public class FtpTests
         Assert.False(FtpHelper.FileExist(Ftp + "/data/", name, User, Pwd));
         Assert.Equal(-1, FtpHelper.GetFileSize(Ftp + "/data/" + name, User, Pwd));
         Assert.Throws<Exception>(() => FtpHelper.GetFileStr(Ftp + "/data/" + name, User, Pwd));
+        Assert.False(FtpHelper.DownloadFile(Ftp + "/data/" + name, local + ".down", User, Pwd));
         Assert.False(FtpHelper.RemoteFtpDirExists(Ftp + "/data/nodir/", User, Pwd));
     }
 }

@@ -286,13 +286,13 @@ namespace Common
 
 
         //FTP下载文件
-        public static void DownloadFile(string ftpFilePath, string localPath, string username, string password)
+        public static bool DownloadFile(string ftpFilePath, string localPath, string username, string password)
         {
 
             try
             {
                 // The local file is created or truncated before the request is made, so a failed
-                // download leaves an empty or partial file behind; the error is only logged.
+                // download leaves an empty or partial file behind; false is returned then.
                 using (FileStream writer = new FileStream(localPath, FileMode.Create))
                 {
 
@@ -336,10 +336,12 @@ namespace Common
 
 
                 }
+                return true;
             }
             catch (Exception ex)
             {
                 LogFile.LogErr("下载FTP文件出错："+ex.ToString());
+                return false;
             }
 
 
