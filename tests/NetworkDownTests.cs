@@ -158,6 +158,32 @@ namespace Tests
             }
             File.Delete(CachePath(expr, ".step"));
         }
+
+        [Fact]
+        public void DownloadStepGuidFileManagerGetsAFileWholeAfterAnEmptyOne()
+        {
+            Guid empty = Guid.NewGuid(), expr = Guid.NewGuid();
+            byte[] content = Enumerable.Range(0, 40).Select(i => (byte)(i + 1)).ToArray();
+            File.Delete(CachePath(empty, ".step"));
+            File.Delete(CachePath(expr, ".step"));
+            using (TestServer.Server server = new TestServer.Server(0))
+            {
+                server.GuidFiles[empty] = new List<TestServer.StoredPackage> { Packed(new byte[0]) }; // unpacked length 0
+                server.GuidFiles[expr] = new List<TestServer.StoredPackage> { Packed(content) };
+                server.Start();
+                Channel chl = new Channel { SvrIP = "127.0.0.1", DevType = DevType.type.BTS76, DevID = 3, UnitID = 0, ChlID = 1 };
+                List<GuidFile> files = new List<GuidFile> { new GuidFile(empty, GuidFile.Type.STEP), new GuidFile(expr, GuidFile.Type.STEP) };
+                GuidParent parent = new GuidParent();
+                using (DownloadStepGuidFileManager manager = OnServer(new DownloadStepGuidFileManager(files, parent, chl, 42), server.Port))
+                {
+                    Assert.True(parent.Finished.WaitOne(15000), "the download did not end");
+                    Assert.Empty(files[0].Data);
+                    Assert.Equal(content, files[1].Data.ToArray()); // not read after the empty file's packed bytes
+                }
+            }
+            File.Delete(CachePath(empty, ".step"));
+            File.Delete(CachePath(expr, ".step"));
+        }
     
         /// <summary>The parent of a step-mode download: told to show the step after each round.</summary>
         private class StepParent : IStepDownloadStepGuidFile

@@ -348,7 +348,11 @@ namespace Network
         private void DecodeDataBuf()
         {
             if (_dataBufLen <= 0 || _currDataBufLen <= 0)
+            {
+                ClearDataBuf();
+                _currDataBufLen = 0;
                 return;
+            }
 
             if (_decodeBuf.Length < _currDataBufLen)
                 _decodeBuf = new byte[_currDataBufLen];
