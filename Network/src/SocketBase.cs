@@ -103,23 +103,35 @@ namespace Network
             {
                 Socket so = (Socket)obj;
                 #region 断开以后，清空线程
-                if (_dicSocketThread.ContainsKey(so))
+                lock (_dicSocketThread)
                 {
-                    _dicSocketThread.Remove(so);
+                    if (_dicSocketThread.ContainsKey(so))
+                    {
+                        _dicSocketThread.Remove(so);
+                    }
                 }
 
-                if (_dicSocketThreadSend.ContainsKey(so))
+                lock (_dicSocketThreadSend)
                 {
-                    _dicSocketThreadSend[so].Abort();
-                    _dicSocketThreadSend.Remove(so);
+                    if (_dicSocketThreadSend.ContainsKey(so))
+                    {
+                        _dicSocketThreadSend[so].Abort();
+                        _dicSocketThreadSend.Remove(so);
+                    }
                 }
-                if (_dicSocketListPacket.ContainsKey(so))
+                lock (_dicSocketListPacket)
                 {
-                    _dicSocketListPacket.Remove(so);
+                    if (_dicSocketListPacket.ContainsKey(so))
+                    {
+                        _dicSocketListPacket.Remove(so);
+                    }
                 }
-                if (_dicSocketObject.ContainsKey(so))
+                lock (_dicSocketObject)
                 {
-                    _dicSocketObject.Remove(so);
+                    if (_dicSocketObject.ContainsKey(so))
+                    {
+                        _dicSocketObject.Remove(so);
+                    }
                 }
 
                 if (so != null && so.Connected == true)
@@ -202,7 +214,10 @@ namespace Network
                     //初始化一个线程     
                     Thread tsThread = new Thread(new ParameterizedThreadStart(RunThreadRecv));
                     tsThread.IsBackground = true;
-                    _dicSocketThread[tsSocket] = tsThread;
+                    lock (_dicSocketThread)
+                    {
+                        _dicSocketThread[tsSocket] = tsThread;
+                    }
                     tsThread.Start(tsSocket);
 
                     if (null != NewAcceptMsg)
@@ -214,9 +229,18 @@ namespace Network
                     //初始化一个线程     
                     Thread sendThread = new Thread(new ParameterizedThreadStart(RunThreadSend));
                     sendThread.IsBackground = true;
-                    _dicSocketThreadSend[tsSocket] = sendThread;
-                    _dicSocketObject[tsSocket] = new object();
-                    _dicSocketListPacket[tsSocket] = new List<PacketFC>();
+                    lock (_dicSocketThreadSend)
+                    {
+                        _dicSocketThreadSend[tsSocket] = sendThread;
+                    }
+                    lock (_dicSocketObject)
+                    {
+                        _dicSocketObject[tsSocket] = new object();
+                    }
+                    lock (_dicSocketListPacket)
+                    {
+                        _dicSocketListPacket[tsSocket] = new List<PacketFC>();
+                    }
                     sendThread.Start(tsSocket);
                 }
 
