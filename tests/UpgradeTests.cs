@@ -228,6 +228,45 @@ public class UpgradeTests
         File.Delete(Upgrade.TaskPath());
     }
 
+    // 7.6.0 tests all go into the tables of the day, but each one's step files into the table of the month it started in
+    [Fact]
+    public void Upgrade_From760CopiesStepFilesOfEachMonth()
+    {
+        string dir = NewDir("upgrade760xml", "170027_0_4_11.ndc", "170027_0_5_12.ndc");
+        string day = DateTime.Now.ToString("yyyyMMdd");
+        Old("DELETE FROM test_temp WHERE dev_uid = " + Dev27);
+        Old("INSERT INTO test_temp (test_id,dev_uid,unit_id,chl_id,ndc_path,start_time) VALUES (11," + Dev27 + ",0,4,'NdcFile/170027_0_4_11.ndc','2026-12-01 08:00:00'),"
+            + "(12," + Dev27 + ",0,5,'NdcFile/170027_0_5_12.ndc','2026-11-01 08:00:00')");
+        foreach (string month in new[] { "202611", "202612" })
+        {
+            Old("CREATE TABLE IF NOT EXISTS step_start_xml" + month + " (test_id int, dev_uid int, unit_id int, chl_id int, modify_id int, step_name varchar(100), step longtext, advanced_prt mediumtext, other mediumtext, adapter_info mediumtext, adapter_df mediumtext, updateTime timestamp NULL)");
+            Old("INSERT INTO step_start_xml" + month + " (test_id,dev_uid,unit_id,chl_id,modify_id,step_name) VALUES (" + (month == "202612" ? "11," + Dev27 + ",0,4" : "12," + Dev27 + ",0,5") + ",0,'" + month + ".xml')");
+        }
+
+        using (TestServer.Server server = StandIn())
+        using (Upgrade wnd = Start())
+        {
+            foreach (string table in new[] { "test", "test_modify" })
+                MySqlHelper.ExecuteNonQuery(IP, "DELETE FROM " + table + " WHERE dev_uid = 170027 AND test_id IN (11,12)");
+            try
+            {
+                RunFromStop(wnd, server, dir, ServerVersion.Version_7_6_0, Dev27);
+                Assert.Equal(new[] { "202612.xml", "202611.xml" }, new[] {
+                    New("SELECT step_name FROM step_start_xml202612 WHERE dev_uid = 170027 AND test_id = 11"),
+                    New("SELECT step_name FROM step_start_xml202611 WHERE dev_uid = 170027 AND test_id = 12") });
+            }
+            finally
+            {
+                DropMonthTables(day);
+                DropMonthTables();
+                DropMonthTables("202611");
+                Old("DELETE FROM test_temp WHERE dev_uid = " + Dev27);
+                Old("DROP TABLE step_start_xml202611, step_start_xml202612");
+            }
+        }
+        File.Delete(Upgrade.TaskPath());
+    }
+
     // text with an apostrophe is copied as it stands: a test's remark, batch number and creator, its edits, steps, step
     // files, DBC data and aux channel worker, and a BTS85 test's steps
     [Fact]

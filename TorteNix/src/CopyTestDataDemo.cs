@@ -1486,6 +1486,7 @@ namespace TorteNix
                 listValue.Add(value);
             }
 
+            CreateStepXml(strTable);
             string cmdText = @"insert ignore into " + strTable + cnd;
             ExecuteNonQueryNew(cmdText, listValue, listPar.ToArray());
         }
