@@ -44,6 +44,7 @@ public class CoreTests
     {
         Assert.Equal(new List<byte> { 0x01, 0x02, 0x03 }, AdapterConvert.HexStrToBytes("01 02 03"));
         Assert.Empty(AdapterConvert.HexStrToBytes("01 02 ZZ 03"));
+        Assert.Empty(BmsConvert.HexStrToBytes("01 02 ZZ 03"));
     }
 
     [Fact]

@@ -126,7 +126,7 @@ namespace Common
                     {
                         uint val = Convert.ToUInt32("0x" + str, 16);
                         // The cast keeps only the low byte, so a token like "1FF" becomes 0xFF. A
-                        // bad token stops the loop and the bytes parsed so far are returned.
+                        // bad token stops the loop and an empty list is returned.
                         resultList.Add((Byte)val);
                     }
                 }
@@ -137,7 +137,7 @@ namespace Common
             {
                 LogFile.LogErr(ex.ToString());
             }
-            return resultList;
+            return new List<byte>();
         }
 
         /// <summary>
